@@ -1,0 +1,4 @@
+using System;
+using System.Runtime.InteropServices;
+[assembly: ComVisible(false)]
+[assembly: CLSCompliant(false)]

@@ -1,0 +1,117 @@
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using MvvmCross.Commands;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the download-error screen. NombreDescriptivo is added to the tracked
+    /// subsection.
+    /// </summary>
+    public class BuzonDocumentosFirmadosErrorViewModelArgs : BaseViewModelArgs
+    {
+        public string NombreDescriptivo { get; set; }
+    }
+    public class BuzonDocumentosFirmadosErrorViewModel : BaseWizardViewModel<BuzonDocumentosFirmadosErrorViewModelArgs>
+    {
+        #region Constructor
+        public BuzonDocumentosFirmadosErrorViewModel() : base()
+        {
+        }
+
+        #endregion Constructor
+
+        #region Public Methods
+        public override async Task Initialize()
+        {
+            await base.Initialize();
+            try
+            {
+                IsBusy = true;
+
+                Title = GetLocalizedText(nameof(Title));
+
+                RegistrarDocumentosFirmadosErrorDescargaAdobe();
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex, true);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        #endregion Public Methods
+        /// <summary>
+        /// Going back behaves the same as pressing Accept, so it returns to the root instead of the
+        /// detail screen.
+        /// </summary>
+        public override Task OnBackNavigation()
+        {
+            return AceptarCommand.ExecuteAsync();
+        }
+        #region AceptarCommand
+        MvxAsyncCommand _aceptarCommand;
+
+        public IMvxAsyncCommand AceptarCommand
+        {
+            get
+            {
+                return _aceptarCommand ??
+                    (_aceptarCommand = new MvxAsyncCommand(async () => await ExecuteAceptarCommand(), () => CanExecuteAceptarCommand(), false));
+            }
+        }
+        private async Task ExecuteAceptarCommand()
+        {
+            try
+            {
+                // This resets navigation to the root with back/cancel disabled, so the failed
+                // download screen cannot be returned to.
+                await _navigationService.ChangePresentation(
+                    new RootViewPresentationHint(backCancelEnabled: false)
+                );
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex);
+            }
+        }
+
+        private bool CanExecuteAceptarCommand() { return true; }
+
+        #endregion AceptarCommand
+
+        public override Dictionary<string, string> GenerarDataLayer()
+        {
+            return null;
+        }
+
+        #region AdobeAnalytics
+
+        private void RegistrarDocumentosFirmadosErrorDescargaAdobe()
+        {
+            // There is no space between "detalle documento" and the name. Flat is read with '.',
+            // so a null Flat throws here, and the exception is caught by Initialize.
+            TrackState(new DataLayerBuilder()
+                .WithSubsections(sections: "buzon",
+                                   channelVariableOne: "asuntos pendientes firma",
+                                   channelVariableTwo: "detalle documento" + InputParameter?.NombreDescriptivo,
+                                   channelVariableThree: "error descarga",
+                                   channelVariablefour: "",
+                                   channelVariableFive: "")
+                .WithProductCode(InputParameter?.Flat.ProductCode)
+                .WithProductName("buzon")
+                .WithProductArea("particulares")
+                .WithProcessStatus("logado")
+                .WithTransactionID(InputParameter?.Flat.TransactionId)
+                .Build());
+        }
+
+        #endregion AdobeAnalytics
+    }
+}

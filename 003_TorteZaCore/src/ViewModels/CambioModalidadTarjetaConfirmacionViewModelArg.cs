@@ -1,0 +1,18 @@
+using TorteZa.Core.Models.Shared;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
+using TorteZa.Core.Models.Tarjetas;
+using System;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Navigation arguments for confirming a card payment-mode change, carrying the operation id.
+    /// </summary>
+    public class CambioModalidadTarjetaConfirmacionViewModelArg
+    {
+        public CambioModalidadTarjetaListItemViewModel ModalidadTarjeta { get; set; }
+        public GetInfoDocumentoIneTarjetaResponse InfoDocumentoIneTarjetaResponse { get; set; }
+
+        public Guid IdOperacion { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using TorteZa.Core.Exceptions;
+using TorteZa.Core.Extensions;
+using TorteZa.Core.Helpers;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.JaltatixApiService;
+using MvvmCross.Commands;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the signing screen, holding the cancellation detail chosen earlier.
+    /// </summary>
+    public class CancelarPrestamoFirmaViewModelArgs : BaseViewModelArgs
+    {
+        public CancelarPrestamoItemViewModel DetalleCancelacion { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using TorteZa.Core.Extensions;
+using TorteZa.Core.Models.Context;
+using TorteZa.Core.Models;
+using TorteZa.Core.Utils;
+using TorteZa.Core.ViewModels.Fragments.Operaciones;
+using MvvmCross.Commands;
+using MvvmCross.Navigation;
+using MvvmCross.ViewModels;
+using Newtonsoft.Json;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for starting a fund purchase, identifying the account and the fund by their
+    /// numbers as strings.
+    /// </summary>
+    public class CompraFondoInversionViewModelArgs : BaseViewModelArgs
+    {
+        public string CuentaNumber { get; set; }
+        public string FondoNumber { get; set; }
+    }
+}

@@ -1,0 +1,25 @@
+using TorteZa.Core.Resources; 
+using MvvmCross.Commands; 
+using MvvmCross.Localization; 
+using MvvmCross.Navigation;
+
+
+using MvvmCross.ViewModels;
+using MvvmCross.IoC;
+using MvvmCross;
+using IBloqueo = Talvotix.Canales.Service;
+using System.Diagnostics.CodeAnalysis;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Process-wide holder for the latest confirmation dialog answer; it starts as null and stays
+    /// until overwritten.
+    /// </summary>
+    public static class ConfirmationDialogResultStore
+    {
+        public static ConfirmationDialogViewModelReturnArgs UltimoResultadoDialogConfirmacion { get; set; } = null;
+
+    }   
+
+}

@@ -1,0 +1,13 @@
+using TorteZa.Core.ViewModels.Cuentas.Certificados.Parcial;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the certificate filter screen, carrying the current filter selection.
+    /// </summary>
+    public class ConsultarCertificadoCuentaFiltroViewModelArgs : BaseViewModelArgs
+    {
+        public CertificadoCuentaFiltroItemViewModel Filtros { get; set; }
+    }
+
+}

@@ -1,0 +1,33 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AsistenteVirtual;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operaciones;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Salesforce;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.JaltatixManagers.Usuario;
+using TorteZa.Core.Managers;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Resx;
+using TorteZa.Core.Services;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.API;
+using TorteZa.Core.Services.Common;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Navigation.EventArguments;
+using Newtonsoft.Json;
+using WebServices.BackendExterno;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the youth detail screen carry nothing beyond the base, so any data must come
+    /// from BaseViewModelArgs.
+    /// </summary>
+    public class ContratacionCuentaJovenDetalleViewModelArgs : BaseViewModelArgs
+    {
+        public ContratacionCuentaJovenDetalleViewModelArgs()
+        {
+        }
+    }
+}

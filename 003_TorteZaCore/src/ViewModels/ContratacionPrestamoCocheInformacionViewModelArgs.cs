@@ -1,0 +1,12 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
+using Jaltatix.Omnicanalidad.Contract;
+
+namespace TorteZa.Core.ViewModels
+{
+   /// <summary>
+   /// Carries nothing beyond the base navigation arguments.
+   /// </summary>
+   public class ContratacionPrestamoCocheInformacionViewModelArgs : BaseViewModelArgs
+    {
+    }
+}

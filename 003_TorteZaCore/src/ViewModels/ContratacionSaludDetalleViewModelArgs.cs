@@ -1,0 +1,34 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Channel.Facade;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Exceptions;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Iberlivion.v2.Model;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Medainformacion;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mensaje;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
+using TorteZa.Core.JaltatixManagers.Seguros;
+using TorteZa.Core.JaltatixManagers.Seguros.Salud;
+using TorteZa.Core.Managers;
+using TorteZa.Core.Models;
+using TorteZa.Core.Models.Seguros;
+using TorteZa.Core.Services;
+using TorteZa.Core.Services.Seguros;
+using TorteZa.Core.ViewModels;
+using Microsoft.AspNetCore.SignalR.Client;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Navigation;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
+using Newtonsoft.Json;
+using System.Web;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Carries the health-insurance data into the detail screen.
+    /// </summary>
+    public class ContratacionSaludDetalleViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSegurosSaludItemViewModel DatosSeguroSalud { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using TorteZa.Core.JaltatixManagers.Seguros.Salud;
+using TorteZa.Core.Models.Client;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.ViewModels.Contratacion;
+using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Carries the policy data to the summary screen.
+    /// </summary>
+    public class ContratacionSaludResumenViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSegurosSaludItemViewModel DatosSeguroSalud { get; set; }
+    }
+}

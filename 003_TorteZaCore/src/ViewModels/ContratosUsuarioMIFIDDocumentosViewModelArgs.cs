@@ -1,0 +1,12 @@
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Carries no data; it exists only as a parameter type.
+    /// </summary>
+    public class ContratosUsuarioMIFIDDocumentosViewModelArgs
+    {
+        public ContratosUsuarioMIFIDDocumentosViewModelArgs()
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using TorteZa.Core.Exceptions;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.ViewModels.Common;
+using TorteZa.Core.ViewModels.Util;
+using MvvmCross.Commands;
+
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the locate-me map: the same dental and urgent flags as the address screen,
+    /// plus the selected speciality id.
+    /// </summary>
+    public class CuadroMedicoMapaLocalizameViewModelArgs : BaseViewModelArgs
+    {
+        public bool EsDental { get; set; }
+        public bool EsUrgencias { get; set; }
+
+        public int IdEspecialidad { get; set; }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Managers;
+using TorteZa.Core.Models.ApiResponses.Login;
+using TorteZa.Core.Presenters;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmas;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PosicionConsolidada;
+using Microsoft.Maui.Storage;
+using MvvmCross.Commands;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
+using TorteZa.Core.Utils;
+using TorteZa.Core.Users;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FrontApi;
+using TorteZa.Core.Services;
+using TorteZa.Core.ConstantsModels;
+using TorteZa.Core.Models;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Bindable item for one signature entry; every setter goes through SetProperty, so bound views
+    /// refresh only when the value actually changes.
+    /// </summary>
+    public class DatosFirmasItemViewModel : ParcialBaseViewModel
+    {
+        private String _numFirma;
+        public String NumFirma
+        {
+            get { return _numFirma; }
+            set
+            {
+                SetProperty(ref _numFirma, value);
+            }
+        }
+        private string _idFirmante;
+        public string IdFirmante
+        {
+            get { return _idFirmante; }
+            set
+            {
+                SetProperty(ref _idFirmante, value);
+            }
+        }
+        /// <summary>
+        /// Nullable, so an item without a creation date keeps null instead of DateTime.MinValue.
+        /// </summary>
+        private DateTime? _fechaCreacion;
+        public DateTime? FechaCreacion
+        {
+            get { return _fechaCreacion; }
+            set
+            {
+                SetProperty(ref _fechaCreacion, value);
+            }
+        }
+    }
+}

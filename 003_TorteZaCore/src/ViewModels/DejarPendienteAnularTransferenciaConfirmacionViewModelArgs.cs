@@ -1,0 +1,23 @@
+using TorteZa.Core.JaltatixManagers.Transferencias;
+using TorteZa.Core.Models.Jaltatix;
+using TorteZa.Core.Models.Ofi;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Services;
+using TorteZa.Core.Usuarios;
+using MvvmCross;
+using MvvmCross.Commands;
+using System;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Input for the confirmation shown after a cancellation is left pending. HasError carries the
+    /// service's rejection, and FechaCaducidad can be null.
+    /// </summary>
+    public class DejarPendienteAnularTransferenciaConfirmacionViewModelArgs : BaseViewModelArgs
+    {
+        public bool HasError { get; set; }
+        public DateTime? FechaCaducidad { get; set; }
+        public bool EsMultifirma { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace TorteZa.Core.ViewModels
+{
+	/// <summary>
+	/// Arguments for the goal confirmation screen.
+	/// </summary>
+	public class MetaConfirmacionViewModelArgs:BaseViewModelArgs
+	{
+		/// <summary>
+		/// Identifier of the operation to confirm.
+		/// </summary>
+		public string IdOperacion { get; set; }
+	}
+}

@@ -1,0 +1,26 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
+using TorteZa.Core.Exceptions;
+using TorteZa.Core.JaltatixManagers.Meta;
+using TorteZa.Core.Managers;
+using TorteZa.Core.Models.Jaltatix;
+using TorteZa.Core.Resources;
+using MvvmCross;
+using MvvmCross.Commands;
+using System;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the summary screen opened from the result screen after a successful signature;
+    /// IdOperacion identifies the signed operation.
+    /// </summary>
+    public class ModificarMetodoAhorroPorcentajeResumenViewModelArgs : BaseViewModelArgs
+    {
+        public MetaItemViewModel Meta { get; set; }
+        public Guid MetodoAhorroId { get; set; }
+        public string IdOperacion { get; set; }
+        public AhorroPorcentualIngreso TransferenciaMetaModificada { get; internal set; }
+
+    }
+
+}

@@ -1,0 +1,17 @@
+using TorteZa.Core.JaltatixManagers.ConsultaCanales.Firma;
+using TorteZa.Core.JaltatixManagers.FacturacionElectronica;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using GarterioMobile.Source.Core.Services.ApiCallService.CommonLibraryClasses;
+using MvvmCross.Commands;
+
+namespace TorteZa.Core.ViewModels;
+
+/// <summary>
+/// Navigation input for the supplier confirming advance activation detail; it carries the pending
+/// item picked for signing.
+/// </summary>
+public class MultiFirmaIndividualConfirmingProveedoresActivarAnticipoDetalleViewModelArgs
+{
+    public FirmasPendientesItemViewModel FirmaPendiente { get; set; }
+}

@@ -1,0 +1,27 @@
+using Duende.IdentityModel.Client;
+using TorteZa.Core.Converters;
+using TorteZa.Core.Helpers;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.JaltatixManagers.Confirming;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services;
+using TorteZa.Core.ViewModels.Multifirma.Info;
+using TorteZa.Core.ViewModels.Multifirma.Resumen;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums;
+using MvvmCross.Commands;
+using MvvmCross.Localization;
+using MvvmCross.ViewModels;
+using static TorteZa.Core.Services.AdobeAnalyticsService.Constants;
+using TorteZa.Core.ViewModels.Multifirma.Firmado;
+
+namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
+{
+    /// <summary>
+    /// Navigation arguments for the financing cancellation detail screen; FirmaPendiente identifies
+    /// the pending operation it shows.
+    /// </summary>
+    public class MultiFirmaIndividualConfirmingOrdenantesCancelacionFinanciacionDetalleViewModelArgs
+    {
+        public FirmasPendientesItemViewModel FirmaPendiente { get; set; }
+    }
+}

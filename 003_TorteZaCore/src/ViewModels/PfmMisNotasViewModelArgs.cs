@@ -1,0 +1,20 @@
+using TorteZa.Core.Models;
+using Jaltatix.Omnicanalidad.Contract;
+
+namespace TorteZa.Core.ViewModels
+{
+	public class PfmMisNotasViewModelArgs
+	{
+		public Movimiento Movimiento { get; set; }
+		public int TransaccionId { get; set; }
+		public string NumeroCuenta { get; set; }
+		public string NumeroOperacion { get; set; }
+        public string MovimientoPfmId { get; set; } 
+
+        /// <summary>
+        /// True only when both the operation number and the account number are non-empty.
+        /// </summary>
+        public bool EsTalvotixDirecto => !string.IsNullOrEmpty(NumeroOperacion) && !string.IsNullOrEmpty(NumeroCuenta);
+        public string ProductoJson { get; set; }
+    }
+}

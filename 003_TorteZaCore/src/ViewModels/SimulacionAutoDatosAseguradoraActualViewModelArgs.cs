@@ -1,0 +1,26 @@
+using MvvmCross;
+using MvvmCross.Commands;
+using TorteZa.Core.Utiles;
+using TorteZa.Core.ViewModels.Usuarios;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Logic.Usuarios.Nuevo;
+using MvvmCross.Views;
+using TorteZa.Core.Constants;
+using TorteZa.Core.Logic.Seguros;
+using TorteZa.Core.Models;
+using TorteZa.Core.JaltatixManagers.Seguros.Auto;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using static TorteZa.Core.Models.Modelos;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Navigation arguments for the current-insurer step, carrying the same shared quote object as
+    /// the other steps.
+    /// </summary>
+    public class SimulacionAutoDatosAseguradoraActualViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSeguroAutoItemViewModel DatosSeguroAuto { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using TorteZa.Core.CommonRestModel.Clientes.V1.CuentasVinculadas;
+using TorteZa.Core.Extensions;
+using TorteZa.Core.JaltatixManagers.Seguros.Auto;
+using TorteZa.Core.Models;
+using TorteZa.Core.Models.CustomTypes;
+using TorteZa.Core.Navigation;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
+using MvvmCross;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Navigation arguments carrying the shared quote data into the related-persons step.
+    /// </summary>
+    public class SimulacionAutoDatosPersonasRelacionadasViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSeguroAutoItemViewModel DatosSeguroAuto { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using TorteZa.Core.JaltatixManagers.Exceptions;
+using TorteZa.Core.ViewModels.Base;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Simulacion;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the quote error screen; carries the insurance data gathered so far.
+    /// </summary>
+    public class SimulacionAutoErrorViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSeguroAutoItemViewModel DatosSeguroAuto { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using TorteZa.Core.Managers;
+using TorteZa.Core.Services;
+using RalnenexApp.Core.Constant;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.SegurosUnificados;
+using Microsoft.Extensions.Logging;
+using MvvmCross.Commands;
+using MvvmCross.Navigation;
+using Refit;
+using static System.Net.Mime.MediaTypeNames;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Navigation arguments for the welcome screen. It has no fields of its own.
+    /// </summary>
+    public class SimulacionDentalWelcomeViewModelArgs : BaseViewModelArgs
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CancelacionSeguros;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Response;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.SegurosHogar;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utiles.Constantes;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utiles.Responses;
+using TorteZa.Core.Helpers;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Services;
+using MvvmCross.Plugin.Messenger;
+using System.ComponentModel.DataAnnotations;
+
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments for the address-details step; they carry only the quote data, which may be null.
+    /// </summary>
+    public class SimulacionHogarDatosDomicilioViewModelArgs : BaseViewModelArgs
+    {
+        public DatosSegurosHogarItemViewModel? DatosSegurosHogar { get; set; }
+
+        public SimulacionHogarDatosDomicilioViewModelArgs() { }
+    }
+}

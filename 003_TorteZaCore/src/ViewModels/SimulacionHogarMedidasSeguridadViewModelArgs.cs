@@ -1,0 +1,24 @@
+using TorteZa.Core.JaltatixManagers.Seguros;
+using TorteZa.Core.Models.Localization;
+using TorteZa.Core.Presenters;
+using TorteZa.Core.Resources;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Plugin.JsonLocalization;
+using MvvmCross.ViewModels;
+
+namespace TorteZa.Core.ViewModels;
+
+/// <summary>
+/// Arguments for the security-measures step; they carry the quote data gathered so far.
+/// </summary>
+public class SimulacionHogarMedidasSeguridadViewModelArgs : BaseViewModelArgs
+{
+    public DatosSegurosHogarItemViewModel DatosSegurosHogar { get; set; }
+    public SimulacionHogarMedidasSeguridadViewModelArgs()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorteZa.Core.ViewModels
+{
+    public class SimulacionSaludPreguntaPreviaViewModelArgs : BaseViewModelArgs
+    {
+
+    }
+}

@@ -1,0 +1,13 @@
+using MvvmCross.Commands;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Carries the fund chosen for the outside fund being moved in.
+    /// </summary>
+    public class TraspasarFondoExternoInversionBuscadorViewModelArgs
+    {
+        public FondoItemViewModel FondoSeleccionado { get; set; }
+
+    }
+}

@@ -1,0 +1,33 @@
+using Jaltatix.Iberbanca.Canales.BancaMovil.Contract.Domains;
+using Jaltatix.Iberbanca.Canales.BancaMovil.Contract.Parametro;
+using Jaltatix.Iberbanca.Canales.Comun.Contract.Common;
+using Newtonsoft.Json;
+using TorteZa.Core.Models.Jaltatix;
+using TorteZa.Core.Models.Jaltatix.Firma;
+using TorteZa.Core.Services;
+using MvvmCross.Commands;
+using MvvmCross.Navigation.EventArguments;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
+using TorteZa.Core.JaltatixManagers;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Parametro;
+using TorteZa.Core.SmartActions;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domains;
+using Jaltatix.Omnicanalidad.Canales.Comun.Contract.UI;
+using TorteZa.Core.Presenters;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Input for the first transfer screen. CamposAutoCompletarTransferencia carries values used to
+    /// prefill the transfer.
+    /// </summary>
+    public class TraspasosViewModelArgs : BaseViewModelArgs
+    {
+        public string ProductoViewModel { get; set; }
+
+        public int TipoProducto { get; set; }
+
+        public AutoCompletarTransferenciaParameters CamposAutoCompletarTransferencia { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace TorteZa.Core.Services
+{
+    public interface INotificationDeviceInfoService
+    {
+        string GetDeviceId();
+        string GetAdvertisingId();
+    }
+}

@@ -1,0 +1,7 @@
+namespace TorteZa.Core.Services
+{
+    public interface IPackageNameService
+    {
+        string GetPackageName();
+    }
+}

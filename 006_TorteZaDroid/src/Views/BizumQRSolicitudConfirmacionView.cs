@@ -1,0 +1,40 @@
+using Android.OS;
+using Android.Views;
+using AndroidX.AppCompat.Widget;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// Full-screen confirmation for a QR request. The activity toolbar is hidden while resumed.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Android.Runtime.Register("torteza.droid.views.BizumQRSolicitudConfirmacionView")]
+    public class BizumQRSolicitudConfirmacionView : BaseFragment<BizumQRSolicitudConfirmacionViewModel>
+    {
+		private Toolbar toolbar;
+
+		protected override int FragmentId => Resource.Layout.fragment_bizum_solicitud_qr_confirmacion;
+
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+		{
+			var view = base.OnCreateView(inflater, container, savedInstanceState);
+			toolbar = this.Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
+			return view;
+        }
+
+		public override void OnResume()
+		{
+			base.OnResume();
+            toolbar.Visibility = ViewStates.Gone;
+		}
+
+		public override void OnPause()
+		{
+            // Restored on pause so that the toolbar reappears for the next screen.
+            toolbar.Visibility = ViewStates.Visible;
+			base.OnPause();
+		}
+	}
+}

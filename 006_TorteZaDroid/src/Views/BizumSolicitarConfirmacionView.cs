@@ -1,0 +1,51 @@
+using Android.Content;
+using TorteZa.Droid.Views;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+using AndroidX.AppCompat.Widget;
+using Android.Views;
+using TorteZa.Core.ViewModels;
+using Android.OS;
+using MvvmCross.Binding.BindingContext;
+using AndroidX.Core.Widget;
+using Android.Widget;
+using TorteZa.Droid.CustomViews;
+using Android.Runtime;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// Confirmation screen for a money request that hides the activity toolbar while it is in
+    /// front.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.main_content, addToBackStack: true)]
+    [Register("torteza.droid.views.BizumSolicitarConfirmacionView")]
+    public class BizumSolicitarConfirmacionView : BaseFragment<BizumSolicitarConfirmacionViewModel>
+    {
+        private AndroidX.AppCompat.Widget.Toolbar toolbar;
+
+        protected override int FragmentId => Resource.Layout.view_bizumsolicitarconfirmacion;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var view = base.OnCreateView(inflater, container, savedInstanceState);
+
+            toolbar = Activity.FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.toolbar);
+
+            return view;
+        }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+
+            toolbar.Visibility = ViewStates.Gone;
+        }
+
+        public override void OnPause()
+        {
+            // Shown again on pause so the next screen gets the toolbar back.
+            toolbar.Visibility = ViewStates.Visible;
+            base.OnPause();
+        }
+    }
+}

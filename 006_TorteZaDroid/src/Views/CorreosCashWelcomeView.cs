@@ -1,0 +1,58 @@
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using TorteZa.Core.ViewModels;
+using TorteZa.Core.Utils;
+using TorteZa.Droid.CustomViews;
+using TorteZa.Droid.Utils;
+
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+using AndroidX.AppCompat.Widget;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// Welcome page of the service; it hides the activity's shared toolbar while it is visible.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.CorreosCashWelcomeView")]
+    public class CorreosCashWelcomeView : BaseFragment<CorreosCashWelcomeViewModel>
+    {
+        private View view;
+        Toolbar toolbar;
+
+        protected override int FragmentId => Resource.Layout.CorreosCash_welcomeView;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            View bindingView = base.OnCreateView(inflater, container, savedInstanceState);
+
+            // The toolbar is found on the host activity because it sits outside this fragment's
+            // layout.
+            toolbar = Activity.FindViewById<Toolbar>(TorteZa.Droid.Resource.Id.toolbar);
+
+            return bindingView;
+        }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+            toolbar.Visibility = ViewStates.Gone;
+        }
+
+        public override void OnPause()
+        {
+            base.OnPause();
+        }
+
+        public override void OnStop()
+        {
+            base.OnStop();
+            // Shown again on stop, not pause, so it stays hidden until the page is fully gone.
+            toolbar.Visibility = ViewStates.Visible;
+        }
+        
+    }
+}

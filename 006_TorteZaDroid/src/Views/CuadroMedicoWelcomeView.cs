@@ -1,0 +1,80 @@
+using System;using System.Collections.Generic;using System.Linq;using System.Threading.Tasks;
+using Android.App;using Android.Graphics;using Android.OS;using Android.Text;using Android.Views;using Android.Widget;using Android.Content;using Android.Views.InputMethods;using MvvmCross.Platforms.Android.Presenters.Attributes;using TorteZa.Core.ViewModels.Seguros;
+ 
+using TorteZa.Core.ViewModels.Seguros.Servicios.Auto;using MvvmCross.Commands;using MvvmCross.Navigation.EventArguments;using Android.Gms.Maps;using Android.Gms.Maps.Model;using TorteZa.Core.ViewModels;
+using AndroidX.AppCompat.Widget;
+using AndroidX.RecyclerView.Widget;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
+using System.Runtime.CompilerServices;
+using Android.Provider;
+using Android.Runtime;
+using MvvmCross.DroidX.RecyclerView;
+using TorteZa.Android.Helpers;
+using TorteZa.Core.Models.App_Data;
+using TorteZa.Core.ViewModels.Seguros.Servicios.Auto.Parcial;
+using TorteZa.Droid.Helpers;
+using System.Timers;
+using Action = System.Action;
+using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
+using TorteZa.Core;
+using TorteZa.Core.Helpers;
+using MvvmCross;
+using TorteZa.Core.Services;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services.Http;
+using AndroidX.Core.Content;
+using MvvmCross.Plugin.Messenger;
+
+namespace TorteZa.Droid.Views
+{
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.CuadroMedicoWelcomeView")]
+    public class CuadroMedicoWelcomeView : BaseFragment<CuadroMedicoWelcomeViewModel>
+    {
+        private Toolbar toolbar;
+        private View view;
+        protected override int FragmentId
+        {
+            get
+            {
+                return Resource.Layout.cuadro_medico_welcome_view;
+            }
+        }
+        
+        /// <summary>
+        /// The inflated view is also kept in a field.
+        /// </summary>
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+             view = base.OnCreateView(inflater, container, savedInstanceState);
+
+            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
+
+            return view;
+        }
+
+        public override void OnResume()
+        {
+
+            base.OnResume();
+
+            // The welcome page runs without the activity toolbar. It is hidden each time the page
+            // resumes.
+            toolbar.Visibility = ViewStates.Gone;
+        }
+
+        public override void OnPause()
+        {
+            base.OnPause();
+        }
+
+        /// <summary>
+        /// OnStop restores the activity toolbar, which is also used by other screens.
+        /// </summary>
+        public override void OnStop()
+        {
+            toolbar.Visibility = ViewStates.Visible;
+            base.OnStop();
+        }
+    }
+}

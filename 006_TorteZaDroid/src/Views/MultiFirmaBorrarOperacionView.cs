@@ -1,0 +1,54 @@
+using Android.App;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using AndroidX.AppCompat.Widget;
+using AndroidX.RecyclerView.Widget;
+using TorteZa.Core.Helpers;
+using TorteZa.Core.ViewModels;
+using MvvmCross;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The full-screen request step for deleting an operation, shown inside the main content frame.
+    /// </summary>
+    [Register("torteza.droid.views.MultiFirmaBorrarOperacionView")]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    public class MultiFirmaBorrarOperacionView : BaseFragment<MultiFirmaBorrarOperacionViewModel>
+    {
+        private Toolbar toolbar;
+
+        protected override int FragmentId => Resource.Layout.multiFirma_borrar_operacion_view;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var view = base.OnCreateView(inflater, container, savedInstanceState);
+            // The toolbar belongs to the host activity, not this fragment's layout, so it is
+            // looked up on Activity.
+            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
+            return view;
+        }
+
+        public override void OnResume()
+        {
+            base.OnResume();
+            // Hidden while this screen is in front; OnStop shows it again for the next screen.
+            toolbar.Visibility = ViewStates.Gone;
+        }
+
+        public override void OnPause()
+        {
+            base.OnPause();
+        }
+
+        public override void OnStop()
+        {
+            base.OnStop();
+            // Shown again on stop, so screens that follow keep the activity toolbar.
+            toolbar.Visibility = ViewStates.Visible;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using TorteZa.Core.ViewModels;
+using MvvmCross.DroidX.RecyclerView.ItemTemplates;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// Headers get the list item layout and other items the reorderable layout.
+    /// </summary>
+    public class OperativasGroupsSelector : IMvxTemplateSelector
+    {
+        public int ItemTemplateId { get; set; } = Resource.Layout.view_operaciones_destacadas_reordenable_item;
+
+        public int GetItemViewType(object item)
+        {
+            if (item is HeaderOperativasGroup headerGroup)
+                return 0;
+
+            return 1;
+        }
+
+        public int GetItemLayoutId(int viewType)
+        {
+            switch (viewType)
+            {
+                case 0:
+                    return Resource.Layout.view_operaciones_destacadas_list_item;
+                    
+                default:
+                    {
+                        return ItemTemplateId;
+                    }
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
+{
+    public enum EstadoConsentimientoBizumID
+    {
+        Pendiente = 0,
+        Aceptado = 1,
+        Rechazado = 2,
+        Cancelado = 3,
+        Caducado = 4,
+        PendienteRegistro = 5,
+        PendienteLogin = 6,
+        Todos = 7
+    }
+}

@@ -1,0 +1,17 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuario
+{
+    /// <summary>
+    /// TipoOperacionCeca
+    /// </summary>
+    public enum TipoOperacionCeca
+    {
+        //Alta
+        ALTA,
+
+        //Modificación
+        MODIFICACION,
+
+        //Baja
+        BAJA
+    }
+}

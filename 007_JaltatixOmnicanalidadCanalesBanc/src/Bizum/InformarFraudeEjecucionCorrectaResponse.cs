@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
+{
+    /// <summary>
+    /// Empty body. Only a successful reply carries meaning.
+    /// </summary>
+    public class InformarFraudeEjecucionCorrectaResponse
+    {
+
+    }
+}

@@ -1,0 +1,33 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
+{
+    /// <summary>
+    /// TipoOperacion
+    /// </summary>
+    public enum TipoOperacion
+    {
+        /// <summary>
+        /// Indefinido
+        /// </summary>
+        Indefinido,
+
+        /// <summary>
+        /// Pago (P2P)
+        /// </summary>
+        Pago,
+
+        /// <summary>
+        /// SolicitudPago (IDOrdenante=0 and IDBeneficiario>0)
+        /// </summary>
+        SolicitudPago,
+
+        /// <summary>
+        /// Devolucion (TipoPago=DEVP/DEVB)
+        /// </summary>
+        Devolucion,
+
+        /// <summary>
+        /// Anulacion
+        /// </summary>
+        Anulacion
+    }    
+}

@@ -1,0 +1,25 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
+{
+    /// <summary>
+    /// Tipos de operación de ComEx
+    /// </summary>
+    public enum TipoOperacionComex
+    {
+        /// <summary>
+        /// Compra venta de divisas a plazo
+        /// </summary>
+        CompraVentaDivisasPlazo = 0,
+        /// <summary>
+        /// Contrato de solicitud de apertura CDI
+        /// </summary>
+        SolicitudAperturaCDI = 1,
+        /// <summary>
+        /// Contrato de solicitud de modificación CDI
+        /// </summary>
+        SolicitudModificacionCDI = 2,
+        /// <summary>
+        /// AltaRemesaElectronica
+        /// </summary>
+        AltaRemesaElectronica = 3
+    }
+}

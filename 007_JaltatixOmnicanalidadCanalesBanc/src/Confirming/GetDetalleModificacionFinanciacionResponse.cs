@@ -1,0 +1,62 @@
+using System;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming
+{
+    /// <summary>
+    /// Detail of a change to a financing, with the previous amount and due date shown next to the
+    /// new ones.
+    /// </summary>
+    public class GetDetalleModificacionFinanciacionResponse : BaseApiResponse
+    {
+        public Guid IdOperacion { get; set; }
+
+        public string NumeroOperacion { get; set; }
+
+        public DateTime? FechaOperacion { get; set; }
+
+        public string TipoOperacion { get; set; }
+
+        public string UsuarioCreador { get; set; }
+
+        public string TitularLinea { get; set; }
+
+        public string TitularNif { get; set; }
+
+        public string NumeroProducto { get; set; }
+
+        public string CuentaAsociada { get; set; }
+
+        /// <summary>
+        /// Values before the change; Importe and FechaVencimientoFinanciacion below hold the new
+        /// ones.
+        /// </summary>
+        public decimal ImporteAnterior { get; set; }
+
+        public DateTime FechaVencimientoFinanciacionAnterior { get; set; }
+
+        public decimal Importe { get; set; }
+
+        public DateTime FechaAltaPrevista { get; set; }
+
+        public DateTime FechaVencimientoFinanciacion { get; set; }
+
+        public decimal Intereses { get; set; }
+
+        public decimal InteresPorcentaje { get; set; }
+
+        public decimal Comisiones { get; set; }
+
+        public decimal Tae { get; set; }
+
+        public string ClaveOrden { get; set; }
+
+
+        public DatosFirma DatosFirma { get; set; }
+
+        public EstadosOperacionesConsultaConfirming Estado { get; set; }
+
+        public bool PermiteAnular { get; set; }
+        public bool PermiteBorrar { get; set; }
+        public bool PermiteFirmar { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contratos
+{
+    /// <summary>
+    /// Has no members of its own.
+    /// </summary>
+    public class GuardarAceptacionContratoCondicionesFamiliaResponse : BaseApiResponse
+    {
+    }
+}

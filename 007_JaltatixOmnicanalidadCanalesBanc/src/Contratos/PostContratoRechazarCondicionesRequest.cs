@@ -1,0 +1,12 @@
+using System;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contratos
+{
+    /// <summary>
+    /// Not nullable, so an omitted version arrives as 0.
+    /// </summary>
+    public class PostContratoRechazarCondicionesRequest
+    {
+        public int Version { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
+{
+    public enum EstadoOrden
+    {
+        /// <summary>
+        /// Order states from 0 to 12. These are separate from the EstadoOrdenDto codes, which start
+        /// at 11, so the same number means a different state in each enum.
+        /// </summary>
+        NO_INFORMADO = 0,
+        EN_ADMISION = 1,
+        EN_PROCESO = 2,
+        EN_REPARTO = 3,
+        COMPLETADA = 4,
+        DEVUELTO_POR_OTRAS_CAUSAS = 5,
+        CANCELADA = 6,
+        CADUCADA = 7,
+        AVISADO = 8,
+        NO_VISIBLE = 9,
+        ERROR = 10,
+        DEVUELTO_POR_CANCELACION = 11,
+        DEVUELTO_POR_CADUCIDAD = 12
+    }
+}

@@ -1,0 +1,11 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.SignatureConfirm.Response;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa
+{
+    /// <summary>
+    /// Adds nothing, so its whole shape comes from IniciarOperacionResponse.
+    /// </summary>
+    public class IniciarAltaCuentaConTuCasaResponse : IniciarOperacionResponse
+    {
+    }
+}

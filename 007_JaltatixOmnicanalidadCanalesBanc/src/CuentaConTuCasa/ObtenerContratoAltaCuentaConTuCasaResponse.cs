@@ -1,0 +1,12 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa
+{
+    /// <summary>
+    /// Unlike the annex responses, this type does not derive from BaseApiResponse.
+    /// </summary>
+    public class ObtenerContratoAltaCuentaConTuCasaResponse
+    {
+        public string NombreDocumento { get; set; }
+
+        public byte[] Documento { get; set; }
+    }
+}

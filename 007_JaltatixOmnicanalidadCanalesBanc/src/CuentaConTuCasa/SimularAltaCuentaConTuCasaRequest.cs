@@ -1,0 +1,7 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa
+{
+    public class SimularAltaCuentaConTuCasaRequest
+    {
+        public string NombreCreador { get; set; }
+    }
+}

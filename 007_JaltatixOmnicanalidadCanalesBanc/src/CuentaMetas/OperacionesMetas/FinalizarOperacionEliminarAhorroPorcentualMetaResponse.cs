@@ -1,0 +1,12 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas
+{
+    /// <summary>
+    /// Signing result with text for the app.
+    /// </summary>
+    public class FinalizarOperacionEliminarAhorroPorcentualMetaResponse : BaseApiResponse
+    {
+        public string Titulo { get; set; }
+        public EstadoFirmaOperacionesMeta EstadoFirma { get; set; }
+        public string Mensaje { get; set; }
+    }
+}

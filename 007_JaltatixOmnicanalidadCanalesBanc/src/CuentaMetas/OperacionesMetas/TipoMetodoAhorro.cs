@@ -1,0 +1,16 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas
+{
+    /// <summary>
+    /// Same values from 1 to 7 as TipoMetodoAhorroConsulta. Keep both in step.
+    /// </summary>
+    public enum TipoMetodoAhorro
+    {
+        TransferenciaPeriodica = 1,
+        RedondeoTarjeta = 2,
+        AportacionExtraordinaria = 3,
+        RetiradaExtraordinaria = 4,
+        TraspasoEntreMetas = 5,
+        AhorroPorcentualIngreso = 6,
+        Asignado = 7
+    }
+}

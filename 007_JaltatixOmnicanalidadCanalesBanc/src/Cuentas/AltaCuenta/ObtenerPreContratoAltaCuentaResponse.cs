@@ -1,0 +1,24 @@
+using Jaltatix.Omnicanalidad.Components.DataAccess;
+using Jaltatix.Omnicanalidad.Components.ExceptionManagement;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta
+{
+    /// <summary>
+    /// Response para para obtener el preContrato de la solicitud de alta de cuenta para firmar a través de BBDD.
+    /// 
+    /// - Valida los datos de entrada.
+    /// - Recupera el documento
+    /// - Genera el documento.
+    /// </summary>
+    public class ObtenerPreContratoAltaCuentaResponse : BaseApiResponse
+    {
+        /// <summary>
+        /// nombre del documento
+        /// </summary>
+        public string NombreDocumento { get; set; }
+        /// <summary>
+        /// string del documento en base64
+        /// </summary>
+        public byte[] Documento { get; set; }
+    }
+}

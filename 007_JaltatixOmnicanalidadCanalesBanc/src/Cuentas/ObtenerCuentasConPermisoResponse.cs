@@ -1,0 +1,17 @@
+using Jaltatix.Omnicanalidad.Components.DataAccess;
+using Jaltatix.Omnicanalidad.Components.ExceptionManagement;
+using System.Collections.Generic;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
+{
+    /// <summary>
+    /// Subset of the requested accounts on which the user holds permission.
+    /// </summary>
+    public class ObtenerCuentasConPermisoResponse : BaseApiResponse
+    {
+        /// <summary>
+        /// Listado de cuentas sobre las que se tiene permiso u
+        /// </summary>
+        public IEnumerable<string> Cuentas { get; set; }
+    }
+}

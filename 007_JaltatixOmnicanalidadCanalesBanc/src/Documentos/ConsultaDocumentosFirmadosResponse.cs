@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
+{
+    /// <summary>
+    /// Documents can be null when MessageError is filled.
+    /// </summary>
+    public class ConsultaDocumentosFirmadosResponse : BaseApiResponse
+    {
+        public IEnumerable<DocumentoFirmadoDto> Documentos { get; set; }
+        public string MessageError { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
+{
+    /// <summary>
+    /// Adds nothing to the base.
+    /// </summary>
+    public class DocumentoPendienteDto : DocumentoBaseDto
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
+{
+    /// <summary>
+    /// Same values as RecibosPagados.TipoRecibo, with Vacio as 4 for empty.
+    /// </summary>
+    public enum TipoDomiciliacion
+    {
+        Core = 1,
+        N19 = 2,
+        B2B = 3,
+        Vacio = 4
+    }
+}

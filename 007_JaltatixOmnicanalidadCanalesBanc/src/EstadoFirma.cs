@@ -1,0 +1,14 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
+{
+    /// <summary>
+    /// Iniciada is 0, the default.
+    /// </summary>
+    public enum EstadoFirma
+    {
+        Iniciada,
+        FirmaPendiente,
+        FirmaCancelada,
+        Aceptada,
+        Error
+    }
+}

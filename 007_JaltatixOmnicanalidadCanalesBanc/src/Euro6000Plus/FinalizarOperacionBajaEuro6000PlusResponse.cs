@@ -1,0 +1,14 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Euro6000Plus
+{
+    /// <summary>
+    /// Result of finishing the card network cancellation.
+    /// </summary>
+    public class FinalizarOperacionBajaEuro6000PlusResponse
+    {
+        public EstadoFirma EstadoFirma { get; set; }
+
+        public string Mensaje { get; set; }
+
+        public string Titulo { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Euro6000Plus
+{
+    /// <summary>
+    /// Receipt of the sign-up as raw bytes plus its file name.
+    /// </summary>
+    public class GetJustificanteOperacionAltaEuro6000Response : BaseApiResponse
+    {
+        public byte[] Justificante { get; set; }
+
+        public string NombreJustificante { get; set; }
+    }
+}

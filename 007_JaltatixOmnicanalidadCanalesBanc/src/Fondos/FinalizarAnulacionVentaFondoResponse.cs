@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// This adds nothing to the signature completion response.
+    /// </summary>
+    public class FinalizarAnulacionVentaFondoResponse: FinalizarFirmaSPAResponse
+    {
+    }
+}

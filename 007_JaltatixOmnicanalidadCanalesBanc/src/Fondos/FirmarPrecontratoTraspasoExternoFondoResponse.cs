@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// Only the base response fields are returned.
+    /// </summary>
+    public class FirmarPrecontratoTraspasoExternoFondoResponse: BaseApiResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// This adds nothing to the operation start response.
+    /// </summary>
+    public class IniciarCompraFondoResponse: IniciarOperacionResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
+{
+    /// <summary>
+    /// Carries no fields.
+    /// </summary>
+    public class GdprObtenerEstadoRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
+{
+    public class GdprRechazoConsentimientosResponse
+    {
+    }
+}

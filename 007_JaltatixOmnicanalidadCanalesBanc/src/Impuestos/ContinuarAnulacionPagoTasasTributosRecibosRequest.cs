@@ -1,0 +1,15 @@
+using System;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
+{
+    /// <summary>
+    /// Identifies by its Guid the cancellation to continue.
+    /// </summary>
+    public class ContinuarAnulacionPagoTasasTributosRecibosRequest
+    {
+        /// <summary>
+        /// Id de operacion de la operacion
+        /// </summary>
+        public Guid IdOperacion { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
+{
+    public enum EstadoFirmaImpuestos
+    {
+        /// <summary>
+        /// Finalizada is 0, so the default value reads as completed. The error states run from 3 to
+        /// 6.
+        /// </summary>
+        Finalizada = 0,
+        PendienteFirma = 1,
+        FirmadaNoEjecutada = 2,
+        Error = 3,
+        ErrorValidacion = 4,
+        ErrorAutorizacion = 5,
+        ErrorLimites = 6
+    }
+}

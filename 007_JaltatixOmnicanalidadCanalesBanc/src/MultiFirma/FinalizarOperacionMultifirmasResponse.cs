@@ -1,0 +1,26 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
+{
+    /// <summary>
+    /// On failure, Mensaje and Titulo describe the error, and EstadoFirma gives the resulting
+    /// state.
+    /// </summary>
+    public class FinalizarOperacionMultifirmasResponse : BaseApiResponse
+    {
+        /// <summary>
+        /// Indica el estado obtenido tras la finalización de la firma
+        /// </summary>
+        public EstadoFirmaEnum EstadoFirma { get; set; }
+
+        /// <summary>
+        /// Se utiliza cuando hubo un error en la finalización de la firma.
+        /// Contiene el mensaje de error    
+        /// </summary>
+        public string Mensaje { get; set; }
+
+        /// <summary>
+        /// Se utiliza cuando hubo un error en la finalización de la firma.
+        /// Contiene el título del error producido
+        /// </summary>
+        public string Titulo { get; set; }
+    }
+}

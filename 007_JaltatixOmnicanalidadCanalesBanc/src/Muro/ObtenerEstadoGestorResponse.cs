@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro
+{
+    /// <summary>
+    /// Wraps an adviser's availability.
+    /// </summary>
+    public class ObtenerEstadoGestorResponse
+    {
+        public EstadoGestor EstadoGestor { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado
+{
+    /// <summary>
+    /// DTO que contiene los datos de retorno de la peticion
+    /// </summary>    
+    public class AceptarCondicionesSoloLecturaResponse
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado
+{
+    /// <summary>
+    /// Result of finishing an operability change. Error is a number here, not a flag.
+    /// </summary>
+    public class FinalizarModificarOperatividadResponse
+    {
+        /// <summary>
+        /// Obtiene o establece la referencia para volver al proceso de firma de pasos superiores
+        /// </summary>        
+        public EstadoFirmaOperatividad EstadoFirma { get; set; }
+
+        /// <summary>
+        /// Obtiene o establece mensaje a mostrar si al modificar la operatividad se produce algun error
+        /// </summary>        
+        public string Mensaje { get; set; }
+
+        /// <summary>
+        /// Información detallada del error
+        /// </summary>
+        public int Error { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado
+{
+    /// <summary>
+    /// Newtonsoft writes Justificante as a base64 string, which makes the JSON about a third larger
+    /// than the document.
+    /// </summary>
+    public class FinalizarOperacionBajaTarjetaPrepagoResponse : FinalizarFirmaBaseResponse
+    {
+        public string NombreDocumento { get; set; }
+
+        public byte[] Justificante { get; set; }
+    }
+}

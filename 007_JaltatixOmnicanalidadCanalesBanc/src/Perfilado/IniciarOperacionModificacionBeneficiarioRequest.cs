@@ -1,0 +1,35 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado
+{
+    /// <summary>
+    /// Starts a change to an existing beneficiary, identified by Id; every other field is sent in
+    /// full.
+    /// </summary>
+    public class IniciarOperacionModificacionBeneficiarioRequest
+    {
+        public int Id { get; set; }
+
+        public string Destinatario { get; set; }
+
+        public string CuentaDestino { get; set; }
+
+        public string BIC { get; set; }
+
+        public string Pais { get; set; }
+
+        public string Poblacion { get; set; }
+
+        public string Domicilio { get; set; }
+
+        public string IBAN { get; set; }
+
+        public bool EsIban { get; set; }
+
+        public bool EsIbanSepa { get; set; }
+
+        public string CodigoPais { get; set; }
+
+        public string Alias { get; set; }
+
+        public TipoBeneficiario TipoBeneficiario { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
+{
+    /// <summary>
+    /// Account whose plans are listed.
+    /// </summary>
+    public class GetListadoPlanesRequest
+    {
+        public string Cuenta { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas
+{
+    public enum TipoOperacionPlanEmpleo
+    {
+        /// <summary>
+        /// Starts at 1, so zero matches no operation.
+        /// </summary>
+        AportacionPlanEmpleo = 1
+    }
+}

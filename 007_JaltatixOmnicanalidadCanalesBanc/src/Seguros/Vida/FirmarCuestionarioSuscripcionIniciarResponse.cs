@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
+{
+	/// <summary>
+	/// Response del método FirmarCuestionarioSuscripcionIniciar. 
+	/// </summary>
+	public class FirmarCuestionarioSuscripcionIniciarResponse : IniciarOperacionResponse
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Simuladores
+{
+    /// <summary>
+    /// Returns only the URL at which the process continues.
+    /// </summary>
+    public class CrearProcesoSimuladorAhorroRentaResponse
+    {
+        public string UrlProceso { get; set; }
+    }
+}

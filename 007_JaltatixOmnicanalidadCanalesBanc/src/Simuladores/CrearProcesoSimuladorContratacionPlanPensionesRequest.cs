@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Simuladores
+{
+    /// <summary>
+    /// Empty body.
+    /// </summary>
+    public class CrearProcesoSimuladorContratacionPlanPensionesRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
+{
+    /// <summary>
+    /// Empty body.
+    /// </summary>
+    public class FirmarPrecontratoAltaModeloTarjetaRequest
+    {
+    }
+}

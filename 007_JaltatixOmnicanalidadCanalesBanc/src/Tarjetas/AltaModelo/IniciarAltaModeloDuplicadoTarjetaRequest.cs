@@ -1,0 +1,12 @@
+using System;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
+{
+    /// <summary>
+    /// Takes the IdOperacion returned by the simulate step.
+    /// </summary>
+    public class IniciarAltaModeloDuplicadoTarjetaRequest
+    {
+        public Guid IdOperacion { get; set; }
+    }
+}

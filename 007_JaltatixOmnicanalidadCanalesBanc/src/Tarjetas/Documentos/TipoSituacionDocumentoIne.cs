@@ -1,0 +1,18 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos
+{
+  #region TipoSituacionDocumentoIne
+
+  /// <summary>
+  /// Mirrors TipoSituacionINE, value for value.
+  /// </summary>
+  public enum TipoSituacionDocumentoIne
+  {
+    INEyContrato = 0,
+
+    NoINEnoContrato = 1,
+
+    NoINEyContrato = 2
+  }
+
+  #endregion
+}

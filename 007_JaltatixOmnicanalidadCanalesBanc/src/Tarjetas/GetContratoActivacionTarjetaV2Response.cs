@@ -1,0 +1,11 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
+{
+    /// <summary>
+    /// The contract document as text, with its name.
+    /// </summary>
+    public class GetContratoActivacionTarjetaV2Response
+    {        
+        public string NombreDocumento { get; set; }
+        public string Documento { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
+{
+    /// <summary>
+    /// The INE document as text, with its name.
+    /// </summary>
+    public class GetDocumentoIneCambioModalidadPagoTarjetaV2Response
+    {        
+        public string NombreDocumento { get; set; }
+        public string Documento { get; set; }
+    }
+}

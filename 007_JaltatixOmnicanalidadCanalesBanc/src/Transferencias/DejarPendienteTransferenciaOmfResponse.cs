@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
+{
+    /// <summary>
+    /// Reports only an error flag and message.
+    /// </summary>
+    public class DejarPendienteTransferenciaOmfResponse : TransferenciaBaseResponse
+    {       
+    }
+}

@@ -1,0 +1,6 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
+{
+    public partial class GetJustificantePeriodicaRequest
+    {
+	}
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
+{
+    /// <summary>
+    /// Adds nothing to the shared finish request.
+    /// </summary>
+    public class TransferenciaInternacionalFinalizarRequest : FinalizarOperacionRequest
+    {
+    }
+}

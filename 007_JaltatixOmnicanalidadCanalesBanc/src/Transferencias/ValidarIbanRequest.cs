@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
+{
+    /// <summary>
+    /// Has no fields.
+    /// </summary>
+    public class ValidarIbanRequest
+    {
+    }
+}

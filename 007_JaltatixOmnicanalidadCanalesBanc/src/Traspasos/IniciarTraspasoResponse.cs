@@ -1,0 +1,6 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Traspasos
+{
+    public partial class IniciarTraspasoResponse : IniciarOperacionResponse
+    {
+	}
+}

@@ -1,0 +1,9 @@
+namespace JMRTDBinding {
+	public class Resource : global::_Microsoft.Android.Resource.Designer.Resource
+	{
+		static Resource()
+		{
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+	}
+}
