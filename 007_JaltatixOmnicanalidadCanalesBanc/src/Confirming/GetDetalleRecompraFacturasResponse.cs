@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Banca.Acceso.Operaciones.Contract;
 using System;
 using System.Collections.Generic;
 

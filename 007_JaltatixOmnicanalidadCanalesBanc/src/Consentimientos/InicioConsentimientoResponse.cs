@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Banca.Acceso.Operaciones.Contract;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos
 {

@@ -1,6 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Components.DataAccess;
-using Jaltatix.Omnicanalidad.Components.ExceptionManagement;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas
 {

@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Components.DataAccess;
-using Jaltatix.Omnicanalidad.Components.ExceptionManagement;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
 {

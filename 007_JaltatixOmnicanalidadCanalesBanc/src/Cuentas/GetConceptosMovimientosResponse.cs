@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Jaltatix.Omnicanalidad.Components.DataAccess;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
 {

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Components.DataAccess;
 using System.Collections.Generic;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Contract;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
 {

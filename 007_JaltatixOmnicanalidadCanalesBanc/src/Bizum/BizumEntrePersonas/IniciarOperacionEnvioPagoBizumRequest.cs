@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Compartido;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas
 {

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Components.DataAccess;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Financiacion.PostFinanciacion
 {
