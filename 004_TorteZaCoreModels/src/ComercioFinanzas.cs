@@ -9,7 +9,7 @@ namespace TorteZa.Core.Models
         {
         }
 
-        public ComercioFinanzas(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.PfmComercioFinanzas c)
+        public ComercioFinanzas(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.PfmComercioFinanzas c)
         {
             // Value throws when the contract Id is null, so a source without an id cannot be
             // mapped.

@@ -20,7 +20,7 @@ public class ContratoRequest
     /// Uses Usuario.TipoDeLogin from the referenced contract assembly, while ContratoResult uses
     /// TipoUsuario.
     /// </summary>
-    public Usuario.TipoDeLogin TipoContrato { get; set; }
+    public global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin TipoContrato { get; set; }
 
     public ContratoRequest()
     {

@@ -89,7 +89,7 @@ namespace TorteZa.Core.Models
         /// </summary>
         public bool IsBizumActivado()
         {
-            return EstadoUsuario == EstadoConsultaUsuarios.Activo;
+            return EstadoUsuario == EstadoConsultaUsuarios.ACTV;
         }
     }
 }

@@ -1,3 +1,4 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -162,7 +163,7 @@ namespace TorteZa.Core.Models
                 + (FechaFin.HasValue ? FechaFin.Value.ToString("yyyyMMdd") : "_")
                 + (ImporteMaximo.HasValue ? ImporteMaximo.Value.ToString() : "_")
                 + (ImporteMinimo.HasValue ? ImporteMinimo.Value.ToString() : "_")
-                + ((Tipo.HasValue && Tipo.Value != TipoMovimiento.AMBOS) ? ((int)Tipo.Value).ToString() : "_")
+                + ((Tipo.HasValue && Tipo.Value != TipoMovimiento.TODOS) ? ((int)Tipo.Value).ToString() : "_")
                 + (CodigoConcepto.HasValue ? ((int)CodigoConcepto.Value).ToString() : "_");
         }
         /// <summary>
