@@ -1,5 +1,4 @@
 using MvvmCross;
-using MvvmCross.Binding.Extensions;
 using MvvmCross.Converters;
 using MvvmCross.Localization;
 using TorteZa.Core.Helpers;

@@ -6,7 +6,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Threading.Tasks;
 

@@ -1,7 +1,6 @@
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Threading.Tasks;
 using MvvmCross;

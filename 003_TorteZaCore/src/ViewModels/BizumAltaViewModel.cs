@@ -14,7 +14,6 @@ using JaltatixManager.Exceptions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Collections.Generic;
 using System.Linq;

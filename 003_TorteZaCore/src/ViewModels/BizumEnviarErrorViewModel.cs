@@ -5,7 +5,6 @@ using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
 
 namespace TorteZa.Core.ViewModels

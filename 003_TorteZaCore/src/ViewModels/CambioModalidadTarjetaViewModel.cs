@@ -16,7 +16,6 @@ using TorteZa.Core.Views;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using MvvmCross;
-using MvvmCross.Presenters.Attributes;
 using MvvmCross.Presenters.Hints;
 using static TorteZa.Core.Services.AdobeAnalyticsService.AdobeAnalyticsService;
 

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Flat.Cuentas;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using System;
 using static TorteZa.Core.Services.AdobeAnalyticsService.FlatConstants;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;

@@ -14,7 +14,6 @@ using TorteZa.Core.Services.API;
 using TorteZa.Core.Services.Common;
 using MvvmCross;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using Newtonsoft.Json;
 using WebServices.BackendExterno;
 

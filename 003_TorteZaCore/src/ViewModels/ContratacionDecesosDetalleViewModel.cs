@@ -4,7 +4,6 @@ using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.WeakSubscription;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
-using MvvmCross.Mvx;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -10,7 +10,6 @@ using MvvmCross.Base;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using TorteZa.Core.Managers;
-using MvvmCross.Messenger;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa;
 using Microsoft.Extensions.Logging;

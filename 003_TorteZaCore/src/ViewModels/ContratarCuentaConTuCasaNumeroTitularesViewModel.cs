@@ -6,7 +6,6 @@ using TorteZa.Core.Services.AnalyticsService;
 using TorteZa.Core.Validations;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
-using MvvmCross.Messenger;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -8,7 +8,6 @@ using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Threads;
 using MvvmCross;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using Microsoft.Extensions.Logging;

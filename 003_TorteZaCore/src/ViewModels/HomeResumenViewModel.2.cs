@@ -39,7 +39,6 @@ using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;

@@ -18,7 +18,6 @@ using MvvmCross;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.CustomControls;
 using TorteZa.Core.Charts;
-using MvvmCross.ViewModels.Error;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Base;
 using TorteZa.Core.Localization.Constants;
 using TorteZa.Core.Controllers.Helpers;

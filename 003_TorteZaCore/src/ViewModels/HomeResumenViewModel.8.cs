@@ -120,8 +120,8 @@ namespace TorteZa.Core.ViewModels
                 _currentState.IngresosGastosCategoriasResponse = await _finanzasManager.InformeIngresosGastosCategorias( cancellationToken);
 
                 var informe = InformeFinanzasPorCategoriaViewModel.CreateFromResponse(_currentState.IngresosGastosCategoriasResponse.Select(_currentState.FechaSeleccionada), _currentState.TipoSerie);
-                informe.SeleccionarCategoriaCommand = SeleccionarCategoriaCommand;
-                informe.SeleccionarCategoriaEspecialCommand = SeleccionarCategoriaEspecialCommand;
+                informe.SeleccionarCategoriaCommand = (MvxCommand<ChartCategoriaPfm>)SeleccionarCategoriaCommand;
+                informe.SeleccionarCategoriaEspecialCommand = (MvxCommand<ChartCategoriaPfm>)SeleccionarCategoriaEspecialCommand;
                 InformeFinanzasPorCategoria = informe;
 
                 UpdateTabsIngresosGastosNeto();

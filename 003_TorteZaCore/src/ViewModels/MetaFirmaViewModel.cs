@@ -12,7 +12,6 @@ using TorteZa.Core.Models.Firma;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
 using MvvmCross.Localization;
 using MvvmCross;

@@ -11,7 +11,6 @@ using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
 
 namespace TorteZa.Core.ViewModels

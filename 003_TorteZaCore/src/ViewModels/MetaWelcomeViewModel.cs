@@ -8,9 +8,7 @@ using MvvmCross.Commands;
 using MvvmCross.Localization;
 using MvvmCross.Logging;
 using MvvmCross.Navigation;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
-using MvvmCross.WeakSubscription;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -17,14 +17,11 @@ using TorteZa.Core.Services.Exceptions;
 using Microsoft.Maui.ApplicationModel;
 using MvvmCross.Core;
 using System.Net.Http.Headers;
-using MvvmCross.Binding.BindingContext;
-using MvvmCross.UI;
 using Microsoft.Maui.Networking;
 using TorteZa.Core.Models.Facturas;
 using System.Security.Cryptography;
 using TorteZa.Core.Models.Suscripciones;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CajonSastre;
-using MvvmCross.Navigation.EventArguments;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos;
 using static System.Net.Mime.MediaTypeNames;
 

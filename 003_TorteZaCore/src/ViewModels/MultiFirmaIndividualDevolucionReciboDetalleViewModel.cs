@@ -8,7 +8,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Recibos
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
-using MvvmCross.Navigation.EventArguments;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -17,7 +17,6 @@ using TorteZa.Core.Extensions;
 using Newtonsoft.Json;
 using TorteZa.Core.Models.Jaltatix;
 
-using static MvvmCross.ViewModels.MvxNavigationOptions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma;
 using MvvmCross.Plugin.JsonLocalization;

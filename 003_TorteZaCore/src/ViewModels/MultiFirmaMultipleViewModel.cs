@@ -17,7 +17,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Extensions;
 using Newtonsoft.Json;
 
-using static MvvmCross.ViewModels.MvxNavigationOptions;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Plugin.JsonLocalization;

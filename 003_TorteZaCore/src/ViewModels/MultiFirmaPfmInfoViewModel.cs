@@ -8,7 +8,6 @@ using TorteZa.Core.JaltatixManagers.Models;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using MvvmCross;
-using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;

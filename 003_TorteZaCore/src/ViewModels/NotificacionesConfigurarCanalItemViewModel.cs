@@ -7,7 +7,6 @@ using TorteZa.Core.Resources;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
-using MvvmCross.Error;
 using MvvmCross;
 using MvvmCross.Base;
 

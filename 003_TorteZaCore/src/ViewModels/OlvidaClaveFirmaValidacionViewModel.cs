@@ -2,7 +2,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
-using MvvmCross.Messenger;
 
 namespace TorteZa.Core.ViewModels
 {

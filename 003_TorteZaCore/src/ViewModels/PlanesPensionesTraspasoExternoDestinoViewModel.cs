@@ -9,7 +9,6 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.ViewModels.Result;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

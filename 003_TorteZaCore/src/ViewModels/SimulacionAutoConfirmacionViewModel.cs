@@ -1,5 +1,4 @@
 using MvvmCross.Commands;
-using MvvmCross.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;
 using MvvmCross;

@@ -9,7 +9,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using MvvmCross.Binding.Extensions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

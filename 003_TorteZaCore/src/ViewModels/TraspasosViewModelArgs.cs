@@ -6,7 +6,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using TorteZa.Core.JaltatixManagers;

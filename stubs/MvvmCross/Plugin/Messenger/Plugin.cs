@@ -1,0 +1,8 @@
+// Stand-in for MvvmCross's Messenger plugin: loading it registers the messenger.
+namespace MvvmCross.Plugin.Messenger
+{
+    public class Plugin : IMvxPlugin
+    {
+        public void Load() => Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMvxMessenger, MvxMessengerHub>();
+    }
+}
