@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Android.Runtime;
+using Java.Interop;
 using Java.IO;
 
 namespace Org.Jmrtd.Cbeff {

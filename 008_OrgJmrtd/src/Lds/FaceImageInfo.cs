@@ -576,7 +576,7 @@ namespace Org.Jmrtd.Lds
 
             // Metadata.xml XPath method reference: path="/api/package[@name='org.jmrtd.lds']/class[@name='FaceImageInfo.EyeColor']/method[@name='toInt' and count(parameter)=0]"
             [Register ("toInt", "()I", "GetToIntHandler")]
-            public override int ToInt ()
+            public override unsafe int ToInt ()
             {
                 // An abstract invocation: it always dispatches virtually to the Java object,
                 // because the member is abstract and has no base body to call non-virtually.

@@ -1,0 +1,37 @@
+using Android.Runtime;
+using Java.Interop;
+using System;
+
+#pragma warning disable CA1009, CA1033, CS1591
+
+namespace Org.Jmrtd.Cert {
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.jmrtd.cert']/class[@name='CardVerifiableCertificate']"
+	[global::Android.Runtime.Register ("org/jmrtd/cert/CardVerifiableCertificate", DoNotGenerateAcw=true)]
+	public partial class CardVerifiableCertificate : global::Java.Security.Cert.Certificate {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("org/jmrtd/cert/CardVerifiableCertificate", typeof (CardVerifiableCertificate));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected CardVerifiableCertificate (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

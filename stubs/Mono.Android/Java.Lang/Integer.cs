@@ -1,0 +1,21 @@
+// Stand-in for Java.Lang.Integer (Mono.Android): the peer of java.lang.Integer; bindings name it in
+// their signatures and call none of its members yet.
+using Android.Runtime;
+using Java.Interop;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Integer", typeof (Integer));
+
+		public override JniPeerMembers JniPeerMembers => _members;
+
+		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+		protected override Type ThresholdType => _members.ManagedPeerType;
+
+		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
