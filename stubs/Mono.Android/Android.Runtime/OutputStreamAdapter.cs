@@ -11,6 +11,11 @@ namespace Android.Runtime
 
 		public Stream BaseStream { get; }
 
+		public override void Write (int b)
+		{
+			BaseStream.WriteByte ((byte) b);
+		}
+
 		/// <summary>The handle of a new adapter over the stream, or zero for null.</summary>
 		public static IntPtr ToLocalJniHandle (Stream value)
 		{

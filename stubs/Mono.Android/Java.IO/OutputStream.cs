@@ -19,5 +19,9 @@ namespace Java.IO
 		protected OutputStream () { }
 
 		protected OutputStream (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>Java's OutputStream.write(int): writes the low eight bits of b.</summary>
+		[Register ("write", "(I)V", "")]
+		public abstract void Write (int b);
 	}
 }
