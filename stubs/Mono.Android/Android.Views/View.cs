@@ -17,5 +17,10 @@ namespace Android.Views
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
+		public interface IOnClickListener : IJavaObject, IJavaPeerable
+		{
+		}
 	}
 }
