@@ -1,6 +1,6 @@
-// Stand-in for Android.Runtime.JavaCollection<T> (Mono.Android): a java.util.Collection peer that
-// carries a collection between .NET and Java. With no Java here the peer keeps the items itself, so
-// a collection handed to Java by its handle comes back with the same items.
+// Stand-in for Android.Runtime.JavaCollection<T> and JavaCollection (Mono.Android): a java.util.Collection
+// peer that carries a collection between .NET and Java. With no Java here the peer keeps the items
+// itself, so a collection handed to Java by its handle comes back with the same items.
 using System.Collections;
 
 namespace Android.Runtime
@@ -43,5 +43,24 @@ namespace Android.Runtime
 		public IEnumerator<T> GetEnumerator () => items.GetEnumerator ();
 		IEnumerator IEnumerable.GetEnumerator () => items.GetEnumerator ();
 		public bool Remove (T item) => items.Remove (item);
+	}
+
+	[Register ("java/util/Collection", DoNotGenerateAcw = true)]
+	public class JavaCollection : JavaCollection<object>, ICollection
+	{
+		public JavaCollection (IEnumerable items) : base (items.Cast<object> ()) { }
+
+		public JavaCollection (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static IntPtr ToLocalJniHandle (ICollection items)
+		{
+			if (items == null)
+				return IntPtr.Zero;
+			return (items as JavaCollection ?? new JavaCollection (items)).Handle;
+		}
+
+		bool ICollection.IsSynchronized => false;
+		object ICollection.SyncRoot => this;
+		void ICollection.CopyTo (Array array, int index) { foreach (var item in this) array.SetValue (item, index++); }
 	}
 }

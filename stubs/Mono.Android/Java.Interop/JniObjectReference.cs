@@ -9,6 +9,9 @@ namespace Java.Interop
 			Handle = handle;
 		}
 
+		/// <summary>A reference of the given kind; the stand-in runtime keeps no kinds of reference.</summary>
+		public JniObjectReference (IntPtr handle, JniObjectReferenceType type) : this (handle) { }
+
 		public IntPtr Handle { get; }
 
 		public bool IsValid => Handle != IntPtr.Zero;

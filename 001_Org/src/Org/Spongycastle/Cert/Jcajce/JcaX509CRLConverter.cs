@@ -186,7 +186,7 @@ namespace Org.Spongycastle.Cert.Jcajce
 					JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 					__args [0] = new JniArgumentValue ((__self == null) ? IntPtr.Zero : ((global::Java.Lang.Object) __self).Handle);
 					__args [1] = new JniArgumentValue (native_msg);
-					__args [2] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+					__args [2] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : cause.Handle);
 					var __result = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__result.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);

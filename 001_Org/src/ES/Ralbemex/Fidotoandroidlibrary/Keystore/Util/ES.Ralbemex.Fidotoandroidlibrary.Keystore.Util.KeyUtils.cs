@@ -387,7 +387,7 @@ namespace ES.Ralbemex.Fidotoandroidlibrary.Keystore.Util {
 				// The Throwable is passed by its Java handle, and a null cause becomes a Java
 				// null. Only this single object is handed over; any search of its causes happens
 				// on the Java side.
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) cause) == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [0] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : cause.Handle);
 				var __rm = _members.StaticMethods.InvokeBooleanMethod ("findKeyPermanentlyInvalidatedException.(Ljava/lang/Throwable;)Z", __args);
 				return __rm;
 			} finally {
@@ -401,7 +401,7 @@ namespace ES.Ralbemex.Fidotoandroidlibrary.Keystore.Util {
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) cause) == null ? IntPtr.Zero : ((global::Java.Lang.Object) cause).Handle);
+				__args [0] = new JniArgumentValue ((cause == null) ? IntPtr.Zero : cause.Handle);
 				var __rm = _members.StaticMethods.InvokeBooleanMethod ("findUserNotAuthenticatedException.(Ljava/lang/Throwable;)Z", __args);
 				return __rm;
 			} finally {

@@ -1,0 +1,38 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Org.Spongycastle.Jce.Spec {
+	/// <summary>
+	/// The public key parameter set of a GOST 3410 key.
+	/// </summary>
+	// Metadata.xml XPath class reference: path="/api/package[@name='org.spongycastle.jce.spec']/class[@name='GOST3410PublicKeyParameterSetSpec']"
+	[global::Android.Runtime.Register ("org/spongycastle/jce/spec/GOST3410PublicKeyParameterSetSpec", DoNotGenerateAcw=true)]
+	public partial class GOST3410PublicKeyParameterSetSpec : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("org/spongycastle/jce/spec/GOST3410PublicKeyParameterSetSpec", typeof (GOST3410PublicKeyParameterSetSpec));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.DebuggerBrowsableAttribute (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Advanced)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected GOST3410PublicKeyParameterSetSpec (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
