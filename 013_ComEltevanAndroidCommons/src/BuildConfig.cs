@@ -73,7 +73,7 @@ namespace Com.Eltevan.Android.Commons {
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("Trimming", "IL2026:Members annotated with RequiresUnreferencedCodeAttribute or RequiresDynamicCodeAttribute require usage of APIs that cannot be statically analyzed.", Justification = "Implemented in base type")]
-		public BuildConfig ()
+		public unsafe BuildConfig ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skip creation when a handle is already set, so one managed instance never gets a

@@ -3,7 +3,6 @@ using Java.Lang;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Kotlin.Jvm.Functions;
 
 namespace Com.Eltevan.Android.Commons.Models
 {

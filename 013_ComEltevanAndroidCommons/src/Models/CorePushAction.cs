@@ -1,7 +1,6 @@
 using Android.Runtime;
 using Java.Lang;
 using System;
-using Kotlin.Jvm.Functions;
 using Com.Eltevan.Android.Commons.Actions;
 using System.Diagnostics.Tracing;
 

@@ -65,7 +65,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 		{
 			// If the base constructor has already attached a Java instance to this peer, return
 			// here. Creating a second Java object would orphan the first.
-			if (((global::Java.Interop.IJavaPeerable) this).Handle != IntPtr.Zero)
+			if (((global::Android.Runtime.IJavaObject) this).Handle != IntPtr.Zero)
 				return;
 
 			try {
@@ -308,7 +308,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Trimmer can't statically infer interface implementation.")]
 		[global::Android.Runtime.Register ("deleteCustomerFieldRequest", "()Lcom/eltevan/android/commons/api/requests/BaseRequest;", "")]
-		public global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? DeleteCustomerFieldRequest ()
+		public unsafe global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? DeleteCustomerFieldRequest ()
 		{
 			const string __id = "deleteCustomerFieldRequest.()Lcom/eltevan/android/commons/api/requests/BaseRequest;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
@@ -317,7 +317,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Trimmer can't statically infer interface implementation.")]
 		[global::Android.Runtime.Register ("getCustomerRequest", "()Lcom/eltevan/android/commons/api/requests/BaseRequest;", "")]
-		public global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? GetCustomerRequest ()
+		public unsafe global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? GetCustomerRequest ()
 		{
 			const string __id = "getCustomerRequest.()Lcom/eltevan/android/commons/api/requests/BaseRequest;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
@@ -326,7 +326,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Trimmer can't statically infer interface implementation.")]
 		[global::Android.Runtime.Register ("postAndDeleteCustomerLinkRequest", "()Lcom/eltevan/android/commons/api/requests/BaseRequest;", "")]
-		public global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? PostAndDeleteCustomerLinkRequest ()
+		public unsafe global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? PostAndDeleteCustomerLinkRequest ()
 		{
 			const string __id = "postAndDeleteCustomerLinkRequest.()Lcom/eltevan/android/commons/api/requests/BaseRequest;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
@@ -335,7 +335,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Trimmer can't statically infer interface implementation.")]
 		[global::Android.Runtime.Register ("putCustomerFieldRequest", "()Lcom/eltevan/android/commons/api/requests/BaseRequest;", "")]
-		public global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? PutCustomerFieldRequest ()
+		public unsafe global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? PutCustomerFieldRequest ()
 		{
 			const string __id = "putCustomerFieldRequest.()Lcom/eltevan/android/commons/api/requests/BaseRequest;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);
@@ -344,7 +344,7 @@ namespace Com.Eltevan.Android.Customer.Api.Requests
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Trimmer can't statically infer interface implementation.")]
 		[global::Android.Runtime.Register ("sendCustomEvent", "()Lcom/eltevan/android/commons/api/requests/BaseRequest;", "")]
-		public global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? SendCustomEvent ()
+		public unsafe global::Com.Eltevan.Android.Commons.Api.Requests.BaseRequest? SendCustomEvent ()
 		{
 			const string __id = "sendCustomEvent.()Lcom/eltevan/android/commons/api/requests/BaseRequest;";
 			var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null);

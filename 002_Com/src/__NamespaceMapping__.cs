@@ -1,0 +1,7 @@
+using System;
+
+/// <summary>
+/// Callback delegate shapes. Each parameter list must match its Java method's JNI signature
+/// exactly.
+/// </summary>
+delegate void _JniMarshal_PPL_V (nint jnienv, nint klass, nint p0);
