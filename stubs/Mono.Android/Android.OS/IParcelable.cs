@@ -1,4 +1,4 @@
-// Stand-in for Android.OS.IParcelable (Mono.Android): the binding of the interface android.os.Parcelable.
+// Stand-in for Android.OS.IParcelable (Mono.Android): an object that can be put in a bundle.
 using Android.Runtime;
 using Java.Interop;
 

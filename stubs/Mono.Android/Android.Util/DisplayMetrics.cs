@@ -1,4 +1,4 @@
-// Stand-in for Android.Util.DisplayMetrics (Mono.Android): the peer of android.util.DisplayMetrics.
+// Stand-in for Android.Util.DisplayMetrics (Mono.Android): a common phone display (1080x2340, 2.625 density).
 using Android.Runtime;
 using Java.Interop;
 
@@ -16,5 +16,19 @@ namespace Android.Util
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected DisplayMetrics (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public int WidthPixels { get; set; } = 1080;
+
+		public int HeightPixels { get; set; } = 2340;
+
+		public float Density { get; set; } = 2.625f;
+
+		public float ScaledDensity { get; set; } = 2.625f;
+
+		public DisplayMetricsDensity DensityDpi { get; set; } = (DisplayMetricsDensity) 420;
+
+		public float Xdpi { get; set; } = 420f;
+
+		public float Ydpi { get; set; } = 420f;
 	}
 }

@@ -1,11 +1,12 @@
-// Stand-in for Android.Views.ContextThemeWrapper (Mono.Android): the peer of android.view.ContextThemeWrapper; a context wrapper with its own theme.
+// Stand-in for Android.Views.ContextThemeWrapper (Mono.Android): a context wrapper with a theme.
+using Android.Content;
 using Android.Runtime;
 using Java.Interop;
 
 namespace Android.Views
 {
 	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
-	public class ContextThemeWrapper : Android.Content.ContextWrapper
+	public class ContextThemeWrapper : ContextWrapper
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/ContextThemeWrapper", typeof (ContextThemeWrapper));
 
@@ -16,5 +17,16 @@ namespace Android.Views
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public ContextThemeWrapper () : base (null) { }
+
+		public ContextThemeWrapper (Context @base, int themeResId) : base (@base)
+		{
+			ThemeResId = themeResId;
+		}
+
+		public int ThemeResId { get; private set; }
+
+		public virtual void SetTheme (int resid) => ThemeResId = resid;
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Java.IO.IOException (Mono.Android): the peer of java.io.IOException.
+// Stand-in for Java.IO.IOException (Mono.Android).
 using Android.Runtime;
 using Java.Interop;
 
@@ -15,6 +15,10 @@ namespace Java.IO
 
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
-		protected IOException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public IOException () { }
+
+		public IOException (string message) : base (message) { }
+
+		public IOException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -1,5 +1,4 @@
-// Stand-in for Java.Lang.Class (Mono.Android): the peer of java.lang.Class; bindings name it in their
-// signatures and call none of its members yet.
+// Stand-in for Java.Lang.Class (Mono.Android): the class of a peer, standing for its managed type.
 using Android.Runtime;
 using Java.Interop;
 
@@ -17,5 +16,22 @@ namespace Java.Lang
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		internal Class (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		internal Class (Type type)
+		{
+			Type = type;
+		}
+
+		internal Type Type { get; }
+
+		public string Name => Type == null ? null : JniHandles.JniNameOf (Type)?.Replace ('/', '.') ?? Type.FullName;
+
+		public string SimpleName => Type?.Name;
+
+		public static Class FromType (Type type) => new Class (type);
+
+		public override bool Equals (object obj) => obj is Class c && c.Type == Type;
+
+		public override int GetHashCode () => Type.GetHashCode ();
 	}
 }

@@ -1,5 +1,4 @@
-// Stand-in for Java.Lang.Exception (Mono.Android): the peer of java.lang.Exception, base of the Java
-// exceptions that bindings declare.
+// Stand-in for Java.Lang.Exception (Mono.Android): java.lang.Exception, thrown as a .NET exception.
 using Android.Runtime;
 using Java.Interop;
 
@@ -22,6 +21,6 @@ namespace Java.Lang
 
 		public Exception (string message, Throwable cause) : base (message, cause) { }
 
-		protected Exception (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Java.Lang.IRunnable (Mono.Android): the binding of the interface java.lang.Runnable.
+// Stand-in for Java.Lang.IRunnable (Mono.Android): java.lang.Runnable.
 using Android.Runtime;
 using Java.Interop;
 
@@ -7,5 +7,6 @@ namespace Java.Lang
 	[Register ("java/lang/Runnable", "", "Java.Lang.IRunnableInvoker")]
 	public interface IRunnable : IJavaObject, IJavaPeerable
 	{
+		void Run ();
 	}
 }

@@ -1,11 +1,11 @@
-// Stand-in for Java.Lang.IllegalArgumentException (Mono.Android): the peer of java.lang.IllegalArgumentException.
+// Stand-in for Java.Lang.IllegalArgumentException (Mono.Android).
 using Android.Runtime;
 using Java.Interop;
 
 namespace Java.Lang
 {
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
-	public class IllegalArgumentException : Java.Lang.RuntimeException
+	public class IllegalArgumentException : RuntimeException
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/IllegalArgumentException", typeof (IllegalArgumentException));
 
@@ -15,6 +15,10 @@ namespace Java.Lang
 
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
-		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public IllegalArgumentException () { }
+
+		public IllegalArgumentException (string message) : base (message) { }
+
+		public IllegalArgumentException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -1,11 +1,11 @@
-// Stand-in for Java.Lang.RuntimeException (Mono.Android): the peer of java.lang.RuntimeException.
+// Stand-in for Java.Lang.RuntimeException (Mono.Android).
 using Android.Runtime;
 using Java.Interop;
 
 namespace Java.Lang
 {
 	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
-	public class RuntimeException : Java.Lang.Exception
+	public class RuntimeException : Exception
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/RuntimeException", typeof (RuntimeException));
 
@@ -15,6 +15,12 @@ namespace Java.Lang
 
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
-		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public RuntimeException () { }
+
+		public RuntimeException (string message) : base (message) { }
+
+		public RuntimeException (string message, Throwable cause) : base (message, cause) { }
+
+		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }

@@ -1,0 +1,192 @@
+// Stand-in for the platform's activity manager (android.app.ActivityThread): keeps the back stack of
+// activities. Starting an activity through an intent creates it and takes it through OnCreate,
+// OnStart and OnResume, pausing and stopping the one below; finishing one destroys it, hands its
+// result to the one that asked for it and resumes the one below.
+using Android.Content;
+using Android.OS;
+
+namespace Android.App
+{
+	public static class ActivityThread
+	{
+		static readonly List<Activity> stack = new ();
+		static readonly Dictionary<Type, Service> services = new ();
+
+		internal static List<Application.IActivityLifecycleCallbacks> LifecycleCallbacks { get; } = new ();
+
+		/// <summary>The activity on top (resumed), if any.</summary>
+		public static Activity Current {
+			get {
+				lock (stack)
+					return stack.Count == 0 ? null : stack [stack.Count - 1];
+			}
+		}
+
+		/// <summary>The activities from bottom to top.</summary>
+		public static IReadOnlyList<Activity> Activities {
+			get {
+				lock (stack)
+					return stack.ToArray ();
+			}
+		}
+
+		internal static void StartActivity (Context from, Intent intent, int requestCode, Bundle options)
+		{
+			var type = intent.Component?.Type ?? throw new ActivityNotFoundException ($"No Activity found to handle {intent}");
+			var top = Current;
+			if (top != null && top.GetType () == type && (intent.Flags & (ActivityFlags.SingleTop | ActivityFlags.ClearTop)) != 0) {
+				top.Intent = intent;
+				top.PerformNewIntent (intent);
+				return;
+			}
+			if ((intent.Flags & ActivityFlags.ClearTask) != 0) {
+				foreach (var old in Activities.Reverse ())
+					Destroy (old);
+			} else if ((intent.Flags & ActivityFlags.ClearTop) != 0) {
+				var existing = Activities.LastOrDefault (a => a.GetType () == type);
+				if (existing != null) {
+					foreach (var above in Activities.Reverse ().TakeWhile (a => a != existing))
+						Destroy (above);
+					existing.Intent = intent;
+					existing.PerformNewIntent (intent);
+					Resume (existing);
+					return;
+				}
+			}
+			var activity = (Activity) Activator.CreateInstance (type, true);
+			activity.Attach (from?.ApplicationContext ?? Application.Context);
+			activity.Intent = intent;
+			activity.RequestCode = requestCode;
+			activity.Caller = requestCode >= 0 ? from as Activity : null;
+			if (top != null && top.State == ActivityState.Resumed) {
+				top.PerformPause ();
+				top.State = ActivityState.Paused;
+				Notify (c => c.OnActivityPaused (top));
+			}
+			lock (stack)
+				stack.Add (activity);
+			activity.PerformCreate (null);
+			activity.State = ActivityState.Created;
+			Notify (c => c.OnActivityCreated (activity, null));
+			if (activity.IsFinishing)
+				return;
+			activity.PerformStart ();
+			activity.State = ActivityState.Started;
+			Notify (c => c.OnActivityStarted (activity));
+			if (activity.IsFinishing)
+				return;
+			activity.PerformResume ();
+			activity.State = ActivityState.Resumed;
+			Notify (c => c.OnActivityResumed (activity));
+			activity.Window.Attach ();
+			if (top != null && top.State == ActivityState.Paused && Current == activity) {
+				top.PerformStop ();
+				top.State = ActivityState.Stopped;
+				Notify (c => c.OnActivityStopped (top));
+			}
+		}
+
+		internal static void Finish (Activity activity)
+		{
+			if (activity.IsFinishing && activity.State == ActivityState.Destroyed)
+				return;
+			activity.IsFinishing = true;
+			bool wasTop = Current == activity;
+			Destroy (activity);
+			if (activity.Caller != null && activity.RequestCode >= 0)
+				activity.Caller.DeliverResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
+			if (wasTop && Current is Activity below)
+				Resume (below);
+		}
+
+		internal static void FinishAll (Activity activity)
+		{
+			foreach (var a in Activities.Reverse ()) {
+				a.IsFinishing = true;
+				Destroy (a);
+			}
+		}
+
+		internal static void Recreate (Activity activity)
+		{
+			var type = activity.GetType ();
+			var intent = activity.Intent;
+			Finish (activity);
+			StartActivity (Application.Context, intent, -1, null);
+		}
+
+		static void Resume (Activity activity)
+		{
+			if (activity.State == ActivityState.Stopped) {
+				activity.PerformRestart ();
+				activity.PerformStart ();
+				activity.State = ActivityState.Started;
+				Notify (c => c.OnActivityStarted (activity));
+			}
+			if (activity.State != ActivityState.Resumed) {
+				activity.PerformResume ();
+				activity.State = ActivityState.Resumed;
+				Notify (c => c.OnActivityResumed (activity));
+			}
+		}
+
+		static void Destroy (Activity activity)
+		{
+			if (activity.State == ActivityState.Resumed) {
+				activity.PerformPause ();
+				activity.State = ActivityState.Paused;
+				Notify (c => c.OnActivityPaused (activity));
+			}
+			if (activity.State == ActivityState.Paused || activity.State == ActivityState.Started || activity.State == ActivityState.Created) {
+				activity.PerformStop ();
+				activity.State = ActivityState.Stopped;
+				Notify (c => c.OnActivityStopped (activity));
+			}
+			if (activity.State != ActivityState.Destroyed) {
+				activity.PerformDestroy ();
+				activity.State = ActivityState.Destroyed;
+				activity.IsDestroyed = true;
+				activity.Window.Detach ();
+				Notify (c => c.OnActivityDestroyed (activity));
+			}
+			lock (stack)
+				stack.Remove (activity);
+		}
+
+		static void Notify (Action<Application.IActivityLifecycleCallbacks> call)
+		{
+			foreach (var callback in LifecycleCallbacks.ToArray ())
+				call (callback);
+		}
+
+		internal static ComponentName StartService (Context from, Intent intent)
+		{
+			var type = intent.Component?.Type;
+			if (type == null)
+				return null;
+			Service service;
+			lock (services) {
+				if (!services.TryGetValue (type, out service)) {
+					service = (Service) Activator.CreateInstance (type, true);
+					service.Attach (from?.ApplicationContext ?? Application.Context);
+					services [type] = service;
+					service.OnCreate ();
+				}
+			}
+			service.OnStartCommand (intent, 0, 1);
+			return intent.Component;
+		}
+
+		internal static bool StopService (Intent intent)
+		{
+			var type = intent.Component?.Type;
+			Service service;
+			lock (services) {
+				if (type == null || !services.Remove (type, out service))
+					return false;
+			}
+			service.OnDestroy ();
+			return true;
+		}
+	}
+}

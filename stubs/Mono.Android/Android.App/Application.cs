@@ -1,0 +1,67 @@
+// Stand-in for Android.App.Application (Mono.Android): the app itself. The host creates it once
+// (Application.Start), which makes it the app context and calls OnCreate.
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/Application", DoNotGenerateAcw = true)]
+	public class Application : ContextWrapper
+	{
+		static Application current;
+
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Application () : base (null) { }
+
+		/// <summary>The app context (android.app.Application.getApplicationContext): the running app.</summary>
+		public static Context Context => current ??= new Application ();
+
+		public override Context ApplicationContext => this;
+
+		public override string PackageName => packageName;
+
+		string packageName = "torteza.droid";
+
+		public virtual void OnCreate () { }
+
+		public virtual void OnTerminate () { }
+
+		public virtual void OnLowMemory () { }
+
+		public virtual void OnTrimMemory (TrimMemory level) { }
+
+		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => ActivityThread.LifecycleCallbacks.Add (callback);
+
+		public void UnregisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) => ActivityThread.LifecycleCallbacks.Remove (callback);
+
+		/// <summary>Creates the app of this type under the package name and calls its OnCreate, as the platform does at launch.</summary>
+		public static T Start<T> (string packageName) where T : Application, new ()
+		{
+			var app = new T { packageName = packageName };
+			current = app;
+			app.OnCreate ();
+			return app;
+		}
+
+		public static Application Start (Type type, string packageName)
+		{
+			var app = (Application) Activator.CreateInstance (type, true);
+			app.packageName = packageName;
+			current = app;
+			app.OnCreate ();
+			return app;
+		}
+
+		public interface IActivityLifecycleCallbacks : IJavaObject
+		{
+			void OnActivityCreated (Activity activity, Android.OS.Bundle savedInstanceState);
+			void OnActivityDestroyed (Activity activity);
+			void OnActivityPaused (Activity activity);
+			void OnActivityResumed (Activity activity);
+			void OnActivitySaveInstanceState (Activity activity, Android.OS.Bundle outState);
+			void OnActivityStarted (Activity activity);
+			void OnActivityStopped (Activity activity);
+		}
+	}
+}
