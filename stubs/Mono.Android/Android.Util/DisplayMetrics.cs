@@ -17,6 +17,8 @@ namespace Android.Util
 
 		protected DisplayMetrics (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		public DisplayMetrics () { }
+
 		public int WidthPixels { get; set; } = 1080;
 
 		public int HeightPixels { get; set; } = 2340;

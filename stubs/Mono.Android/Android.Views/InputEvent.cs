@@ -6,5 +6,8 @@ namespace Android.Views
 	[Register ("android/view/InputEvent", DoNotGenerateAcw = true)]
 	public abstract class InputEvent : Java.Lang.Object
 	{
+		protected InputEvent () { }
+
+		protected InputEvent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
