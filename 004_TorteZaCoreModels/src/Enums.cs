@@ -123,7 +123,8 @@ namespace TorteZa.Core.Models {
     {
         NINGUNO,
         PARTICULAR,
-        EMPRESA
+        EMPRESA,
+        UsuarioNoVerificado
     }
 
     /// <summary>

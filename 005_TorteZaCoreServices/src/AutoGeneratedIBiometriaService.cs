@@ -21,12 +21,12 @@ namespace TorteZa.Core.Services
             this.requestBuilder = requestBuilder;
         }
         
-        global::System.Threading.Tasks.Task global::TorteZa.Core.Services.IBiometriaService.LoginBiometria(global::TorteZa.Core.Models.BiometriaLoginRequest request)
+        global::System.Threading.Tasks.Task global::TorteZa.Core.Services.IBiometriaService.LoginBiometria(global::TorteZa.Core.Services.BiometriaLoginRequest request)
         {
             var arg_request_0 = request;
             // The name and parameter type array must match the interface method exactly, or Refit
             // cannot find the method description for it.
-            var func = requestBuilder.BuildRestResultFuncForMethod("LoginBiometria", new global::System.Type[] { typeof(global::TorteZa.Core.Models.BiometriaLoginRequest) });
+            var func = requestBuilder.BuildRestResultFuncForMethod("LoginBiometria", new global::System.Type[] { typeof(global::TorteZa.Core.Services.BiometriaLoginRequest) });
             // The task completes when the request finishes; Refit surfaces a failed response as an
             // exception on that task.
             return (global::System.Threading.Tasks.Task)func(Client, new object[] { arg_request_0 });

@@ -7,19 +7,10 @@ using Refit;
 
 namespace TorteZa.Core.Services
 {
-    public class BaseServiceDemo
+    public partial class BaseServiceDemo
     {
         public BaseServiceDemo()
         {
-        }
-
-        /// <summary>
-        /// Placeholder for something we may want to do before executing the request.
-        /// </summary>
-        public async Task PreExecute()
-        {
-            // Every call waits one second before it returns.
-            await Task.Delay(TimeSpan.FromSeconds(1));
         }
 
     }
@@ -39,8 +30,8 @@ namespace TorteZa.Core.Services
                 TokenIdentity = info.TokenIdentity;
                 // A user counts as a business when the login type is Negocios or PersonaYNegocio,
                 // the same two types that map to Negocio in HeaderSecurity.
-                EsNegocio = info.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocios 
-                    || info.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaYNegocio;
+                EsNegocio = info.TipoUsuario == global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio 
+                    || info.TipoUsuario == global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaYNegocio;
                 // Contratos may be null, and then no contract is found and TitularidadOrden stays
                 // 0.
                 var contrato = info.Contratos?.FirstOrDefault(x => x.Valor == info.ContratoEnCurso);
@@ -615,19 +606,19 @@ namespace TorteZa.Core.Services
         /// NoIdentificado.
         /// </summary>
         [Obsolete]
-        TipoUsuario MapTipoUsuario(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin tipoUsuario)
+        TipoUsuario MapTipoUsuario(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin tipoUsuario)
         {
             switch (tipoUsuario)
             {
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particulares:
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaENoLogada:
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.AceptacionDeClaveOnline:
-                    return TipoUsuario.Particular;
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocios:
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaYNegocio:
-                    return TipoUsuario.Negocio;
+                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular:
+                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaENoLogada:
+                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.AceptacionDeClaveOnline:
+                    return TipoUsuario.PARTICULAR;
+                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio:
+                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaYNegocio:
+                    return TipoUsuario.EMPRESA;
                 default:
-                    return TipoUsuario.NoIdentificado;
+                    return TipoUsuario.NINGUNO;
             }
         }
 

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Refit;
+using TorteZa.Core.Services.Jaltatix;
 
 namespace TorteZa.Core.Services
 {

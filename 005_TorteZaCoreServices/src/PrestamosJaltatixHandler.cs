@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using ModernHttpClient;
 using Newtonsoft.Json;
-using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.Base;
 using Refit;

@@ -239,6 +239,19 @@ namespace TorteZa.Core.Services
             return  CallWebApiAsync<TInput>(requestMessage, input, endpoint, method);            
         }
          
+        /// <summary>
+        /// Reads a list with the parameters in the query string. Only unsigned calls exist, and
+        /// they carry no security headers.
+        /// </summary>
+        public Task<List<T>> ListAsync<T>(string url, HttpMethodEnum oMethod, List<KeyValuePair<string, object>> lsParam = null,
+            SignedTypeEnum mSignType = SignedTypeEnum.NONE, bool lEsAnonimo = false)
+        {
+            var query = lsParam == null || lsParam.Count == 0
+                ? ""
+                : "?" + string.Join("&", lsParam.Select(p => $"{Uri.EscapeDataString(p.Key)}={Uri.EscapeDataString(Convert.ToString(p.Value, System.Globalization.CultureInfo.InvariantCulture) ?? "")}"));
+            return HttpCall<List<T>>(url + query, oMethod);
+        }
+
         public Task<TOutput> HttpCall<TOutput>(string endpoint, HttpMethodEnum method)
         {
             HttpRequestMessage requestMessage = new HttpRequestMessage();

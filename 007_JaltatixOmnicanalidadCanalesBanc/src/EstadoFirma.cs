@@ -9,6 +9,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         FirmaPendiente,
         FirmaCancelada,
         Aceptada,
-        Error
+        Error,
+        Firmado,
+        ACEPTADO,
+        Completada,
+        Firmada,
+        Aceptado,
+        OK,
+        SUPERADA
     }
 }

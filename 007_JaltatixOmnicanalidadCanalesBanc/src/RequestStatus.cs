@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
 
         Rejected,
 
-        Error
+        Error,
+        ok
     }
 }

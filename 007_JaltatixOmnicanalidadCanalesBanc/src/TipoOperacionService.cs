@@ -17,6 +17,17 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         CambiarLimitesTarjeta = 10,
         CambiarModoPagoTarjeta = 11,
         ConsultarPinTarjeta = 12,
+        IngresoBoletaMicrosoft,
+        IngresoBoletaMicrosoftCargoCuenta,
+        BoletaEspeciales,
+        BoletaEspecialesI,
+        BoletaEspecialesSC,
+        BoletaEspecialesIC,
+        PagoTransferencia,
+        PagoTransferenciaEspana,
+        PagoTransferenciaExtranjero,
+        PagoCajaVerde,
+        PagoBoleta
     }
 
     /// <summary>

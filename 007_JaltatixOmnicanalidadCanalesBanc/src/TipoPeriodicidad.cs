@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         Trimestral,
         Semestral,
         Anual,
-        Vacio
+        Vacio,
+        Quincena
     }
 }

@@ -1,7 +1,7 @@
 namespace TorteZa.Core.Services.Jaltatix
 {
 	using TorteZa.Core.Services;
-	using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares;
+	using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares;
 	using Refit;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Diagnostics;

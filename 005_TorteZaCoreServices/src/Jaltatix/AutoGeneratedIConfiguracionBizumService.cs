@@ -1,7 +1,7 @@
 namespace TorteZa.Core.Services.Jaltatix
 {
 	using TorteZa.Core.Services;
-	using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Configuracion;
+	using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Configuracion;
 	using Refit;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Diagnostics;

@@ -1,7 +1,7 @@
 namespace TorteZa.Core.Services.Jaltatix
 {
 	using TorteZa.Core.Services;
-	using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
+	using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 	using Refit;
 	using System.Diagnostics.CodeAnalysis;
 	using System.Diagnostics;

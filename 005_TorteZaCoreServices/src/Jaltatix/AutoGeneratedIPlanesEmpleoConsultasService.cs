@@ -8,7 +8,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
 using System.Reflection;
 using System.Threading.Tasks;
-using GetOrdenesResponse = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas.GetOrdenesResponse;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

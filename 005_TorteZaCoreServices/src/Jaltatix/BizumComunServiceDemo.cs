@@ -168,7 +168,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -200,7 +200,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.P2P,
+                            TipoOperacion=TipoOperacion.Pago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -232,7 +232,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -264,7 +264,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -296,7 +296,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.P2P,
+                            TipoOperacion=TipoOperacion.Pago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -328,7 +328,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.P2P,
+                            TipoOperacion=TipoOperacion.Pago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -360,7 +360,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -392,7 +392,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -424,7 +424,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.P2P,
+                            TipoOperacion=TipoOperacion.Pago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -456,7 +456,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -488,7 +488,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,
@@ -520,7 +520,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         FechaHoraAltaOperacion=DateTime.Now.AddHours(-1),
                         IdentificacionTipoOperacion=new IdentificacionTipoOperacion()
                         {
-                            TipoOperacion=TipoOperacion.R2P,
+                            TipoOperacion=TipoOperacion.SolicitudPago,
                             Valor="PAGO"
                         },
                         ExisteContenidoAdicionalEnOperacion=false,

@@ -40,7 +40,7 @@ namespace TorteZa.Core.Services.Jaltatix
             return await Task.FromResult(response);
         }
 
-        public async Task<ObtenerCarruselContratacionResponse> ObtenerCarruselContratacion()
+        public async Task<ObtenerCarruselContratacionResponse> ObtenerCarruselContrataciones()
         {
             // The `as` cast gives null if obtenerCarruselMocks returns another type. In that case
             // this method returns null instead of throwing.

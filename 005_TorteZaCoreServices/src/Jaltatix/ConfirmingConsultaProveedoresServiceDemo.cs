@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
-using TorteZa.Core.Services.Utils;
 using Refit;
 
 namespace TorteZa.Core.Services.Jaltatix;
@@ -51,9 +50,9 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         // The two signers always disagree: the first has signed, the second has
                         // not. FirmasAceptadas = 1 matches this, while FirmasPendientes = 0 and
@@ -63,7 +62,7 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,
@@ -139,15 +138,15 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12345678",
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,
@@ -196,9 +195,9 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         // Same signer sample as the other operations, with one signed and one
                         // pending.
@@ -206,7 +205,7 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,
@@ -251,16 +250,16 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         // Same two-signer sample shared across the operations.
                         IdFirmante = "12345678",
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,
@@ -306,16 +305,16 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         // Same two-signer sample shared across the operations.
                         IdFirmante = "12345678",
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,
@@ -370,15 +369,15 @@ public class ConfirmingConsultaProveedoresServiceDemo : BaseServiceDemo, IConfir
                 FirmasAceptadas = 1,
                 IsFirmasPendientes = false,
                 IsFirmaUsuarioPendiente = false,
-                DatosFirmantes = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
+                DatosFirmantes = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12345678",
                         FechaFirma = DateTime.Now,
                         Firmado = true,
                         Ip = null
-                    },new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
+                    },new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante()
                     {
                         IdFirmante = "12348765",
                         FechaFirma = DateTime.Now,

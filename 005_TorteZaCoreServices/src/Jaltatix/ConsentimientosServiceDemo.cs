@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos;
-using TorteZa.Core.Services.Utils;
 using Refit;
 
 namespace TorteZa.Core.Services.Jaltatix;
@@ -25,19 +24,19 @@ public class ConsentimientosServiceDemo : BaseServiceDemo, IConsentimientosServi
             {
                 new Consentimiento
                 {
-                    Estado = EstadoConsentimiento.Firmado,
+                    Estado = (int)EstadoConsentimiento.Firmado,
                     MensajePantalla = "Autorizo a Demo al tratamiento automatizado de mis datos personales.",
                     Path = "consentimientoTGSS",
                     LiteralConsentimiento = "Consentimiento TGSS",
-                    TipoConsentimiento = TipoConsentimiento.Normal
+                    TipoConsentimiento = (int)TipoConsentimiento.Normal
                 },
                 new Consentimiento
                 {
-                    Estado = EstadoConsentimiento.PendienteVigente,
+                    Estado = (int)EstadoConsentimiento.PendienteVigente,
                     MensajePantalla = "Autorizo a Demo 2 al tratamiento automatizado de mis datos personales.",
                     Path = "consentimientoTalvotixVida",
                     LiteralConsentimiento = "Consentimiento Talvotix Vida",
-                    TipoConsentimiento = TipoConsentimiento.SegundaConsulta
+                    TipoConsentimiento = (int)TipoConsentimiento.SegundaConsulta
                 },
             },
         };

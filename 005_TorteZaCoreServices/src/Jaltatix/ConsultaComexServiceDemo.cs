@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Utils;
 using Refit;
 using System;
 using System.Threading.Tasks;
@@ -79,7 +78,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Moneda = "EUR",
                     DatosDetalleImporte = new DatosDetalleImporteSolicitudAperturaCDI
                     {
-                        TipoDetalleImporte = TipoDetalleImporteSolicitudAperturaCDI.TOLERANCIA,
+                        TipoDetalleImporte = TipoDetalleImporteSolicitudAperturaCDI.Tolerancia,
                         ToleranciaMin = 0,
                         ToleranciaMax = 1,
                     },
@@ -98,19 +97,19 @@ namespace TorteZa.Core.Services.Jaltatix
                     },
                     DatosFormaPago = new DatosFormaPagoSolicitudAperturaCDI
                     {
-                        TipoFormaPago = TipoPagoSolicitudAperturaCDI.PAGO_DIFERIDO,
+                        TipoFormaPago = TipoPagoSolicitudAperturaCDI.PagoDiferido,
                         DetallePagoMixto = "",
                         DetallePagoDiferido = ""
                     },
-                    TipoEmbarquesParciales = TipoEmbarquesParcialesSolicitudAperturaCDI.PERMITIDOS,
-                    TipoTransbordos = TipoTransbordosSolicitudAperturaCDI.PERMITIDOS,
+                    TipoEmbarquesParciales = TipoEmbarquesParcialesSolicitudAperturaCDI.Permitidos,
+                    TipoTransbordos = TipoTransbordosSolicitudAperturaCDI.Permitidos,
                     EmbarqueDesde = "MADRID",
                     Destino = "VALENCIA",
                     FechaLimiteEmbarque = DateTime.Now.AddDays(30),
                     PeriodoEmbarque= "",
                     DatosComisionesGastosFuera = new DatosComisionesGastosFueraSolicitudAperturaCDI
                     {
-                        TipoPorCuentaDe=TipoPorCuentaDeSolicitudAperturaCDI.ORDENANTE,
+                        TipoPorCuentaDe=TipoPorCuentaDeSolicitudAperturaCDI.Ordenante,
                         PorCuentaDeTexto = "A CUENTA DE ORDENANTE",
                     },
                     DiasPeriodoPresentacion = 9,

@@ -3,10 +3,8 @@ using System.Net.Http;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using TorteZa.Core.Enumerables;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Results.Jaltatix;
 using Refit;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -54,7 +52,7 @@ namespace TorteZa.Core.Services.Jaltatix
             new Orden
             {
                 Importe = 500,
-                Estado = EstadoOrden.Caducada,
+                Estado = EstadoOrden.CADUCADA,
                 NombreCompleto = "Nombre destinatario demo",
                 DireccionEnvio = "Direccion envio demo",
                 NumeroCuenta = "ES9811111111110111111111",
@@ -99,7 +97,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 FechaCreacion = DateTime.Now,
                 Importe = 0,
                 Localizador = "123457",
-                Estado = EstadoOrden.Cancelada,
+                Estado = EstadoOrden.CANCELADA,
                 NumeroCuenta = "ES5333333333333333333333",
                 TipoOrden = TipoOrden.DepositarSucursal,
                 IdOperacion = "891"

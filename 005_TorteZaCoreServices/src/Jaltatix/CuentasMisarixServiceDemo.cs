@@ -7,7 +7,7 @@ using Refit;
 
 namespace TorteZa.Core.Services.Jaltatix
 {
-    public class CuentasMisarixServiceDemo : BaseServiceDemo, ICuentasMisarixService
+    public class CuentasIberServiceDemo : BaseServiceDemo, ICuentasIberService
     {
         /// <summary>
         /// Returns a new dictionary on each call. Every account therefore owns its own permissions

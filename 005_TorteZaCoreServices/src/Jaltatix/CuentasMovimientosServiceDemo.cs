@@ -6,7 +6,7 @@ using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PM;
 using Refit;
-using TipoConcepto = TorteZa.Core.Models.TipoConcepto;
+using TipoConcepto = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoConcepto;
 
 namespace TorteZa.Core.Services.Jaltatix
 {
@@ -53,7 +53,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // the order of the two steps matters.
             if (request.Tipo != null)
             {
-                if (request.Tipo == PMTipoMovimientoCuenta.Abono)
+                if (request.Tipo == PMTipoMovimientoCuenta.ABONO)
                 {
 	                movFiltrado.AddRange(lsMovimiento.Where(x => x.Importe > 0).ToList());
                 }

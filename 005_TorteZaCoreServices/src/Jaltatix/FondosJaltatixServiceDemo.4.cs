@@ -1,7 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Models.Jaltatix.Booking;
-using TorteZa.Core.Services.Mock;
 using Refit;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -13,7 +11,7 @@ namespace TorteZa.Core.Services.Jaltatix
     /// This is a demo implementation of IFondosJaltatixService. It takes the shared pre-step from
     /// BaseServiceDemo and answers from hard-coded data instead of a remote call.
     /// </summary>
-    public class FondosJaltatixServiceDemo : BaseServiceDemo, IFondosJaltatixService
+    public partial class FondosJaltatixServiceDemo : BaseServiceDemo, IFondosJaltatixService
     {
         /// <summary>
         /// The request is never read. Every call returns the same fixed set of families and funds,

@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.AppConstants;
 using Refit;
 
 namespace TorteZa.Core.Services.Jaltatix;
 
-public class FondosJaltatixServiceDemo : BaseServiceDemo, IFondosJaltatixService
+public partial class FondosJaltatixServiceDemo : BaseServiceDemo, IFondosJaltatixService
 {
     public async Task<GetPosicionCuentaPlanesSistematicosResponse> ObtenerPosicionCuentaPlanesSistematicos(string cuentaFondo)
     {

@@ -392,37 +392,37 @@ public partial class FondosJaltatixServiceDemo : BaseServiceDemo, IFondosJaltati
                     TextoInversis = "TextoInversisDemo",
                     TitularCuentaGlobal = "TitularCuentaGlobalDemo"
                 },
-                LimiteLunes = new Time
+                LimiteLunes = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteMartes = new Time
+                LimiteMartes = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteMiercoles = new Time
+                LimiteMiercoles = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteJueves = new Time
+                LimiteJueves = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteViernes = new Time
+                LimiteViernes = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteSabado = new Time
+                LimiteSabado = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30
                 },
-                LimiteDomingo = new Time
+                LimiteDomingo = new TimeStampFondo
                 {
                     Hora = 4,
                     Minuto = 30

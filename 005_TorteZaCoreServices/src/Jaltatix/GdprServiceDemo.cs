@@ -3,11 +3,9 @@ using System.Threading.Tasks;
 using Refit;
 using System.Net.Http;
 
-using Jaltatix.Omnicanalidad.Communications;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TalvotixDigital.Core.Models;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

@@ -44,7 +44,7 @@ namespace TorteZa.Core.Services.Jaltatix
         /// namespace, which is not imported here.
         /// </summary>
         [Get("/api/bizum/enviopago/{idOperacion}/justificante")]
-        Task<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Operaciones.ObtenerJustificanteOperacionEnvioPagoBizumResponse> ObtenerJustificanteOperacionEnvioPagoBizum([AliasAs("idOperacion")] Guid idOperacion);
+        Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Operaciones.ObtenerJustificanteOperacionEnvioPagoBizumResponse> ObtenerJustificanteOperacionEnvioPagoBizum([AliasAs("idOperacion")] Guid idOperacion);
         
         /// <summary>
         /// Posts to a route with a capitalised segment, unlike the lowercase routes above.

@@ -2,6 +2,7 @@ using Talvotix.Core.Models.Kavak;
 using Talvotix.Core.Models.Salud;
 using CuadroModel = Talvotix.Core.Models.Salud;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Valoracion;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Newtonsoft.Json;
 using Refit;
 using System;

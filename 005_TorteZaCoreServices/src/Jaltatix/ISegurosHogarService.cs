@@ -4,7 +4,6 @@ using Refit;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar.Contratacion;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

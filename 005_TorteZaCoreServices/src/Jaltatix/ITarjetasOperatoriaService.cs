@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using Refit;
-using FinalizarCambiarEstadoTarjetaRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.FinalizarCambiarEstadoTarjetaRequest;
 using IniciarCambiarEstadoTarjetaRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.IniciarCambiarEstadoTarjetaRequest;
 
 namespace TorteZa.Core.Services.Jaltatix
@@ -73,7 +72,7 @@ namespace TorteZa.Core.Services.Jaltatix
         //consultar pin
 
         [Post("/api/tarjetas/{tarjeta}/consultarPin/iniciar")]
-        Task<IniciarOperacionResponse> IniciarConsultarPin(string tarjeta, [Body] Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.ConsultarPinTarjetaIniciarRequest request);
+        Task<IniciarOperacionResponse> IniciarConsultarPin(string tarjeta, [Body] global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.ConsultarPinTarjetaIniciarRequest request);
 
         /// <summary>
         /// The request body carries the operation id that IniciarConsultarPin returned.
@@ -90,7 +89,7 @@ namespace TorteZa.Core.Services.Jaltatix
         //activar tarjetas
 
         [Post("/api/Tarjetas/{tarjeta}/activar/iniciar")]
-        Task<IniciarOperacionResponse> IniciarActivar(string tarjeta, [Body] Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.ActivarTarjetaIniciarRequest request);
+        Task<IniciarOperacionResponse> IniciarActivar(string tarjeta, [Body] global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.ActivarTarjetaIniciarRequest request);
 
         /// <summary>
         /// The route prefix "Tarjetas" is capitalised here but not in the V2 activation routes.
@@ -140,7 +139,7 @@ namespace TorteZa.Core.Services.Jaltatix
 
         // Cambiar Limites
         [Post("/api/tarjetas/{tarjeta}/cambiarLimites/iniciar")]
-        Task<IniciarOperacionResponse> IniciarCambiarLimites(string tarjeta, [Body] Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.CambiarLimitesIniciarRequest request);
+        Task<IniciarOperacionResponse> IniciarCambiarLimites(string tarjeta, [Body] global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.CambiarLimitesIniciarRequest request);
 
         [Post("/api/tarjetas/{tarjeta}/cambiarLimites/finalizar")]
         Task<CambiarLimitesFinalizarResponse> FinalizarCambiarLimites(string tarjeta, [Body] FinalizarOperacionRequest request);

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Services.Cache;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

@@ -2,9 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Services.Cache;
 using static TorteZa.Core.Services.Jaltatix.DemoConstants;
-using TorteZa.Core.Services.Utils;
 using Refit;
 
 namespace TorteZa.Core.Services.Jaltatix
@@ -241,7 +239,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     new TipoTests()
                     {
                         TipoTest = "TS01",
-                        TipoTestMifid = TipoTestMifid.Conveniencia,
+                        TipoTestMifid = TipoTestMifid.CONVENIENCIA,
                         DescripcionTipoTest = "Test de Conveniencia",
                     },
                     new TipoTests()
@@ -259,13 +257,13 @@ namespace TorteZa.Core.Services.Jaltatix
                     new TipoTests()
                     {
                         TipoTest = "TS05",
-                        TipoTestMifid = TipoTestMifid.Coberturas,
+                        TipoTestMifid = TipoTestMifid.COBERTURAS,
                         DescripcionTipoTest = "Test de Coberturas",
                     },
                     new TipoTests()
                     {
                         TipoTest = "TS25",
-                        TipoTestMifid = TipoTestMifid.ExigenciasNecesidades,
+                        TipoTestMifid = TipoTestMifid.EXIGENCIAS_NECESIDADES,
                         DescripcionTipoTest = "Test de Exigencias y Necesidades",
                     },
 

@@ -1,4 +1,3 @@
-using TorteZa.Core.Interfaces;
 using TorteZa.Core.Models;
 using Microsoft.AspNetCore.Http.Connections;
 using Microsoft.AspNetCore.Http.Connections.Client;

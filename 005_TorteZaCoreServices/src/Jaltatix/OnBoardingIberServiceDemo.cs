@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD;
-using TorteZa.Core.Models.Log;
 using Refit;
 using System;
 

@@ -2,10 +2,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.Models;
 using System.Security.Cryptography;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Model;
 using Refit;
-using FinalizarOperacionBajaTarjetaPrepagoRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.FinalizarOperacionBajaTarjetaPrepagoRequest;
-using FinalizarOperacionModificarTarjetaPrepagoRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.FinalizarOperacionModificarTarjetaPrepagoRequest;
 
 
 namespace TorteZa.Core.Services.Jaltatix;

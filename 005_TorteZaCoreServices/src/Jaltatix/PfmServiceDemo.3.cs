@@ -2,6 +2,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.Jaltatix.Pfm.Demo;
 using Refit;
+using TipoPeriodicidad = TorteZa.Core.Models.TipoPeriodicidad;
 
 namespace TorteZa.Core.Services.Jaltatix
 {
@@ -213,16 +214,17 @@ namespace TorteZa.Core.Services.Jaltatix
         }
         private PfmSeriesReq PfmSeriesParseRequest(SeriesRequest request)
         {
+            var periodicidad = ToPeriodicidad(request.Periodicidad);
             var req = new PfmSeriesReq
             {
                 Options = new Options
                 {
                     IncludeTransactionIds = request.ObtenerTransacciones,
                     IncludeTransactions = request.ObtenerTransacciones,
-                    TimeResolution = request.Periodicidad.ToString(),
+                    TimeResolution = periodicidad.ToString(),
                     OverTime = request.AgruparPorPeriodos
                 },
-                TransactionFilter = ToFilter(request.Filtro, request.Periodicidad),
+                TransactionFilter = ToFilter(request.Filtro, periodicidad),
                 SeriesSelectors = new List<SeriesSelector>()
             };
 
@@ -232,7 +234,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 req.SeriesSelectors.Add(
                     new SeriesSelector
                     {
-                        Filter = ToFilter(entr, request.Periodicidad),
+                        Filter = ToFilter(entr, periodicidad),
                         
                     }
                 );
@@ -253,7 +255,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // these cases must match the Spanish member names.
             switch (request.Options.TimeResolution) {
                 case "Diario":
-                    tipoPeriodicidad = TipoPeriodicidad.Diaria;
+                    tipoPeriodicidad = TipoPeriodicidad.Diario;
                     resolutionTime = "Day";
                     break;
                 case "Semanal":
@@ -351,7 +353,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     // date moves back to the Sunday of its week. Wednesday (3) gives -3.
                     int diferencia = DayOfWeekNumber(DayOfWeek.Sunday) - DayOfWeekNumber(fecha.DayOfWeek);
                     return fecha.AddDays(diferencia);
-                case TipoPeriodicidad.Diaria:
+                case TipoPeriodicidad.Diario:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day);
                 default:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day);
@@ -367,7 +369,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             switch (periodicidad)
             {
-                case TipoPeriodicidad.Diaria:
+                case TipoPeriodicidad.Diario:
                     return fecha.AddDays(cantidad);
                 case TipoPeriodicidad.Semanal:
                     return fecha.AddDays(7 * cantidad);

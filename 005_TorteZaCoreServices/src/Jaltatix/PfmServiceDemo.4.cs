@@ -3,6 +3,7 @@ using TorteZa.Core.Services.Jaltatix.Pfm.Demo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm;
 using Newtonsoft.Json;
 using Refit;
+using TipoPeriodicidad = TorteZa.Core.Models.TipoPeriodicidad;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -500,7 +501,7 @@ namespace TorteZa.Core.Services.Jaltatix
         /// with Id 130739 and has an empty comment list, as a movement whose comment has just been
         /// removed.
         /// </summary>
-        public async Task<TransaccionComentarioEliminarResponse>   EliminarComentarioMovimientoPFM(TransaccionComentarioEliminarRequest request)
+        public async Task<TransaccionComentarioEliminarResponse>   EliminarComentarioTransaccion(TransaccionComentarioEliminarRequest request)
         {
             // The shared pre-execution step runs first, as in the other demo calls.
             await PreExecute();

@@ -118,7 +118,7 @@ namespace TorteZa.Core.Services.Jaltatix
 					DatosCuenta = new DatosCuentaDto
 					{
 						AportacionMaximaAnual = 1000,
-						ContingenciaCubierta = TipoContingenciaCubiertaEnum.FALLECIMIENTO,
+						ContingenciaCubierta = TipoContingenciaCubiertaEnum.Fallecimiento,
 						Cuenta = "0360000111",
 						CuentaAsociada = "0360000111",
 						SaldoCuenta = 1000,
@@ -597,7 +597,7 @@ namespace TorteZa.Core.Services.Jaltatix
 						NombrePlan = "Plan Talvotix de Pensiones I Renta Fija",
 						PermiteAnulacion = true,
 						TipoAccion = TipoAccionPlanesEnum.FIRMA,
-						TipoAportacion = TipoOperacionPlanesEnum.TRASPASO_EXTERNO
+						TipoAportacion = TipoOperacionPlanesEnum.TraspasoExterno
 					}
 				}
 			};
@@ -659,7 +659,7 @@ namespace TorteZa.Core.Services.Jaltatix
 				IdOperacion = "ac380f01-d473-4589-bc02-e570e68312b2",
 				Importe = 150,
 				NombreOrdenante = "Usuario Demo",
-				Operacion = TipoOperacionPlanesEnum.TRASPASO_EXTERNO,
+				Operacion = TipoOperacionPlanesEnum.TraspasoExterno,
 				EsNuevoPlan = false,
 				ContratoPlan = "1234567",
 				DgsPlanOrigen = "",
@@ -720,12 +720,12 @@ namespace TorteZa.Core.Services.Jaltatix
 								SaldoParticipaciones = 10,
 								SuspensionPendiente = false,
 								TipoCrecimiento = TipoAumentoCuotaPlanesEnum.IPC,
-								TipoPeriodicidad = TipoPeriodicidadPlanesEnum.TRIMESTRAL,
+								TipoPeriodicidad = TipoPeriodicidadPlanesEnum.Trimestral,
 								TipoSituacion = TipoSituacionAportacionesPeriodicasEnum.ACTIVA,
 								Titular = "Titular Demo"
 							}
 						},
-						Periodicidad = TipoPeriodicidadPlanesEnum.TRIMESTRAL
+						Periodicidad = TipoPeriodicidadPlanesEnum.Trimestral
 					}
 				},
 				Rejected = false,

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos.Aplazar;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos.Contratacion;
 using Refit;
 using System;

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Banca;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos.Its;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using static TorteZa.Core.Services.Jaltatix.DemoConstants;
-using TorteZa.Core.Services.Utils;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

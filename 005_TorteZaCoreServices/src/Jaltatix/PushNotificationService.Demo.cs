@@ -1,7 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones;
-using TorteZa.Core.Services.Jaltatix.Interfaces;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.Services.Utils;
 using Microsoft.Extensions.Logging;
 using Refit;
 using System;
@@ -206,49 +203,49 @@ namespace TorteZa.Core.Services.Jaltatix
         /// </summary>
         private static List<ProductoNotificaciones> lsProductosNotificaciones = new()
         {
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Cuenta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.CUENTA,
                                           IdProducto = "11111111110111111111",
                                           ActivoCargo = true,
                                           UmbralCargo = 30,
                                           ActivoIngreso = true,
                                           UmbralIngreso = 50,
                                           ActivoDescubierto = true},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Cuenta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.CUENTA,
                                           IdProducto = "22222222220322222222",
                                           ActivoCargo = false,
                                           UmbralCargo = 0,
                                           ActivoIngreso = true,
                                           UmbralIngreso = 40,
                                           ActivoDescubierto = true},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Cuenta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.CUENTA,
                                           IdProducto = "33333333330633333333",
                                           ActivoCargo = true,
                                           UmbralCargo = 50,
                                           ActivoIngreso = false,
                                           UmbralIngreso = 0,
                                           ActivoDescubierto = false},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Tarjeta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.TARJETA,
                                           IdProducto = "444444******4444",
                                           ActivoCargo = true,
                                           UmbralCargo = 10,
                                           ActivoIngreso = true,
                                           UmbralIngreso = 20,
                                           ActivoDescubierto = false},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Tarjeta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.TARJETA,
                                           IdProducto = "555555******5555",
                                           ActivoCargo = true,
                                           UmbralCargo = 20,
                                           ActivoIngreso = false,
                                           UmbralIngreso = 0,
                                           ActivoDescubierto = false},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Tarjeta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.TARJETA,
                                           IdProducto = "666666******6666",
                                           ActivoCargo = false,
                                           UmbralCargo = 0,
                                           ActivoIngreso = true,
                                           UmbralIngreso = 10,
                                           ActivoDescubierto = false},
-            new ProductoNotificaciones(){ Tipo = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.Tarjeta,
+            new ProductoNotificaciones(){ Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.TipoProductoPfm.TARJETA,
                                           IdProducto = "777777******7777",
                                           ActivoCargo = false,
                                           UmbralCargo = 0,
@@ -400,6 +397,24 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             await PreExecute();
             return await Task.FromResult(new BajaTotalPfmResponse());
+        }
+
+        public async Task<SuscribirEventoPfmResponse> SuscribirEventosPfm(SuscribirEventoPfmRequest request)
+        {
+            await PreExecute();
+            return await Task.FromResult(new SuscribirEventoPfmResponse());
+        }
+
+        public async Task<CancelarSuscripcionEventoPfmResponse> CancelarSuscripcionEventosPfm(CancelarSuscripcionEventoPfmRequest request)
+        {
+            await PreExecute();
+            return await Task.FromResult(new CancelarSuscripcionEventoPfmResponse());
+        }
+
+        public async Task<NotificacionesDefaultResponse> DesregistraEventosAntiguosPfm(RegistrarNotificacionesRequest request)
+        {
+            await PreExecute();
+            return await Task.FromResult(new NotificacionesDefaultResponse { Result = true });
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// </summary>
         public HttpClient Client { get; protected set; }
         
-        Task<SimularAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.SimularAlta(SimularAltaCuentaConTuCasaRequest request) {
+        Task<SimularAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.SimularAlta(SimularAltaCuentaConTuCasaRequest request) {
             // Arguments must be in the same order as the Type array below, because the builder
             // maps them to the interface parameters by position.
             object[] arguments = new object[] {
@@ -61,7 +61,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Starts signing of the home-saving account. The cast below must name the same response
         /// type the interface returns, or it throws at run time.
         /// </summary>
-        Task<IniciarAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.IniciarFirmaAlta(IniciarAltaCuentaConTuCasaRequest request) {
+        Task<IniciarAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.IniciarFirmaAlta(IniciarAltaCuentaConTuCasaRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<IniciarAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("IniciarFirmaAlta", new Type[] {
@@ -72,7 +72,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// This takes the shared FinalizarOperacionRequest rather than a product-specific request.
         /// The same request type is used to finish all three products.
         /// </summary>
-        Task<FinalizarAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.FinalizarFirmaAlta(FinalizarOperacionRequest request) {
+        Task<FinalizarAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.FinalizarFirmaAlta(FinalizarOperacionRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<FinalizarAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("FinalizarFirmaAlta", new Type[] {
@@ -83,35 +83,35 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// The Guid is passed boxed in the arguments array. The matching typeof(System.Guid) entry
         /// is what tells the builder which overload to use.
         /// </summary>
-        Task<GetJustificanteAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.ObtenerJustificanteOperacion(Guid idOperacion) {
+        Task<GetJustificanteAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.ObtenerJustificanteOperacion(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<GetJustificanteAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerJustificanteOperacion", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerContratoAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.ObtenerContratoAlta(Guid idOperacion) {
+        Task<ObtenerContratoAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.ObtenerContratoAlta(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerContratoAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerContratoAlta", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerPreContratoAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.ObtenerPreContratoAlta(Guid idOperacion) {
+        Task<ObtenerPreContratoAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.ObtenerPreContratoAlta(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerPreContratoAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerPreContratoAlta", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerAnexoContratoAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.ObtenerAnexoContratoAlta(Guid idOperacion) {
+        Task<ObtenerAnexoContratoAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.ObtenerAnexoContratoAlta(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerAnexoContratoAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerAnexoContratoAlta", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerAnexoPreContratoAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.ObtenerAnexoPreContratoAlta(Guid idOperacion) {
+        Task<ObtenerAnexoPreContratoAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.ObtenerAnexoPreContratoAlta(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerAnexoPreContratoAltaCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerAnexoPreContratoAlta", new Type[] {
@@ -122,7 +122,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// This is the only home-saving call with two parameters. The Guid comes first and the
         /// request second, and both arrays keep that order.
         /// </summary>
-        Task<FirmarPreContratoAltaCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.FirmarPreContratoAlta(Guid idOperacion, FirmarPreContratoAltaCuentaConTuCasaRequest request) {
+        Task<FirmarPreContratoAltaCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.FirmarPreContratoAlta(Guid idOperacion, FirmarPreContratoAltaCuentaConTuCasaRequest request) {
             // Swapping these two elements would send the request body where the Guid is expected.
             // The builder checks nothing beyond position.
             object[] arguments = new object[] {
@@ -137,7 +137,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Takes no parameters, so both the arguments array and the Type array are empty. They must
         /// stay empty for the lookup to match the parameterless interface method.
         /// </summary>
-        Task<GetParametrizacionCuentaConTuCasaResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa.IAltaCuentaConTuCasaService.GetParametrizacionCuentaContucasa() {
+        Task<GetParametrizacionCuentaConTuCasaResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaConTuCasaService.GetParametrizacionCuentaContucasa() {
             object[] arguments = new object[] {
             };
             return ((Task<GetParametrizacionCuentaConTuCasaResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("GetParametrizacionCuentaContucasa", new Type[] {
@@ -179,21 +179,21 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Simulates the fund-linked offer before any operation exists, so it takes a request body
         /// and no operation Guid.
         /// </summary>
-        Task<SimularAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.SimularAltaCuentaFondo(SimularAltaCuentaFondoRequest request) {
+        Task<SimularAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.SimularAltaCuentaFondo(SimularAltaCuentaFondoRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<SimularAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("SimularAltaCuentaFondo", new Type[] {
                             typeof(SimularAltaCuentaFondoRequest)})(this.Client, arguments)));
         }
         
-        Task<ObtenerPreContratoAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.ObtenerPreContratoAltaCuentaFondo(Guid idOperacion) {
+        Task<ObtenerPreContratoAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.ObtenerPreContratoAltaCuentaFondo(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerPreContratoAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerPreContratoAltaCuentaFondo", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerPreAnexoAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.ObtenerPreAnexoAltaCuentaFondo(Guid idOperacion) {
+        Task<ObtenerPreAnexoAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.ObtenerPreAnexoAltaCuentaFondo(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerPreAnexoAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerPreAnexoAltaCuentaFondo", new Type[] {
@@ -204,7 +204,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Signs the pre-contract documents with only the operation Guid. Unlike the goal and
         /// home-saving services, it sends no request body.
         /// </summary>
-        Task<FirmarPreDocumentosAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.FirmarPreDocumentosAltaCuentaFondo(Guid idOperacion) {
+        Task<FirmarPreDocumentosAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.FirmarPreDocumentosAltaCuentaFondo(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<FirmarPreDocumentosAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("FirmarPreDocumentosAltaCuentaFondo", new Type[] {
@@ -215,7 +215,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Starting returns the shared IniciarOperacionResponse rather than a product-specific
         /// type. The cast below must keep matching that.
         /// </summary>
-        Task<IniciarOperacionResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.IniciarAltaCuentaFondo(IniciarAltaCuentaFondoRequest request) {
+        Task<IniciarOperacionResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.IniciarAltaCuentaFondo(IniciarAltaCuentaFondoRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<IniciarOperacionResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("IniciarAltaCuentaFondo", new Type[] {
@@ -225,21 +225,21 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// <summary>
         /// Finishes with the same FinalizarOperacionRequest the other two services use.
         /// </summary>
-        Task<FinalizarAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.FinalizarAltaCuentaFondo(FinalizarOperacionRequest request) {
+        Task<FinalizarAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.FinalizarAltaCuentaFondo(FinalizarOperacionRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<FinalizarAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("FinalizarAltaCuentaFondo", new Type[] {
                             typeof(FinalizarOperacionRequest)})(this.Client, arguments)));
         }
         
-        Task<ObtenerContratoAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.ObtenerContratoAltaCuentaFondo(Guid idOperacion) {
+        Task<ObtenerContratoAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.ObtenerContratoAltaCuentaFondo(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerContratoAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerContratoAltaCuentaFondo", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerAnexoAltaCuentaFondoResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.IAltaCuentaFondoService.ObtenerAnexoAltaCuentaFondo(Guid idOperacion) {
+        Task<ObtenerAnexoAltaCuentaFondoResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentaFondoService.ObtenerAnexoAltaCuentaFondo(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerAnexoAltaCuentaFondoResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerAnexoAltaCuentaFondo", new Type[] {
@@ -278,14 +278,14 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// Simulates the goal account offer. The request type and the method-name string must stay
         /// paired for the lookup.
         /// </summary>
-        Task<SimularAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.SimularAltaCuentaMetas(SimularAltaCuentaMetasRequest request) {
+        Task<SimularAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.SimularAltaCuentaMetas(SimularAltaCuentaMetasRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<SimularAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("SimularAltaCuentaMetas", new Type[] {
                             typeof(SimularAltaCuentaMetasRequest)})(this.Client, arguments)));
         }
         
-        Task<IniciarAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.IniciarAltaCuentaMetas(IniciarAltaCuentaMetasRequest request) {
+        Task<IniciarAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.IniciarAltaCuentaMetas(IniciarAltaCuentaMetasRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<IniciarAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("IniciarAltaCuentaMetas", new Type[] {
@@ -295,35 +295,35 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// <summary>
         /// This is shared with the other products' finish calls.
         /// </summary>
-        Task<FinalizarAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.FinalizarAltaCuentaMetas(FinalizarOperacionRequest request) {
+        Task<FinalizarAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.FinalizarAltaCuentaMetas(FinalizarOperacionRequest request) {
             object[] arguments = new object[] {
                     request};
             return ((Task<FinalizarAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("FinalizarAltaCuentaMetas", new Type[] {
                             typeof(FinalizarOperacionRequest)})(this.Client, arguments)));
         }
         
-        Task<GetJustificanteAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.GetJustificanteAltaCuentaMetas(Guid idOperacion) {
+        Task<GetJustificanteAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.GetJustificanteAltaCuentaMetas(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<GetJustificanteAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("GetJustificanteAltaCuentaMetas", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerPreContratoAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.ObtenerPreContratoAltaCuentaMetas(Guid idOperacion) {
+        Task<ObtenerPreContratoAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.ObtenerPreContratoAltaCuentaMetas(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerPreContratoAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerPreContratoAltaCuentaMetas", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerPreAnexoAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.ObtenerPreAnexoAltaCuentaMetas(Guid idOperacion) {
+        Task<ObtenerPreAnexoAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.ObtenerPreAnexoAltaCuentaMetas(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerPreAnexoAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerPreAnexoAltaCuentaMetas", new Type[] {
                             typeof(System.Guid)})(this.Client, arguments)));
         }
         
-        Task<ObtenerAnexoAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.ObtenerAnexoAltaCuentaMetas(Guid idOperacion) {
+        Task<ObtenerAnexoAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.ObtenerAnexoAltaCuentaMetas(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerAnexoAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerAnexoAltaCuentaMetas", new Type[] {
@@ -334,7 +334,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// The method name in the string is FirmarPreDocumentosAltaCuentaMetas, while the types say
         /// PreContrato. The string must follow the interface method name, not the type names.
         /// </summary>
-        Task<FirmarPreContratoAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.FirmarPreDocumentosAltaCuentaMetas(Guid idOperacion, FirmarPreContratoAltaCuentaMetasRequest request) {
+        Task<FirmarPreContratoAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.FirmarPreDocumentosAltaCuentaMetas(Guid idOperacion, FirmarPreContratoAltaCuentaMetasRequest request) {
             // The Guid comes first and the request second, matching the Type array below.
             object[] arguments = new object[] {
                     idOperacion,
@@ -344,7 +344,7 @@ namespace TorteZa.Core.Services.Jaltatix {
                             typeof(FirmarPreContratoAltaCuentaMetasRequest)})(this.Client, arguments)));
         }
         
-        Task<ObtenerContratoAltaCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.ObtenerContratoAltaCuentaMetas(Guid idOperacion) {
+        Task<ObtenerContratoAltaCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.ObtenerContratoAltaCuentaMetas(Guid idOperacion) {
             object[] arguments = new object[] {
                     idOperacion};
             return ((Task<ObtenerContratoAltaCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("ObtenerContratoAltaCuentaMetas", new Type[] {
@@ -354,7 +354,7 @@ namespace TorteZa.Core.Services.Jaltatix {
         /// <summary>
         /// Parameterless, so both arrays stay empty.
         /// </summary>
-        Task<GetParametrizacionCuentaMetasResponse> global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.IAltaCuentasMetasService.GetParametrizacionCuentaMetas() {
+        Task<GetParametrizacionCuentaMetasResponse> global::TorteZa.Core.Services.Jaltatix.IAltaCuentasMetasService.GetParametrizacionCuentaMetas() {
             object[] arguments = new object[] {
             };
             return ((Task<GetParametrizacionCuentaMetasResponse>)(this.requestBuilder.BuildRestResultFuncForMethod("GetParametrizacionCuentaMetas", new Type[] {

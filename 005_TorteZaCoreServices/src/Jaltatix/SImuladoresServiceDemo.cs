@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Models.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Simuladores;
 using Refit;
 

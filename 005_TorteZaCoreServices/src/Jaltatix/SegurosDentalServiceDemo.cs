@@ -80,28 +80,28 @@ namespace TorteZa.Core.Services.Jaltatix
                 UrlDocumentoPdfInfoPreviaCelebracionContrato = "https://docs.banco-demo.example/htmanuncio/ip477221a.pdf",
                 UrlDocumentoCoberturasDental = "https://docs.banco-demo.example/htmanuncio/coberrturas%20dental.pdf",
 
-                Provincias = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto>()
+                Provincias = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "01", AbreviaturaProvincia ="VI", NombreProvincia="ALAVA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "02", AbreviaturaProvincia ="AB", NombreProvincia="ALBACETE"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "03", AbreviaturaProvincia ="A", NombreProvincia="ALICANTE"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "29", AbreviaturaProvincia ="M", NombreProvincia="MADRID"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "01", AbreviaturaProvincia ="VI", NombreProvincia="ALAVA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "02", AbreviaturaProvincia ="AB", NombreProvincia="ALBACETE"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "03", AbreviaturaProvincia ="A", NombreProvincia="ALICANTE"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.ProvinciaDto(){CodigoProvincia = "29", AbreviaturaProvincia ="M", NombreProvincia="MADRID"},
                 },
-                TiposVia = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia>()
+                TiposVia = new List<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia>()
                 {
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "AVD", Descripcion="AVENIDA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "BDA", Descripcion="BARRIADA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CL", Descripcion ="CALLE"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CJN", Descripcion="CALLEJA/CALLEJON"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CNO", Descripcion="CAMINO"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CRA", Descripcion="CARRETERA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CAS", Descripcion="CASERIO"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "COL", Descripcion="COLONIA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CTA", Descripcion="CUESTA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "EDF", Descripcion ="EDIFICIO"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "GTA", Descripcion ="GLORIETA"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "GPO", Descripcion ="GRUPO"},
-                    new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "PZA", Descripcion="PLAZA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "AVD", Descripcion="AVENIDA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "BDA", Descripcion="BARRIADA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CL", Descripcion ="CALLE"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CJN", Descripcion="CALLEJA/CALLEJON"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CNO", Descripcion="CAMINO"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CRA", Descripcion="CARRETERA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CAS", Descripcion="CASERIO"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "COL", Descripcion="COLONIA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "CTA", Descripcion="CUESTA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "EDF", Descripcion ="EDIFICIO"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "GTA", Descripcion ="GLORIETA"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "GPO", Descripcion ="GRUPO"},
+                    new global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoVia(){ Codigo = "PZA", Descripcion="PLAZA"},
                 },
                 FormasPago = new List<KeyValuePair<FormasPagoSeguroDental, string>>()
                 {

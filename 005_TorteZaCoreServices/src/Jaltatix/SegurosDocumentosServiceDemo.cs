@@ -6,6 +6,7 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Refit;
+using TipoSeguro = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoSeguro;
 
 #endregion
 

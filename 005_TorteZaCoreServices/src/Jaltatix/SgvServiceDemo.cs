@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.SGV;
 
 namespace TorteZa.Core.Services.Jaltatix

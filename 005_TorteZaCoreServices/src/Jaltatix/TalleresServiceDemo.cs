@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CommunicationInteraction;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto;
 using Refit;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Models;
 using Refit;
+using TipoTarjeta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.TipoTarjeta;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -348,7 +349,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Plastico = "",
                     SaldoCredito = disponible,
                     SaldoPrepago = saldoPrepago,
-                    Tipo = TipoTarjeta.Credito,
+                    Tipo = TipoTarjeta.CREDITO,
                     Saldo = saldoCredito,
                     Limite =limite,
                     Moneda = "€",
@@ -365,7 +366,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Plastico = "",
                     SaldoCredito = saldo,
                     SaldoPrepago = limiteCredTramifrac,
-                    Tipo = TipoTarjeta.Prepago,
+                    Tipo = TipoTarjeta.PREPAGO,
                     Saldo = saldo,
                     Limite = limiteCredTramifrac,
                     Moneda = "€",
@@ -382,7 +383,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Plastico = "",
                     SaldoCredito = saldo,
                     SaldoPrepago = limiteCredTramifrac,
-                    Tipo = TipoTarjeta.Debito,
+                    Tipo = TipoTarjeta.DEBITO,
                     Saldo = saldo,
                     Limite =limiteCredTramifrac,
                     Moneda = "€",
@@ -399,7 +400,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Plastico = "",
                     SaldoCredito = disponible,
                     SaldoPrepago = saldoPrepago,
-                    Tipo = TipoTarjeta.Credito,
+                    Tipo = TipoTarjeta.CREDITO,
                     Saldo = saldoCredito,
                     Limite =limite,
                     Moneda = "€",

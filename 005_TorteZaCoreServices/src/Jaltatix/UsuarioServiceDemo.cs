@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Refit;

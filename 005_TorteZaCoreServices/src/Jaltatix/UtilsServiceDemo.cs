@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils.Valores;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils;
 
 namespace TorteZa.Core.Services.Jaltatix

@@ -7,18 +7,9 @@ using System.Threading.Tasks;
 using Refit;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Adobe;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Web;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.CuentaBancaria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Email;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Valores;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Alerts.Channelized;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Alerts.Pucs;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.EntidadesFinancieras;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.VersanArchivantes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.Asistencia;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.VideosTutoriales;
 
 namespace TorteZa.Core.Services.RefitInternalGenerated

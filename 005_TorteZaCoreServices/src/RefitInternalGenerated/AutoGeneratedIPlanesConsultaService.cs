@@ -7,17 +7,6 @@ using System.Reflection;
 using System.Threading.Tasks;
 
 
-namespace TorteZa.Core.Services.RefitInternalGenerated
-{
-    /// <summary>
-    /// Marks the generated client types so a linker that trims unused members keeps them, since
-    /// Refit reaches them only through reflection.
-    /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Constructor | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Event | AttributeTargets.Interface | AttributeTargets.Delegate)]
-    sealed class PreserveAttribute : global::System.Attribute
-    {
-    }
-}
 namespace TorteZa.Core.Services.Jaltatix
 {
     using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;

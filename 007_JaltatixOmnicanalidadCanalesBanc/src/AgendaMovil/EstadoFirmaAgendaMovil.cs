@@ -17,6 +17,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AgendaMovil
 
         ErrorAutorizacion = 5,
 
-        ErrorLimites = 6
+        ErrorLimites = 6,
+        Aceptada
     }
 }

@@ -32,5 +32,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         RepetirEnvio = 5,
 
         DevolverEnvio = 6,
+        Notificar,
+        ConfirmarRecibo,
+        Aceptar,
+        Cobrar
     }
 }

@@ -144,7 +144,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// SOLI takes the next implicit value, 27.
         /// </summary>
-        SOLI
-
+        SOLI,
+        SolicitudAceptada,
+        AceptadaAnulable
     }
 }

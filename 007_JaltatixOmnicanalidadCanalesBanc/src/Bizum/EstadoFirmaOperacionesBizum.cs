@@ -20,6 +20,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Error
         /// </summary>
-        Error = 4
+        Error = 4,
+        Firmado,
+        Correcta
     }
 }

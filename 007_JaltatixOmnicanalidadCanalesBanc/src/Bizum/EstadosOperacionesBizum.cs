@@ -28,6 +28,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Cancelada
         /// </summary>
-        Cancelada
+        Cancelada,
+        OperacionIniciada,
+        OperacionAceptada
     }
 }

@@ -33,6 +33,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Rechazado por falta de identificación
         /// </summary>
-        EAPD
+        EAPD,
+        EnviadoCorrectamente
     }
 }

@@ -34,5 +34,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Charge to a Group Payment
         /// </summary>
         G2C,
+        Normal
     }
 }

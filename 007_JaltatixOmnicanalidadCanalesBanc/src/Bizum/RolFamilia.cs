@@ -18,6 +18,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Vinculado de menor edad
         /// </summary>
-        VinculadoMenorEdad = 3
+        VinculadoMenorEdad = 3,
+        Adulto
     }
 }

@@ -13,6 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// MAIL: Direccion de correo electrónico
         /// </summary>
-        MAIL
+        MAIL,
+        Movil
     }
 }

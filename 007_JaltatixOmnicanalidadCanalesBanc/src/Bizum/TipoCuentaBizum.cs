@@ -40,6 +40,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
 
         FE = 24, // Cuenta Ferecha percha
 
-        LB = 26  //  Cuenta Letras Bonificadas
+        LB = 26,  //  Cuenta Letras Bonificadas
+        Ahorro
     }
 }

@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CarterasFondos
         Crecimiento = 2,
         Evolucion = 4,
         Equilibrada2 = 5,
-        Conservadora = 6
+        Conservadora = 6,
+        Modelo4
     }
 }

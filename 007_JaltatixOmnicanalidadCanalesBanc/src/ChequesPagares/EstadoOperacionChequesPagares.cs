@@ -44,6 +44,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares
         /// <summary>
         /// Caducada
         /// </summary>
-        Caducada
+        Caducada,
+        ACEPTADA
     }
 }

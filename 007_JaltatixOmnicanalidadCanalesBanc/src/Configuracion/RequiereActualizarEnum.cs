@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     {
         NoNecesario = 0,
         Recomendable = 1,
-        Obligatorio = 2
+        Obligatorio = 2,
+        OK
     }
 }

@@ -10,6 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming
         Finalizada = 1,
         Rechazada = 2,
         Eliminada = 3,
-        Caducada = 4
+        Caducada = 4,
+        Aceptada
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedor
     {
         Fijo = 0,
         DiferencialReferencial = 1,
-        PorcentajeReferencial = 2
+        PorcentajeReferencial = 2,
+        EURIBOR
     }
 }

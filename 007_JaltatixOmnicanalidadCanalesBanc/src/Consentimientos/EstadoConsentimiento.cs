@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos
     {
         Aceptado = 0,
         Rechazado = 1,
-        Sin_Responder = 2
+        Sin_Responder = 2,
+        Firmado,
+        PendienteVigente
     }
 }

@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos
     public enum TipoConsentimiento
     {
         TGSS = 0,
-        TalvotixVida = 1
+        TalvotixVida = 1,
+        Normal,
+        SegundaConsulta
     }
 }

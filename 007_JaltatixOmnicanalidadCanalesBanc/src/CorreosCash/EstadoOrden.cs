@@ -18,6 +18,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
         NO_VISIBLE = 9,
         ERROR = 10,
         DEVUELTO_POR_CANCELACION = 11,
-        DEVUELTO_POR_CADUCIDAD = 12
+        DEVUELTO_POR_CADUCIDAD = 12,
+        Aceptada,
+        Pendiente,
+        Recogida
     }
 }

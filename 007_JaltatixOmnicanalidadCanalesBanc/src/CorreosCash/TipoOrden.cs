@@ -8,6 +8,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
         NoInformado = 0,
         EnvioCorreos = 1,
         EnvioDomicilio = 2,
-        Ingreso = 3
+        Ingreso = 3,
+        DepositarSucursal,
+        NoDefinido,
+        EnviarDomicilioEfectivoCorreosCash,
+        EnviarOficinaEfectivoCorreosCash
     }
 }

@@ -11,6 +11,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         Error = 3,
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
-        ErrorLimites = 6
+        ErrorLimites = 6,
+        Ok,
+        CorrectaCompleta
     }
 }

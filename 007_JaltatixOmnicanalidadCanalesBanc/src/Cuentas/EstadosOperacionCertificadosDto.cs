@@ -14,6 +14,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         Finalizada = 5,
         Error = 6,
         Eliminada = 7,
-        Caducada = 8
+        Caducada = 8,
+        Correcta
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
     public enum TipoCertificadoEnum
     {
         Titularidad = 1,
-        Saldo = 2
+        Saldo = 2,
+        F2058
     }
 }

@@ -107,6 +107,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         /// <summary>
         /// This value jumps to 99, leaving 92 to 98 unused.
         /// </summary>
-        IPFINTERESESENESPECIE = 99
+        IPFINTERESESENESPECIE = 99,
+        CuentasBancaMovil,
+        CuentasBancaTelf,
+        CuentasPrestamoCreditoAval
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
     {
         Firmado = 0,
         FirmadoFirmasPendientes = 1,
-        PendienteFirma = 2
+        PendienteFirma = 2,
+        Completada
     }
 }

@@ -13,6 +13,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
         FirmadaEdni = 5,
         FirmadaPapel = 6,
         Negada = 7,
-        SinFirma = 8
+        SinFirma = 8,
+        Aceptado,
+        Pendiente
     }
 }

@@ -15,6 +15,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         Error = 7,
         Eliminada = 8,
         ErrorValidacion = 9,
-        NoAutorizada = 10
+        NoAutorizada = 10,
+        Firmada,
+        EnModificacion,
+        FIRMADA
     }
 }

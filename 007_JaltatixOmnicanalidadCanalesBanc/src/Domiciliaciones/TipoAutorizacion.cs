@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         Generica = 1,
         Concreta = 2,
         SinAutorizar = 3,
-        Vacio = 4
+        Vacio = 4,
+        Especifica
     }
 }

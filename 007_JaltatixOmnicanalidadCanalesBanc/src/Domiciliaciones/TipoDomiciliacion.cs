@@ -8,6 +8,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         Core = 1,
         N19 = 2,
         B2B = 3,
-        Vacio = 4
+        Vacio = 4,
+        Pago,
+        Vigente,
+        Vencimiento,
+        Emisiva,
+        SEPA_CORE
     }
 }

@@ -12,6 +12,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         AutorizarReciboB2B = 5,
         RechazarReciboB2B = 6,
         AnularAutorizacionReciboB2B = 7,
-        AnularRechazoReciboB2B = 8
+        AnularRechazoReciboB2B = 8,
+        Cancelar,
+        Autorizacion,
+        AnulacionAutorizacion,
+        Rechazo,
+        AnulacionRechazo,
+        DevolucionReciboDomiciliado
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Euro6000Plus
         /// </summary>
         NoDefinido = 0,
         Cuenta = 1,
-        Tarjeta = 2
+        Tarjeta = 2,
+        LiquidaTasaA
     }
 }

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         Caducada = 3,
         Eliminada = 4,
         Finalizada = 5,
-        Rechazada = 6
+        Rechazada = 6,
+        Completada
     }
 }

@@ -15,6 +15,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         Error = 6,
         Eliminada = 7,
         Caducada = 8,
-        Aceptada = 9
+        Aceptada = 9,
+        EnCurso
     }
 }

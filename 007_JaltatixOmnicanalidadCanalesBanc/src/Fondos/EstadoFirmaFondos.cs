@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Error = 3,
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
-        ErrorLimites = 6
+        ErrorLimites = 6,
+        Aceptada
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public enum EstadosAltaCuentaFondoEnum
     {
         NoOperativa = 1,
-        Operativa = 0
+        Operativa = 0,
+        AltaCuentaFondoRealizada
     }
 }

@@ -12,6 +12,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         FirmaCancelada = 4,
         Finalizada = 5,
         Error = 6,
-        Caducada = 7
+        Caducada = 7,
+        Procesada,
+        PendienteFirmar,
+        Denegada
     }
 }

@@ -59,5 +59,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         public string UrlInformacionSemestral { get; set; }
         public string UrlInformacionTrimestral { get; set; }
         public string UrlInformeMemoria { get; set; }
+        public CuentasGlobalesDatosDto InformacionCuentasGlobales { get; set; }
     }
 }

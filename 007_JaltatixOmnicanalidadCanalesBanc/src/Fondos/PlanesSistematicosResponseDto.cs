@@ -6,5 +6,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class PlanesSistematicosResponseDto
     {
         public TipoPeriodicidadFondos Periodicidad { get; set; }
+        public List<PlanesSistematicosDto> Agrupacion { get; set; }
     }
 }

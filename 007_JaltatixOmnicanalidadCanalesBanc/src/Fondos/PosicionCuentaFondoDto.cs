@@ -36,5 +36,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         public bool? Sostenible { get; set; }
         public bool? VolatilidadInferior3Anios { get; set; }
         public bool? ContratableOnline { get; set; }
+        public List<MovimientoPendientePosicionCuentaFondoDto> MovimientosPendiente { get; set; }
     }
 }

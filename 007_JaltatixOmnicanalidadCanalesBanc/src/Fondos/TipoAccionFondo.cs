@@ -9,6 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Anulacion = 1,
         Suspension = 2,
         Modificacion = 3,
-        AnularModificacion = 4
+        AnularModificacion = 4,
+        Normal,
+        Revocación
     }
 }

@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Total is 0 and Parcial is 1, the same as TipoReembolso and TipoTraspaso.
         /// </summary>
         Total = 0,
-        Parcial = 1
+        Parcial = 1,
+        Importe,
+        Participaciones
     }
 }

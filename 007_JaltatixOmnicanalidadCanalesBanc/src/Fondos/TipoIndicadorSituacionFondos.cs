@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// </summary>
         Activo = 0,
         SuspendidoTemporal = 1,
-        SuspendidoIndefinido = 2
+        SuspendidoIndefinido = 2,
+        Pendiente
     }
 }

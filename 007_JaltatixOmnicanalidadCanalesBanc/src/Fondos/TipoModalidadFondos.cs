@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Aportaciones is 0 and is the default mode.
         /// </summary>
         Aportaciones = 0,
-        Reembolsos = 1
+        Reembolsos = 1,
+        Automatica
     }
 }

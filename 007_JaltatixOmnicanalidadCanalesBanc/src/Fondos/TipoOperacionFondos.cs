@@ -12,6 +12,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         ReembolsoSistematico = 4,
         Reedicion = 5,
         AltaCuenta = 6,
-        TraspasoExterno = 7
+        TraspasoExterno = 7,
+        Reembolso,
+        Traspaso_Entre_Siefores,
+        Suscripción
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Indefinido is 0 and is the default.
         /// </summary>
         Indefinido = 0,
-        Temporal = 1
+        Temporal = 1,
+        Anulacion
     }
 }

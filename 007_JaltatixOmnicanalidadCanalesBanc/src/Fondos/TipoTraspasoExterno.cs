@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Parcial is 0 and Total is 1, which is the reverse of TipoTraspaso.
         /// </summary>
         Parcial = 0,
-        Total = 1
+        Total = 1,
+        Completo
     }
 }

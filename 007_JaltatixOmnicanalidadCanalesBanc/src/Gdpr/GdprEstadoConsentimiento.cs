@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         /// </summary>
         Consiente = 0,
         NoConsiente = 1,
-        NoTieneConsientimiento = 2
+        NoTieneConsientimiento = 2,
+        NULO
     }
 }

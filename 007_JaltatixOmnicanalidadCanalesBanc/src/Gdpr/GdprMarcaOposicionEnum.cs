@@ -7,6 +7,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         /// </summary>
         NoSeOponeAEnvios = 0,
         SeOponeAEnvios = 1,
-        NoTieneGDPRModificado = 2
+        NoTieneGDPRModificado = 2,
+        NO_MARCAR,
+        CHECK_Y_BLOQUEADO,
+        MARCA_BLOQUEADA
     }
 }

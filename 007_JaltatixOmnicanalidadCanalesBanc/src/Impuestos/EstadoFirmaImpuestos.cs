@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         Error = 3,
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
-        ErrorLimites = 6
+        ErrorLimites = 6,
+        Aceptada
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         /// Alta is 0 and is the default action.
         /// </summary>
         Alta = 0,
-        Anulacion = 1
+        Anulacion = 1,
+        Pago
     }
 }

@@ -26,6 +26,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         Anual = 17,
         Periodo1 = 18,
         Periodo2 = 19,
-        Periodo3 = 20
+        Periodo3 = 20,
+        NotDefined
     }
 }

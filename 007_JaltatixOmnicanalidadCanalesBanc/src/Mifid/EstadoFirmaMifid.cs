@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Aceptada = 3,
-        Error = 4
+        Error = 4,
+        Aceptado
     }
 }

@@ -10,6 +10,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid
         IDONEIDAD_PERSONAS_FISICAS = 2,
         IDONEIDAD_PERSONAS_JURIDICAS = 3,
         COBERTURAS = 4,
-        EXIGENCIAS_NECESIDADES = 5
+        EXIGENCIAS_NECESIDADES = 5,
+        IdoneidadPersonaFisica,
+        IdoneidadPersonaJuridica
     }
 }

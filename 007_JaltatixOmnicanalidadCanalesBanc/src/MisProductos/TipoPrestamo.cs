@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos
         Desconocido = -1,
         Otros = 0,
         Automovil = 1,
-        Its = 2
+        Its = 2,
+        Comun,
+        Personal
     }
 }

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         Pendiente = 1,
         Ejecutada = 2,
         Error = 3,
-        Desconocido = 4
+        Desconocido = 4,
+        OK
     }
 }

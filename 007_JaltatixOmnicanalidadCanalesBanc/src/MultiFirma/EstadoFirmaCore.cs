@@ -11,6 +11,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         Finalizada = 3,
         Cancelada = 4,
         Anulada = 5,
-        Congelada = 6
+        Congelada = 6,
+        FirmosInsuficientes,
+        EjecutadaOK
     }
 }

@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         /// </summary>
         Iniciada = 0,
         Procesando = 1,
-        Ejecutada = 2
+        Ejecutada = 2,
+        Firmado,
+        Enviado
     }
 }

@@ -13,6 +13,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         PfmGastoCuentaEventoAntiguo = 5,
         PfmIngresoCuentaEventoAntiguo = 6,
         Bizum = 7,
-        BizumBancaMovil = 8
+        BizumBancaMovil = 8,
+        CuentaActualizada,
+        TransaccionAplicada
     }
 }

@@ -24,6 +24,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PM
         /// <summary>
         /// Otras
         /// </summary>
-        OTRAS
+        OTRAS,
+        VIRTUAL
     }
 }

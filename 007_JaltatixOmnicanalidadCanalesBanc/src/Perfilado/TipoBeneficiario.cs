@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado
         /// <summary>
         /// Beneficiario tipo Cuenta de Confianza
         /// </summary>
-        CuentaConfianza
+        CuentaConfianza,
+        Propia
     }
 }

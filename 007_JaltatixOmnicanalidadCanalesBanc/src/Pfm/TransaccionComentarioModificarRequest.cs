@@ -19,5 +19,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
         /// String del comentario
         /// </summary>
         public string Comentario { get; set; }
+        public string Descripcion { get; set; }
     }
 }

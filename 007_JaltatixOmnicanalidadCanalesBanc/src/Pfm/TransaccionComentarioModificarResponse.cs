@@ -9,5 +9,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
         /// Devolución de la transaccion-comentario
         /// </summary>
         public PfmComentario Comentario { get; set; }
+        public PfmTransaccion Transaccion { get; set; }
     }
 }

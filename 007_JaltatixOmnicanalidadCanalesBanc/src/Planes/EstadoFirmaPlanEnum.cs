@@ -18,6 +18,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// </summary>
         ErrorValidacion = 4, //Estado de la última firma. Error en la validación de la firma
         ErrorAutorizacion = 5, //Estado de la última firma. Error en la autorización de la firma.
-        ErrorLimites = 6 //Estado de la última firma. Error en la aplicación de límites.
+        ErrorLimites = 6, //Estado de la última firma. Error en la aplicación de límites.
+        OK
     }
 }

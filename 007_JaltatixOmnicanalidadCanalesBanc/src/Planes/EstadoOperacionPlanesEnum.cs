@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         FirmaCancelada = 4,
         Finalizada = 5,
         ErrorOperacion = 6,
-        ErrorValidacion = 8
+        ErrorValidacion = 8,
+        FINALIZADO
     }
 }

@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         Alta = 0,
         Anular = 1,
         Suspension = 2,
-        Modificacion = 3
+        Modificacion = 3,
+        FIRMA
     }
 }

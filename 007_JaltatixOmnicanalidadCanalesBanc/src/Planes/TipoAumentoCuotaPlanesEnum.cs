@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// </summary>
         Porcentual = 0, //""PORCENT"",
         Fijo = 1, //""FIJO"",
-        Constante = 2, //""CONSTANT""
+        Constante = 2, //""CONSTANT"",
+        IPC
     }
 }

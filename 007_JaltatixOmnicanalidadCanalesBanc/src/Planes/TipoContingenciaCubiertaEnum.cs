@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// </summary>
         Todos = 1,
         JubilacionFallecimiento = 2,
-        Fallecimiento = 3
+        Fallecimiento = 3,
+        Jubilacion
     }
 }

@@ -22,7 +22,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// <summary>
         /// 99 is a sentinel for the whole life of the plan, not a year count.
         /// </summary>
-        InicioPlan=99
-
+        InicioPlan=99,
+        A1AÑO,
+        ACUMULADA,
+        CALENDARIO,
+        CALENDARIO_10A,
+        CALENDARIO_5A,
+        CALENDARIO_3A,
+        ACTUAL,
+        Vigente,
+        EnCurso
     }
 }

@@ -8,6 +8,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         AportacionPlan = 1,
         AportacionPeriodica = 2,
         TraspasoEntrePlanes = 3,
-        TraspasoExterno = 4
+        TraspasoExterno = 4,
+        APORTACION,
+        APORTACION_EXTRAORDINARIA,
+        TRASPASO
     }
 }

@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// </summary>
         N = 0,
         C = 1,
-        E = 2
+        E = 2,
+        CLIENTE,
+        Participe
     }
 }

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         PlanPensiones = 0,
 
         //Plan de pensiones de empleo
-        PPA = 1
+        PPA = 1,
+        EXTERNO_PLAN_INDIVIDUAL
     }
 }

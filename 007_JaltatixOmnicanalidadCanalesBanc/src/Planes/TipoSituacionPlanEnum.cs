@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// The single-letter names are the raw codes; their meaning is not given here.
         /// </summary>
         A = 0,
-        P = 1
+        P = 1,
+        NORMAL,
+        Activo
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// Parcial takes 1 implicitly; an unset transfer reads as total.
         /// </summary>
         Total=0,
-        Parcial
+        Parcial,
+        ENTRE_CUENTAS
     }
 }

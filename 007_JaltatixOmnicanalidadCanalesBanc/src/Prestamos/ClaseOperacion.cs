@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// <summary>
         /// Créditos
         /// </summary>
-        CR
+        CR,
+        Cancelacion
     }
 }

@@ -10,5 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         FINALIZADA,
         NEGADA,
         ELIMINADA,
+        ENVIADO,
+        PENDIENTE
     }
 }

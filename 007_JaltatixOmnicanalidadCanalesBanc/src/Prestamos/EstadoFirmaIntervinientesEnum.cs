@@ -14,5 +14,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         FIRMADO_PAPEL,
         FIRMA_NEGADA,
         SIN_FIRMA,
+        NO_IDENTIFICADOS
     }
 }

@@ -41,5 +41,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Caducada
         /// </summary>
         Caducada = 8,
+        Ejecutada
     }
 }

@@ -25,6 +25,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// <summary>
         /// Única
         /// </summary>
-        Unica = 4
+        Unica = 4,
+        TOTAL
     }
 }

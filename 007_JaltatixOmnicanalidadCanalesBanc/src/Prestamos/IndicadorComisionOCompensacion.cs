@@ -16,6 +16,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// <summary>
         /// Compensación
         /// </summary>
-        Compensacion = 2
+        Compensacion = 2,
+        GeneraCompensacion
     }
 }

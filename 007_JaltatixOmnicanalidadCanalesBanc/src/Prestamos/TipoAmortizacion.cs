@@ -12,5 +12,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         MantenerCuotaReducirPlazo = 2,
         MantenerPlazoReducirCuota = 3,
         Otro = 4,
+        Parcial
     }
 }

@@ -225,8 +225,44 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadC
         /// <summary>
         /// This is the highest value; a new section would start at 21001.
         /// </summary>
-        Bizum_UsoGeneral=20001
-
-        
+        Bizum_UsoGeneral=20001,
+        Iban,
+        TransferenciasCuentasTerceros,
+        TransferenciasCuentasPropias,
+        TraspasosCuentasPropias,
+        ContratarProductosCuentaC,
+        ContratarProductosSeguroDeCoche,
+        ContratarProductosSeguroDeSalud,
+        ContratarProductosSeguroDeHogar,
+        ContratarProductosSeguroDeDecesos,
+        ContratarProductosTraspasoExternoDeFondos,
+        ContratarProductosTraspasoExternoDePlanes,
+        ContratarProductosSimulacionDeHipoteca,
+        ContratarProductosSeguroDeRoturaDeMoviles,
+        ContratarProductosCuentaCorriente1,
+        ContratarProductosCuentaCorriente2,
+        PerfilUsuarioProductosMFID,
+        PerfilUsuarioProteccionDeDatos,
+        PerfilUsuarioCondicionesUsoDeNegocio,
+        PerfilUsuarioListaGestionDeDispositivos,
+        PerfilUsuarioConfigGenOperabilidad,
+        PerfilUsuarioConfigGenLimitesCanales,
+        PerfilUsuarioConfigGenModoDiscreto,
+        PerfilUsuarioCondicionesUsoDeFamilia,
+        BuzonNotificacionesPushRecibidas,
+        CuentasInformacionDeCuenta,
+        CuentasAgendaDeCuentas,
+        CuentasDevolucionDeRecibos,
+        CuentasRetencionesEnCuenta,
+        TarjetasInformacionDeTarjeta,
+        TarjetasAgendaDeTarjetasPrepago,
+        SGVAltaCuentaValores,
+        PrestamosContratarPréstamo,
+        CuentaUsuarioCambiarClaveAcceso,
+        CuentaUsuarioCambiarClaveFirma,
+        CuentaUsuarioOlvideMiClaveFirma,
+        FondosAltaCuentaFondos,
+        ContratarProductosTarjetasCDebitoCredito,
+        DatosPersonalesDarDeAltaOModificarTelefono
     }
 }

@@ -9,6 +9,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Reintentada = 1,
         Finalizada = 2,
         Error = 3,
-        Pendiente = 4
+        Pendiente = 4,
+        OTP_Validado,
+        Inicializado,
+        Reintento,
+        Iniciado,
+        EnCurso,
+        Exitoso,
+        Finalizado
     }
 }

@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Sms = 0,
         ClaveFirma = 1,
         Pin = 2,
-        Fido = 3
+        Fido = 3,
+        OTP,
+        SmsOtp
     }
 }

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         FirmaPendiente = 1,
         FirmaCancelada = 2,
         Aceptada = 3,
-        Error = 4
+        Error = 4,
+        FirmaFinalizada
     }
 }

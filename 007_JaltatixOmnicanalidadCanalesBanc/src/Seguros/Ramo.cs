@@ -10,6 +10,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         Autos = 14,
         Hogar = 30,
         Decesos = 34,
-        Salud = 35
+        Salud = 35,
+        Auto,
+        MultirriesgoHogar
     }
 }

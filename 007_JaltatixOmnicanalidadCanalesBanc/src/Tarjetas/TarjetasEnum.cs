@@ -18,8 +18,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
 
     Aceptada = 3,
 
-    Error = 4
-  }
+    Error = 4,
+    COMPLETO,
+    Firmada
+    }
 
   #endregion
 
@@ -49,7 +51,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
 
     Eliminada = 0x0007,
 
-    Caducada = 0x0008,
+    Caducada = 0x0008
   }
 
   #endregion
@@ -77,8 +79,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
   {
     SinRestricciones = 0,
     SoloComercioSeguro = 1,
-    NoAdmitido = 2
-  }
+    NoAdmitido = 2,
+    Activado
+    }
 
   #endregion
 
@@ -90,8 +93,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
   public enum EnumOperatoriaComercioServiceResponse
   {
     NacionalInternacional = 0,
-    NingunEntorno = 3
-  }
+    NingunEntorno = 3,
+    Activado
+    }
 
   #endregion
 
@@ -103,8 +107,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
   public enum EnumOperatoriaCajeroServiceResponse
   {
     NacionalInternacional = 0,
-    NingunEntorno = 3
-  }
+    NingunEntorno = 3,
+    Activado
+    }
 
   #endregion
 
@@ -147,7 +152,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     Diferido = 1,
 
     Fraccionado = 2
-  }
+    }
 
   #endregion
 
@@ -228,7 +233,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     /// <summary>
     /// Otras
     /// </summary>
-    [Description("O")] OTRAS = 4
+    [Description("O")] OTRAS = 4,
+    DebitoCredito
   }
 
   #endregion

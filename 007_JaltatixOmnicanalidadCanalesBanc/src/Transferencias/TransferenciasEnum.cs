@@ -54,8 +54,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     FirmadaNoEjecutada = 0x000B,
 
-    Caducada = 0x000C
-  }
+    Caducada = 0x000C,
+    EnProceso,
+    Aceptada
+    }
 
   public enum EstadoOperacionOrdenPeriodica
   {
@@ -68,7 +70,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     ErrorOperacion = 0x0006,
     Eliminada = 0x0007,
     Caducada = 0x0008,
-  }
+    PendienteEjecutar
+    }
 
   public enum EstadoPeriodicaEnum
   {
@@ -89,8 +92,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     Error = 1,
 
-    FueraHorario = 2
-  }
+    FueraHorario = 2,
+    Aceptado
+    }
 
   /// <summary>
   /// Same as EstadoOperacionMovimiento up to Caducada = 12, and adds PdteConfirmacion = 13.
@@ -123,8 +127,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     Caducada = 12,
 
-    PdteConfirmacion = 13
-  }
+    PdteConfirmacion = 13,
+    AnulacionAceptada
+    }
 
   /// <summary>
   /// Critical is 4, not 3, so a cast from 3 has no name.
@@ -137,8 +142,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     Error = 2,
 
-    Critical = 4
-  }
+    Critical = 4,
+    Informational
+    }
 
   public enum ModalidadTransferencia
   {
@@ -170,8 +176,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     AltaTraspasoCuenta = 1,
     AltaTraspasoTarjeta = 2,
     Modificacion = 3,
-    Baja = 4
-  }
+    Baja = 4,
+    AltaOrden
+    }
 
   /// <summary>
   /// Two-letter codes are sent as they are; the member order does not follow the pairing given in
@@ -205,8 +212,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     Urgente = 2,
 
-    Internacional = 3
-  }
+    Internacional = 3,
+    Omf
+    }
 
   public enum TipoTransferenciaPeriodicaEnum
   {
@@ -249,6 +257,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     /// <summary>
     ///  No es posible determinar el resultado de la comprobación por no existir esta funcionalidad.
     /// </summary>			
-    NOAP = 3
-  }
+    NOAP = 3,
+    VopCemAccountNameMatchOk
+    }
 }

@@ -17,5 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
         public string Telefono { get; set; }
         public string Email { get; set; }
         public string Foto { get; set; }
+        public DatosExtendidos DatosExtendidos { get; set; }
     }
 }

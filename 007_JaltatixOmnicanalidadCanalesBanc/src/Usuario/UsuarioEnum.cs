@@ -15,8 +15,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
 
     Error = 2,
 
-    ErrorValidacion = 3
-  }
+    ErrorValidacion = 3,
+    Aceptada,
+    Ok
+    }
 
   #endregion
 
@@ -63,7 +65,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
 
     Familias = 3,
 
-    ParticularSoloConsulta = 4
+    ParticularSoloConsulta = 4,
+    PersonaYNegocio,
+    PersonaENoLogada,
+    AceptacionDeClaveOnline
   }
 
   #endregion

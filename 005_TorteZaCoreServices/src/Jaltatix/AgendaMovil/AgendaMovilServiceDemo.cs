@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.Base.Enum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AgendaMovil;
 using Refit;

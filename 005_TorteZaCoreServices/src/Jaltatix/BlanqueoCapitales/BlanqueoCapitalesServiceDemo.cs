@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.BlanqueoCapitales;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OTPSign;
 using Microsoft.AspNetCore.SignalR.Client;
 using Refit;
 using System.Net.Http;

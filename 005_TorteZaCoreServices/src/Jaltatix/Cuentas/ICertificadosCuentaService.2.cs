@@ -1,7 +1,7 @@
 namespace TorteZa.Core.Services.Jaltatix.Cuentas;
 
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
+using global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Refit;
 
 /// <summary>

@@ -5,7 +5,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Respons
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma;
 using System.Threading.Tasks;
 using System;
-using TorteZa.Core.Constants;
 using TorteZa.Core.Services.Jaltatix.Domiciliaciones;
 using Refit;
 
@@ -178,13 +177,13 @@ public class DomiciliacionesCancelarServiceDemo : BaseServiceDemo, IDomiciliacio
                     Emisora = "EMISORA DEMO",
                     IdOperacion = Guid.NewGuid().ToString(),
                     Situacion = EstadoOperacionDomiciliaciones.Firmada,
-                    Tipo = RecibosPagados.TipoRecibo.Ordinario
+                    Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.TipoRecibo.Ordinario
                 },
                 new() {
                     Emisora = "EMISORA DEMO2",
                     IdOperacion = Guid.NewGuid().ToString(),
                     Situacion = EstadoOperacionDomiciliaciones.Firmada,
-                    Tipo = RecibosPagados.TipoRecibo.Ordinario
+                    Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.TipoRecibo.Ordinario
                 }
             },
             Estado = EstadoMultifirmaEnum.Firmado,

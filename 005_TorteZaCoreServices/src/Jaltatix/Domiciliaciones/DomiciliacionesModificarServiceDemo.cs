@@ -174,20 +174,20 @@ public class DomiciliacionesModificarServiceDemo : BaseServiceDemo, IDomiciliaci
             {
                 new DomiciliacionModificada
                 {
-                    // Tipo uses the type from the RecibosPagados namespace through its alias,
-                    // because this file imports only the Responses and RecibosPagados aliases for
-                    // those namespaces.
+                    // Tipo names the contract's RecibosPagados namespace in full: inside this
+                    // namespace the RecibosPagados alias is hidden by the services' own
+                    // RecibosPagados namespace.
                     Emisora = "EMISORA DEMO",
                     IdOperacion = Guid.NewGuid().ToString(),
                     Situacion = EstadoOperacionDomiciliaciones.EnModificacion,
-                    Tipo = RecibosPagados.TipoRecibo.Amarillo
+                    Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.TipoRecibo.Amarillo
                 },
                 new DomiciliacionModificada
                 {
                     Emisora = "EMISORA DEMO2",
                     IdOperacion = Guid.NewGuid().ToString(),
                     Situacion = EstadoOperacionDomiciliaciones.EnModificacion,
-                    Tipo = RecibosPagados.TipoRecibo.Amarillo
+                    Tipo = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.TipoRecibo.Amarillo
                 },
             }
 

@@ -63,7 +63,7 @@ namespace TorteZa.Core.Services.Jaltatix.Euro6000Plus
 		{
 			FinalizarOperacionRegistroAltaEuro6000PlusResponse response = new()
 			{
-				EstadoFirma = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.EstadoFirma.SUPERADA,
+				EstadoFirma = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.EstadoFirma.SUPERADA,
 				Titulo = "Operación Aceptada Correctamente",
 				Mensaje = "¡Hecho! Ha firmado operacion alta registro Euro6000Plus",
 			};
@@ -105,7 +105,7 @@ namespace TorteZa.Core.Services.Jaltatix.Euro6000Plus
 
 			return new FinalizarModificarProductoAsociadoEuro6000PlusResponse()
 			{
-				EstadoFirma = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.EstadoFirma.SUPERADA,
+				EstadoFirma = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.EstadoFirma.SUPERADA,
 				Titulo = "Operación Aceptada Correctamente",
 				Mensaje = "¡Hecho! Ha firmado operacion modificación registro Euro6000Plus",
 			};

@@ -18,6 +18,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePer
         /// <summary>
         /// CONG: Credit Payment. Credit Electronic Money help. Credit a Group Payment
         /// </summary>
-        CONG
+        CONG,
+        None
     }
 }

@@ -30,6 +30,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePer
         LDNR,
         LMNR,
         LMNS,
-        NSLD
+        NSLD,
+        Correcto,
+        OK
     }
 }

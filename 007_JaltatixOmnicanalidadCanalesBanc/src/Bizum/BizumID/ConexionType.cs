@@ -9,6 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         LOGIN = 1,
         SYNC = 2,
         LOGINSYNC = 3,
-        LOGIN_SYNC = 4
+        LOGIN_SYNC = 4,
+        AppMovil,
+        AreaPrivada
     }
 }

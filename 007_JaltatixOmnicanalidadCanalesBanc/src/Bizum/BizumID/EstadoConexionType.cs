@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
     {
         OK,
         PEND,
-        KO
+        KO,
+        Activo
     }
 }

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         Caducado = 4,
         PendienteRegistro = 5,
         PendienteLogin = 6,
-        Todos = 7
+        Todos = 7,
+        Activo
     }
 }

@@ -21,6 +21,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuari
 
         ERRS, // Cannot send the message to the source entity
 
-        NSVC // Nickname does not exist in Bizum
+        NSVC, // Nickname does not exist in Bizum
+        Correcto
     }
 }

@@ -40,6 +40,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Caducada
         /// </summary>
-        Caducada
+        Caducada,
+        RECIBIDO_IBD
     }
 }

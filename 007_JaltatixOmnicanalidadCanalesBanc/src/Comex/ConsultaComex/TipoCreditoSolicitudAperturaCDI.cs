@@ -20,6 +20,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Irrevocable, Transferible y Stand By: El importe del crédito puede ser transferido por el beneficiario y está vigente únicamente en caso de incumplimiento por parte del ordenante.
         /// </summary>
-        IrrevocableTransStandBy 
+        IrrevocableTransStandBy,
+        REVOCABLE
     }
 }

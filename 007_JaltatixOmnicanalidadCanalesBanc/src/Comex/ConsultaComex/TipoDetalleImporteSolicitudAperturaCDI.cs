@@ -12,6 +12,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Tolerancia: Tolerancia expresada en + o - X. No puede indicarse un importe exacto.
         /// </summary>
-        Tolerancia 
+        Tolerancia
     }
 }

@@ -12,6 +12,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// No permitidos: Para mayor seguridad de la compraventa, en el CDI el comprador puede exigir que los productos a recibir sean en un único embarque. En caso contrario que la entrega de los productos no excedan de lo previsto por el comprador en los plazos establecidos.
         /// </summary>
-        NoPermitidos 
+        NoPermitidos
     }
 }

@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Debido: Cuando en el CDI aparece indicado que las tasas o gastos de transporte son por cuenta del beneficiario. Se incurre en un ejemplo de fraude documental.
         /// </summary>
-        Debido 
+        Debido,
+        CONTADO
     }
 }

@@ -19,6 +19,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// Sin confirmación. Cuando un banco no confirma, en su comunicación al beneficiario, el crédito documentario no confirmado es un contrato frágil, debido a que en caso de que existan problemas,
         /// el beneficiario ha de afrontarlos solo, con la única salvaguarda de que sea avisado cada vez que realice una presentación a pago.
         /// </summary>
-        SinConfirmacion 
+        SinConfirmacion,
+        CONFIRMAR
     }
 }

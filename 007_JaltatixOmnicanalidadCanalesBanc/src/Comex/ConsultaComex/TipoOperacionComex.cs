@@ -20,6 +20,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// AltaRemesaElectronica
         /// </summary>
-        AltaRemesaElectronica = 3
+        AltaRemesaElectronica = 3,
+        MODIFICACION,
+        IMPORTACION
     }
 }

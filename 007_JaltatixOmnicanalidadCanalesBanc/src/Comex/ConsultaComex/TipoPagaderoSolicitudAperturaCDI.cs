@@ -16,6 +16,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Cualquier banco: Cuando un banco tercer es la entidad pagadora.
         /// </summary>
-        CualquierBanco 
+        CualquierBanco,
+        CONFIRMADO_V_PRESENTACION_DOCS
     }
 }

@@ -24,6 +24,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// A la vista: Puede ser pagado cuando sea presentado.
         /// </summary>
-        AlaVista 
+        AlaVista
     }
 }

@@ -13,6 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// Beneficiario: Esta posibilidad consiste en liquidar el importe neto del crédito documentario, en el momento del pago, a cuenta de las comisiones y gastos ocasionados al exportador. Además, el ordenante
         /// deberá si procede aceptar la comisión o gastos a cargo como no liquidados en la apertura.
         /// </summary>
-        Beneficiario 
+        Beneficiario
     }
 }

@@ -12,6 +12,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// No permitidos: El transbordo es la extracción de mercancías, para ser trasladadas de un buque a tierra o a otro buque por alguna causa conveniente para el portador
         /// </summary>
-        NoPermitidos 
+        NoPermitidos
     }
 }

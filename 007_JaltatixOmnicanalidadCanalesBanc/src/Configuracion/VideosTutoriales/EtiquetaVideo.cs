@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.Video
     public enum EtiquetaVideo
     {
         NoFavorito = 0,
-        Favorito = 1
+        Favorito = 1,
+        GESTION,
+        DUDAS
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consult
     {
         Activo = 1,
         Pausado = 2,
-        Eliminado = 3
+        Eliminado = 3,
+        Activa
     }
 }

@@ -15,6 +15,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         Independizarme = 8,
         MisEstudios = 9,
         Vehiculo = 10,
-        Otros = 11
+        Otros = 11,
+        Estudios,
+        Viajes,
+        Hogar
     }
 }

@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
     {
         Activo = 1,
         Pausado = 2,
-        Eliminado = 3
+        Eliminado = 3,
+        Activa,
+        Pausada
     }
 }

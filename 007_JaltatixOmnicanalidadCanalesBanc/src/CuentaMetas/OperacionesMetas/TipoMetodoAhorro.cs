@@ -11,6 +11,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         RetiradaExtraordinaria = 4,
         TraspasoEntreMetas = 5,
         AhorroPorcentualIngreso = 6,
-        Asignado = 7
+        Asignado = 7,
+        TraspasoAhorro,
+        AportacionExtra,
+        RetiradaExtra,
+        Redondeo
     }
 }

@@ -14,6 +14,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
         PendienteProceso = 5,
         Procesado = 6,
         Error = 7,
-        Caducada = 8
+        Caducada = 8,
+        Confirmada
     }
 }

@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
         PrestamosDeFinancieras = 7,
         PrestamosCreditosAvales = 8,
         Seguros = 9,
-        ValoresIntermediacion = 10
+        ValoresIntermediacion = 10,
+        Cuenta
     }
 }

@@ -3,6 +3,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
     public enum ProductosSeleccionadosEnum
     {
         Todos = 0,
-        Activos = 1
+        Activos = 1,
+        Saldo
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
     {
         Titularidad = 1,
         Saldo = 2,
-        Auditorias = 3
+        Auditorias = 3,
+        CuentaCatalogada
     }
 }

@@ -15,6 +15,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Financiacio
         Finalizada = 7,
         ErrorFinanciacion = 8,
         Eliminada = 9,
-        Caducada = 10
+        Caducada = 10,
+        LiquidadaTotal,
+        Procesada
     }
 }

@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Rec
         Core = 1,
         N19 = 2,
         B2B = 3,
-        Vacio = 4
+        Vacio = 4,
+        Ordinario,
+        Amarillo
     }
 }

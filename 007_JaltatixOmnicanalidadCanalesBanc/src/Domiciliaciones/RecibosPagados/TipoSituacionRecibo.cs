@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Rec
         Vacio = 5,
         Cobrado = 6,
         Devuelto = 7,
-        SinAutorizar = 8
+        SinAutorizar = 8,
+        PdteAutorizacion,
+        CargadoCuenta
     }
 }

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.AEAT
         L = 3,
         T = 4,
         Z = 5,
-        S = 6
+        S = 6,
+        NotDefined
     }
 }

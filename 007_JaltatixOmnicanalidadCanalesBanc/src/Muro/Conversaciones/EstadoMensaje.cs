@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones
         Desconocido = 0,
         Leido = 1,
         NoLeido = 2,
-        Eliminado = 3
+        Eliminado = 3,
+        recibido
     }
 }

@@ -13,6 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         Finalizada = 5,
         Error = 6,
         Eliminada = 7,
-        ErrorValidacion= 8
+        ErrorValidacion= 8,
+        Realizada
     }
 }

@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         Alta = 0,
         Anular = 1,
         Suspension = 2,
-        Modificacion = 3
+        Modificacion = 3,
+        Anulacion,
+        Firmada
     }
 }

@@ -5,6 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         /// <summary>
         /// Starts at 1, so zero matches no operation.
         /// </summary>
-        AportacionPlanEmpleo = 1
+        AportacionPlanEmpleo = 1,
+        Suscripcion
     }
 }

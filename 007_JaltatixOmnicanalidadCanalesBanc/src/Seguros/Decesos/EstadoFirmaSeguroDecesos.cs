@@ -22,6 +22,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos
         /// <summary>
         /// A warning response still counts as finished, under its own value.
         /// </summary>
-        FinalizadaErrorWarning = 8 //Estado que corresponde con error WARNING. Respuestas devueltas como la 5652, 5674, 5678, darian este estado.
+        FinalizadaErrorWarning = 8, //Estado que corresponde con error WARNING. Respuestas devueltas como la 5652, 5674, 5678, darian este estado.
+        FirmaFinalizada
     }
 }

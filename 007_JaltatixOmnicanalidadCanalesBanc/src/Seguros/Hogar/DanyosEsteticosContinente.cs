@@ -12,6 +12,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         [Description("2500 €")]
         DosMilQuinientos,
         [Description("3000 €")]
-        TresMil
+        TresMil,
+        Contratada,
+        MayoresDeDiezAnyos2500,
+        MenoresDeDiezAnyos3000
     }
 }

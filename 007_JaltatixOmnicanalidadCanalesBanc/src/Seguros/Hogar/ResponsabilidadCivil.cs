@@ -14,6 +14,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         [Description("450000 €")]
         CuatrocientosMil,
         [Description("600000 €")]
-        SeiscientosMil
+        SeiscientosMil,
+        Base,
+        EbitoFamiliarEnmpresaCuencaMineraFianzasSubsidiario600,
+        EbitoFamiliarOControlDeFuerzaMayor300,
+        EbitoFamiliaraEmpresa90000000
     }
 }

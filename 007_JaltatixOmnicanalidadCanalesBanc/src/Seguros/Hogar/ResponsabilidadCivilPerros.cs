@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         [Description("150000 €")]
         CientoCincuentaMil,
         [Description("300000 €")]
-        TrescientosMil
+        TrescientosMil,
+        EbitoFamiliarOControlDeFuerzaMayor300,
+        EbitoFamiliarCON30
     }
 }

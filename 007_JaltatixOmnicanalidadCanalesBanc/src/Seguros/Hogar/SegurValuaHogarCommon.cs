@@ -40,7 +40,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       Alta = 5,
 
       [Description("Muy alta")]
-      MuyAlta = 6
+      MuyAlta = 6,
+      Minima
     }
 
     /// <summary>
@@ -74,7 +75,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       BajoRasante = 6,
 
       [Description("En piso intermedio")]
-      PisoIntermedio = 7
+      PisoIntermedio = 7,
+      Completa,
+      BajoGaraje,
+      BajoSinGaraje,
+      Intermedio,
+      Chalet,
+      Adosada
     }
 
     public enum UbicacionDto
@@ -89,7 +96,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       Urbanizacion = 1,
 
       [Description("Despoblado")]
-      Despoblado = 2
+      Despoblado = 2,
+      Ciudad
     }
 
     /// <summary>
@@ -111,7 +119,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       CedidaATercerosOAlquiler = 2,
 
       [Description("Deshabitada")]
-      Deshabitada = 3
+      Deshabitada = 3,
+      Habitual,
+      PrimeraResidenciaPropiedad,
+      SegundaResidenciaPropiedad,
+      CedidaTerceros,
+      Dehabitada
     }
 
     #endregion
@@ -147,8 +160,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
     Ladrillo = 0,
 
     [Description("Vivienda con vigas de madera en estructura o cubierta")]
-    Madera = 1
-  }
+    Madera = 1,
+    Consolidada,
+    LadrilloPiedraTotalidad,
+    VigasMadera
+    }
 
   public enum TipoProteccionVentana
   {
@@ -162,8 +178,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
     MenosTresMetrosConProteccion = 1,
 
     [Description("A menos de tres metros de altura sin protección")]
-    MenosTresMetrosSinProteccion = 2
-  }
+    MenosTresMetrosSinProteccion = 2,
+    ClasesRVE,
+    Tres,
+    Menos3SinProteccion,
+    Menos3Proteccion
+    }
 
   /// <summary>
   /// Indefinido is -1, so default(TipoVivienda) is Piso.

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     Aceptada = 3,
 
-    Error = 4
-  }
+    Error = 4,
+    Validada
+    }
 }

@@ -8,8 +8,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     CumplimentadoNoEmitible = 2,
 
-    Error = 3
-  }
+    Error = 3,
+    NoContestado
+    }
 
   /// <summary>
   /// Starts at 1; 0 matches no state.
@@ -22,8 +23,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     Aceptada = 3,
 
-    Error = 4
-  }
+    Error = 4,
+    Validada
+    }
 
   /// <summary>
   /// Each value is the number of months in the period, for example Trimestral = 3 and Anual = 12.
@@ -51,6 +53,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     Decimal = 2,
 
-    Titulo = 3
-  }
+    Titulo = 3,
+    NumeroPoliza,
+    TDocumento
+    }
 }

@@ -13,8 +13,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
 
     Error = 2,
 
-    ErrorValidacion = 3
-  }
+    ErrorValidacion = 3,
+    Aceptada
+    }
 
   #endregion
 
@@ -45,8 +46,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
 
     Eliminada = 0x0007,
 
-    Caducada = 0x0008
-  }
+    Caducada = 0x0008,
+    Finalizado
+    }
 
   #endregion
 
@@ -131,8 +133,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
 
     NoINEnoContrato = 1,
 
-    NoINEyContrato = 2
-  }
+    NoINEyContrato = 2,
+    NoBloqueadaNoEmitida
+    }
 
   #endregion
 }

@@ -36,8 +36,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contrataci
 
     Error = 2,
 
-    ErrorValidacion = 3
-  }
+    ErrorValidacion = 3,
+    Aceptada
+    }
 
   #endregion
 }

@@ -11,8 +11,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos
 
     NoINEnoContrato = 1,
 
-    NoINEyContrato = 2
-  }
+    NoINEyContrato = 2,
+    EMITIDO_CONFIRMAR
+    }
 
   #endregion
 }

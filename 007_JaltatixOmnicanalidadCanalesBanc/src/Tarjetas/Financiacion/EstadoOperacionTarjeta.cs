@@ -31,7 +31,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Financiaci
 
     Eliminada = 0x0007,
 
-    Caducada = 0x0008
+    Caducada = 0x0008,
+    Autorizada
   }
 
   #endregion

@@ -18,8 +18,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.RecargaMov
 
     Aceptada = 3,
 
-    Error = 4
-  }
+    Error = 4,
+    Procesando
+    }
 
   #endregion
 
@@ -50,6 +51,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.RecargaMov
     Eliminada = 0x0007,
 
     Caducada = 0x0008,
+    EnProceso
   }
 
   #endregion

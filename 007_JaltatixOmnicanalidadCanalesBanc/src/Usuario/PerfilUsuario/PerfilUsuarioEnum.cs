@@ -21,7 +21,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
 
     UNIVERSAL = 5,
 
-    REPRESENTANTE = 6
+    REPRESENTANTE = 6,
+    Normal
   }
 
   #endregion
@@ -40,7 +41,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
     DistribucionGastoMes = 3,
     DistribucionGastoSemana = 4,
     DistribucionGastoAño = 5,
-    RankingGastos = 6
+    RankingGastos = 6,
+    ResumenGastos,
+    Comparativo,
+    Presupuestos
   }
 
   #endregion
@@ -60,8 +64,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
 
     Month = 3,
 
-    Year = 4
-  }
+    Year = 4,
+    Mensual,
+    Trimestral
+    }
 
   #endregion
 
@@ -82,8 +88,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
     /// Lista
     /// </summary>
     [Description("1")]
-    Lista = 1
-  }
+    Lista = 1,
+    TipoA
+    }
 
   #endregion
 }

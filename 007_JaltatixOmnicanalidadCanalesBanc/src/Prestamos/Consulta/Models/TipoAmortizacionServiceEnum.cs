@@ -59,5 +59,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos.Consulta.
         /// 16 Realizar amortización pero no disponer contabilmente el vencimiento actual (mantener plazo del vencimiento anterior y reducir cuota).
         /// </summary>
         MantenerPlazoAdelantoReducirCuotaHechoEnVencimientoActual = 16,
+        IgualAnual
     }
 }

@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contra
         [Description("Sí, en el grupo CYVELIN")]
         Cyvelin = 1,
         [Description("Sí, en otra compañía")]
-        Otra = 2
+        Otra = 2,
+        SiCyvelin,
+        SiOtroGrupo
     }
 }

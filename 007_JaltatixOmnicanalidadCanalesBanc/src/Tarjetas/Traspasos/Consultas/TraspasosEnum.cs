@@ -27,8 +27,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.
 
     Eliminada = 0x0007,
 
-    Caducada = 0x0008
-  }
+    Caducada = 0x0008,
+    CONFIRMADA
+    }
 
   #endregion
 
@@ -45,7 +46,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.
     TraspasoATarjeta = 1,
 
     TraspasoDesdeTarjeta = 2,
-  }
+    OTROS_TIPOS_TARJETAS
+    }
 
   #endregion
 
@@ -62,8 +64,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.
     PrepagoCredito = 3,
     CreditoPrepago = 4,
     CreditoCuenta = 5,
-    PrepagoCuenta = 6
-  }
+    PrepagoCuenta = 6,
+    INMEDIATA
+    }
 
   #endregion
 }

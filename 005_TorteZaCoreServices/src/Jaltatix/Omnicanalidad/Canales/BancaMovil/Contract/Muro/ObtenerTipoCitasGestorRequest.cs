@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.Contract.Base.Request;
 using Newtonsoft.Json;
 
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro

@@ -1,0 +1,14 @@
+namespace TorteZa.Core.Models.Jaltatix
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class FirmaIniciarResponse
+    {
+        public bool RequiereClaveFirma { get; set; }
+        public bool RequiereClaveSms { get; set; }
+        public string ErrorCode { get; set; }
+        public string ErrorText { get; set; }
+        public InputsFirma InputsFirma { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talvotix.Core.Models.Kavak
+{
+    /// <summary>
+    /// Data exchanged by the call that names it.
+    /// </summary>
+    public class RentaSDEBRequestBodyDto
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Talvotix.Core.Models.Salud
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class ControlOperacionesPostResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TorteZa.Core.Models
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class UsuarioConsultaMovilResponse
+    {
+        public string Telefono { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class FinalizarAltaCuentaFondoResponse
+    {
+        public DatosExtrasAltaCuentaFondoDto DatosExtras { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// Request body or query of the call of the same name.
+    /// </summary>
+    public class GetFamiliasRequest
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// Request body or query of the call of the same name.
+    /// </summary>
+    public class GetOrdenesFondosRequest
+    {
+        public int Pagina { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
+{
+    /// <summary>
+    /// Request body or query of the call of the same name.
+    /// </summary>
+    public class IniciarTraspasoFondoRequest
+    {
+        public Guid IdOperacion { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class ObtenerOrdenesPlanesEmpleoResponse
+    {
+        public List<OrdenesPlanEmpleoDto> Ordenes { get; set; }
+        public bool Rejected { get; set; }
+        public string RejectedMessage { get; set; }
+    }
+}

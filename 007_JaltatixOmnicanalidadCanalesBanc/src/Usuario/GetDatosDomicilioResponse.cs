@@ -1,0 +1,15 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class GetDatosDomicilioResponse
+    {
+        public string Calle { get; set; }
+        public string CodigoPostal { get; set; }
+        public string Direccion { get; set; }
+        public string Localidad { get; set; }
+        public string Provincia { get; set; }
+        public string Pais { get; set; }
+    }
+}
