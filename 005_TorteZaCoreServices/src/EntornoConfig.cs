@@ -83,12 +83,17 @@ namespace TorteZa.Core.Services
 
     public enum EntornoApp
     {
-        PRUEBAS,
-        PREPRU,
-        PREPROD,
-        PRUPROD,
-        PRODUCCION,
-        CUSTOM
+        Pruebas,
+        PrePru,
+        PreProd,
+        PruProd,
+        Produccion,
+        Custom,
+        // The environment menu names the same environments by these names.
+        Pre = PrePru,
+        Preproduccion = PreProd,
+        PreproduccionProduccion = PruProd,
+        Local = Custom
     }
 
     public enum EntornosBackend
@@ -97,7 +102,9 @@ namespace TorteZa.Core.Services
         Grabacion,
         Reproduccion,
         Fake,
-        BypassBackend
+        BypassBackend,
+        SmartWorks,
+        CUSTOM
     }
 
     public enum HttpMethodEnum

@@ -8,21 +8,21 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class GetDetalleAnulacionCompraFondosResponse
     {
         public string CodigoIsin { get; set; }
-        public int Comision { get; set; }
+        public decimal Comision { get; set; }
         public string CuentaOrigen { get; set; }
         public DatosFirmaDto DatosFirma { get; set; }
         public DateTime FechaOperacionGestora { get; set; }
         public EstadosOperacionFondo Estado { get; set; }
         public string IdFondo { get; set; }
         public Guid IdOperacion { get; set; }
-        public int Importe { get; set; }
+        public decimal Importe { get; set; }
         public DateTime FechaCreacion { get; set; }
         public DateTime FechaOperacion { get; set; }
         public string Ordenante { get; set; }
         public string SimboloMoneda { get; set; }
         public bool TienePreContrato { get; set; }
         public string NombreFondo { get; set; }
-        public int NumeroParticipaciones { get; set; }
+        public decimal NumeroParticipaciones { get; set; }
         public TipoOperacionFondos Operacion { get; set; }
     }
 }

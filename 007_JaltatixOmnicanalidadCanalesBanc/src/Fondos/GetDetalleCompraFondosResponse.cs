@@ -10,7 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         public string CuentaOrigen { get; set; }
         public DatosFirmaDto DatosFirma { get; set; }
         public Guid IdOperacion { get; set; }
-        public int Importe { get; set; }
+        public decimal Importe { get; set; }
         public EstadosOperacionFondo Estado { get; set; }
         public TipoOperacionFondos Operacion { get; set; }
         public string Ordenante { get; set; }
@@ -18,9 +18,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         public bool TienePreContrato { get; set; }
         public DateTime FechaCreacion { get; set; }
         public DateTime FechaOperacion { get; set; }
-        public int Comision { get; set; }
+        public decimal Comision { get; set; }
         public string CodigoIsin { get; set; }
-        public int NumeroParticipaciones { get; set; }
+        public decimal NumeroParticipaciones { get; set; }
         public string Creador { get; set; }
         public string IdFondo { get; set; }
         public string NombreFondo { get; set; }

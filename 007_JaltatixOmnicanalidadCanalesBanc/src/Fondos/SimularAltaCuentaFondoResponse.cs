@@ -5,12 +5,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class SimularAltaCuentaFondoResponse
+    public class SimularAltaCuentaFondoResponse : BaseApiResponse
     {
-        public bool Rejected { get; set; }
         public string IdAnexo { get; set; }
         public Guid IdOperacion { get; set; }
         public string IdPrecontrato { get; set; }
-        public string RejectedMessage { get; set; }
     }
 }

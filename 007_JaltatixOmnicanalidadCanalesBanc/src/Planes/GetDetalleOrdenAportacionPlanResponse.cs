@@ -17,7 +17,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         public List<string> Firmantes { get; set; }
         public int FirmasAceptadas { get; set; }
         public string IdOperacion { get; set; }
-        public int Importe { get; set; }
+        public decimal Importe { get; set; }
         public string Moneda { get; set; }
         public string NombreOrdenante { get; set; }
         public string NombrePlan { get; set; }

@@ -3,10 +3,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class SimularTraspasoEntrePlanesResponse
+    public class SimularTraspasoEntrePlanesResponse : BaseApiResponse
     {
-        public bool Rejected { get; set; }
-        public string RejectedMessage { get; set; }
         public string IdOperacion { get; set; }
     }
 }

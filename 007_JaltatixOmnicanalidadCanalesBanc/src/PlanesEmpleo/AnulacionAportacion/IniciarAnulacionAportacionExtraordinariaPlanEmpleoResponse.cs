@@ -3,11 +3,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Anulac
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class IniciarAnulacionAportacionExtraordinariaPlanEmpleoResponse
+    public class IniciarAnulacionAportacionExtraordinariaPlanEmpleoResponse : IniciarOperacionResponse
     {
-        public string UrlFirma { get; set; }
-        public string Mensaje { get; set; }
-        public bool Error { get; set; }
-        public string IdOperacion { get; set; }
     }
 }

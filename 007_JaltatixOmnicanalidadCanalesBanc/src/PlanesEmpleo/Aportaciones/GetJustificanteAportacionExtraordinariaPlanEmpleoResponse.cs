@@ -3,11 +3,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aporta
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class GetJustificanteAportacionExtraordinariaPlanEmpleoResponse
+    public class GetJustificanteAportacionExtraordinariaPlanEmpleoResponse : BaseApiResponse
     {
         public byte[] Justificante { get; set; }
         public string Nombre { get; set; }
-        public bool Rejected { get; set; }
-        public string RejectedMessage { get; set; }
     }
 }

@@ -3,11 +3,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aporta
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class IniciarAportacionExtraordinariaPlanEmpleoResponse
+    public class IniciarAportacionExtraordinariaPlanEmpleoResponse : IniciarOperacionResponse
     {
-        public string UrlFirma { get; set; }
-        public string Mensaje { get; set; }
-        public bool Error { get; set; }
-        public string IdOperacion { get; set; }
     }
 }

@@ -5,12 +5,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aporta
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class SimularAportacionExtraordinariaPlanEmpleoResponse
+    public class SimularAportacionExtraordinariaPlanEmpleoResponse : BaseApiResponse
     {
         public Guid IdOperacion { get; set; }
         public DateTime FechaOperacion { get; set; }
         public DateTime FechaValor { get; set; }
-        public bool Rejected { get; set; }
-        public string RejectedMessage { get; set; }
     }
 }

@@ -3,10 +3,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class ObtenerOrdenAnulacionPlanEmpleoResponse
+    public class ObtenerOrdenAnulacionPlanEmpleoResponse : BaseApiResponse
     {
         public AnulacionAportacionPlanEmpleoResponseDto AnulacionPlanEmpleo { get; set; }
-        public string RejectedMessage { get; set; }
-        public bool Rejected { get; set; }
     }
 }

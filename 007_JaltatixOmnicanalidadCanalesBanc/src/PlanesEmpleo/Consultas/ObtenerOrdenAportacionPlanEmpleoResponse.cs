@@ -3,10 +3,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class ObtenerOrdenAportacionPlanEmpleoResponse
+    public class ObtenerOrdenAportacionPlanEmpleoResponse : BaseApiResponse
     {
         public AportacionPlanEmpleoResponseDto AportacionPlanEmpleo { get; set; }
-        public bool Rejected { get; set; }
-        public string RejectedMessage { get; set; }
     }
 }

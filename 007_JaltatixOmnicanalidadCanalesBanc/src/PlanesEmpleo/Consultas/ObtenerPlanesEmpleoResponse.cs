@@ -5,10 +5,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// <summary>
     /// Answer of the call of the same name.
     /// </summary>
-    public class ObtenerPlanesEmpleoResponse
+    public class ObtenerPlanesEmpleoResponse : BaseApiResponse
     {
         public List<PlanEmpleoResponseDto> PlanesEmpleo { get; set; }
-        public bool Rejected { get; set; }
-        public string RejectedMessage { get; set; }
     }
 }
