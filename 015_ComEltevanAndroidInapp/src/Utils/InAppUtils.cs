@@ -61,7 +61,7 @@ namespace Com.Eltevan.Android.Inapp.Utils
 				// result in a local when making several calls in a row. TransferLocalRef gives the
 				// local reference to the returned wrapper. The null-forgiving operator only quiets
 				// the compiler and checks nothing.
-				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.InAppUtils> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/InAppUtils;").Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.InAppUtils> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/InAppUtils;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
 			}
 		}
 

@@ -47,7 +47,7 @@ namespace Com.Eltevan.Android.Inapp.Utils
 			get {
 				// Every read fetches the Java static INSTANCE field again through JNI. The
 				// null-forgiving operator checks nothing.
-				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.InAppValidations> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/InAppValidations;").Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.InAppValidations> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/InAppValidations;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
 			}
 		}
 

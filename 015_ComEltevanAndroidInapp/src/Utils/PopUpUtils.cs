@@ -60,7 +60,7 @@ namespace Com.Eltevan.Android.Inapp.Utils
 			get {
 				// Every read fetches INSTANCE again through JNI. TransferLocalRef gives the local
 				// reference to the returned wrapper.
-				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.PopUpUtils> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/PopUpUtils;").Handle, Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+				return global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Inapp.Utils.PopUpUtils> (_members.StaticFields.GetObjectValue ("INSTANCE.Lcom/eltevan/android/inapp/Utils/PopUpUtils;").Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
 			}
 		}
 

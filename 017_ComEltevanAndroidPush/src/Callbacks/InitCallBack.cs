@@ -1,4 +1,3 @@
-using AndroidX.Annotations;
 using Android.Runtime;
 using Java.Interop;
 using System;

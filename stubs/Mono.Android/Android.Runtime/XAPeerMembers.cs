@@ -10,5 +10,10 @@ namespace Android.Runtime
 			: base (jniPeerTypeName, managedPeerType)
 		{
 		}
+
+		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface)
+			: base (jniPeerTypeName, managedPeerType)
+		{
+		}
 	}
 }
