@@ -3,7 +3,6 @@ using System.Numerics;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Locations;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
@@ -23,6 +22,9 @@ using AndroidX.Core.App;
 using Org.Json;
 using Java.Util;
 using Com.Eltevan.Android.Commons.Api;
+using Device = Com.Eltevan.Xamarin.Models.Device;
+using Topic = Com.Eltevan.Xamarin.Models.Topic;
+using Permission = Android.Content.PM.Permission;
 
 namespace Com.Eltevan.Xamarin.Android
 {
@@ -97,7 +99,7 @@ namespace Com.Eltevan.Xamarin.Android
             }
             else
             {
-                config.layoutBasic = Layoutbasic.Native;
+                config.layoutBasic = Layoutbasic.BasicNative;
             }
 
             // Options are copied only when true, so the IConfiguration defaults hold for false
@@ -130,7 +132,7 @@ namespace Com.Eltevan.Xamarin.Android
                 if(configuration.appKey != null && configuration.senderId != null)
                 {
                     Configuration.Builder builder = new Configuration.Builder(configuration.appKey, configuration.senderId);
-                    if(configuration.layoutBasic == Layoutbasic.Native)
+                    if(configuration.layoutBasic == Layoutbasic.BasicNative)
                     {
                         builder.SetLayoutBasic(Com.Eltevan.Android.Commons.Models.LayoutBasic.BasicNative);
                     }
@@ -220,11 +222,11 @@ namespace Com.Eltevan.Xamarin.Android
         /// </summary>
         class MyInitCallback : Com.Eltevan.Xamarin.Callbacks.InitCallback
         {
-            private Action<string[], Device> onEltevanInitialized;
+            private Action<object, Device> onEltevanInitialized;
             private Action<Device> onNewUserRegistered;
             private Action<int, string> onErrorInitialized;
 
-            public MyInitCallback(Action<string[], Device> onEltevanInitialized, Action<Device> onNewUserRegistered, Action<int, string> onErrorInitialized) { 
+            public MyInitCallback(Action<object, Device> onEltevanInitialized, Action<Device> onNewUserRegistered, Action<int, string> onErrorInitialized) { 
                 this.onEltevanInitialized = onEltevanInitialized;
                 this.onNewUserRegistered = onNewUserRegistered;
                 this.onErrorInitialized = onErrorInitialized;

@@ -5,15 +5,13 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Content.PM;
-using Android.Provider;
 using Android.Runtime;
 using Com.Eltevan.Android.Push;
 using Com.Eltevan.Android.Push.Models;
-using Com.Eltevan.Android.Push.Parsers;
 using Com.Eltevan.Android.Push.Utils;
-using static Android.Content.ClipData;
 using Com.Eltevan.Android.Commons.Models;
 using Java.Util;
+using Permission = Android.Content.PM.Permission;
 
 namespace Com.Eltevan.Xamarin.Android.Utils
 {

@@ -1,13 +1,13 @@
 namespace Com.Eltevan.Xamarin.Models
 {
     /// <summary>
-    /// Members run from DEBUG up to ERROR, so DEBUG has the value zero.
+    /// Members run from Debug up to Error, so Debug has the value zero.
     /// </summary>
     public enum LogLevel
     {
-        DEBUG,
-        INFO,
-        WARNING,
-        ERROR
+        Debug,
+        Info,
+        Warning,
+        Error
     }
 }

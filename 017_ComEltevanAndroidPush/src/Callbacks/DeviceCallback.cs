@@ -72,6 +72,35 @@ namespace Com.Eltevan.Android.Push.Callbacks {
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.eltevan.android.push.callbacks']/class[@name='DeviceCallback']/method[@name='onSuccess' and count(parameter)=1 and parameter[1][@type='com.eltevan.android.push.models.Device']]"
 		[global::Android.Runtime.Register ("onSuccess", "(Lcom/eltevan/android/push/models/Device;)V", "GetOnSuccess_Lcom_eltevan_android_push_models_Device_Handler")]
 		public abstract void OnSuccess (global::Com.Eltevan.Android.Push.Models.Device? device);
+
+		static Delegate? cb_onSuccess_Lorg_json_JSONObject_;
+#pragma warning disable 0169
+		static Delegate GetOnSuccess_Lorg_json_JSONObject_Handler ()
+		{
+			if (cb_onSuccess_Lorg_json_JSONObject_ == null)
+				cb_onSuccess_Lorg_json_JSONObject_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPL_V) n_OnSuccess_Lorg_json_JSONObject_);
+			return cb_onSuccess_Lorg_json_JSONObject_;
+		}
+
+		static void n_OnSuccess_Lorg_json_JSONObject_ (IntPtr jnienv, IntPtr native__this, IntPtr native_json)
+		{
+			var __this = global::Java.Lang.Object.GetObject<Com.Eltevan.Android.Push.Callbacks.DeviceCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			var json = global::Java.Lang.Object.GetObject<Org.Json.JSONObject> (native_json, JniHandleOwnership.DoNotTransfer);
+			__this.OnSuccess (json);
+		}
+#pragma warning restore 0169
+
+		[global::Android.Runtime.Register ("onSuccess", "(Lorg/json/JSONObject;)V", "GetOnSuccess_Lorg_json_JSONObject_Handler")]
+		public override unsafe void OnSuccess (global::Org.Json.JSONObject? json)
+		{
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+				__args [0] = new JniArgumentValue ((json == null) ? IntPtr.Zero : ((global::Java.Lang.Object) json).Handle);
+				_members.InstanceMethods.InvokeVirtualVoidMethod ("onSuccess.(Lorg/json/JSONObject;)V", this, __args);
+			} finally {
+				GC.KeepAlive (json);
+			}
+		}
 	}
 
 	[global::Android.Runtime.Register ("com/eltevan/android/push/callbacks/DeviceCallback", DoNotGenerateAcw=true)]

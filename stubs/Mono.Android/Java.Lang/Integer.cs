@@ -1,5 +1,5 @@
 // Stand-in for Java.Lang.Integer (Mono.Android): the peer of java.lang.Integer; bindings name it in
-// their signatures and call none of its members yet.
+// their signatures, and callers unbox it to an int through intValue().
 using Android.Runtime;
 using Java.Interop;
 
@@ -17,5 +17,10 @@ namespace Java.Lang
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("intValue", "()I", "")]
+		public unsafe int IntValue () => _members.InstanceMethods.InvokeNonvirtualInt32Method ("intValue.()I", this, null);
+
+		public static explicit operator int (Integer value) => value.IntValue ();
 	}
 }

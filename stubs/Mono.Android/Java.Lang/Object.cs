@@ -45,6 +45,9 @@ namespace Java.Lang
 		[Register ("equals", "(Ljava/lang/Object;)Z", "")]
 		public virtual bool Equals (Object obj) => ReferenceEquals (this, obj);
 
+		/// <summary>A .NET string handed to Java becomes a java.lang.String.</summary>
+		public static implicit operator Object (string value) => value == null ? null : new String (value);
+
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			return (T) JniHandles.PeerOf (handle, transfer, typeof (T));

@@ -1,0 +1,21 @@
+// Stand-in for AndroidX.Core.Content.ContextCompat (AndroidX): the compat helpers over a context;
+// a permission check asks the context itself.
+using Android.Content;
+using Android.Content.PM;
+using Android.Runtime;
+
+namespace AndroidX.Core.Content
+{
+	[Register ("androidx/core/content/ContextCompat", DoNotGenerateAcw = true)]
+	public class ContextCompat : Java.Lang.Object
+	{
+		protected ContextCompat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public static Permission CheckSelfPermission (Context context, string permission)
+		{
+			ArgumentNullException.ThrowIfNull (context);
+			ArgumentNullException.ThrowIfNull (permission);
+			return context.CheckSelfPermission (permission);
+		}
+	}
+}
