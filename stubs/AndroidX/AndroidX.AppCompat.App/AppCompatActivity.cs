@@ -1,4 +1,5 @@
-// Stand-in for AndroidX.AppCompat.App.AppCompatActivity (AndroidX): the peer of androidx.appcompat.app.AppCompatActivity; base of the app's compat activities.
+// Stand-in for AndroidX.AppCompat.App.AppCompatActivity (AndroidX): an activity with a support action
+// bar, which can be a toolbar of its layout.
 using Android.Runtime;
 using Java.Interop;
 
@@ -16,5 +17,23 @@ namespace AndroidX.AppCompat.App
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected AppCompatActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public AppCompatActivity () { }
+
+		ActionBar actionBar;
+
+		public ActionBar SupportActionBar => actionBar;
+
+		public void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) => actionBar = toolbar == null ? null : new ToolbarActionBar (toolbar);
+
+		public virtual bool OnSupportNavigateUp ()
+		{
+			OnBackPressed ();
+			return true;
+		}
+
+		public void SupportInvalidateOptionsMenu () => InvalidateOptionsMenu ();
+
+		public AppCompatDelegate Delegate => AppCompatDelegate.Instance;
 	}
 }

@@ -1,7 +1,8 @@
-// Stand-in for Android.Widget.ImageButton (Mono.Android): the peer of android.widget.ImageButton; bindings name it in their signatures and
-// call none of its members yet.
+// Stand-in for Android.Widget.ImageButton (Mono.Android): a clickable image.
+using Android.Content;
 using Android.Runtime;
 using Java.Interop;
+using Android.Util;
 
 namespace Android.Widget
 {
@@ -17,5 +18,13 @@ namespace Android.Widget
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected ImageButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public ImageButton (Context context) : base (context) { Clickable = true; }
+
+		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
+
+		public ImageButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { Clickable = true; }
+
+		public ImageButton (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base (context, attrs, defStyleAttr, defStyleRes) { Clickable = true; }
 	}
 }

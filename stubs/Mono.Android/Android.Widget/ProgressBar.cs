@@ -1,0 +1,54 @@
+// Stand-in for Android.Widget.ProgressBar (Mono.Android): keeps its progress within 0..Max.
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+	[Register ("android/widget/ProgressBar", DoNotGenerateAcw = true)]
+	public class ProgressBar : Android.Views.View
+	{
+		int progress;
+
+		protected ProgressBar (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public ProgressBar (Context context) : base (context) { }
+
+		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+			Max = attrs?.GetAttributeIntValue (Util.AttributeSet.AndroidNs, "max", 100) ?? 100;
+			progress = attrs?.GetAttributeIntValue (Util.AttributeSet.AndroidNs, "progress", 0) ?? 0;
+		}
+
+		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
+
+		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context, attrs) { }
+
+		public virtual int Max { get; set; } = 100;
+
+		public virtual int Min { get; set; }
+
+		public virtual int Progress {
+			get => progress;
+			set => SetProgressInternal (value, false);
+		}
+
+		public void SetProgress (int value, bool animate) => Progress = value;
+
+		internal virtual void SetProgressInternal (int value, bool fromUser)
+		{
+			progress = Math.Clamp (value, Min, Max);
+		}
+
+		public int SecondaryProgress { get; set; }
+
+		public bool Indeterminate { get; set; }
+
+		public Drawable ProgressDrawable { get; set; }
+
+		public Drawable IndeterminateDrawable { get; set; }
+
+		public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
+	}
+}
