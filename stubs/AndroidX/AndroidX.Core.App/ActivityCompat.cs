@@ -10,7 +10,7 @@ namespace AndroidX.Core.App
 	{
 		protected ActivityCompat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public static void RequestPermissions (Activity activity, string [] permissions, int requestCode)
+		public static void RequestPermissions (Android.App.Activity activity, string [] permissions, int requestCode)
 		{
 			ArgumentNullException.ThrowIfNull (activity);
 			ArgumentNullException.ThrowIfNull (permissions);
