@@ -486,7 +486,7 @@ namespace Com.Melnodex.Onboarding {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding']/class[@name='ObCore']/method[@name='getFacialScanResult' and count(parameter)=0]"
 		[Register ("getFacialScanResult", "()[B", "")]
-		public byte[] GetFacialScanResult ()
+		public unsafe byte[] GetFacialScanResult ()
 		{
 			const string __id = "getFacialScanResult.()[B";
 
@@ -500,7 +500,7 @@ namespace Com.Melnodex.Onboarding {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding']/class[@name='ObCore']/method[@name='getScanBack' and count(parameter)=0]"
 		[Register ("getScanBack", "()[B", "")]
-		public byte[] GetScanBack ()
+		public unsafe byte[] GetScanBack ()
 		{
 			const string __id = "getScanBack.()[B";
 
@@ -512,7 +512,7 @@ namespace Com.Melnodex.Onboarding {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding']/class[@name='ObCore']/method[@name='getScanFront' and count(parameter)=0]"
 		[Register ("getScanFront", "()[B", "")]
-		public byte[] GetScanFront ()
+		public unsafe byte[] GetScanFront ()
 		{
 			const string __id = "getScanFront.()[B";
 
@@ -524,7 +524,7 @@ namespace Com.Melnodex.Onboarding {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding']/class[@name='ObCore']/method[@name='getScanPassport' and count(parameter)=0]"
 		[Register ("getScanPassport", "()[B", "")]
-		public byte[] GetScanPassport ()
+		public unsafe byte[] GetScanPassport ()
 		{
 			const string __id = "getScanPassport.()[B";
 
@@ -536,7 +536,7 @@ namespace Com.Melnodex.Onboarding {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding']/class[@name='ObCore']/method[@name='initDoBLog' and count(parameter)=0]"
 		[Register ("initDoBLog", "()V", "")]
-		public void InitDoBLog ()
+		public unsafe void InitDoBLog ()
 		{
 			const string __id = "initDoBLog.()V";
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Android.Provider;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.Fragment.App;

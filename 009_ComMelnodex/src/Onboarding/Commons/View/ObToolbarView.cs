@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Util;
 using Google.Android.Material.AppBar;
 using Java.Interop;
-using Com.Melnodex.Onboarding.Commons.Components;
 using Com.Melnodex.Onboarding.Commons.Entity;
 
 namespace Com.Melnodex.Onboarding.Commons.View

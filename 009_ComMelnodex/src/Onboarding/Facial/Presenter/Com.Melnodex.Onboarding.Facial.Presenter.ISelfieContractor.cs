@@ -77,7 +77,7 @@ public interface ISelfieContractor : global::Java.Interop.IJavaPeerable {
 	/// bitmaps, voice steps, completion and teardown.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/facial/presenter/SelfieContractor$FaceDetectorPresenter", "", "Com.Melnodex.Onboarding.Facial.Presenter.ISelfieContractor/IFaceDetectorPresenterInvoker")]
-	public interface IFaceDetectorPresenter : global::Java.Interop.IJavaPeerable {
+	public interface IFaceDetectorPresenter : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 		/// <summary>
 		/// Each Register gives the Java method name, its JNI signature and "handler getter:type,
 		/// assembly". These are matched by string, so renaming a getter, the invoker or the

@@ -7,7 +7,7 @@ namespace Com.Melnodex.Onboarding.Facial.View
     /// implementation. The class name here must match the one given to _members exactly.
     /// </summary>
     [global::Android.Runtime.Register("com/melnodex/onboarding/facial/view/SelfieActivity", DoNotGenerateAcw = true)]
-    public sealed class SelfieActivity : global::Com.Melnodex.Onboarding.Commons.View.ObBaseActivity, global::Android.Views.View.IOnClickListener, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable, global::Com.Melnodex.Onboarding.Commons.Presenter.ObTimerTask.ITimerTaskListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.BottomBarFragment.IOnCameraButtonClickListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.HelpFragment.IOnVisibleListener
+    public sealed class SelfieActivity : global::Com.Melnodex.Onboarding.ObBaseActivity, global::Android.Views.View.IOnClickListener, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable, global::Com.Melnodex.Onboarding.Commons.Presenter.ObTimerTask.ITimerTaskListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.BottomBarFragment.IOnCameraButtonClickListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.HelpFragment.IOnVisibleListener
     {
         public unsafe string PicPath
         {

@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 using Java.Lang;
-using Java.Nio;
 using Com.Melnodex.Onboarding.Libs.Libjingle_peerconnection;
 
 namespace Com.Melnodex.Onboarding.Libs.Libjingle_peerconnection

@@ -57,7 +57,7 @@ namespace Com.Melnodex.Onboarding.Libs.Libjingle_peerconnection {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/melnodex/onboarding/libs/libjingle_peerconnection/MediaCodecVideoEncoder", typeof (MediaCodecVideoEncoder));
 
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public MediaCodecVideoEncoder ()
+		public unsafe MediaCodecVideoEncoder ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A derived Java-side activation may already have bound a Java instance to this

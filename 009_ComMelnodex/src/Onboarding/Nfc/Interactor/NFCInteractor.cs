@@ -5,7 +5,7 @@ using Java.Interop;
 namespace Com.Melnodex.Onboarding.Nfc.Interactor {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.melnodex.onboarding.nfc.interactor']/interface[@name='NFCInteractor']"
 	[Register ("com/melnodex/onboarding/nfc/interactor/NFCInteractor", "", "Com.Melnodex.Onboarding.Nfc.Interactor.INFCInteractorInvoker")]
-	public interface INFCInteractor : global::Java.Interop.IJavaPeerable {
+	public interface INFCInteractor : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 		/// <summary>
 		/// <para>Execute <c>BAC</c> or <c>PACE</c> depending on support and data available. </para>
 		/// </summary>
@@ -625,7 +625,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Interactor {
 
 		// Metadata.xml XPath interface reference: path="/api/package[@name='com.melnodex.onboarding.nfc.interactor']/interface[@name='NFCInteractor']/interface[@name='FinishListener']"
 		[Register ("com/melnodex/onboarding/nfc/interactor/NFCInteractor$FinishListener", "", "Com.Melnodex.Onboarding.Nfc.Interactor.INFCInteractor/IFinishListenerInvoker")]
-		public interface IFinishListener : global::Java.Interop.IJavaPeerable {
+		public interface IFinishListener : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 
 			/// <summary>
 			/// <para>indicates when a failure occurs within the security established by the code </para>

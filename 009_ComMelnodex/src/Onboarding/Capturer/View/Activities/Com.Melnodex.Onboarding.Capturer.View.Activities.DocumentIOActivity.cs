@@ -9,7 +9,7 @@ namespace Com.Melnodex.Onboarding.Capturer.View.Activities
 	/// </summary>
 	/// <java-name>com/melnodex/onboarding/capturer/view/activities/DocumentIOActivity</java-name>
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/capturer/view/activities/DocumentIOActivity", DoNotGenerateAcw=true)]
-	public sealed class DocumentIOActivity : global::Com.Melnodex.Onboarding.Kycengine.View.Activities.ObBaseActivity, global::Com.Melnodex.Onboarding.Capturer.Protocol.IDocumentIOContract.IPresenter.ICardIOActivityPresenterListener, global::Com.Melnodex.Onboarding.Capturer.Protocol.IDocumentIOContract.IView, global::Com.Melnodex.Onboarding.Commons.View.Fragments.BottomBarFragment.IOnCameraButtonClickListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.HelpFragment.IOnVisibleListener
+	public sealed class DocumentIOActivity : global::Com.Melnodex.Onboarding.ObBaseActivity, global::Com.Melnodex.Onboarding.Capturer.Protocol.IDocumentIOContract.IPresenter.ICardIOActivityPresenterListener, global::Com.Melnodex.Onboarding.Capturer.Protocol.IDocumentIOContract.IView, global::Com.Melnodex.Onboarding.Commons.View.Fragments.BottomBarFragment.IOnCameraButtonClickListener, global::Com.Melnodex.Onboarding.Commons.View.Fragments.HelpFragment.IOnVisibleListener
 	{
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step {
 		}
 
 		[Register (".ctor", "()V", "")]
-		public ObStepResult ()
+		public unsafe ObStepResult ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero handle means Java already created this object and is now activating its

@@ -86,13 +86,13 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step {
 			}
 		}
 
-		public int Code
+		public unsafe int Code
 		{
 			[Register ("getCode", "()I", "")]
 			get { return _members.InstanceMethods.InvokeNonvirtualInt32Method ("getCode.()I", this, null); }
 		}
 
-		public string Description
+		public unsafe string Description
 		{
 			[Register ("getDescription", "()Ljava/lang/String;", "")]
 			get {

@@ -1,5 +1,6 @@
 using System;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Melnodex.Onboarding.Commons.Entity.Workflow {
 	/// <summary>

@@ -1,12 +1,10 @@
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using AndroidX.Fragment.App;
-using Com.Melnodex.Onboarding.View;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -14,7 +12,6 @@ using static Com.Melnodex.Onboarding.Commons.View.Fragments.BottomBarFragment;
 using System.Runtime.CompilerServices;
 using Java.Interop;
 using Kotlin.Jvm.Internal;
-using Kotlin.Collections;
 using Com.Melnodex.Onboarding.Commons.Entity;
 
 namespace Com.Melnodex.Onboarding.Commons.View.Fragments

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using Android.Runtime;
 using Java.Interop;
-using Com.Melnodex.Onboarding.Commons.Base.View;
 using Com.Melnodex.Onboarding.Commons.Entity;
 using Com.Melnodex.Onboarding.Commons.Entity.Step.Instructions;
 using Com.Melnodex.Onboarding.Instructions.Info.Presenter;

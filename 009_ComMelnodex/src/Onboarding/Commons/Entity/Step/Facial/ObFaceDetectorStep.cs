@@ -9,7 +9,6 @@ using Com.Melnodex.Onboarding.Commons.Entity.Step.Facial;
 using Com.Melnodex.Onboarding;
 using Com.Melnodex.Onboarding.Commons.Entity.Step;
 using Kotlin.Jvm.Internal;
-using Com.Melnodex.Onboarding.Utils;
 
 namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Facial {
   /// <summary>

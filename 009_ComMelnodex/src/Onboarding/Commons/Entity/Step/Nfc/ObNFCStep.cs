@@ -3,7 +3,6 @@ using Android.Runtime;
 using Com.Melnodex.Onboarding.Commons.Entity.Step.Nfc;
 using Com.Melnodex.Onboarding.Commons.Entity;
 using Com.Melnodex.Onboarding.Commons.Entity.Step;
-using Com.Melnodex.Onboarding.Commons.Error;
 using Java.Interop;
 using Java.Lang;
 using Kotlin.Jvm.Internal;
@@ -554,7 +553,7 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Nfc
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.melnodex.onboarding.commons.entity.step.nfc']/class[@name='ObNFCStep.NFCStepDataObject']/method[@name='describeContents' and count(parameter)=0]"
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Baseclass", "Java009:Don't hide implemented interface members with new", Justification = "Required to bind Java API members which are hidden in C#.")]
 			[Register ("describeContents", "()I", "")]
-			public int DescribeContents ()
+			public unsafe int DescribeContents ()
 			{
 				const string __id = "describeContents.()I";
 				// describeContents is an interface method, so the implementation is chosen by the
@@ -911,7 +910,7 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Nfc
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.melnodex.onboarding.commons.entity.step.nfc']/class[@name='ObNFCStep.StylesStringsObNFCStep']/method[@name='describeContents' and count(parameter)=0]"
 			[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Baseclass", "Java009:Don't hide implemented interface members with new", Justification = "Required to bind Java API members which are hidden in C#.")]
 			[Register ("describeContents", "()I", "")]
-			public int DescribeContents ()
+			public unsafe int DescribeContents ()
 			{
 				const string __id = "describeContents.()I";
 				// describeContents is an interface method, dispatched on the runtime class of the

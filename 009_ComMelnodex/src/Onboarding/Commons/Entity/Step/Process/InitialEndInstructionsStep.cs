@@ -119,7 +119,7 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Process {
 		}
 
 		[Register ("getInitialEndInstructionObject", "()Lcom/melnodex/onboarding/commons/entity/step/process/InitialEndInstructionsStep$InitialEndInstructionObject;", "")]
-		public global::Com.Melnodex.Onboarding.Commons.Entity.Step.Process.InitialEndInstructionsStep.InitialEndInstructionObject GetInitialEndInstructionObject ()
+		public unsafe global::Com.Melnodex.Onboarding.Commons.Entity.Step.Process.InitialEndInstructionsStep.InitialEndInstructionObject GetInitialEndInstructionObject ()
 		{
 			// Returns null when no instruction object is set, since a zero handle yields no
 			// wrapper.
@@ -155,8 +155,8 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Process {
 			public static global::Com.Melnodex.Onboarding.Commons.Entity.Step.Process.InitialEndInstructionsStep.InitialEndInstructionObject.CREATOR Creator
 			{
 				get {
-					JniObjectReference field = _members.StaticFields.GetObjectValue ("CREATOR.Lcom/melnodex/onboarding/commons/entity/step/process/InitialEndInstructionsStep$InitialEndInstructionObject$CREATOR;");
-					return GetObject<CREATOR> (field.Handle, JniHandleOwnership.TransferLocalRef);
+					JniObjectReference @field = _members.StaticFields.GetObjectValue ("CREATOR.Lcom/melnodex/onboarding/commons/entity/step/process/InitialEndInstructionsStep$InitialEndInstructionObject$CREATOR;");
+					return GetObject<CREATOR> (@field.Handle, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
@@ -229,14 +229,14 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Process {
 				_members.InstanceMethods.FinishCreateInstance (signature, this, args);
 			}
 
-			public int StepTypeValue
+			public unsafe int StepTypeValue
 			{
 				[Register ("getStepTypeValue", "()I", "")]
 				get { return _members.InstanceMethods.InvokeNonvirtualInt32Method ("getStepTypeValue.()I", this, null); }
 			}
 
 			[Register ("describeContents", "()I", "")]
-			public int DescribeContents ()
+			public unsafe int DescribeContents ()
 			{
 				// Abstract invocation: the interface method dispatches to whatever the Java object
 				// implements.
@@ -405,7 +405,7 @@ namespace Com.Melnodex.Onboarding.Commons.Entity.Step.Process {
 			/// No setter is exposed. The value is fixed at construction and tells the host whether
 			/// to finish.
 			/// </summary>
-			public bool Finish
+			public unsafe bool Finish
 			{
 				[Register ("getFinish", "()Z", "")]
 				get { return _members.InstanceMethods.InvokeNonvirtualBooleanMethod ("getFinish.()Z", this, null); }

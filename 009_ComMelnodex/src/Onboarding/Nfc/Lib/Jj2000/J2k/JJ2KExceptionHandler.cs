@@ -75,7 +75,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k
 		{
 			try {
 				var __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-				__args [0] = new global::Java.Interop.JniArgumentValue ((e == null) ? IntPtr.Zero : ((global::Java.Lang.Object) e).Handle);
+				__args [0] = new global::Java.Interop.JniArgumentValue ((e == null) ? IntPtr.Zero : e.Handle);
 				// A static call on the Java class, so no instance handle is involved. A null e is
 				// sent as Java null, and what happens then is decided by the Java method.
 				_members.StaticMethods.InvokeVoidMethod ("handleException.(Ljava/lang/Throwable;)V", __args);

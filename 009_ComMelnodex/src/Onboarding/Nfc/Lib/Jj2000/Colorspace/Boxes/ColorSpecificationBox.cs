@@ -527,7 +527,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.Colorspace.Boxes {
 			protected BoxType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 			// Metadata.xml XPath constructor reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.colorspace.boxes']/class[@name='JP2Box.BoxType']/constructor[@name='JP2Box.BoxType' and count(parameter)=0]"
 			[Register (".ctor", "()V", "")]
-			protected BoxType () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			protected unsafe BoxType () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;

@@ -10,7 +10,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy {
 	/// wrapper class is generated, so Java sees this type only through that existing class.
 	/// </summary>
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/nfc/lib/jj2000/j2k/entropy/ProgressionSpec", DoNotGenerateAcw=true)]
-	public class ProgressionSpec : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.ModuleSpec {
+	public class ProgressionSpec : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.ModuleSpec {
 		/// <summary>
 		/// Hides ModuleSpec's handle so JNI lookups for this type use ProgressionSpec's own Java
 		/// class.

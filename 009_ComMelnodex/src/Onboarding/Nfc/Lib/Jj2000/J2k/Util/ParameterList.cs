@@ -55,7 +55,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Util {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.j2k.util']/class[@name='ParameterList']/constructor[@name='ParameterList' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public ParameterList () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe ParameterList () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero Handle means the Java object already exists, for example when Java
 			// constructed it and is activating this managed peer. Creating another would leave two

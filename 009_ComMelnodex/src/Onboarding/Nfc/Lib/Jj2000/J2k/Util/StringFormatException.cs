@@ -52,7 +52,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Util {
 		{
 			// A nonzero handle means the Java object was already created and bound before this
 			// body ran, so a second one is not created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			global::Java.Interop.JniObjectReference native__p0 = _members.InstanceMethods.StartCreateInstance ("()V", this.GetType (), null);
@@ -67,7 +67,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Util {
 		[global::Android.Runtime.Register (".ctor", "(Ljava/lang/String;)V", "")]
 		public unsafe StringFormatException (string? s) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (this.Handle != IntPtr.Zero)
 				return;
 
 			IntPtr native_s = JNIEnv.NewString (s);

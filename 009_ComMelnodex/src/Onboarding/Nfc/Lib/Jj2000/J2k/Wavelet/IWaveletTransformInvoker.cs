@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Wavelet {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.j2k.wavelet']/interface[@name='WaveletTransform']"

@@ -27,7 +27,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the subband that represents the HH quadrant of this subband. </summary>
 	/// <returns> The subband object. </returns>
-	public override Subband HH
+	public override unsafe Subband HH
 	{
 		[global::Android.Runtime.Register("getHH", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/Subband;", "GetGetHHHandler")]
 		get
@@ -41,7 +41,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the subband that represents the HL quadrant of this subband.</summary>
 	/// <returns> The subband object.</returns>
-	public override Subband HL
+	public override unsafe Subband HL
 	{
 		[global::Android.Runtime.Register("getHL", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/Subband;", "GetGetHLHandler")]
 		get
@@ -53,7 +53,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the horizontal WaveletFilter that was used to filter it.</summary>
 	/// <returns> The horizontal wavelet filter.</returns>
-	public override IWaveletFilter HorWFilter
+	public override unsafe IWaveletFilter HorWFilter
 	{
 		[global::Android.Runtime.Register("getHorWFilter", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/WaveletFilter;", "GetGetHorWFilterHandler")]
 		get
@@ -65,7 +65,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the subband that represents the LH quadrant of this subband.</summary>
 	/// <returns> The subband object.</returns>
-	public override Subband LH
+	public override unsafe Subband LH
 	{
 		[global::Android.Runtime.Register("getLH", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/Subband;", "GetGetLHHandler")]
 		get
@@ -77,7 +77,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the subband that represents the LL quadrant of this subband.</summary>
 	/// <returns> The subband object.</returns>
-	public override Subband LL
+	public override unsafe Subband LL
 	{
 		[global::Android.Runtime.Register("getLL", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/Subband;", "GetGetLLHandler")]
 		get
@@ -89,7 +89,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns a reference to the parent subband if any. The parent subband is the one that is not resulting from a wavelet filtering (not even the LL one) or null if this subband is not a result of a filtering.</summary>
 	/// <returns> A reference to the parent subband if any, null if this subband is not a result of a filtering.</returns>
-	public override Subband Parent
+	public override unsafe Subband Parent
 	{
 		[global::Android.Runtime.Register("getParent", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/Subband;", "GetGetParentHandler")]
 		get
@@ -103,7 +103,7 @@ internal class SubbandInvoker : Subband
 
 	/// <summary>Returns the vertical WaveletFilter that was used to filter it.</summary>
 	/// <returns> The vertical wavelet filter.</returns>
-	public override IWaveletFilter VerWFilter
+	public override unsafe IWaveletFilter VerWFilter
 	{
 		[global::Android.Runtime.Register("getVerWFilter", "()Lcom/melnodex/onboarding/nfc/lib/jj2000/j2k/wavelet/WaveletFilter;", "GetGetVerWFilterHandler")]
 		get

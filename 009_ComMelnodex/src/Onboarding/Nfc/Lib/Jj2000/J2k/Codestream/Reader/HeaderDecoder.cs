@@ -10,7 +10,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Reader {
 	/// </summary>
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.j2k.codestream.reader']/class[@name='HeaderDecoder']"
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/nfc/lib/jj2000/j2k/codestream/reader/HeaderDecoder", DoNotGenerateAcw=true)]
-	public class HeaderDecoder : global::Java.Lang.Object, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.IMarkers, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Reader.IProgressionType, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.IStdEntropyCoderOptions {
+	public class HeaderDecoder : global::Java.Lang.Object, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.IMarkers, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.IProgressionType, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.IStdEntropyCoderOptions {
 		/// <summary>
 		/// <para>Indicates that a CRG marker is found in main header currently parsed</para>
 		/// </summary>

@@ -153,7 +153,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Writer {
 
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.j2k.codestream.writer']/class[@name='FileCodestreamWriter']"
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/nfc/lib/jj2000/j2k/codestream/writer/FileCodestreamWriter", DoNotGenerateAcw=true)]
-	public class FileCodestreamWriter : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Writer.CodestreamWriter, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Writer.IMarkers {
+	public class FileCodestreamWriter : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.Writer.CodestreamWriter, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Codestream.IMarkers {
 		/// <summary>
 		/// These are compile-time constants, copied into every caller at build time. If the Java
 		/// values change, callers must be rebuilt to see the new values.

@@ -10,7 +10,7 @@ namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.Encoder {
 	/// com/melnodex/onboarding/nfc/lib/jj2000/j2k/entropy/encoder/StdEntropyCoder
 	/// </java-name>
 	[global::Android.Runtime.Register ("com/melnodex/onboarding/nfc/lib/jj2000/j2k/entropy/encoder/StdEntropyCoder", DoNotGenerateAcw=true)]
-	public class StdEntropyCoder : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.Encoder.EntropyCoder, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.Encoder.IStdEntropyCoderOptions {
+	public class StdEntropyCoder : global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.Encoder.EntropyCoder, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Entropy.IStdEntropyCoderOptions {
 		/// <summary>
 		/// Returns the same handle as ThresholdClass; both come from the Java class resolved
 		/// through _members.

@@ -7,7 +7,7 @@ using Java.Interop;
 namespace Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Fileformat.Reader {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.melnodex.onboarding.nfc.lib.jj2000.j2k.fileformat.reader']/class[@name='FileFormatReader']"
 	[Register ("com/melnodex/onboarding/nfc/lib/jj2000/j2k/fileformat/reader/FileFormatReader", DoNotGenerateAcw=true)]
-	public partial class FileFormatReader : global::Java.Lang.Object, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Fileformat.Reader.IFileFormatBoxes {
+	public partial class FileFormatReader : global::Java.Lang.Object, global::Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Fileformat.IFileFormatBoxes {
 		/// <summary>
 		/// This class name must equal the one in the Register attribute. Every method and field
 		/// lookup below is resolved against it.

@@ -4,7 +4,6 @@ using Com.Melnodex.Onboarding.Nfc.Lib.Jj2000.J2k.Wavelet.Synthesis;
 using Java.Interop;
 using Java.IO;
 using Java.Lang;
-using Java.Lang.Reflect;
 using Object = Java.Lang.Object;
 using String = Java.Lang.String;
 

@@ -1,0 +1,43 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Melnodex.Onboarding.Libs.Libjingle_peerconnection {
+
+	[global::Android.Runtime.Register ("com/melnodex/onboarding/libs/libjingle_peerconnection/VideoDecoder", "", "Com.Melnodex.Onboarding.Libs.Libjingle_peerconnection.IVideoDecoderInvoker")]
+	public partial interface IVideoDecoder : IJavaObject, IDisposable, global::Java.Interop.IJavaPeerable {
+	}
+
+	[global::Android.Runtime.Register ("com/melnodex/onboarding/libs/libjingle_peerconnection/VideoDecoder", DoNotGenerateAcw=true)]
+	internal partial class IVideoDecoderInvoker : global::Java.Lang.Object, IVideoDecoder {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/melnodex/onboarding/libs/libjingle_peerconnection/VideoDecoder", typeof (IVideoDecoderInvoker));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[DebuggerBrowsable (DebuggerBrowsableState.Never)]
+		[EditorBrowsable (EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		public IVideoDecoderInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+	}
+}
