@@ -48,7 +48,7 @@ namespace Android.Runtime
 				return peer;
 			var concrete = type;
 			if (type.IsInterface)
-				concrete = type.Assembly.GetType (type.GetCustomAttribute<RegisterAttribute> (false)?.Connector ?? "");
+				concrete = type.Assembly.GetType ((type.GetCustomAttribute<RegisterAttribute> (false)?.Connector ?? "").Replace ('/', '+'));
 			else if (type.IsAbstract)
 				concrete = type.Assembly.GetType (type.FullName + "Invoker");
 			if (concrete == null)
