@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources; 
 using MvvmCross.Commands; 
 using MvvmCross.Localization; 
 using MvvmCross.Navigation;
@@ -7,7 +6,6 @@ using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using MvvmCross.IoC;
 using MvvmCross;
-using IBloqueo = Talvotix.Canales.Service;
 using System.Diagnostics.CodeAnalysis;
 
 namespace TorteZa.Core.ViewModels

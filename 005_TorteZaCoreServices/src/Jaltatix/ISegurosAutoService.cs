@@ -3,6 +3,7 @@ using System;
 using System.Threading.Tasks;
 using Refit;
 using System.Net.Http;
+using TorteZa.Core.Helpers;
 namespace TorteZa.Core.Services.Jaltatix
 {
     /// <summary>

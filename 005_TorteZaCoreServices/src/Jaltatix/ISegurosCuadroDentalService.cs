@@ -3,6 +3,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using Refit;
 using System.Threading.Tasks;
+using TorteZa.Core.Helpers;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

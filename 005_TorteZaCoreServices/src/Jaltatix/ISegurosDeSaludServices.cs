@@ -8,6 +8,7 @@ using Refit;
 using System;
 using System.Threading.Tasks;
 using System.Net.Http;
+using TorteZa.Core.Helpers;
 
 namespace TorteZa.Core.Services.Jaltatix
 {

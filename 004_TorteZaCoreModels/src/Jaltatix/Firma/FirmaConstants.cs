@@ -1,0 +1,11 @@
+namespace TorteZa.Core.Models.Jaltatix.Firma
+{
+    /// <summary>
+    /// Codes the app sends when it finishes an operation that was not signed.
+    /// </summary>
+    public static class FirmaConstants
+    {
+        /// <summary>The customer left the signature without signing.</summary>
+        public const string ErrorFirmaCanceladaManualmente = "FirmaCanceladaManualmente";
+    }
+}
