@@ -1,5 +1,5 @@
-// Stand-in for Java.Util.Date (Mono.Android): the peer of java.util.Date; bindings name it in their
-// signatures and call none of its members yet.
+// Stand-in for Java.Util.Date (Mono.Android): the peer of java.util.Date, an instant in milliseconds
+// since 1970.
 using Android.Runtime;
 using Java.Interop;
 
@@ -17,5 +17,14 @@ namespace Java.Util
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public Date () : this (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ()) { }
+
+		public Date (long date)
+		{
+			Time = date;
+		}
+
+		public long Time { get; set; }
 	}
 }
