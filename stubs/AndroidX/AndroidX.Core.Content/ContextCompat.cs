@@ -2,6 +2,7 @@
 // a permission check asks the context itself.
 using Android.Content;
 using Android.Content.PM;
+using Android.Graphics.Drawables;
 using Android.Runtime;
 
 namespace AndroidX.Core.Content
@@ -17,5 +18,13 @@ namespace AndroidX.Core.Content
 			ArgumentNullException.ThrowIfNull (permission);
 			return context.CheckSelfPermission (permission);
 		}
+
+		public static int GetColor (Context context, int id) => context.Resources.GetColor (id, context.Theme);
+
+		public static Drawable GetDrawable (Context context, int id) => context.Resources.GetDrawable (id, context.Theme);
+
+		public static Android.Content.Res.ColorStateList GetColorStateList (Context context, int id) => context.Resources.GetColorStateList (id);
+
+		public static void StartActivity (Context context, Intent intent, Android.OS.Bundle options) => context.StartActivity (intent, options);
 	}
 }

@@ -256,7 +256,8 @@ namespace AndroidX.Fragment.App
 		{
 			ViewGroup container = null;
 			if (f.Id != 0) {
-				container = (HostActivity?.FindViewById (f.Id) ?? Parent?.View?.FindViewById (f.Id)) as ViewGroup;
+				container = (HostActivity?.FindViewById (f.Id) ?? Parent?.View?.FindViewById (f.Id)
+					?? added.Select (other => other.View?.FindViewById (f.Id)).FirstOrDefault (v => v != null)) as ViewGroup;
 				if (container == null)
 					throw new Java.Lang.IllegalArgumentException ($"No view found for id 0x{f.Id:x} for fragment {f}");
 			}
