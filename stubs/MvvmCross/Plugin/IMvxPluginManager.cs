@@ -3,7 +3,23 @@ namespace MvvmCross.Plugin
 {
     public interface IMvxPlugin
     {
-        void Load();
+        void Load(MvvmCross.IoC.IMvxIoCProvider provider);
+    }
+
+    /// <summary>A plugin that takes a configuration before it is loaded.</summary>
+    public interface IMvxConfigurablePlugin : IMvxPlugin
+    {
+        void Configure(IMvxPluginConfiguration configuration);
+    }
+
+    public interface IMvxPluginConfiguration
+    {
+    }
+
+    /// <summary>Marks a plugin class.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class MvxPluginAttribute : Attribute
+    {
     }
 
     public interface IMvxPluginManager
@@ -20,7 +36,7 @@ namespace MvvmCross.Plugin
         {
             if (!_loaded.Add(typeof(TPlugin)) && !forceLoad)
                 return;
-            new TPlugin().Load();
+            new TPlugin().Load(Mvx.IoCProvider);
         }
     }
 }

@@ -3,6 +3,6 @@ namespace MvvmCross.Plugin.Messenger
 {
     public class Plugin : IMvxPlugin
     {
-        public void Load() => Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMvxMessenger, MvxMessengerHub>();
+        public void Load(MvvmCross.IoC.IMvxIoCProvider provider) => Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMvxMessenger, MvxMessengerHub>();
     }
 }
