@@ -52,6 +52,11 @@ namespace Android.App
 
 		public bool IsChangingConfigurations => false;
 
+		/// <summary>Whether this is the bottom activity of the back stack.</summary>
+		public bool IsTaskRoot => ActivityThread.Activities.FirstOrDefault () == this;
+
+		public virtual void StartSearch (string initialQuery, bool selectInitialQuery, Bundle appSearchData, bool globalSearch) { }
+
 		internal ActivityState State { get; set; }
 
 		internal Result ResultCode { get; private set; } = Result.Canceled;

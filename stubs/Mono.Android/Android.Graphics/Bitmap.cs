@@ -80,6 +80,8 @@ namespace Android.Graphics
 			return true;
 		}
 
+		public Task<bool> CompressAsync (CompressFormat format, int quality, Stream stream) => Task.FromResult (Compress (format, quality, stream));
+
 		public void Recycle () => IsRecycled = true;
 
 		[Register ("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]

@@ -48,6 +48,8 @@ namespace Android.Text
 
 		public int GetLineBottom (int line) => (int) (LineHeight * (line + 1));
 
+		public int GetLineBaseline (int line) => GetLineBottom (line) - (int) Paint.Descent ();
+
 		public float GetLineWidth (int line) => Paint.MeasureText (lines [line]);
 
 		public void Draw (Canvas c) { }

@@ -6,5 +6,6 @@ namespace Android.Views
 	[Register ("android/view/ViewParent", "", "Android.Views.IViewParentInvoker")]
 	public interface IViewParent : IJavaObject
 	{
+		IViewParent Parent { get; }
 	}
 }

@@ -52,6 +52,12 @@ namespace Android.Views
 
 		public Context Context { get; private set; }
 
+		public Android.Content.Res.Resources Resources => Context?.Resources ?? Android.Content.Res.Resources.System;
+
+		public bool IsInEditMode => false;
+
+		public void RefreshDrawableState () { }
+
 		public virtual int Id { get; set; } = NoId;
 
 		public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;

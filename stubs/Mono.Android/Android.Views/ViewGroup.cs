@@ -40,6 +40,11 @@ namespace Android.Views
 
 		public bool ClipToPadding { get; set; } = true;
 
+		public void SetClipChildren (bool clipChildren) => ClipChildren = clipChildren;
+
+		public void SetClipToPadding (bool clipToPadding) => ClipToPadding = clipToPadding;
+
+
 		public DescendantFocusability DescendantFocusability { get; set; }
 
 		public event EventHandler<ChildViewAddedEventArgs> ChildViewAdded;

@@ -39,12 +39,30 @@ namespace Android.Views
 			GlobalLayout?.Invoke (this, EventArgs.Empty);
 		}
 
+		readonly List<IOnWindowFocusChangeListener> windowFocus = new ();
+
+		public void AddOnWindowFocusChangeListener (IOnWindowFocusChangeListener listener) => windowFocus.Add (listener);
+
+		public void RemoveOnWindowFocusChangeListener (IOnWindowFocusChangeListener victim) => windowFocus.Remove (victim);
+
+		public void DispatchOnWindowFocusChange (bool hasFocus)
+		{
+			foreach (var l in windowFocus.ToArray ())
+				l.OnWindowFocusChanged (hasFocus);
+		}
+
 		public bool DispatchOnPreDraw () => preDraw.ToArray ().All (l => l.OnPreDraw ());
 
 		[Register ("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "Android.Views.ViewTreeObserver/IOnGlobalLayoutListenerInvoker")]
 		public interface IOnGlobalLayoutListener : IJavaObject
 		{
 			void OnGlobalLayout ();
+		}
+
+		[Register ("android/view/ViewTreeObserver$OnWindowFocusChangeListener", "", "Android.Views.ViewTreeObserver/IOnWindowFocusChangeListenerInvoker")]
+		public interface IOnWindowFocusChangeListener : IJavaObject
+		{
+			void OnWindowFocusChanged (bool hasFocus);
 		}
 
 		[Register ("android/view/ViewTreeObserver$OnPreDrawListener", "", "Android.Views.ViewTreeObserver/IOnPreDrawListenerInvoker")]

@@ -35,6 +35,8 @@ namespace Android.Widget
 
 		public IListAdapter Adapter => adapter;
 
+		public AdapterView.IOnItemClickListener OnItemClickListener { get; set; }
+
 		public void SetAdapter<T> (T adapter) where T : IListAdapter => this.adapter = adapter;
 
 		public void SetDropDownBackgroundResource (int id) { }
@@ -61,6 +63,7 @@ namespace Android.Widget
 			var filter = (adapter as IFilterable)?.Filter;
 			Text = filter != null ? filter.ConvertResultToStringFormatted (item)?.ToString () : item?.ToString ();
 			IsPopupShowing = false;
+			OnItemClickListener?.OnItemClick (null, null, position, adapter.GetItemId (position));
 			ItemClick?.Invoke (this, new AdapterView.ItemClickEventArgs (null, null, position, adapter.GetItemId (position)));
 		}
 	}

@@ -23,6 +23,8 @@ namespace Android.Widget
 
 		public int SelectionStart { get; private set; }
 
+		public bool ShowSoftInputOnFocus { get; set; } = true;
+
 		public int SelectionEnd { get; private set; }
 
 		public IEditable EditableText => EditableOf (TextFormatted);

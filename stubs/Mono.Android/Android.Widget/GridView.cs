@@ -25,6 +25,10 @@ namespace Android.Widget
 
 		public int HorizontalSpacing { get; set; }
 
+		public int ColumnWidth { get; private set; }
+
+		public void SetColumnWidth (int columnWidth) => ColumnWidth = columnWidth;
+
 		public int VerticalSpacing { get; set; }
 	}
 }

@@ -223,6 +223,8 @@ namespace Android.Widget
 
 		public Drawable [] CompoundDrawables { get; private set; } = new Drawable [4];
 
+		public Drawable [] GetCompoundDrawables () => CompoundDrawables;
+
 		public int CompoundDrawablePadding { get; set; }
 
 		public void SetCompoundDrawables (Drawable left, Drawable top, Drawable right, Drawable bottom) => CompoundDrawables = new [] { left, top, right, bottom };
