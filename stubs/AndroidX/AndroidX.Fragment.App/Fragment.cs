@@ -79,7 +79,16 @@ namespace AndroidX.Fragment.App
 
 		public Resources Resources => RequireContext ().Resources;
 
-		public LayoutInflater LayoutInflater => LayoutInflater.From (RequireContext ());
+		/// <summary>The fragment's inflater: a <fragment> element of its layout becomes a child fragment.</summary>
+		public LayoutInflater LayoutInflater {
+			get {
+				var inflater = LayoutInflater.From (RequireContext ()).CloneInContext (RequireContext ());
+				inflater.PrivateFactory = new FragmentTagFactory (ChildFragmentManager);
+				return inflater;
+			}
+		}
+
+		internal ViewGroup LayoutContainer { get; set; }
 
 		public global::AndroidX.Lifecycle.Lifecycle Lifecycle => lifecycle ??= new LifecycleRegistry (this);
 

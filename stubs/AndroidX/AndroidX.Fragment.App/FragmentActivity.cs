@@ -29,6 +29,10 @@ namespace AndroidX.Fragment.App
 
 		public FragmentManager SupportFragmentManager => fragments ??= new FragmentManager (this);
 
+		/// <summary>A <fragment> element of the activity's layout becomes a fragment of its manager.</summary>
+		public override Android.Views.View OnCreateView (Android.Views.View parent, string name, Context context, Android.Util.IAttributeSet attrs) =>
+			FragmentTagFactory.IsFragmentTag (name) ? new FragmentTagFactory (SupportFragmentManager).OnCreateView (parent, name, context, attrs) : base.OnCreateView (parent, name, context, attrs);
+
 		void MoveFragments (FragmentState state)
 		{
 			FragmentHostState = state;

@@ -254,14 +254,14 @@ namespace AndroidX.Fragment.App
 
 		void CreateView (Fragment f)
 		{
-			ViewGroup container = null;
-			if (f.Id != 0) {
+			ViewGroup container = f.LayoutContainer;
+			if (container == null && f.Id != 0) {
 				container = (HostActivity?.FindViewById (f.Id) ?? Parent?.View?.FindViewById (f.Id)
 					?? added.Select (other => other.View?.FindViewById (f.Id)).FirstOrDefault (v => v != null)) as ViewGroup;
 				if (container == null)
 					throw new Java.Lang.IllegalArgumentException ($"No view found for id 0x{f.Id:x} for fragment {f}");
 			}
-			var view = f.OnCreateView (LayoutInflater.From (f.Context), container, null);
+			var view = f.OnCreateView (f.LayoutInflater, container, null);
 			f.View = view;
 			if (view != null) {
 				if (container != null)
@@ -270,6 +270,36 @@ namespace AndroidX.Fragment.App
 					view.Visibility = ViewStates.Gone;
 				f.OnViewCreated (view, null);
 			}
+		}
+
+		/// <summary>
+		/// A <fragment> element of a layout: the fragment of its class (by .NET or Java name), added with
+		/// the element's id and tag (or the one already added with them); its view goes into the
+		/// frame that stands in the layout for it.
+		/// </summary>
+		internal View OnCreateFragmentView (Android.Util.IAttributeSet attrs)
+		{
+			var ns = Android.Util.AttributeSet.AndroidNs;
+			var className = attrs.GetAttributeValue (ns, "name") ?? attrs.GetAttributeValue (null, "class");
+			var id = attrs.GetAttributeResourceValue (ns, "id", View.NoId);
+			var tag = attrs.GetAttributeValue (ns, "tag");
+			var frame = new Android.Widget.FrameLayout (HostContext, attrs) { Id = id };
+			var fragment = (id != View.NoId ? FindFragmentById (id) : null) ?? (tag != null ? FindFragmentByTag (tag) : null);
+			if (fragment == null) {
+				var type = AppDomain.CurrentDomain.GetAssemblies ()
+					.SelectMany (a => { try { return a.GetTypes (); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where (t => t != null); } })
+					.FirstOrDefault (t => typeof (Fragment).IsAssignableFrom (t) && (t.FullName == className || string.Equals (t.FullName, className, StringComparison.OrdinalIgnoreCase)
+						|| t.GetCustomAttributes (typeof (RegisterAttribute), false).OfType<RegisterAttribute> ().Any (r => r.Name.Replace ('/', '.') == className)))
+					?? throw new Android.Views.InflateException ($"Binary XML: Error inflating class fragment {className}");
+				fragment = (Fragment) Activator.CreateInstance (type);
+				fragment.LayoutContainer = frame;
+				BeginTransaction ().Add (id == View.NoId ? 0 : id, fragment, tag).Commit ();
+			} else {
+				fragment.LayoutContainer = frame;
+				if (fragment.View != null && fragment.View.Parent == null)
+					frame.AddView (fragment.View);
+			}
+			return frame;
 		}
 
 		public interface IBackStackEntry : IJavaObject

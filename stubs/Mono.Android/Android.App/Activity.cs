@@ -12,7 +12,7 @@ using Android.Views;
 namespace Android.App
 {
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public partial class Activity : ContextThemeWrapper
+	public partial class Activity : ContextThemeWrapper, LayoutInflater.IFactory2
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/app/Activity", typeof (Activity));
 
@@ -34,7 +34,13 @@ namespace Android.App
 
 		public WindowManager WindowManager => WindowManager.Instance;
 
-		public LayoutInflater LayoutInflater => new LayoutInflater (this);
+		public LayoutInflater LayoutInflater => LayoutInflater.From (this);
+
+		/// <summary>A view for a layout element that the activity makes itself (none here; a fragment
+		/// activity places its fragments).</summary>
+		public virtual View OnCreateView (View parent, string name, Context context, Android.Util.IAttributeSet attrs) => OnCreateView (name, context, attrs);
+
+		public virtual View OnCreateView (string name, Context context, Android.Util.IAttributeSet attrs) => null;
 
 		public virtual MenuInflater MenuInflater => new MenuInflater (this);
 

@@ -82,7 +82,7 @@ namespace Android.Content
 		public virtual Java.Lang.Object GetSystemService (string name)
 		{
 			if (name == LayoutInflaterService)
-				return new Android.Views.LayoutInflater (this);
+				return new Android.Views.LayoutInflater (this) { PrivateFactory = this as Android.Views.LayoutInflater.IFactory2 };
 			if (name == WindowService)
 				return Android.Views.WindowManager.Instance;
 			lock (services)

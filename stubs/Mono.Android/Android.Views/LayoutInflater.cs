@@ -2,7 +2,8 @@
 // views. The layout is the Android XML of the app's res/layout folder (see Resources.GetLayout): each
 // element names a view class (android.widget.TextView, a bound or app class by its Java or .NET
 // name), created with its (Context, IAttributeSet) constructor; <include> and <merge> work as on
-// Android. A factory set on the inflater may create a view first.
+// Android. A factory set on the inflater may create a view first; the context's own factory (an
+// activity's, which places <fragment> elements) comes after it.
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Xml.Linq;
@@ -30,6 +31,7 @@ namespace Android.Views
 			Context = newContext;
 			Factory = original.Factory;
 			Factory2 = original.Factory2;
+			PrivateFactory = original.PrivateFactory;
 		}
 
 		public Context Context { get; }
@@ -37,6 +39,9 @@ namespace Android.Views
 		public IFactory Factory { get; set; }
 
 		public IFactory2 Factory2 { get; set; }
+
+		/// <summary>The factory of the context the inflater works for (an activity), asked after the others.</summary>
+		public IFactory2 PrivateFactory { get; set; }
 
 		public static LayoutInflater From (Context context) => context.GetSystemService (Context.LayoutInflaterService) as LayoutInflater ?? new LayoutInflater (context);
 
@@ -100,7 +105,7 @@ namespace Android.Views
 
 		protected virtual View CreateViewFromTag (View parent, string name, IAttributeSet attrs)
 		{
-			var view = Factory2?.OnCreateView (parent, name, Context, attrs) ?? Factory?.OnCreateView (name, Context, attrs);
+			var view = Factory2?.OnCreateView (parent, name, Context, attrs) ?? Factory?.OnCreateView (name, Context, attrs) ?? PrivateFactory?.OnCreateView (parent, name, Context, attrs);
 			if (view != null)
 				return view;
 			return OnCreateView (parent, name, attrs);

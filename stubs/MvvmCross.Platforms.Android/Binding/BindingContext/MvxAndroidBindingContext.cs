@@ -55,6 +55,8 @@ namespace MvvmCross.Platforms.Android.Binding.BindingContext
 
             public View OnCreateView(View parent, string name, Context context, IAttributeSet attrs)
             {
+                if (name == "fragment" || name == "androidx.fragment.app.FragmentContainerView")
+                    return null;
                 var view = inflater.CreateView(name, null, attrs);
                 string bind = null;
                 for (int i = 0; i < attrs.AttributeCount; i++)

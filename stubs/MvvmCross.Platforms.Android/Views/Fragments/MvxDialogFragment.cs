@@ -49,6 +49,14 @@ namespace MvvmCross.Platforms.Android.Views.Fragments
             }
         }
 
+        /// <summary>Layouts inflate through the fragment's own inflater (its child fragments go to its child manager).</summary>
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            if (BindingContext is MvxAndroidBindingContext androidContext)
+                androidContext.LayoutInflaterHolder = new MvxSimpleLayoutInflaterHolder(inflater);
+            return base.OnCreateView(inflater, container, savedInstanceState);
+        }
+
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);

@@ -1,0 +1,15 @@
+// Part of the Google Play services stand-in: namespaces that the app imports and uses nothing of.
+namespace Android.Gms.Common
+{
+	internal static class Imported { }
+}
+
+namespace Android.Gms.Common.Apis
+{
+	internal static class Imported { }
+}
+
+namespace Android.Gms.Tasks
+{
+	internal static class Imported { }
+}
