@@ -71,7 +71,7 @@ namespace TorteZa.Core
             return new()
             {
                 ParametrosNavegacion = parameters,
-                TipoNavegacion = TipoAccion.NavegarVM,
+                TipoNavegacion = TipoAccion.InternalPage,
             };
         }
 

@@ -16,13 +16,13 @@ namespace TorteZa.Core
             {
                 case "CUENTA":
                 case "CUENTAS":
-                    return TipoProducto.Cuenta;
+                    return TipoProducto.CUENTA;
                 case "TARJETA":
                 case "TARJETAS":
-                    return TipoProducto.Tarjeta;
+                    return TipoProducto.TARJETA;
                 case "PRESTAMO":
                 case "PRESTAMOS":
-                    return TipoProducto.Prestamo;
+                    return TipoProducto.PRESTAMO;
                 case "FONDOS":
                 case "FONDODEINVERSION":
                     return TipoProducto.FondoInversion;
@@ -31,20 +31,20 @@ namespace TorteZa.Core
                     return TipoProducto.PlanPensiones;
                 case "DEPOSITO":
                 case "DEPOSITOS":
-                    return TipoProducto.Deposito;
+                    return TipoProducto.DEPOSITO;
                 case "VALORES":
-                    return TipoProducto.Valores;
+                    return TipoProducto.VALORES;
                 case "SEGURO":
                 case "SEGUROS":
-                    return TipoProducto.Seguro;
+                    return TipoProducto.SEGURO;
                 case "PLANESAHORRO":
                 case "PLANES_AHORRO":
                     return TipoProducto.PlanAhorro;
                 case "CREDITOS":
-                    return TipoProducto.Creditos;
+                    return TipoProducto.CREDITOS;
                 case "CARTERAS_FONDOS":
                 case "CARTERASFONDOS":
-                    return TipoProducto.CarterasFondos;
+                    return TipoProducto.CARTERASFONDOS;
                 // Unknown names throw rather than falling back to a default type, so every caller
                 // must pass a supported name or handle ArgumentException.
                 default:

@@ -43,12 +43,12 @@ namespace TorteZa.Core
             string resource = "";
             switch (value)
             {
-                case TipoTarjeta.CREDIT:
+                case TipoTarjeta.CREDITO:
                     resource = resourceCreditCards;
                     break;
                 // AHORRO cards share the debit resource.
                 case TipoTarjeta.AHORRO:
-                case TipoTarjeta.DEBIT:
+                case TipoTarjeta.DEBITO:
                     resource = resourceDebitCards;
                     break;
                 case TipoTarjeta.SORT:

@@ -7,6 +7,7 @@ namespace TorteZa.Core.Models
     {
         NoConnection,
         NoApiResponse,
-        ErrorFileDownload
+        ErrorFileDownload,
+        GenericError
     }
 }

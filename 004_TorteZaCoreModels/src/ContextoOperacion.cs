@@ -21,6 +21,8 @@ namespace TorteZa.Core.Models
         DetallePensiones,
         Prestamos,
         Seguros,
-        Impuestos
+        Impuestos,
+        TarjetasExpandidas,
+        Consulta
     }
 }

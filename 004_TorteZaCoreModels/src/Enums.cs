@@ -41,7 +41,10 @@ namespace TorteZa.Core.Models {
         CREDITOS,
         CARTERASFONDOS,
         PLANDEEMPLEO,
-        LEASINGRENTING
+        LEASINGRENTING,
+        FondoInversion,
+        PlanPensiones,
+        PlanAhorro
     }
 
     public enum TipoEstadoProducto
@@ -89,7 +92,8 @@ namespace TorteZa.Core.Models {
         
         Entradas = 6,
 
-        EuronetCadtronics = 13
+        EuronetCadtronics = 13,
+        Sucursales
 
     }
 
@@ -110,7 +114,11 @@ namespace TorteZa.Core.Models {
         DEBITO,
         CREDITO,
         PREPAGO,
-        OTRAS
+        OTRAS,
+        DebitoCredito,
+        AHORRO,
+        SORT,
+        PROPIA
     }
 
     /// <summary>
@@ -245,7 +253,14 @@ namespace TorteZa.Core.Models {
         DistribucionGastoAño = 5,
         RankingGastos = 6,
         Comparativa = 7,
-        ComparativaCategorias = 8
+        ComparativaCategorias = 8,
+        CategoriesOverloaded,
+        ConsolidacionCuentas,
+        EvolucionPatrimonial,
+        FlujoCaja,
+        GastosHucha,
+        GastosSaldoCuenta,
+        InformeFinanzas
     }
 
     public enum TipoPeriodicidad
@@ -254,7 +269,9 @@ namespace TorteZa.Core.Models {
         Diario = 1,
         Semanal = 2,
         Mensual = 3,
-        Anual = 4
+        Anual = 4,
+        Quincenal,
+        Trimestral
     }
 
     public enum TipoGastos
@@ -291,7 +308,15 @@ namespace TorteZa.Core.Models {
         Legacy,
         Accepted,
         Refused,
-        NotAnswered
+        NotAnswered,
+        NotConfigured,
+        Activated,
+        TouchIdEnabled,
+        NotMigration,
+        NotEnabled,
+        Touchidfiles,
+        Failed,
+        Disabled
     }
 
     /// <summary>
@@ -330,5 +355,6 @@ namespace TorteZa.Core.Models {
         ROTURA_MOVILES
     }
 
-    public enum TipoTerminos { Finanzas }
+    public enum TipoTerminos { Finanzas,
+        Positiva }
 }

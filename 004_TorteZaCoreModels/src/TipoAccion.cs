@@ -2,7 +2,7 @@ namespace TorteZa.Core.Models
 {
     /// <summary>
     /// How the app opens the target of an Accion: in its own web view, in the external browser,
-    /// as one of its pages, as a phone call or through another app.
+    /// as one of its pages, as a phone call, through another app or by running its own command.
     /// </summary>
     public enum TipoAccion
     {
@@ -10,6 +10,7 @@ namespace TorteZa.Core.Models
         ExternalWeb,
         InternalPage,
         Phone,
-        ExternalAppCall
+        ExternalAppCall,
+        DesarrollosOCommand
     }
 }

@@ -1,5 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario;
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Security.Claims;
 
 namespace TorteZa.Core.Models
 {
@@ -19,5 +23,53 @@ namespace TorteZa.Core.Models
         public PFMInfo PfmInfo { get; set; }
         public string TokenCyvelin { get; set; }
         public string Ticket { get; set; }
+
+        public string Nombre { get; set; }
+        public string Apellidos { get; set; }
+        /// <summary>The name followed by the surnames.</summary>
+        public string NombreCompleto => string.Join(" ", new[] { Nombre, Apellidos }.Where(parte => !string.IsNullOrEmpty(parte)));
+        public string NombreCorto { get; set; }
+        public string NIF { get; set; }
+        public string Clalf { get; set; }
+        public string RvaOfuscado { get; set; }
+        public string Telefono { get; set; }
+        public bool TieneTelefono { get; set; }
+        public byte[] FotoBytes { get; set; }
+        public bool TieneFoto => FotoBytes != null;
+        public DateTime FechaUltimoAcceso { get; set; }
+
+        public PerfilUsuario Perfil { get; set; }
+        public DatosUsuarioBizum PerfilBizum { get; set; }
+        public bool PfmLogado { get; set; }
+
+        public string JwtIdentity { get; set; }
+        public string RefreshTokenIdentity { get; set; }
+        public string CookiesIdentity { get; set; }
+        public IEnumerable<Claim> Claims { get; set; }
+        public int TokenIdentityExpireInSeconds { get; set; }
+        public int TokenPMExpireInSeconds { get; set; }
+
+        public bool CondicionesAceptadas { get; set; }
+        public bool ExisteCambioCondiciones { get; set; }
+        public bool GDPRRespondido { get; set; }
+        public bool AccesoModoIniciacion { get; set; }
+        public bool EsMenorFamilia { get; set; }
+        public bool SoloConsultaConPlanEmpleo { get; set; }
+        public bool AltaIBDMostrado { get; set; }
+        public string FirmaMIFID { get; set; }
+        public string IdFraude { get; set; }
+        public bool FraudePostloginRealizado { get; set; }
+
+        /// <summary>Null until the products of the user have been looked at.</summary>
+        public bool? TienePensiones { get; set; }
+        public bool? TienePlanesEmpleo { get; set; }
+        public bool? TieneCuentaDeFondos { get; set; }
+        public bool? TieneValoresContratados { get; set; }
+
+        /// <summary>A particular user, the one kind that may operate with its products.</summary>
+        public bool EsUsuarioParticularConPermisosOperacion()
+        {
+            return TipoUsuario == TipoDeLogin.Particular;
+        }
     }
 }

@@ -27,7 +27,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         PagoTransferenciaEspana,
         PagoTransferenciaExtranjero,
         PagoCajaVerde,
-        PagoBoleta
+        PagoBoleta,
+        TraspasoEntreCuentas,
+        TraspasoDesdeCuenta,
+        Recarga_Tarjetas,
+        TransferenciasSimples
     }
 
     /// <summary>

@@ -100,7 +100,7 @@ namespace TorteZa.Core.Helpers
         /// <summary>
         /// Keeps only the allowed characters and drops the rest, without replacing them.
         /// </summary>
-        public static string NormalizeBizumOperaciones(string cadena)
+        public static string NormalizeBizumOperaciones(this string cadena)
         {
             return NormalizeRegex(cadena, "[a-zA-ZñÑáÁéÉíÍó ÓúÚ0-9-:()._,'+ ]");
         }

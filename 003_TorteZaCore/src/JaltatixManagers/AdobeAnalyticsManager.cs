@@ -153,7 +153,7 @@ namespace TorteZa.Core.JaltatixManagers
                         PageType = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGECONTENTTYPE],
                         VisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, ""),
                         DatosEvento = data,                        
-                        LinkType = LinkType.NONE,
+                        LinkType = LinkType.None,
                         MarketingCloudVisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, "")
                     };
 

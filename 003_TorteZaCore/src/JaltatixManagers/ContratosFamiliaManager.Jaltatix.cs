@@ -37,7 +37,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             // Only client logins can hold a family role. Every other login type is reported as not
             // a minor without making a request.
-            if (App.Usuario.TipoUsuario == TipoDeLogin.Cliente)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Particular)
             {
                 // This resolved manager is never used. The role is read through this same
                 // instance.

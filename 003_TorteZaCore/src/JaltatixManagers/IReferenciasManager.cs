@@ -93,6 +93,8 @@ namespace TorteZa.Core.JaltatixManagers
         /// A third outcome besides failure and success.
         /// </summary>
         Atras,
+        RedireccionNecesaria,
+        ErrorAccederIdentidad
 
     }
 

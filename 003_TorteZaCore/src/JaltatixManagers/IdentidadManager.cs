@@ -256,9 +256,9 @@ namespace TorteZa.Core.JaltatixManagers
             {
                 App.RememberUser = new RememberUserModel
                 {
-                    IsSoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.Canal6Pn,
-                    IsEmpresa = App.Usuario.TipoUsuario == TipoDeLogin.Empresa,
-                    IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familia,
+                    IsSoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta,
+                    IsEmpresa = App.Usuario.TipoUsuario == TipoDeLogin.Negocio,
+                    IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familias,
                     UserName = App.Usuario.CodigoUsuario,
                     FullName = App.Usuario.NombreCompleto,
                     UserAvatar = App.Usuario.FotoBytes,
@@ -360,7 +360,7 @@ namespace TorteZa.Core.JaltatixManagers
             }
 
             // Calcular EsMenorFamilia
-            if (App.Usuario.TipoUsuario == TipoDeLogin.Familia)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Familias)
             {
                 App.Usuario.EsMenorFamilia = await contratoFamiliaManager.EsMenorFamilia();
             }
@@ -371,8 +371,8 @@ namespace TorteZa.Core.JaltatixManagers
             var _gdprManager = Mvx.IoCProvider.Resolve<IGdprManager>();
             // Only Particular, adult Familia and Canal6Pn users are asked for consent.
             if (App.Usuario?.TipoUsuario == TipoDeLogin.Particular
-                || (App.Usuario?.TipoUsuario == TipoDeLogin.Familia && App.Usuario.EsMenorFamilia == false)
-                || App.Usuario?.TipoUsuario == TipoDeLogin.Canal6Pn)
+                || (App.Usuario?.TipoUsuario == TipoDeLogin.Familias && App.Usuario.EsMenorFamilia == false)
+                || App.Usuario?.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
             {
                 GdprObtenerEstadoResponse respuestaEstado = await _gdprManager.ObtenerFormulario();
                 // GDPRRespondido is true when the backend does not ask to show the consent forms.
@@ -426,7 +426,7 @@ namespace TorteZa.Core.JaltatixManagers
         /// </summary>
         private async Task CondicionesContrato(TipoDeLogin tipoUsuario)
         {
-            if (tipoUsuario == TipoDeLogin.Familia)
+            if (tipoUsuario == TipoDeLogin.Familias)
             {
                 ICondicionesUsoFamiliaManager _condicionesUsoFamiliasManager = Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();
                 GetContratosCondicionesFamiliaResponse ultimaVersionCondiciones = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias();
@@ -449,7 +449,7 @@ namespace TorteZa.Core.JaltatixManagers
             }
             else
             {
-                if (tipoUsuario == TipoDeLogin.Empresa)
+                if (tipoUsuario == TipoDeLogin.Negocio)
                 {
                     ICondicionesUsoNegocioManager _condicionesUsoManager = Mvx.IoCProvider.Resolve<ICondicionesUsoNegocioManager>();
                     GetContratosCondicionesResponse ultimaVersionCondiciones = await _condicionesUsoManager.ObtenerContratosCondiciones();
@@ -523,10 +523,10 @@ namespace TorteZa.Core.JaltatixManagers
             return loginType switch
             {
                 "part" => TipoDeLogin.Particular,
-                "nego" => TipoDeLogin.Empresa,
-                "univ" => TipoDeLogin.Universitario,
-                "fam" => TipoDeLogin.Familia,
-                "c6pn" => TipoDeLogin.Canal6Pn,
+                "nego" => TipoDeLogin.Negocio,
+                "univ" => TipoDeLogin.Universal,
+                "fam" => TipoDeLogin.Familias,
+                "c6pn" => TipoDeLogin.ParticularSoloConsulta,
                 _ => TipoDeLogin.Particular
             };
         }

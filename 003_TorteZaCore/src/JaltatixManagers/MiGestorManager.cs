@@ -146,7 +146,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             // Query-only clients get no advisers unless they have the employment-plan exception;
             // null signals "no adviser feature" to callers.
-            if (App.Usuario.TipoUsuario == TipoDeLogin.ClienteConSCConsulta && !App.Usuario.SoloConsultaConPlanEmpleo)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta && !App.Usuario.SoloConsultaConPlanEmpleo)
             {
                 return null;
             }
@@ -216,7 +216,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             // Unlike ObtenerGestores, every query-only client is excluded here, including those
             // with the employment-plan exception, and an empty list is returned instead of null.
-            if (App.Usuario.TipoUsuario == TipoDeLogin.ClienteConSCConsulta)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
             {
                 return new List<Gestorv2>();
             }

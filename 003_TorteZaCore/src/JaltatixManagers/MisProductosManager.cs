@@ -287,10 +287,10 @@ namespace TorteZa.Core.JaltatixManagers
                         Nombre = t.Alias,
                         NumeroProducto = t.Numero,
                         ImagenBase64 = VincularPlasticoTarjeta(_tarjetasJaltatix, plasticosTarjetas, t),
-                        Saldo = t.Saldo != null && t.Tipo == Models.TipoTarjeta.Debito ? new AmountViewModel(Convert.ToDouble(t.Saldo), "€") : null,
+                        Saldo = t.Saldo != null && t.Tipo == Models.TipoTarjeta.DEBITO ? new AmountViewModel(Convert.ToDouble(t.Saldo), "€") : null,
                         Gastado = t.Gastado != null && t.Gastado >= 0 ? new AmountViewModel(Convert.ToDouble(t.Gastado), "€") : null,
                         Limite = t.Limite != null ? new AmountViewModel(Convert.ToDouble(t.Limite), "€") : null,
-                        EsTarjetaCredito = t.Tipo == Models.TipoTarjeta.Credito,
+                        EsTarjetaCredito = t.Tipo == Models.TipoTarjeta.CREDITO,
                         Orden = t.Orden ?? 0,
                         ClaseCuenta = t.ClaseCuenta,
                         ImporteDiscreto = "**** €",
@@ -622,10 +622,10 @@ namespace TorteZa.Core.JaltatixManagers
         {
             switch (ramo)
             {
-                case Ramo.AUTO: return "AUTO";
-                case Ramo.HOGAR: return ramo.ToString().ToUpper();
+                case Ramo.Auto: return "AUTO";
+                case Ramo.Hogar: return ramo.ToString().ToUpper();
                 case Ramo.VIDA: return ramo.ToString().ToUpper();
-                case Ramo.SALUD:
+                case Ramo.Salud:
                     // moda is dereferenced only in the SALUD branch, so a null moda throws there
                     // and nowhere else. The comparison is an exact ordinal string match, so " 61"
                     // or "061" does not count as dental.

@@ -86,7 +86,7 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.AplazarCompraTarjeta))
         {
             List<Enlace> operacionesMovimientos = new List<Enlace>();
-            operacionesMovimientos.Add(new Enlace(0, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.Mvx, "AplazarCompraTarjeta", "app:AplazarCompraTarjeta")));
+            operacionesMovimientos.Add(new Enlace(0, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.InternalPage, "AplazarCompraTarjeta", "app:AplazarCompraTarjeta")));
 
             OperacionSeccion operacionesMovTar = new OperacionSeccion(0, ContextoOperacion.Movimientos, "Operaciones de movimientos de tarjetas", operacionesMovimientos);
             _operations.Add(operacionesMovTar);
@@ -110,7 +110,7 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVAnularOrden))
         {
             List<Enlace> operacionesDetalleOrden = new List<Enlace>();
-            operacionesDetalleOrden.Add(new Enlace(0, "Anular orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "AnularOrden", "app:AnularOrden")));
+            operacionesDetalleOrden.Add(new Enlace(0, "Anular orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "AnularOrden", "app:AnularOrden")));
 
             OperacionSeccion operacionesDetOrd = new OperacionSeccion(0, ContextoOperacion.DetalleOrdenes, "Detalle de Órdenes", operacionesDetalleOrden);
             _operations.Add(operacionesDetOrd);
@@ -127,7 +127,7 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.FondosAnularOrden))
         {
             List<Enlace> operacionesDetalleOrden = new List<Enlace>();
-            operacionesDetalleOrden.Add(new Enlace(0, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:AnularOrdenFondos")));
+            operacionesDetalleOrden.Add(new Enlace(0, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:AnularOrdenFondos")));
             OperacionSeccion operacionesDetOrd = new OperacionSeccion(0, ContextoOperacion.DetalleFondos, "Detalle Orden", operacionesDetalleOrden);
             _operations.Add(operacionesDetOrd);
         }
@@ -143,7 +143,7 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaPlanEmpleo))
         {
             List<Enlace> operacionesPlanEmpleo = new List<Enlace>();
-            operacionesPlanEmpleo.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AportacionExtraordinariaPlanPensionesEmpleo")));
+            operacionesPlanEmpleo.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionExtraordinariaPlanPensionesEmpleo")));
 
             OperacionSeccion operacionesPensionesPse = new OperacionSeccion(0, ContextoOperacion.PensionesPse, "Planes de Empleo", operacionesPlanEmpleo);
             _operations.Add(operacionesPensionesPse);
@@ -153,7 +153,7 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.PensionesAnularOrden))
         {
             List<Enlace> operacionesPensiones = new List<Enlace>();
-            operacionesPensiones.Add(new Enlace(0, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AnularOrdenPensiones")));
+            operacionesPensiones.Add(new Enlace(0, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AnularOrdenPensiones")));
 
             OperacionSeccion operacionesPen = new OperacionSeccion(0, ContextoOperacion.DetallePensiones, "Detalle Orden", operacionesPensiones);
             _operations.Add(operacionesPen);
@@ -215,22 +215,22 @@ public class OperativasManager : IOperativasManager
         // The instant-payment entry needs both its home rule and its generic-operation rule.
         if (ReglaPermitada(TipoOperativa.BizumHome) && ReglaPermitada(TipoOperativa.BizumOperacionGenerica))
         {
-            operacionesDestacadas.Add(new Enlace(0, "Bizum", string.Empty, "icon_bizum_inverse", new Accion(TipoAccion.Mvx, "BizumHome", "app:BizumHome"), TipoOperativa.BizumHome));
+            operacionesDestacadas.Add(new Enlace(0, "Bizum", string.Empty, "icon_bizum_inverse", new Accion(TipoAccion.InternalPage, "BizumHome", "app:BizumHome"), TipoOperativa.BizumHome));
         }
 
         if (ReglaPermitada(TipoOperativa.CuentasTransferencias))
         {
-            operacionesDestacadas.Add(new Enlace(1, "Transferencia", string.Empty, "icon_transfer_bag_inverse", new Accion(TipoAccion.Mvx, "transferencias", "app:transferencias"), TipoOperativa.CuentasTransferencias));
+            operacionesDestacadas.Add(new Enlace(1, "Transferencia", string.Empty, "icon_transfer_bag_inverse", new Accion(TipoAccion.InternalPage, "transferencias", "app:transferencias"), TipoOperativa.CuentasTransferencias));
         }
 
         if (ReglaPermitada(TipoOperativa.Traspasos))
         {
-            operacionesDestacadas.Add(new Enlace(2, "Traspasos", string.Empty, "icon_transfer_arrow_inverse", new Accion(TipoAccion.Mvx, "traspasos", "app:traspasos"), TipoOperativa.Traspasos));
+            operacionesDestacadas.Add(new Enlace(2, "Traspasos", string.Empty, "icon_transfer_arrow_inverse", new Accion(TipoAccion.InternalPage, "traspasos", "app:traspasos"), TipoOperativa.Traspasos));
         }
 
         if (ReglaPermitada(TipoOperativa.ContratarEuro6000))
         {
-            operacionesDestacadas.Add(new Enlace(3, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.Mvx, "Euro6000Welcome", "app:Euro6000Welcome"), TipoOperativa.ContratarEuro6000));
+            operacionesDestacadas.Add(new Enlace(3, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.InternalPage, "Euro6000Welcome", "app:Euro6000Welcome"), TipoOperativa.ContratarEuro6000));
         }
 
         // The non-short-circuit & evaluates both sides, so App.Usuario is dereferenced here even
@@ -238,27 +238,27 @@ public class OperativasManager : IOperativasManager
         // Usuario.
         if (ReglaPermitada(TipoOperativa.ClaveFirmaOlvidada) & App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Usuario)
         {
-            operacionesDestacadas.Add(new Enlace(4, "Olvidé mi clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.Mvx, "olvidaclavefirma", "app:olvidaclavefirma"), TipoOperativa.ClaveFirmaOlvidada));
+            operacionesDestacadas.Add(new Enlace(4, "Olvidé mi clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.InternalPage, "olvidaclavefirma", "app:olvidaclavefirma"), TipoOperativa.ClaveFirmaOlvidada));
         }
 
         if (ReglaPermitada(TipoOperativa.ContratarPrestamo))
         {
-            operacionesDestacadas.Add(new Enlace(5, "Contratar préstamo", string.Empty, "icon_loan_inverse", new Accion(TipoAccion.Mvx, "prestamo", "app:prestamo"), TipoOperativa.ContratarPrestamo));
+            operacionesDestacadas.Add(new Enlace(5, "Contratar préstamo", string.Empty, "icon_loan_inverse", new Accion(TipoAccion.InternalPage, "prestamo", "app:prestamo"), TipoOperativa.ContratarPrestamo));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVValorPorIsin))
         {
-            operacionesDestacadas.Add(new Enlace(6, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVValorPorIsin));
+            operacionesDestacadas.Add(new Enlace(6, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVValorPorIsin));
         }
 
         if (ReglaPermitada(TipoOperativa.SkiPirineos))
         {
-            operacionesDestacadas.Add(new Enlace(7, "Ski Pirineos", string.Empty, "ic_skipirineos", new Accion(TipoAccion.Navegador, "skipirineos", "https://ski.example/"), TipoOperativa.SkiPirineos));
+            operacionesDestacadas.Add(new Enlace(7, "Ski Pirineos", string.Empty, "ic_skipirineos", new Accion(TipoAccion.ExternalWeb, "skipirineos", "https://ski.example/"), TipoOperativa.SkiPirineos));
         }
 
         if (ReglaPermitada(TipoOperativa.SimularTusNumeros))
         {
-            operacionesDestacadas.Add(new Enlace(8, "Haz tus números", string.Empty, "icon_haz_tus_numeros", new Accion(TipoAccion.Mvx, "SimularTusNumeros", "app:SimularTusNumeros"), TipoOperativa.SimularTusNumeros));
+            operacionesDestacadas.Add(new Enlace(8, "Haz tus números", string.Empty, "icon_haz_tus_numeros", new Accion(TipoAccion.InternalPage, "SimularTusNumeros", "app:SimularTusNumeros"), TipoOperativa.SimularTusNumeros));
         }
 
         // The list is never null here. Only an empty list leads to a null section.
@@ -280,60 +280,60 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.TransferenciasPeriodicas))
         {
-            operacionesCuentas.Add(new Enlace(1, "Transferencias periódicas", string.Empty, "icon_transfer_bag_periodic", new Accion(TipoAccion.Mvx, "TransferenciasPeriodicasConsulta", "app:TransferenciasPeriodicasConsulta")));
+            operacionesCuentas.Add(new Enlace(1, "Transferencias periódicas", string.Empty, "icon_transfer_bag_periodic", new Accion(TipoAccion.InternalPage, "TransferenciasPeriodicasConsulta", "app:TransferenciasPeriodicasConsulta")));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarTransferencias))
         {
-            operacionesCuentas.Add(new Enlace(2, "Transferencias emitidas", string.Empty, "icon_search_detail_inverse", new Accion(TipoAccion.Mvx, "ConsultaTransferencias", "app:ConsultaTransferencias")));
+            operacionesCuentas.Add(new Enlace(2, "Transferencias emitidas", string.Empty, "icon_search_detail_inverse", new Accion(TipoAccion.InternalPage, "ConsultaTransferencias", "app:ConsultaTransferencias")));
         }
 
         if (ReglaPermitada(TipoOperativa.AnularTransferencia))
         {
-            operacionesCuentas.Add(new Enlace(3, "Anular transferencia", string.Empty, "icon_anular_transferencia", new Accion(TipoAccion.Mvx, "AnularTransferenciaListado", "app:AnularTransferenciaListado")));
+            operacionesCuentas.Add(new Enlace(3, "Anular transferencia", string.Empty, "icon_anular_transferencia", new Accion(TipoAccion.InternalPage, "AnularTransferenciaListado", "app:AnularTransferenciaListado")));
         }
 
         if (ReglaPermitada(TipoOperativa.DevolucionRecibos))
         {
-            operacionesCuentas.Add(new Enlace(6, "Devolución de recibos", string.Empty, "icon_document_refund_inverse", new Accion(TipoAccion.Mvx, "DevolucionRecibos", "app:DevolucionRecibos")));
+            operacionesCuentas.Add(new Enlace(6, "Devolución de recibos", string.Empty, "icon_document_refund_inverse", new Accion(TipoAccion.InternalPage, "DevolucionRecibos", "app:DevolucionRecibos")));
         }
 
         if (ReglaPermitada(TipoOperativa.RetencionesCuenta))
         {
-            operacionesCuentas.Add(new Enlace(8, "Retenciones en cuenta", string.Empty, "icon_retencion_inverse", new Accion(TipoAccion.Mvx, "RetencionesCuentaDetalle", "app:RetencionesCuentaDetalle")));
+            operacionesCuentas.Add(new Enlace(8, "Retenciones en cuenta", string.Empty, "icon_retencion_inverse", new Accion(TipoAccion.InternalPage, "RetencionesCuentaDetalle", "app:RetencionesCuentaDetalle")));
         }
 
         if (ReglaPermitada(TipoOperativa.PagarTasaTributoRecibo))
         {
-            operacionesCuentas.Add(new Enlace(9, "Pagos tasas, tributos y recibos", string.Empty, "icon_barcode", new Accion(TipoAccion.Mvx, "PagoImpuestos", "app:PagoImpuestos")));
+            operacionesCuentas.Add(new Enlace(9, "Pagos tasas, tributos y recibos", string.Empty, "icon_barcode", new Accion(TipoAccion.InternalPage, "PagoImpuestos", "app:PagoImpuestos")));
         }
 
         if (ReglaPermitada(TipoOperativa.DomiciliacionesCuenta))
         {
-            operacionesCuentas.Add(new Enlace(11, "Domiciliaciones", string.Empty, "icon_inputs_inverse", new Accion(TipoAccion.Mvx, "Domiciliaciones", "app:Domiciliaciones")));
+            operacionesCuentas.Add(new Enlace(11, "Domiciliaciones", string.Empty, "icon_inputs_inverse", new Accion(TipoAccion.InternalPage, "Domiciliaciones", "app:Domiciliaciones")));
         }
 
         if (ReglaPermitada(TipoOperativa.AplazarMovimientos))
         {
-            operacionesCuentas.Add(new Enlace(12, "Aplazar movimientos", string.Empty, "icon_aplazar_movimientos", new Accion(TipoAccion.Mvx, "AgruparMovimientosAplazables", "app:AgruparMovimientosAplazables")));
+            operacionesCuentas.Add(new Enlace(12, "Aplazar movimientos", string.Empty, "icon_aplazar_movimientos", new Accion(TipoAccion.InternalPage, "AgruparMovimientosAplazables", "app:AgruparMovimientosAplazables")));
         }
 
         if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Jc)
         {
             if (ReglaPermitada(TipoOperativa.CuentasGenerarCertificado))
             {
-                operacionesCuentas.Add(new Enlace(13, "Nuevo certificado", string.Empty, "laf_icon_nuevo_certificado", new Accion(TipoAccion.Mvx, "NuevoCertificadoCuenta", "app:NuevoCertificadoCuenta")));
+                operacionesCuentas.Add(new Enlace(13, "Nuevo certificado", string.Empty, "laf_icon_nuevo_certificado", new Accion(TipoAccion.InternalPage, "NuevoCertificadoCuenta", "app:NuevoCertificadoCuenta")));
             }
 
             if (ReglaPermitada(TipoOperativa.CuentasConsultarCertificado))
             {
-                operacionesCuentas.Add(new Enlace(14, "Consultar certificados", string.Empty, "laf_icon_consultar_certificado", new Accion(TipoAccion.Mvx, "ConsultarCertificadoCuenta", "app:ConsultarCertificadoCuenta")));
+                operacionesCuentas.Add(new Enlace(14, "Consultar certificados", string.Empty, "laf_icon_consultar_certificado", new Accion(TipoAccion.InternalPage, "ConsultarCertificadoCuenta", "app:ConsultarCertificadoCuenta")));
             }
         }
 
         if (ReglaPermitada(TipoOperativa.CorreosCashWelcome))
         {
-            operacionesCuentas.Add(new Enlace(15, "Correos Cash", string.Empty, "icon_correoscash", new Accion(TipoAccion.Mvx, "CorreosCashWelcome", "app:CorreosCashWelcome")));
+            operacionesCuentas.Add(new Enlace(15, "Correos Cash", string.Empty, "icon_correoscash", new Accion(TipoAccion.InternalPage, "CorreosCashWelcome", "app:CorreosCashWelcome")));
         }
 
         if (operacionesCuentas != null && operacionesCuentas.Any())
@@ -355,59 +355,59 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.AnularTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(0, "Anular tarjeta", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.Mvx, "Anulartarjeta", "app:Anulartarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(0, "Anular tarjeta", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.InternalPage, "Anulartarjeta", "app:Anulartarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeCuenta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(1, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta")));
+            _listaEnlacesTarjetas.Add(new Enlace(1, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta")));
         }
 
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(2, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(2, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.ContratarEuro6000))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(3, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.Mvx, "Euro6000Welcome", "app:Euro6000Welcome")));
+            _listaEnlacesTarjetas.Add(new Enlace(3, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.InternalPage, "Euro6000Welcome", "app:Euro6000Welcome")));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarPin))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(4, "Consultar PIN", string.Empty, "icon_card_pin", new Accion(TipoAccion.Mvx, "ConsultarPinSeleccionarTarjeta", "app:ConsultarPinSeleccionarTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(4, "Consultar PIN", string.Empty, "icon_card_pin", new Accion(TipoAccion.InternalPage, "ConsultarPinSeleccionarTarjeta", "app:ConsultarPinSeleccionarTarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarDatos))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(5, "Consultar datos", string.Empty, "laf_icon_pin_cvv", new Accion(TipoAccion.Mvx, "ConsultarDatosSeleccionarTarjeta", "app:ConsultarDatosSeleccionarTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(5, "Consultar datos", string.Empty, "laf_icon_pin_cvv", new Accion(TipoAccion.InternalPage, "ConsultarDatosSeleccionarTarjeta", "app:ConsultarDatosSeleccionarTarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.ModificarLimites))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(6, "Modificar limites tarjeta", string.Empty, "icon_limites", new Accion(TipoAccion.Mvx, "ModificarLimites", "app:ModificarLimites")));
+            _listaEnlacesTarjetas.Add(new Enlace(6, "Modificar limites tarjeta", string.Empty, "icon_limites", new Accion(TipoAccion.InternalPage, "ModificarLimites", "app:ModificarLimites")));
         }
 
         if (ReglaPermitada(TipoOperativa.EncendidoApagado))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(7, "Apagar/Encender tarjeta", string.Empty, "icon_card_setting_inverse", new Accion(TipoAccion.Mvx, "ApagarEncenderTarjeta", "app:ModificarOperativasTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(7, "Apagar/Encender tarjeta", string.Empty, "icon_card_setting_inverse", new Accion(TipoAccion.InternalPage, "ApagarEncenderTarjeta", "app:ModificarOperativasTarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.AplazarCompraTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(8, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.Mvx, "AplazarCompraTarjeta", "app:AplazarCompraTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(8, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.InternalPage, "AplazarCompraTarjeta", "app:AplazarCompraTarjeta")));
         }
 
         if (ReglaPermitada(TipoOperativa.ReemplazarTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(9, "Reemplazar tarjeta", string.Empty, "laf_icon_reemplazar_tarjeta", new Accion(TipoAccion.Mvx, "AltaTarjetaConModeloReemplazar", "app:AltaTarjetaConModeloReemplazar")));
+            _listaEnlacesTarjetas.Add(new Enlace(9, "Reemplazar tarjeta", string.Empty, "laf_icon_reemplazar_tarjeta", new Accion(TipoAccion.InternalPage, "AltaTarjetaConModeloReemplazar", "app:AltaTarjetaConModeloReemplazar")));
         }
 
         // The iOS wallet entry and the Android wallet entries exclude each other through the
         // platform checks.
         if (App.IsiOS() && ReglaPermitada(TipoOperativa.AltaTarjetaAppleWallet))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(9, "Configurar en APPLE WALLET", string.Empty, "icon_apple_pay", new Accion(TipoAccion.Nativa, "ConfigurarApplePay", "app:ConfigurarApplePay")));
+            _listaEnlacesTarjetas.Add(new Enlace(9, "Configurar en APPLE WALLET", string.Empty, "icon_apple_pay", new Accion(TipoAccion.ExternalAppCall, "ConfigurarApplePay", "app:ConfigurarApplePay")));
         }
 
         // Each Android wallet entry awaits an installation check and then checks its rule. The
@@ -417,23 +417,23 @@ public class OperativasManager : IOperativasManager
             IProveedoresPagoExternosService appService = Mvx.IoCProvider.Resolve<IProveedoresPagoExternosService>();
             if (await appService.CheckSamsungPayInstalado() && ReglaPermitada(TipoOperativa.AltaTarjetaSamsungWallet))
             {
-                _listaEnlacesTarjetas.Add(new Enlace(10, "Configurar en SAMSUNG WALLET", string.Empty, "laf_icon_samsung_wallet", new Accion(TipoAccion.Nativa, "ConfigurarSamsungPay", "app:ConfigurarSamsungPay")));
+                _listaEnlacesTarjetas.Add(new Enlace(10, "Configurar en SAMSUNG WALLET", string.Empty, "laf_icon_samsung_wallet", new Accion(TipoAccion.ExternalAppCall, "ConfigurarSamsungPay", "app:ConfigurarSamsungPay")));
             }
             if (await appService.CheckGooglePayInstalado() && ReglaPermitada(TipoOperativa.AltaTarjetaGoogleWallet))
             {
-                _listaEnlacesTarjetas.Add(new Enlace(10, "Configurar en GOOGLE WALLET", string.Empty, "laf_icon_google_wallet", new Accion(TipoAccion.Nativa, "ConfigurarGooglePay", "app:ConfigurarGooglePay")));
+                _listaEnlacesTarjetas.Add(new Enlace(10, "Configurar en GOOGLE WALLET", string.Empty, "laf_icon_google_wallet", new Accion(TipoAccion.ExternalAppCall, "ConfigurarGooglePay", "app:ConfigurarGooglePay")));
             }
         }
 
         if (ReglaPermitada(TipoOperativa.ModalidadTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(11, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.Mvx, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome")));
+            _listaEnlacesTarjetas.Add(new Enlace(11, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.InternalPage, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome")));
         }
 
         // Demo mode hides the card address book whatever the rules say.
         if (ReglaPermitada(TipoOperativa.AgendaTarjetasIndicarTarjeta) && !ApiSettings.ModoDemoActivo)
         {
-            _listaEnlacesTarjetas.Add(new Enlace(12, "Agenda de tarjetas", string.Empty, "laf_icon_agenda_tarjetas", new Accion(TipoAccion.Mvx, "AgendaTarjetas", "app:AgendaTarjetas"), TipoOperativa.AgendaTarjetasIndicarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(12, "Agenda de tarjetas", string.Empty, "laf_icon_agenda_tarjetas", new Accion(TipoAccion.InternalPage, "AgendaTarjetas", "app:AgendaTarjetas"), TipoOperativa.AgendaTarjetasIndicarTarjeta));
         }
 
         if (_listaEnlacesTarjetas != null && _listaEnlacesTarjetas.Any())
@@ -454,12 +454,12 @@ public class OperativasManager : IOperativasManager
       
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeCuenta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(4, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta")));
+            _listaEnlacesTarjetas.Add(new Enlace(4, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta")));
         }
 
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(5, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta")));
+            _listaEnlacesTarjetas.Add(new Enlace(5, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta")));
         }
       
         if (_listaEnlacesTarjetas != null && _listaEnlacesTarjetas.Any())
@@ -480,17 +480,17 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVValorPorIsin))
         {
-            operacionesValores.Add(new Enlace(0, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv")));
+            operacionesValores.Add(new Enlace(0, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv")));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionCompra))
         {
-            operacionesValores.Add(new Enlace(1, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv")));
+            operacionesValores.Add(new Enlace(1, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv")));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionVenta))
         {
-            operacionesValores.Add(new Enlace(2, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv")));
+            operacionesValores.Add(new Enlace(2, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv")));
         }
 
         if (operacionesValores != null && operacionesValores.Any())
@@ -512,12 +512,12 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionCompra))
         {
-            operacionesDetalleValores.Add(new Enlace(0, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "CompraValores", "app:CompraValores")));
+            operacionesDetalleValores.Add(new Enlace(0, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "CompraValores", "app:CompraValores")));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionVenta))
         {
-            operacionesDetalleValores.Add(new Enlace(1, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.Mvx, "VentaValores", "app:VentaValores")));
+            operacionesDetalleValores.Add(new Enlace(1, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.InternalPage, "VentaValores", "app:VentaValores")));
         }
 
         if (operacionesDetalleValores != null && operacionesDetalleValores.Any())
@@ -538,43 +538,43 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.FondosComprar))
         {
-            operacionesFondos.Add(new Enlace(0, "Comprar fondo", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:ComprarFondo")));
+            operacionesFondos.Add(new Enlace(0, "Comprar fondo", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:ComprarFondo")));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosTraspasar))
         {
-            operacionesFondos.Add(new Enlace(1, "Traspaso de fondos", string.Empty, "icon_transfer_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:TraspasarFondo")));
+            operacionesFondos.Add(new Enlace(1, "Traspaso de fondos", string.Empty, "icon_transfer_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:TraspasarFondo")));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosTraspasoExterno))
         {
-            operacionesFondos.Add(new Enlace(2, "Traspaso externo de fondos", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.Mvx, "Fondos", "app:TraspasarFondoExternoInversion")));
+            operacionesFondos.Add(new Enlace(2, "Traspaso externo de fondos", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.InternalPage, "Fondos", "app:TraspasarFondoExternoInversion")));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosVender))
         {
-            operacionesFondos.Add(new Enlace(3, "Vender fondo", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:VenderFondo")));
+            operacionesFondos.Add(new Enlace(3, "Vender fondo", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:VenderFondo")));
         }
 
         if (ReglaPermitada(TipoOperativa.K4Sicav))
         {
             // This entry opens an external web page instead of an Mvx navigation.
-            operacionesFondos.Add(new Enlace(4, "Información Fondos", string.Empty, "icon_investment_inverse", new Accion(TipoAccion.Web, "Fondos", "https://funds.example/")));
+            operacionesFondos.Add(new Enlace(4, "Información Fondos", string.Empty, "icon_investment_inverse", new Accion(TipoAccion.InternalWeb, "Fondos", "https://funds.example/")));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosAnularOrden))
         {
-            operacionesFondos.Add(new Enlace(5, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:AnularOrdenFondos")));
+            operacionesFondos.Add(new Enlace(5, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:AnularOrdenFondos")));
         }
 
         if (ReglaPermitada(TipoOperativa.BuscadorFondos))
         {
-            operacionesFondos.Add(new Enlace(6, "Buscador fondos", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:BuscadorFondos")));
+            operacionesFondos.Add(new Enlace(6, "Buscador fondos", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:BuscadorFondos")));
         }
 
         if (ReglaPermitada(TipoOperativa.ComparadorFondos))
         {
-            operacionesFondos.Add(new Enlace(7, "Comparador fondos", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:ComparadorFondos")));
+            operacionesFondos.Add(new Enlace(7, "Comparador fondos", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:ComparadorFondos")));
         }
 
         if (operacionesFondos != null && operacionesFondos.Any())
@@ -597,42 +597,42 @@ public class OperativasManager : IOperativasManager
         if (ReglaPermitada(TipoOperativa.PensionesInformacionPlan))
         {
             // This entry opens an external web page instead of an Mvx navigation.
-            operacionesPensiones.Add(new Enlace(0, "Información Planes", string.Empty, "icon_saving_inverse", new Accion(TipoAccion.Web, "Pensiones", "https://pensions.example/")));
+            operacionesPensiones.Add(new Enlace(0, "Información Planes", string.Empty, "icon_saving_inverse", new Accion(TipoAccion.InternalWeb, "Pensiones", "https://pensions.example/")));
         }
 
         if (ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinaria))
         {
-            operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AportacionExtraordinaria")));
+            operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionExtraordinaria")));
         }
 
         if (ReglaPermitada(TipoOperativa.PensionesAnularOrden))
         {
-            operacionesPensiones.Add(new Enlace(2, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AnularOrdenPensiones")));
+            operacionesPensiones.Add(new Enlace(2, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AnularOrdenPensiones")));
         }
 
         if (ReglaPermitada(TipoOperativa.PensionesAportacionPeriodica))
         {
-            operacionesPensiones.Add(new Enlace(3, "Aportación Periódica", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AportacionPeriodicaPensiones")));
+            operacionesPensiones.Add(new Enlace(3, "Aportación Periódica", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionPeriodicaPensiones")));
         }
 
         if (ReglaPermitada(TipoOperativa.PensionesTraspasoInterno))
         {
-            operacionesPensiones.Add(new Enlace(4, "Traspaso de planes", string.Empty, "ic_traspaso_interno_plan", new Accion(TipoAccion.Mvx, "Pensiones", "app:TraspasoInternoPensiones")));
+            operacionesPensiones.Add(new Enlace(4, "Traspaso de planes", string.Empty, "ic_traspaso_interno_plan", new Accion(TipoAccion.InternalPage, "Pensiones", "app:TraspasoInternoPensiones")));
         }
 
         if (ReglaPermitada(TipoOperativa.PensionesTraspasoExterno))
         {
-            operacionesPensiones.Add(new Enlace(5, "Traspaso externo de planes", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.Mvx, "Pensiones", "app:PlanesPensionesTraspasoExterno")));
+            operacionesPensiones.Add(new Enlace(5, "Traspaso externo de planes", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.InternalPage, "Pensiones", "app:PlanesPensionesTraspasoExterno")));
         }
 
         if (ReglaPermitada(TipoOperativa.BuscadorPlanesPensiones))
         {
-            operacionesPensiones.Add(new Enlace(6, "Buscador de planes", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.Mvx, "Pensiones", "app:BuscadorPlanes")));
+            operacionesPensiones.Add(new Enlace(6, "Buscador de planes", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.InternalPage, "Pensiones", "app:BuscadorPlanes")));
         }
 
         if (ReglaPermitada(TipoOperativa.ComparadorPlanesPensiones))
         {
-            operacionesPensiones.Add(new Enlace(7, "Comparador de planes", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.Mvx, "Pensiones", "app:ComparadorPlanes")));
+            operacionesPensiones.Add(new Enlace(7, "Comparador de planes", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.InternalPage, "Pensiones", "app:ComparadorPlanes")));
         }
 
         if (operacionesPensiones != null && operacionesPensiones.Any())
@@ -654,12 +654,12 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.AmortizarPrestamoParcial))
         {
-            operacionesPrestamos.Add(new Enlace(0, "Amortización parcial", string.Empty, "icon_amortizacion_parcial", new Accion(TipoAccion.Mvx, "AmortizacionPrestamoParcial", "app:AmortizacionPrestamoParcial")));
+            operacionesPrestamos.Add(new Enlace(0, "Amortización parcial", string.Empty, "icon_amortizacion_parcial", new Accion(TipoAccion.InternalPage, "AmortizacionPrestamoParcial", "app:AmortizacionPrestamoParcial")));
         }
 
         if (ReglaPermitada(TipoOperativa.CancelarPrestamo))
         {
-            operacionesPrestamos.Add(new Enlace(1, "Cancelar préstamo", string.Empty, "icon_cancelar_prestamo", new Accion(TipoAccion.Mvx, "CancelarPrestamo", "app:CancelarPrestamo")));
+            operacionesPrestamos.Add(new Enlace(1, "Cancelar préstamo", string.Empty, "icon_cancelar_prestamo", new Accion(TipoAccion.InternalPage, "CancelarPrestamo", "app:CancelarPrestamo")));
         }
 
         if (operacionesPrestamos != null && operacionesPrestamos.Any())
@@ -873,78 +873,78 @@ public class OperativasManager : IOperativasManager
         // CuentasAltaCuentaCorriente, so featuring it requires that type.
         if (ReglaPermitada(TipoOperativa.CuentasAltaCuentaCorriente) || ReglaPermitada(TipoOperativa.CuentasAltaCuentaNomina))
         {
-            operacionesCuentas.Add(new Enlace(0, "Contratar cuentas", string.Empty, "icon_contratar_cuenta", new Accion(TipoAccion.Mvx, "ContratarProductos", "app:ContratarProductos"), TipoOperativa.CuentasAltaCuentaCorriente));
+            operacionesCuentas.Add(new Enlace(0, "Contratar cuentas", string.Empty, "icon_contratar_cuenta", new Accion(TipoAccion.InternalPage, "ContratarProductos", "app:ContratarProductos"), TipoOperativa.CuentasAltaCuentaCorriente));
         }
         if (ReglaPermitada(TipoOperativa.CuentasTransferencias))
         {
-            operacionesCuentas.Add(new Enlace(1, "Transferencia", string.Empty, "icon_transfer_bag_inverse", new Accion(TipoAccion.Mvx, "Transferencias", "app:Transferencias"), TipoOperativa.CuentasTransferencias));
+            operacionesCuentas.Add(new Enlace(1, "Transferencia", string.Empty, "icon_transfer_bag_inverse", new Accion(TipoAccion.InternalPage, "Transferencias", "app:Transferencias"), TipoOperativa.CuentasTransferencias));
         }
 
         if (ReglaPermitada(TipoOperativa.CuentasRepetirTransferencia))
         {
-            operacionesCuentas.Add(new Enlace(2, "Repetir transferencia", string.Empty, "icon_transfer_repeat_inverse", new Accion(TipoAccion.Mvx, "ConsultaTransferencias", "app:ConsultaTransferencias"), TipoOperativa.CuentasRepetirTransferencia));
+            operacionesCuentas.Add(new Enlace(2, "Repetir transferencia", string.Empty, "icon_transfer_repeat_inverse", new Accion(TipoAccion.InternalPage, "ConsultaTransferencias", "app:ConsultaTransferencias"), TipoOperativa.CuentasRepetirTransferencia));
         }
 
         if (ReglaPermitada(TipoOperativa.TransferenciasPeriodicas))
         {
-            operacionesCuentas.Add(new Enlace(3, "Transferencias periódicas", string.Empty, "icon_transfer_bag_periodic", new Accion(TipoAccion.Mvx, "TransferenciasPeriodicasConsulta", "app:TransferenciasPeriodicasConsulta"), TipoOperativa.TransferenciasPeriodicas));
+            operacionesCuentas.Add(new Enlace(3, "Transferencias periódicas", string.Empty, "icon_transfer_bag_periodic", new Accion(TipoAccion.InternalPage, "TransferenciasPeriodicasConsulta", "app:TransferenciasPeriodicasConsulta"), TipoOperativa.TransferenciasPeriodicas));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarTransferencias))
         {
-            operacionesCuentas.Add(new Enlace(4, "Transferencias emitidas", string.Empty, "icon_search_detail_inverse", new Accion(TipoAccion.Mvx, "ConsultaTransferencias", "app:ConsultaTransferencias"), TipoOperativa.ConsultarTransferencias));
+            operacionesCuentas.Add(new Enlace(4, "Transferencias emitidas", string.Empty, "icon_search_detail_inverse", new Accion(TipoAccion.InternalPage, "ConsultaTransferencias", "app:ConsultaTransferencias"), TipoOperativa.ConsultarTransferencias));
         }
 
         if (ReglaPermitada(TipoOperativa.AnularTransferencia))
         {
-            operacionesCuentas.Add(new Enlace(5, "Anular transferencia", string.Empty, "icon_anular_transferencia", new Accion(TipoAccion.Mvx, "AnularTransferenciaListado", "app:AnularTransferenciaListado"), TipoOperativa.AnularTransferencia));
+            operacionesCuentas.Add(new Enlace(5, "Anular transferencia", string.Empty, "icon_anular_transferencia", new Accion(TipoAccion.InternalPage, "AnularTransferenciaListado", "app:AnularTransferenciaListado"), TipoOperativa.AnularTransferencia));
         }
 
         if (ReglaPermitada(TipoOperativa.Traspasos))
         {
-            operacionesCuentas.Add(new Enlace(6, "Traspasos", string.Empty, "icon_transfer_arrow_inverse", new Accion(TipoAccion.Mvx, "traspasos", "app:traspasos"), TipoOperativa.Traspasos));
+            operacionesCuentas.Add(new Enlace(6, "Traspasos", string.Empty, "icon_transfer_arrow_inverse", new Accion(TipoAccion.InternalPage, "traspasos", "app:traspasos"), TipoOperativa.Traspasos));
         }
 
         if (ReglaPermitada(TipoOperativa.InformacionCuentas))
         {
-            operacionesCuentas.Add(new Enlace(8, "Información de cuenta", string.Empty, "icon_info_inverse", new Accion(TipoAccion.Mvx, "CuentasViewModel", "app:Cuentas"), TipoOperativa.InformacionCuentas));
+            operacionesCuentas.Add(new Enlace(8, "Información de cuenta", string.Empty, "icon_info_inverse", new Accion(TipoAccion.InternalPage, "CuentasViewModel", "app:Cuentas"), TipoOperativa.InformacionCuentas));
         }
 
         if (ReglaPermitada(TipoOperativa.CuentasVerAgenda))
         {
-            operacionesCuentas.Add(new Enlace(9, "Agenda de cuentas", string.Empty, "icon_account_list_inverse", new Accion(TipoAccion.Mvx, "AgendaCuentas", "app:AgendaCuentas"), TipoOperativa.CuentasVerAgenda));
+            operacionesCuentas.Add(new Enlace(9, "Agenda de cuentas", string.Empty, "icon_account_list_inverse", new Accion(TipoAccion.InternalPage, "AgendaCuentas", "app:AgendaCuentas"), TipoOperativa.CuentasVerAgenda));
         }
 
         if (ReglaPermitada(TipoOperativa.DevolucionRecibos))
         {
-            operacionesCuentas.Add(new Enlace(10, "Devolución de recibos", string.Empty, "icon_document_refund_inverse", new Accion(TipoAccion.Mvx, "DevolucionRecibos", "app:DevolucionRecibos"), TipoOperativa.DevolucionRecibos));
+            operacionesCuentas.Add(new Enlace(10, "Devolución de recibos", string.Empty, "icon_document_refund_inverse", new Accion(TipoAccion.InternalPage, "DevolucionRecibos", "app:DevolucionRecibos"), TipoOperativa.DevolucionRecibos));
         }
 
         if (ReglaPermitada(TipoOperativa.DomiciliacionesCuenta))
         {
-            operacionesCuentas.Add(new Enlace(11, "Domiciliaciones", string.Empty, "icon_inputs_inverse", new Accion(TipoAccion.Mvx, "Domiciliaciones", "app:Domiciliaciones"), TipoOperativa.DomiciliacionesCuenta));
+            operacionesCuentas.Add(new Enlace(11, "Domiciliaciones", string.Empty, "icon_inputs_inverse", new Accion(TipoAccion.InternalPage, "Domiciliaciones", "app:Domiciliaciones"), TipoOperativa.DomiciliacionesCuenta));
         }
 
         if (ReglaPermitada(TipoOperativa.RetencionesCuenta))
         {
-            operacionesCuentas.Add(new Enlace(12, "Retenciones en cuenta", string.Empty, "icon_retencion_inverse", new Accion(TipoAccion.Mvx, "RetencionesCuenta", "app:RetencionesCuenta"), TipoOperativa.RetencionesCuenta));
+            operacionesCuentas.Add(new Enlace(12, "Retenciones en cuenta", string.Empty, "icon_retencion_inverse", new Accion(TipoAccion.InternalPage, "RetencionesCuenta", "app:RetencionesCuenta"), TipoOperativa.RetencionesCuenta));
         }
 
         if (ReglaPermitada(TipoOperativa.AplazarMovimientos))
         {
-            operacionesCuentas.Add(new Enlace(13, "Aplazar movimientos", string.Empty, "icon_aplazar_movimientos", new Accion(TipoAccion.Mvx, "AgruparMovimientosAplazables", "app:AgruparMovimientosAplazables"), TipoOperativa.AplazarMovimientos));
+            operacionesCuentas.Add(new Enlace(13, "Aplazar movimientos", string.Empty, "icon_aplazar_movimientos", new Accion(TipoAccion.InternalPage, "AgruparMovimientosAplazables", "app:AgruparMovimientosAplazables"), TipoOperativa.AplazarMovimientos));
         }
 
         // The instant-payment entry needs both rules. This matches the condition in the featured
         // list.
         if (ReglaPermitada(TipoOperativa.BizumHome) && ReglaPermitada(TipoOperativa.BizumOperacionGenerica))
         {
-            operacionesCuentas.Add(new Enlace(11, "Bizum", string.Empty, "icon_bizum_inverse", new Accion(TipoAccion.Mvx, "BizumHome", "app:BizumHome"), TipoOperativa.BizumHome));
+            operacionesCuentas.Add(new Enlace(11, "Bizum", string.Empty, "icon_bizum_inverse", new Accion(TipoAccion.InternalPage, "BizumHome", "app:BizumHome"), TipoOperativa.BizumHome));
         }
 
         if (App.Usuario.EsUsuarioParticularConPermisosOperacion() && ReglaPermitada(TipoOperativa.CorreosCashWelcome) && ReglaPermitada(TipoOperativa.CorreosCashWelcome))
         {
-            operacionesCuentas.Add(new Enlace(14, "Correos Cash", string.Empty, "icon_correoscash", new Accion(TipoAccion.Mvx, "CorreosCashWelcome", "app:CorreosCashWelcome"), TipoOperativa.CorreosCashWelcome));
+            operacionesCuentas.Add(new Enlace(14, "Correos Cash", string.Empty, "icon_correoscash", new Accion(TipoAccion.InternalPage, "CorreosCashWelcome", "app:CorreosCashWelcome"), TipoOperativa.CorreosCashWelcome));
         }
 
         // Login type Jc never gets certificate generation or lookup in the accounts section.
@@ -952,12 +952,12 @@ public class OperativasManager : IOperativasManager
         {
             if (ReglaPermitada(TipoOperativa.CuentasGenerarCertificado))
             {
-                operacionesCuentas.Add(new Enlace(15, "Nuevo certificado cuenta", string.Empty, "laf_icon_nuevo_certificado", new Accion(TipoAccion.Mvx, "NuevoCertificadoCuenta", "app:NuevoCertificadoCuenta"), TipoOperativa.CuentasGenerarCertificado));
+                operacionesCuentas.Add(new Enlace(15, "Nuevo certificado cuenta", string.Empty, "laf_icon_nuevo_certificado", new Accion(TipoAccion.InternalPage, "NuevoCertificadoCuenta", "app:NuevoCertificadoCuenta"), TipoOperativa.CuentasGenerarCertificado));
             }
 
             if (ReglaPermitada(TipoOperativa.CuentasConsultarCertificado))
             {
-                operacionesCuentas.Add(new Enlace(16, "Consultar certificados", string.Empty, "laf_icon_consultar_certificado", new Accion(TipoAccion.Mvx, "ConsultarCertificadoCuenta", "app:ConsultarCertificadoCuenta"), TipoOperativa.CuentasConsultarCertificado));
+                operacionesCuentas.Add(new Enlace(16, "Consultar certificados", string.Empty, "laf_icon_consultar_certificado", new Accion(TipoAccion.InternalPage, "ConsultarCertificadoCuenta", "app:ConsultarCertificadoCuenta"), TipoOperativa.CuentasConsultarCertificado));
             }
 
         }
@@ -965,7 +965,7 @@ public class OperativasManager : IOperativasManager
         // This entry is added last, but it carries order 7.
         if (ReglaPermitada(TipoOperativa.SimularTusNumeros))
         {
-            operacionesCuentas.Add(new Enlace(7, "Haz tus números", string.Empty, "icon_haz_tus_numeros", new Accion(TipoAccion.Mvx, "SimularTusNumeros", "app:SimularTusNumeros"), TipoOperativa.SimularTusNumeros));
+            operacionesCuentas.Add(new Enlace(7, "Haz tus números", string.Empty, "icon_haz_tus_numeros", new Accion(TipoAccion.InternalPage, "SimularTusNumeros", "app:SimularTusNumeros"), TipoOperativa.SimularTusNumeros));
         }
 
         if (operacionesCuentas != null && operacionesCuentas.Any())
@@ -989,62 +989,62 @@ public class OperativasManager : IOperativasManager
         {
             // Several card entries share the "app:Tarjetas" target and differ only in Texto, title
             // and rule.
-            _listaEnlacesTarjetas.Add(new Enlace(0, "Información de tarjeta", string.Empty, "icon_info_inverse", new Accion(TipoAccion.Mvx, "Tarjetas", "app:Tarjetas"), TipoOperativa.ConsultarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(0, "Información de tarjeta", string.Empty, "icon_info_inverse", new Accion(TipoAccion.InternalPage, "Tarjetas", "app:Tarjetas"), TipoOperativa.ConsultarTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.ActivarTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(1, "Activar tarjeta", string.Empty, "icon_card_enable_inverse", new Accion(TipoAccion.Mvx, "Tarjetas", "app:Tarjetas"), TipoOperativa.ActivarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(1, "Activar tarjeta", string.Empty, "icon_card_enable_inverse", new Accion(TipoAccion.InternalPage, "Tarjetas", "app:Tarjetas"), TipoOperativa.ActivarTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.AnularTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(2, "Anular tarjeta", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.Mvx, "Tarjetas", "app:Tarjetas"), TipoOperativa.AnularTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(2, "Anular tarjeta", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.InternalPage, "Tarjetas", "app:Tarjetas"), TipoOperativa.AnularTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.ReemplazarTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(3, "Reemplazar tarjeta", string.Empty, "laf_icon_reemplazar_tarjeta", new Accion(TipoAccion.Mvx, "AltaTarjetaConModeloReemplazar", "app:AltaTarjetaConModeloReemplazar"), TipoOperativa.ReemplazarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(3, "Reemplazar tarjeta", string.Empty, "laf_icon_reemplazar_tarjeta", new Accion(TipoAccion.InternalPage, "AltaTarjetaConModeloReemplazar", "app:AltaTarjetaConModeloReemplazar"), TipoOperativa.ReemplazarTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeCuenta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(4, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta"), TipoOperativa.TraspasoTarjetasDesdeCuenta));
+            _listaEnlacesTarjetas.Add(new Enlace(4, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeCuenta", "app:TraspasosTarjetasDesdeCuenta"), TipoOperativa.TraspasoTarjetasDesdeCuenta));
         }
 
         if (ReglaPermitada(TipoOperativa.TraspasoTarjetasDesdeTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(5, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.Mvx, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta"), TipoOperativa.TraspasoTarjetasDesdeTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(5, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeTarjeta", "app:TraspasosTarjetasDesdeTarjeta"), TipoOperativa.TraspasoTarjetasDesdeTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarPin))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(6, "Consultar PIN", string.Empty, "icon_card_pin", new Accion(TipoAccion.Mvx, "ConsultarPinSeleccionarTarjeta", "app:ConsultarPinSeleccionarTarjeta"), TipoOperativa.ConsultarPin));
+            _listaEnlacesTarjetas.Add(new Enlace(6, "Consultar PIN", string.Empty, "icon_card_pin", new Accion(TipoAccion.InternalPage, "ConsultarPinSeleccionarTarjeta", "app:ConsultarPinSeleccionarTarjeta"), TipoOperativa.ConsultarPin));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultarDatos))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(7, "Consultar datos", string.Empty, "laf_icon_pin_cvv", new Accion(TipoAccion.Mvx, "ConsultarDatosSeleccionarTarjeta", "app:ConsultarDatosSeleccionarTarjeta"), TipoOperativa.ConsultarDatos));
+            _listaEnlacesTarjetas.Add(new Enlace(7, "Consultar datos", string.Empty, "laf_icon_pin_cvv", new Accion(TipoAccion.InternalPage, "ConsultarDatosSeleccionarTarjeta", "app:ConsultarDatosSeleccionarTarjeta"), TipoOperativa.ConsultarDatos));
         }
 
         if (ReglaPermitada(TipoOperativa.AplazarCompraTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(8, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.Mvx, "Tarjetas", "app:AplazarCompraTarjeta"), TipoOperativa.AplazarCompraTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(8, "Aplazar compra", string.Empty, "icon_delay_buy_inverse", new Accion(TipoAccion.InternalPage, "Tarjetas", "app:AplazarCompraTarjeta"), TipoOperativa.AplazarCompraTarjeta));
         }
 
         if (ReglaPermitada(TipoOperativa.ActivarTarjetaBloqueadaAutomaticamente))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(9, "Tarjetas bloqueadas", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.Mvx, "tarjetasBloqueadas", "app:Tarjetas"), TipoOperativa.ActivarTarjetaBloqueadaAutomaticamente));
+            _listaEnlacesTarjetas.Add(new Enlace(9, "Tarjetas bloqueadas", string.Empty, "icon_card_disable_inverse", new Accion(TipoAccion.InternalPage, "tarjetasBloqueadas", "app:Tarjetas"), TipoOperativa.ActivarTarjetaBloqueadaAutomaticamente));
         }
 
         if (ReglaPermitada(TipoOperativa.ModificarLimites))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(10, "Modificar limites tarjeta", string.Empty, "icon_limites", new Accion(TipoAccion.Mvx, "ModificarLimites", "app:Tarjetas"), TipoOperativa.ModificarLimites));
+            _listaEnlacesTarjetas.Add(new Enlace(10, "Modificar limites tarjeta", string.Empty, "icon_limites", new Accion(TipoAccion.InternalPage, "ModificarLimites", "app:Tarjetas"), TipoOperativa.ModificarLimites));
         }
 
         if (ReglaPermitada(TipoOperativa.EncendidoApagado))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(11, "Apagar encender tarjeta", string.Empty, "icon_card_setting_inverse", new Accion(TipoAccion.Mvx, "ApagarEncenderTarjeta", "app:Tarjetas"), TipoOperativa.EncendidoApagado));
+            _listaEnlacesTarjetas.Add(new Enlace(11, "Apagar encender tarjeta", string.Empty, "icon_card_setting_inverse", new Accion(TipoAccion.InternalPage, "ApagarEncenderTarjeta", "app:Tarjetas"), TipoOperativa.EncendidoApagado));
         }
 
         // On Android each wallet entry needs the wallet app to be installed, checked through an
@@ -1057,14 +1057,14 @@ public class OperativasManager : IOperativasManager
             {
                 if (ReglaPermitada(TipoOperativa.AltaTarjetaSamsungWallet))
                 {
-                    _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en SAMSUNG WALLET", string.Empty, "laf_icon_samsung_wallet", new Accion(TipoAccion.Nativa, "ConfigurarSamsungPay", "app:ConfigurarSamsungPay"), TipoOperativa.AltaTarjetaSamsungWallet));
+                    _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en SAMSUNG WALLET", string.Empty, "laf_icon_samsung_wallet", new Accion(TipoAccion.ExternalAppCall, "ConfigurarSamsungPay", "app:ConfigurarSamsungPay"), TipoOperativa.AltaTarjetaSamsungWallet));
                 }
             }
             if (await appService.CheckGooglePayInstalado())
             {
                 if (ReglaPermitada(TipoOperativa.AltaTarjetaGoogleWallet))
                 {
-                    _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en GOOGLE WALLET", string.Empty, "laf_icon_google_wallet", new Accion(TipoAccion.Nativa, "ConfigurarGooglePay", "app:ConfigurarGooglePay"), TipoOperativa.AltaTarjetaGoogleWallet));
+                    _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en GOOGLE WALLET", string.Empty, "laf_icon_google_wallet", new Accion(TipoAccion.ExternalAppCall, "ConfigurarGooglePay", "app:ConfigurarGooglePay"), TipoOperativa.AltaTarjetaGoogleWallet));
                 }
             }
         }
@@ -1074,19 +1074,19 @@ public class OperativasManager : IOperativasManager
         {
             if (ReglaPermitada(TipoOperativa.AltaTarjetaAppleWallet))
             {
-                _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en APPLE WALLET", string.Empty, "icon_apple_pay", new Accion(TipoAccion.Nativa, "ConfigurarApplePay", "app:ConfigurarApplePay"), TipoOperativa.AltaTarjetaAppleWallet));
+                _listaEnlacesTarjetas.Add(new Enlace(7, "Configurar en APPLE WALLET", string.Empty, "icon_apple_pay", new Accion(TipoAccion.ExternalAppCall, "ConfigurarApplePay", "app:ConfigurarApplePay"), TipoOperativa.AltaTarjetaAppleWallet));
             }
         }
 
         if (ReglaPermitada(TipoOperativa.ModalidadTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(9, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.Mvx, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome"), TipoOperativa.ModalidadTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(9, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.InternalPage, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome"), TipoOperativa.ModalidadTarjeta));
 
         }
 
         if (ReglaPermitada(TipoOperativa.SimuladorContratarTarjeta))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(10, "Contratar tarjeta", string.Empty, "icono_contratar_tarjeta_plus", new Accion(TipoAccion.Mvx, "SimuladorContratarTarjeta", "app:SimuladorContratarTarjeta"), TipoOperativa.SimuladorContratarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(10, "Contratar tarjeta", string.Empty, "icono_contratar_tarjeta_plus", new Accion(TipoAccion.InternalPage, "SimuladorContratarTarjeta", "app:SimuladorContratarTarjeta"), TipoOperativa.SimuladorContratarTarjeta));
         }
 
         // Phone top-up is limited to login types Titular and Jv.
@@ -1095,18 +1095,18 @@ public class OperativasManager : IOperativasManager
             // Recarga telefono
             if (ReglaPermitada(TipoOperativa.RecargarTelefono))
             {
-                _listaEnlacesTarjetas.Add(new Enlace(11, "Recarga de teléfono",string.Empty, "cell_phone_recargar", new Accion(TipoAccion.Mvx, "RecargarTelefono", "app:RecargarTelefono"), TipoOperativa.RecargarTelefono));
+                _listaEnlacesTarjetas.Add(new Enlace(11, "Recarga de teléfono",string.Empty, "cell_phone_recargar", new Accion(TipoAccion.InternalPage, "RecargarTelefono", "app:RecargarTelefono"), TipoOperativa.RecargarTelefono));
             }
         }
         if (ReglaPermitada(TipoOperativa.ContratarEuro6000))
         {
-            _listaEnlacesTarjetas.Add(new Enlace(12, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.Mvx, "Euro6000Welcome", "app:Euro6000Welcome"), TipoOperativa.ContratarEuro6000));
+            _listaEnlacesTarjetas.Add(new Enlace(12, "EURO 6000 Plus", string.Empty, "laf_icon_euro_6000", new Accion(TipoAccion.InternalPage, "Euro6000Welcome", "app:Euro6000Welcome"), TipoOperativa.ContratarEuro6000));
         }
 
         // Demo mode hides the card address book whatever the rules say.
         if (ReglaPermitada(TipoOperativa.AgendaTarjetasIndicarTarjeta) && !ApiSettings.ModoDemoActivo)
         {
-            _listaEnlacesTarjetas.Add(new Enlace(13, "Agenda de tarjetas", string.Empty, "laf_icon_agenda_tarjetas", new Accion(TipoAccion.Mvx, "AgendaTarjetas", "app:AgendaTarjetas"), TipoOperativa.AgendaTarjetasIndicarTarjeta));
+            _listaEnlacesTarjetas.Add(new Enlace(13, "Agenda de tarjetas", string.Empty, "laf_icon_agenda_tarjetas", new Accion(TipoAccion.InternalPage, "AgendaTarjetas", "app:AgendaTarjetas"), TipoOperativa.AgendaTarjetasIndicarTarjeta));
         }
 
         if (_listaEnlacesTarjetas != null && _listaEnlacesTarjetas.Any())
@@ -1128,27 +1128,27 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVContratarCuentaValores))
         {
-            operacionesValores.Add(new Enlace(0, "Alta cuenta de valores", string.Empty, "ic_cuentavalores", new Accion(TipoAccion.Mvx, "sgv", "app:AltaCuentaValores"), TipoOperativa.BibBrokerSGVContratarCuentaValores));
+            operacionesValores.Add(new Enlace(0, "Alta cuenta de valores", string.Empty, "ic_cuentavalores", new Accion(TipoAccion.InternalPage, "sgv", "app:AltaCuentaValores"), TipoOperativa.BibBrokerSGVContratarCuentaValores));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVValorPorIsin))
         {
-            operacionesValores.Add(new Enlace(1, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVValorPorIsin));
+            operacionesValores.Add(new Enlace(1, "BIB/Broker Talvotix Banco", string.Empty, "icon_stocks_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVValorPorIsin));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionCompra))
         {
-            operacionesValores.Add(new Enlace(2, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVOperacionCompra));
+            operacionesValores.Add(new Enlace(2, "Comprar valor", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVOperacionCompra));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVOperacionVenta))
         {
-            operacionesValores.Add(new Enlace(3, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVOperacionVenta));
+            operacionesValores.Add(new Enlace(3, "Vender valor", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVOperacionVenta));
         }
 
         if (ReglaPermitada(TipoOperativa.BibBrokerSGVAnularOrden))
         {
-            operacionesValores.Add(new Enlace(4, "Anular orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVAnularOrden));
+            operacionesValores.Add(new Enlace(4, "Anular orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "sgv", "app:sgv"), TipoOperativa.BibBrokerSGVAnularOrden));
         }
 
         if (operacionesValores != null && operacionesValores.Any())
@@ -1169,17 +1169,17 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.ContratarPrestamo))
         {
-            operacionesPrestamos.Add(new Enlace(0, "Contratar préstamo", string.Empty, "icon_loan_inverse", new Accion(TipoAccion.Mvx, "prestamo", "app:prestamo"), TipoOperativa.ContratarPrestamo));
+            operacionesPrestamos.Add(new Enlace(0, "Contratar préstamo", string.Empty, "icon_loan_inverse", new Accion(TipoAccion.InternalPage, "prestamo", "app:prestamo"), TipoOperativa.ContratarPrestamo));
         }
 
         if (ReglaPermitada(TipoOperativa.AmortizarPrestamoParcial))
         {
-            operacionesPrestamos.Add(new Enlace(1, "Amortización parcial", string.Empty, "icon_amortizacion_parcial", new Accion(TipoAccion.Mvx, "AmortizacionPrestamoParcial", "app:AmortizacionPrestamoParcial"), TipoOperativa.AmortizarPrestamoParcial));
+            operacionesPrestamos.Add(new Enlace(1, "Amortización parcial", string.Empty, "icon_amortizacion_parcial", new Accion(TipoAccion.InternalPage, "AmortizacionPrestamoParcial", "app:AmortizacionPrestamoParcial"), TipoOperativa.AmortizarPrestamoParcial));
         }
 
         if (ReglaPermitada(TipoOperativa.CancelarPrestamo))
         {
-            operacionesPrestamos.Add(new Enlace(2, "Cancelar préstamo", string.Empty, "icon_cancelar_prestamo", new Accion(TipoAccion.Mvx, "CancelarPrestamo", "app:CancelarPrestamo"), TipoOperativa.CancelarPrestamo));
+            operacionesPrestamos.Add(new Enlace(2, "Cancelar préstamo", string.Empty, "icon_cancelar_prestamo", new Accion(TipoAccion.InternalPage, "CancelarPrestamo", "app:CancelarPrestamo"), TipoOperativa.CancelarPrestamo));
         }
 
         if (operacionesPrestamos != null && operacionesPrestamos.Any())
@@ -1201,17 +1201,17 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.CuentaUsuarioCambiarClaveAcceso))
         {
-            operacionesCuentaUsuario.Add(new Enlace(1, "Cambiar clave de acceso", string.Empty, "icon_key_inverse", new Accion(TipoAccion.Mvx, "cambiarclaveacceso", "app:cambiarclaveacceso"), TipoOperativa.CuentaUsuarioCambiarClaveAcceso));
+            operacionesCuentaUsuario.Add(new Enlace(1, "Cambiar clave de acceso", string.Empty, "icon_key_inverse", new Accion(TipoAccion.InternalPage, "cambiarclaveacceso", "app:cambiarclaveacceso"), TipoOperativa.CuentaUsuarioCambiarClaveAcceso));
         }
 
         if (ReglaPermitada(TipoOperativa.CuentaUsuarioCambiarClaveFirma))
         {
-            operacionesCuentaUsuario.Add(new Enlace(0, "Cambiar clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.Mvx, "cambiarclavefirma", "app:cambiarclavefirma"), TipoOperativa.CuentaUsuarioCambiarClaveFirma));
+            operacionesCuentaUsuario.Add(new Enlace(0, "Cambiar clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.InternalPage, "cambiarclavefirma", "app:cambiarclavefirma"), TipoOperativa.CuentaUsuarioCambiarClaveFirma));
         }
 
         if (ReglaPermitada(TipoOperativa.ClaveFirmaOlvidada))
         {
-            operacionesCuentaUsuario.Add(new Enlace(2, "Olvidé mi clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.Mvx, "olvidaclavefirma", "app:olvidaclavefirma"), TipoOperativa.ClaveFirmaOlvidada));
+            operacionesCuentaUsuario.Add(new Enlace(2, "Olvidé mi clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.InternalPage, "olvidaclavefirma", "app:olvidaclavefirma"), TipoOperativa.ClaveFirmaOlvidada));
         }
 
         if (operacionesCuentaUsuario != null && operacionesCuentaUsuario.Any())
@@ -1234,47 +1234,47 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.FondosAltaCuentaFondos))
         {
-            operacionesFondos.Add(new Enlace(0, "Alta cuenta de fondos", string.Empty, "icon_alta_cuenta_fondo", new Accion(TipoAccion.Mvx, "Fondos", "app:AltaCuentaFondos"), TipoOperativa.FondosAltaCuentaFondos));
+            operacionesFondos.Add(new Enlace(0, "Alta cuenta de fondos", string.Empty, "icon_alta_cuenta_fondo", new Accion(TipoAccion.InternalPage, "Fondos", "app:AltaCuentaFondos"), TipoOperativa.FondosAltaCuentaFondos));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosComprar))
         {
-            operacionesFondos.Add(new Enlace(0, "Comprar fondo", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:CompraFondoInversion"), TipoOperativa.FondosComprar));
+            operacionesFondos.Add(new Enlace(0, "Comprar fondo", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:CompraFondoInversion"), TipoOperativa.FondosComprar));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosTraspasar))
         {
-            operacionesFondos.Add(new Enlace(1, "Traspasar fondo", string.Empty, "icon_transfer_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:TraspasarFondo"), TipoOperativa.FondosTraspasar));
+            operacionesFondos.Add(new Enlace(1, "Traspasar fondo", string.Empty, "icon_transfer_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:TraspasarFondo"), TipoOperativa.FondosTraspasar));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosTraspasoExterno))
         {
-            operacionesFondos.Add(new Enlace(2, "Traspaso externo de fondos", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.Mvx, "Fondos", "app:TraspasarFondoExternoInversion"), TipoOperativa.FondosTraspasoExterno));
+            operacionesFondos.Add(new Enlace(2, "Traspaso externo de fondos", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.InternalPage, "Fondos", "app:TraspasarFondoExternoInversion"), TipoOperativa.FondosTraspasoExterno));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosVender))
         {
-            operacionesFondos.Add(new Enlace(3, "Vender fondo", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:VenderFondoInversion"), TipoOperativa.FondosVender));
+            operacionesFondos.Add(new Enlace(3, "Vender fondo", string.Empty, "icon_sell_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:VenderFondoInversion"), TipoOperativa.FondosVender));
         }
 
         if (ReglaPermitada(TipoOperativa.K4Sicav))
         {
-            operacionesFondos.Add(new Enlace(4, "Información Fondos", string.Empty, "icon_investment_inverse", new Accion(TipoAccion.Web, "Fondos", "https://funds.example/"), TipoOperativa.K4Sicav));
+            operacionesFondos.Add(new Enlace(4, "Información Fondos", string.Empty, "icon_investment_inverse", new Accion(TipoAccion.InternalWeb, "Fondos", "https://funds.example/"), TipoOperativa.K4Sicav));
         }
 
         if (ReglaPermitada(TipoOperativa.FondosAnularOrden))
         {
-            operacionesFondos.Add(new Enlace(5, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Fondos", "app:AnularOrdenFondosInversion"), TipoOperativa.FondosAnularOrden));
+            operacionesFondos.Add(new Enlace(5, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Fondos", "app:AnularOrdenFondosInversion"), TipoOperativa.FondosAnularOrden));
         }
 
         if (ReglaPermitada(TipoOperativa.BuscadorFondos))
         {
-            operacionesFondos.Add(new Enlace(6, "Buscador de fondos", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:BuscadorFondos"), TipoOperativa.BuscadorFondos));
+            operacionesFondos.Add(new Enlace(6, "Buscador de fondos", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:BuscadorFondos"), TipoOperativa.BuscadorFondos));
         }
 
         if (ReglaPermitada(TipoOperativa.ComparadorFondos))
         {
-            operacionesFondos.Add(new Enlace(7, "Comparador de fondos", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:ComparadorFondos"), TipoOperativa.ComparadorFondos));
+            operacionesFondos.Add(new Enlace(7, "Comparador de fondos", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:ComparadorFondos"), TipoOperativa.ComparadorFondos));
         }
 
         if (operacionesFondos != null && operacionesFondos.Any())
@@ -1296,27 +1296,27 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.OperacionSimularContratarSeguro))
         {
-            operacionesSeguros.Add(new Enlace(0, "Simular / contratar seguro", string.Empty, "icon_contratacion_seguros", new Accion(TipoAccion.Mvx, "ContratacionSeguros", "app:ContratacionesSeguros"), TipoOperativa.OperacionSimularContratarSeguro));
+            operacionesSeguros.Add(new Enlace(0, "Simular / contratar seguro", string.Empty, "icon_contratacion_seguros", new Accion(TipoAccion.InternalPage, "ContratacionSeguros", "app:ContratacionesSeguros"), TipoOperativa.OperacionSimularContratarSeguro));
         }
 
         if (ReglaPermitada(TipoOperativa.CuadroMedico))
         {
-            operacionesSeguros.Add(new Enlace(1, "Cuadro médico", string.Empty, "laf_icon_cuadro_medico", new Accion(TipoAccion.Mvx, "CuadroMedico", "app:CuadroMedicoWelcome"), TipoOperativa.CuadroMedico));
+            operacionesSeguros.Add(new Enlace(1, "Cuadro médico", string.Empty, "laf_icon_cuadro_medico", new Accion(TipoAccion.InternalPage, "CuadroMedico", "app:CuadroMedicoWelcome"), TipoOperativa.CuadroMedico));
         }
 
         if (ReglaPermitada(TipoOperativa.UrgenciasMedicas))
         {
-            operacionesSeguros.Add(new Enlace(2, "Urgencias médicas", string.Empty, "laf_icon_urgencias_medicas", new Accion(TipoAccion.Mvx, "UrgenciasMedicas", "app:UrgenciasMedicas"), TipoOperativa.UrgenciasMedicas));
+            operacionesSeguros.Add(new Enlace(2, "Urgencias médicas", string.Empty, "laf_icon_urgencias_medicas", new Accion(TipoAccion.InternalPage, "UrgenciasMedicas", "app:UrgenciasMedicas"), TipoOperativa.UrgenciasMedicas));
         }
 
         if (ReglaPermitada(TipoOperativa.CuadroDental))
         {
-            operacionesSeguros.Add(new Enlace(3, "Asistencia dental", string.Empty, "icon_asistencia_dental", new Accion(TipoAccion.Mvx, "CuadroDental", "app:CuadroDentalWelcome"), TipoOperativa.CuadroDental));
+            operacionesSeguros.Add(new Enlace(3, "Asistencia dental", string.Empty, "icon_asistencia_dental", new Accion(TipoAccion.InternalPage, "CuadroDental", "app:CuadroDentalWelcome"), TipoOperativa.CuadroDental));
         }
 
         if (ReglaPermitada(TipoOperativa.CuadroTalleres))
         {
-            operacionesSeguros.Add(new Enlace(4, "Talleres", string.Empty, "ic_talleres", new Accion(TipoAccion.Mvx, "CuadroTalleres", "app:CuadroTalleresWelcome"), TipoOperativa.CuadroTalleres));
+            operacionesSeguros.Add(new Enlace(4, "Talleres", string.Empty, "ic_talleres", new Accion(TipoAccion.InternalPage, "CuadroTalleres", "app:CuadroTalleresWelcome"), TipoOperativa.CuadroTalleres));
         }
 
         if (operacionesSeguros != null && operacionesSeguros.Any())
@@ -1339,7 +1339,7 @@ public class OperativasManager : IOperativasManager
         {
             if (ReglaPermitada(TipoOperativa.PensionesInformacionPlan))
             {
-                operacionesPensiones.Add(new Enlace(0, "Información Planes", string.Empty, "icon_saving_inverse", new Accion(TipoAccion.Web, "Pensiones", "https://pensions.example/"), TipoOperativa.PensionesInformacionPlan));
+                operacionesPensiones.Add(new Enlace(0, "Información Planes", string.Empty, "icon_saving_inverse", new Accion(TipoAccion.InternalWeb, "Pensiones", "https://pensions.example/"), TipoOperativa.PensionesInformacionPlan));
             }
 
             // .Value requires TienePensiones to be known. The alternate entry, which points to
@@ -1347,41 +1347,41 @@ public class OperativasManager : IOperativasManager
             // absent. Both branches require the customer to have pensions.
             if (App.Usuario.TienePensiones.Value && ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinaria))
             {
-                operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AportacionExtraordinariaPensiones"), TipoOperativa.PensionesAportacionExtraordinaria));
+                operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionExtraordinariaPensiones"), TipoOperativa.PensionesAportacionExtraordinaria));
             }
             else if (App.Usuario.TienePensiones.Value && ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta))
             {
-                operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AltaCuentaPlanesPensiones"), TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta));
+                operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AltaCuentaPlanesPensiones"), TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta));
             }
 
             if (ReglaPermitada(TipoOperativa.PensionesAnularOrden))
             {
-                operacionesPensiones.Add(new Enlace(2, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AnularOrdenPensiones"), TipoOperativa.PensionesAnularOrden));
+                operacionesPensiones.Add(new Enlace(2, "Anular Orden", string.Empty, "icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AnularOrdenPensiones"), TipoOperativa.PensionesAnularOrden));
             }
 
             if (ReglaPermitada(TipoOperativa.PensionesTraspasoInterno))
             {
-                operacionesPensiones.Add(new Enlace(3, "Traspaso de planes", string.Empty, "ic_traspaso_interno_plan", new Accion(TipoAccion.Mvx, "Pensiones", "app:TraspasoInternoPensiones"), TipoOperativa.PensionesTraspasoInterno));
+                operacionesPensiones.Add(new Enlace(3, "Traspaso de planes", string.Empty, "ic_traspaso_interno_plan", new Accion(TipoAccion.InternalPage, "Pensiones", "app:TraspasoInternoPensiones"), TipoOperativa.PensionesTraspasoInterno));
             }
 
             if (ReglaPermitada(TipoOperativa.PensionesTraspasoExterno))
             {
-                operacionesPensiones.Add(new Enlace(4, "Traspaso externo de planes", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.Mvx, "Pensiones", "app:PlanesPensionesTraspasoExterno"), TipoOperativa.PensionesTraspasoExterno));
+                operacionesPensiones.Add(new Enlace(4, "Traspaso externo de planes", string.Empty, "ic_traspaso_externo_plan", new Accion(TipoAccion.InternalPage, "Pensiones", "app:PlanesPensionesTraspasoExterno"), TipoOperativa.PensionesTraspasoExterno));
             }
 
             if (ReglaPermitada(TipoOperativa.PensionesAportacionPeriodica))
             {
-                operacionesPensiones.Add(new Enlace(5, "Aportación Periódica", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Pensiones", "app:AportacionPeriodicaPensiones"), TipoOperativa.PensionesAportacionPeriodica));
+                operacionesPensiones.Add(new Enlace(5, "Aportación Periódica", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionPeriodicaPensiones"), TipoOperativa.PensionesAportacionPeriodica));
             }
 
             if (ReglaPermitada(TipoOperativa.BuscadorPlanesPensiones))
             {
-                operacionesPensiones.Add(new Enlace(6, "Buscador de planes", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:BuscadorPlanes"), TipoOperativa.BuscadorPlanesPensiones));
+                operacionesPensiones.Add(new Enlace(6, "Buscador de planes", string.Empty, "icon_buscador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:BuscadorPlanes"), TipoOperativa.BuscadorPlanesPensiones));
             }
 
             if (ReglaPermitada(TipoOperativa.ComparadorPlanesPensiones))
             {
-                operacionesPensiones.Add(new Enlace(7, "Comparador de planes", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.Mvx, "Fondos", "app:ComparadorPlanes"), TipoOperativa.ComparadorPlanesPensiones));
+                operacionesPensiones.Add(new Enlace(7, "Comparador de planes", string.Empty, "icon_comparador_fondos", new Accion(TipoAccion.InternalPage, "Fondos", "app:ComparadorPlanes"), TipoOperativa.ComparadorPlanesPensiones));
             }
         }
 
@@ -1406,7 +1406,7 @@ public class OperativasManager : IOperativasManager
         {
             if (ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaPlanEmpleo))
             {
-                operacionesPensionesPSE.Add(new Enlace(0, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.Mvx, "Planes de empleo", "app:AportacionExtraordinariaPlanPensionesEmpleo"), TipoOperativa.PensionesAportacionExtraordinariaPlanEmpleo));
+                operacionesPensionesPSE.Add(new Enlace(0, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Planes de empleo", "app:AportacionExtraordinariaPlanPensionesEmpleo"), TipoOperativa.PensionesAportacionExtraordinariaPlanEmpleo));
             }
         }
 
@@ -1428,12 +1428,12 @@ public class OperativasManager : IOperativasManager
 
         if (ReglaPermitada(TipoOperativa.PagarTasaTributoRecibo))
         {
-            operacionesImpuestos.Add(new Enlace(0, "Pagos tasas, tributos y recibos", string.Empty, "icon_barcode", new Accion(TipoAccion.Mvx, "PagoImpuestos", "app:PagoImpuestos"), TipoOperativa.PagarTasaTributoRecibo));
+            operacionesImpuestos.Add(new Enlace(0, "Pagos tasas, tributos y recibos", string.Empty, "icon_barcode", new Accion(TipoAccion.InternalPage, "PagoImpuestos", "app:PagoImpuestos"), TipoOperativa.PagarTasaTributoRecibo));
         }
 
         if (ReglaPermitada(TipoOperativa.ConsultaAnulacionTasaTributoRecibo))
         {
-            operacionesImpuestos.Add(new Enlace(1, "Consulta de operaciones", string.Empty, "icon_tributos_inverse", new Accion(TipoAccion.Mvx, "GestionAnulacionImpuestos", "app:GestionAnulacionImpuestos"), TipoOperativa.ConsultaAnulacionTasaTributoRecibo));
+            operacionesImpuestos.Add(new Enlace(1, "Consulta de operaciones", string.Empty, "icon_tributos_inverse", new Accion(TipoAccion.InternalPage, "GestionAnulacionImpuestos", "app:GestionAnulacionImpuestos"), TipoOperativa.ConsultaAnulacionTasaTributoRecibo));
         }
 
         if (operacionesImpuestos != null && operacionesImpuestos.Any())

@@ -20,7 +20,7 @@ namespace TorteZa.Core.JaltatixManagers
                 IUsuarioService _usuarioService = Mvx.IoCProvider.Resolve<IUsuarioService>();
                 // Query-only users log in through a separate endpoint with its own response type.
                 // Every other login type goes through the full login.
-                if (App.Usuario.TipoUsuario == TipoDeLogin.CONSULTAS)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
                 {
                     var responseLoginPm = await _usuarioService.LoginPmConsultas();
 

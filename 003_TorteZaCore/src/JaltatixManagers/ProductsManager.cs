@@ -110,12 +110,12 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:traspasostarjetasdesdecuenta"
-                        && tarjeta.Tipo == TipoTarjeta.debito)
+                        && tarjeta.Tipo == TipoTarjeta.DEBITO)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:traspasostarjetasdesdetarjeta"
-                    && tarjeta.Tipo == TipoTarjeta.debito)
+                    && tarjeta.Tipo == TipoTarjeta.DEBITO)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
@@ -138,7 +138,7 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:aplazarcompratarjeta"
-                    && tarjeta.Tipo != TipoTarjeta.credito)
+                    && tarjeta.Tipo != TipoTarjeta.CREDITO)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
@@ -167,23 +167,23 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurarapplepay"
-                        && tarjeta.Tipo != TipoTarjeta.credito
-                        && tarjeta.Tipo != TipoTarjeta.debito
-                        && tarjeta.Tipo != TipoTarjeta.combinada)
+                        && tarjeta.Tipo != TipoTarjeta.CREDITO
+                        && tarjeta.Tipo != TipoTarjeta.DEBITO
+                        && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurarsamsungpay"
-                        && tarjeta.Tipo != TipoTarjeta.credito 
-                        && tarjeta.Tipo != TipoTarjeta.debito 
-                        && tarjeta.Tipo != TipoTarjeta.combinada)
+                        && tarjeta.Tipo != TipoTarjeta.CREDITO 
+                        && tarjeta.Tipo != TipoTarjeta.DEBITO 
+                        && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurargooglepay"
-                        && tarjeta.Tipo != TipoTarjeta.credito
-                        && tarjeta.Tipo != TipoTarjeta.debito
-                        && tarjeta.Tipo != TipoTarjeta.combinada)
+                        && tarjeta.Tipo != TipoTarjeta.CREDITO
+                        && tarjeta.Tipo != TipoTarjeta.DEBITO
+                        && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
@@ -194,15 +194,15 @@ namespace TorteZa.Core.JaltatixManagers
                     (tarjeta.InformacionGeneral.PermiteConsultaPin || !tarjetaBajaDefinitiva || !tarjeta.EsOperable))
                 {
                     operacionesTarjeta.Add(new Enlace(0, "Consultar PIN", string.Empty, "icon_card_pin",
-                            new Accion(TipoAccion.TorteZa, "ConsultarPinFirma", "app:ConsultarPinFirma")));
+                            new Accion(TipoAccion.InternalPage, "ConsultarPinFirma", "app:ConsultarPinFirma")));
                 }
             }
             else
             {
-                if (tarjeta.Tipo != TipoTarjeta.debito)
+                if (tarjeta.Tipo != TipoTarjeta.DEBITO)
                 {
-                    operacionesTarjeta.Add(new Enlace(0, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.TorteZa, "TraspasosTarjetasDesdeCuenta", "app:traspasostarjetasdesdecuenta")));
-                    operacionesTarjeta.Add(new Enlace(1, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.TorteZa, "TraspasosTarjetasDesdeTarjeta", "app:traspasostarjetasdesdetarjeta")));
+                    operacionesTarjeta.Add(new Enlace(0, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeCuenta", "app:traspasostarjetasdesdecuenta")));
+                    operacionesTarjeta.Add(new Enlace(1, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeTarjeta", "app:traspasostarjetasdesdetarjeta")));
                 }
             }
 
@@ -211,11 +211,11 @@ namespace TorteZa.Core.JaltatixManagers
             var activable = tarjeta.InformacionGeneral.PermiteActivar 
                 && tarjeta.EsOperable 
                 && (tarjetaBajaDefinitiva || tarjeta.InformacionGeneral.SituacionSimplificada.ToLower() == "pdte.activar");
-            if (activable && App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Empresa 
+            if (activable && App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Negocio 
                 && tarjetasManager.DebeMostrarTarjetaPendienteDeActivar(tarjeta.Numero))
             {
                 var title = "Activar tarjeta";
-                Enlace operacion = new Enlace(0, title, title, "icon_card_enable_inverse", new Accion(TipoAccion.TorteZa, title, "app:ActivarTarjeta"));
+                Enlace operacion = new Enlace(0, title, title, "icon_card_enable_inverse", new Accion(TipoAccion.InternalPage, title, "app:ActivarTarjeta"));
                 operacionesTarjeta.Add(operacion);
             }
             return operacionesTarjeta;

@@ -42,7 +42,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             // A card destination counts as owned here: its NumCuenta goes into NumeroTarjeta and
             // NumeroCuentaCcc is sent as an empty string. Any other type does the reverse.
-            var SoyPropietario = args.CuentaDestino.Tipo == TipoProducto.Tarjeta;
+            var SoyPropietario = args.CuentaDestino.Tipo == TipoProducto.TARJETA;
             OrdenantePeriodica ordenante;
             if (App.Usuario.TipoUsuario == TipoDeLogin.Tarjeta)
             {
@@ -137,11 +137,11 @@ namespace TorteZa.Core.JaltatixManagers
             // unset. Every destination that is not owned is sent as a transfer to third parties.
             if (args.CuentaDestino.EsPropia)
             {
-                if (args.CuentaDestino.Tipo == TipoProducto.Cuenta) // cuenta a cuenta
+                if (args.CuentaDestino.Tipo == TipoProducto.CUENTA) // cuenta a cuenta
                 {
                     request.Operacion.TipoPeriodica = TipoTransferenciaPeriodicaEnum.MiariACuenta;
                 }
-                else if (args.CuentaDestino.Tipo == TipoProducto.Tarjeta) // cuenta a tarjeta
+                else if (args.CuentaDestino.Tipo == TipoProducto.TARJETA) // cuenta a tarjeta
                 {
                     request.Operacion.TipoPeriodica = TipoTransferenciaPeriodicaEnum.MiariAMitarjeta;
                 }

@@ -47,7 +47,7 @@ namespace TorteZa.Core.Managers
             }
             catch (Exception)
             {
-                _messenger.Publish(new NoConnectionMessage(this, ConnStatus.NoHayConexion));
+                _messenger.Publish(new NoConnectionMessage(this, ConnStatus.NoConnection));
             }
         }
 

@@ -53,7 +53,7 @@ namespace TorteZa.Core.Managers
 
             SeriesRequest request = new SeriesRequest()
             {
-                AgruparPorPeriodos = periodcidad != TipoPeriodicidad.Rango,
+                AgruparPorPeriodos = periodcidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = periodcidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtros.Select(f => f.ToNewPFMFiltro()).ToList()
@@ -160,7 +160,7 @@ namespace TorteZa.Core.Managers
         {
             IPerfilUsuarioManager perfilUsuarioManager = Mvx.IoCProvider.Resolve<IPerfilUsuarioManager>();
             if (App.Usuario?.Perfil?.Configuracion?.Pfm?.Finanzas?.Filtro?.Periodicidad == null)
-                return TipoPeriodicidad.Rango;
+                return TipoPeriodicidad.RangoFechas;
             else
                 return perfilUsuarioManager.MapTipoPeriodicidadPfm(App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Filtro.Periodicidad);
         }
@@ -169,12 +169,12 @@ namespace TorteZa.Core.Managers
         {
             switch (periodicidad)
             {
-                case TipoPeriodicidad.Anual: return TipoPeriodicidadPfm.Anual;
-                case TipoPeriodicidad.Mensual: return TipoPeriodicidadPfm.Mensual;
+                case TipoPeriodicidad.Anual: return TipoPeriodicidadPfm.Year;
+                case TipoPeriodicidad.Mensual: return TipoPeriodicidadPfm.Month;
                 // Quarterly spending is broken down by month.
-                case TipoPeriodicidad.Trimestral: return TipoPeriodicidadPfm.Mensual;
+                case TipoPeriodicidad.Trimestral: return TipoPeriodicidadPfm.Month;
                 case TipoPeriodicidad.Diario: throw new NotImplementedException("Distribucion de gastos no definida para periocidad diaria");
-                case TipoPeriodicidad.Rango: throw new NotImplementedException("Distribucion de gastos no definida para rango de fechas");
+                case TipoPeriodicidad.RangoFechas: throw new NotImplementedException("Distribucion de gastos no definida para rango de fechas");
                 default: throw new NotImplementedException("Distribucion de gastos no definida para esta periodicidad");
             }
         }

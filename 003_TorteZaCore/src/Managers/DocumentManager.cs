@@ -25,7 +25,7 @@ namespace TorteZa.Core.Managers
 
         /// <summary>
         /// Returns an empty path when the service gives a null stream; any failure is rethrown as
-        /// ConnTalvotixException with ConnStatus.Error.
+        /// ConnTalvotixException with ConnStatus.ErrorFileDownload.
         /// </summary>
         public async Task<string> DownloadFile(string url, string filename)
         {
@@ -42,14 +42,14 @@ namespace TorteZa.Core.Managers
             }
             catch (Exception)
             {
-                throw new ConnTalvotixException(ConnStatus.Error);
+                throw new ConnTalvotixException(ConnStatus.ErrorFileDownload);
             }
             return filepath;
         }
 
         /// <summary>
         /// Uses a plain HttpClient with no app auth; any failure becomes ConnTalvotixException with
-        /// ConnStatus.Error.
+        /// ConnStatus.ErrorFileDownload.
         /// </summary>
         public async Task<byte[]> DownloadPublicFileBytes(string url)
         {
@@ -61,7 +61,7 @@ namespace TorteZa.Core.Managers
             }
             catch (Exception)
             {
-                throw new ConnTalvotixException(ConnStatus.Error);
+                throw new ConnTalvotixException(ConnStatus.ErrorFileDownload);
             }
         }
 

@@ -326,10 +326,10 @@ namespace TorteZa.Core.Managers
                     new List<NotificacionesCanalSuscripcionViewModel>()
                     {
 
-                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Cargos", TipoNotificacion =  NotificacionesConfigurarTipo.Cargo, TipoProducto = TipoProducto.Cuenta },
-                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Ingresos", TipoNotificacion =  NotificacionesConfigurarTipo.Ingreso, TipoProducto = TipoProducto.Cuenta },
-                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Descubierto en cuenta", TipoNotificacion =  NotificacionesConfigurarTipo.Descubierto, TipoProducto = TipoProducto.Cuenta },
-                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Saldo en cuenta", TipoNotificacion =  NotificacionesConfigurarTipo.SaldoCuenta, TipoProducto = TipoProducto.Cuenta }
+                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Cargos", TipoNotificacion =  NotificacionesConfigurarTipo.Cargo, TipoProducto = TipoProducto.CUENTA },
+                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Ingresos", TipoNotificacion =  NotificacionesConfigurarTipo.Ingreso, TipoProducto = TipoProducto.CUENTA },
+                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Descubierto en cuenta", TipoNotificacion =  NotificacionesConfigurarTipo.Descubierto, TipoProducto = TipoProducto.CUENTA },
+                        new NotificacionesCanalSuscripcionViewModel() {Nombre = "Saldo en cuenta", TipoNotificacion =  NotificacionesConfigurarTipo.SaldoCuenta, TipoProducto = TipoProducto.CUENTA }
                     }),
             };
         }

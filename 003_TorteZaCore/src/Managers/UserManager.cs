@@ -207,7 +207,7 @@ public class UserManager : IUserManager
     {
         // Read-only users accept the terms through the profile service; all other login types go
         // through the user service with the security header.
-        if (App.Usuario!.TipoUsuario == TipoDeLogin.SOLOLECTURA)
+        if (App.Usuario!.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
         {
             await _cacheService.GetDataNoCacheJaltatix(async () =>
             {
@@ -346,14 +346,14 @@ public class UserManager : IUserManager
         try
         {
             // The underlying error is dropped and any failure is reported as a
-            // ConnTalvotixException with ConnStatus.Error.
+            // ConnTalvotixException with ConnStatus.ErrorFileDownload.
             filePath = await _documentManager.DownloadFile(url, "doc_aceptar.pdf");
         }
         catch (Exception exception)
         {
             var messsage = exception.Message;
 
-            throw new ConnTalvotixException(ConnStatus.Error);
+            throw new ConnTalvotixException(ConnStatus.ErrorFileDownload);
         }
 
         return filePath;
@@ -391,9 +391,9 @@ public class UserManager : IUserManager
                 // Si viene como familia, solo actualizo el RememberUser si NO estaba ya marcado como familia.
                 // Si ya estaba marcado no actualizo, a no ser que se quite el recordar.
                 if (App.RememberUser is not null && App.RememberUser.IsFamilia == false &&
-                    App.Usuario.TipoUsuario == TipoDeLogin.FAMILIA)
+                    App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
-                    App.RememberUser.IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.FAMILIA;
+                    App.RememberUser.IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familias;
                     UpdateRememberUser(App.RememberUser);
                 }
                 

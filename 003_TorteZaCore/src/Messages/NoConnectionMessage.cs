@@ -4,7 +4,7 @@ using MvvmCross.Plugin.Messenger;
 namespace TorteZa.Core.Messages
 {
     /// <summary>
-    /// Published when a call fails; ConfigManager sends it with ConnStatus.NoHayConexion.
+    /// Published when a call fails; ConfigManager sends it with ConnStatus.NoConnection.
     /// </summary>
     public class NoConnectionMessage : MvxMessage
     {

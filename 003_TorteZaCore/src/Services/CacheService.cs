@@ -83,12 +83,12 @@ namespace TorteZa.Core.Services
             {
                 if (dataStored != null)
                 {
-                    _messenger.Publish(new NoConnectionMessage(this, ConnStatus.ConnGeneralNoLocalizado));
+                    _messenger.Publish(new NoConnectionMessage(this, ConnStatus.NoConnection));
                     return dataStored.Data;
                 }
                 else
                 {
-                    throw new ConnTalvotixException(ConnStatus.ConnGeneralNoLocalizado);
+                    throw new ConnTalvotixException(ConnStatus.NoConnection);
                 }
             }
 
@@ -271,7 +271,7 @@ namespace TorteZa.Core.Services
         {
             if (!_connectivity.ConnectionEnabled())
             {
-                throw new ConnTalvotixException(ConnStatus.ConnGeneralNoLocalizado);
+                throw new ConnTalvotixException(ConnStatus.NoConnection);
             }
 
             if (jaltatixActionExecution != null && !string.IsNullOrWhiteSpace(App.Usuario?.TokenIdentity))
@@ -322,7 +322,7 @@ namespace TorteZa.Core.Services
         {
             if (!_connectivity.ConnectionEnabled())
             {
-                throw new ConnTalvotixException(ConnStatus.ConnGeneralNoLocalizado);
+                throw new ConnTalvotixException(ConnStatus.NoConnection);
             }
 
             var result = await actionExecution();
@@ -349,14 +349,14 @@ namespace TorteZa.Core.Services
             {
                 if (dataStored != null)
                 {
-                    _messenger.Publish(new NoConnectionMessage(this, ConnStatus.ConnGeneralNoLocalizado));
+                    _messenger.Publish(new NoConnectionMessage(this, ConnStatus.NoConnection));
 
 
                     return dataStored.Data;
                 }
                 else
                 {
-                    throw new ConnTalvotixException(ConnStatus.ConnGeneralNoLocalizado);
+                    throw new ConnTalvotixException(ConnStatus.NoConnection);
                 }
             }
 

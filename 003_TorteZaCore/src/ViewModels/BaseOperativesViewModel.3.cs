@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
                 // The menu shows only when there are operations, the user did not log in as
                 // Empresa and the product is operable; EsProductoOperable must be set before
                 // Operations to take effect here.
-                OperativasVisible = _Operations.IsNotNullOrEmpty() && !(App.Usuario?.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Empresa) && EsProductoOperable;
+                OperativasVisible = _Operations.IsNotNullOrEmpty() && !(App.Usuario?.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio) && EsProductoOperable;
                 // Every screen except MainViewModel publishes its list so the shared operations
                 // menu follows the current screen.
                 if (!(this is MainViewModel))

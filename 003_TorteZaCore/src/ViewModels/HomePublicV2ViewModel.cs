@@ -451,7 +451,7 @@ public class HomePublicV2ViewModel : BaseViewModel
 					};
 					await _navigationService.Navigate<CondicionesUsoFamiliasViewModel, CondicionesUsoFamiliasViewModelArgs>(arguments);
 				}
-				else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocios)
+				else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio)
 				{
                     if (App.Usuario.ExisteCambioCondiciones)
                     {

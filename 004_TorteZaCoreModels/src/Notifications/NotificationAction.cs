@@ -10,6 +10,9 @@ namespace TorteZa.Core.Models.Notifications
         AUTHORIZE_PAYMENT = 2,
         PFM_ACCOUNT_MOVEMENT_DETAIL = 3,
         PFM_CARD_MOVEMENT_DETAIL = 4,
-        BIZUM_PUSH = 5
+        BIZUM_PUSH = 5,
+        ControlDispositivosRegistroAntiguoDispositivo,
+        ComercioVerificarCompraAutorizacion,
+        BizumPaymentV2
     }
 }

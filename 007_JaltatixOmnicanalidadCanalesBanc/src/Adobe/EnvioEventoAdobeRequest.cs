@@ -13,7 +13,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Adobe
 
         ExitLink = 2,
 
-        CustomLink = 3
+        CustomLink = 3,
+        VIEW_PAGINA,
+        CLICK_BOTON
     }
 
     /// <summary>

@@ -553,5 +553,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
 
         [Description("Verificacion de destinatario de transferencia")]
         VERD = 879,
+        CrearPinTarjeta,
+        VerMasDetalleFirmaPendiente,
+        BizumNotificacionMovimientoV2,
+        LOGOUT_OK,
+        PRIMERO_INICIO_BELTELIN
     }
 }

@@ -35,6 +35,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         Notificar,
         ConfirmarRecibo,
         Aceptar,
-        Cobrar
+        Cobrar,
+        CancelarPago,
+        AnularPago
     }
 }

@@ -38,6 +38,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Rejected - System
         /// </summary>
-        RJCS
+        RJCS,
+        ReEmisionSolicitud,
+        SolicitudNoAceptada,
+        userRejection
     }    
 }

@@ -34,6 +34,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Charge to a Group Payment
         /// </summary>
         G2C,
-        Normal
+        Normal,
+        LOCALIZACION,
+        GENERAL,
+        MERCHANT,
+        BONOLOTOS,
+        APUESTAS,
+        COMERCIO,
+        BizumEnvioPagoInmediatoVentaPos,
+        BizumEnvioPagoInmediatoVentaPosReceptor
     }
 }

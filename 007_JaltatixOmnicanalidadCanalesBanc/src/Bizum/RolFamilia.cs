@@ -19,6 +19,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Vinculado de menor edad
         /// </summary>
         VinculadoMenorEdad = 3,
-        Adulto
+        Adulto,
+        Menor
     }
 }

@@ -8,5 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         STAT = 9,
         RFOP = 10,
         RFPL = 14,
+        FILTROESTADOGLOBAL
     }
 }

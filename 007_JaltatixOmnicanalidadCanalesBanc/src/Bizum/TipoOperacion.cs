@@ -28,6 +28,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <summary>
         /// Anulacion
         /// </summary>
-        Anulacion
+        Anulacion,
+        C2ER,
+        SP2P,
+        SP2ER,
+        C2C,
+        Emision
     }    
 }

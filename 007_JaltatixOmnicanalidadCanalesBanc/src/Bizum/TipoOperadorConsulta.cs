@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         ME = 3,
         LE = 4,
         NE = 5,
-        IN = 6
+        IN = 6,
+        IGUAL
     }
 }

@@ -45,6 +45,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares
         /// Caducada
         /// </summary>
         Caducada,
-        ACEPTADA
+        ACEPTADA,
+        ValidaciónNoOk,
+        FinErroneoConexion,
+        Denegada
     }
 }

@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     {
         NoInformado = 0,
         Ratio_4_3 = 1,
-        Ratio_16_9 = 2
+        Ratio_16_9 = 2,
+        Ratio9_16,
+        Ratio10_18
     }
 }

@@ -7,6 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     {
         PromocionesOnboarding = 0,
         HabilitarActiveDefenseWelremex = 1,
-        NotificacionesEnPruebas = 2
+        NotificacionesEnPruebas = 2,
+        Generica,
+        WELREMEX
     }
 }

@@ -9,6 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
         NoNecesario = 0,
         Recomendable = 1,
         Obligatorio = 2,
-        OK
+        OK,
+        Obligatoria,
+        Recomendada
     }
 }

@@ -12,6 +12,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
         AplicacionExterna = 3,
         Llamada = 4,
         Video = 5,
-        Command = 6
+        Command = 6,
+        AppAbreSeccionEnApp,
+        WebAbreBrowserExterno,
+        WebAbreTabAppSegura,
+        WebAbreInAppBrowser,
+        WebEmailClient,
+        WebSMSClient,
+        ApplicationLlamarTelefono
     }
 }

@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     public enum TipoPantallaAgrupacionEnlaces
     {
         AccesosDirectos = 0,
-        Contactos = 1
+        Contactos = 1,
+        Enlaces,
+        Telefonos
     }
 }

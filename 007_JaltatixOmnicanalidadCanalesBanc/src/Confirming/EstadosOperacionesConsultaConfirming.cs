@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming
         Rechazada = 2,
         Eliminada = 3,
         Caducada = 4,
-        Aceptada
+        Aceptada,
+        Cancelada
     }
 }

@@ -15,6 +15,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         Error = 6,
         Eliminada = 7,
         Caducada = 8,
-        Correcta
+        Correcta,
+        FinErroneoConexion,
+        Revocada
     }
 }

@@ -18,6 +18,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         NoAutorizada = 10,
         Firmada,
         EnModificacion,
-        FIRMADA
+        FIRMADA,
+        ValidaciónNoOk,
+        Denegada
     }
 }

@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         Eliminada = 4,
         Finalizada = 5,
         Rechazada = 6,
-        Completada
+        Completada,
+        Cancelada
     }
 }

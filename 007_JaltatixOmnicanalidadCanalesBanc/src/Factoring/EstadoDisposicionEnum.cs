@@ -16,6 +16,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         Eliminada = 7,
         Caducada = 8,
         Aceptada = 9,
-        EnCurso
+        EnCurso,
+        Cancelada
     }
 }

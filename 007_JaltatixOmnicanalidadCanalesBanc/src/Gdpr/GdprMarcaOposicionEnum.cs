@@ -10,6 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         NoTieneGDPRModificado = 2,
         NO_MARCAR,
         CHECK_Y_BLOQUEADO,
-        MARCA_BLOQUEADA
+        MARCA_BLOQUEADA,
+        SiPuede
     }
 }

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         FirmadaPendienteFirma = 2,
         Erróneo = 3,
         Eliminada = 4,
-        Caducada = 5
+        Caducada = 5,
+        Cancelada
     }
 }

@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas
         Oficinas,
 
         // Solo los Cajeros
-        Cajeros
+        Cajeros,
+        Predeterminado,
+        Personal
     }
 }

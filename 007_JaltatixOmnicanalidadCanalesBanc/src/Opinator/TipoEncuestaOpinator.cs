@@ -50,6 +50,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Opinator
         /// <summary>
         /// This is the only member without a summary; its value continues the sequence after 8.
         /// </summary>
-        TarjetasSolicitud = 9
+        TarjetasSolicitud = 9,
+        BancaMovilTarjetasBloqueadas,
+        Tarjeta,
+        Desconocido,
+        ValoracionComercialAltaSeguroHogar,
+        ValoracionComercialAltaSeguroAutomovil,
+        ValoracionComercialAltaSeguroSalud,
+        ValoracionComercialAltaSeguroDecesos,
+        ValoracionComercialAltaSeguroFarmaciaDental
     }
 }

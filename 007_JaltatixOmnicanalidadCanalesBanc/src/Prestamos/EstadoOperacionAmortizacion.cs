@@ -41,6 +41,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Caducada
         /// </summary>
         Caducada = 8,
-        Ejecutada
+        Ejecutada,
+        FinErroneoConexion,
+        Rechazada
     }
 }

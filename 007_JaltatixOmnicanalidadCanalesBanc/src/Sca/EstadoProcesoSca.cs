@@ -16,6 +16,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Iniciado,
         EnCurso,
         Exitoso,
-        Finalizado
+        Finalizado,
+        PendienteValidacion
     }
 }

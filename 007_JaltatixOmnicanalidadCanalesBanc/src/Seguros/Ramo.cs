@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         Decesos = 34,
         Salud = 35,
         Auto,
-        MultirriesgoHogar
+        MultirriesgoHogar,
+        VIDA,
+        SaludODental
     }
 }

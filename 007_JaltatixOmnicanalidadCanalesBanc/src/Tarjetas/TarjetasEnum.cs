@@ -181,7 +181,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
 
     CambiarModalidad = 4,
 
-    ConsultarPin = 5
+    ConsultarPin = 5,
+    CambiarLimitesDiariosGlobales,
+    ActivarTarjeta
   }
 
   #endregion
@@ -234,7 +236,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     /// Otras
     /// </summary>
     [Description("O")] OTRAS = 4,
-    DebitoCredito
+    DebitoCredito,
+    PROPIA
   }
 
   #endregion

@@ -70,7 +70,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     ErrorOperacion = 0x0006,
     Eliminada = 0x0007,
     Caducada = 0x0008,
-    PendienteEjecutar
+    PendienteEjecutar,
+    ValidaciónNoOk,
+    Denegada
     }
 
   public enum EstadoPeriodicaEnum
@@ -128,7 +130,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     Caducada = 12,
 
     PdteConfirmacion = 13,
-    AnulacionAceptada
+    AnulacionAceptada,
+    FinErroneoConexion,
+    ValidaciónNoOk,
+    Denegada
     }
 
   /// <summary>
@@ -164,7 +169,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     /// </summary>
     NumeroPagos = 0x0000,
     Indefinido = 0x0001,
-    Fecha = 0x0002
+    Fecha = 0x0002,
+    Repeticiones,
+    FechaConcreta,
+    Indefinida
   }
 
   /// <summary>
@@ -231,7 +239,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     /// <summary>
     /// Alta de un traspaso de tarjeta periódico
     /// </summary>
-    TraspasoTarjeta = 2
+    TraspasoTarjeta = 2,
+    MiariACuenta,
+    MiariAMitarjeta,
+    MiariATerceros
   }
 
   /// <summary>

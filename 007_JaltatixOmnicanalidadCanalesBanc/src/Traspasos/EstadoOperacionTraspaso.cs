@@ -27,6 +27,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Traspasos
 
     Eliminada = 10,
 
-    Caducada = 11
+    Caducada = 11,
+    ValidaciónNoOk,
+    FinErroneoConexion,
+    Denegada
   }
 }

@@ -68,7 +68,17 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     ParticularSoloConsulta = 4,
     PersonaYNegocio,
     PersonaENoLogada,
-    AceptacionDeClaveOnline
+    AceptacionDeClaveOnline,
+    PulsarAyudaContactar,
+    PCC,
+    belteLin,
+    ClientePrivado,
+    ClaveIberaval,
+    ClaveUnica,
+    Backoffice,
+    TALVOTIX_DIRECTO,
+    Tarjeta,
+    PosicionGlobal
   }
 
   #endregion
@@ -202,7 +212,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
   {
     Login = 0,
 
-    Firma = 1
+    Firma = 1,
+    AccesoUsuarioWebMobile
   }
 
   #endregion

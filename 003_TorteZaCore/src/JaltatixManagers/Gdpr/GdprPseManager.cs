@@ -24,7 +24,7 @@ namespace TorteZa.Core.JaltatixManagers.Gdpr
 
             // The response is cast to the base process type to read its state; a still-running
             // process keeps the cache because further steps follow.
-            if (((ScaFinalizarProcesoResponse)response).Estado != EstadoProcesoSca.EnProceso)
+            if (((ScaFinalizarProcesoResponse)response).Estado != EstadoProcesoSca.EnCurso)
             {
                 // Any state other than in progress, success or failure, ends the process, so the
                 // stored consent form is discarded.
@@ -57,7 +57,7 @@ namespace TorteZa.Core.JaltatixManagers.Gdpr
             );
 
             // A retry may end the process, so it applies the same clearing rule as finishing.
-            if (response.Estado != EstadoProcesoSca.EnProceso)
+            if (response.Estado != EstadoProcesoSca.EnCurso)
             {
                 await CacheService.ClearPrivateData("finalidades_gdpr.txt");
             }

@@ -59,7 +59,7 @@ namespace TorteZa.Core.JaltatixManagers.Oficinas
             {
                 // Unavailable location services always end in this exception, even when an earlier
                 // position is still cached.
-                throw new GPSTalvotixException(GPSError.PermissionDenied);
+                throw new GPSTalvotixException(GPSError.DisabledError);
             }
         }
 

@@ -93,11 +93,11 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
         {
             return tipoTarjeta switch
             {
-                TipoTarjeta.CREDITO => Models.TipoTarjeta.Credito,
-                TipoTarjeta.DEBITO => Models.TipoTarjeta.Debito,
-                TipoTarjeta.PREPAGO => Models.TipoTarjeta.Prepago,
-                TipoTarjeta.PROPIA => Models.TipoTarjeta.Propia,
-                _ => Models.TipoTarjeta.Indefinido,
+                TipoTarjeta.CREDITO => Models.TipoTarjeta.CREDITO,
+                TipoTarjeta.DEBITO => Models.TipoTarjeta.DEBITO,
+                TipoTarjeta.PREPAGO => Models.TipoTarjeta.PREPAGO,
+                TipoTarjeta.PROPIA => Models.TipoTarjeta.PROPIA,
+                _ => Models.TipoTarjeta.NINGUNO,
             };
         }
 
@@ -231,7 +231,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             // EsPrepagoPropia.
             List<TarjetasItemViewModel>? tarjetasTemp = tarjetaManagerModels?.Where(t => t.EsOperable &&
                                                                                    t.InformacionGeneral.Activa &&
-                                                                                   (t.Tipo == Models.TipoTarjeta.Credito || t.Tipo == Models.TipoTarjeta.Prepago))
+                                                                                   (t.Tipo == Models.TipoTarjeta.CREDITO || t.Tipo == Models.TipoTarjeta.PREPAGO))
                                                                       .Select(t =>
                                                                         new TarjetasItemViewModel(t)).ToList();
             if (tarjetasTemp != null && tarjetasTemp.Any())

@@ -202,7 +202,7 @@ namespace TorteZa.Core.JaltatixManagers.Usuario
                     return Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Quincenal;
                 case Core.Models.TipoPeriodicidad.Semanal:
                     return Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Semanal;
-                case Core.Models.TipoPeriodicidad.Rango:
+                case Core.Models.TipoPeriodicidad.RangoFechas:
                     return Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Rango;
                 default:
                     return Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Anual;
@@ -251,7 +251,7 @@ namespace TorteZa.Core.JaltatixManagers.Usuario
                 case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Semanal:
                     return Core.Models.TipoPeriodicidad.Semanal;
                 case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.TipoPeriodicidadPfm.Rango:
-                    return Core.Models.TipoPeriodicidad.Rango;
+                    return Core.Models.TipoPeriodicidad.RangoFechas;
                 default:
                     return Core.Models.TipoPeriodicidad.Anual;
             }

@@ -69,10 +69,10 @@ public class DataLayerBuilder
 
             // ProductArea is set on _data before GetPageName runs, so the page name follows the
             // user type and any earlier WithProductArea value is overwritten.
-            _data.ProductArea = TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresa
+            _data.ProductArea = TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Negocio
                  ? Constants.Datalayer.VALUE_PRODUCTAREA_NEGOCIOS
                  : Constants.Datalayer.VALUE_PRODUCTAREA_PARTICULARES;
-			values.Add(Constants.Datalayer.KEY_PRODUCTAREA, TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresa
+			values.Add(Constants.Datalayer.KEY_PRODUCTAREA, TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Negocio
 				 ? Constants.Datalayer.VALUE_PRODUCTAREA_NEGOCIOS
 				 : Constants.Datalayer.VALUE_PRODUCTAREA_PARTICULARES);
 

@@ -41,6 +41,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// Caducada
         /// </summary>
         Caducada,
-        RECIBIDO_IBD
+        RECIBIDO_IBD,
+        ValidaciónNoOk,
+        Denegada
     }
 }

@@ -18,6 +18,17 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         Otros = 11,
         Estudios,
         Viajes,
-        Hogar
+        Hogar,
+        ANHORROS,
+        CHIJOS,
+        CVIAJE,
+        CPROYECTO_PROF,
+        C_BODA,
+        CSEGUNDA_VIVIENDA,
+        CIMPREVISTO,
+        C_INDEPENDIZARME,
+        C_ESTUDIOS,
+        C_VEHICULO,
+        COTROS
     }
 }

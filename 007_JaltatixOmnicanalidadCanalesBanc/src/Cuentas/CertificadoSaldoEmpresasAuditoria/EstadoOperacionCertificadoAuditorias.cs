@@ -15,6 +15,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
         Procesado = 6,
         Error = 7,
         Caducada = 8,
-        Confirmada
+        Confirmada,
+        FinErroneoConexion,
+        EnvioRechazado
     }
 }

@@ -17,6 +17,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Financiacio
         Eliminada = 9,
         Caducada = 10,
         LiquidadaTotal,
-        Procesada
+        Procesada,
+        FinErroneoConexion,
+        Rechazada
     }
 }

@@ -44,7 +44,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
     RankingGastos = 6,
     ResumenGastos,
     Comparativo,
-    Presupuestos
+    Presupuestos,
+    CategoriesOverloaded,
+    ConsolidacionCuentas,
+    EvolucionPatrimonial,
+    FlujoCaja,
+    GastosHucha,
+    GastosSaldoCuenta,
+    InformeFinanzas
   }
 
   #endregion
@@ -66,7 +73,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
 
     Year = 4,
     Mensual,
-    Trimestral
+    Trimestral,
+    Anual,
+    Quincenal,
+    Semanal,
+    Rango
     }
 
   #endregion
