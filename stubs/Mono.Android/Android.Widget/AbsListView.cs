@@ -26,6 +26,16 @@ namespace Android.Widget
 
 		public event EventHandler<ScrollEventArgs> Scroll;
 
+		public override Android.Views.ViewGroup.LayoutParams GenerateLayoutParams (IAttributeSet attrs) => new LayoutParams (Context, attrs);
+
+		[Register ("android/widget/AbsListView$LayoutParams", DoNotGenerateAcw = true)]
+		public new class LayoutParams : Android.Views.ViewGroup.LayoutParams
+		{
+			public LayoutParams (int w, int h) : base (w, h) { }
+
+			public LayoutParams (Context c, IAttributeSet attrs) : base (c, attrs) { }
+		}
+
 		public class ScrollEventArgs : EventArgs
 		{
 			public ScrollEventArgs (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount)

@@ -18,8 +18,21 @@ namespace Java.Lang
 
 		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		readonly int? value;
+
+		public Integer (int value)
+		{
+			this.value = value;
+		}
+
+		public override string ToString () => value.HasValue ? value.Value.ToString (System.Globalization.CultureInfo.InvariantCulture) : base.ToString ();
+
+		public override bool Equals (object obj) => obj is Integer other && value.HasValue && value == other.value;
+
+		public override int GetHashCode () => value?.GetHashCode () ?? base.GetHashCode ();
+
 		[Register ("intValue", "()I", "")]
-		public unsafe int IntValue () => _members.InstanceMethods.InvokeNonvirtualInt32Method ("intValue.()I", this, null);
+		public unsafe int IntValue () => value ?? _members.InstanceMethods.InvokeNonvirtualInt32Method ("intValue.()I", this, null);
 
 		public static explicit operator int (Integer value) => value.IntValue ();
 	}

@@ -1,5 +1,4 @@
-// Stand-in for Java.Lang.Long (Mono.Android): the peer of java.lang.Long; bindings name it in their
-// signatures and call none of its members yet.
+// Stand-in for Java.Lang.Long (Mono.Android): the peer of java.lang.Long, a boxed value.
 using Android.Runtime;
 using Java.Interop;
 
@@ -17,5 +16,22 @@ namespace Java.Lang
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		internal Long (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		readonly long? value;
+
+		public Long (long value)
+		{
+			this.value = value;
+		}
+
+		public long LongValue () => value ?? default;
+
+		public static explicit operator long (Long value) => value.LongValue ();
+
+		public override string ToString () => value.HasValue ? System.Convert.ToString (value.Value, System.Globalization.CultureInfo.InvariantCulture) : base.ToString ();
+
+		public override bool Equals (object obj) => obj is Long other && value.HasValue && Equals (value, other.value);
+
+		public override int GetHashCode () => value?.GetHashCode () ?? base.GetHashCode ();
 	}
 }

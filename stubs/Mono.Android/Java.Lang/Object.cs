@@ -58,6 +58,24 @@ namespace Java.Lang
 			return GetObject<T> (handle, transfer);
 		}
 
+		public static implicit operator Object (int value) => new Integer (value);
+
+		public static implicit operator Object (long value) => new Long (value);
+
+		public static implicit operator Object (double value) => new Double (value);
+
+		public static implicit operator Object (float value) => new Float (value);
+
+		public static implicit operator Object (bool value) => new Boolean (value);
+
+		public static explicit operator string (Object value) => value?.ToString ();
+
+		public static explicit operator int (Object value) => value is Integer i ? i.IntValue () : System.Convert.ToInt32 (value?.ToString (), System.Globalization.CultureInfo.InvariantCulture);
+
+		public static explicit operator double (Object value) => value is Double d ? d.DoubleValue () : System.Convert.ToDouble (value?.ToString (), System.Globalization.CultureInfo.InvariantCulture);
+
+		public static explicit operator bool (Object value) => value is Boolean b ? b.BooleanValue () : bool.Parse (value?.ToString () ?? "false");
+
 		public void Dispose ()
 		{
 			Dispose (true);

@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Java.Util
 {
 	[Register ("java/util/ArrayList", DoNotGenerateAcw = true)]
-	public class ArrayList : Java.Lang.Object, IEnumerable
+	public class ArrayList : Java.Lang.Object, Java.Lang.IIterable
 	{
 		readonly List<Java.Lang.Object> items = new ();
 
