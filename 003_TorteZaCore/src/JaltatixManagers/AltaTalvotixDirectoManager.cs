@@ -13,6 +13,13 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Onboarding;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD;
 using TorteZa.Core.Models;
+using OnBoardingIbdEstado = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdEstado;
+using OnBoardingIbdFinalizarProcesoRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdFinalizarProcesoRequest;
+using OnBoardingIbdNuevoProcesoRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdNuevoProcesoRequest;
+using OnBoardingIbdNuevoProcesoSolicitarSmsRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdNuevoProcesoSolicitarSmsRequest;
+using OnBoardingIbdNuevoProcesoValidarSmsRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdNuevoProcesoValidarSmsRequest;
+using OnBoardingIbdValidarDatosRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdValidarDatosRequest;
+using OnBoardingIbdValidarDatosResponse = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdValidarDatosResponse;
 
 namespace TorteZa.Core.JaltatixManagers
 {

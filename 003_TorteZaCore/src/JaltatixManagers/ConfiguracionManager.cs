@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq;
 using Enlace = TorteZa.Core.Models.Enlace;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.JaltatixManagers
 {
@@ -248,7 +249,7 @@ namespace TorteZa.Core.JaltatixManagers
                     new Models.Accion()
                     {
                         Texto = "Entradas",
-                        Tipo = TipoAccion.WebAbreBrowserExterno,
+                        Tipo = TipoAccion.ExternalWeb,
                         Valor = "https://entradas.example"
                     });
             }
@@ -266,24 +267,23 @@ namespace TorteZa.Core.JaltatixManagers
         {
             switch (tipo)
             {
-                case TipoAccionEnum.AppAbreSeccionEnApp:
-                    return TipoAccion.AppAbreSeccionEnApp;
-                case TipoAccionEnum.WebAbreBrowserExterno:
-                    return TipoAccion.WebAbreBrowserExterno;
+                case TipoAccionEnum.Aplicacion:
+                    return TipoAccion.InternalPage;
+                case TipoAccionEnum.WebExterna:
+                    return TipoAccion.ExternalWeb;
                 case TipoAccionEnum.WebAbreTabAppSegura:
-                    return TipoAccion.WebAbreTabAppSegura;
-                case TipoAccionEnum.WebAbreInAppBrowser:
-                    return TipoAccion.WebAbreInAppBrowser;
+                    return TipoAccion.InternalWeb;
+                case TipoAccionEnum.WebEmbebida:
+                    return TipoAccion.InternalWeb;
                 case TipoAccionEnum.WebEmailClient:
                     return TipoAccion.WebEmailClient;
                 case TipoAccionEnum.WebSMSClient:
                     return TipoAccion.WebSMSClient;
-                case TipoAccionEnum.ApplicationLlamarTelefono:
-                    return TipoAccion.ApplicationLlamarTelefono;
-                // Unknown action types fall back to a phone call action, the same as
-                // ApplicationLlamarTelefono.
+                case TipoAccionEnum.Llamada:
+                    return TipoAccion.Phone;
+                // Unknown action types fall back to a phone call action, the same as Llamada.
                 default:
-                    return TipoAccion.ApplicationLlamarTelefono;
+                    return TipoAccion.Phone;
             }
         }
     }

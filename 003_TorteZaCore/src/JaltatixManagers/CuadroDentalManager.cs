@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using Especialidad = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Especialidad;
 
 namespace TorteZa.Core.JaltatixManagers
 {

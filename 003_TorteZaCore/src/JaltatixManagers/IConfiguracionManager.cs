@@ -2,6 +2,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using TorteZa.Core.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Enlace = TorteZa.Core.Models.Enlace;
 
 namespace TorteZa.Core.JaltatixManagers
 {

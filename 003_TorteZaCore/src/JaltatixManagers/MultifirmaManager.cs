@@ -45,6 +45,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring;
 using TorteZa.Core.JaltatixManagers.Factoring;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
 using TorteZa.Core.JaltatixManagers.Confirming;
+using EstadoOperacionTarjeta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Financiacion.EstadoOperacionTarjeta;
 
 namespace TorteZa.Core.JaltatixManagers
 {

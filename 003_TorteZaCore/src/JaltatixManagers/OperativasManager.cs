@@ -3,6 +3,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadClien
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using MvvmCross;
+using TipoDeLogin = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin;
 
 namespace TorteZa.Core.JaltatixManagers;
 
@@ -167,7 +168,7 @@ public class OperativasManager : IOperativasManager
 
         // This null-conditional has no effect on the earlier reads of App.Usuario in this method,
         // which are unguarded.
-        if (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Usuario)
+        if (App.Usuario?.TipoUsuario == TipoDeLogin.Usuario)
         {
             // Login type Usuario loses every investment-fund entry. The Fondos section itself
             // stays in the result with zero entries. Only the first section with that context is
@@ -236,7 +237,7 @@ public class OperativasManager : IOperativasManager
         // The non-short-circuit & evaluates both sides, so App.Usuario is dereferenced here even
         // when the rule is absent. The forgotten-signature entry is never featured for login type
         // Usuario.
-        if (ReglaPermitada(TipoOperativa.ClaveFirmaOlvidada) & App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Usuario)
+        if (ReglaPermitada(TipoOperativa.ClaveFirmaOlvidada) & App.Usuario.TipoUsuario != TipoDeLogin.Usuario)
         {
             operacionesDestacadas.Add(new Enlace(4, "Olvidé mi clave de firma", string.Empty, "icon_signature_inverse", new Accion(TipoAccion.InternalPage, "olvidaclavefirma", "app:olvidaclavefirma"), TipoOperativa.ClaveFirmaOlvidada));
         }
@@ -318,7 +319,7 @@ public class OperativasManager : IOperativasManager
             operacionesCuentas.Add(new Enlace(12, "Aplazar movimientos", string.Empty, "icon_aplazar_movimientos", new Accion(TipoAccion.InternalPage, "AgruparMovimientosAplazables", "app:AgruparMovimientosAplazables")));
         }
 
-        if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Jc)
+        if (App.Usuario.TipoUsuario != TipoDeLogin.Jc)
         {
             if (ReglaPermitada(TipoOperativa.CuentasGenerarCertificado))
             {
@@ -770,21 +771,21 @@ public class OperativasManager : IOperativasManager
         if (prestamos != null)
             _listaOperativas.Add(prestamos);
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var cuentasFondos = OperacionesCuentasFondos();
             if (cuentasFondos != null)
                 _listaOperativas.Add(cuentasFondos);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var seguros = OperacionesSeguros();
             if (seguros != null)
                 _listaOperativas.Add(seguros);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             // When the customer has pensions, the employment-plan products are fetched. The result
             // is not used here; the call is awaited only before TienePlanesEmpleo is read.
@@ -806,7 +807,7 @@ public class OperativasManager : IOperativasManager
                 
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var impuestos = OperacionesImpuestosTasasTributos();
             if (impuestos != null)
@@ -815,14 +816,14 @@ public class OperativasManager : IOperativasManager
 
         // The passwords section is built with ContextoOperacion.Cuentas. A lookup by context could
         // return it or the accounts section, whichever comes first.
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jc)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv || App.Usuario.TipoUsuario == TipoDeLogin.Jc)
         {
             var cuentaUsuario = OperacionesCuentaUsuario();
             if (cuentaUsuario != null)
                 _listaOperativas.Add(cuentaUsuario);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Usuario)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Usuario)
         {
             // Sections are walked over a snapshot, so the Prestamos section can be removed while
             // iterating. Its entries are still visited after removal, which has no effect on the
@@ -948,7 +949,7 @@ public class OperativasManager : IOperativasManager
         }
 
         // Login type Jc never gets certificate generation or lookup in the accounts section.
-        if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Jc)
+        if (App.Usuario.TipoUsuario != TipoDeLogin.Jc)
         {
             if (ReglaPermitada(TipoOperativa.CuentasGenerarCertificado))
             {
@@ -1090,7 +1091,7 @@ public class OperativasManager : IOperativasManager
         }
 
         // Phone top-up is limited to login types Titular and Jv.
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             // Recarga telefono
             if (ReglaPermitada(TipoOperativa.RecargarTelefono))
@@ -1335,7 +1336,7 @@ public class OperativasManager : IOperativasManager
         List<Enlace> operacionesPensiones = new List<Enlace>();
         OperacionSeccion operacionSeccionPensiones = null;
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jc)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jc)
         {
             if (ReglaPermitada(TipoOperativa.PensionesInformacionPlan))
             {
@@ -1402,7 +1403,7 @@ public class OperativasManager : IOperativasManager
         List<Enlace> operacionesPensionesPSE = new List<Enlace>();
         OperacionSeccion operacionSeccionPensionesPSE = null;
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular)
         {
             if (ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaPlanEmpleo))
             {
@@ -1535,21 +1536,21 @@ public class OperativasManager : IOperativasManager
 
         // The login-type gates here mirror those in RellenarTodasOperativas. A section that is not
         // built cannot contribute featured entries.
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var cuentasFondos = OperacionesCuentasFondos();
             if (cuentasFondos != null)
                 _listaOperativas.Add(cuentasFondos);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var seguros = OperacionesSeguros();
             if (seguros != null)
                 _listaOperativas.Add(seguros);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             // Reading .Value requires the flag to be known. It is filled by
             // GetProductosSimplificados above, or was filled earlier.
@@ -1564,14 +1565,14 @@ public class OperativasManager : IOperativasManager
                 _listaOperativas.Add(pensiones);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv)
         {
             var impuestos = OperacionesImpuestosTasasTributos();
             if (impuestos != null)
                 _listaOperativas.Add(impuestos);
         }
 
-        if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Titular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jv || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Jc)
+        if (App.Usuario.TipoUsuario == TipoDeLogin.Titular || App.Usuario.TipoUsuario == TipoDeLogin.Jv || App.Usuario.TipoUsuario == TipoDeLogin.Jc)
         {
             var cuentaUsuario = OperacionesCuentaUsuario();
             if (cuentaUsuario != null)

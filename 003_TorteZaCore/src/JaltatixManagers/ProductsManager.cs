@@ -24,6 +24,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm;
 using Microsoft.AspNetCore.SignalR.Client;
 using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
+using MovimientosRequest = TorteZa.Core.Models.MovimientosRequest;
+using TipoDeLogin = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin;
 
 namespace TorteZa.Core.JaltatixManagers
 {
@@ -53,7 +55,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             // Consulta_ivirtual users only get operations from the Consulta context; any other
             // context returns null, not an empty list.
-            if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Consulta_ivirtual && contexto != ContextoOperacion.Consulta)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Consulta_ivirtual && contexto != ContextoOperacion.Consulta)
             {
                 return null;
             }
@@ -84,7 +86,7 @@ namespace TorteZa.Core.JaltatixManagers
 
         public async Task<List<Enlace>> GetTarjetaOperations(TarjetaManagerModel tarjeta, bool bloqueable)
         {
-            if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Consulta_ivirtual)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Consulta_ivirtual)
             {
                 return new List<Enlace>();
             }
@@ -211,7 +213,7 @@ namespace TorteZa.Core.JaltatixManagers
             var activable = tarjeta.InformacionGeneral.PermiteActivar 
                 && tarjeta.EsOperable 
                 && (tarjetaBajaDefinitiva || tarjeta.InformacionGeneral.SituacionSimplificada.ToLower() == "pdte.activar");
-            if (activable && App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Negocio 
+            if (activable && App.Usuario.TipoUsuario != TipoDeLogin.Negocio 
                 && tarjetasManager.DebeMostrarTarjetaPendienteDeActivar(tarjeta.Numero))
             {
                 var title = "Activar tarjeta";
@@ -223,7 +225,7 @@ namespace TorteZa.Core.JaltatixManagers
 
         public async Task<List<Enlace>> GetCuentaOperations(CuentaManagerModel cuenta)
         {
-            if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Consulta_ivirtual)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Consulta_ivirtual)
             {
                 return new List<Enlace>();
             }
@@ -256,7 +258,7 @@ namespace TorteZa.Core.JaltatixManagers
                 }
 
                 // Tax payment and tax cancellation are kept only for PremiumEmpresa logins.
-                if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.PremiumEmpresa)
+                if (App.Usuario.TipoUsuario != TipoDeLogin.PremiumEmpresa)
                 {
                     if (operacion.Accion.Valor.ToLower() == "app:pagoimpuestos")
                     {

@@ -8,6 +8,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using System.Threading.Tasks;
 using TorteZa.Core.Services.Jaltatix.Tarjetas;
 using TorteZa.Core.Services;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 namespace TorteZa.Core.JaltatixManagers
 {
@@ -112,15 +113,15 @@ namespace TorteZa.Core.JaltatixManagers
         /// </summary>
         public bool IsCreditCard
         {
-            get { return Tipo == TipoTarjeta.TC; }
+            get { return Tipo == TipoTarjeta.CREDITO; }
         }
         public bool IsDebitCard
         {
-            get { return Tipo == TipoTarjeta.TD; }
+            get { return Tipo == TipoTarjeta.DEBITO; }
         }
         public bool IsPrepaidCard
         {
-            get { return Tipo == TipoTarjeta.TTP; }
+            get { return Tipo == TipoTarjeta.PREPAGO; }
         }
         public bool IsTarjetaPendiente { get; internal set; }
         public bool MostrarTagTarjetaPendiente { get; internal set; }

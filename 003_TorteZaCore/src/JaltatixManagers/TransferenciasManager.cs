@@ -15,6 +15,7 @@ using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Cuenta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Cuenta;
+using TipoMovimiento = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoMovimiento;
 
 namespace TorteZa.Core.JaltatixManagers
 {
@@ -167,26 +168,26 @@ namespace TorteZa.Core.JaltatixManagers
             // keeps TipoTransferenciaString unset.
             foreach (ConsultaTransferenciasMovimientoViewModel transferencia in listadoMovimientos)
             {
-                if (transferencia.TipoTransferencia == TipoMovimiento.Inmediata.ToString())
+                if (transferencia.TipoTransferencia == TipoMovimiento.TransferenciaInmediata.ToString())
                 {
                     transferencia.TipoTransferenciaString = "Transferencia Inmediata";
                 }
-                else if (transferencia.TipoTransferencia == TipoMovimiento.Estandar.ToString() &&
+                else if (transferencia.TipoTransferencia == TipoMovimiento.TransferenciaSepa.ToString() &&
                          transferencia.TipoOperacionMovimiento == TipoOperacionMovimiento.Anulacion)
                 {
                     transferencia.TipoTransferenciaString = "Anulación de transferencia Estándar";
                 }
-                else if (transferencia.TipoTransferencia == TipoMovimiento.Estandar.ToString())
+                else if (transferencia.TipoTransferencia == TipoMovimiento.TransferenciaSepa.ToString())
                 {
                     transferencia.TipoTransferenciaString = transferencia.AnulacionFinalizada
                         ? "Transferencia Estándar/Anulada"
                         : "Transferencia Estándar";
                 }
-                else if (transferencia.TipoTransferencia == TipoMovimiento.Urgente.ToString())
+                else if (transferencia.TipoTransferencia == TipoMovimiento.TransferenciaUrgente.ToString())
                 {
                     transferencia.TipoTransferenciaString = "Transferencia Urgente";
                 }
-                else if (transferencia.TipoTransferencia == TipoMovimiento.Internacional.ToString())
+                else if (transferencia.TipoTransferencia == TipoMovimiento.TransferenciaInternacional.ToString())
                 {
                     transferencia.TipoTransferenciaString = "Transferencia Internacional";
                 }
@@ -274,13 +275,13 @@ namespace TorteZa.Core.JaltatixManagers
             {
                 // "Transferencias" here means the Internacional, Estandar and Urgente types, which
                 // is everything except Traspaso and Inmediata.
-                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.Internacional||
-                                                 m.TipoMovimiento == TipoMovimiento.Estandar ||
-                                                 m.TipoMovimiento == TipoMovimiento.Urgente).ToList();
+                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.TransferenciaInternacional||
+                                                 m.TipoMovimiento == TipoMovimiento.TransferenciaSepa ||
+                                                 m.TipoMovimiento == TipoMovimiento.TransferenciaUrgente).ToList();
             }
             else if (traspasos == false && transferencias == false && transfInmediatas == true)
             {
-                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.Inmediata).ToList();
+                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.TransferenciaInmediata).ToList();
             }
             else if (traspasos == false && transferencias == true && transfInmediatas == true)
             {
@@ -288,19 +289,19 @@ namespace TorteZa.Core.JaltatixManagers
             }
             else if (traspasos == true && transferencias == true && transfInmediatas == false)
             {
-                movimientos = movimientos.Where(m => m.TipoMovimiento != TipoMovimiento.Inmediata).ToList();
+                movimientos = movimientos.Where(m => m.TipoMovimiento != TipoMovimiento.TransferenciaInmediata).ToList();
             }
             else if (traspasos == true && transferencias == false && transfInmediatas == true)
             {
-                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.Traspaso || m.TipoMovimiento == TipoMovimiento.Inmediata).ToList();
+                movimientos = movimientos.Where(m => m.TipoMovimiento == TipoMovimiento.Traspaso || m.TipoMovimiento == TipoMovimiento.TransferenciaInmediata).ToList();
             }
             else if (traspasos == false && transferencias == false && transfInmediatas == false)
             {
-                movimientos = movimientos.Where(m => m.TipoMovimiento != TipoMovimiento.Internacional ||
-                                                 m.TipoMovimiento != TipoMovimiento.Estandar||
-                                                 m.TipoMovimiento != TipoMovimiento.Urgente||
+                movimientos = movimientos.Where(m => m.TipoMovimiento != TipoMovimiento.TransferenciaInternacional ||
+                                                 m.TipoMovimiento != TipoMovimiento.TransferenciaSepa||
+                                                 m.TipoMovimiento != TipoMovimiento.TransferenciaUrgente||
                                                  m.TipoMovimiento != TipoMovimiento.Traspaso||
-                                                 m.TipoMovimiento != TipoMovimiento.Inmediata).ToList();
+                                                 m.TipoMovimiento != TipoMovimiento.TransferenciaInmediata).ToList();
             }
             return movimientos.ToList();
 

@@ -18,6 +18,8 @@ using ComercioJaltatix = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.
 using ProductosResponse = TorteZa.Core.Managers.Models.ProductosResponse;
 using ComerciosTopResponse = TorteZa.Core.Managers.Models.ComerciosTopResponse;
 using TorteZa.Core.Helpers;
+using MovimientosRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.MovimientosRequest;
+using TipoPeriodicidad = TorteZa.Core.Models.TipoPeriodicidad;
 
 namespace TorteZa.Core.Managers
 {
@@ -158,7 +160,7 @@ namespace TorteZa.Core.Managers
 
             // Only custom ranges read the stored dates, and each missing date falls back to its
             // default. Every other type always uses the default range built from today.
-            return perfilPeriodicidad != TipoPeriodicidad.Personalizado
+            return perfilPeriodicidad != TipoPeriodicidad.RangoFechas
                 ? new PeriodicidadFinanzas(perfilPeriodicidad, GetDefaultStartDate(perfilPeriodicidad), GetDefaultEndDate(perfilPeriodicidad))
                 : new PeriodicidadFinanzas(perfilPeriodicidad, App.Usuario.Perfil?.Configuracion?.Pfm?.Finanzas?.Filtro?.FechaInicio ?? GetDefaultStartDate(perfilPeriodicidad), App.Usuario.Perfil?.Configuracion?.Pfm?.Finanzas?.Filtro?.FechaFin ?? GetDefaultEndDate(perfilPeriodicidad));
         }
@@ -229,7 +231,7 @@ namespace TorteZa.Core.Managers
         public bool PuedeCambiarPeriodo(DateTime currentDate, int step)
         {
             PeriodicidadFinanzas periodicidad = GetPeriodicidad();
-            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.Personalizado)
+            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.RangoFechas)
                 return false;
 
             DateTime newDate = AddPeriodToDate(currentDate, periodicidad.TipoPeriodicidad, step);
@@ -339,7 +341,7 @@ namespace TorteZa.Core.Managers
             // Outside a custom range, the start goes back three periods (two for annual) from
             // fechaFin. With monthly periods and fechaFin 2024-06-20, the start is 2024-03-01, and
             // after end adjustment the range is 2024-03-01 to 2024-06-30, which is four months.
-            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.Personalizado ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
+            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.RangoFechas ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
             return await GetIngresosGastos(false, 0, fechaInicio, fechaFin);
         }
 
@@ -352,7 +354,7 @@ namespace TorteZa.Core.Managers
                 numeroSaltosPagina = SALTOSPORPAGINAANUAL;
 
             // Same range rule as the overload without a category.
-            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.Personalizado ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
+            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.RangoFechas ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
             return await GetIngresosGastos(true, categoria, fechaInicio, fechaFin);
         }
 
@@ -388,7 +390,7 @@ namespace TorteZa.Core.Managers
             var filtros = GetFiltrosIngresosGastosNetosExcluidos(startDate, endDate);
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.Personalizado,
+                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = periodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtros.ToList()
@@ -430,7 +432,7 @@ namespace TorteZa.Core.Managers
                 numeroSaltosPagina = SALTOSPORPAGINAANUAL;
 
             // Same range rule: three periods back, or two when annual.
-            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.Personalizado ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
+            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.RangoFechas ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
             return await IngresosGastosCategoriasCompleta(false, 0, true, fechaInicio, fechaFin);
         }
 
@@ -443,7 +445,7 @@ namespace TorteZa.Core.Managers
                 numeroSaltosPagina = SALTOSPORPAGINAANUAL;
 
             // Same range rule; subcategories are queried without their children.
-            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.Personalizado ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
+            DateTime fechaInicio = periodicidadFinanza.TipoPeriodicidad == TipoPeriodicidad.RangoFechas ? periodicidadFinanza.FechaInicio : AddPeriodToDate(fechaFin, periodicidadFinanza.TipoPeriodicidad, -numeroSaltosPagina);
             return await IngresosGastosCategoriasCompleta(true, idCategoria, false, fechaInicio, fechaFin);
         }
 
@@ -480,7 +482,7 @@ namespace TorteZa.Core.Managers
             var concatFiltros = filtros.Concat(filtrosCategorias);
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = tipoPeriodicidad != TipoPeriodicidad.Personalizado,
+                AgruparPorPeriodos = tipoPeriodicidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = tipoPeriodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = concatFiltros.ToList()
@@ -563,7 +565,7 @@ namespace TorteZa.Core.Managers
 
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = tipoPeriodicidad != TipoPeriodicidad.Personalizado,
+                AgruparPorPeriodos = tipoPeriodicidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = tipoPeriodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtrosCategorias.ToList()
@@ -666,7 +668,7 @@ namespace TorteZa.Core.Managers
             // Obtener las fechas de inicio y fin del principio y fin del periodo correcto
             var periodicidad = GetPeriodicidad();
             DateTime startDate, endDate;
-            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.Personalizado)
+            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.RangoFechas)
             {
                 startDate = periodicidad.FechaInicio;
                 endDate = periodicidad.FechaFin;
@@ -733,7 +735,7 @@ namespace TorteZa.Core.Managers
 
             // Ajustar fechas al principio y fin del periodo segun la periodicidad
             DateTime startDate, endDate;
-            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.Personalizado)
+            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.RangoFechas)
             {
                 startDate = periodicidad.FechaInicio;
                 endDate = periodicidad.FechaFin;
@@ -766,7 +768,7 @@ namespace TorteZa.Core.Managers
 
             // Ajustar fechas al principio y fin del periodo segun la periodicidad
             DateTime startDate, endDate;
-            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.Personalizado)
+            if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.RangoFechas)
             {
                 startDate = periodicidad.FechaInicio;
                 endDate = periodicidad.FechaFin;
@@ -788,7 +790,7 @@ namespace TorteZa.Core.Managers
         {
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.Personalizado,
+                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = periodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = new List<Filtro> { filtro.ToNewPFMFiltro() },
@@ -822,9 +824,9 @@ namespace TorteZa.Core.Managers
             // Outside a custom range, each period ends at the end of the period containing its own
             // start date, and fechaFin1 is ignored. For example, with monthly periods and
             // fechaInicio1 2024-03-10, the range is 2024-03-01 to 2024-03-31.
-            DateTime endDate1 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
+            DateTime endDate1 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
             DateTime startDate2 = GetFirstDayOfPeriod(fechaInicio2, periodicidad);
-            DateTime endDate2 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
+            DateTime endDate2 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
             // The main filter spans the union of both periods, so that each series filter falls
             // inside it.
             var startDateMin = startDate1 < startDate2 ? startDate1 : startDate2;
@@ -847,7 +849,7 @@ namespace TorteZa.Core.Managers
             var serieRequest = new SeriesRequest
             {
                 AgruparPorPeriodos = false,
-                Periodicidad = TipoPeriodicidad.Personalizado.ToNewPeriodicidadPFM(),
+                Periodicidad = TipoPeriodicidad.RangoFechas.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtros1.Concat(filtros2).ToList()
             };
@@ -886,9 +888,9 @@ namespace TorteZa.Core.Managers
             DateTime startDate1 = GetFirstDayOfPeriod(fechaInicio1, periodicidad);
             // Same date rule as the income/expense comparison: outside a custom range, only the
             // start dates decide each period.
-            DateTime endDate1 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
+            DateTime endDate1 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
             DateTime startDate2 = GetFirstDayOfPeriod(fechaInicio2, periodicidad);
-            DateTime endDate2 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
+            DateTime endDate2 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
             var startDateMin = startDate1 < startDate2 ? startDate1 : startDate2;
             var endDateMax = endDate1 < endDate2 ? endDate2 : endDate1;
 
@@ -912,7 +914,7 @@ namespace TorteZa.Core.Managers
 
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.Personalizado,
+                AgruparPorPeriodos = periodicidad != TipoPeriodicidad.RangoFechas,
                 Periodicidad = periodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtrosCategorias1.Concat(filtrosCategorias2).ToList()
@@ -945,9 +947,9 @@ namespace TorteZa.Core.Managers
 
             // Ajustar fechas al principio y fin del periodo segun la periodicidad 
             DateTime startDate1 = GetFirstDayOfPeriod(fechaInicio1, periodicidad);
-            DateTime endDate1 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
+            DateTime endDate1 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin1, periodicidad) : GetLastDayOfPeriod(fechaInicio1, periodicidad);
             DateTime startDate2 = GetFirstDayOfPeriod(fechaInicio2, periodicidad);
-            DateTime endDate2 = periodicidad == TipoPeriodicidad.Personalizado ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
+            DateTime endDate2 = periodicidad == TipoPeriodicidad.RangoFechas ? GetLastDayOfPeriod(fechaFin2, periodicidad) : GetLastDayOfPeriod(fechaInicio2, periodicidad);
             var startDateMin = startDate1 < startDate2 ? startDate1 : startDate2;
             var endDateMax = endDate1 < endDate2 ? endDate2 : endDate1;
 
@@ -973,7 +975,7 @@ namespace TorteZa.Core.Managers
 
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = periodicidad.ToNewPeriodicidadPFM() == TipoPeriodicidad.Personalizado.ToNewPeriodicidadPFM() ? false : true,
+                AgruparPorPeriodos = periodicidad.ToNewPeriodicidadPFM() == TipoPeriodicidad.RangoFechas.ToNewPeriodicidadPFM() ? false : true,
                 Periodicidad = periodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtros1.Concat(filtros2).Concat(filtrosCategorias1).Concat(filtrosCategorias2).ToList()
@@ -994,7 +996,7 @@ namespace TorteZa.Core.Managers
 
             // Custom ranges return the raw series. Every other period type instead applies Select
             // with each period's own start date.
-            if (periodicidad == TipoPeriodicidad.Personalizado)
+            if (periodicidad == TipoPeriodicidad.RangoFechas)
             {
                 return new ComparativaIngresosGastosCategoriasCompletaResponse
                 {
@@ -1060,7 +1062,7 @@ namespace TorteZa.Core.Managers
             OldFiltro filtro = FiltrosHelper.IdsCategorias(FiltrosHelper.RangoFechas(baseFiltro, startDateEstimado, endDate), new List<string> { Math.Abs(idCategoria).ToString() });
             var serieRequest = new SeriesRequest
             {
-                AgruparPorPeriodos = periodicidad.ToNewPeriodicidadPFM() == TipoPeriodicidad.Personalizado.ToNewPeriodicidadPFM() ? false : true,
+                AgruparPorPeriodos = periodicidad.ToNewPeriodicidadPFM() == TipoPeriodicidad.RangoFechas.ToNewPeriodicidadPFM() ? false : true,
                 Periodicidad = periodicidad.ToNewPeriodicidadPFM(),
                 Filtro = filtro.ToNewPFMFiltro(),
                 FiltrosSeries = filtrosSeries
@@ -1235,7 +1237,7 @@ namespace TorteZa.Core.Managers
                     return fecha.AddDays(difference_from_monday);
                 case TipoPeriodicidad.Diario:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day); ;
-                case TipoPeriodicidad.Personalizado:
+                case TipoPeriodicidad.RangoFechas:
                 default:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day); ;
             }
@@ -1263,7 +1265,7 @@ namespace TorteZa.Core.Managers
                     return fecha.AddDays(difference_to_sunday);
                 case TipoPeriodicidad.Diario:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day); ;
-                case TipoPeriodicidad.Personalizado:
+                case TipoPeriodicidad.RangoFechas:
                 default:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day); ;
             }
@@ -1286,7 +1288,7 @@ namespace TorteZa.Core.Managers
                     return TipoPeriodicidad.Diario;
                 case TipoPeriodicidad.Diario:
                     throw new NotImplementedException("Distribucion de gastos no definida para periocidad diaria");
-                case TipoPeriodicidad.Personalizado:
+                case TipoPeriodicidad.RangoFechas:
                     throw new NotImplementedException("Distribucion de gastos no definida para rango de fechas");
                 default:
                     throw new NotImplementedException("Distribucion de gastos no definida para esta periodicidad");

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoSeguro = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoSeguro;
 
 namespace TorteZa.Core.Managers
 {
@@ -40,9 +41,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionAutoWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Auto.ToString(),
+                    LogoNombre = TipoSeguro.Autos.ToString(),
                     Nombre = "Seguro de Auto",
-                    TipoSeguro = TipoSeguro.Auto
+                    TipoSeguro = TipoSeguro.Autos
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroHogar))
@@ -155,7 +156,7 @@ namespace TorteZa.Core.Managers
                 case TipoSeguro.Hogar:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroHogar;
                     break;
-                case TipoSeguro.Auto:
+                case TipoSeguro.Autos:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroAutomovil;
                     break;
                 case TipoSeguro.Salud:
@@ -185,7 +186,7 @@ namespace TorteZa.Core.Managers
             switch (tipoSeguro.Ramo)
             {
                 case Ramo.Auto:
-                    return TipoSeguro.Auto;
+                    return TipoSeguro.Autos;
                 case Ramo.Decesos:
                     return TipoSeguro.Decesos;
                 case Ramo.Hogar:

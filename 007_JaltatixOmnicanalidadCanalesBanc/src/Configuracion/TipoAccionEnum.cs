@@ -13,12 +13,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
         Llamada = 4,
         Video = 5,
         Command = 6,
-        AppAbreSeccionEnApp,
-        WebAbreBrowserExterno,
         WebAbreTabAppSegura,
-        WebAbreInAppBrowser,
         WebEmailClient,
-        WebSMSClient,
-        ApplicationLlamarTelefono
+        WebSMSClient
     }
 }

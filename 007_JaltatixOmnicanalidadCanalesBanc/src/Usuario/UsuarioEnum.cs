@@ -78,7 +78,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Backoffice,
     TALVOTIX_DIRECTO,
     Tarjeta,
-    PosicionGlobal
+    PosicionGlobal,
+    Titular,
+    Jv,
+    Jc,
+    Usuario,
+    PremiumEmpresa,
+    Consulta_ivirtual
   }
 
   #endregion

@@ -8,6 +8,8 @@ using TorteZa.Core.Services.Jaltatix;
 using MvvmCross;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using TipoSatisfaccion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoSatisfaccion;
+using UsuariosSatisfaccionContestarRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.UsuariosSatisfaccionContestarRequest;
 
 namespace TorteZa.Core.JaltatixManagers.Usuario
 {
