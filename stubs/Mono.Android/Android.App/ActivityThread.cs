@@ -68,13 +68,17 @@ namespace Android.App
 			activity.PerformCreate (null);
 			activity.State = ActivityState.Created;
 			Notify (c => c.OnActivityCreated (activity, null));
-			if (activity.IsFinishing)
+			if (activity.IsFinishing) {
+				FinishStarted (activity, top);
 				return;
+			}
 			activity.PerformStart ();
 			activity.State = ActivityState.Started;
 			Notify (c => c.OnActivityStarted (activity));
-			if (activity.IsFinishing)
+			if (activity.IsFinishing) {
+				FinishStarted (activity, top);
 				return;
+			}
 			activity.PerformResume ();
 			activity.State = ActivityState.Resumed;
 			Notify (c => c.OnActivityResumed (activity));
@@ -86,11 +90,24 @@ namespace Android.App
 			}
 		}
 
+		/// <summary>An activity that finished while it was being created or started: it is destroyed once
+		/// that step is over, and the one below comes back.</summary>
+		static void FinishStarted (Activity activity, Activity below)
+		{
+			Destroy (activity);
+			if (activity.Caller != null && activity.RequestCode >= 0)
+				activity.Caller.DeliverResult (activity.RequestCode, activity.ResultCode, activity.ResultData);
+			if (below != null && Current == below)
+				Resume (below);
+		}
+
 		internal static void Finish (Activity activity)
 		{
 			if (activity.IsFinishing && activity.State == ActivityState.Destroyed)
 				return;
 			activity.IsFinishing = true;
+			if (activity.State == ActivityState.Initialized || activity.State == ActivityState.Created)
+				return;
 			bool wasTop = Current == activity;
 			Destroy (activity);
 			if (activity.Caller != null && activity.RequestCode >= 0)
