@@ -1081,7 +1081,7 @@ namespace TorteZa.Core.Managers
             {
                 Estimado = ultimoMesAnteriorAnyoAnterior,
                 Valor = primerMesActualAnyoActual,
-                TipoCategoria = (categoria?.TipoCategoria ?? PFMFinanzasManager.INGRESOS) == PFMFinanzasManager.INGRESOS ? MisFinanzasTipoSerieEnum.Ingreso : MisFinanzasTipoSerieEnum.Gasto,
+                TipoCategoria = (categoria?.TipoCategoria ?? PFMFinanzasManager.INGRESOS) == PFMFinanzasManager.INGRESOS ? MisFinanzasTipoSerieEnum.Ingresos : MisFinanzasTipoSerieEnum.Gastos,
                 FechaGastoActual = endDate,
                 FechaGastoAnioAnterior = startDateEstimado
             };

@@ -1,0 +1,10 @@
+namespace TorteZa.Core.Services
+{
+    /// <summary>
+    /// Whether the phone can reach the network.
+    /// </summary>
+    public interface IConnectivityService
+    {
+        bool ConnectionEnabled();
+    }
+}

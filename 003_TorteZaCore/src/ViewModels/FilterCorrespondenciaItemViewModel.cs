@@ -1,0 +1,6 @@
+namespace TorteZa.Core.ViewModels
+{
+    public class FilterCorrespondenciaItemViewModel : ParcialBaseViewModel
+    {
+    }
+}
