@@ -4,11 +4,6 @@ namespace Android.Gms.Common
 	internal static class Imported { }
 }
 
-namespace Android.Gms.Common.Apis
-{
-	internal static class Imported { }
-}
-
 namespace Android.Gms.Tasks
 {
 	internal static class Imported { }

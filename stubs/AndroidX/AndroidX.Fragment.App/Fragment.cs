@@ -73,7 +73,7 @@ namespace AndroidX.Fragment.App
 
 		public bool RetainInstance { get; set; }
 
-		public bool HasOptionsMenu { get; private set; }
+		public bool HasOptionsMenu { get; set; }
 
 		public void SetHasOptionsMenu (bool hasMenu) => HasOptionsMenu = hasMenu;
 
@@ -154,6 +154,8 @@ namespace AndroidX.Fragment.App
 		public virtual void OnCreateOptionsMenu (IMenu menu, MenuInflater inflater) { }
 
 		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
+
+		public virtual void OnPrepareOptionsMenu (IMenu menu) { }
 
 		public virtual void OnLowMemory () { }
 

@@ -123,6 +123,13 @@ namespace AndroidX.RecyclerView.Widget
 
 		public View FindChildViewUnder (float x, float y) => null;
 
+		/// <summary>The scrolled range in pixels: the rows' heights added up; the extent is the list's height.</summary>
+		public virtual int ComputeVerticalScrollRange () => Enumerable.Range (0, ChildCount).Sum (i => GetChildAt (i).Height);
+
+		public virtual int ComputeVerticalScrollOffset () => ScrollY;
+
+		public virtual int ComputeVerticalScrollExtent () => Height;
+
 		/// <summary>Makes and binds a holder for every item of the adapter.</summary>
 		void Populate ()
 		{

@@ -46,6 +46,8 @@ namespace Android.App
 
 		public Application Application => ApplicationContext as Application;
 
+		public ComponentName ComponentName => new ComponentName (this, GetType ());
+
 		public string Title { get; set; }
 
 		public ScreenOrientation RequestedOrientation { get; set; }
@@ -60,6 +62,8 @@ namespace Android.App
 
 		/// <summary>Whether this is the bottom activity of the back stack.</summary>
 		public bool IsTaskRoot => ActivityThread.Activities.FirstOrDefault () == this;
+
+		public virtual bool OnSearchRequested () => false;
 
 		public virtual void StartSearch (string initialQuery, bool selectInitialQuery, Bundle appSearchData, bool globalSearch) { }
 

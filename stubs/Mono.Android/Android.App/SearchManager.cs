@@ -12,5 +12,7 @@ namespace Android.App
 		public const string SuggestColumnIntentData = "suggest_intent_data";
 
 		public SearchableInfo GetSearchableInfo (ComponentName componentName) => null;
+
+		public static SearchManager FromContext (Context context) => context.GetSystemService (Context.SearchService) as SearchManager ?? new SearchManager ();
 	}
 }

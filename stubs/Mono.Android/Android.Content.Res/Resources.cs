@@ -93,11 +93,11 @@ namespace Android.Content.Res
 		public bool GetBoolean (int id) => bool.Parse (Resolve (Value (id, "bool").Value, "bool"));
 
 		[Obsolete]
-		public int GetColor (int id) => GetColor (id, null);
+		public Color GetColor (int id) => GetColor (id, null);
 
-		public int GetColor (int id, Theme theme) => Color.ParseColor (Resolve (Value (id, "color").Value.Trim (), "color")).ToArgb ();
+		public Color GetColor (int id, Theme theme) => Color.ParseColor (Resolve (Value (id, "color").Value.Trim (), "color"));
 
-		public ColorStateList GetColorStateList (int id) => ColorStateList.ValueOf (new Color (GetColor (id, null)));
+		public ColorStateList GetColorStateList (int id) => ColorStateList.ValueOf (GetColor (id, null));
 
 		public ColorStateList GetColorStateList (int id, Theme theme) => GetColorStateList (id);
 
@@ -132,7 +132,7 @@ namespace Android.Content.Res
 		{
 			var (kind, name) = Entry (id);
 			if (kind == "color")
-				return new ColorDrawable (new Color (GetColor (id, theme)));
+				return new ColorDrawable (GetColor (id, theme));
 			return new Drawable { ResourceId = id, Name = name };
 		}
 

@@ -44,7 +44,7 @@ namespace Android.Content.Res
 				return kind switch {
 					"string" => resources.GetString (id),
 					"dimen" => resources.GetDimension (id).ToString (CultureInfo.InvariantCulture) + "px",
-					"color" => "#" + ((uint) resources.GetColor (id, null)).ToString ("x8"),
+					"color" => "#" + ((uint) resources.GetColor (id, null).ToArgb ()).ToString ("x8"),
 					"integer" => resources.GetInteger (id).ToString (CultureInfo.InvariantCulture),
 					"bool" => resources.GetBoolean (id).ToString (),
 					_ => text,

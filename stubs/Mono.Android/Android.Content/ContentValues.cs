@@ -21,5 +21,7 @@ namespace Android.Content
 		public bool ContainsKey (string key) => values.ContainsKey (key);
 
 		public int Size () => values.Count;
+
+		public void Clear () => values.Clear ();
 	}
 }

@@ -41,6 +41,7 @@ namespace Android.Content
 		public const string NfcService = "nfc";
 		public const string FingerprintService = "fingerprint";
 		public const string DownloadService = "download";
+		public const string SearchService = "search";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new ();
 

@@ -3,6 +3,11 @@ namespace Android.OS
 {
 	public enum BuildVersionCodes
 	{
+		JellyBean = 16,
+		JellyBeanMr1 = 17,
+		JellyBeanMr2 = 18,
+		Kitkat = 19,
+		KitkatWatch = 20,
 		Lollipop = 21,
 		LollipopMr1 = 22,
 		M = 23,

@@ -43,6 +43,8 @@ namespace Android.Views
 		/// <summary>The factory of the context the inflater works for (an activity), asked after the others.</summary>
 		public IFactory2 PrivateFactory { get; set; }
 
+		public static LayoutInflater FromContext (Context context) => From (context);
+
 		public static LayoutInflater From (Context context) => context.GetSystemService (Context.LayoutInflaterService) as LayoutInflater ?? new LayoutInflater (context);
 
 		public virtual LayoutInflater CloneInContext (Context newContext) => new LayoutInflater (this, newContext);

@@ -60,7 +60,24 @@ namespace Android.Views
 
 		public virtual int Id { get; set; } = NoId;
 
-		public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
+		ViewStates visibility = ViewStates.Visible;
+
+		/// <summary>The visibility; a change is told to OnVisibilityChanged of the view and its descendants.</summary>
+		public virtual ViewStates Visibility {
+			get => visibility;
+			set {
+				if (visibility == value)
+					return;
+				visibility = value;
+				DispatchVisibilityChanged (this, value);
+			}
+		}
+
+		internal virtual void DispatchVisibilityChanged (View changedView, ViewStates visibility) => OnVisibilityChanged (changedView, visibility);
+
+		protected virtual void OnVisibilityChanged (View changedView, ViewStates visibility) { }
+
+		public virtual bool Pressed { get; set; }
 
 		public virtual bool Enabled { get; set; } = true;
 

@@ -136,6 +136,13 @@ namespace Android.Views
 			return null;
 		}
 
+		internal override void DispatchVisibilityChanged (View changedView, ViewStates visibility)
+		{
+			base.DispatchVisibilityChanged (changedView, visibility);
+			foreach (var child in children.ToArray ())
+				child.DispatchVisibilityChanged (changedView, visibility);
+		}
+
 		internal override void DispatchAttached (bool attached)
 		{
 			base.DispatchAttached (attached);

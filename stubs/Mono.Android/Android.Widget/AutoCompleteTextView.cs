@@ -33,7 +33,10 @@ namespace Android.Widget
 
 		public event EventHandler<AdapterView.ItemSelectedEventArgs> ItemSelected;
 
-		public IListAdapter Adapter => adapter;
+		public IListAdapter Adapter {
+			get => adapter;
+			set => adapter = value;
+		}
 
 		public AdapterView.IOnItemClickListener OnItemClickListener { get; set; }
 

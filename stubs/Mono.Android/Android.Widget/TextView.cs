@@ -241,6 +241,30 @@ namespace Android.Widget
 
 		Drawable DrawableOf (int id) => id == 0 ? null : Context.Resources.GetDrawable (id, null);
 
+		internal static string Clipboard { get; set; }
+
+		/// <summary>A context menu action on the text: copy, cut, paste or select all, through the app's clipboard.</summary>
+		public virtual bool OnTextContextMenuItem (int id)
+		{
+			switch (id) {
+			case Android.Resource.Id.Copy:
+				Clipboard = Text;
+				return true;
+			case Android.Resource.Id.Cut:
+				Clipboard = Text;
+				Text = "";
+				return true;
+			case Android.Resource.Id.Paste:
+				if (Clipboard != null)
+					Text += Clipboard;
+				return true;
+			case Android.Resource.Id.SelectAll:
+				(this as EditText)?.SelectAll ();
+				return true;
+			}
+			return false;
+		}
+
 		/// <summary>The editor action (the keyboard's action key): EditorAction handlers, else OnEditorAction.</summary>
 		public virtual void OnEditorAction (ImeAction actionCode)
 		{

@@ -8,6 +8,9 @@ namespace Android
 			public const int Content = 16908290;
 			public const int Home = 16908332;
 			public const int Paste = 16908322;
+			public const int Copy = 16908321;
+			public const int Cut = 16908320;
+			public const int SelectAll = 16908319;
 			public const int Text1 = 16908308;
 		}
 

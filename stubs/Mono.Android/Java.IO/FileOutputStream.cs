@@ -24,12 +24,10 @@ namespace Java.IO
 
 		public override void Write (int b) => stream.WriteByte ((byte) b);
 
-		public void Write (byte [] b) => stream.Write (b, 0, b.Length);
+		public override void Write (byte [] b, int off, int len) => stream.Write (b, off, len);
 
-		public void Write (byte [] b, int off, int len) => stream.Write (b, off, len);
+		public override void Flush () => stream.Flush ();
 
-		public void Flush () => stream.Flush ();
-
-		public void Close () => stream.Dispose ();
+		public override void Close () => stream.Dispose ();
 	}
 }

@@ -23,5 +23,17 @@ namespace Java.IO
 		/// <summary>Java's OutputStream.write(int): writes the low eight bits of b.</summary>
 		[Register ("write", "(I)V", "")]
 		public abstract void Write (int b);
+
+		public virtual void Write (byte [] buffer) => Write (buffer, 0, buffer.Length);
+
+		public virtual void Write (byte [] buffer, int offset, int count)
+		{
+			for (int i = 0; i < count; i++)
+				Write (buffer [offset + i]);
+		}
+
+		public virtual void Flush () { }
+
+		public virtual void Close () { }
 	}
 }

@@ -16,5 +16,29 @@ namespace Java.Net
 		protected override Type ThresholdType => _members.ManagedPeerType;
 
 		protected URL (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		readonly System.Uri uri;
+
+		public URL (string spec)
+		{
+			if (!System.Uri.TryCreate (spec, UriKind.Absolute, out uri))
+				throw new MalformedURLException ("no protocol: " + spec);
+		}
+
+		public override string ToString () => uri?.ToString () ?? base.ToString ();
+
+		/// <summary>The resource's content: a file, or the body of an HTTP GET.</summary>
+		public Stream OpenStream ()
+		{
+			if (uri.IsFile)
+				return System.IO.File.OpenRead (uri.LocalPath);
+			try {
+				using var client = new System.Net.Http.HttpClient ();
+				var bytes = client.GetByteArrayAsync (uri).GetAwaiter ().GetResult ();
+				return new MemoryStream (bytes);
+			} catch (System.Net.Http.HttpRequestException e) {
+				throw new Java.IO.IOException (e.Message);
+			}
+		}
 	}
 }

@@ -10,6 +10,8 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using AndroidX.Fragment.App;
+using DialogFragment = AndroidX.Fragment.App.DialogFragment;
+using Fragment = AndroidX.Fragment.App.Fragment;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Presenters;
@@ -118,6 +120,8 @@ namespace MvvmCross.Platforms.Android.Presenters
             var tag = attribute.Tag ?? view.FullName;
             if (!string.IsNullOrEmpty(attribute.PopBackStackImmediateName))
                 manager.PopBackStackImmediate(attribute.PopBackStackImmediateName, attribute.PopBackStackImmediateFlag == MvxPopBackStack.Inclusive ? FragmentManager.PopBackStackInclusive : 0);
+            if (attribute.PopBackStack == MvxPopBackStack.PopToTop)
+                manager.PopBackStackImmediate(null, FragmentManager.PopBackStackInclusive);
             var fragment = CreateFragment(view, request);
             var transaction = manager.BeginTransaction();
             transaction.Replace(attribute.FragmentContentId, fragment, tag);

@@ -16,6 +16,8 @@ namespace Android.Gms.Location
 			return Task.CompletedTask;
 		}
 
+		public Task RemoveLocationUpdates (LocationCallback callback) => RemoveLocationUpdatesAsync (callback);
+
 		public Task RemoveLocationUpdatesAsync (LocationCallback callback)
 		{
 			callbacks.Remove (callback);

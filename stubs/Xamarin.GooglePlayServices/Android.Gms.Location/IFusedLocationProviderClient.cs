@@ -14,5 +14,7 @@ namespace Android.Gms.Location
 		Task RequestLocationUpdatesAsync (LocationRequest request, LocationCallback callback, Looper looper);
 
 		Task RemoveLocationUpdatesAsync (LocationCallback callback);
+
+		Task RemoveLocationUpdates (LocationCallback callback);
 	}
 }

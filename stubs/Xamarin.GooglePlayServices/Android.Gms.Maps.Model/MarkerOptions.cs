@@ -32,6 +32,8 @@ namespace Android.Gms.Maps.Model
 
 		public MarkerOptions SetIcon (BitmapDescriptor icon) { Icon = icon; return this; }
 
+		public MarkerOptions InvokeIcon (BitmapDescriptor icon) => SetIcon (icon);
+
 		public MarkerOptions InvokeVisible (bool visible) { Visible = visible; return this; }
 
 		public MarkerOptions InvokeZIndex (float zIndex) { ZIndex = zIndex; return this; }

@@ -1,6 +1,7 @@
 // Stand-in for MvvmCross's MvxFragmentPresentationAttribute: the view is a fragment shown in the
 // container of the given id of the activity that hosts the given view model (shown first where
-// another activity is on top), added to the back stack where asked.
+// another activity is on top), added to the back stack where asked. The container id may also be
+// given as layoutId.
 using MvvmCross.Presenters.Attributes;
 
 namespace MvvmCross.Platforms.Android.Presenters.Attributes
@@ -22,10 +23,13 @@ namespace MvvmCross.Platforms.Android.Presenters.Attributes
             string tag = null,
             string popBackStackImmediateName = "",
             MvxPopBackStack popBackStackImmediateFlag = MvxPopBackStack.Inclusive,
-            bool fragmentArgumentsBinding = false)
+            bool fragmentArgumentsBinding = false,
+            int layoutId = 0,
+            MvxPopBackStack popBackStack = MvxPopBackStack.None)
         {
             ActivityHostViewModelType = activityHostViewModelType;
-            FragmentContentId = fragmentContentId;
+            FragmentContentId = layoutId != 0 ? layoutId : fragmentContentId;
+            PopBackStack = popBackStack;
             AddToBackStack = addToBackStack;
             EnterAnimation = enterAnimation;
             ExitAnimation = exitAnimation;
@@ -67,5 +71,8 @@ namespace MvvmCross.Platforms.Android.Presenters.Attributes
         public MvxPopBackStack PopBackStackImmediateFlag { get; set; }
 
         public bool FragmentArgumentsBinding { get; set; }
+
+        /// <summary>PopToTop: the host's back stack is emptied before the fragment is shown.</summary>
+        public MvxPopBackStack PopBackStack { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace MvvmCross.Platforms.Android.Presenters.Attributes
     {
         None = 0,
         Inclusive = 1,
+        PopToTop = 2,
     }
 }
