@@ -67,6 +67,8 @@ namespace Android.Content
 
 		public Android.Net.Uri Data { get; set; }
 
+		public string DataString => Data?.ToString ();
+
 		public string Type { get; set; }
 
 		public ActivityFlags Flags { get; set; }
