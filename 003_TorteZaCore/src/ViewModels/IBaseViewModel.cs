@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.OneClick;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels
