@@ -80,7 +80,7 @@ namespace TorteZa.Core.ViewModels
                 // A missing surname part leaves its slot empty, which can give a double or
                 // trailing space, for example "Ana Ruiz ".
                 Destinatario = $"{InputParameter.Operacion.DatosDestinatario.Nombre} {InputParameter.Operacion.DatosDestinatario.Apellido1} {InputParameter.Operacion.DatosDestinatario.Apellido2}";
-                EsDomicilio = InputParameter?.Operacion?.TipoOrden == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.TipoOrden.Domicilio;
+                EsDomicilio = InputParameter?.Operacion?.TipoOrden == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.TipoOrden.EnviarDomicilioEfectivoCorreosCash;
                 TipoRetirada = EsDomicilio ? GetLocalizedText("SacarEfectivoDomicilio") : GetLocalizedText("SacarEfectivoOficina");
                 Importe = new AmountViewModel(Convert.ToDouble(InputParameter.Operacion.Importe), "€");
                 Comision = new AmountViewModel(Convert.ToDouble(InputParameter.Operacion.Comision), "€");

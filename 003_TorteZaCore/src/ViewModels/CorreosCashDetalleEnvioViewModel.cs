@@ -65,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             // EstadoActual is set first: its setter refreshes the cancel command, and the history
             // below compares against it.
             EstadoActual = detalle.Estado;
-            EsDevueltoOtrasCausas = detalle.Estado == EstadoOrden.DevueltaOtrasCausas;
+            EsDevueltoOtrasCausas = detalle.Estado == EstadoOrden.DEVUELTO_POR_OTRAS_CAUSAS;
 
             Estados = detalle.HistoricoEstados.Select(e => new CorreosCashOperacionEstadoViewModel
             {
@@ -99,14 +99,14 @@ namespace TorteZa.Core.ViewModels
 
         private string GetDescripcionEstado(EstadoOrden estado) => estado switch
         {
-            EstadoOrden.EnAdmision => GetLocalizedText("DescripcionEnAdmision"),
-            EstadoOrden.Completada => GetLocalizedText("DescripcionCompletada"),
-            EstadoOrden.Caducada => GetLocalizedText("DescripcionCaducada"),
-            EstadoOrden.Cancelada => GetLocalizedText("DescripcionCancelada"),
-            EstadoOrden.DevueltaCancelacion => GetLocalizedText("DescripcionDevueltaCancelacion"),
-            EstadoOrden.DevueltaCaducada => GetLocalizedText("DescripcionDevueltaCaducidad"),
-            EstadoOrden.EnReparto => GetLocalizedText("DescripcionEnReparto"),
-            EstadoOrden.Avisado => GetLocalizedText("DescripcionAvisado"),
+            EstadoOrden.EN_ADMISION => GetLocalizedText("DescripcionEnAdmision"),
+            EstadoOrden.COMPLETADA => GetLocalizedText("DescripcionCompletada"),
+            EstadoOrden.CADUCADA => GetLocalizedText("DescripcionCaducada"),
+            EstadoOrden.CANCELADA => GetLocalizedText("DescripcionCancelada"),
+            EstadoOrden.DEVUELTO_POR_CANCELACION => GetLocalizedText("DescripcionDevueltaCancelacion"),
+            EstadoOrden.DEVUELTO_POR_CADUCIDAD => GetLocalizedText("DescripcionDevueltaCaducidad"),
+            EstadoOrden.EN_REPARTO => GetLocalizedText("DescripcionEnReparto"),
+            EstadoOrden.AVISADO => GetLocalizedText("DescripcionAvisado"),
             _ => string.Empty
         };
 
@@ -210,7 +210,7 @@ namespace TorteZa.Core.ViewModels
                     Title = GetLocalizedText("RepetirOperacion"),
                     Formulario = new CorreosCashFormularioEnvio()
                     {
-                        TipoEnvio = TipoOrden.Receptor,
+                        TipoEnvio = TipoOrden.EnviarDomicilioEfectivoCorreosCash,
                         Importe = this.Importe,
                         Cuenta = this.Cuenta,
                         Nombre = detalle.DatosDestinatario.Nombre,
@@ -271,7 +271,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteCancelarOperacionCommand()
         {
             // Cancelling is allowed only while the order is Avisado or EnAdmision.
-            return EstadoActual == EstadoOrden.Avisado || EstadoActual == EstadoOrden.EnAdmision;
+            return EstadoActual == EstadoOrden.AVISADO || EstadoActual == EstadoOrden.EN_ADMISION;
         }
         #endregion
 

@@ -122,17 +122,17 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
     {
         switch (estado)
         {
-            case EstadoOrden.EnAdmision:
+            case EstadoOrden.EN_ADMISION:
                 return GetLocalizedText("DescripcionEnAdmision");
-            case EstadoOrden.Completada:
+            case EstadoOrden.COMPLETADA:
                 return GetLocalizedText("DescripcionCompletada");
-            case EstadoOrden.Caducada:
+            case EstadoOrden.CADUCADA:
                 return GetLocalizedText("DescripcionCaducada");
-            case EstadoOrden.Cancelada:
+            case EstadoOrden.CANCELADA:
                 return GetLocalizedText("DescripcionCancelada");
-            case EstadoOrden.DevueltaPorCancelacion:
+            case EstadoOrden.DEVUELTO_POR_CANCELACION:
                 return GetLocalizedText("DescripcionDevueltaCancelacion");
-            case EstadoOrden.DevueltaPorCaducidad:
+            case EstadoOrden.DEVUELTO_POR_CADUCIDAD:
                 return GetLocalizedText("DescripcionDevueltaCaducidad");
             default:
                 return string.Empty;
@@ -257,7 +257,7 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
                 Title = GetLocalizedText("RepetirOperacion"),
                 Formulario = new CorreosCashFormularioEnvio
                 {
-                    TipoEnvio = TipoOrden.Oficina,
+                    TipoEnvio = TipoOrden.EnviarOficinaEfectivoCorreosCash,
                     Importe = Importe,
                     Cuenta = Cuenta,
                     Nombre = detalle.DatosDestinatario.Nombre,
@@ -315,7 +315,7 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
     bool CanExecuteCancelarOperacionCommand()
     {
         return EstadoActual == EstadoOrden.Disponible ||
-               EstadoActual == EstadoOrden.EnAdmision;
+               EstadoActual == EstadoOrden.EN_ADMISION;
     }
 
 

@@ -18,11 +18,11 @@ namespace TorteZa.Core.ViewModels
         public bool AñoActualSeleccionado { get; set; }
 
         /// <summary>
-        /// RetradaOficina is not in the list, so choosing that type alone leaves the filter
+        /// EnviarOficinaEfectivoCorreosCash is not in the list, so choosing that type alone leaves the filter
         /// inactive. Any status, text field, date or preset period makes it active.
         /// </summary>
-        public bool Activo => TipoOperacion == TipoOrden.IngresoFondos ||
-            TipoOperacion == TipoOrden.RetradaDomicilio ||
+        public bool Activo => TipoOperacion == TipoOrden.DepositarSucursal ||
+            TipoOperacion == TipoOrden.EnviarDomicilioEfectivoCorreosCash ||
             Estado != null ||
             !string.IsNullOrEmpty(Nombre) ||
             !string.IsNullOrEmpty(PrimerApellido) ||

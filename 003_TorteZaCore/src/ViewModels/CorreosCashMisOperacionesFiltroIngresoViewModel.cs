@@ -448,7 +448,7 @@ namespace TorteZa.Core.ViewModels
                 // account's IBAN, and both Cuenta and Estado are null when nothing is selected.
                 CorreosCashMisOperacionesFiltro filtro = new CorreosCashMisOperacionesFiltro
                 {
-                    TipoOperacion = TipoOrden.Recogida,
+                    TipoOperacion = TipoOrden.DepositarSucursal,
                     FechaDesde = FechaDesde,
                     FechaHasta = FechaHasta,
                     Ultimos90DiasSeleccionado = Ultimos90DiasSeleccionado,

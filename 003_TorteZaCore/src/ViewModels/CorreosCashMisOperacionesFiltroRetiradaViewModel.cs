@@ -47,8 +47,8 @@ public class CorreosCashMisOperacionesFiltroRetiradaViewModel
 
 			if (filtro != null)
 			{
-				DomicilioSeleccionado = filtro.TipoOperacion == TipoOrden.Domicilio;
-				OficinaSeleccionada = filtro.TipoOperacion == TipoOrden.Oficina;
+				DomicilioSeleccionado = filtro.TipoOperacion == TipoOrden.EnviarDomicilioEfectivoCorreosCash;
+				OficinaSeleccionada = filtro.TipoOperacion == TipoOrden.EnviarOficinaEfectivoCorreosCash;
 				Nombre = filtro.Nombre;
 				PrimerApellido = filtro.PrimerApellido;
 				SegundoApellido = filtro.SegundoApellido;
@@ -403,11 +403,11 @@ public class CorreosCashMisOperacionesFiltroRetiradaViewModel
 			// If neither type is selected, TipoOperacion keeps its default value.
 			if (DomicilioSeleccionado)
 			{
-				filtro.TipoOperacion = TipoOrden.Domicilio;
+				filtro.TipoOperacion = TipoOrden.EnviarDomicilioEfectivoCorreosCash;
 			}
 			else if (OficinaSeleccionada)
 			{
-				filtro.TipoOperacion = TipoOrden.Oficina;
+				filtro.TipoOperacion = TipoOrden.EnviarOficinaEfectivoCorreosCash;
 			}
 
 			IEventoManager eventoManager = Mvx.IoCProvider.Resolve<IEventoManager>();

@@ -20,22 +20,22 @@ namespace TorteZa.Core.ViewModels
             // while the status and account are still set.
             switch (op.TipoOrden)
             {
-                case TipoOrden.IngresoFondos:
+                case TipoOrden.DepositarSucursal:
                     Titulo = string.Format(GetLocalizedText("Localizador"), op.Localizador);
                     Subtitulo = op.NombreCompleto;
                     // The decimal amount goes through double for AmountViewModel, always in euros.
                     Importe = new AmountViewModel(Convert.ToDouble(op.Importe), "€");
                     break;
-                case TipoOrden.RetradaDomicilio:
+                case TipoOrden.EnviarDomicilioEfectivoCorreosCash:
                     Titulo = op.NombreCompleto;
                     Subtitulo = op.DireccionEnvio;
                     Importe = new AmountViewModel(Convert.ToDouble(op.Importe), "€");
                     break;
                 // Office withdrawals have no subtitle. A cancelled order with a zero amount gets a
                 // null Amount instead of 0, so no zero figure is shown.
-                case TipoOrden.RetradaOficina:
+                case TipoOrden.EnviarOficinaEfectivoCorreosCash:
                     Titulo = op.NombreCompleto;
-                    if (op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.Cancelada || op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CanceladaOperador)
+                    if (op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CANCELADA || op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CanceladaOperador)
                     {
                         if (op.Importe == 0)
                             Importe = new AmountViewModel { Amount = null, Currency = "€" };

@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                 Title = GetLocalizedText("Title");
                 // With no form, TipoEnvio compares unequal, so the screen falls back to the office
                 // variant.
-                EsEnvioDomicilio = InputParameter?.Formulario?.TipoEnvio == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.TipoOrden.RetradaDomicilio;
+                EsEnvioDomicilio = InputParameter?.Formulario?.TipoEnvio == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.TipoOrden.EnviarDomicilioEfectivoCorreosCash;
 
                 var comision = new AmountViewModel(Convert.ToDouble(InputParameter?.Formulario?.IniciarEnviarResponse?.ComisionOperacion), "€");
                 if (EsEnvioDomicilio)

@@ -88,8 +88,8 @@ namespace TorteZa.Core.ViewModels
 
                 // Any shipping type other than DomicilioParticulares, including a missing form, is
                 // treated as collection at a post office.
-                EsDomicilio = InputParameter?.Formulario?.TipoEnvio == TipoOrden.DomicilioParticulares;
-                TipoRetirada = InputParameter?.Formulario?.TipoEnvio == TipoOrden.DomicilioParticulares ? GetLocalizedText("SacarEfectivoDomicilio") : GetLocalizedText("SacarEfectivoOficina");
+                EsDomicilio = InputParameter?.Formulario?.TipoEnvio == TipoOrden.EnviarDomicilioEfectivoCorreosCash;
+                TipoRetirada = InputParameter?.Formulario?.TipoEnvio == TipoOrden.EnviarDomicilioEfectivoCorreosCash ? GetLocalizedText("SacarEfectivoDomicilio") : GetLocalizedText("SacarEfectivoOficina");
                 Direccion = InputParameter?.Formulario?.Direccion;
                 CompletarDireccion = InputParameter?.Formulario?.ComplementoDireccion;
                 // With no form this interpolation yields a single space, never null.

@@ -63,7 +63,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Must be set before InicializarOperacion, which picks the home or office endpoint
                 // from it.
-                EsEnvioDomicilio = InputParameter?.Formulario?.TipoEnvio == TipoOrden.EntregaDomicilio;
+                EsEnvioDomicilio = InputParameter?.Formulario?.TipoEnvio == TipoOrden.EnviarDomicilioEfectivoCorreosCash;
 
                 await InicializarOperacion();
             }

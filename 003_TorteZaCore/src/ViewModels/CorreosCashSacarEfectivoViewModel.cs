@@ -155,7 +155,7 @@ public class CorreosCashSacarEfectivoViewModel
             PrimerApellidoDestinatario = InputParameter.Formulario.PrimerApellido;
             SegundoApellidoDestinatario = InputParameter.Formulario.SegundoApellido;
             await SiguienteDestinatarioCommand.ExecuteAsync();
-            if (InputParameter.Formulario.TipoEnvio == TipoOrden.CorreosCash_DeOficinaADomicilio)
+            if (InputParameter.Formulario.TipoEnvio == TipoOrden.EnviarDomicilioEfectivoCorreosCash)
             {
                 // Choosing a delivery type resets the address and amount, so those fields are set
                 // only after it.
@@ -1254,8 +1254,8 @@ public class CorreosCashSacarEfectivoViewModel
                 {
                     TipoEnvio = (
                         EnvioDomicilioSeleccionado
-                            ? TipoOrden.CorreosCash_DeOficinaADomicilio
-                            : TipoOrden.CorreosCash_DeOficinaAOficina
+                            ? TipoOrden.EnviarDomicilioEfectivoCorreosCash
+                            : TipoOrden.EnviarOficinaEfectivoCorreosCash
                     ),
                     Nombre = NombreDestinatario,
                     PrimerApellido = PrimerApellidoDestinatario,
@@ -1305,8 +1305,8 @@ public class CorreosCashSacarEfectivoViewModel
                     },
                     TipoEnvio = (
                         EnvioDomicilioSeleccionado
-                            ? TipoOrden.CorreosCash_DeOficinaADomicilio
-                            : TipoOrden.CorreosCash_DeOficinaAOficina
+                            ? TipoOrden.EnviarDomicilioEfectivoCorreosCash
+                            : TipoOrden.EnviarOficinaEfectivoCorreosCash
                     ),
                 };
             ICorreosCashManager correosCashManager =

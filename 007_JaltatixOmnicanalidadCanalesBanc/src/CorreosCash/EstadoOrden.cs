@@ -21,6 +21,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
         DEVUELTO_POR_CADUCIDAD = 12,
         Aceptada,
         Pendiente,
-        Recogida
+        Recogida,
+        CanceladaOperador,
+        Disponible,
+        Modelo
     }
 }
