@@ -5,5 +5,9 @@ namespace TorteZa.Core.Models
     /// </summary>
     public class UsuarioLoginRequest
     {
+        public string Clave { get; set; }
+        public bool Tarjeta { get; set; }
+        public DateTime UltimoAcceso { get; set; }
+        public string Usuario { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace TorteZa.Core.Models
     /// </summary>
     public class UsuariosAceptarCondicionesRequest
     {
+        public bool EsInicioSesionTarjeta { get; set; }
     }
 }

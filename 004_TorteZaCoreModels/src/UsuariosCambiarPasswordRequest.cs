@@ -5,5 +5,7 @@ namespace TorteZa.Core.Models
     /// </summary>
     public class UsuariosCambiarPasswordRequest
     {
+        public string ClaveActual { get; set; }
+        public string ClaveNueva { get; set; }
     }
 }

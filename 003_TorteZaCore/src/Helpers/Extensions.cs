@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using MvvmCross;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Services;
+using TorteZa.Core.Models;
 
 namespace TorteZa.Core.Helpers
 {

@@ -2,7 +2,6 @@ using MvvmCross;
 using Refit;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.ViewModels.Alta;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.Services.Jaltatix.OnBoarding;
@@ -20,6 +19,7 @@ using OnBoardingIbdNuevoProcesoSolicitarSmsRequest = Jaltatix.Omnicanalidad.Cana
 using OnBoardingIbdNuevoProcesoValidarSmsRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdNuevoProcesoValidarSmsRequest;
 using OnBoardingIbdValidarDatosRequest = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdValidarDatosRequest;
 using OnBoardingIbdValidarDatosResponse = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD.OnBoardingIbdValidarDatosResponse;
+using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Core.JaltatixManagers
 {

@@ -1,5 +1,4 @@
 using Duende.IdentityModel.OidcClient;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Constants;
 using TorteZa.Core.Services;
 using MvvmCross;
 using System.Collections.Generic;
@@ -24,7 +23,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             var _fileService = Mvx.IoCProvider.Resolve<IFileService>();
 
-            if (_fileService.Exists("beltelin_tutoriales_seccion_leidos.txt", encrypt: false))
+            if (_fileService.Exists("beltelin_tutoriales_seccion_leidos.txt", isPrivateFile: false))
             {
                 var config = _fileService.ReadTextFile<ConfiguracionTutorialesBeltelin>("beltelin_tutoriales_seccion_leidos.txt");
 
@@ -45,7 +44,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             var _fileService = Mvx.IoCProvider.Resolve<IFileService>();
 
-            if (_fileService.Exists("beltelin_tutoriales_seccion_leidos.txt", encrypt: false))
+            if (_fileService.Exists("beltelin_tutoriales_seccion_leidos.txt", isPrivateFile: false))
             {
                 var config = _fileService.ReadTextFile<ConfiguracionTutorialesBeltelin>("beltelin_tutoriales_seccion_leidos.txt");
 

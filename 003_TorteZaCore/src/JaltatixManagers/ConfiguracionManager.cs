@@ -3,7 +3,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Iberclave;
 using MvvmCross;
 using Refit;
 using System;
@@ -40,7 +39,7 @@ namespace TorteZa.Core.JaltatixManagers
                 {
                     return _imageDownloader.GetByteArrayFromUrl(url);
 
-                }, isOneToOne: false);
+                });
 
                 // A null or empty download is removed from the cache so the next call retries
                 // instead of reusing an empty image for the long lifetime.
@@ -103,7 +102,7 @@ namespace TorteZa.Core.JaltatixManagers
             String cacheKey = string.Format("cache_urls_talvotix_key_{0}.txt", keyRecurso);
 
             return await cacheService.GetDataCacheJaltatix(cacheKey, Constants.CACHE_2_HOURS, () =>
-                _configuracionService.ObtenerRecurso(keyRecurso), isOneToOne: false);
+                _configuracionService.ObtenerRecurso(keyRecurso));
         }
 
         public void SetEntornoOficinaPublica(bool publico)

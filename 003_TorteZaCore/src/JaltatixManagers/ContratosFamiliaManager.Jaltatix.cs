@@ -19,15 +19,14 @@ namespace TorteZa.Core.JaltatixManagers
             var _cache = Mvx.IoCProvider.Resolve<ICacheService>();
             var configService = Mvx.IoCProvider.Resolve<IContratosFamiliaService>();
 
-            // Cached under "rol_familias.txt" for CACHE_LONG with forzarCache set, so a role read
+            // Cached under "rol_familias.txt" for CACHE_LONG, so a role read
             // once can be served for a long time even if it later changes on the server.
             var response = await _cache.GetDataCacheJaltatix("rol_familias.txt",
                                                                Constants.CACHE_LONG,
                                                                () =>
                                                                {
                                                                    return configService.ObtenerRolFamilia();
-                                                               },
-                                                               forzarCache: true);
+                                                               });
 
             return response;
 

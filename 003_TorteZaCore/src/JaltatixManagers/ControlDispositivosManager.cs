@@ -6,16 +6,9 @@ using Fido2Xamarin;
 using Fido2Xamarin.Models;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Mappings;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.BdpModels;
-using TorteZa.Core.Models.eInvoice;
-using TorteZa.Core.Models.Phoenix;
-using TorteZa.Core.Models.Transfer;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Autenticacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ControlDispositivos;
 
 namespace TorteZa.Core.JaltatixManagers
@@ -290,7 +283,7 @@ namespace TorteZa.Core.JaltatixManagers
             var userManager = MvvmCross.Mvx.IoCProvider.Resolve<IUserManager>();
             var deviceInfoService = MvvmCross.Mvx.IoCProvider.Resolve<IDeviceInfoService>();
             var fidoLibrary = MvvmCross.Mvx.IoCProvider.Resolve<IFidoLibrary>();
-            var user = userManager.GetUser();
+            userManager.GetUser();
 
             var creds = new MakeCredentialOptions(
                 App.RememberUser.NICI.ToString(),
@@ -315,7 +308,7 @@ namespace TorteZa.Core.JaltatixManagers
             var userManager = MvvmCross.Mvx.IoCProvider.Resolve<IUserManager>();
             var deviceInfoService = MvvmCross.Mvx.IoCProvider.Resolve<IDeviceInfoService>();
             var fidoLibrary = MvvmCross.Mvx.IoCProvider.Resolve<IFidoLibrary>();
-            var user = userManager.GetUser();
+            userManager.GetUser();
 
             var creds = new MakeCredentialOptions(
                 App.RememberUser.NICI.ToString(),

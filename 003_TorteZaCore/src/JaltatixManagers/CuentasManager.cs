@@ -34,9 +34,9 @@ namespace TorteZa.Core.JaltatixManagers
             // behind the server for up to that TTL.
             var resultCuentas = await Mvx.IoCProvider.Resolve<ICacheService>()
                 .GetDataCacheJaltatix<GetCuentasResponse>(
-                    filename: "cuentas.txt",
-                    ttl: Constants.CACHE_SHORTER,
-                     func: () => Mvx.IoCProvider.Resolve<ICuentasIberService>().GetMisCuentas(),
+                    fileKey: "cuentas.txt",
+                    timeoutInSeconds: Constants.CACHE_SHORTER,
+                     actionExecution: () => Mvx.IoCProvider.Resolve<ICuentasIberService>().GetMisCuentas(),
                     true);
 
             // Profiles are fetched one after another, so load time grows with the number of

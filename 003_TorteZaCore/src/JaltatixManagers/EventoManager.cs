@@ -4,7 +4,6 @@ using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Login;
 
 namespace TorteZa.Core.JaltatixManagers
 {

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
-using TorteZa.Core.BindingItems;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;

@@ -1,14 +1,10 @@
 using MvvmCross;
-using TorteZa.Core.Constantes;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.ViewModelResults;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Results;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using System.Threading.Tasks;using System.Threading;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.ConfiguracionUsuario;
 
 namespace TorteZa.Core.JaltatixManagers
 {

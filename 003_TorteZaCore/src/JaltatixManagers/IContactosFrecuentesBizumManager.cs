@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.ContactosFrecuentes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mensajeria;
 using TorteZa.Core.ViewModels.Bizum;
 
 namespace TorteZa.Core.JaltatixManagers

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firma;
 using TorteZa.Core.Models.Jaltatix;
 
 namespace TorteZa.Core.JaltatixManagers

@@ -3,6 +3,7 @@ using TorteZa.Core.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Core.JaltatixManagers;
 

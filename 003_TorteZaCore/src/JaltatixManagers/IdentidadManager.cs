@@ -299,7 +299,7 @@ namespace TorteZa.Core.JaltatixManagers
             // App.Usuario can be null only when an earlier step cleared it.
             if (App.Usuario != null)
             {
-                Mvx.IoCProvider.Resolve<IAdobeAnalyticsManager>().TrackAction("loginOK");
+                Mvx.IoCProvider.Resolve<IAdobeAnalyticsManager>().TrackAction("loginOK", null);
             }
         }
 
@@ -429,7 +429,7 @@ namespace TorteZa.Core.JaltatixManagers
             if (tipoUsuario == TipoDeLogin.Familias)
             {
                 ICondicionesUsoFamiliaManager _condicionesUsoFamiliasManager = Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();
-                GetContratosCondicionesFamiliaResponse ultimaVersionCondiciones = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias();
+                GetContratosCondicionesFamiliaResponse ultimaVersionCondiciones = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias(null);
                 Task<ContratoCondicionesFamiliaAceptadasResponse> ultimaVersionCondicionesAceptadasTask = _condicionesUsoFamiliasManager.ObtenerContratoCondicionesFamiliasAceptadas(ultimaVersionCondiciones.Version);
                 // When the latest version is 1, this asks about version 0.
                 Task<ContratoCondicionesFamiliaAceptadasResponse> anteriorVersionCondicionesAceptadasTask = _condicionesUsoFamiliasManager.ObtenerContratoCondicionesFamiliasAceptadas(ultimaVersionCondiciones.Version - 1);
@@ -452,7 +452,7 @@ namespace TorteZa.Core.JaltatixManagers
                 if (tipoUsuario == TipoDeLogin.Negocio)
                 {
                     ICondicionesUsoNegocioManager _condicionesUsoManager = Mvx.IoCProvider.Resolve<ICondicionesUsoNegocioManager>();
-                    GetContratosCondicionesResponse ultimaVersionCondiciones = await _condicionesUsoManager.ObtenerContratosCondiciones();
+                    GetContratosCondicionesResponse ultimaVersionCondiciones = await _condicionesUsoManager.ObtenerContratosCondiciones(null);
                     Task<GetContratoCondicionesAceptadasResponse> ultimaVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(ultimaVersionCondiciones.Version);
                     Task<GetContratoCondicionesAceptadasResponse> anteriorVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(ultimaVersionCondiciones.Version - 1);
                     await Task.WhenAll(new Task<GetContratoCondicionesAceptadasResponse>[] { ultimaVersionCondicionesAceptadasTask, anteriorVersionCondicionesAceptadasTask });
@@ -473,7 +473,7 @@ namespace TorteZa.Core.JaltatixManagers
                 else
                 {
                     ICondicionesUsoParticularesManager _condicionesUsoManager = Mvx.IoCProvider.Resolve<ICondicionesUsoParticularesManager>();
-                    GetContratosCondicionesResponse ultimaVersionCondiciones = await _condicionesUsoManager.ObtenerContratosCondiciones();
+                    GetContratosCondicionesResponse ultimaVersionCondiciones = await _condicionesUsoManager.ObtenerContratosCondiciones(null);
                     Task<GetContratoCondicionesAceptadasResponse> ultimaVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(ultimaVersionCondiciones.Version);
                     Task<GetContratoCondicionesAceptadasResponse> anteriorVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(ultimaVersionCondiciones.Version - 1);
                     await Task.WhenAll(new Task<GetContratoCondicionesAceptadasResponse>[] { anteriorVersionCondicionesAceptadasTask, ultimaVersionCondicionesAceptadasTask });

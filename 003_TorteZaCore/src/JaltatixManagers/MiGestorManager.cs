@@ -509,7 +509,7 @@ namespace TorteZa.Core.JaltatixManagers
             {
                 // Only the presence of a value matters for these period filters; its content is
                 // ignored.
-                request.FechaDesde = Extensions.GetActualMonthBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualMonthBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -517,15 +517,15 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroMesAnterior))
             {
-                request.FechaDesde = Extensions.GetLastMonthBegin(DateTime.Now);
-                request.FechaHasta = Extensions.GetLastMonthEnd(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLastMonthBegin(DateTime.Now);
+                request.FechaHasta = Helpers.Extensions.GetLastMonthEnd(DateTime.Now);
             }
 
             var filtroUltimo90Dias = filtrosAplicados?.FirstOrDefault(x => x.Key == "Ultimos90Dias")?.Value;
 
             if (!string.IsNullOrEmpty(filtroUltimo90Dias))
             {
-                request.FechaDesde = Extensions.GetLast90DaysBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLast90DaysBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -533,7 +533,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroAnioActual))
             {
-                request.FechaDesde = Extensions.GetActualYearBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualYearBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -669,7 +669,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroActual))
             {
-                request.FechaDesde = Extensions.GetActualMonthBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualMonthBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -677,15 +677,15 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroMesAnterior))
             {
-                request.FechaDesde = Extensions.GetLastMonthBegin(DateTime.Now);
-                request.FechaHasta = Extensions.GetLastMonthEnd(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLastMonthBegin(DateTime.Now);
+                request.FechaHasta = Helpers.Extensions.GetLastMonthEnd(DateTime.Now);
             }
 
             var filtroUltimo90Dias = filtrosAplicados?.FirstOrDefault(x => x.Key == "Ultimos90Dias")?.Value;
 
             if (!string.IsNullOrEmpty(filtroUltimo90Dias))
             {
-                request.FechaDesde = Extensions.GetLast90DaysBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLast90DaysBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -693,7 +693,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroAnioActual))
             {
-                request.FechaDesde = Extensions.GetActualYearBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualYearBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -872,7 +872,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroActual))
             {
-                request.FechaDesde = Extensions.GetActualMonthBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualMonthBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -880,15 +880,15 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroMesAnterior))
             {
-                request.FechaDesde = Extensions.GetLastMonthBegin(DateTime.Now);
-                request.FechaHasta = Extensions.GetLastMonthEnd(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLastMonthBegin(DateTime.Now);
+                request.FechaHasta = Helpers.Extensions.GetLastMonthEnd(DateTime.Now);
             }
 
             var filtroUltimo90Dias = filtrosAplicados?.FirstOrDefault(x => x.Key == "Ultimos90Dias")?.Value;
 
             if (!string.IsNullOrEmpty(filtroUltimo90Dias))
             {
-                request.FechaDesde = Extensions.GetLast90DaysBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLast90DaysBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -896,7 +896,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroAnioActual))
             {
-                request.FechaDesde = Extensions.GetActualYearBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualYearBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -1004,7 +1004,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroActual))
             {
-                request.FechaDesde = Extensions.GetActualMonthBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualMonthBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -1012,15 +1012,15 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroMesAnterior))
             {
-                request.FechaDesde = Extensions.GetLastMonthBegin(DateTime.Now);
-                request.FechaHasta = Extensions.GetLastMonthEnd(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLastMonthBegin(DateTime.Now);
+                request.FechaHasta = Helpers.Extensions.GetLastMonthEnd(DateTime.Now);
             }
 
             var filtroUltimo90Dias = filtrosAplicados?.FirstOrDefault(x => x.Key == "Ultimos90Dias")?.Value;
 
             if (!string.IsNullOrEmpty(filtroUltimo90Dias))
             {
-                request.FechaDesde = Extensions.GetLast90DaysBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetLast90DaysBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 
@@ -1028,7 +1028,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             if (!string.IsNullOrEmpty(filtroAnioActual))
             {
-                request.FechaDesde = Extensions.GetActualYearBegin(DateTime.Now);
+                request.FechaDesde = Helpers.Extensions.GetActualYearBegin(DateTime.Now);
                 request.FechaHasta = DateTime.Now;
             }
 

@@ -172,7 +172,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             try
             {
-                return await _posicionGlobalManager.PosicionGlobal(ahorro: true, inversion:true,financiacion:true,seguros:true, divisa: false);
+                return await _posicionGlobalManager.PosicionGlobal(incluirAhorro: true, incluirInversion: true,incluirFinanciacion: true,incluirSeguros: true);
             }
             catch (Exception)
             {

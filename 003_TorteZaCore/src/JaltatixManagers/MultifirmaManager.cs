@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.BancaMovil.Combo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Financiacion;
 using TorteZa.Core.Helpers;

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Core.JaltatixManagers
 {

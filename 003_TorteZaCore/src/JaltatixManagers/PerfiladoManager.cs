@@ -1,8 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Grafico;
-using TorteZa.Core.Models.JaltatixContract;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using MvvmCross;

@@ -2,7 +2,6 @@ using System.Threading.Tasks;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using MvvmCross;

@@ -1,11 +1,9 @@
-using TorteZa.Core.JaltatixManagers.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using MvvmCross;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Login;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using System.Linq;
 using TorteZa.Core.Models;

@@ -10,7 +10,6 @@ using TorteZa.Core.Services.Jaltatix;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using System;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Services.UserInteraction;
 using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sgv;
 
 namespace TorteZa.Core.Managers
 {

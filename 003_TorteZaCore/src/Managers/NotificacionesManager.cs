@@ -416,8 +416,7 @@ namespace TorteZa.Core.Managers
                 // that window reuse it instead of registering again. Any failure, including a
                 // missing push token, is swallowed and the method still completes.
                 await cacheService.GetDataCacheJaltatix("notificaciones_mkt_cache.txt", Constants.CACHE_2_HOURS,
-                    () => pushNotificationService.RegistroDispositivoUsuario(request),
-                    noIntentarConectividadProducto: true);
+                    () => pushNotificationService.RegistroDispositivoUsuario(request));
             }
             catch (Exception e)
             {

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.Base;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Managers.Models;
@@ -12,9 +11,7 @@ using MvvmCross;
 using System.Globalization;
 using System.Linq.Expressions;
 using MvvmCross.Logging;
-using TorteZa.Core.Models.ErrorProvider;
 using Microsoft.Extensions.Logging;
-using ComercioJaltatix = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.Base.Comercio;
 using ProductosResponse = TorteZa.Core.Managers.Models.ProductosResponse;
 using ComerciosTopResponse = TorteZa.Core.Managers.Models.ComerciosTopResponse;
 using TorteZa.Core.Helpers;

@@ -43,7 +43,7 @@ public class PFMManager : IPFMManager
         {
             // Only BackendException is wrapped as PfmException; any other failure passes through
             // unchanged, and PfmInfo is left as it was.
-            throw new PfmException(backEx, defaultErrorMessage: "");
+            throw new PfmException(backEx, message: "");
         }
         // PfmInfo is replaced only after the login call succeeds, so earlier tokens and categories
         // stay in place when the login fails.

@@ -11,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TipoSeguro = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.TipoSeguro;
+using TipoSeguro = TorteZa.Core.Models.TipoSeguro;
 
 namespace TorteZa.Core.Managers
 {
@@ -41,9 +41,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionAutoWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Autos.ToString(),
+                    LogoNombre = TipoSeguro.AUTO.ToString(),
                     Nombre = "Seguro de Auto",
-                    TipoSeguro = TipoSeguro.Autos
+                    TipoSeguro = TipoSeguro.AUTO
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroHogar))
@@ -51,9 +51,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionHogarWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Hogar.ToString(),
+                    LogoNombre = TipoSeguro.HOGAR.ToString(),
                     Nombre = "Seguro de Hogar",
-                    TipoSeguro = TipoSeguro.Hogar
+                    TipoSeguro = TipoSeguro.HOGAR
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroDental))
@@ -61,9 +61,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionDentalWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Dental.ToString(),
+                    LogoNombre = TipoSeguro.DENTAL.ToString(),
                     Nombre = "Seguro Dental",
-                    TipoSeguro = TipoSeguro.Dental
+                    TipoSeguro = TipoSeguro.DENTAL
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroDecesos))
@@ -71,9 +71,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionDecesosWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Decesos.ToString(),
+                    LogoNombre = TipoSeguro.DECESOS.ToString(),
                     Nombre = "Seguro Decesos",
-                    TipoSeguro = TipoSeguro.Decesos
+                    TipoSeguro = TipoSeguro.DECESOS
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroSalud))
@@ -81,9 +81,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionSaludWelcomeViewModel),
-                    LogoNombre = TipoSeguro.Salud.ToString(),
+                    LogoNombre = TipoSeguro.SALUD.ToString(),
                     Nombre = "Seguro de Salud",
-                    TipoSeguro = TipoSeguro.Salud
+                    TipoSeguro = TipoSeguro.SALUD
                 });
             }
             // Life insurance needs two things: the operation rule must allow it and the user's
@@ -97,9 +97,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(ContratacionSegurosVidaAppWelcomeViewModel),
-                    LogoNombre = TipoSeguro.VidaPersonal.ToString(),
+                    LogoNombre = TipoSeguro.VIDA.ToString(),
                     Nombre = "Seguro Renrara Personal",
-                    TipoSeguro = TipoSeguro.VidaPersonal
+                    TipoSeguro = TipoSeguro.VIDA
                 });
             }
 
@@ -153,19 +153,19 @@ namespace TorteZa.Core.Managers
             // are still passed on to the survey lookup.
             switch (tipoSeguro)
             {
-                case TipoSeguro.Hogar:
+                case TipoSeguro.HOGAR:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroHogar;
                     break;
-                case TipoSeguro.Autos:
+                case TipoSeguro.AUTO:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroAutomovil;
                     break;
-                case TipoSeguro.Salud:
+                case TipoSeguro.SALUD:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroSalud;
                     break;
-                case TipoSeguro.Decesos:
+                case TipoSeguro.DECESOS:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroDecesos;
                     break;
-                case TipoSeguro.Dental:
+                case TipoSeguro.DENTAL:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroFarmaciaDental;
                     break;
             }
@@ -186,11 +186,11 @@ namespace TorteZa.Core.Managers
             switch (tipoSeguro.Ramo)
             {
                 case Ramo.Auto:
-                    return TipoSeguro.Autos;
+                    return TipoSeguro.AUTO;
                 case Ramo.Decesos:
-                    return TipoSeguro.Decesos;
+                    return TipoSeguro.DECESOS;
                 case Ramo.Hogar:
-                    return TipoSeguro.Hogar;
+                    return TipoSeguro.HOGAR;
                 case Ramo.SaludODental:
                     // Within the combined health-or-dental branch, Moda codes "61", "62" and "69"
                     // mark a dental product and every other code counts as health. Moda is
@@ -198,16 +198,16 @@ namespace TorteZa.Core.Managers
                     // Salud.
                     if (tipoSeguro.Moda.Equals("61") || tipoSeguro.Moda.Equals("62") || tipoSeguro.Moda.Equals("69"))
                     {
-                        return TipoSeguro.Dental;
+                        return TipoSeguro.DENTAL;
                     }
                     else
                     {
-                        return TipoSeguro.Salud;
+                        return TipoSeguro.SALUD;
                     }
                 default:
                     // Any branch not listed maps to NoDefinido instead of throwing, so an
                     // unrecognised product still appears in the list.
-                    return TipoSeguro.NoDefinido;
+                    return TipoSeguro.OTROS;
             }
         }
     }

@@ -1,11 +1,9 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Models.Products;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.IdentidadSesion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using System.Threading.Tasks;
@@ -15,7 +13,6 @@ using System;
 using System.Linq;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.JaltatixManagers.Models.Usuario;
 
 namespace TorteZa.Core.Managers;
 

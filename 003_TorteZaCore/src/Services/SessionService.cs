@@ -1,7 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.Contract.Models;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
-using TorteZa.Core.ApiManagers;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;

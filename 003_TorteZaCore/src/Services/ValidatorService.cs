@@ -1,4 +1,3 @@
-using TorteZa.Core.Constant;
 using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.IoC;

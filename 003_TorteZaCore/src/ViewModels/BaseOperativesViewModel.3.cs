@@ -99,7 +99,7 @@ namespace TorteZa.Core.ViewModels
                     }
                     else
                     {
-                        item.Accion.CommandToExecute.Execute();
+                        item.Accion.CommandToExecute.Execute(null);
                         // Publishing a null list after running the command tells menu listeners to
                         // drop the current operations.
                         var operativasMessage = new MenuOperarOperativasMessage(this, null);

@@ -278,7 +278,7 @@ namespace TorteZa.Core.ViewModels
             // message.
             if (!(this is IBaseOperativesViewModel))
             {
-                var message = new MenuOperarOperativasMessage(this);
+                var message = new MenuOperarOperativasMessage(this, null);
                 _messenger.Publish(message);
             }
             BuzonVisible = App.Usuario != null && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PCC;

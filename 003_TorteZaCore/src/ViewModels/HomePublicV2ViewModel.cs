@@ -12,7 +12,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Managers.Notificaciones;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.SmartGetCampaign;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Permissions;
 using Microsoft.Maui.ApplicationModel;
@@ -204,7 +203,7 @@ public class HomePublicV2ViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, optionalURL: "https://www.banco.example/forms/informacionProducto/app/ayuda-login/");
+			await HandleTalvotixError(e, url: "https://www.banco.example/forms/informacionProducto/app/ayuda-login/");
 		}
 		finally
 		{
@@ -337,7 +336,7 @@ public class HomePublicV2ViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, optionalURL: "https://www.banco.example/forms/informacionProducto/app/ayuda-login/");
+			await HandleTalvotixError(e, url: "https://www.banco.example/forms/informacionProducto/app/ayuda-login/");
 		}
 	}
 
@@ -586,7 +585,7 @@ public class HomePublicV2ViewModel : BaseViewModel
 	private async Task NavigateBeltelin()
 	{
 		Mvx.IoCProvider.Resolve<IEventoManager>()
-			.RegistrarEventoOnboarding(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria.EventoAuditoriaEnum.PRIMERO_INICIO_BELTELIN, numeroCliente: "00000")
+			.RegistrarEventoOnboarding(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria.EventoAuditoriaEnum.PRIMERO_INICIO_BELTELIN, nif: "00000")
 			.LogExceptions();
 
 		if (Mvx.IoCProvider.Resolve<ITutorialManager>().MostrarBienvenidaBeltelin())
@@ -1439,7 +1438,7 @@ public class HomePublicV2ViewModel : BaseViewModel
 
 	private async Task GetVisitorId()
 	{
-		var idAdobe = await Mvx.IoCProvider.Resolve<IAdobeAnalyticsManager>().GetIdVisitanteAdobe();
+		await Mvx.IoCProvider.Resolve<IAdobeAnalyticsManager>().GetIdVisitanteAdobe();
 	}
 
 	private async Task RecargarConfiguracionApp()

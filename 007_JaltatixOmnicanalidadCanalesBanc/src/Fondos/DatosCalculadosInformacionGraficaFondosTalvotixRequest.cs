@@ -5,5 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class DatosCalculadosInformacionGraficaFondosTalvotixRequest
     {
+        public string IdCuentaFondo { get; set; }
+        public List<string> Isins { get; set; }
     }
 }

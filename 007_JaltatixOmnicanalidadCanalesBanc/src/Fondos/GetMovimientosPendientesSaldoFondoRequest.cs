@@ -5,5 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class GetMovimientosPendientesSaldoFondoRequest
     {
+        public string IdFondo { get; set; }
+        public string NombreFondo { get; set; }
     }
 }

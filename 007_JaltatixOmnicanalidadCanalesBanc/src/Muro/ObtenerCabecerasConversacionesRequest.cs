@@ -6,5 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro
     public class ObtenerCabecerasConversacionesRequest
     {
         public bool ConversacionesActivas { get; set; }
+        public string Asunto { get; set; }
+        public DateTime FechaDesde { get; set; }
+        public DateTime FechaHasta { get; set; }
+        public string IdGestor { get; set; }
+        public string Orden { get; set; }
+        public List<string> Tema { get; set; }
+        public int UltimoRegistro { get; set; }
     }
 }

@@ -5,5 +5,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro
     /// </summary>
     public class ObtenerDocumentosRequest
     {
+        public DateTime FechaDesde { get; set; }
+        public DateTime FechaHasta { get; set; }
+        public Guid IdConversacion { get; set; }
+        public string IdGestor { get; set; }
+        public string Nombre { get; set; }
+        public string Orden { get; set; }
+        public List<string> Tema { get; set; }
+        public int UltimoRegistro { get; set; }
     }
 }

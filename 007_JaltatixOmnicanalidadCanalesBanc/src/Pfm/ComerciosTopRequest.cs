@@ -5,5 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
     /// </summary>
     public class ComerciosTopRequest
     {
+        public int NumeroComercios { get; set; }
+        public Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm.Filtro Filtro { get; set; }
     }
 }

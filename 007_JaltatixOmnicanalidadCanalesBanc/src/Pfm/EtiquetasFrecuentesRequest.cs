@@ -5,5 +5,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
     /// </summary>
     public class EtiquetasFrecuentesRequest
     {
+        public int Numero { get; set; }
     }
 }

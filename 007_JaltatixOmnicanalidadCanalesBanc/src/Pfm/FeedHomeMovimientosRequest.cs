@@ -5,5 +5,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
     /// </summary>
     public class FeedHomeMovimientosRequest
     {
+        public bool ExcluirCatExcluded { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
     public class MovimientoDetalleRequest
     {
         public int IdTransaccion { get; set; }
+        public bool EsMovOtroBanco { get; set; }
+        public string IdMovimiento { get; set; }
     }
 }

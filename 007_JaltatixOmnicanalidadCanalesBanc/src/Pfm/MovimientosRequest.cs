@@ -5,5 +5,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
     /// </summary>
     public class MovimientosRequest
     {
+        public DateTime? FechaFin { get; set; }
+        public DateTime? FechaInicio { get; set; }
+        public double? ImporteMax { get; set; }
+        public double? ImporteMin { get; set; }
+        public int ProductoId { get; set; }
     }
 }

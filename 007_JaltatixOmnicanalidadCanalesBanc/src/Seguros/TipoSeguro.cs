@@ -9,8 +9,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         Decesos=1,
         Dental=2,
         Hogar=3,
-        Salud=4,
-        NoDefinido,
-        VidaPersonal
+        Salud=4
     }
 }

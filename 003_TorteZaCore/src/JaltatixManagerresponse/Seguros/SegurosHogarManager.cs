@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Models.Seguros.Hogar;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.ViewModels;
@@ -73,7 +72,7 @@ namespace TorteZa.Core.JaltatixManagerresponse.Seguros
                 CoberturasOpcionales = GetCoberturasOpcionales(datosSegurosHogar),
                 DatosInmueble = GetDatosInmueble(datosSegurosHogar),
                 FechaEfecto = (DateTime)datosSegurosHogar.FechaEfecto.Value,
-                FormaDePago = (FormaDePagoDto)datosSegurosHogar.FormaPagoSeleccionada.Value,
+                FormaDePago = (FormaPagoSeguroHogar)datosSegurosHogar.FormaPagoSeleccionada.Value,
                 ListaCoberturasOpcionales = datosSegurosHogar.Coberturas
             };
 
@@ -109,7 +108,7 @@ namespace TorteZa.Core.JaltatixManagerresponse.Seguros
                 CoberturasOpcionales = GetCoberturasOpcionales(datosSegurosHogar),
                 DatosInmueble = GetDatosInmueble(datosSegurosHogar),
                 FechaEfecto = (DateTime)datosSegurosHogar.FechaEfecto.Value,
-                FormaDePago = (FormaDePagoDto)datosSegurosHogar.FormaPagoSeleccionada.Value,
+                FormaDePago = (FormaPagoSeguroHogar)datosSegurosHogar.FormaPagoSeleccionada.Value,
                 ListaCoberturasOpcionales = datosSegurosHogar.Coberturas
             };
 

@@ -16,7 +16,7 @@ namespace TorteZa.Core.JaltatixManagers.ChequesPagares
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             var _chequesPagaresService = Mvx.IoCProvider.Resolve<IChequesPagaresService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                    function: () => _chequesPagaresService.GetDetalleChequesPagares(idOperacion)
+                    actionExecution: () => _chequesPagaresService.GetDetalleChequesPagares(idOperacion)
              ).ConfigureAwait(false);
         }
 

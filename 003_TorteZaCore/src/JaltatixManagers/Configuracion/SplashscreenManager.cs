@@ -53,11 +53,9 @@ namespace TorteZa.Core.JaltatixManagers.Configuracion
             try
             {
                 nueva_imagen = await cacheService.GetDataCacheJaltatix(
-                   cachedFilename: "splash_cache.txt",
-                   timeout: Constants.CACHE_MEDIUM,
-                   function: () => _configuracionService.GetSplashScreen(_request),
-                   forceNetwork: false, upload: false
-                );
+                   fileKey: "splash_cache.txt",
+                   timeoutInSeconds: Constants.CACHE_MEDIUM,
+                   actionExecution: () => _configuracionService.GetSplashScreen(_request));
             }
             catch (Exception)
             {

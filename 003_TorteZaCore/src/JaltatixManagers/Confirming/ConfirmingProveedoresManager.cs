@@ -23,7 +23,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             // ConfigureAwait(false) means the continuation may not run on the UI thread; callers
             // must marshal before touching views.
             return await _cacheService.GetDataNoCacheJaltatix(
-                    function: () => _confirmingProveedoresService.GetDetalleActivarAnticipoAutomatico(idOperacion)
+                    actionExecution: () => _confirmingProveedoresService.GetDetalleActivarAnticipoAutomatico(idOperacion)
              ).ConfigureAwait(false);
         }
 
@@ -36,7 +36,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             var _confirmingProveedoresService = Mvx.IoCProvider.Resolve<IConfirmingConsultaProveedoresService>();
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                function: () => _confirmingProveedoresService.GetDetalleAnticiparLoteFacturas(idOperacion)
+                actionExecution: () => _confirmingProveedoresService.GetDetalleAnticiparLoteFacturas(idOperacion)
              ).ConfigureAwait(false);
         }
 
@@ -48,7 +48,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             var _confirmingProveedoresService = Mvx.IoCProvider.Resolve<IConfirmingConsultaProveedoresService>();
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                    function: () => _confirmingProveedoresService.GetDetalleDesactivarAnticipoAutomatico(idOperacion)
+                    actionExecution: () => _confirmingProveedoresService.GetDetalleDesactivarAnticipoAutomatico(idOperacion)
              ).ConfigureAwait(false);
         }
 
@@ -60,7 +60,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             var _confirmingProveedoresService = Mvx.IoCProvider.Resolve<IConfirmingConsultaProveedoresService>();
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                function: () => _confirmingProveedoresService.GetDetalleModificarCuenta(idOperacion)
+                actionExecution: () => _confirmingProveedoresService.GetDetalleModificarCuenta(idOperacion)
              ).ConfigureAwait(false);
         }
 
@@ -73,7 +73,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             var _confirmingProveedoresService = Mvx.IoCProvider.Resolve<IConfirmingConsultaProveedoresService>();
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                    function: () => _confirmingProveedoresService.GetDetalleModificarCuentaFacturas(idOperacion)
+                    actionExecution: () => _confirmingProveedoresService.GetDetalleModificarCuentaFacturas(idOperacion)
             ).ConfigureAwait(false);
         }
 
@@ -85,7 +85,7 @@ namespace TorteZa.Core.JaltatixManagers.Confirming
             var _confirmingProveedoresService = Mvx.IoCProvider.Resolve<IConfirmingConsultaProveedoresService>();
             var _cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             return await _cacheService.GetDataNoCacheJaltatix(
-                function: () => _confirmingProveedoresService.GetDetalleInformarCuenta(idOperacion)
+                actionExecution: () => _confirmingProveedoresService.GetDetalleInformarCuenta(idOperacion)
              ).ConfigureAwait(false);
         }
 

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Responses;
-using TorteZa.Core.Models.Domiciliaciones;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix.Domiciliaciones;
 using TorteZa.Core.ViewModels;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Modificar;
 
 namespace TorteZa.Core.JaltatixManagers.Meta
 {

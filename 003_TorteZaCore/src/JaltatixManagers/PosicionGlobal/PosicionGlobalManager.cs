@@ -6,7 +6,6 @@ using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PosiciconGlobal;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Productos;
 using MvvmCross;
 using ContratoMisProductos = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using ContratoPosicionGlobal = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PosiciconGlobal;

@@ -4,21 +4,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Jaltatix;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Facial;
-using TorteZa.Core.Models.Flujos;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
-using TorteZa.Core.Services.ServiceTags;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Flujos.Ayudas.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mensajeria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Opinator;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pagos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Posicion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
 using TorteZa.Core.JaltatixManagers.Gdpr;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
@@ -138,7 +130,7 @@ namespace TorteZa.Core.JaltatixManagers.Prestamos
                 // payment. Shorter terms that fail are skipped until one passes. After that every
                 // longer term is added without a check, because a longer term lowers the payment
                 // for the same amount.
-                if (listPlazos.Any() || ValidarPrimerPlazoImporteCuota(plazo, tramo.TipoInteres, importe, scoring.Cliente.CuotaDisponible))
+                if (listPlazos.Any() || ValidarPrimerPlazoImporteCuota(plazo, (double)tramo.TipoInteres, importe, (double)scoring.Cliente.CuotaDisponible))
                 {
                     listPlazos.Add(plazo);
                 }
@@ -162,7 +154,7 @@ namespace TorteZa.Core.JaltatixManagers.Prestamos
                     salto = 12;
                 // Same rule as GetPlazos. The first accepted term must fit CuotaDisponible, and
                 // every longer term is then added without checking it.
-                if (listPlazos.Any() || ValidarPrimerPlazoImporteCuota(plazo, tramo.TipoInteres, importe, scoring.Cliente.CuotaDisponible))
+                if (listPlazos.Any() || ValidarPrimerPlazoImporteCuota(plazo, (double)tramo.TipoInteres, importe, (double)scoring.Cliente.CuotaDisponible))
                 {
                     listPlazos.Add(plazo);
                 }
@@ -175,12 +167,12 @@ namespace TorteZa.Core.JaltatixManagers.Prestamos
             // Both bounds are inclusive, and the first matching tramo wins when ranges overlap.
             // Returns null when the amount is outside every tramo.
             return scoring.Tramos.FirstOrDefault(tramo =>
-                tramo.ImporteDesde <= importe && importe <= tramo.ImporteHasta);
+                (double)tramo.ImporteDesde <= importe && importe <= (double)tramo.ImporteHasta);
         }
         public TramoDto ObtenerTramoAplazarMovimiento(double importe, ObtenerScoringAplazarMovimientoResponse scoring)
         {
             return scoring.Tramos.FirstOrDefault(tramo =>
-                tramo.ImporteDesde <= importe && importe <= tramo.ImporteHasta);
+                (double)tramo.ImporteDesde <= importe && importe <= (double)tramo.ImporteHasta);
         }
         public async Task<ResultadoSimulacionItemViewModel> GetSimulacion(double importe, int plazo)
         {

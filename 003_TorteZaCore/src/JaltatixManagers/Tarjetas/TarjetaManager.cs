@@ -20,8 +20,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             var tarjetasResponse = await Mvx.IoCProvider.Resolve<ICacheService>()
                 .GetDataCacheJaltatix<GetTarjetasResponse>("tarjetas.txt",
                     Constants.CACHE_SHORTER,
-                    () => Mvx.IoCProvider.Resolve<ITarjetasInformacionService>().GetMisTarjetas(),
-                    throwExceptionIfError: true);
+                    () => Mvx.IoCProvider.Resolve<ITarjetasInformacionService>().GetMisTarjetas());
 
             List<Task<TarjetaManagerModel>> tasksTarjetas = [];
 
@@ -106,8 +105,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             var datos = await Mvx.IoCProvider.Resolve<ICacheService>().GetDataCacheJaltatix<GetTarjetasInformacionGeneralResponse>(
                 $"tarjeta_info_general_{numeroTarjeta.Replace("*", "_")}.txt",
                 Constants.CACHE_SHORTER,
-               () => Mvx.IoCProvider.Resolve<ITarjetasInformacionService>().GetTarjetaInformacionGeneral(numeroTarjeta),
-               throwExceptionIfError: true);
+               () => Mvx.IoCProvider.Resolve<ITarjetasInformacionService>().GetTarjetaInformacionGeneral(numeroTarjeta));
             var tarjetaInformacionGeneral = new TarjetaInformacionGeneral
             {
                 Numero = numeroTarjeta,
@@ -162,8 +160,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             return await _cacheService.GetDataCacheJaltatix<GetDatosEconomicosAmpliadosResponse>(
                  cacheKey,
                 Constants.CACHE_SHORTER,
-                 () => _tarjetaInformacionService.GetDatosEconomicosAmpliados(pan),
-                throwExceptionIfError: true);
+                 () => _tarjetaInformacionService.GetDatosEconomicosAmpliados(pan));
         }
 
         public async Task<GetInformacionImpresionTarjetaResponse> GetPlasticoTarjeta(string numeroTarjeta)
@@ -177,12 +174,10 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             var response = await _cacheService.GetDataCacheJaltatix<GetInformacionImpresionTarjetaResponse>(
                 cacheKey,
                 Constants.CACHE_ONE_WEEK,
-                () => _tarjetaInformacionService.GetInformacionImpresionTarjeta(numeroTarjeta),
-                throwExceptionIfError: false);
+                () => _tarjetaInformacionService.GetInformacionImpresionTarjeta(numeroTarjeta));
 
-            // The one-week cache is fetched with throwExceptionIfError false, yet Plastico.Imagen
-            // is read here with no null check, so a failed fetch surfaces as an exception on this
-            // line rather than inside the cache call.
+            // Plastico.Imagen is read here with no null check, so a reply without a card image
+            // surfaces as an exception on this line.
             var decodedImage = Convert.FromBase64String(response.Plastico.Imagen);
             // Images over 10000 bytes are compressed to that size and written back under the same
             // key and lifetime, so later reads within the week skip the compression.
@@ -190,7 +185,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             {
                 var finalImage = Mvx.IoCProvider.Resolve<IImageService>().CompressImage(decodedImage, 10000);
                 response.Plastico.Imagen = Convert.ToBase64String(finalImage);
-                await _cacheService.SaveDataToCache(response, cacheKey, Constants.CACHE_ONE_WEEK);
+                await _cacheService.SaveDataToCache(response, cacheKey, Constants.CACHE_ONE_WEEK, App.Usuario.CodigoUsuario);
             }
             return response;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using MvvmCross;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Jaltatix.Contratacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion;
 using TorteZa.Core.Services.Jaltatix.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;

@@ -1,6 +1,5 @@
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 
 namespace TorteZa.Core.JaltatixManagers.Transferencias
 {

@@ -126,7 +126,7 @@ namespace TorteZa.Core.Managers.Models
         public MisFinanzasTipoSerieEnum TipoCategoria { get; set; }
         public override void CreateEmpty()
         {
-            TipoCategoria = MisFinanzasTipoSerieEnum.INGRESO;
+            TipoCategoria = MisFinanzasTipoSerieEnum.Ingresos;
         }
         /// <summary>
         /// Para el estimado de Reformas

@@ -7,6 +7,7 @@ using MvvmCross;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TipoDeLogin = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin;
 
 namespace TorteZa.Core.Services.AdobeAnalyticsService;
 
@@ -69,10 +70,10 @@ public class DataLayerBuilder
 
             // ProductArea is set on _data before GetPageName runs, so the page name follows the
             // user type and any earlier WithProductArea value is overwritten.
-            _data.ProductArea = TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Negocio
+            _data.ProductArea = TorteZa.Core.App.Usuario.TipoUsuario == TipoDeLogin.Negocio
                  ? Constants.Datalayer.VALUE_PRODUCTAREA_NEGOCIOS
                  : Constants.Datalayer.VALUE_PRODUCTAREA_PARTICULARES;
-			values.Add(Constants.Datalayer.KEY_PRODUCTAREA, TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Negocio
+			values.Add(Constants.Datalayer.KEY_PRODUCTAREA, TorteZa.Core.App.Usuario.TipoUsuario == TipoDeLogin.Negocio
 				 ? Constants.Datalayer.VALUE_PRODUCTAREA_NEGOCIOS
 				 : Constants.Datalayer.VALUE_PRODUCTAREA_PARTICULARES);
 
@@ -82,7 +83,7 @@ public class DataLayerBuilder
             {
                 values.Add(Constants.Datalayer.KEY_BROWSEMODE, Constants.Datalayer.VALUE_BROWSEMODE_DEMO);
             }
-            else if (TorteZa.Core.App.Usuario.TipoUsuario == Usuario.TipoDeLogin.SoloConsultas)
+            else if (TorteZa.Core.App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
             {
                 values.Add(Constants.Datalayer.KEY_BROWSEMODE, Constants.Datalayer.VALUE_BROWSEMODE_CONSULTAS);
             }

@@ -50,7 +50,7 @@ public class OidcIdentityServiceDemo : IOidcIdentityService
     /// <summary>
     /// Authenticate
     /// </summary>
-    public async Task<TorteZa.Core.Models.Credentials> Authenticate(string codigoUsuario = "", bool soloConsultas = false, string nombreUsuario = "", string loginType = "")
+    public async Task<Credentials> Authenticate(string codigoUsuario = "", bool soloConsultas = false, string nombreUsuario = "", string loginType = "")
     {
 
         // Nothing in the try block can throw, so the catch branch only matters if real calls are
@@ -60,7 +60,7 @@ public class OidcIdentityServiceDemo : IOidcIdentityService
             // Expiration is one hour after default(DateTimeOffset), the year-1 minimum, so any
             // comparison with the current time treats it as already expired.
             return
-                new TorteZa.Core.Models.Credentials
+                new Credentials
                 {
                     AccessToken = "AAAAA-1",
                     IdentityToken = "iiiii",
@@ -78,7 +78,7 @@ public class OidcIdentityServiceDemo : IOidcIdentityService
             System.Console.WriteLine(e);
 
                 return
-                 new TorteZa.Core.Models.Credentials { Error = e.ToString() };
+                 new Credentials { Error = e.ToString() };
         }
     }
 
@@ -102,12 +102,12 @@ public class OidcIdentityServiceDemo : IOidcIdentityService
     /// Ignores the given refresh token and returns the same fixed credentials as Authenticate, with
     /// the same already-past expiration.
     /// </summary>
-    public async Task<TorteZa.Core.Models.Credentials> RefreshToken(string refreshToken)
+    public async Task<Credentials> RefreshToken(string refreshToken)
     {
         try
         {
             return
-                new TorteZa.Core.Models.Credentials
+                new Credentials
                 {
                     AccessToken = "AAAAA-1",
                     IdentityToken = "iiiii",
@@ -122,7 +122,7 @@ public class OidcIdentityServiceDemo : IOidcIdentityService
             System.Console.WriteLine(e);
 
             return
-             new TorteZa.Core.Models.Credentials { Error = e.ToString() };
+             new Credentials { Error = e.ToString() };
         }
     }
 

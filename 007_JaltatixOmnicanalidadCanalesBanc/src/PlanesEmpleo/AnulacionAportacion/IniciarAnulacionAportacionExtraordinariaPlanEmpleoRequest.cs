@@ -5,5 +5,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Anulac
     /// </summary>
     public class IniciarAnulacionAportacionExtraordinariaPlanEmpleoRequest
     {
+        public Guid IdOperacion { get; set; }
     }
 }

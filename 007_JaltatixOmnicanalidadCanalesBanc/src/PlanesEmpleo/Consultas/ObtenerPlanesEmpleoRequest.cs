@@ -5,5 +5,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// </summary>
     public class ObtenerPlanesEmpleoRequest
     {
+        public string CuentaPlan { get; set; }
     }
 }

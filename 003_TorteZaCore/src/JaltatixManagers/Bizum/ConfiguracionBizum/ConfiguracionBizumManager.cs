@@ -22,15 +22,12 @@ namespace TorteZa.Core.JaltatixManagers.Bizum.ConfiguracionBizum
                 Version = version
             };
 
-            // forceNetwork true makes the service the first source; the file and the short timeout
-            // serve as backup. The file name does not depend on the version, so different versions
-            // share one cache entry.
+            // The file name does not depend on the version, so different versions share one cache
+            // entry.
             return await _cacheService.GetDataCacheJaltatix(
-                cachedFilename: "terminos_particulares.txt",
-                timeout: Constants.CACHE_SHORT,
-                function: () => _configuracionBizumService.ObtenerTerminosParticularesPay(request),
-                forceNetwork: true, upload: false
-            ).ConfigureAwait(false);
+                fileKey: "terminos_particulares.txt",
+                timeoutInSeconds: Constants.CACHE_SHORT,
+                actionExecution: () => _configuracionBizumService.ObtenerTerminosParticularesPay(request)).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -47,14 +44,11 @@ namespace TorteZa.Core.JaltatixManagers.Bizum.ConfiguracionBizum
                 Version = version
             };
 
-            // The network is forced here as well, with a short-lived cache that is not keyed by
-            // version.
+            // A short-lived cache that is not keyed by version, as for the particular terms.
             return await _cacheService.GetDataCacheJaltatix(
-                cachedFilename: "terminos_gdpr.txt",
-                timeout: Constants.CACHE_SHORT,
-                function: () => _configuracionBizumService.ObtenerTerminosGdprPay(request),
-                forceNetwork: true, upload: false
-            ).ConfigureAwait(false);
+                fileKey: "terminos_gdpr.txt",
+                timeoutInSeconds: Constants.CACHE_SHORT,
+                actionExecution: () => _configuracionBizumService.ObtenerTerminosGdprPay(request)).ConfigureAwait(false);
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
+{
+    /// <summary>
+    /// Answer of the call of the same name.
+    /// </summary>
+    public class CambiarTitularidadPatrimonialResponse : BaseApiResponse
+    {
+    }
+}
