@@ -118,7 +118,8 @@ namespace TorteZa.Core.Models {
         DebitoCredito,
         AHORRO,
         SORT,
-        PROPIA
+        PROPIA,
+        DebitoVirtual
     }
 
     /// <summary>
@@ -352,7 +353,9 @@ namespace TorteZa.Core.Models {
         DECESOS,
         DENTAL,
         VIDA,
-        ROTURA_MOVILES
+        ROTURA_MOVILES,
+        Comunitarios,
+        Constante
     }
 
     public enum TipoTerminos { Finanzas,

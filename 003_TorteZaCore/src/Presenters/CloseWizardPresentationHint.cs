@@ -8,7 +8,7 @@ namespace TorteZa.Core.Presenters;
 	/// </summary>
 	public class CloseWizardPresentationHint : MvvmCross.ViewModels.MvxPresentationHint
 	{
-		public CloseWizardPresentationHint(bool animated)
+		public CloseWizardPresentationHint(bool animated = true)
 			: base(null)
 		{
 			Animated = animated;

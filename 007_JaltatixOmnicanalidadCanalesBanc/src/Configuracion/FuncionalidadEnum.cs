@@ -9,6 +9,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
         HabilitarActiveDefenseWelremex = 1,
         NotificacionesEnPruebas = 2,
         Generica,
-        WELREMEX
+        WELREMEX,
+        CuentaNomina,
+        GestionSelectivaNotificaciones,
+        PromocionNomina
     }
 }

@@ -15,6 +15,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         Bizum = 7,
         BizumBancaMovil = 8,
         CuentaActualizada,
-        TransaccionAplicada
+        TransaccionAplicada,
+        AlertasSaldo,
+        MovimientosCartera,
+        MovimientosCuenta,
+        NotificacionesPositivas,
+        PagosCompartidos,
+        Presupuestos
     }
 }

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         /// </summary>
         GastoCuenta = 0,
         IngresoCuenta = 1,
-        Descubierto = 2
+        Descubierto = 2,
+        Disponible
     }
 }

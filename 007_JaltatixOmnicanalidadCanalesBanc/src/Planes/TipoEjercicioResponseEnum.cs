@@ -31,6 +31,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         CALENDARIO_3A,
         ACTUAL,
         Vigente,
-        EnCurso
+        EnCurso,
+        UltimosEjerciciosEnPeriodo
     }
 }

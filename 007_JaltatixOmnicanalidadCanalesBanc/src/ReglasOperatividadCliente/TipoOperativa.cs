@@ -345,6 +345,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadC
         SeguroDental,
         SeguroDecesos,
         SeguroSalud,
-        SeguroVida
+        SeguroVida,
+        PID_TODAS,
+        PantallaPerfil_ConsentimientosTGSS
     }
 }

@@ -14,6 +14,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         Auto,
         MultirriesgoHogar,
         VIDA,
-        SaludODental
+        SaludODental,
+        M,
+        RH,
+        SD,
+        V
     }
 }

@@ -84,7 +84,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Jc,
     Usuario,
     PremiumEmpresa,
-    Consulta_ivirtual
+    Consulta_ivirtual,
+    Autonomo,
+    BlueAutonomo,
+    PatrimoniosMonetariosBancaMovil,
+    PruebaDeVidaResidenteConCredenciales,
+    UsuarioConCredenciales,
+    SinCanales
   }
 
   #endregion

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consult
     {
         Activa = 1,
         Pausada = 2,
-        Eliminada = 3
+        Eliminada = 3,
+        Configurada
     }
 }
