@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Common.ProductoModels;
-using TorteZa.Core.ApiContract.Pensiones;
-using TorteZa.Core.Enumeraciones;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;

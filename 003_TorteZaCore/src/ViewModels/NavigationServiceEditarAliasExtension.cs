@@ -2,7 +2,6 @@ using MvvmCross;
 using MvvmCross.Navigation;
 using System;
 using System.Threading.Tasks;
-using Talvotix.Canales.Service;
 using System.Diagnostics.CodeAnalysis;
 
 namespace TorteZa.Core.ViewModels

@@ -52,7 +52,7 @@ namespace TorteZa.Core.ViewModels
                 // missing device still fails later, at unsubscribe time.
                 CabeceraStr = string.Format(GetLocalizedText("Cabecera"), InputParameter?.Dispositivo?.NombreDispositivo);
 
-                IdProcesoSCA = (await Mvx.IoCProvider.Resolve<ISCAManager>().IniciarProceso(OperacionSca.SuscripcionesPushPF)).IdProcesoSca;
+                IdProcesoSCA = (await Mvx.IoCProvider.Resolve<ISCAManager>().IniciarProceso(OperacionSca.Notificaciones_DesregistrarDispositivo)).IdProcesoSca;
             }
             catch (Exception ex)
             {
@@ -71,7 +71,7 @@ namespace TorteZa.Core.ViewModels
         {
             return new List<ValidacionSca>
            {
-               new ValidacionSca{ Tipo = TipoCampoSca.Password, Valor = ClaveFirma},
+               new ValidacionSca{ Tipo = TipoCampoSca.ClaveFirma, Valor = ClaveFirma},
            };
         }
 

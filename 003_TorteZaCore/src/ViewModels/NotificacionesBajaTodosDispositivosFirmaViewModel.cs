@@ -1,8 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Errores;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using MvvmCross;
@@ -40,7 +38,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Uses a different SCA operation from the single-device screen, so the process id
                 // cannot be exchanged between the two.
-                IdProcesoSCA = (await Mvx.IoCProvider.Resolve<ISCAManager>().IniciarProceso(OperacionSca.BajaTotalPushPF)).IdProcesoSca;
+                IdProcesoSCA = (await Mvx.IoCProvider.Resolve<ISCAManager>().IniciarProceso(OperacionSca.Notificaciones_DesregistrarTodosDispositivos)).IdProcesoSca;
             }
             catch (Exception ex)
             {
@@ -56,7 +54,7 @@ namespace TorteZa.Core.ViewModels
         {
             return new List<ValidacionSca>
            {
-               new ValidacionSca{ Tipo = TipoCampoSca.Password, Valor = ClaveFirma},
+               new ValidacionSca{ Tipo = TipoCampoSca.ClaveFirma, Valor = ClaveFirma},
            };
         }
 

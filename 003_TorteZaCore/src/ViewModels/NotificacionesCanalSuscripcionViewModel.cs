@@ -1,13 +1,11 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PreferenciasNotificaciones;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Microsoft.Extensions.Logging;
 using TorteZa.Core.Models;
-using TorteZa.Core.Utils;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,7 +1,6 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
@@ -77,7 +76,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // The call is not awaited here, so errors raised after it returns are not caught
                 // by this handler.
-                _navigationService.ChangePresentation(new RootViewPresentationHint(clearHistory: false));
+                _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {
@@ -95,7 +94,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                _navigationService.ChangePresentation(new CloseWizardPresentationHint(clearHistory: false));
+                _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

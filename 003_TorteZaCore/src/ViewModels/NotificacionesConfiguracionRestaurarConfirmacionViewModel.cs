@@ -1,9 +1,7 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.ApiResponses.DetailBank;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
@@ -82,7 +80,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Awaited, unlike the equivalent call on the device-unsubscribe screen, so
                 // failures here reach the catch block.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearHistory: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {
@@ -96,7 +94,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(clearHistory: false));
+                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

@@ -1,9 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Authentication;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Controls.ItemConfiguracionMenuControl;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;

@@ -166,7 +166,7 @@ namespace TorteZa.Core.ViewModels
                     // balance threshold. For example, {"id1":[0,150]} marks id1 as active in both
                     // lists, with a balance threshold of 150.
                     var dictValores = JsonConvert.DeserializeObject<Dictionary<string, List<decimal>>>(ajusteCanal.Valores);
-                    if (opcion.TipoProducto == TipoProducto.Cuenta)
+                    if (opcion.TipoProducto == TipoProducto.CUENTA)
                     {
                         elementosCuentasDisponible = await GetElementosCanalCuentaDisponible(dictValores, opcion.TipoProducto);
                     }
@@ -180,7 +180,7 @@ namespace TorteZa.Core.ViewModels
                 else if (opcion.TipoNotificacion == NotificacionesConfigurarTipo.SaldoCuenta)
                 {
                     var dictValores = JsonConvert.DeserializeObject<Dictionary<string, List<decimal>>>(ajusteCanal.Valores);
-                    if (opcion.TipoProducto == TipoProducto.Cuenta)
+                    if (opcion.TipoProducto == TipoProducto.CUENTA)
                     {
                         // Both lists are built from the same dictionary. The first list keeps only
                         // the zero marker and the second only the non-zero threshold, so one
@@ -204,8 +204,8 @@ namespace TorteZa.Core.ViewModels
                     // Both lists are always built for charges and deposits. The product type is
                     // fixed here rather than taken from the option, because the setup screen shows
                     // accounts and cards together.
-                    elementosCuentas = await GetElementosCanalCuentaTransacciones(dictValores, TipoProducto.Cuenta, opcion.TipoNotificacion == NotificacionesConfigurarTipo.Ingreso);
-                    elementosTarjetas = await GetElementosCanalTarjetaTransacciones(dictValores, TipoProducto.Tarjeta, opcion.TipoNotificacion == NotificacionesConfigurarTipo.Ingreso);
+                    elementosCuentas = await GetElementosCanalCuentaTransacciones(dictValores, TipoProducto.CUENTA, opcion.TipoNotificacion == NotificacionesConfigurarTipo.Ingreso);
+                    elementosTarjetas = await GetElementosCanalTarjetaTransacciones(dictValores, TipoProducto.TARJETA, opcion.TipoNotificacion == NotificacionesConfigurarTipo.Ingreso);
 
                     argumentosNavegacion = ObtenerArgumentosNavegacion(elementosCuentas, elementosTarjetas, opcion.TipoNotificacion);
                 }
@@ -305,7 +305,7 @@ namespace TorteZa.Core.ViewModels
             var productosPorColor = new List<CuentaManagerModel>(productos);
             var todosLosProductosPfm = await _finanzasManager.GetPFMProductos(false);
 
-            var pfmProductosCuentasViewModel = MisFinanzasHelper.CreatePfmProductosCuentasViewModel(tipoProducto == TipoProducto.Cuenta
+            var pfmProductosCuentasViewModel = MisFinanzasHelper.CreatePfmProductosCuentasViewModel(tipoProducto == TipoProducto.CUENTA
                                         ? todosLosProductosPfm.Cuentas.Where(c => c.Deshabilitado == false)
                                         : todosLosProductosPfm.Tarjetas.Where(c => c.Deshabilitado == false), productosPorColor);
             // A null here propagates to the navigation arguments as a null list, not an empty one.
@@ -315,7 +315,7 @@ namespace TorteZa.Core.ViewModels
             var elementos = pfmProductosCuentasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.Cuenta ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta
             }).ToList();
@@ -345,7 +345,7 @@ namespace TorteZa.Core.ViewModels
             IEnumerable<TarjetaManagerModel> tarjetasJaltatix = await MvvmCross.Mvx.IoCProvider.Resolve<ITarjetaManager>().GetMisTarjetas(false);
             var todosLosProductosPfm = await _finanzasManager.GetPFMProductos(false);
 
-            var pfmProductosTarjetasViewModel = MisFinanzasHelper.CreatePfmProductosTarjetasViewModel(tipoProducto == TipoProducto.Cuenta
+            var pfmProductosTarjetasViewModel = MisFinanzasHelper.CreatePfmProductosTarjetasViewModel(tipoProducto == TipoProducto.CUENTA
                 ? todosLosProductosPfm.Cuentas.Where(c => c.Deshabilitado == false)
                 : todosLosProductosPfm.Tarjetas.Where(c => c.Deshabilitado == false), tarjetasJaltatix);
 
@@ -357,7 +357,7 @@ namespace TorteZa.Core.ViewModels
             var elementos = pfmProductosTarjetasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.Cuenta ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta
             }).ToList();
@@ -394,7 +394,7 @@ namespace TorteZa.Core.ViewModels
             var productosPorColor = new List<CuentaManagerModel>(productos);
             var todosLosProductosPfm = await _finanzasManager.GetPFMProductos(false);
 
-            var pfmProductosCuentasViewModel = MisFinanzasHelper.CreatePfmProductosCuentasViewModel(tipoProducto == TipoProducto.Cuenta
+            var pfmProductosCuentasViewModel = MisFinanzasHelper.CreatePfmProductosCuentasViewModel(tipoProducto == TipoProducto.CUENTA
                                         ? todosLosProductosPfm.Cuentas.Where(c => c.Deshabilitado == false)
                                         : todosLosProductosPfm.Tarjetas.Where(c => c.Deshabilitado == false), productosPorColor);
 
@@ -404,7 +404,7 @@ namespace TorteZa.Core.ViewModels
             List<NotificacionesConfigurarCanalItemViewModel> elementos = pfmProductosCuentasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.Cuenta ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta,
             }).ToList();
@@ -453,7 +453,7 @@ namespace TorteZa.Core.ViewModels
             IEnumerable<TarjetaManagerModel> tarjetas = await MvvmCross.Mvx.IoCProvider.Resolve<ITarjetaManager>().GetMisTarjetas(false);
             var todosLosProductosPfm = await _finanzasManager.GetPFMProductos(false);
 
-            var pfmProductosTarjetasViewModel = MisFinanzasHelper.CreatePfmProductosTarjetasViewModel(tipoProducto == TipoProducto.Cuenta
+            var pfmProductosTarjetasViewModel = MisFinanzasHelper.CreatePfmProductosTarjetasViewModel(tipoProducto == TipoProducto.CUENTA
                                            ? todosLosProductosPfm.Cuentas.Where(c => c.Deshabilitado == false)
                                            : todosLosProductosPfm.Tarjetas.Where(c => c.Deshabilitado == false), tarjetas);
             if (pfmProductosTarjetasViewModel == null)
@@ -462,7 +462,7 @@ namespace TorteZa.Core.ViewModels
             List<NotificacionesConfigurarCanalItemViewModel> elementos = pfmProductosTarjetasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.Cuenta ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta,
             }).ToList();
@@ -518,8 +518,8 @@ namespace TorteZa.Core.ViewModels
                         ElementosCuentas = elementosCuentas,
                         ElementosTarjetas = elementosOtros,
                         Descripcion = GetLocalizedText("AquiSeMostraranCuentasTarjetas"),
-                        TipoNotificacion = TipoNotificacion.Transacciones,
-                        TipoIdentificador = TipoIdentificador.Gasto,
+                        TipoNotificacion = TipoNotificacion.GastoCuenta,
+                        TipoIdentificador = TipoIdentificador.LimitesGastoCuenta,
                         Flat = _flat
                     };
 
@@ -532,8 +532,8 @@ namespace TorteZa.Core.ViewModels
                         ElementosCuentas = elementosCuentas,
                         ElementosTarjetas = elementosOtros,
                         Descripcion = GetLocalizedText("AquiSeMostraranCuentasTarjetas"),
-                        TipoNotificacion = TipoNotificacion.Ingreso,
-                        TipoIdentificador = TipoIdentificador.Ingreso,
+                        TipoNotificacion = TipoNotificacion.IngresoCuenta,
+                        TipoIdentificador = TipoIdentificador.LimitesIngresoCuenta,
                         Flat = _flat
                     };
 
@@ -548,7 +548,7 @@ namespace TorteZa.Core.ViewModels
                         ElementosCuentas = elementosCuentas,
                         Descripcion = GetLocalizedText("AquiSeMostraran"),
                         TipoNotificacion = TipoNotificacion.Disponible,
-                        TipoIdentificador = TipoIdentificador.Disponible,
+                        TipoIdentificador = TipoIdentificador.AvailableAmountSettings,
                         Flat = _flat
                     };
                 // The balance case uses the dedicated available and balance properties instead of
@@ -564,7 +564,7 @@ namespace TorteZa.Core.ViewModels
                         ElementosCuentasSaldo = elementosOtros,
                         Descripcion = GetLocalizedText("AquiSeMostraranSaldo"),
                         TipoNotificacion = TipoNotificacion.Disponible,
-                        TipoIdentificador = TipoIdentificador.Disponible,
+                        TipoIdentificador = TipoIdentificador.AvailableAmountSettings,
                         SaldoCuenta = true,
                         Flat = _flat
                     };

@@ -1,17 +1,13 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Navigation;
-using TorteZa.Core.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Models.Documentos;
 using MvvmCross.Commands;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Firma;
 using MvvmCross;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,5 @@
 using FirmaIdentidad.UI.ViewModels;
-using TorteZa.Core.CloudAuthentication;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Requests;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;

@@ -1,8 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using TorteZa.Core.Models.AdobeAnalytics;
-using TorteZa.Core.Models.Messages;
-using TorteZa.Core.ViewModels.Dialogs;
-using TorteZa.Core.ViewModels.Firma;
 using System;
 using System.Collections.Generic;
 

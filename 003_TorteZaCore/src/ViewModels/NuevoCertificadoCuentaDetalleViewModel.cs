@@ -1,8 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.NamedServices;
-using TorteZa.Core.ViewModels.Operaciones.CuentasVista.Components;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
@@ -73,7 +71,7 @@ namespace TorteZa.Core.ViewModels
                 // and only when the operations manager permits the account ownership certificate
                 // rule.
                 this.DejarPendienteVisible = (App.Usuario.TipoUsuario == TipoDeLogin.PruebaDeVidaResidenteConCredenciales || App.Usuario.TipoUsuario == TipoDeLogin.UsuarioConCredenciales)
-                                                && operativasManager.ReglaPermitada(TipoOperativa.SolicitudCertificadoTitularidadCuentas);
+                                                && operativasManager.ReglaPermitada(TipoOperativa.Cuentas_NuevoCertificadoCuenta);
 
                 CuentaCertificado = InputParameter?.NumCuentaSeleccionada;
                 TipoCertificado = InputParameter?.TipoCertificadoSeleccionadoDescripcion;

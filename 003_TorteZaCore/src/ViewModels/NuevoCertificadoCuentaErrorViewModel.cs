@@ -37,7 +37,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Initialization errors allow retry, unlike the navigation error below, which
                 // reports with allowToRetry false.
-                await HandleTalvotixError(exception: ex, allowToRetry: true, canal: "Client Operation", error: "", missingFeature: -1, mailAddress: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex: ex, navigateBack: true, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -64,7 +64,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (System.Exception ex)
             {
-                await HandleTalvotixError(exception: ex, allowToRetry: false, canal: "Client Operation", error: "", missingFeature: -1, mailAddress: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex: ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
 

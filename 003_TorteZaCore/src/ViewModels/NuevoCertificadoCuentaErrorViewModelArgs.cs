@@ -1,5 +1,4 @@
 namespace TorteZa.Core.ViewModels;
-using TorteZa.Core.Services.NamedServices;
 
 /// <summary>
 /// Arguments for the certificate error screen. It carries nothing beyond the base arguments.

@@ -7,12 +7,10 @@ using System.Threading.Tasks;
 using TorteZa.Core.Services;
 using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
-using TorteZa.Core.Resources;
 using TorteZa.Core;
 using System.Collections.Generic;
 using Firma;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Designaciones;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
@@ -73,7 +71,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (System.Exception ex)
             {
-                await HandleTalvotixError(exception: ex, allowToRetry: true, canal: "Client Operation", error: "", missingFeature: -1, mailAddress: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex: ex, navigateBack: true, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -306,7 +304,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (System.Exception ex)
             {
-                await HandleTalvotixError(exception: ex, allowToRetry: false, canal: "Client Operation", error: "", missingFeature: -1, mailAddress: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex: ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {

@@ -1,5 +1,4 @@
 using TorteZa.Core.Services;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
 using TorteZa.Core.Services.AdobeAnalyticsService;

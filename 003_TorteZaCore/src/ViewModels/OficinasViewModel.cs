@@ -2,9 +2,6 @@ using TorteZa.Core.JaltatixManagers.Oficinas;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.StaticMessageProvider;
-using TorteZa.Core.Utilities.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.BancaMovilSesion.Contrato;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -117,7 +114,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Offices and cash machines are both requested; the list and detail screens
                 // receive this same collection.
-                OfficeLocations = await Mvx.IoCProvider.Resolve<IOficinasManager>().GetOficinasPorArea(CurrentPosition, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas.TipoFiltroLocalizacionOficinas.TodasOficinasyCajeros);
+                OfficeLocations = await Mvx.IoCProvider.Resolve<IOficinasManager>().GetOficinasPorArea(CurrentPosition, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas.TipoFiltroLocalizacionOficinas.Todas);
             }
             catch (Exception ex) 
             {
@@ -367,7 +364,7 @@ namespace TorteZa.Core.ViewModels
 
                 if (currentPosition != null)
                 { 
-                    OfficeLocations = await Mvx.IoCProvider.Resolve<IOficinasManager>().GetOficinasPorArea(currentPosition, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas.TipoFiltroLocalizacionOficinas.TodasOficinasyCajeros);
+                    OfficeLocations = await Mvx.IoCProvider.Resolve<IOficinasManager>().GetOficinasPorArea(currentPosition, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas.TipoFiltroLocalizacionOficinas.Todas);
                 }
 
                 if (!App.IsAndroid()){

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Messages;
 
 
 namespace TorteZa.Core.ViewModels

@@ -2,7 +2,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.StaticMessageProvider;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using MvvmCross;
 using MvvmCross.Commands;

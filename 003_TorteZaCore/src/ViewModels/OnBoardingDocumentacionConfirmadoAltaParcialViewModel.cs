@@ -97,7 +97,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // navigateToHome is false so a failed navigation leaves the customer on this
                 // screen.
-                await HandleTalvotixError(ex, navigateToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -119,7 +119,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

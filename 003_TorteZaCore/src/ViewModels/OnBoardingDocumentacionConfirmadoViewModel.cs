@@ -77,7 +77,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Clipboard failures are reported without leaving the screen.
-                await HandleTalvotixError(ex, navigateToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -102,7 +102,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -124,7 +124,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

@@ -9,7 +9,6 @@ using MimeTypes;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
-using TorteZa.Core.Exceptions;
 using Microsoft.Extensions.Logging;
 
 namespace TorteZa.Core.ViewModels

@@ -4,9 +4,7 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
-using TorteZa.Core.Localizations;
 using TorteZa.Core.Models;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Evento;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 
 
@@ -119,7 +117,7 @@ namespace TorteZa.Core.ViewModels
                  "",
                  estado?.Contacto?.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
-                RequestNavigateToHomePublica(soloRegistrarDevice: false);
+                RequestNavigateToHomePublica(completeLogout: false);
             }
 
 

@@ -5,8 +5,6 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Localizations;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Evento;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 
 namespace TorteZa.Core.ViewModels
@@ -210,7 +208,7 @@ namespace TorteZa.Core.ViewModels
                  "",
                  estado.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
-                RequestNavigateToHomePublica(soloRegistrarDevice: false);
+                RequestNavigateToHomePublica(completeLogout: false);
             }
         }
 
@@ -250,7 +248,7 @@ namespace TorteZa.Core.ViewModels
                      "",
                      estado.Contacto.NumeroDocumento).LogExceptions();
                     await _onBoardingManager.CancelarProceso();
-                    RequestNavigateToHomePublica(soloRegistrarDevice: false);
+                    RequestNavigateToHomePublica(completeLogout: false);
                 }
             }
             catch (Exception ex)

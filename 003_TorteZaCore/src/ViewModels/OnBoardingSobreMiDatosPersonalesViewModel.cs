@@ -1,5 +1,4 @@
 using TorteZa.Core.Services;
-using TorteZa.Core.Dialogs;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using MvvmCross;
@@ -53,7 +52,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {
@@ -375,12 +374,12 @@ namespace TorteZa.Core.ViewModels
                     // The cancel event is logged before the process is cancelled, so it is
                     // recorded while the onboarding state still exists.
                     await _onBoardingManager.CancelarProceso();
-                    RequestNavigateToHomePublica(forceDefaultNavigation: false);
+                    RequestNavigateToHomePublica(completeLogout: false);
                 }
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 
@@ -401,7 +400,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 

@@ -1,4 +1,3 @@
-using TorteZa.Core.Dialogs;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
@@ -99,7 +98,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {
@@ -123,7 +122,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 
@@ -192,7 +191,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
             finally
             {
@@ -235,7 +234,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 
@@ -311,12 +310,12 @@ namespace TorteZa.Core.ViewModels
                         estado.Contacto.NumeroDocumento).LogExceptions();
 
                     await _onBoardingManager.CancelarProceso();
-                    RequestNavigateToHomePublica(forceDefaultNavigation: false);
+                    RequestNavigateToHomePublica(completeLogout: false);
                 }
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 
@@ -337,7 +336,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, fireDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
 

@@ -1,4 +1,3 @@
-using TorteZa.Core.Http.Entities;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;

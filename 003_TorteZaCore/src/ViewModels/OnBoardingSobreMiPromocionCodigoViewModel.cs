@@ -2,8 +2,6 @@ namespace TorteZa.Core.ViewModels
 {
     using System.Linq;
     using System.Threading.Tasks;
-    using TorteZa.Core.Common;
-    using TorteZa.Core.COT;
     using TorteZa.Core.Helpers;
     using TorteZa.Core.JaltatixManagers;
     using TorteZa.Core.Models;
@@ -176,11 +174,11 @@ namespace TorteZa.Core.ViewModels
             EstadoOnboarding estado = await _onboardingManager.GetEstado();
             switch (estado.Estado)
             {
-                case EstadoOnboarding.EstadoProceso.EnValidacion:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexPendiente:
                     await _navigationService.Navigate<OnBoardingSobreMiValidandoViewModel>();
                     break;
 
-                case EstadoOnboarding.EstadoProceso.FaseDatosDesbloqueada:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexOK:
                     // Administrador comunidad takes precedence over solo hipotecario when both
                     // flags are set.
                     if (estado.EsAdministradorComunidad)
@@ -210,7 +208,7 @@ namespace TorteZa.Core.ViewModels
                         await this._navigationService.Navigate<OnBoardingDocumentacionWelcomeViewModel, OnBoardingDocumentacionWelcomeViewModelArgs>(new OnBoardingDocumentacionWelcomeViewModelArgs() { EsAltaParcial = false });
                     }
                     break;
-                case EstadoOnboarding.EstadoProceso.RegistroSinExito:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexNoOk:
                     await this._navigationService.Navigate<OnBoardingSobreMiFalloValidacionViewModel, OnBoardingSobreMiFalloBaseViewModelArgs>(new OnBoardingSobreMiFalloBaseViewModelArgs() { ErrorMessage = GetLocalizedText("MensajeErrorNoOk") });
                     break;
                 default:
@@ -270,7 +268,7 @@ namespace TorteZa.Core.ViewModels
                 // still available for the audit event.
                 IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, equivalencia: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
-                this.RequestNavigateToHomePublica(showQuickLogin: false);
+                this.RequestNavigateToHomePublica(completeLogout: false);
             }
         }
 

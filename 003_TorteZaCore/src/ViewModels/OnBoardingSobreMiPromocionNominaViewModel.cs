@@ -1,8 +1,6 @@
 namespace TorteZa.Core.ViewModels
 {
     using System.Threading.Tasks;
-    using TorteZa.Core.Common;
-    using TorteZa.Core.COT;
     using TorteZa.Core.Helpers;
     using TorteZa.Core.JaltatixManagers;
     using TorteZa.Core.Models;
@@ -244,11 +242,11 @@ namespace TorteZa.Core.ViewModels
             EstadoOnboarding estado = await _onboardingManager.GetEstado();
             switch (estado.Estado)
             {
-                case EstadoOnboarding.EstadoProceso.EnValidacion:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexPendiente:
                     await _navigationService.Navigate<OnBoardingSobreMiValidandoViewModel>();
                     break;
 
-                case EstadoOnboarding.EstadoProceso.FaseDatosDesbloqueada:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexOK:
                     if (estado.EsAdministradorComunidad)
                     {
                         await _navigationService.Navigate<OnBoardingAdministradorComunidadesWelcomeViewModel>();
@@ -263,7 +261,7 @@ namespace TorteZa.Core.ViewModels
                     }
                     break;
 
-                case EstadoOnboarding.EstadoProceso.RegistroSinExito:
+                case EstadoOnboarding.EstadoConfirmadoMelnodexNoOk:
                     await this._navigationService.Navigate<OnBoardingSobreMiFalloValidacionViewModel, OnBoardingSobreMiFalloBaseViewModelArgs>(new OnBoardingSobreMiFalloBaseViewModelArgs() { ErrorMessage = GetLocalizedText("MensajeErrorNoOk") });
                     break;
 
@@ -291,7 +289,7 @@ namespace TorteZa.Core.ViewModels
                 var estadoProceso = await IoC.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, equivalencia: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
-                this.RequestNavigateToHomePublica(showQuickLogin: false);
+                this.RequestNavigateToHomePublica(completeLogout: false);
             }
         }
 

@@ -38,7 +38,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isFatalError: true);
+                await HandleTalvotixError(exception, navigateBack: true);
             }
             finally
             {
@@ -87,7 +87,7 @@ namespace TorteZa.Core.ViewModels
                 // Cancellation runs before navigating home; if it throws, the exception is not
                 // caught here and navigation does not happen.
                 await _onBoardingManager.CancelarProceso();
-                RequestNavigateToHomePublica(shouldClearStackOnNavigation: false);
+                RequestNavigateToHomePublica(completeLogout: false);
             }
         }
 

@@ -3,9 +3,7 @@ using System.Threading.Tasks;
 using MvvmCross.Commands;
 using MvvmCross;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localizations;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Evento;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 
 namespace TorteZa.Core.ViewModels
@@ -87,7 +85,7 @@ namespace TorteZa.Core.ViewModels
             if (!continuarProceso)
             {
                 this._eventoManager.RegistrarEventoOnboarding(EventoAuditoriaEnum.ON01_TusDatosMensajeRequisitos_NoConocesIBAN, "", "00000").LogExceptions();
-                RequestNavigateToHomePublica(soloRegistrarDevice: false);
+                RequestNavigateToHomePublica(completeLogout: false);
 
             }
 
@@ -204,7 +202,7 @@ namespace TorteZa.Core.ViewModels
             // view model is shown again.
             CerrarCajaDialogoCommand.Execute();
 
-            RequestNavigateToHomePublica(soloRegistrarDevice: false);
+            RequestNavigateToHomePublica(completeLogout: false);
         }
 
         private bool CanExecuteCancelarProcesoCommand()

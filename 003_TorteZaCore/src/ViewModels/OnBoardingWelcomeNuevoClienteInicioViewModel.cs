@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Duende.IdentityModel.OidcClient.Results;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ApiManager.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;

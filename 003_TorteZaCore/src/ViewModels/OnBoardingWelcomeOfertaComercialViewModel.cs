@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

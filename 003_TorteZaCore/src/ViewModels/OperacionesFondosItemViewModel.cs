@@ -1,5 +1,4 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Interfaces.Models;
 using System;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 

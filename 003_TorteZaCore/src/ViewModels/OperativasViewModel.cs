@@ -116,7 +116,7 @@ namespace TorteZa.Core.ViewModels
             {
 				// Errors while filtering are handled without a message, so typing never raises a
 				// dialog.
-				await HandleTalvotixError(ex, showMensaje: false);
+				await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -139,7 +139,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only the global-position section gets the edit button, the shared edit command
                 // and the "OrdenaYAñade" hint.
-                if (item.Contexto == ContextoOperacion.PosicionGlobal)
+                if (item.Contexto == ContextoOperacion.Destacadas)
                 {
                     og.EditarOperacionesVisible = true;
                     og.EditarOperacionesDestacadasCommand = EditarOperacionesDestacadasCommand;
@@ -202,7 +202,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

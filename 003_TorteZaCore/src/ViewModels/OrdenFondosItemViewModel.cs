@@ -1,4 +1,3 @@
-using TorteZa.Core.Interfaces.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using System;
 

@@ -93,7 +93,7 @@ namespace TorteZa.Core.ViewModels
         {
             get
             {
-                if (TipoAccion == TipoAccionFondo.TipoBajaFondo)
+                if (TipoAccion == TipoAccionFondo.Anulacion)
                 {
                     // Only exact matches count here, unlike the substring checks used for the
                     // icon.

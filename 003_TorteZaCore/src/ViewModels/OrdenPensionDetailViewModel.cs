@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ProductosTiposUsuario;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -25,7 +25,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     this.TipoOperacion = "Aportación Plan";
 
-                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anulacion)
+                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anular)
                     {
                         this.TipoOperacion = "Anulación";
                     }
@@ -34,35 +34,35 @@ namespace TorteZa.Core.ViewModels
 
                 }
                 //Si es aportacion periodica
-                if (movimiento.TipoAportacion == TipoOperacionPlanesEnum.AportacionPeriodicaPlan)
+                if (movimiento.TipoAportacion == TipoOperacionPlanesEnum.AportacionPeriodica)
                 {
                     this.TipoOperacion = "Aportación Periódica";
 
-                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anulacion)
+                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anular)
                     {
                         this.TipoOperacion = "Anulación";
                     }
 
-                    this.TipoOperacionPlanes = TipoOperacionPlanesEnum.AportacionPeriodicaPlan;
+                    this.TipoOperacionPlanes = TipoOperacionPlanesEnum.AportacionPeriodica;
                 }
                 //Si es traspaso entre planes
-                if (movimiento.TipoAportacion == TipoOperacionPlanesEnum.TraspasoPlanes)
+                if (movimiento.TipoAportacion == TipoOperacionPlanesEnum.TraspasoEntrePlanes)
                 {
                     this.TipoOperacion = "Aportación entre planes";
 
-                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anulacion)
+                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anular)
                     {
                         this.TipoOperacion = "Anulación";
                     }
 
-                    this.TipoOperacionPlanes = TipoOperacionPlanesEnum.TraspasoPlanes;
+                    this.TipoOperacionPlanes = TipoOperacionPlanesEnum.TraspasoEntrePlanes;
                 }
 
                 if (movimiento.TipoAportacion == TipoOperacionPlanesEnum.TraspasoExterno)
                 {
                     this.TipoOperacion = "Traspaso externo";
 
-                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anulacion)
+                    if (movimiento.TipoAccion == TipoAccionPlanesEnum.Anular)
                     {
                         this.TipoOperacion = "Anulación";
                     }

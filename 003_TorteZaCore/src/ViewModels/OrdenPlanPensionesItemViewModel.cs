@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Constants;
 using MvvmCross.Commands;
 using System;
 

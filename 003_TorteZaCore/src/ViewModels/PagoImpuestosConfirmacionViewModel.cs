@@ -115,7 +115,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showServerIssue: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -164,7 +164,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showServerIssue: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -179,7 +179,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showServerIssue: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

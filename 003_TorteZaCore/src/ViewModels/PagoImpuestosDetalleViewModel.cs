@@ -202,7 +202,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showServerIssue: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

@@ -2,10 +2,7 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Interfaces;
-using TorteZa.Core.Interfaces.Identity;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
@@ -231,7 +228,7 @@ namespace TorteZa.Core.ViewModels
                 };
 
                 var response = await _impuestosManager.FinalizarPagoTasasTributosRecibos(request);
-                if (response.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.EstadoFirmaImpuestos.Ok)
+                if (response.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.EstadoFirmaImpuestos.Aceptada)
                 {
                     // Private data stored on the device is deleted only after a confirmed payment.
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();

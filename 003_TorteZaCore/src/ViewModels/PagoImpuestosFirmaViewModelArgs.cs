@@ -1,6 +1,5 @@
 using MvvmCross.Commands;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CommonModels;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos;
 using TorteZa.Core.Presenters;

@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Interfaces;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
@@ -227,7 +225,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Returns to the root screen without clearing the back stack.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearBackStack: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

@@ -1,10 +1,6 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Folleto;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Jaltatix;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Navigation;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;

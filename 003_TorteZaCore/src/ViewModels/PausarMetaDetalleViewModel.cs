@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Bases;
-using TorteZa.Models.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using MvvmCross.Commands;

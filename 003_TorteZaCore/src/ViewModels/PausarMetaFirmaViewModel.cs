@@ -7,7 +7,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Utils;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 
@@ -193,7 +192,7 @@ public class PausarMetaFirmaViewModel : BaseWizardViewModel<PausarMetaFirmaViewM
 
             // Any state other than OK counts as an error, yet the user still reaches the
             // confirmation screen with HasError set.
-            bool hasError = response.EstadoFirma != EstadoFirmaCuentasMetas.OK;
+            bool hasError = response.EstadoFirma != EstadoFirmaCuentasMetas.Aceptada;
 
             if (!hasError)
             {

@@ -1,6 +1,4 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sesion;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using MvvmCross;
@@ -35,7 +33,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The operations list is resolved before LoadData. If this call fails, the catch
                 // block runs and LoadData is never reached.
-                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Planes, false, true);
+                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.DetallePensiones, false, true);
 
                 await LoadData();
             }
@@ -217,7 +215,7 @@ namespace TorteZa.Core.ViewModels
 
 						RentabilidadUltimos10Ejercicios = $"{rentabilidad.Rentabilidad} %";
 						break;
-					case TipoEjercicioResponseEnum.Ultimos15Ejercicios:
+					case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
 
 						FechaUltimos15Ejercicio = rentabilidad.FechaInicioEjercicio + " - " + rentabilidad.FechaFinEjercicio;
 

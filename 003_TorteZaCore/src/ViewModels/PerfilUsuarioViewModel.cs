@@ -18,7 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -63,7 +63,7 @@ namespace TorteZa.Core.ViewModels
                 // obtenemos si el contrato es de solo consultas
                 _visibleProteccionDatos = true;
 
-                if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.IntervinienteSoloConsulta)
+                if (App.Usuario != null && App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
                 {
                     // This must finish before GetEnlacesPerfil runs, because it can set the
                     // data-protection flag to false. The consent links in the General section read
@@ -121,7 +121,7 @@ namespace TorteZa.Core.ViewModels
 				{
 					if (consentimiento != null)
 					{
-						if (consentimiento.TipoConsentimiento == Consentimiento.TipoDeConsentimiento.TGSS)
+						if (consentimiento.TipoConsentimiento == (int)TipoConsentimiento.TGSS)
 						{
                             _tieneConsentimientoTGSS = true;
 						}
@@ -178,7 +178,7 @@ namespace TorteZa.Core.ViewModels
             };
             // Query-only and Negocios users never get the passwords section, whatever operations
             // are allowed.
-            if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.IntervinienteSoloConsulta && App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Negocios)
+            if (App.Usuario.TipoUsuario != TipoDeLogin.ParticularSoloConsulta && App.Usuario.TipoUsuario != TipoDeLogin.Negocio)
             {
                 // Each of the three password links depends on its own operation rule. If none is
                 // allowed, the section is empty and is left out.
@@ -217,86 +217,86 @@ namespace TorteZa.Core.ViewModels
             var listaEnlaces = new List<Enlace>
             {
                 new Enlace(0, GetLocalizedText("MisDatos"), GetLocalizedText("MisDatosDescripcion"), "laf_icon_user",
-                            new Accion(TipoAccion.Interna, "MisDatos", "app:MisDatos", null))
+                            new Accion(TipoAccion.InternalPage, "MisDatos", "app:MisDatos", null))
             };
 
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas && !App.Usuario.EsMenorFamilia) || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.IntervinienteSoloConsulta)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || (App.Usuario.TipoUsuario == TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia) || App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta)
                 {
                     // The general GDPR consent link also needs the data-protection flag. For a
                     // query-only user with no contracts, that flag depends on the employment-plan
                     // and phone check.
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaMisDatosPerfil_Consentimientos) && _visibleProteccionDatos)
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_GdprModificacionFinalidades) && _visibleProteccionDatos)
                     {
                         listaEnlaces.Add(new Enlace(0, GetLocalizedText("Consentimientos"), GetLocalizedText("Consentimientos"), "icon_document_inverse",
-                             new Accion(TipoAccion.Interna, "GdprModificacionFinalidades", "app:GdprModificacionFinalidades", null)));
+                             new Accion(TipoAccion.InternalPage, "GdprModificacionFinalidades", "app:GdprModificacionFinalidades", null)));
                     }
                 }
             }
 
-            if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular && _operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConsentimientosTGSS))
+            if (App.Usuario != null && App.Usuario.TipoUsuario == TipoDeLogin.Particular && _operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConsentimientosTGSS))
             {
                 // The TGSS link needs both the operation rule above and a TGSS consent found
                 // during Initialize. A Particular user without that consent never sees it.
                 if(_visibleProteccionDatos && _tieneConsentimientoTGSS)
 				{
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("ConsentimientosTGSS"), GetLocalizedText("ConsentimientosTGSS"), "icon_document_inverse",
-                                 new Accion(TipoAccion.Interna, "ConsentimientosTGSS", "app:ConsentimientosTGSS", null)));
+                                 new Accion(TipoAccion.InternalPage, "ConsentimientosTGSS", "app:ConsentimientosTGSS", null)));
 				}				
             }
 
 			if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas && !App.Usuario.EsMenorFamilia))
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || (App.Usuario.TipoUsuario == TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia))
                 {
                     if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConsentimientosTGSS) && _visibleProteccionDatos && _tieneConsentimientoVida)
                     {
                         listaEnlaces.Add(new Enlace(0, GetLocalizedText("ConsentimientosTalvotixVida"), GetLocalizedText("Consentimientos Talvotix VIda"), "icon_document_inverse",
-                             new Accion(TipoAccion.Interna, "ConsentimientosTalvotixVida", "app:ConsentimientosTalvotixVida", null)));
+                             new Accion(TipoAccion.InternalPage, "ConsentimientosTalvotixVida", "app:ConsentimientosTalvotixVida", null)));
                     }
                 }
             }
-            if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Negocios)
+            if (App.Usuario != null && App.Usuario.TipoUsuario == TipoDeLogin.Negocio)
             {
-                if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_CondicionesUsoIBDN))
+                if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_CondicionesUsoNegocio))
                 {
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("CondicionesUsoIBDN"), GetLocalizedText("CondicionesUsoIBDN"), "icon_document_inverse",
-                    new Accion(TipoAccion.Interna, "CondicionesUsoNegocio", "app:CondicionesUsoNegocio", null)));
+                    new Accion(TipoAccion.InternalPage, "CondicionesUsoNegocio", "app:CondicionesUsoNegocio", null)));
                 }
                 }
-            if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+            if (App.Usuario != null && App.Usuario.TipoUsuario == TipoDeLogin.Familias)
             {
-                if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_CondicionesUsoFamilias))
+                if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_CondicionesUsoFamilias))
                 {
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("CondicionesUsoFamilias"), GetLocalizedText("CondicionesUsoFamilias"), "icon_document_inverse",
-                    new Accion(TipoAccion.Interna, "CondicionesUsoFamilias", "app:CondicionesUsoFamilias", null)));
+                    new Accion(TipoAccion.InternalPage, "CondicionesUsoFamilias", "app:CondicionesUsoFamilias", null)));
                 }
                 }  
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.IntervinienteSoloConsulta || (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas && !App.Usuario.EsMenorFamilia))
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta || (App.Usuario.TipoUsuario == TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia))
                 {
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_Contratos))
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_MisContratos))
                     {
                         listaEnlaces.Add(new Enlace(0, GetLocalizedText("Contratos"), GetLocalizedText("ContratosDescripcion"), "laf_icon_mis_contratos",
-                                     new Accion(TipoAccion.Interna, "Contratos", "app:ContratosUsuario", null)));
+                                     new Accion(TipoAccion.InternalPage, "Contratos", "app:ContratosUsuario", null)));
                     }
                 }
             }
 
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_CambioContrato))
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_CambiarContrato))
                     {
                         // The change-contract link only makes sense with a choice, so it needs
                         // more than one contract. With exactly one or none, it is not added.
                         if (App.Usuario.Contratos != null && App.Usuario.Contratos.Count() > 1)
                         {
                             listaEnlaces.Add(new Enlace(0, GetLocalizedText("CambiarContrato"), GetLocalizedText("CambiarContrato"), "laf_icon_cambiar_contrato",
-                                      new Accion(TipoAccion.Interna, "CambiarContrato", "app:CambiarContrato", null)));
+                                      new Accion(TipoAccion.InternalPage, "CambiarContrato", "app:CambiarContrato", null)));
                         }
                     }
                 }
@@ -304,23 +304,23 @@ namespace TorteZa.Core.ViewModels
 
             if (App.Usuario != null && App.Usuario.EsUsuarioParticularConPermisosOperacion())
             {
-                if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConsentimientosProteccionDatos))
+                if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ProteccionDatos))
                 {
                     // This is the only link of type Comando. Tapping it runs
                     // AbrirPdfPrivacidadCommand instead of navigating by route.
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("ProteccionDeDatos"), GetLocalizedText("ProteccionDeDatos"), "laf_icon_proteccion_datos",
-                             new Accion(TipoAccion.Comando, "ProteccionDeDatos", "ProteccionDeDatos", AbrirPdfPrivacidadCommand)));
+                             new Accion(TipoAccion.DesarrollosOCommand, "ProteccionDeDatos", "ProteccionDeDatos", AbrirPdfPrivacidadCommand)));
                 }
             }
 
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ProductosForm))
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ProductosMIFID))
                     {
                         listaEnlaces.Add(new Enlace(0, GetLocalizedText("ProductosMIFID"), GetLocalizedText("ProductosMIFIDDescripcion"), "icon_productos_mifid_inverse",
-                            new Accion(TipoAccion.Interna, "ProductosMIFID", "app:ProductosMIFID", null)));
+                            new Accion(TipoAccion.InternalPage, "ProductosMIFID", "app:ProductosMIFID", null)));
                     }
                 }
             }
@@ -332,35 +332,35 @@ namespace TorteZa.Core.ViewModels
             var listaEnlaces = new List<Enlace>();
             if (App.Usuario != null && App.Usuario.EsUsuarioParticularConPermisosOperacion())
             {
-                if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConfigMisFinanzas))
+                if (_operativasManager.ReglaPermitada(TipoOperativa.General_MisFinanzas))
                 {
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("MisFinanzas"), GetLocalizedText("MisFinanzasDescripcion"), "ic_mis_finanzas_menu",
-                             new Accion(TipoAccion.Interna, "MisFinanzas", "app:ConfiguracionGeneralMisFinanzas", null)));
+                             new Accion(TipoAccion.InternalPage, "MisFinanzas", "app:ConfiguracionGeneralMisFinanzas", null)));
                 }
             }
             if (App.Usuario != null && App.Usuario.EsUsuarioParticularConPermisosOperacion() && !_configManager.GetEntornoOficinaPublica())
             {
-                if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ConfigurarNotificaciones))
+                if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ConfigurarNotificaciones))
                 {
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("ConfigurarNotificaciones"), GetLocalizedText("ConfigurarNotificacionesDescripcion"), "laf_icon_notificaciones",
-                             new Accion(TipoAccion.Interna, "ConfigurarNotificaciones", "app:ConfigurarNotificaciones", null)));
+                             new Accion(TipoAccion.InternalPage, "ConfigurarNotificaciones", "app:ConfigurarNotificaciones", null)));
                 }
             }
 
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.IntervinienteSoloConsulta || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
                     listaEnlaces.Add(new Enlace(0, GetLocalizedText("RenombrarYOrdenarCuentas"), GetLocalizedText("RenombrarYOrdenarCuentasDescripcion"), "laf_icon_renombrar_ordenar",
-                             new Accion(TipoAccion.Interna, "RenombrarProductos", "app:ReordenarProductos", null)));
+                             new Accion(TipoAccion.InternalPage, "RenombrarProductos", "app:ReordenarProductos", null)));
                 }
             }
 
             if (!ApiSettings.ModoDemoActivo && App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_GestionDispositivos))
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ListaGestionDispositivos))
                     {
                         // Device management is hidden in demo mode, when the profile does not ask
                         // to show FIDO, and in the public-office environment. All three must allow
@@ -368,7 +368,7 @@ namespace TorteZa.Core.ViewModels
                         if (App.Usuario.Perfil != null && App.Usuario.Perfil.MostrarFido && !_configManager.GetEntornoOficinaPublica())
                         {
                                 listaEnlaces.Add(new Enlace(0, GetLocalizedText("GestionDispositivos"), GetLocalizedText("GestionDispositivosDescripcion"), "laf_icon_gestion_dispositivos",
-                                         new Accion(TipoAccion.Interna, "GestionDispositivosListado", "app:GestionDispositivosListadoViewModel", null)));
+                                         new Accion(TipoAccion.InternalPage, "GestionDispositivosListado", "app:GestionDispositivosListadoViewModel", null)));
                         }
                     }
                 }
@@ -376,37 +376,37 @@ namespace TorteZa.Core.ViewModels
 
             if (App.Usuario != null)
             {
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Empresas)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
-                    if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Particular)
+                    if (App.Usuario.TipoUsuario == TipoDeLogin.Particular)
                     {
-                        if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_GestionOperabilidad))                    {
+                        if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ConfiguracionGeneralGestionOperabilidad))                    {
                             listaEnlaces.Add(new Enlace(0, GetLocalizedText("GestionOperabilidad"), GetLocalizedText("GestionOperabilidad"), "icon_gestion_inverse",
-                                        new Accion(TipoAccion.Interna, "GestionOperabilidad", "app:ConfiguracionGeneralGestionOperabilidad", null)));
+                                        new Accion(TipoAccion.InternalPage, "GestionOperabilidad", "app:ConfiguracionGeneralGestionOperabilidad", null)));
                         }
 
-                        if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_LimitesCanales))
+                        if (_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ConfiguracionGeneralLimitesYCanales))
                         {
                             listaEnlaces.Add(new Enlace(0, GetLocalizedText("LimitesYCanales"), GetLocalizedText("LimitesYCanales"), "icon_settings_inverse",
-                                     new Accion(TipoAccion.Interna, "LimitesYCanales", "app:ConfiguracionGeneralLimitesYCanales", null)));
+                                     new Accion(TipoAccion.InternalPage, "LimitesYCanales", "app:ConfiguracionGeneralLimitesYCanales", null)));
                         }
                 }
                 
                 // Modo discreto sits outside the Particular-only block, so Empresas users can get
                 // it as well as Particular users.
-                if(_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_ModoDiscreto))
+                if(_operativasManager.ReglaPermitada(TipoOperativa.PerfilUsuario_ConfiguracionGeneralModoDiscreto))
                 {
                         listaEnlaces.Add(new Enlace(0, GetLocalizedText("ModoDiscreto"), GetLocalizedText("ModoDiscreto"), "icon_eye_hide",
-                                     new Accion(TipoAccion.Interna, "ModoDiscreto", "app:ConfiguracionGeneralModoDiscreto", null)));
+                                     new Accion(TipoAccion.InternalPage, "ModoDiscreto", "app:ConfiguracionGeneralModoDiscreto", null)));
                 }
                 }
             }
-            if(App.Usuario.TipoUsuario != Usuario.TipoDeLogin.IntervinienteSoloConsulta)
+            if(App.Usuario.TipoUsuario != TipoDeLogin.ParticularSoloConsulta)
 			{
                 // The title is a fixed literal, not a localized text, and the description is
                 // empty.
                 listaEnlaces.Add(new Enlace(0, "Configurar Op. destacadas", string.Empty, "laf_icon_star",
-                             new Accion(TipoAccion.Interna, "EditarOperacionesDestacadas", "app:EditarOperacionesDestacadas", null)));
+                             new Accion(TipoAccion.InternalPage, "EditarOperacionesDestacadas", "app:EditarOperacionesDestacadas", null)));
             }
             return new EnlaceSeccion(0, GetLocalizedText("Personalizacion"), listaEnlaces);
         }
@@ -414,20 +414,20 @@ namespace TorteZa.Core.ViewModels
         private EnlaceSeccion BuildSeccionClaves()
         {
             var listaEnlaces = new List<Enlace>();
-            if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_CambioClaveAcceso))
+            if (_operativasManager.ReglaPermitada(TipoOperativa.CuentaUsuario_CambiarClaveDeAcceso))
             {
                 listaEnlaces.Add(new Enlace(0, GetLocalizedText("CambiarClaveAcceso"), GetLocalizedText("CambiarClaveAccesoDescripcion"), "icon_key_inverse",
-            new Accion(TipoAccion.Interna, "CambiarClaveAcceso", "app:CambiarClaveAcceso", null)));
+            new Accion(TipoAccion.InternalPage, "CambiarClaveAcceso", "app:CambiarClaveAcceso", null)));
             }
-            if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_CambioClaveFirma))
+            if (_operativasManager.ReglaPermitada(TipoOperativa.CuentaUsuario_CambiarClaveDeFirma))
             {
                 listaEnlaces.Add(new Enlace(0, GetLocalizedText("CambiarClaveFirma"), GetLocalizedText("CambiarClaveFirmaDescripcion"), "icon_signature_inverse",
-                             new Accion(TipoAccion.Interna, "CambiarClaveFirma", "app:CambiarClaveFirma", null)));
+                             new Accion(TipoAccion.InternalPage, "CambiarClaveFirma", "app:CambiarClaveFirma", null)));
             }
-            if (_operativasManager.ReglaPermitada(TipoOperativa.PantallaPerfil_RecuperacionClaveFirma))
+            if (_operativasManager.ReglaPermitada(TipoOperativa.CuentaUsuario_OlvideMiClaveDeFirma))
             {
                 listaEnlaces.Add(new Enlace(0, GetLocalizedText("OlvidarClaveFirma"), GetLocalizedText("OlvidarClaveFirmaDescripcion"), "laf_icon_olvide_clave_firma",
-                                 new Accion(TipoAccion.Interna, "OlvidarClaveFirma", "app:OlvidaClaveFirma", null)));
+                                 new Accion(TipoAccion.InternalPage, "OlvidarClaveFirma", "app:OlvidaClaveFirma", null)));
             }
             return new EnlaceSeccion(0, GetLocalizedText("Claves"), listaEnlaces );
         }
@@ -437,9 +437,9 @@ namespace TorteZa.Core.ViewModels
             var listaEnlaces = new List<Enlace>
             {
                 new Enlace(0, GetLocalizedText("AyudaPreguntasFrecuentes"), GetLocalizedText("AyudaPreguntasFrecuentesDescripcion"), "icon_preguntas_frecuentes",
-                            new Accion(TipoAccion.Externa, "FaqPreguntasFrecuentes", "https://www.bank.example/info-app/preguntas-frecuentes/", null)),
+                            new Accion(TipoAccion.ExternalWeb, "FaqPreguntasFrecuentes", "https://www.bank.example/info-app/preguntas-frecuentes/", null)),
                 new Enlace(0, GetLocalizedText("AyudaAsiDeFacil"), GetLocalizedText("AyudaAsiDeFacilDescripcion"), "laf_icon_asi_de_facil",
-                            new Accion(TipoAccion.Interna, "AsiDeFacil", "app:AsiDeFacil", null)),
+                            new Accion(TipoAccion.InternalPage, "AsiDeFacil", "app:AsiDeFacil", null)),
             };
             return new EnlaceSeccion(0, GetLocalizedText("Ayuda"), listaEnlaces);
         }
@@ -449,7 +449,7 @@ namespace TorteZa.Core.ViewModels
             var listaEnlaces = new List<Enlace>
             {
                 new Enlace(0, GetLocalizedText("ValoraLaApp"), GetLocalizedText("ValoraLaAppDescripcion"), "laf_icon_star",
-                            new Accion(TipoAccion.Externa, "SobreLaApp", $"https://www.opinator.com/opi/ValoraApp?id={App.Usuario.NICI}", null))
+                            new Accion(TipoAccion.ExternalWeb, "SobreLaApp", $"https://www.opinator.com/opi/ValoraApp?id={App.Usuario.NICI}", null))
             };
 
             return new EnlaceSeccion(0, GetLocalizedText("SobreLaApp"), listaEnlaces);
@@ -479,7 +479,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     if (enlace?.Accion != null)
                     {
-                        if (enlace.Accion.Tipo == TipoAccion.Comando)
+                        if (enlace.Accion.Tipo == TipoAccion.DesarrollosOCommand)
                         {
                             // Comando actions run their attached command directly and skip the
                             // route-based Navigate call. Only the privacy link builds this kind of
@@ -494,8 +494,8 @@ namespace TorteZa.Core.ViewModels
                             // Tapping MisDatos for Particular, non-family Empresas or query-only
                             // users first checks the GDPR setup. The same login types get the
                             // consent link in the General section.
-                            if (enlace.Accion.Texto == "MisDatos" && (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Particular
-                            || (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Empresas && !App.Usuario.EsMenorFamilia) || App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.IntervinienteSoloConsulta))
+                            if (enlace.Accion.Texto == "MisDatos" && (App.Usuario?.TipoUsuario == TipoDeLogin.Particular
+                            || (App.Usuario?.TipoUsuario == TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia) || App.Usuario?.TipoUsuario == TipoDeLogin.ParticularSoloConsulta))
                             {
                                 // The GDPR welcome screen is opened only when no purpose is
                                 // accepted and the user confirms the dialog. If the user cancels,
@@ -540,10 +540,10 @@ namespace TorteZa.Core.ViewModels
                 GdprObtenerEstadoResponse estadoActual = await _gdprManager.ObtenerFormulario();
 
                 algunaFinalidadAceptada = (
-                    estadoActual.Consentimientos.RecibirPublicidadTalvotix != GdprEstadoConsentimiento.DENEGADO ||
-                    estadoActual.Consentimientos.CesionDatosTalvotix != GdprEstadoConsentimiento.DENEGADO ||
-                    estadoActual.Consentimientos.RecibirPublicidadOtrasEmpresas != GdprEstadoConsentimiento.DENEGADO ||
-                    estadoActual.Consentimientos.CesionDatosOtrasEmpresas != GdprEstadoConsentimiento.DENEGADO);
+                    estadoActual.Consentimientos.RecibirPublicidadTalvotix != GdprEstadoConsentimiento.Denegado ||
+                    estadoActual.Consentimientos.CesionDatosTalvotix != GdprEstadoConsentimiento.Denegado ||
+                    estadoActual.Consentimientos.RecibirPublicidadOtrasEmpresas != GdprEstadoConsentimiento.Denegado ||
+                    estadoActual.Consentimientos.CesionDatosOtrasEmpresas != GdprEstadoConsentimiento.Denegado);
             }
             catch (Exception)
             {
@@ -567,7 +567,7 @@ namespace TorteZa.Core.ViewModels
         {
             string url = "https://www.bank.example/privacidad/castellano";
 
-            Navigate("Protección de datos", TipoAccion.Navegador, url);
+            Navigate("Protección de datos", TipoAccion.ExternalWeb, url);
         }
 
         private IMvxAsyncCommand _abrirAppStoreCommand;

@@ -1,16 +1,7 @@
-using Talvotix.MobileLifestyle.Services.Presentation.Restrictions;
-using TorteZa.Core.Analytics;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Messengers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Requests;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Messager;
 using TorteZa.Core.Services.Permissions;
-using TorteZa.Core.Services.RestService.Imlementation.VTier;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -5,13 +5,11 @@ using TorteZa.Core.JaltatixManagers;
 using MvvmCross.Commands;
 using MvvmCross.Presenters.Hints;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Popups;
 using TorteZa.Core.ViewModels.PFM;
-using TorteZa.Core.Services.Exceptions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Services;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Configuracion;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -247,16 +246,16 @@ namespace TorteZa.Core.ViewModels
             // Any card type not listed here leaves the balance and its label unset.
             switch (tarjeta.Tipo)
             {
-                case TipoTarjeta.CreditoPlastico:
+                case TipoTarjeta.CREDITO:
                     TextSaldo = GetLocalizedText("Limitedisponible");
                     // Credit cards show their limit as the available amount instead of a balance.
                     Saldo = new AmountViewModel { Amount = tarjeta.Limite, Currency = tarjeta.Moneda };
                     break;
-                case TipoTarjeta.Prepago:
+                case TipoTarjeta.PREPAGO:
                     TextSaldo = GetLocalizedText("Saldodisponible");
                     Saldo = new AmountViewModel { Amount = tarjeta.Saldo, Currency = tarjeta.Moneda };
                     break;
-                case TipoTarjeta.DebitoPlastico:
+                case TipoTarjeta.DEBITO:
                 case TipoTarjeta.DebitoVirtual:
                     TextSaldo = GetLocalizedText("Saldodisponible");
                     Saldo = new AmountViewModel { Amount = tarjeta.Saldo, Currency = tarjeta.Moneda };

@@ -8,11 +8,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Extensions;
-using TorteZa.Core.Shared.Constants;
-using TorteZa.Core.Models.Constant;
 using TorteZa.Core.ViewModels.PFM;
-using TorteZa.Core.ViewModels.Binding;
 using TorteZa.Core.JaltatixManagers;
 using System.Collections.Generic;
 
@@ -115,7 +111,7 @@ namespace TorteZa.Core.ViewModels
             // Operations are loaded only for a direct movement that is marked Aplazable; otherwise
             // they are cleared to null so values from a previous load do not remain.
             if (_inputArgs.EsTalvotixDirecto && _movimiento.Aplazable)
-                Operations = await _productsManager.GetOperationsByContextoOperacion(ContextoOperacion.tarjetavisadocumentos, false, true);
+                Operations = await _productsManager.GetOperationsByContextoOperacion(ContextoOperacion.Movimientos, false, true);
             else
                 Operations = null;
         }
@@ -362,7 +358,7 @@ namespace TorteZa.Core.ViewModels
 
                 // With a product, deferral additionally requires a cca product and a direct
                 // movement. Without ProductoJson those two checks are not applied.
-                validacionAplazable = producto.Tipo == TipoProducto.cca
+                validacionAplazable = producto.Tipo == TipoProducto.CUENTA
                     && esDebito
                     && esTalvotixDirecto
                     && esImportePermitido

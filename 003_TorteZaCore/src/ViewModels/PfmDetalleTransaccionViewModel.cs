@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.AdobeAnalyticsModels;
 using TorteZa.Core.ViewModels.PFM;
 using Microsoft.Maui.ApplicationModel;
 using MvvmCross.Commands;
@@ -453,7 +452,7 @@ namespace TorteZa.Core.ViewModels
 			{
 				cuentaOrigen = JsonConvert.DeserializeObject<Producto>(this.InputParameter.ProductoJson);
 
-				aplazable = cuentaOrigen.Tipo == TipoProducto.CuentaCorriente
+				aplazable = cuentaOrigen.Tipo == TipoProducto.CUENTA
 					&& esCuentaCorriente
 					&& esTalvotixDirecto
 					&& cumpleLimiteImporte
@@ -654,7 +653,7 @@ namespace TorteZa.Core.ViewModels
 
 			// For income categories both figures are multiplied by -1 before they are compared and
 			// shown. Expense figures are used as they come.
-			int modificador = estimadoPorCategoria.TipoCategoria == MisFinanzasTipoSerieEnum.Ingreso ? -1 : 1;
+			int modificador = estimadoPorCategoria.TipoCategoria == MisFinanzasTipoSerieEnum.Ingresos ? -1 : 1;
 
 			// Month labels use the user's current culture.
 			var cultureInfo = new CultureInfo(MvvmCross.Mvx.IoCProvider.Resolve<TorteZa.Core.Services.ILocalizationService>().GetCurrentCulture());
@@ -766,7 +765,7 @@ namespace TorteZa.Core.ViewModels
 			// Otherwise the list is cleared.
 			if (_inputArgs.EsTalvotixDirecto && Movimiento.Aplazable)
 			{
-				Operations = await _productsManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleMovimiento, false, true);
+				Operations = await _productsManager.GetOperationsByContextoOperacion(ContextoOperacion.Movimientos, false, true);
 			}
 			else
 			{

@@ -2,8 +2,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Exceptions;
-using TorteZa.Core.Services.Exceptions.Compartidas;
 using TorteZa.Core.ViewModels.PFM;
 using MvvmCross.Commands;
 using MvvmCross.Presenters.Hints;

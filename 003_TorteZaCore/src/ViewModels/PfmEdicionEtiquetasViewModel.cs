@@ -7,8 +7,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Services.Exceptions;
-using TorteZa.Core.Services.Exceptions.Compartidas;
 using TorteZa.Core.ViewModels.PFM;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm;

@@ -3,7 +3,6 @@ using System.Web;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Helpers;
 using MvvmCross;
 using MvvmCross.Logging;
 using Newtonsoft.Json;
@@ -100,7 +99,7 @@ public class PfmFeedMovimientoViewModel : ParcialBaseViewModel
         // keep their id as given.
         this.IconoBancoKey = transaccion.BancoId?.ToLower() != "talvotix" ? transaccion.BancoId : string.Empty;
         
-        if (this.TipoProducto == Models.TipoProducto.cuenta)
+        if (this.TipoProducto == Models.TipoProducto.CUENTA)
         {
             // Matches by prefix of the internal account id, so the first account whose id starts
             // with NumCuenta wins if several share the prefix.
@@ -114,7 +113,7 @@ public class PfmFeedMovimientoViewModel : ParcialBaseViewModel
                 this.IbanProductoAsociado = cuenta.Iban;
             }
         }
-        else if (this.TipoProducto == Models.TipoProducto.tarjeta)
+        else if (this.TipoProducto == Models.TipoProducto.TARJETA)
         {
             var tarjeta = tarjetas.FirstOrDefault(x => x.Numero.StartsWith(transaccion.NumCuenta, System.StringComparison.OrdinalIgnoreCase));
             this.AliasProductoAsociado = tarjeta != null ? tarjeta.Alias : transaccion.AccountCategory.ToString();

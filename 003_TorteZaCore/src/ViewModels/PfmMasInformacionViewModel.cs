@@ -9,7 +9,6 @@ using MvvmCross.Navigation;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json.Linq;
-using Jaltatix.Omnicanalidad.Contract;
 using System.Text.Json;
 using System.Web;
 
@@ -74,7 +73,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, iberEndPoint: $"https://www.talvotix.es/forms/informacion");
+                await HandleTalvotixError(ex, url: $"https://www.talvotix.es/forms/informacion");
             }
             finally { IsBusy = false; }
         }
@@ -174,7 +173,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, iberEndPoint: $"https://www.talvotix.es/forms/informacion");
+                await HandleTalvotixError(ex, true, url: $"https://www.talvotix.es/forms/informacion");
             }
             finally { IsBusy = false; }
         }

@@ -4,7 +4,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.PFM;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using Jaltatix.Omnicanalidad.Contract;
 using MvvmCross.Commands;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -62,7 +61,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, iberEndPoint: $"https://www.talvotix.es/forms/informacion");
+                await HandleTalvotixError(ex, true, url: $"https://www.talvotix.es/forms/informacion");
             }
             finally { IsBusy = false; }
         }
@@ -143,7 +142,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, iberEndPoint: $"https://www.talvotix.es/forms/informacion");
+                await HandleTalvotixError(ex, true, url: $"https://www.talvotix.es/forms/informacion");
             }
         }
 

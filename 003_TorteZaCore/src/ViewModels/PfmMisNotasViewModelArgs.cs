@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using Jaltatix.Omnicanalidad.Contract;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -3,7 +3,6 @@ using TorteZa.Core;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -536,7 +535,7 @@ namespace TorteZa.Core.ViewModels
                 // were.
                 if (InputParameter.EsOperable)
                 {
-                    Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PENSIONES, operable: true);
+                    Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PensionesPse, operable: true);
                 }
             }
             catch (Exception ex)
@@ -613,7 +612,7 @@ namespace TorteZa.Core.ViewModels
                         Importe = new(Convert.ToDouble(orden.Importe), "€"),
                         IsFirmaUsuarioPendiente = orden.IsFirmaUsuarioPendiente,
                         NombrePlanDestino = orden.NombrePlanDestino,
-                        PermiteAnulacion = orden.PermiteAnulacion && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Individual,
+                        PermiteAnulacion = orden.PermiteAnulacion && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular,
                         TipoAportacionStr = orden.TipoAccion == TipoAccion.Aportacion ? GetLocalizedText("AportacionExtra") : orden.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("AportacionExtra") : "",
                         TipoAccion = orden.TipoAccion,
                         TipoOperacion = orden.TipoOperacion,

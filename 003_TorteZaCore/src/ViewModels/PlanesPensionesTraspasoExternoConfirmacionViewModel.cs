@@ -1,7 +1,5 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Models.Localization;
 using TorteZa.Core.Presenters;
-using TorteZa.Resources;
 using System;
 using System.Threading.Tasks;
 

@@ -1,10 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Base.ViewModels;
-using TorteZa.Core.CustomExceptions;
-using TorteZa.Core.Enums;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixProxies;
-using TorteZa.Core.MessageHelpers;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -120,7 +115,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         switch (rentabilidadPlanesPensionesResponse.Tipo)
                         {
-                            case TipoEjercicioResponseEnum.EjercicioIncepcion:
+                            case TipoEjercicioResponseEnum.InicioPlan:
                                 // FechaInicioEjercicio must be exactly dd/MM/yyyy. Any other form
                                 // throws a FormatException, which aborts the whole load and
                                 // reaches the Initialize catch. The output uses the current
@@ -139,7 +134,7 @@ namespace TorteZa.Core.ViewModels
                                 plan.UltimoEjercicioStr = string.Format(GetLocalizedText("UltimoEjercicioStr"), rentabilidadPlanesPensionesResponse.FechaInicioEjercicio);
                                 plan.UltimoEjercicioRen = rentabilidadPlanesPensionesResponse.Rentabilidad == 0 ? string.Empty : $"{rentabilidadPlanesPensionesResponse.Rentabilidad} %";
                                 break;
-                            case TipoEjercicioResponseEnum.Ultimo3Ejercicios:
+                            case TipoEjercicioResponseEnum.Ultimos3Ejercicios:
                                 plan.Ultimos3EjerciciosStr = string.Format(GetLocalizedText("Ultimos3EjerciciosStr"),
                                              rentabilidadPlanesPensionesResponse.FechaInicioEjercicio,
                                              rentabilidadPlanesPensionesResponse.FechaFinEjercicio
@@ -160,7 +155,7 @@ namespace TorteZa.Core.ViewModels
                                              );
                                 plan.Ultimos10EjerciciosRen = rentabilidadPlanesPensionesResponse.Rentabilidad == 0 ? string.Empty : $"{rentabilidadPlanesPensionesResponse.Rentabilidad} %";
                                 break;
-                            case TipoEjercicioResponseEnum.Ultimos15Ejercicios:
+                            case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
                                 plan.Ultimos15EjerciciosStr = string.Format(GetLocalizedText("Ultimos15EjerciciosStr"),
                                                rentabilidadPlanesPensionesResponse.FechaInicioEjercicio,
                                                rentabilidadPlanesPensionesResponse.FechaFinEjercicio
@@ -168,7 +163,7 @@ namespace TorteZa.Core.ViewModels
                                 plan.Ultimos15EjerciciosRen = rentabilidadPlanesPensionesResponse.Rentabilidad == 0 ? string.Empty : $"{rentabilidadPlanesPensionesResponse.Rentabilidad} %";
                                 break;
                             // These two period types are received but never displayed.
-                            case TipoEjercicioResponseEnum.EjercicioActualPeriodo:
+                            case TipoEjercicioResponseEnum.ACTUAL:
                                 break;
                             case TipoEjercicioResponseEnum.UltimosEjerciciosEnPeriodo:
                                 break;

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Errores;
 using TorteZa.Core.Managers;
 using TorteZa.Core.JaltatixManagers;
 
@@ -87,7 +86,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 NombrePlanPensionDestino = InputParameter?.DatosTraspasoExterno?.PlanPensionesDestino?.Nombre;
                 Tipo = string.Format(GetLocalizedText("TipoImporte"), InputParameter?.DatosTraspasoExterno?.TipoTraspaso.ToString());
-                if (InputParameter?.DatosTraspasoExterno?.TipoTraspaso == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoTraspasoPlanesEnum.Cuenta)
+                if (InputParameter?.DatosTraspasoExterno?.TipoTraspaso == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoTraspasoPlanesEnum.Parcial)
                 {
                     Importe = string.Format(GetLocalizedText("Importe"), InputParameter?.DatosTraspasoExterno?.Importe);
                 }

@@ -1,4 +1,3 @@
-using TorteZa.Core.MessageHelpers;
 
 namespace TorteZa.Core.ViewModels
 {

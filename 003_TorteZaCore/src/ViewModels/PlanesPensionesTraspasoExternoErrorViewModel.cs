@@ -2,10 +2,8 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Common.Planes;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.Presenters;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Errores;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

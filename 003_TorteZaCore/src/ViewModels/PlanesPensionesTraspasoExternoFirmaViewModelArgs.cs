@@ -1,17 +1,11 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Common.Planes;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.Presenters;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Errores;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firma;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.Response;
 using MvvmCross.Commands;
 using Refit;
 using Newtonsoft.Json;
-using TorteZa.Core.JaltatixManagers.Client;
-using TorteZa.Core.BackendModels;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,10 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Contracts;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels;
-using TorteZa.CorePreLogin.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -69,7 +69,7 @@ namespace TorteZa.Core.ViewModels
                 Tipo = InputParameter?.DatosTraspasoExterno?.TipoTraspaso.ToString();
                 // The amount is only shown for this transfer type. For other types Importe stays
                 // null, e.g. Importe 1500 gives "1500 €".
-                if (InputParameter?.DatosTraspasoExterno?.TipoTraspaso == TipoTraspasoPlanesEnum.TotalConIndicacionImporte)
+                if (InputParameter?.DatosTraspasoExterno?.TipoTraspaso == TipoTraspasoPlanesEnum.Parcial)
                 {
                     Importe = InputParameter?.DatosTraspasoExterno?.Importe + " €";
                 }
@@ -209,7 +209,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, aspaBack: false, eventClass: "Client Operation", customerErrorCode: "", OtherErrorCode: -1, errorFormsUrl: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -237,7 +237,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, aspaBack: false, eventClass: "Client Operation", customerErrorCode: "", OtherErrorCode: -1, errorFormsUrl: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
 

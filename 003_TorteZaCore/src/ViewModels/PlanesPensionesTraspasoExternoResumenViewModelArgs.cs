@@ -3,7 +3,6 @@ using MvvmCross.ViewModels;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.ViewModels.Messages;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.ViewModels;

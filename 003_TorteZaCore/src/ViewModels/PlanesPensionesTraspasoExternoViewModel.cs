@@ -1,10 +1,5 @@
-using TorteZa.Core.Commons;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Managers.Abstract;
-using TorteZa.Core.Models.Operaciones;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.SalesForce;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Account;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -12,7 +7,7 @@ using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using System.Text.RegularExpressions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Models;
 
 namespace TorteZa.Core.ViewModels
@@ -999,11 +994,11 @@ namespace TorteZa.Core.ViewModels
                 TraspasoExternoPensionesItemViewModel inputParameter = new TraspasoExternoPensionesItemViewModel()
                 {
                     CuentasPlanPensionesSeleccionada = this.CuentasPlanPensionesSeleccionada,
-                    TipoPlanOrigen = TabPPASeleccionado ? TipoPlanOrigenEnum.Ppa : TipoPlanOrigenEnum.PlanPensiones,
+                    TipoPlanOrigen = TabPPASeleccionado ? TipoPlanOrigenEnum.PPA : TipoPlanOrigenEnum.PlanPensiones,
                     PlanPensionesOrigen = this.PlanPensionesOrigenSeleccionado,
                     PlanPensionesDestino = this.PlanPensionesDestinoSeleccionado,
                     Importe = (!TotalSeleccionado) ? Importe : "0",
-                    TipoTraspaso = TotalSeleccionado ? TipoTraspasoPlanesEnum.PlanCompleto : TipoTraspasoPlanesEnum.Parcial,
+                    TipoTraspaso = TotalSeleccionado ? TipoTraspasoPlanesEnum.Total : TipoTraspasoPlanesEnum.Parcial,
                     PolizaPPA = NumeroPoliza,
                     ContratoPlan = NumeroContrato
                 };

@@ -1,4 +1,3 @@
-using TorteZa.Core.ModelToContractMapper;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 

@@ -53,7 +53,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
             // Extra operations are loaded only when the caller marks the context as operable.
             if (InputParameter.EsOperable)
             {
-                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.OpcionesComplementariasAcceso_PlanesPensiones);
+                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Pensiones);
             }
         }
         catch (Exception ex)
@@ -139,7 +139,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
                     Nombre = orden.NombrePlan,
                     Importe = new(Convert.ToDouble(orden.Importe), "€"),
                     IsFirmaUsuarioPendiente = orden.FirmaUsuarioPendiente,
-                    PermiteAnulacion = orden.PermiteAnulacion && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Login9,
+                    PermiteAnulacion = orden.PermiteAnulacion && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular,
                     TipoAccion = orden.TipoAccion,
                     TipoAportacionStr = GetTipoAccionStr(orden.TipoAccion) + GetLocalizedText("AportacionExtra"),
                     CompletadaFinalizadaStr = GetTipoAccionStr(orden.TipoAccion) + GetLocalizedText("CompletadaFinalizadaStr"),
@@ -184,7 +184,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
         var result = string.Empty;
         switch (tipoAccion)
         {
-            case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoAccionPlanesEnum.Anulacion:
+            case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoAccionPlanesEnum.Anular:
                 result = "Anulación ";
                 break;
             case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoAccionPlanesEnum.Suspension:

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
@@ -303,7 +302,7 @@ namespace TorteZa.Core.ViewModels
                     IsBusy = true;
                     var segurosManager = Mvx.IoCProvider.Resolve<ISegurosManager>();
 
-                    var opinatorUrl = await segurosManager.GetOpinator(Models.TipoSeguro.Hogar);
+                    var opinatorUrl = await segurosManager.GetOpinator(Models.TipoSeguro.HOGAR);
 
                     if (!string.IsNullOrEmpty(opinatorUrl))
                     {

@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.Models.Canal;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
 using MvvmCross.Commands;

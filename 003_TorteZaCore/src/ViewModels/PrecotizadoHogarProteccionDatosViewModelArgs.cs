@@ -1,15 +1,7 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Coche;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.JaltatixManagerresponse.BancaMovil.Common;
-using TorteZa.Core.Localization;
-using TorteZa.Core.ManagerResponse.UserLogin;
 using TorteZa.Core.Managers;
-using TorteZa.Core.MockExamples;
-using TorteZa.Core.Models.Seguros;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Monomarca;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using MvvmCross.Plugin.Messenger;

@@ -8,13 +8,10 @@ using System;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using System.Collections.Generic;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
-using Jaltatix.Omnicanalidad.ServiceModel.Logger.ILogger;
 using TorteZa.Core.JaltatixManagers.Prestamos;
 using System.Globalization;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Profile;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MobilePerfiles;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -265,7 +262,7 @@ namespace TorteZa.Core.ViewModels
                     IsLoadingGeneral = true;
                     TabMovimientosSeleccionado = true;
                     PrestamoCarruselSeleccionado = prestamo;
-                    EsPrestamoIts = prestamo.TipoPrestamo == TipoPrestamo.ITS;
+                    EsPrestamoIts = prestamo.TipoPrestamo == TipoPrestamo.Its;
                     // Filters belong to one loan, so they and the loaded lists are cleared before
                     // the new loan's data arrives.
                     FiltrosAplicados = null;
@@ -311,7 +308,7 @@ namespace TorteZa.Core.ViewModels
                         // keeps the previous loan's actions from staying visible.
                         if (PrestamoCarruselSeleccionado.EsOperable)
                         {
-                            Operations = await MvvmCross.Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.CUENTA_PRESTAMO_DESFILABLE, false, true);
+                            Operations = await MvvmCross.Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Prestamos, false, true);
                         }
                         else
                         {

@@ -67,7 +67,7 @@ namespace TorteZa.Core.ViewModels
                 ImporteAhorro = InputParameter?.Meta?.ImporteAhorro;
                 // The screen shows the state the goal will have after resuming, not its current
                 // paused state.
-                Estado = EstadoMeta.Activada.ToString();
+                Estado = EstadoMeta.Activa.ToString();
                 // Counts how many saving method kinds are present, to pick a singular or plural
                 // section title.
                 var aux = 0;

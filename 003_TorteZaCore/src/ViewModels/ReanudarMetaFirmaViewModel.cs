@@ -181,7 +181,7 @@ public class ReanudarMetaFirmaViewModel : BaseWizardViewModel<ReanudarMetaFirmaV
             FinalizarReanudarMetaResponse response = await _operativasMetasManager.FinalizarReanudarMeta(request);
             // Only the Firmada state counts as success; any other state is reported to analytics
             // as an error, using the state name as the error type.
-            firmaOk = response.EstadoFirma == EstadoFirmaCuentasMetas.Firmada;
+            firmaOk = response.EstadoFirma == EstadoFirmaCuentasMetas.Aceptada;
 
             if (firmaOk)
             {

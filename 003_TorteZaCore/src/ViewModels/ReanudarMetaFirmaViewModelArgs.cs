@@ -1,9 +1,5 @@
-using TorteZa.Core.Models.Params;
-using TorteZa.Core.Security;
-using TorteZa.Core.Services.Interfaces;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firma;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 

@@ -1,11 +1,9 @@
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.RecargaMovil;
-using TorteZa.Core.Jaltatix.ExceptionTreatment;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.DTO;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;
@@ -152,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Returns to the root view, leaving any modal stack in place.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearModalStack: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

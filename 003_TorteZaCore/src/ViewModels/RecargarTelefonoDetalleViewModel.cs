@@ -1,12 +1,9 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Jaltatix.ExceptionTreatment;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ValidationRules;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 
@@ -193,7 +190,7 @@ namespace TorteZa.Core.ViewModels
                        ConfirmationButtonStyle.Blanco,
                        false, false, false, false,
                        TextMensajeAligment.Left)
-                   && await _navigationService.ChangePresentation(new RootViewPresentationHint(clearModalStack: false));
+                   && await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
     }
 }

@@ -37,7 +37,7 @@ namespace TorteZa.Core.ViewModels
                 // The service message is shown only to users who logged in with a card and only
                 // when it is non-empty; everyone else, or an empty message, gets the localized
                 // generic description.
-                if ((App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Tarjeta)
+                if ((App.Usuario.TipoUsuario == TipoDeLogin.Tarjeta)
                     && (!string.IsNullOrEmpty(InputParameter.MensajeError)))
                     MensajeError = InputParameter.MensajeError;
                 else

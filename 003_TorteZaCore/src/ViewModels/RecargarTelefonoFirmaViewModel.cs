@@ -250,7 +250,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await _tarjetaManager.FinalizarOperacionRecargaMovilTarjeta(request);
 
                 //borrar cache ficheros fisicos y ficheros temporales para que cuando se vaya a hacer una nueva recarga se ofrezca la última actualización
-                if (response.EstadoFirma == EstadoFirmaRecargaMovil.OK)
+                if (response.EstadoFirma == EstadoFirmaRecargaMovil.Aceptada)
                 {
                     IFileService fileService = Mvx.IoCProvider.Resolve<IFileService>();
                     // Cached files and the contact list are cleared only on success, so the next

@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.AgendaMovil;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;
@@ -166,7 +165,7 @@ namespace TorteZa.Core.ViewModels
             if (this.Tarjetas == null || !this.Tarjetas.Any())
             {
                 await _navigationService.ShowAlertDialogAsync(GetLocalizedSharedText("SinTarjetas"), "", "OK");
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(showMenu: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
         }
 

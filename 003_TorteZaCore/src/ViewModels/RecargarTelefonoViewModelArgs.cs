@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Works;
 using MvvmCross;
 using MvvmCross.Commands;
 

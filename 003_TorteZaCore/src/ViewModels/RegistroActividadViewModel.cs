@@ -1,17 +1,8 @@
-using Talvotix.MobileLifestyle.Services.Presentation.Restrictions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
-using TorteZa.Core.Analytics;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Requests;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Messager;
-using TorteZa.Core.Services.RestService.Imlementation.TCP;
-using TorteZa.Core.Services.RestService.Imlementation.VTier;
-using TorteZa.Core.Utils;
 using TorteZa.Core.ViewModels.PerfilUsuario.Parcial;
 using MvvmCross;
 using MvvmCross.Commands;

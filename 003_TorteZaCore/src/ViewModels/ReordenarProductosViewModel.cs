@@ -2,7 +2,6 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.MisProductos.Parcial;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,6 +1,4 @@
-using TorteZa.Core.Events.NotificacionEvento;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Contratacion;
 using TorteZa.Core.JaltatixManagers.Prestamos;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
@@ -603,7 +601,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var url = urlOpinator;
-                Navigate(Title, TipoAccion.ApreciaMejorasOEchaloDe, url, string.Empty);
+                Navigate(Title, TipoAccion.InternalWeb, url, string.Empty);
             }
             catch (Exception err)
             {

@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.ViewModels.Arguments;
 using MvvmCross.ViewModels;
 
 namespace TorteZa.Core.ViewModels

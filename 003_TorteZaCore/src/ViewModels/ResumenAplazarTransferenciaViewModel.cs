@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using System.Threading.Tasks;

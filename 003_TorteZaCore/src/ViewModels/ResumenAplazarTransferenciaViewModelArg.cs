@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Productos;
 
 namespace TorteZa.Core.ViewModels
 {

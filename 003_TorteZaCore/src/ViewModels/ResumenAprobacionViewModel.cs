@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Prestamos;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.OrdenBolsa;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
 using MvvmCross;
 using MvvmCross.Commands;

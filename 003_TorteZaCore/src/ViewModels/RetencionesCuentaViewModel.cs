@@ -4,7 +4,6 @@ using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.BiometricServices;
 using MvvmCross.Commands;
 using Microsoft.Extensions.Logging;
 using MvvmCross;

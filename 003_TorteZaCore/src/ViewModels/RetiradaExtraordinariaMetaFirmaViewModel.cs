@@ -190,7 +190,7 @@ namespace TorteZa.Core.ViewModels
             // leads to the error screen.
             var resultFinalizar = await _operativassMetasManager.FinalizarRetiradaDesdeMeta(request);
             
-            if (resultFinalizar.EstadoFirma == EstadoFirmaRetiradaDesdeMeta.FirmaOk)
+            if (resultFinalizar.EstadoFirma == EstadoFirmaRetiradaDesdeMeta.Aceptada)
             {
                 // After a successful withdrawal the cached private data and the stored
                 // "cuentas.txt" are cleared, so account data is not shown from before the

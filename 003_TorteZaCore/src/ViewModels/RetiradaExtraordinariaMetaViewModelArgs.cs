@@ -1,4 +1,3 @@
-using TorteZa.Core.JaltatixManagers.BGA;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;

@@ -4,7 +4,6 @@ using MvvmCross.Plugin.JsonLocalization;
 using MvvmCross.Plugin.Messenger;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.BiometricServices;
 
 namespace TorteZa.Core.ViewModels
 {

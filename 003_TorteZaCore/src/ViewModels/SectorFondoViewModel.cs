@@ -1,4 +1,3 @@
-using TorteZa.Core.Files;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,17 +1,13 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Seguros;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Documents;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documents;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using MvvmCross;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
-using TorteZa.Core.Extensions;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,4 +1,3 @@
-using TorteZa.Core.Enums;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.Managers;
@@ -183,12 +182,12 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
     {
         switch (ramo)
         {
-            case Ramo.Automovil:
-                return TipoSeguroModel.Auto;
+            case Ramo.Auto:
+                return TipoSeguroModel.AUTO;
             case Ramo.Hogar:
-                return TipoSeguroModel.Hogar;
-            case Ramo.Deceso:
-                return TipoSeguroModel.Deceso;
+                return TipoSeguroModel.HOGAR;
+            case Ramo.Decesos:
+                return TipoSeguroModel.DECESOS;
             case Ramo.Salud:
                 // A health line with moda 61, 62 or 69 is shown as Comunitarios. It loads the
                 // health detail but offers dental care instead of the medical directory.
@@ -196,7 +195,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                 {
                     return TipoSeguroModel.Comunitarios;
                 }
-                return TipoSeguroModel.Salud;
+                return TipoSeguroModel.SALUD;
             default:
                 return default;
         }
@@ -238,13 +237,13 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                 // Comunitarios shows no MasDetalle, under the "DatosAdicionales" title.
                 switch (seguroSeleccionado.TipoSeguro)
                 {
-                    case TipoSeguroModel.Auto:
+                    case TipoSeguroModel.AUTO:
                         responseGenerica = await LoadDatosSeguroCyvelinAuto(seguroSeleccionado);
                         break;
-                    case TipoSeguroModel.Hogar:
+                    case TipoSeguroModel.HOGAR:
                         responseGenerica = await LoadDatosSeguroCyvelinHogar(seguroSeleccionado);
                         break;
-                    case TipoSeguroModel.Salud:
+                    case TipoSeguroModel.SALUD:
                     case TipoSeguroModel.Comunitarios:
                         responseGenerica = await LoadDatosSeguroCyvelinSalud(seguroSeleccionado);
                         break;
@@ -302,7 +301,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
 
         foreach (var dato in respuesta?.DatosSeguroVida ?? Enumerable.Empty<DetalleSeguroDatos>())
         {
-            if (dato.Tipo == TipoDatoSeguroVida.TitutoloCategoria && !string.IsNullOrEmpty(dato.Descripcion))
+            if (dato.Tipo == TipoDatoSeguroVida.Titulo && !string.IsNullOrEmpty(dato.Descripcion))
             {
                 var datoCategoria = new BindableKeyValueString
                 {
@@ -461,7 +460,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
 
         switch (tipoSeguro)
         {
-            case TipoSeguroModel.Salud:
+            case TipoSeguroModel.SALUD:
                 IList<KeyValueString> detallesSalud = new List<KeyValueString>();
                 // Insured persons are numbered from 1 in the order received, for example
                 // "Asegurado 1", "Asegurado 2".
@@ -483,7 +482,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
 
                 break;
 
-            case TipoSeguroModel.Auto:
+            case TipoSeguroModel.AUTO:
                 detalleSeguroCyvelin.MasDetalle = new List<BindableKeyValueString>
                 {
                     new BindableKeyValueString { Key = "Marca", Value = resultResponseGenerica.DatosAutomovil.Marca },
@@ -492,7 +491,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                 };
                 break;
 
-            case TipoSeguroModel.Hogar:
+            case TipoSeguroModel.HOGAR:
                 // The address rows are added only when at least one field has a value. Otherwise
                 // MasDetalle stays unset.
                 if (resultResponseGenerica.DatosVivienda.Direccion != null
@@ -516,11 +515,11 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                 break;
         }
 
-        if (tipoSeguro == TipoSeguroModel.Auto)
+        if (tipoSeguro == TipoSeguroModel.AUTO)
         {
             detalleSeguroCyvelin.MasDetalleTitulo = GetLocalizedText("DatosAuto");
         }
-        else if (tipoSeguro == TipoSeguroModel.Salud)
+        else if (tipoSeguro == TipoSeguroModel.SALUD)
         {
             detalleSeguroCyvelin.MasDetalleTitulo = GetLocalizedText("DatosAsegurados");
         }
@@ -575,19 +574,19 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
         {
             if (Seguros.ElementAt(SeguroSeleccionadoIndex)?.EsOperable == true)
             {
-                if (Seguros.ElementAt(SeguroSeleccionadoIndex)?.TipoSeguro == TipoSeguroModel.Salud)
+                if (Seguros.ElementAt(SeguroSeleccionadoIndex)?.TipoSeguro == TipoSeguroModel.SALUD)
                 {
                     List<Enlace> enlaces = new List<Enlace>();
 
                     if (operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.CuadroMedico))
                     {
                         enlaces.Add(new Enlace(0, "Cuadro médico", string.Empty, "laf_icon_cuadro_medico",
-                            new Accion(TipoAccion.OperativaPagina, "CuadroMedico", "app:CuadroMedicoWelcome", null)));
+                            new Accion(TipoAccion.InternalPage, "CuadroMedico", "app:CuadroMedicoWelcome", null)));
                     }
                     if (operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.UrgenciasMedicas))
                     {
                         enlaces.Add(new Enlace(1, "Urgencias médicas", string.Empty, "laf_icon_urgencias_medicas",
-                            new Accion(TipoAccion.OperativaPagina, "UrgenciasMedicas", "app:UrgenciasMedicas", null)));
+                            new Accion(TipoAccion.InternalPage, "UrgenciasMedicas", "app:UrgenciasMedicas", null)));
                     }
 
                     Operations = enlaces;
@@ -599,19 +598,19 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                         List<Enlace> enlaces = new List<Enlace>();
 
                         enlaces.Add(new Enlace(0, "Asistencia dental", string.Empty, "icon_asistencia_dental",
-                            new Accion(TipoAccion.OperativaPagina, "CuadroDental", "app:CuadroDentalWelcome", null)));
+                            new Accion(TipoAccion.InternalPage, "CuadroDental", "app:CuadroDentalWelcome", null)));
 
                         Operations = enlaces;
                     }
                 }
-                else if (Seguros.ElementAt(SeguroSeleccionadoIndex)?.TipoSeguro == TipoSeguroModel.Auto)
+                else if (Seguros.ElementAt(SeguroSeleccionadoIndex)?.TipoSeguro == TipoSeguroModel.AUTO)
                 {
                     if (operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.CuadroTalleres))
                     {
                         List<Enlace> enlaces = new List<Enlace>();
 
                         enlaces.Add(new Enlace(0, "Talleres", string.Empty, "ic_talleres",
-                            new Accion(TipoAccion.OperativaPagina, "CuadroTalleres", "app:CuadroTalleresWelcome", null)));
+                            new Accion(TipoAccion.InternalPage, "CuadroTalleres", "app:CuadroTalleresWelcome", null)));
 
                         Operations = enlaces;
                     }

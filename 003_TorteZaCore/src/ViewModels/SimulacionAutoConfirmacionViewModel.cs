@@ -2,22 +2,16 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;
 using MvvmCross;
-using TorteZa.Core.Utiles;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Logging;
 using Microsoft.Extensions.Logging;
 using System.Collections.Generic;
 using TorteZa.Core.Models;
-using TorteZa.Core.Logic.Seguros;
-using TorteZa.Core.JaltatixManagers.Usuarios;
 using TorteZa.Core.JaltatixManagers.Seguros;
-using TorteZa.Core.JaltatixManagers.Seguros.Vida;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Presenters;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.JaltatixManagers.Usuarios.Imp;
-using TorteZa.Core.Constants;
 using static TorteZa.Core.Models.Modelos;
 
 namespace TorteZa.Core.ViewModels
@@ -145,7 +139,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Goes back to the root screen, with the slide direction set by toRight: false,
                 // instead of popping the wizard steps one by one.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(toRight: false), default);
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false), default);
             }
             catch (Exception ix)
             {

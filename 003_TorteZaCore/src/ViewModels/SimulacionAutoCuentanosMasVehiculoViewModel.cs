@@ -5,7 +5,6 @@ using MvvmCross.Logging;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utiles;
 using TorteZa.Core.ViewModels;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
@@ -83,11 +82,11 @@ namespace TorteZa.Core.ViewModels
          // customer picks one.
          if (usoVehiculo.HasValue)
          {
-            if (usoVehiculo == UsoDelVehiculo.Particular)
+            if (usoVehiculo == UsoDelVehiculo.UsoParticular)
             {
                UsoParticularSeleccionado = true;
             }
-            else if (usoVehiculo == UsoDelVehiculo.Empresa)
+            else if (usoVehiculo == UsoDelVehiculo.UsoParticularMatriculadoEmpresa)
             {
                UsoEmpresaSeleccionado = true;
             }
@@ -338,7 +337,7 @@ namespace TorteZa.Core.ViewModels
                 InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.TieneRemolque = TieneRemolqueSeleccionado.GetValueOrDefault();
                 // Any usage answer other than particular = true, including null, is saved as
                 // Empresa.
-                InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.UsoDelVehiculo = UsoParticularSeleccionado == true ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.UsoDelVehiculo.Particular : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.UsoDelVehiculo.Empresa;
+                InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.UsoDelVehiculo = UsoParticularSeleccionado == true ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.UsoDelVehiculo.UsoParticular : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.UsoDelVehiculo.UsoParticularMatriculadoEmpresa;
                 InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.Color = ColorStr;
 
                 // The official vehicle lookup runs only when some plate text exists. With no

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
-using TorteZa.Core.Models.Exceptions;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -172,7 +171,7 @@ namespace TorteZa.Core.ViewModels
                 InputParameter.DatosSeguroAuto.Simulacion.PolizaVigor = new PolizaVigor
                 {
                     CodigoAseguradora = AseguradoraSeleccionada.HasValue ? AseguradoraSeleccionada.Value.Key : "",
-                    TipoAseguradora = EsSeguroCyvelin.HasValue && (bool)EsSeguroCyvelin ? TipoAseguradora.Cyvelin : TipoAseguradora.Otras,
+                    TipoAseguradora = EsSeguroCyvelin.HasValue && (bool)EsSeguroCyvelin ? TipoAseguradora.Cyvelin : TipoAseguradora.Otra,
                     FechaVencimiento = FechaVencimiento,
                     UltimosDigitos = DigitosPoliza
                 };

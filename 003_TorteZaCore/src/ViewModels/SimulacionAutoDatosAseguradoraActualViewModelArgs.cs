@@ -1,12 +1,7 @@
 using MvvmCross;
 using MvvmCross.Commands;
-using TorteZa.Core.Utiles;
-using TorteZa.Core.ViewModels.Usuarios;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Logic.Usuarios.Nuevo;
 using MvvmCross.Views;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Logic.Seguros;
 using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;

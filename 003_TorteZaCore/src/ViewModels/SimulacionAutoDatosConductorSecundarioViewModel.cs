@@ -1,8 +1,4 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
-using TorteZa.Core.Models.CustomTypes;
-using TorteZa.Core.Models.Generated.Biometria;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using MvvmCross;

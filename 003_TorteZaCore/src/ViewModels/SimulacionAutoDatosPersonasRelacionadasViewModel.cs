@@ -2,10 +2,8 @@ using JaltatixCanales = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Messages;
-using TorteZa.Core.Services.ConnectionServices;
 using MvvmCross;
 using TorteZa.Core.Services;
-using TorteZa.Core.Settings;
 using MvvmCross.Commands;
 using TorteZa.Core.Models;
 namespace TorteZa.Core.ViewModels

@@ -1,9 +1,5 @@
-using TorteZa.Core.CommonRestModel.Clientes.V1.CuentasVinculadas;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.CustomTypes;
-using TorteZa.Core.Navigation;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using MvvmCross;
 

@@ -8,11 +8,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
-using TorteZa.Core.JaltatixManagers.Productos;
 using MvvmCross;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.PlatformSimulationService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ProductContractationService;
 
 namespace TorteZa.Core.ViewModels
 {

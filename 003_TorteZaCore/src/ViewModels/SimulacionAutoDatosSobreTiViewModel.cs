@@ -1,17 +1,8 @@
 using Godel.Core.Kernel.Exceptions;
-using TorteZa.Core.JaltatixManagers.Financiacion;
-using TorteZa.Core.JaltatixManagers.Inversiones;
 using TorteZa.Core.JaltatixManagers.Recibos;
-using TorteZa.Core.JaltatixManagers.Seguridad;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.JaltatixManagers.Visualizacion;
-using TorteZa.Core.Kernel.Exceptions.Extensions;
-using TorteZa.Core.Models.OfflineData;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Resources.Seguros.Auto;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Recibos.Albaranes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Microsoft.Extensions.Logging;

@@ -1,11 +1,9 @@
-using TorteZa.Core.ViewModels.Base;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq;
 using MvvmCross;
 using MvvmCross.Commands;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Simulacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using System.Threading;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 
 namespace TorteZa.Core.ViewModels

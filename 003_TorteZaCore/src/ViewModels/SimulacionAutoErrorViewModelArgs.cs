@@ -1,6 +1,3 @@
-using TorteZa.Core.JaltatixManagers.Exceptions;
-using TorteZa.Core.ViewModels.Base;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Simulacion;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels

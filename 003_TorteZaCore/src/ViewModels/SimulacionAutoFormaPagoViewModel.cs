@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 
 namespace TorteZa.Core.ViewModels
@@ -82,7 +81,7 @@ namespace TorteZa.Core.ViewModels
         {
             FechaEfecto = InputParameter?.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza?.FechaEfecto;
             if (InputParameter?.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza?.FormaPago is not null &&
-                InputParameter?.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza?.FormaPago != FormaPagoAutomovil.NoSeleccionada)
+                InputParameter?.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza?.FormaPago != FormaPagoAutomovil.Indefinido)
             {
                 // If the stored method is not among the options, FirstOrDefault gives a default
                 // pair whose key is the enum's zero value, not null.
@@ -105,11 +104,11 @@ namespace TorteZa.Core.ViewModels
 
             // This removal keeps NoSeleccionada from appearing twice or under its raw name,
             // whatever the platform.
-            parsedValues.Remove(FormaPagoAutomovil.NoSeleccionada);
+            parsedValues.Remove(FormaPagoAutomovil.Indefinido);
 
             if (App.IsAndroid())
             {
-                dictionary.Add(FormaPagoAutomovil.NoSeleccionada, GetLocalizedText("FormaPagoHint"));
+                dictionary.Add(FormaPagoAutomovil.Indefinido, GetLocalizedText("FormaPagoHint"));
             }
 
             foreach (var formaPago in parsedValues)
@@ -160,7 +159,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteSeleccionarFormaPagoCommand(KeyValuePair<FormaPagoAutomovil, string> opcion)
         {
             // The Android placeholder entry cannot be chosen as a payment method.
-            return opcion.Key != FormaPagoAutomovil.NoSeleccionada;
+            return opcion.Key != FormaPagoAutomovil.Indefinido;
         }
 
         public DateTime? FechaEfecto
@@ -287,7 +286,7 @@ namespace TorteZa.Core.ViewModels
             var fechaEfectoOk = FechaEfecto.HasValue && (FechaEfecto.Value.Date >= DateTime.Now.Date);
 
             return (FormaPagoSeleccionado.HasValue &&
-                   FormaPagoSeleccionado.Value.Key != FormaPagoAutomovil.NoSeleccionada) &&
+                   FormaPagoSeleccionado.Value.Key != FormaPagoAutomovil.Indefinido) &&
                    fechaEfectoOk;
         }
 

@@ -1,13 +1,10 @@
 using TorteZa.Core.Helpers;
 using System;
-using TorteZa.Core.Services.DynamicForm;
 using System.Collections.Generic;
 using MvvmCross;
 using MvvmCross.Commands;
 using System.Threading.Tasks;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Presenters;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Base;
 using Newtonsoft.Json;
 using TorteZa.Core.Services;
 using TorteZa.Core.Managers;
@@ -16,7 +13,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contrataci
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Enums;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -113,7 +109,7 @@ public class SimulacionAutoPresupuestoViewModel : BaseReturnableWizardViewModel<
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, enableReintentar: true);
+            await HandleTalvotixError(ex, navigateBack: true);
         }
         finally
         {
@@ -436,7 +432,7 @@ public class SimulacionAutoPresupuestoViewModel : BaseReturnableWizardViewModel<
             {
                 IsBusy = true;
 
-                var mantenimientos = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.Auto);
+                var mantenimientos = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.AUTO);
                 if (!string.IsNullOrEmpty(mantenimientos))
                 {
                     var args = new ContratacionesSeguroOpinatorViewModelArgs()

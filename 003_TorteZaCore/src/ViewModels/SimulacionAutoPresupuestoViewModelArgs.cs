@@ -1,6 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Services.Messages;
 using Newtonsoft.Json.Linq;
 
 namespace TorteZa.Core.ViewModels

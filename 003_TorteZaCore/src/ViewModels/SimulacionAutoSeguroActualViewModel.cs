@@ -1,9 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums.Seguros.Auto;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Infrastructure.Navigation;
-using TorteZa.Core.IoC;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;

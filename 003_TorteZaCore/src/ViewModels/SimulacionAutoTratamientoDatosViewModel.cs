@@ -1,6 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Infrastructure.Navigation;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;

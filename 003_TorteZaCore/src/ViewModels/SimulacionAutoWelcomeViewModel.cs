@@ -1,6 +1,4 @@
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using TorteZa.Core.Constants;
 
 
 namespace TorteZa.Core.ViewModels

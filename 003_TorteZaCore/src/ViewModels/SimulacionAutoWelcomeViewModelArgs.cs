@@ -1,14 +1,8 @@
-using TorteZa.Core.Constants;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Infrastructure.Navigation;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Simulacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
-using TorteZa.Core.Validations;
 using Newtonsoft.Json;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar.PreContratacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;
 

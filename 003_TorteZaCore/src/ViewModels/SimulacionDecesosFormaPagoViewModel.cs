@@ -73,7 +73,7 @@ namespace TorteZa.Core.ViewModels
             FechaEfecto = InputParameter.DatosSegurosDecesos.FechaEfecto;
 
             if (InputParameter?.DatosSegurosDecesos?.FormaPagoSeleccionada != null &&
-                InputParameter?.DatosSegurosDecesos?.FormaPagoSeleccionada != FormasPagoSeguroDecesos.TodoMenos)
+                InputParameter?.DatosSegurosDecesos?.FormaPagoSeleccionada != FormasPagoSeguroDecesos.Indefinido)
             {
                 // Yields a default pair (not null) when the stored key is not in the list, so
                 // CanExecuteContinuarCommand then checks the key, not only null.
@@ -88,13 +88,13 @@ namespace TorteZa.Core.ViewModels
 
             var listado = Enum.GetValues(typeof(FormasPagoSeguroDecesos)).Cast<FormasPagoSeguroDecesos>().ToDictionary(t => t, t => t.ToString());
 
-            listado.Remove(FormasPagoSeguroDecesos.TodoMenos);
+            listado.Remove(FormasPagoSeguroDecesos.Indefinido);
 
             if (App.IsAndroid())
             {
                 // Added before the loop so the placeholder is the first entry; Dictionary keeps
                 // insertion order only while nothing is removed.
-                formasPago.Add(FormasPagoSeguroDecesos.TodoMenos, GetLocalizedText("FormaPagoHint"));
+                formasPago.Add(FormasPagoSeguroDecesos.Indefinido, GetLocalizedText("FormaPagoHint"));
             }
 
             foreach (var item in listado)
@@ -136,7 +136,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteSeleccionarFormaPagoCommand(KeyValuePair<FormasPagoSeguroDecesos, string> opcion)
         {
             // The placeholder entry cannot be chosen through the command.
-            return opcion.Key != FormasPagoSeguroDecesos.TodoMenos;
+            return opcion.Key != FormasPagoSeguroDecesos.Indefinido;
         }
 
         public DateTime? FechaEfecto
@@ -184,7 +184,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, dismissLoading: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -214,7 +214,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, dismissLoading: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -229,7 +229,7 @@ namespace TorteZa.Core.ViewModels
             // picked.
             bool fechaEfectoValida = FechaEfecto != null && FechaEfecto.Value.Date >= DateTime.Now.Date;
 
-            return FormaPagoSeleccionado is not null && FormaPagoSeleccionado.Value.Key != FormasPagoSeguroDecesos.TodoMenos && fechaEfectoValida;
+            return FormaPagoSeleccionado is not null && FormaPagoSeleccionado.Value.Key != FormasPagoSeguroDecesos.Indefinido && fechaEfectoValida;
         }
 
     }

@@ -1,4 +1,3 @@
-using TorteZa.Core.Factories;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos.Contratacion;
@@ -357,7 +356,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     IsBusy = true;
 
-                    string opinatorurl = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(Models.TipoSeguro.SEGURO_DECESOS);
+                    string opinatorurl = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(Models.TipoSeguro.DECESOS);
 
                     if (!string.IsNullOrEmpty(opinatorurl))
                     {

@@ -2,12 +2,9 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contrata
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;
 using MvvmCross.Commands;
-using TorteZa.Core.Contexts;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resx;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross.Localization;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,5 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Contexts;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Utils;
 using MvvmCross.Localization;
 using System;
 using System.Threading.Tasks;

@@ -1,9 +1,6 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Contexts;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resx;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross.Localization;
 using System;
 using System.Threading.Tasks;

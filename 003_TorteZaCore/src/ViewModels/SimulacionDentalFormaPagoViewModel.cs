@@ -70,7 +70,7 @@ public class SimulacionDentalFormaPagoViewModel : BaseReturnableWizardViewModel<
         // Continue disabled until one is picked.
         this.FechaEfecto = InputParameter.DatosSegurosDental.FechaEfecto;
         if (InputParameter?.DatosSegurosDental?.FormaPagoSeleccionada != null
-            && InputParameter?.DatosSegurosDental?.FormaPagoSeleccionada != FormasPagoSeguroDental.Ninguno)
+            && InputParameter?.DatosSegurosDental?.FormaPagoSeleccionada != FormasPagoSeguroDental.Indefinido)
         {
             // When the preloaded method is not in the list, FirstOrDefault gives a default pair
             // whose Key is the enum default, and Continue accepts it unless that default is
@@ -91,13 +91,13 @@ public class SimulacionDentalFormaPagoViewModel : BaseReturnableWizardViewModel<
                                        .ToDictionary(t => t, t => t.ToString());
         // Ninguno is removed here so that it only comes back as the Android hint, never as a
         // payment method.
-        formasPago.Remove(FormasPagoSeguroDental.Ninguno);
+        formasPago.Remove(FormasPagoSeguroDental.Indefinido);
 
 
         // On Android the list opens with a hint entry keyed by Ninguno; it can never be chosen,
         // since the select command and Continue both reject that key.
         if (App.IsAndroid())
-            dict.Add(FormasPagoSeguroDental.Ninguno, GetLocalizedText("FormaPagoHint"));
+            dict.Add(FormasPagoSeguroDental.Indefinido, GetLocalizedText("FormaPagoHint"));
 
         foreach (var formaPago in formasPago)
             dict.Add(formaPago.Key, formaPago.Value.ToString());
@@ -147,7 +147,7 @@ public class SimulacionDentalFormaPagoViewModel : BaseReturnableWizardViewModel<
 
     private bool CanExecuteSeleccionarFormaPagoCommand(KeyValuePair<FormasPagoSeguroDental, string> opcion)
     {
-        return opcion.Key != FormasPagoSeguroDental.Ninguno;
+        return opcion.Key != FormasPagoSeguroDental.Indefinido;
     }
 
     public DateTime? FechaEfecto
@@ -241,7 +241,7 @@ public class SimulacionDentalFormaPagoViewModel : BaseReturnableWizardViewModel<
         // Compares dates only, so today stays valid however late it is; a null date or no payment
         // method keeps Continue disabled.
         bool fechaEfectoValida = FechaEfecto.HasValue && FechaEfecto.Value.Date >= DateTime.Now.Date;
-        return this.FormaPagoSeleccionado != null && this.FormaPagoSeleccionado.Value.Key != FormasPagoSeguroDental.Ninguno && fechaEfectoValida;
+        return this.FormaPagoSeleccionado != null && this.FormaPagoSeleccionado.Value.Key != FormasPagoSeguroDental.Indefinido && fechaEfectoValida;
     }
     #endregion Comamands and related properties
 }

@@ -1,12 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using MvvmCross.Commands;
-using TorteZa.AppIntegration.Repositories.CuentasAnotadas;
-using TorteZa.Core.Contexts;
-using TorteZa.Core.JaltatixManagers.Contratacion.Dental;
 using TorteZa.Core.Models;
-using TorteZa.Core.Repositories.CuentasAnotadas;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross.Localization;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.ClienteAltaPublicoGeneral;
 using RalnenexApp.Core.Constant;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using Microsoft.Extensions.Logging;
@@ -336,7 +335,7 @@ namespace TorteZa.Core.ViewModels
                     var segurosManager = Mvx.IoCProvider.Resolve<ISegurosManager>();
                     // An empty or null survey URL means there is no survey, so the wizard closes
                     // directly.
-                    var result = await segurosManager.GetOpinator(TorteZa.Core.Models.TipoSeguro.Dental);
+                    var result = await segurosManager.GetOpinator(TorteZa.Core.Models.TipoSeguro.DENTAL);
                     if (!string.IsNullOrEmpty(result))
                     {
                         var args = new ContratacionesSeguroOpinatorViewModelArgs()

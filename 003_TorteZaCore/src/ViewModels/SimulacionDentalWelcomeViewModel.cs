@@ -1,7 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
-using TorteZa.Core.Managers.Mock;
 using System.Collections.ObjectModel;
 using Microsoft.Maui.Devices;
 using TorteZa.Core.Helpers;

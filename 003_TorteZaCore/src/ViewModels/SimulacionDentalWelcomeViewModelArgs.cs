@@ -1,7 +1,6 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using RalnenexApp.Core.Constant;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.SegurosUnificados;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -1,8 +1,5 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Modals;
-using TorteZa.Core.ViewModels.Shared;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -107,10 +104,10 @@ namespace TorteZa.Core.ViewModels
             // On Android the picker shows a placeholder entry keyed SELECCIONA with the localized
             // hint, added first so it heads the list; the server's own SELECCIONA entry is skipped
             // below, so the key is never added twice and Add cannot throw.
-            if (App.IsAndroid()) { tempRecomposicionesEsteticas.Add(DanyosEsteticosContinente.SELECCIONA, GetLocalizedText("SeleccionaListaHint")); }
+            if (App.IsAndroid()) { tempRecomposicionesEsteticas.Add(DanyosEsteticosContinente.Indefinido, GetLocalizedText("SeleccionaListaHint")); }
             foreach (KeyValuePair<DanyosEsteticosContinente, string> item in danyiosEsteticosContinente)
             {
-                if (item.Key != DanyosEsteticosContinente.SELECCIONA)
+                if (item.Key != DanyosEsteticosContinente.Indefinido)
                 {
                     tempRecomposicionesEsteticas.Add(item.Key, item.Value);
                 }
@@ -123,10 +120,10 @@ namespace TorteZa.Core.ViewModels
             Dictionary<ResponsabilidadCivil, string> tempResponsabilidadesCivil = new Dictionary<ResponsabilidadCivil, string>();
             // Same rule as the cosmetic damage list: an Android-only localized placeholder under
             // SELECCIONA first, with the server's SELECCIONA entry dropped in the loop.
-            if (App.IsAndroid()) { tempResponsabilidadesCivil.Add(ResponsabilidadCivil.SELECCIONA, GetLocalizedText("SeleccionaListaHint")); }
+            if (App.IsAndroid()) { tempResponsabilidadesCivil.Add(ResponsabilidadCivil.Indefinido, GetLocalizedText("SeleccionaListaHint")); }
             foreach (KeyValuePair<ResponsabilidadCivil, string> item in responsabilidadesCiviles)
             {
-                if (item.Key != ResponsabilidadCivil.SELECCIONA)
+                if (item.Key != ResponsabilidadCivil.Indefinido)
                 {
                     tempResponsabilidadesCivil.Add(item.Key, item.Value);
                 }
@@ -169,7 +166,7 @@ namespace TorteZa.Core.ViewModels
         /// <summary>
         /// The placeholder entry cannot be chosen as a cover amount.
         /// </summary>
-        private bool CanExecuteSeleccionaRecomposicionEsteticaCommand(KeyValuePair<DanyosEsteticosContinente, string> opcion) => opcion.Key != DanyosEsteticosContinente.SELECCIONA;
+        private bool CanExecuteSeleccionaRecomposicionEsteticaCommand(KeyValuePair<DanyosEsteticosContinente, string> opcion) => opcion.Key != DanyosEsteticosContinente.Indefinido;
 
         private IDictionary<ResponsabilidadCivil, string> _responsabilidadesCivilGeneral;
         public IDictionary<ResponsabilidadCivil, string> ResponsabilidadesCivilGeneral
@@ -196,7 +193,7 @@ namespace TorteZa.Core.ViewModels
         /// <summary>
         /// The placeholder entry cannot be chosen as a cover amount.
         /// </summary>
-        private bool CanExecuteSeleccionarResponsabilidadCivilGeneralCommand(KeyValuePair<ResponsabilidadCivil, string> option) => option.Key != ResponsabilidadCivil.SELECCIONA;
+        private bool CanExecuteSeleccionarResponsabilidadCivilGeneralCommand(KeyValuePair<ResponsabilidadCivil, string> option) => option.Key != ResponsabilidadCivil.Indefinido;
 
         private IMvxAsyncCommand _continuarCommand;
         public IMvxAsyncCommand ContinuarCommand => _continuarCommand ?? (_continuarCommand = new MvxAsyncCommand(
@@ -231,8 +228,8 @@ namespace TorteZa.Core.ViewModels
         /// Continue needs both selections set and neither may be the SELECCIONA placeholder, since
         /// on Android that placeholder is a real pickable entry in the lists.
         /// </summary>
-        private bool CanExecuteContinuarCommand() => (RecomposicionEsteticaSeleccionado != null && RecomposicionEsteticaSeleccionado.Value.Key != DanyosEsteticosContinente.SELECCIONA) &&
-            (ResponsabilidadCivilGeneralSeleccionado != null && ResponsabilidadCivilGeneralSeleccionado.Value.Key != ResponsabilidadCivil.SELECCIONA);
+        private bool CanExecuteContinuarCommand() => (RecomposicionEsteticaSeleccionado != null && RecomposicionEsteticaSeleccionado.Value.Key != DanyosEsteticosContinente.Indefinido) &&
+            (ResponsabilidadCivilGeneralSeleccionado != null && ResponsabilidadCivilGeneralSeleccionado.Value.Key != ResponsabilidadCivil.Indefinido);
 
         /// <summary>
         /// This step returns no data layer of its own; its analytics go through TrackState in

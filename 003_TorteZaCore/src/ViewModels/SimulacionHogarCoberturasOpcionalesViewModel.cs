@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.Models.Seguros;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Core;
@@ -208,12 +206,12 @@ namespace TorteZa.Core.ViewModels
             // throw on a duplicate.
             if (App.IsAndroid())
             {
-                dictionary.Add(ResponsabilidadCivilPerros.SeleccioneUnaOpción, GetLocalizedText("CapitalAseguradoHint"));
+                dictionary.Add(ResponsabilidadCivilPerros.Indefinido, GetLocalizedText("CapitalAseguradoHint"));
             }
 
             foreach (var item in responsabilidadesCivilesPerros)
             {
-                if (item.Key != ResponsabilidadCivilPerros.SeleccioneUnaOpción)
+                if (item.Key != ResponsabilidadCivilPerros.Indefinido)
                 {
                     dictionary.Add(item.Key, item.Value);
                 }
@@ -243,7 +241,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, returnToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -376,7 +374,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteSeleccionarCapitalAseguradoPerrosPeligrososCommand(KeyValuePair<ResponsabilidadCivilPerros, string> opcion)
         {
             // The Android placeholder entry cannot be chosen as the insured capital.
-            return opcion.Key != ResponsabilidadCivilPerros.SeleccioneUnaOpción;
+            return opcion.Key != ResponsabilidadCivilPerros.Indefinido;
         }
 
         public IMvxAsyncCommand AgregarPerroCommand => _agregarPerroCommand = _agregarPerroCommand ?? new MvxAsyncCommand(async () => await ExecuteAgregarPerroCommand(), () => CanExecuteAgregarPerroCommand());
@@ -391,7 +389,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, returnToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -416,7 +414,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, returnToHome: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -568,7 +566,7 @@ namespace TorteZa.Core.ViewModels
         /// second dog too whenever its fields are visible. When dog liability is off, Continue is
         /// always allowed.
         /// </summary>
-        private bool CanExecuteContinuarCommand() => ResponsabilidadCivilPerrosPeligrososSeleccionado ? CapitalAseguradoPerrosPeligrososSeleccionado.HasValue && ((CapitalAseguradoPerrosPeligrososSeleccionado.Value.Key != ResponsabilidadCivilPerros.SeleccioneUnaOpción && !string.IsNullOrEmpty(NumeroChipPrimerPerro) && !string.IsNullOrEmpty(DescripcionPrimerPerro) && (!SegundoPerroVisible || ( !string.IsNullOrEmpty(NumeroChipSegundoPerro) && !string.IsNullOrEmpty(DescripcionSegundoPerro)))))  : true;
+        private bool CanExecuteContinuarCommand() => ResponsabilidadCivilPerrosPeligrososSeleccionado ? CapitalAseguradoPerrosPeligrososSeleccionado.HasValue && ((CapitalAseguradoPerrosPeligrososSeleccionado.Value.Key != ResponsabilidadCivilPerros.Indefinido && !string.IsNullOrEmpty(NumeroChipPrimerPerro) && !string.IsNullOrEmpty(DescripcionPrimerPerro) && (!SegundoPerroVisible || ( !string.IsNullOrEmpty(NumeroChipSegundoPerro) && !string.IsNullOrEmpty(DescripcionSegundoPerro)))))  : true;
 
         public string AmpliacionMaterial
         {

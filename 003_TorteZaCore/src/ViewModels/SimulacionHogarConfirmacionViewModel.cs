@@ -99,7 +99,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Resets the navigation stack to the root view rather than popping a single page.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(fromChangePresentation: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

@@ -7,13 +7,11 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Enums;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar.SegurValuaCommonDto;
 
 namespace TorteZa.Core.ViewModels
 {

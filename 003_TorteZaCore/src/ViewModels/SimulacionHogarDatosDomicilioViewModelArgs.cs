@@ -1,8 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CancelacionSeguros;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Response;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.SegurosHogar;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utiles.Constantes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utiles.Responses;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;

@@ -1,11 +1,7 @@
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.Localization;
-using TorteZa.Core.Models.Localization;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Limites;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using MvvmCross;

@@ -1,7 +1,4 @@
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.Localization;
-using TorteZa.Core.Models.Localization;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
@@ -89,13 +86,13 @@ public class SimulacionHogarFormaPagoViewModel : BaseReturnableWizardViewModel<S
         // The labels are the enum member names. NoInformada is removed here so that it is added
         // only as the Android hint below.
         Dictionary<FormaPagoSeguroHogar, string> enumDictionario = Enum.GetValues(typeof(FormaPagoSeguroHogar)).Cast<FormaPagoSeguroHogar>().ToDictionary(t => t, t => t.ToString());
-        enumDictionario.Remove(FormaPagoSeguroHogar.NoInformada);
+        enumDictionario.Remove(FormaPagoSeguroHogar.Indefinido);
         // Anadimos valor predeterminado para Android
         if (App.IsAndroid())
         {
             // On Android the first entry is a localized hint keyed NoInformada. Insertion order
             // puts it first, and the commands refuse it as a real choice.
-            default_enum.Add(FormaPagoSeguroHogar.NoInformada, GetLocalizedText("FormaPagoHint"));
+            default_enum.Add(FormaPagoSeguroHogar.Indefinido, GetLocalizedText("FormaPagoHint"));
         }
         foreach (var value in enumDictionario)
         {
@@ -134,7 +131,7 @@ public class SimulacionHogarFormaPagoViewModel : BaseReturnableWizardViewModel<S
     private bool CanExecuteSeleccionarFormaPagoCommand(KeyValuePair<FormaPagoSeguroHogar, string> opcion)
     {
         // The Android hint entry cannot be chosen as a payment method.
-        return (opcion.Key != FormaPagoSeguroHogar.NoInformada);
+        return (opcion.Key != FormaPagoSeguroHogar.Indefinido);
     }
 
     public DateTime? FechaEfecto
@@ -267,7 +264,7 @@ public class SimulacionHogarFormaPagoViewModel : BaseReturnableWizardViewModel<S
         // passed.
         bool fechaEfectoIgual = FechaEfecto != null && FechaEfecto.Value.Date >= DateTime.Now.Date;
         // Excludes the Android hint entry as a selection.
-        bool form = FormaPagoSeleccionado != null && FormaPagoSeleccionado.Value.Key != FormaPagoSeguroHogar.NoInformada;
+        bool form = FormaPagoSeleccionado != null && FormaPagoSeleccionado.Value.Key != FormaPagoSeguroHogar.Indefinido;
         return form && fechaEfectoIgual;
     }
 
@@ -298,7 +295,7 @@ public class SimulacionHogarFormaPagoViewModel : BaseReturnableWizardViewModel<S
             Poblacion = datosUsuario?.DatosContacto?.Localidad,
             Provincia = datosUsuario?.DatosContacto?.Provincia,
             Telefono = datosUsuario?.DatosContacto?.Telefono,
-            Sexo = datosUsuario.DatosContacto.Sexo == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.Sexo.Masculino ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Sexo.Masculino : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Sexo.Femenino
+            Sexo = datosUsuario.DatosContacto.Sexo == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.Sexo.Hombre ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Sexo.Hombre : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Sexo.Mujer
         };
 
 

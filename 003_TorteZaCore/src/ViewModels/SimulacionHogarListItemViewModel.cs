@@ -1,15 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.Localization;
-using TorteZa.Core.ManagerResponse.UserLogin;
 using TorteZa.Core.Managers;
-using TorteZa.Core.MockExamples;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Enums;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Monomarca;
-using TorteZa.Core.Validations.Seguros;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Exceptions;

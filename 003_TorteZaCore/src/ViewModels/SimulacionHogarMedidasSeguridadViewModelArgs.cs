@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers.Seguros;
-using TorteZa.Core.Models.Localization;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Services;
 using MvvmCross;

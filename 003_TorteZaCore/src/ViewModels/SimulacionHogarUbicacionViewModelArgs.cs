@@ -1,6 +1,5 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Validations;
 using MvvmCross.Commands;
 using Newtonsoft.Json;
 

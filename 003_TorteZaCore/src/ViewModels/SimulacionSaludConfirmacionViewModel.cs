@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Models;
-using TorteZa.Core.Rest;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Rest;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -118,7 +117,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteSeleccionarFormaPagoCommand(KeyValuePair<FormaPagoSeguroSalud, string> opcion)
         {
             // The None entry is only a hint row and can never be selected.
-            return opcion.Key != FormaPagoSeguroSalud.None;
+            return opcion.Key != FormaPagoSeguroSalud.Indefinido;
         }
 
         public DateTime? FechaEfecto
@@ -240,7 +239,7 @@ namespace TorteZa.Core.ViewModels
             // not.
             var fechaEfectoValida = FechaEfecto.HasValue && FechaEfecto.Value.Date >= DateTime.Now.Date;
 
-            return FormaPagoSeleccionado.HasValue && FormaPagoSeleccionado.Value.Key != FormaPagoSeguroSalud.None && fechaEfectoValida;
+            return FormaPagoSeleccionado.HasValue && FormaPagoSeleccionado.Value.Key != FormaPagoSeguroSalud.Indefinido && fechaEfectoValida;
         }
 
         #endregion Commands
@@ -256,7 +255,7 @@ namespace TorteZa.Core.ViewModels
             FechaEfecto = InputParameter.DatosSegurosSalud.FechaEfecto;
 
             if (InputParameter?.DatosSegurosSalud?.FormaPagoSeleccionada != null
-                && InputParameter?.DatosSegurosSalud?.FormaPagoSeleccionada != FormaPagoSeguroSalud.None)
+                && InputParameter?.DatosSegurosSalud?.FormaPagoSeleccionada != FormaPagoSeguroSalud.Indefinido)
             {
                 // If the stored method is missing from the list, FirstOrDefault gives a pair with
                 // default key and null text.
@@ -274,13 +273,13 @@ namespace TorteZa.Core.ViewModels
             var dicFormaPago = new Dictionary<FormaPagoSeguroSalud, string>();
 
             var resultado = Enum.GetValues(typeof(FormaPagoSeguroSalud)).Cast<FormaPagoSeguroSalud>().ToDictionary(t => t, t => t.ToString());
-            resultado.Remove(FormaPagoSeguroSalud.None);
+            resultado.Remove(FormaPagoSeguroSalud.Indefinido);
 
             // On Android a None entry with a hint text is put first, so the picker shows the
             // prompt before any real choice.
             if (App.IsAndroid())
             {
-                dicFormaPago.Add(FormaPagoSeguroSalud.None, GetLocalizedText("FormaPagoHint"));
+                dicFormaPago.Add(FormaPagoSeguroSalud.Indefinido, GetLocalizedText("FormaPagoHint"));
             }
 
             foreach (var item in resultado)

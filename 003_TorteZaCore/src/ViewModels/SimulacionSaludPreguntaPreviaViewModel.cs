@@ -1,4 +1,3 @@
-using TorteZa.Core.Rest;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -3,7 +3,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratac
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Documentos;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
@@ -240,18 +239,18 @@ namespace TorteZa.Core.ViewModels
                     // and nothing is opened.
                     switch (presupuesto.TipoProducto)
                     {
-                        case TipoProductoSalud.Total:
+                        case TipoProductoSalud.Active:
                             urlDoc = datosMaestrosDto.UrlCoberturasActive;
                             break;
-                        case TipoProductoSalud.Top10:
-                        case TipoProductoSalud.Top20:
+                        case TipoProductoSalud.Integral:
+                        case TipoProductoSalud.IntegralPack:
                             urlDoc = datosMaestrosDto.UrlCoberturasIntegral;
                             break;
-                        case TipoProductoSalud.Medical20:
-                        case TipoProductoSalud.Medical30:
+                        case TipoProductoSalud.Medical:
+                        case TipoProductoSalud.MedicalPack:
                             urlDoc = datosMaestrosDto.UrlCoberturasMedical;
                             break;
-                        case TipoProductoSalud.Smart10:
+                        case TipoProductoSalud.Prestige:
                             urlDoc = datosMaestrosDto.UrlCoberturasPrestige;
                             break;
                         default:
@@ -434,7 +433,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     IsBusy = true;
                     //*** Opinator ***
-                    var opinatorUrl = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.SeguroSalud);
+                    var opinatorUrl = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.SALUD);
                     // The survey is shown only when a non-empty URL comes back; otherwise the
                     // wizard closes directly.
                     if (!string.IsNullOrEmpty(opinatorUrl))

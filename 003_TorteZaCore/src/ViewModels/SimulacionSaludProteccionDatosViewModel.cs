@@ -1,7 +1,6 @@
 using System.Collections.ObjectModel;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
-using TorteZa.Core.Models.Documentos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 
 namespace TorteZa.Core.ViewModels

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Seguros;
 using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Core.ViewModels

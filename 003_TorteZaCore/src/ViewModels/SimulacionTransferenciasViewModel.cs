@@ -1,7 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using TorteZa.Core.ApiService;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;

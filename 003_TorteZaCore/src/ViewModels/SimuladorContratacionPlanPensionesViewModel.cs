@@ -1,13 +1,11 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Simuladores;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.Languages;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.ViewModels.Simuladores.Model;
@@ -252,7 +250,7 @@ public class SimuladorContratacionPlanPensionesViewModel : BaseReturnableWizardV
         }
         else
         {
-            Navigate(string.Empty, TipoAccion.ENLACE_WEB, url);
+            Navigate(string.Empty, TipoAccion.InternalWeb, url);
         }
     }
 

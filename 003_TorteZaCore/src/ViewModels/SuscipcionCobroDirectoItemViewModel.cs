@@ -1,6 +1,4 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Contactos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.SuscripcionesCobrosDirectos;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Models.Jaltatix;
 using System;
 

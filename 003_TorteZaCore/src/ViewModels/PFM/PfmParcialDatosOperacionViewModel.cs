@@ -5,7 +5,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
-using TorteZa.Core.Managers.PFM.Entities;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Microsoft.Maui.Graphics.Text;

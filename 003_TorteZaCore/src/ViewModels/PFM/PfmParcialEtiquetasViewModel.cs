@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TorteZa.Core.Managers.PFM.Entities;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels.PFM;
 using MvvmCross.Commands;

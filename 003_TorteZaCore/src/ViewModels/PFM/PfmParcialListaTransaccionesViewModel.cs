@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
@@ -10,7 +9,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using Plugin.Maui.Biometric;
-using TorteZa.Core.Managers.PFM.Entities;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace TorteZa.Core.ViewModels.PFM

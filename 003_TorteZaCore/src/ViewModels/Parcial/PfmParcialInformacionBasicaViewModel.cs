@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Managers.PFM.Entities;
 using TorteZa.Core.ViewModels.PFM;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
