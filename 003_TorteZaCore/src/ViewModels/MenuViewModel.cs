@@ -11,12 +11,8 @@ using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Financiacion.Prestamos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PFM;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Telefonos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Accesibilidad;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,6 +1,5 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;

@@ -7,8 +7,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Datalayers;
-using TorteZa.Core.Models.Firma;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;

@@ -1,7 +1,6 @@
 using System;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;

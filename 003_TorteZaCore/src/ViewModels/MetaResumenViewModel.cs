@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;

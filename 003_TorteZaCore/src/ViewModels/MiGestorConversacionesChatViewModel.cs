@@ -7,7 +7,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Services.Jaltatix;
-using TorteZa.Core.TransferObjects;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones;

@@ -1,16 +1,12 @@
 using MimeTypes;
-using TorteZa.Core.ViewModels.Arguments;
 using MvvmCross;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Interfaces;
 using MvvmCross.Base;
 using TorteZa.Core.Models;
-using TorteZa.Core.Enums;
 using MvvmCross.Commands;
 using System.Threading.Channels;
 using System.Web;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos.Bitacora;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net.Http.Headers;
 using TorteZa.Core.JaltatixManagers;

@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,5 +1,3 @@
-using TorteZa.Core.Models.Usuario;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

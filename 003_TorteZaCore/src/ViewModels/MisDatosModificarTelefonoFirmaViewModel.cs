@@ -2,8 +2,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
-using TorteZa.Core.Utils.Extensions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;

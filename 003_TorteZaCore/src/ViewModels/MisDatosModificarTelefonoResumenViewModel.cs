@@ -1,7 +1,4 @@
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Usuario;
-using TorteZa.Core.Utils;
-using TorteZa.Core.Utils.Extensions;
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;

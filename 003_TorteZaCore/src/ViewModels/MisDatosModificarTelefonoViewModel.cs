@@ -1,10 +1,7 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.Models.Coelscer;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
-using TorteZa.Core.Utils.Extensions;
 using MvvmCross.Commands;
 using MvvmCross.Presenters;
 using System;

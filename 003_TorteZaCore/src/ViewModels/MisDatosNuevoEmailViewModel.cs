@@ -6,9 +6,7 @@ using MvvmCross.ViewModels;
 using MvvmCross.Commands;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Services;
-using TorteZa.Core.Exceptions.Jaltatix;
 using MvvmCross;
-using TorteZa.Core.Models.ViewModelsArg;
 
 namespace TorteZa.Core.ViewModels
 {

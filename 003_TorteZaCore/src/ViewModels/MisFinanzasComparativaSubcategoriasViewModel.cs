@@ -9,8 +9,6 @@ using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using System.Globalization;
 using TorteZa.Core.Managers.Models;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Eventos;
-using JaltatixManagers.Models;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Presenters;
@@ -12,7 +11,6 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Constants.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

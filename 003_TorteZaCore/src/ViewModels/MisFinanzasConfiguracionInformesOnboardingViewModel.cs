@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
@@ -10,7 +9,6 @@ using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Constants.Constants;
 
 #nullable enable
 namespace TorteZa.Core.ViewModels

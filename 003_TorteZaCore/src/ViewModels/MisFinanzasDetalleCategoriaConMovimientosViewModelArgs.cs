@@ -1,15 +1,6 @@
 using System;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Localization;
-using TorteZa.Core.Managers.Interfaces;
 using TorteZa.Core.Models;
-using TorteZa.Core.Repositories.Interfaces;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.Services.Movimientos;
-using TorteZa.Core.Services.Parser;
 using MvvmCross.Commands;
-using TorteZa.Core.Services.Eventos.Interfaces;
 using MvvmCross.Plugin.Messenger;
 
 namespace TorteZa.Core.ViewModels

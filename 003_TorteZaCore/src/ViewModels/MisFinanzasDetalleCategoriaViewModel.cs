@@ -1,8 +1,6 @@
-using TorteZa.Core.Controls;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using Newtonsoft.Json;

@@ -5,7 +5,7 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,6 +1,4 @@
-using TorteZa.Core.Collections;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Meta;
@@ -16,18 +14,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Managers.Meta;
 using TorteZa.Core.Presenters;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using MvvmCross.Localization;
-using TorteZa.Core.Collections.Adapters;
 using System.Collections.ObjectModel;
-using TorteZa.Core.Converters.Search;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
-using TorteZa.Core.CustomControls;
 
 namespace TorteZa.Core.ViewModels
 {

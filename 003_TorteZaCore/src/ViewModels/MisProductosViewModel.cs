@@ -1,14 +1,10 @@
 using System.Timers;
-using TorteZa.Core.Commands;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Services.Session;
-using TorteZa.Core.Services.Settings;
 using TorteZa.Core.ViewModels.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;

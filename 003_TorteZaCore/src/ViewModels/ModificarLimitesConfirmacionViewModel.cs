@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 
 namespace TorteZa.Core.ViewModels

@@ -1,14 +1,11 @@
 using MvvmCross;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Service;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.CustomerPersonalData.Recurrentes;
 using System;
 using DataLayerBuilder = TorteZa.Core.Services.AdobeAnalyticsService.DataLayerBuilder;
 

@@ -1,9 +1,7 @@
 using MvvmCross.Commands;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.CustomerPersonalData.Recurrentes;
 using System;
 
 namespace TorteZa.Core.ViewModels

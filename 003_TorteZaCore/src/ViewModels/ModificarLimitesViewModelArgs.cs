@@ -1,12 +1,9 @@
 using MvvmCross;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.CustomerPersonalData.Recurrentes;
-using TorteZa.Resources;
 
 namespace TorteZa.Core.ViewModels
 {

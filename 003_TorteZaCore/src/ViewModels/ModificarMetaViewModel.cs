@@ -1,14 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Jaltatix;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Folleto;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Navigation;
-using TorteZa.Core.Navigation.Dialog;
-using TorteZa.Core.Navigation.Flujos;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Maui.ApplicationModel;

@@ -5,7 +5,6 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.PagoSinTarjeta;
 using TorteZa.Core.Managers;
 using System.Collections.Generic;
 

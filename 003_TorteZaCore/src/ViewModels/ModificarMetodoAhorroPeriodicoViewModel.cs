@@ -1,6 +1,5 @@
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Common;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;

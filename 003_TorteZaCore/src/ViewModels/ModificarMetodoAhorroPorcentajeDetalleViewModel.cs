@@ -1,6 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Resources;
-using TorteZa.Core.ViewModels.Comun;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;

@@ -1,16 +1,13 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
-using TorteZa.Core.Models.Analitica;
 using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Models.Analitica.AnaliticaConstants;
 
 namespace TorteZa.Core.ViewModels
 {

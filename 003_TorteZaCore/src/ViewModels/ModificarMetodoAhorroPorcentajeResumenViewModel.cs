@@ -1,5 +1,3 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Fwk;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using MvvmCross.Commands;
 using System;

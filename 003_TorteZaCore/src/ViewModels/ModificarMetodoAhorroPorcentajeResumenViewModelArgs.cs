@@ -1,9 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Resources;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

@@ -4,22 +4,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Convert;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.JaltatixManagers.Cuenta;
-using TorteZa.Core.JaltatixManagers.CuentaMetas;
-using TorteZa.Core.Jaltatixmanagers.Personalization;
-using TorteZa.Core.JaltatixManagers.PersonalizaFootfall;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Repositories.Localization;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using Duende.IdentityModel.OidcClient;
-using TorteZa.Core.Managers.Personalization;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Enum;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,20 +1,12 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta.Apodos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.MultiOP;
-using TorteZa.Core.JaltatixManagers.OTP.Models;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Personalization;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 using System.Collections.Generic;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using static TorteZa.Core.Managers.MultiOPManager;
-using TorteZa.Core.JaltatixManagers.PersonalizaFootfall;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta.IBAN;
 using TorteZa.Core.Converters;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Multiop;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,14 +1,8 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.ConsumersNet;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Propiedades;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enum;
-using TorteZa.Core.Bff;
-using TorteZa.Core.ClientesModel;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Cuentas;
 using TorteZa.Core.JaltatixManagers.Tarjetas;

@@ -1,8 +1,5 @@
 using TorteZa.Core.Managers;
-using TorteZa.Core.Util.Log;
 using TorteZa.Core.ViewModels.Common;
-using TorteZa.Core.ViewModels.Contract;
-using TorteZa.Core.ViewModels.Operacion.Inbox;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 

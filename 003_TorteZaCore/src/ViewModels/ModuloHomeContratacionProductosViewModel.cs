@@ -1,4 +1,3 @@
-using TorteZa.Core.AyudasMapeoServices;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 

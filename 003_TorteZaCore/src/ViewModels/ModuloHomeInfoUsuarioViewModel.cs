@@ -1,8 +1,6 @@
-using TorteZa.Core.Util.Log;
 using TorteZa.Core.ViewModels.Common;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
-using Messages = CSPLogger.Messages;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,7 +1,4 @@
-using TorteZa.Core.AyudasModel;
-using TorteZa.Core.Enum;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Model;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 

@@ -1,6 +1,4 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Interfaces.Models;
-using TorteZa.Core.Utils;
 using TorteZa.Core.ViewModels;
 using System;
 

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Resx;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

@@ -1,5 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;

@@ -1,11 +1,8 @@
-using TorteZa.Core.Analytics.Models;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Errors;
-using TorteZa.Core.Models.Navigation;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones;

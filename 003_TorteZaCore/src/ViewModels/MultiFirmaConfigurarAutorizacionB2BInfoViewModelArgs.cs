@@ -1,5 +1,3 @@
-using TorteZa.Core.JaltatixManagers.ConfigurarAutorizacionB2B;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfigurarAutorizacionB2B;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using TorteZa.Core.JaltatixManagers;

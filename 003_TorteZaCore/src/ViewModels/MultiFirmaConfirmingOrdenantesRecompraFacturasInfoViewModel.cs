@@ -1,10 +1,7 @@
-using TorteZa.Core.Analytics.Models;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Errors;
-using TorteZa.Core.Models.Navigation;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 using MvvmCross;

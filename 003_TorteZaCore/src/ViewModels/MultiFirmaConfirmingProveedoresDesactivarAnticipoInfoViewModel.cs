@@ -3,44 +3,18 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Airship.BusinessLogic.Sesion.Shared.ViewModels;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Jaltatix.Facades.Traspasos.Resources;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Flows.OperationReferenceFlow;
-using TorteZa.Core.Managers.Locations;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.ApiKeys;
-using TorteZa.Core.Models.DAO;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Services.ActiveNotificationService;
-using TorteZa.Core.Services.ApiKeysService;
-using TorteZa.Core.Services.DeviceRiskNotificationService;
-using TorteZa.Core.Services.EnvironmentService;
-using TorteZa.Core.Services.LevantarRestriccionesService;
-using TorteZa.Core.Services.ProducerService;
-using TorteZa.Core.Services.SessionManager;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.LimitesOperacionesAdhesion;
-using TorteZa.Core.Services.Monitoring;
-using TorteZa.Core.ViewModels.OperationReference;
-using TorteZa.Core.ViewModels.Resources;
-using TorteZa.Core.ViewModels.Standings;
-using TorteZa.Core.ViewModels.StandingsResume;
 
-using TorteZa.Core.Airship.BusinessLogic.Sesion.Shared.Services;
-using TorteZa.Core.Airship.BusinessLogic.Sesion.Shared.ViewModels;
-using TorteZa.Core.Airship.BusinessLogic.Sesion.Shared.Manager;
-using TorteZa.Core.ViewModels.MFADevice;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Managers.IDs;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.GestionOperacionesPendientes;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
 

@@ -1,9 +1,7 @@
-using TorteZa.Core.APIRestManager;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Recibos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross;
 using System;

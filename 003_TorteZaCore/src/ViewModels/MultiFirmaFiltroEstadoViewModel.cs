@@ -1,24 +1,5 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Ausiano.BDCor;
-using TorteZa.Core.Models.Ausiano.SGM;
-using TorteZa.Core.Repositories.Bancamovil;
-using TorteZa.Core.Repositories.Bdcor;
-using TorteZa.Core.Repositories.Cor;
-using TorteZa.Core.Repositories.Disclaimer;
-using TorteZa.Core.Repositories.Onboards;
-using TorteZa.Core.Repositories.Ratings;
-using TorteZa.Core.Repositories.Sgm;
-using TorteZa.Core.Repositories.SgmPna;
-using TorteZa.Core.Repositories.ValoracionFiscal;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Bancamovil;
-using TorteZa.Core.Services.BdcorService;
-using TorteZa.Core.Services.CorService;
-using TorteZa.Core.Services.SgmPna;
-using TorteZa.Core.Services.SgmPnaService;
-using TorteZa.Core.Services.SgmService;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.OpenAccounts;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -29,7 +10,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Claims;
 using System.Threading.Tasks;
-using static TorteZa.Core.Models.Constantes;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,11 +1,5 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Bdcor;
-using TorteZa.Core.Models.Ratings;
-using TorteZa.Core.Models.Sgm;
-using TorteZa.Core.Repositories.Disclaimer;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.BdcorService;
-using TorteZa.Core.Services.SgmService;
 using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;

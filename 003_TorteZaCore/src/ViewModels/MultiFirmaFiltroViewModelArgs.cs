@@ -1,9 +1,4 @@
-using TorteZa.Core.Models.Nexts;
-using TorteZa.Core.Models.Nexts.SignedTransaction;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Services.Nexts;
-using TorteZa.Core.Services.Services.RepositoryServices;
-using TorteZa.Core.Services.Services.SessionDataService;
 using Microsoft.Maui.ApplicationModel;
 using MvvmCross.Base;
 using MvvmCross.IoC;

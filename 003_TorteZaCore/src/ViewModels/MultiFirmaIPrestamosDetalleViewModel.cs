@@ -1,12 +1,7 @@
-using TorteZa.Core.Controllers;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.PrestamosAmortizacion;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.ErrorHandlerService;
-using TorteZa.Core.Services.FDP.Builders;
-using TorteZa.Core.Services.FDP.Models;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,8 +1,6 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Base;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;

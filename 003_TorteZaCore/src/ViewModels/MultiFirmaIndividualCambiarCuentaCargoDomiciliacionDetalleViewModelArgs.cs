@@ -1,4 +1,3 @@
-using TorteZa.Core.Base;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
@@ -6,7 +5,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Core;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones;
 using MvvmCross.Commands;
 

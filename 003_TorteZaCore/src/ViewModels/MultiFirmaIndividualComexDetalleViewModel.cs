@@ -3,7 +3,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers.ConsultaComex;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using GarterioMobile.Source.Core.Services.ApiCallService.CommonLibraryClasses;
 using MvvmCross;
 using MvvmCross.Commands;
 using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;

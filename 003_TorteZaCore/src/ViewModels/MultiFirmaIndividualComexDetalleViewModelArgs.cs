@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.ComExterior;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ComExterior;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -2,8 +2,6 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
 using TorteZa.Core.Models;
-using TorteZa.Core.ViewModels.Reusables.BaseReusables;
-using GarterioMobile.Source.Core.Services.ApiCallService.CommonLibraryClasses;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,8 +1,5 @@
-using TorteZa.Core.JaltatixManagers.ConsultaCanales.Firma;
-using TorteZa.Core.JaltatixManagers.FacturacionElectronica;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using GarterioMobile.Source.Core.Services.ApiCallService.CommonLibraryClasses;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels;

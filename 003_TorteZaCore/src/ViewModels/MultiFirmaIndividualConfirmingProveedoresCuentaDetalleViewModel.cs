@@ -1,13 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Recibos;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
 using TorteZa.Core.JaltatixManagers.Recibos;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AdobeAnalyticsService.Constants;
-using TorteZa.Core.Services.HolisticAnalyticsService.UtilityModels;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

@@ -1,9 +1,7 @@
-using Talvotix.Flat.Data;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Factoring;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;

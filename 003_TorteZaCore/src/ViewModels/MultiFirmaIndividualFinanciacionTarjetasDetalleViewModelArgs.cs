@@ -1,9 +1,7 @@
-using Talvotix.Flat.Data;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Factoring;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring;

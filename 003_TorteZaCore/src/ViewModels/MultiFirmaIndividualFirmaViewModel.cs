@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Jaltatix.MultiFirmas;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;
 using MvvmCross;

@@ -1,5 +1,4 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Expedientes;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;

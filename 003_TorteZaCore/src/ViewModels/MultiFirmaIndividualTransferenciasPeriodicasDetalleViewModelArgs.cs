@@ -2,7 +2,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CajaPagos;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;

@@ -1,13 +1,10 @@
 using TorteZa.Core.Services;
-using TorteZa.Services.Entities;
-using TorteZa.Services.Proxy;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pagos.Request;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,21 +1,14 @@
 using TorteZa.Core;
-using TorteZa.Core.Constants.BancaMovil;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Services.Entities;
-using TorteZa.Services.Proxy;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;
-using TorteZa.Services.Exceptions;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pagos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pagos.Response;
 using Microsoft.Maui.Networking;
 using Refit;
 using System;
-using static TorteZa.Services.Entities.CriptograficosReponse;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,10 +1,4 @@
-using TorteZa.Core.Constants.BancaMovil;
 using TorteZa.Core.Services;
-using TorteZa.Services.Entities;
-using TorteZa.Services.Proxy;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common.Response;    
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pagos.Response;
 using System.Collections.Generic;
 
 namespace TorteZa.Core.ViewModels

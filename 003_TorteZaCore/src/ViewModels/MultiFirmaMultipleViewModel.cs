@@ -10,11 +10,8 @@ using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.OTPServices;
-using TorteZa.Core.Services.OTPServices.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Extensions;
 using Newtonsoft.Json;
 
 

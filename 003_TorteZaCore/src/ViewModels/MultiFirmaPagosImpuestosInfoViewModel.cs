@@ -6,7 +6,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.SeguridadSoci
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

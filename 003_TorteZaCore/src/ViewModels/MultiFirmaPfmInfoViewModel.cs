@@ -4,7 +4,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Models;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using MvvmCross;

@@ -1,5 +1,4 @@
 using TorteZa.Core.Services;
-using TorteZa.Services.Entities;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

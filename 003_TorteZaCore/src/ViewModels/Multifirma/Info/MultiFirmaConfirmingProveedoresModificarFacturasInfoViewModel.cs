@@ -5,7 +5,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Multifirma.Firmado;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

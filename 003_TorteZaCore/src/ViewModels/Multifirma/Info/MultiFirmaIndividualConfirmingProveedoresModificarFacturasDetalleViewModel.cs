@@ -1,12 +1,9 @@
-using TorteZa.Core.Constants.Errors;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ClavePlana;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
 using MvvmCross;
 using MvvmCross.Commands;

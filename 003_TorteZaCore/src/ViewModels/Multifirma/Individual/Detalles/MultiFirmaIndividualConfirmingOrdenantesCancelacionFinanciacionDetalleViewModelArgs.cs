@@ -6,13 +6,10 @@ using TorteZa.Core.JaltatixManagers.Confirming;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Multifirma.Info;
-using TorteZa.Core.ViewModels.Multifirma.Resumen;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums;
 using MvvmCross.Commands;
 using MvvmCross.Localization;
 using MvvmCross.ViewModels;
 using static TorteZa.Core.Services.AdobeAnalyticsService.Constants;
-using TorteZa.Core.ViewModels.Multifirma.Firmado;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
 {

@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Multifirma.Fracionada;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common.Paging;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Financiacion;
 using TorteZa.Core.ViewModels.Tarjetas.AplazarCompra;
 using System;
