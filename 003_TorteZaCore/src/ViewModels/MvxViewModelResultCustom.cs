@@ -3,8 +3,7 @@ using MvvmCross.ViewModels;
 
 namespace TorteZa.Core.ViewModels
 {
-    /// <inheritdoc />
-    public interface IMvxViewModelResultCustom<TResult> : IMvxViewModel { }
+    // IMvxViewModelResultCustom<TResult> is declared once, in IMvxViewModelResultCustom.cs.
 
     /// <summary>
     /// Base class for ViewModel childs.
