@@ -606,7 +606,7 @@ namespace TorteZa.Core
 
         public static void InitServiciosEntornoDemo()
         {
-            typeof(App).GetTypeInfo().Assembly.CreatableTypes().EndingWith("ServiceDemo").AsInterfaces().RegisterAsLazySingleton();
+            typeof(UserServiceDemo).GetTypeInfo().Assembly.CreatableTypes().EndingWith("ServiceDemo").AsInterfaces().RegisterAsLazySingleton();
 
             InitServicesDemo();
 

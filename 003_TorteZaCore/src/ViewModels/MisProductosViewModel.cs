@@ -271,7 +271,7 @@ namespace TorteZa.Core.ViewModels
                             if (!App.Usuario.PfmLogado)
                             {
                                 IsBusy = true;
-                                await Mvx.IoCProvider.Resolve<IPfmLogInService>().LogInPfm();
+                                await Mvx.IoCProvider.Resolve<IPFMManager>().LogInPfm();
                                 IsBusy = false;
                                 if (!App.Usuario.PfmLogado)
                                 {
