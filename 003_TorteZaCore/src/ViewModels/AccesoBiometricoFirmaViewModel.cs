@@ -1,15 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
-using TorteZa.Core.Controls.ElementosComunes;
-using TorteZa.Core.DropDownModels;
-using TorteZa.Core.Events;
-using TorteZa.Core.FocusComponents;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Notificaciones;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;
@@ -19,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static TorteZa.Core.Utils.Enums;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -77,9 +70,9 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
             {
                 await _navigationService.ShowConfirmationDialogAsync(GetLocalizedText("ClaveFirmaNoValida"),
                         GetLocalizedText("TituloFirmaNoValida"), GetLocalizedSharedText("Ok"),
-                        iconoCabecera: "laf_icon_info_alerta",
-                        estiloBoton1: ConfirmationButtonStyle.Azul,
-                        colorFondo: ConfirmationButtonStyle.Blanco);
+                        imageSource: "laf_icon_info_alerta",
+                        okButtonStyle: ConfirmationButtonStyle.Azul,
+                        cancelButtonStyle: ConfirmationButtonStyle.Blanco);
 
                 await _navigationService.Close(this, new AccesoBiometricoResult { Exito = false });
                 return;
@@ -107,7 +100,7 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
             // Any failure while starting, including the user lookup, shows a generic error and
             // closes with Exito = false.
             await _navigationService.ShowConfirmationDialogAsync(GetLocalizedText("ErrorProceso"),
-            GetLocalizedText("TituloErrorProceso"), GetLocalizedSharedText("Ok"), iconoCabecera: "laf_icon_info_alerta", estiloBoton1: ConfirmationButtonStyle.Azul, colorFondo: ConfirmationButtonStyle.Blanco);
+            GetLocalizedText("TituloErrorProceso"), GetLocalizedSharedText("Ok"), imageSource: "laf_icon_info_alerta", okButtonStyle: ConfirmationButtonStyle.Azul, cancelButtonStyle: ConfirmationButtonStyle.Blanco);
 
             await _navigationService.Close(this, new AccesoBiometricoResult { Exito = false });
         }
@@ -298,7 +291,7 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
             if (finalizar)
             {
                 // Acceso con Biometrico 
-                App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.Correcto;
+                App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.Activated;
                 App.RememberUser.AccesoBeltelin = App.Usuario.AccesoModoIniciacion;
                 InputParameter.UserManager.UpdateRememberUser(App.RememberUser);
                 var secureStoreService = Mvx.IoCProvider.Resolve<ISecureStorageService>();
@@ -313,12 +306,12 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
             await _navigationService.ShowConfirmationDialogAsync(GetLocalizedText("DescripcionMensajeError"),
                         GetLocalizedText("TituloMensajeError"), GetLocalizedText("Volver"),
                         string.Empty,
-                        iconoCabecera: "laf_info_error",
-                        estiloBoton1: ConfirmationButtonStyle.Azul,
-                        colorFondo: ConfirmationButtonStyle.Blanco,
-                        mostrarCruzSuperior: false,
-                        mostrarCruzInferior: false,
-                        alineacionTexto: TextMensajeAligment.Left);
+                        imageSource: "laf_info_error",
+                        okButtonStyle: ConfirmationButtonStyle.Azul,
+                        cancelButtonStyle: ConfirmationButtonStyle.Blanco,
+                        cancelButtonIsVisible: false,
+                        doubleButton: false,
+                        textMensajeAligment: TextMensajeAligment.Left);
 
             await _navigationService.Close(this, new AccesoBiometricoResult { Exito = false });
         }
@@ -326,7 +319,7 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
         {
             _ = ex;
             await _navigationService.ShowConfirmationDialogAsync(GetLocalizedText("ErrorProceso"),
-            GetLocalizedText("TituloErrorProceso"), GetLocalizedSharedText("Ok"), iconoCabecera: "laf_icon_info_alerta", estiloBoton1: ConfirmationButtonStyle.Azul, colorFondo: ConfirmationButtonStyle.Blanco);
+            GetLocalizedText("TituloErrorProceso"), GetLocalizedSharedText("Ok"), imageSource: "laf_icon_info_alerta", okButtonStyle: ConfirmationButtonStyle.Azul, cancelButtonStyle: ConfirmationButtonStyle.Blanco);
 
             await _navigationService.Close(this, new AccesoBiometricoResult { Exito = false });
         }

@@ -76,7 +76,7 @@ namespace TorteZa.Core.ViewModels
         {
             // Read from the logged-in user held in App.Usuario, which must already be set when
             // this page initializes.
-            EsEmpresa = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Empresa;
+            EsEmpresa = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio;
 
             Contrato valorContrato = null;
             if (App.Usuario.Contratos != null && App.Usuario.Contratos.Any())
@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels
 
             CondicionesTxt = condiciones.Texto;
             CondicionesPdfUrlSpain = condiciones.UrlPdfCondiciones;
-            CondicionesLabel = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Empresa ?
+            CondicionesLabel = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio ?
                 GetLocalizedText("CondicionesUsoNegocios")
                 : GetLocalizedText("CondicionesUsoDni");
         }
@@ -107,7 +107,7 @@ namespace TorteZa.Core.ViewModels
             var titulo = GetLocalizedSharedText("TituloSalir");
             var mensaje = GetLocalizedText("SalirMensajeAlerta");
 
-            return await _navigationService.ShowConfirmationCustomDialogAsync(mensaje, titulo, GetLocalizedSharedText("Si"), GetLocalizedSharedText("No"), includeCancel: false);
+            return await _navigationService.ShowConfirmationCustomDialogAsync(mensaje, titulo, GetLocalizedSharedText("Si"), GetLocalizedSharedText("No"), isInformationDialog: false);
         }
 
         public bool EsEmpresa

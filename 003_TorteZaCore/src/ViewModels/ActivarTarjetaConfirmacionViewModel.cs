@@ -1,15 +1,12 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Operativas;
 
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.Languages;
 using TorteZa.Core.Services.Jaltatix;
 
 using MvvmCross;
@@ -199,7 +196,7 @@ public class ActivarTarjetaConfirmacionViewModel : BaseReturnableWizardViewModel
     /// </summary>
     public override async Task<bool> OnCancelRequested()
     {
-        return await _navigationService.ChangePresentation(new RootViewPresentationHint(toHome: true));
+        return await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: true));
     }
 
     public override Task OnBackNavigation()
@@ -241,7 +238,7 @@ public class ActivarTarjetaConfirmacionViewModel : BaseReturnableWizardViewModel
         try
         {
             // Close resets to the root with toHome false, unlike cancel, which goes to home.
-            await _navigationService.ChangePresentation(new RootViewPresentationHint(toHome: false));
+            await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
         catch (Exception ex)
         {

@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                     // Returning early keeps the generic text from overwriting the service message.
                     return;
                 }
-                MensajeError = GetLocalizedText(nameof(Descripcion));
+                MensajeError = GetLocalizedText("Descripcion");
             }
             catch (Exception ex)
             {

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Flurry.Enums;
 using MvvmCross;
 using MvvmCross.Commands;
 

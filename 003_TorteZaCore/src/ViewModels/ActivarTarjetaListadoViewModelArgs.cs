@@ -1,7 +1,6 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.Models.PosicionResumen;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 

@@ -6,7 +6,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
-using TorteZa.Core.Extensions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Flurry.Enums;
 using MvvmCross;
 using MvvmCross.Commands;
 

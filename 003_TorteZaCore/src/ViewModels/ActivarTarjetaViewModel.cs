@@ -6,7 +6,6 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Tarjetas.Transaccion;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

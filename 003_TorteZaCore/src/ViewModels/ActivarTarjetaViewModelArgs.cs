@@ -4,8 +4,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using MvvmCross;
 using MvvmCross.Commands;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Services.Flurry.Enums;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,4 +1,3 @@
-using TorteZa.Core.ViewModels.ConsultarSaldo.Parcial;
 using System.Collections.Generic;
 namespace TorteZa.Core.ViewModels;
 

@@ -1,10 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.SignatureFlow;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Compartido.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Complementarios.Ordenes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Compartido;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using MvvmCross.Commands;

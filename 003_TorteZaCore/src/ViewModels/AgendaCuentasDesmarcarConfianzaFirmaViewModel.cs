@@ -136,7 +136,7 @@ public class AgendaCuentasDesmarcarConfianzaFirmaViewModel : BaseReturnableWizar
             Pais = InputParameter.Cuenta.Pais,
             Poblacion = InputParameter?.Cuenta.Poblacion,
             Id = InputParameter?.Cuenta.Id ?? 0,
-            TipoBeneficiario = TipoBeneficiario.PERSONA_FISICA
+            TipoBeneficiario = TipoBeneficiario.Cuenta
         };
         var responseIniciarModificacion =
                   await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().IniciarOperacionModificacionBeneficiario(request);

@@ -1,13 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Jaltatix.Fallback.Sdk.Client.Exceptions;
-using TorteZa.Core.Models.Api.Request.AgendaCuentas;
-using TorteZa.Core.Models.Api.Response.AgendaCuentas;
-using TorteZa.Core.Models.Dtos.AgendaCuentas;
-using TorteZa.Core.Models.Enumerations.AgendaCuentas;
-using TorteZa.Core.ViewModels.AgendaCuentas.SelectPickers;
-using TorteZa.Core.ViewModels.OperativasTransferencias;
-using TorteZa.Core.ViewModels.OperativasTransferencias.InterfacesApiRequest;
 using MvvmCross.Commands;
 using Refit;
 

@@ -194,7 +194,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Returns to the root view; clearTop false is passed to the presenter hint.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearTop: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

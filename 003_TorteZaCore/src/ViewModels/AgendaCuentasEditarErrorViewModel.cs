@@ -86,7 +86,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearTop: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CatalogoProductos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Endpoints;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -297,7 +295,7 @@ namespace TorteZa.Core.ViewModels
                     Pais = PaisSeleccionado?.Value,
                     Poblacion = InputParameter?.Cuenta.Poblacion,
                     Id = InputParameter?.Cuenta.Id ?? 0,
-                    TipoBeneficiario = InputParameter.Cuenta.EsCuentaConfianza ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.TipoBeneficiario.ConCuentaConfianza : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.TipoBeneficiario.Normal
+                    TipoBeneficiario = InputParameter.Cuenta.EsCuentaConfianza ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.TipoBeneficiario.CuentaConfianza : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado.TipoBeneficiario.Cuenta
                 };
                 await _navigationService.Navigate<AgendaCuentasEditarFirmarViewModel, AgendaCuentasEditarFirmarViewModelArgs>(viewModelArgs);
 

@@ -1,14 +1,12 @@
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Models;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using Microsoft.Extensions.Logging;
 using TorteZa.Core.Models.Jaltatix;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Services.Firma;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 
 namespace TorteZa.Core.ViewModels
@@ -173,7 +171,7 @@ namespace TorteZa.Core.ViewModels
                 IAgendaTransferenciasManager agendaTransfManager = MvvmCross.Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>();
                 // The signed data is sent to finish the removal; the response Error flag alone
                 // decides between the confirmation and the error screen.
-                FinalizarOperacionBajaBeneficiarioResponse response = await agendaTransfManager.FinalizarOperacionBajaBeneficiario(operacionFirmaFinalizar.ToServiceRequest());
+                FinalizarFirmaBaseResponse response = await agendaTransfManager.FinalizarOperacionBajaBeneficiario(operacionFirmaFinalizar.ToServiceRequest());
 
                 // Si ha ido bien la firma y la BBDD
                 if (!response.Error)

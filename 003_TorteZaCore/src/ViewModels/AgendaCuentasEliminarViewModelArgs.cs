@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using MvvmCross;

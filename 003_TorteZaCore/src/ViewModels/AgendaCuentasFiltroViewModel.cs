@@ -1,9 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
-using TorteZa.Core.Constants.BackButtonHandling;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Api.Response;
 using TorteZa.Core.ViewModels.AgendaCuentas.Parcial;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

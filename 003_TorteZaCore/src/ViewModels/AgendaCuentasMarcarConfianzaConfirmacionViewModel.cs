@@ -1,5 +1,3 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.HttpServices;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
@@ -9,7 +7,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia;
 using MvvmCross;
-using HttpUtils = TorteZa.Core.Services.HttpUtils;
 
 
 namespace TorteZa.Core.ViewModels

@@ -1,5 +1,3 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.HttpServices;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;

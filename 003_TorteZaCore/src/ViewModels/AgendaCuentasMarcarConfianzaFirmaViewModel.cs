@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Services;
 using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -140,7 +139,7 @@ namespace TorteZa.Core.ViewModels
                 Pais = InputParameter.Cuenta.Pais,
                 Poblacion = InputParameter?.Cuenta.Poblacion,
                 Id = InputParameter?.Cuenta.Id ?? 0,
-                TipoBeneficiario = TipoBeneficiario.Clavija3
+                TipoBeneficiario = TipoBeneficiario.CuentaConfianza
             };
 
             Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.IniciarOperacionResponse responseIniciarModificacion = await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().IniciarOperacionModificacionBeneficiario(request);

@@ -1,10 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consolidada.Request.Transferencias;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consolidada.Response.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Services.Request.Transferencias;
-using TorteZa.Core.Models.Services.Response.Transferencias;
-using TorteZa.Core.Models.ViewModels.Transferencias;
 using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -212,7 +207,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Returns to the root view; doClose false is passed to the presenter hint.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(doClose: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception exc)
             {

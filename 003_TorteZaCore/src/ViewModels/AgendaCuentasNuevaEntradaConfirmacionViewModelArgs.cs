@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consolidada.Response.Transferencias;
-using TorteZa.Core.Models.Services.Response.Transferencias;
 
 namespace TorteZa.Core.ViewModels
 {

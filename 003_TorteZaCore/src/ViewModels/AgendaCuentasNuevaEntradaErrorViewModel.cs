@@ -66,7 +66,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(doClose: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception exc)
             {

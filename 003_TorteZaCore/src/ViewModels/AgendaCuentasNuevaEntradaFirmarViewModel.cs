@@ -129,7 +129,7 @@ namespace TorteZa.Core.ViewModels
                 IBAN = InputParameter?.IBAN,
                 Pais = InputParameter?.PaisSeleccionado?.Value,
                 Poblacion = InputParameter?.Poblacion,
-                TipoBeneficiario = InputParameter.EsCuentaConfianza ? TipoBeneficiario.CuentaConfianza : TipoBeneficiario.Normal,
+                TipoBeneficiario = InputParameter.EsCuentaConfianza ? TipoBeneficiario.CuentaConfianza : TipoBeneficiario.Cuenta,
                 Alias = InputParameter?.Alias
             };
             

@@ -1,13 +1,8 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.IApiRestService;
 using TorteZa.Core.ViewModels.AgendaCuentas.Parcial;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Afectaciones.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AfectacionesYPendientes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MobileClient.Shared;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -134,13 +129,13 @@ namespace TorteZa.Core.ViewModels
                         MostrarMenuCommand = MostrarMenuCommand,
                         MenuVisible = false,
                         MarcarEntradaConfianzaVisible = cuenta.EsIbanSepa && !cuenta.EsCuentaConfianza,
-                        VerDetalle = GetLocalizedText(nameof(VerDetalle)),
-                        Eliminar = GetLocalizedText(nameof(Eliminar)),
-                        Editar = GetLocalizedText(nameof(Editar)),
-                        MarcarEntradaConfianza = GetLocalizedText(nameof(MarcarEntradaConfianza)),
-                        DesmarcarEntradaConfianza = GetLocalizedText(nameof(DesmarcarEntradaConfianza)),
-                        MarcarEntradaConfianzaHtml = GetLocalizedText(nameof(MarcarEntradaConfianzaHtml)),
-                        DesmarcarEntradaConfianzaHtml = GetLocalizedText(nameof(DesmarcarEntradaConfianzaHtml))
+                        VerDetalle = GetLocalizedText("VerDetalle"),
+                        Eliminar = GetLocalizedText("Eliminar"),
+                        Editar = GetLocalizedText("Editar"),
+                        MarcarEntradaConfianza = GetLocalizedText("MarcarEntradaConfianza"),
+                        DesmarcarEntradaConfianza = GetLocalizedText("DesmarcarEntradaConfianza"),
+                        MarcarEntradaConfianzaHtml = GetLocalizedText("MarcarEntradaConfianzaHtml"),
+                        DesmarcarEntradaConfianzaHtml = GetLocalizedText("DesmarcarEntradaConfianzaHtml")
                     };
 
                     cuentas.Add(cuentaAgenda);
@@ -157,7 +152,7 @@ namespace TorteZa.Core.ViewModels
             if (EntradasAgenda.Any())
                 NoDataStr = string.Empty;
             else
-                NoDataStr = GetLocalizedText(nameof(SinDatos));
+                NoDataStr = GetLocalizedText("SinDatos");
         }
         private bool _agendaVacia = true;
         public bool AgendaVacia
@@ -258,12 +253,12 @@ namespace TorteZa.Core.ViewModels
 
                 // AgendaVacia follows NoDataStr, so it is true exactly when no entry passes the
                 // search and filter.
-                NoDataStr = (EntradasAgenda == null || !EntradasAgenda.Any()) ? GetLocalizedText(nameof(NoData)) : string.Empty;
+                NoDataStr = (EntradasAgenda == null || !EntradasAgenda.Any()) ? GetLocalizedText("NoData") : string.Empty;
                 AgendaVacia = !string.IsNullOrEmpty(NoDataStr);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         #region Filtro
@@ -305,7 +300,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -376,7 +371,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -407,7 +402,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         #endregion
@@ -434,7 +429,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteEditarEntradaCommand(AgendaCuentasProductViewModel cuenta)
@@ -464,7 +459,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteEliminarEntradaCommand(AgendaCuentasProductViewModel cuenta)
@@ -494,7 +489,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteVerDetalleEntradaCommand(AgendaCuentasProductViewModel cuenta)
@@ -526,7 +521,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -562,7 +557,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -596,7 +591,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showErrorOnPopup: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         #endregion

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Microsoft.Maui.Media;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;
-using TorteZa.Core.Navigation;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 
 namespace TorteZa.Core.ViewModels

@@ -55,7 +55,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -88,7 +88,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors here are logged without a message to the user, so a failed download
                 // leaves the screen as it was.
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -113,7 +113,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVerResumenCommand() => true;
@@ -127,7 +127,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVolverAInicioCommand() => true;

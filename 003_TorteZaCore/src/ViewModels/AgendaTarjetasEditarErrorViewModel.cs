@@ -1,5 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Models.Transferencias;
 using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
@@ -49,7 +48,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -68,7 +67,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVolverAgendaTarjetasCommand() => true;
@@ -80,11 +79,11 @@ namespace TorteZa.Core.ViewModels
             {
                 // clearHistory is false, so the jump to the root view keeps the navigation
                 // history.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearHistory: false), CancellationToken.None);
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false), CancellationToken.None);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVolverAInicioCommand() => true;

@@ -61,7 +61,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -98,7 +98,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
                 return;
             }
             finally
@@ -183,7 +183,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -219,7 +219,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -256,7 +256,7 @@ namespace TorteZa.Core.ViewModels
                 // The server is told about the cancel before the wizard closes, so the started
                 // operation is not left open.
                 await NotificarCancelacionFirma();
-                return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(clearHistory: false), CancellationToken.None);
+                return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false), CancellationToken.None);
             }
             // False tells the caller that the user chose to stay on this screen.
             return false;

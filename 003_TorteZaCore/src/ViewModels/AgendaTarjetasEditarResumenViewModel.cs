@@ -48,7 +48,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -70,7 +70,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVolverAgendaTarjetasCommand() => true;
@@ -81,11 +81,11 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Returns to the root view without clearing the navigation history.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(clearHistory: false), CancellationToken.None);
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false), CancellationToken.None);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageToUser: false, titulo: "Client Operation", subTitulo: "", portalId: -1, enlaceNosOcupamos: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteVolverAInicioCommand() => true;

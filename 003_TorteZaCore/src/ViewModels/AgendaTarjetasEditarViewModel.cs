@@ -1,8 +1,6 @@
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Properties;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;

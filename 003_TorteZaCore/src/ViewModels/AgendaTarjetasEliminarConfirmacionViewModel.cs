@@ -1,7 +1,6 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Properties;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

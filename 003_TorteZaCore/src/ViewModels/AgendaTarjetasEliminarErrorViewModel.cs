@@ -1,7 +1,6 @@
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Properties;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using System;

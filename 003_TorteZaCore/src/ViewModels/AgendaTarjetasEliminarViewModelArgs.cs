@@ -1,8 +1,6 @@
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Properties;
-using TorteZa.Core.Securities;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 

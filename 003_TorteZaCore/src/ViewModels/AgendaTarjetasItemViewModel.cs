@@ -1,5 +1,4 @@
 using MvvmCross.Commands;
-using static TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

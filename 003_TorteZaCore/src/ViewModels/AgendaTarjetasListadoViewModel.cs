@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consultas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using TorteZa.Core.JaltatixManagers;
 

@@ -4,7 +4,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using Microsoft.Extensions.Logging;

@@ -1,13 +1,10 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Modelos;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.Abstracciones.Contract.Modelos;
 using MvvmCross.Commands;
 using MvvmCross.Exceptions;
 using MvvmCross.Logging;
 using System.Text.RegularExpressions;
-using static TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -110,7 +110,7 @@ namespace TorteZa.Core.ViewModels
                 // await this call, so IsBusy turns false before the operations arrive, and any
                 // failure just leaves Operations null.
                 await Task.Delay(1500);
-                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(TorteZa.Core.Models.ContextoOperacion.AgendaTarjetas, true, true);
+                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(TorteZa.Core.Models.ContextoOperacion.MovimientosAgendaTarjeta, true, true);
             }
             catch
             {

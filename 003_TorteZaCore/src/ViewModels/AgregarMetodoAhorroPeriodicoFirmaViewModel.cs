@@ -1,14 +1,10 @@
 using Duende.IdentityModel;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.Session;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Meta;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Logging;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;
@@ -202,7 +198,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Any signature state other than OK counts as an error, yet the confirmation
                 // screen is shown either way with HasError set.
-                var respuestaError = response.EstadoFirma != EstadoFirmaOperacionesMeta.OK;
+                var respuestaError = response.EstadoFirma != EstadoFirmaOperacionesMeta.Aceptada;
                 if (!respuestaError)
                 {
                     // Private data is deleted only after a successful finalisation.

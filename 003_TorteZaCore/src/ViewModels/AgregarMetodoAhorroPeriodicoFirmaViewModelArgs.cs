@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Models.Firma;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

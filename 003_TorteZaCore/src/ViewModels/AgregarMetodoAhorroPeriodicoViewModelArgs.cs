@@ -1,9 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Models.Accounts;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Meta;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;

@@ -1,9 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Particulares.Mensajeria;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Exceptions.Talvotix;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Managers.Model;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels;

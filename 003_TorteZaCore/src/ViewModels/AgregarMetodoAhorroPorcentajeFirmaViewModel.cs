@@ -175,7 +175,7 @@ namespace TorteZa.Core.ViewModels
 
             IniciarCreacionAhorroPorcentualMetaRequest request = new IniciarCreacionAhorroPorcentualMetaRequest()
             { 
-                FechaInicio = limiteIngreso?.FechaInicio,
+                FechaInicio = limiteIngreso?.FechaInicio ?? default,
                 IbanCuentaMetasDestino = limiteIngreso?.IbanCuentaMetasDestino,
                 IbanCuentaOrigen = limiteIngreso?.IbanCuentaOrigen,
                 IdMeta = this.InputParameter.Meta.Id,
@@ -220,11 +220,11 @@ namespace TorteZa.Core.ViewModels
 
                 FinalizarOperacionRequest request = operacionFirmaFinalizar.ToServiceRequest();
 
-                FinalizarOperacionResponse finalizarOperacionResponse = await _operativasMetasManager.FinalizarCreacionAhorroPorcentualMeta(request);
+                FinalizarCreacionAhorroPorcentualMetaResponse finalizarOperacionResponse = await _operativasMetasManager.FinalizarCreacionAhorroPorcentualMeta(request);
 
                 // Any state other than Finalizado, pending included, counts as an error for the
                 // confirmation page.
-                bool esErrorFinalizarOperacion = finalizarOperacionResponse.EstadoFirma != EstadoFirmaOperacionesMeta.Finalizado;
+                bool esErrorFinalizarOperacion = finalizarOperacionResponse.EstadoFirma != EstadoFirmaOperacionesMeta.Aceptada;
 
                 if (!esErrorFinalizarOperacion)
                 {

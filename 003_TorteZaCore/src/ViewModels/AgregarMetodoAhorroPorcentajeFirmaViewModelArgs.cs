@@ -1,7 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Managers.Model;
-using TorteZa.Core.RulePart.Errors;
 using MvvmCross;
 using MvvmCross.Commands;
 

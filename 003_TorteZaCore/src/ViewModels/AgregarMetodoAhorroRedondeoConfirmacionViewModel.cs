@@ -1,4 +1,3 @@
-using TorteZa.Helpers.UsageConstants;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using System.Threading.Tasks;
@@ -6,7 +5,6 @@ using TorteZa.Core.JaltatixManagers.Meta;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
-using ViewModels.MisFinanzas.Meta;
 using TorteZa.Core.Managers;
 
 namespace TorteZa.Core.ViewModels

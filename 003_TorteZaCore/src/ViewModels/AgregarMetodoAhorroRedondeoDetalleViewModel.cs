@@ -1,7 +1,5 @@
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Eventos;
-using TorteZa.Resources;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using MvvmCross.Commands;

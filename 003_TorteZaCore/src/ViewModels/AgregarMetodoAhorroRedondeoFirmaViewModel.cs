@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaciones
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;
@@ -21,7 +20,7 @@ namespace TorteZa.Core.ViewModels
         /// Kept after start-up because both the error path and the success path pass its
         /// IdOperacion on to the confirmation screen.
         /// </summary>
-        private IniciarOperacionResponse responseIniciar;
+        private Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.IniciarOperacionResponse responseIniciar;
         private FirmaIdentidadViewModel _firma;
 
         private IMvxAsyncCommand _firmarCommand;

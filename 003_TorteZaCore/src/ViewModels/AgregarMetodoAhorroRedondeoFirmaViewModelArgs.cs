@@ -1,16 +1,11 @@
 using System;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Localizations;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Eventos;
-using TorteZa.Helpers.UsageConstants;
-using TorteZa.Resources;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
-using ViewModels.MisFinanzas.Meta;
 using System.Collections.Generic;
 
 namespace TorteZa.Core.ViewModels

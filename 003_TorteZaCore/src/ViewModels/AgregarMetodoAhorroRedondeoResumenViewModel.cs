@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Locator;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers.Prestamos;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
@@ -77,7 +76,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exc)
 			{
-				await HandleTalvotixError(exc, isCancelable: true, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+				await HandleTalvotixError(exc, navigateBack: true, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
 			}
 			finally
 			{
@@ -220,7 +219,7 @@ namespace TorteZa.Core.ViewModels
             }
 			catch (Exception exc)
 			{
-				await HandleTalvotixError(exc, isCancelable: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+				await HandleTalvotixError(exc, navigateBack: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
 			}
 			finally
 			{
@@ -267,7 +266,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, isCancelable: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(exc, navigateBack: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
             }
         }
 
@@ -321,7 +320,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, isCancelable: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(exc, navigateBack: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
             }
         }
 

@@ -1,5 +1,4 @@
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
@@ -41,7 +40,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exc)
 			{
-				await HandleTalvotixError(exc, isCancelable: true, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+				await HandleTalvotixError(exc, navigateBack: true, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
 			}
 			finally
 			{
@@ -71,7 +70,7 @@ namespace TorteZa.Core.ViewModels
             }
 			catch (Exception exc)
 			{
-				await HandleTalvotixError(exc, isCancelable: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+				await HandleTalvotixError(exc, navigateBack: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
 			}
 		}
 

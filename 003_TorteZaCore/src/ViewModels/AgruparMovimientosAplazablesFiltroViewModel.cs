@@ -14,7 +14,7 @@ namespace TorteZa.Core.ViewModels
     /// Filter step of the deferral wizard; it edits a copy of the incoming filters and returns
     /// them, or the untouched originals on cancel, back or close.
     /// </summary>
-    public class AgruparMovimientosAplazablesFiltroViewModel : BaseWizardViewModel<AgruparMovimientosAplazablesFiltroViewModelArgs, AgruparMovimientosAplazablesFiltros>
+    public class AgruparMovimientosAplazablesFiltroViewModel : BaseReturnableWizardViewModel<AgruparMovimientosAplazablesFiltroViewModelArgs, AgruparMovimientosAplazablesFiltros>
     {
 
         public override bool OcultarToolbarInferior => true;

@@ -101,7 +101,7 @@ namespace TorteZa.Core.ViewModels
       }
       catch (Exception exception)
       {
-        await HandleTalvotixError(exception, redirectToLogin: true);
+        await HandleTalvotixError(exception, navigateBack: true);
       }
       finally
       {

@@ -9,8 +9,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Util.DataLayerExtensions;
-using static TorteZa.Core.Util.HomeConstants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -69,8 +67,8 @@ namespace TorteZa.Core.ViewModels
                 {
                     IdOperacion = InputParameter.IdOperacion,
                     Cuenta = InputParameter.CuentaValor,
-                    Accion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoAccionFondo.TraspSalida,
-                    TipoOperacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoOperacionFondos.ContratacionFondo
+                    Accion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoAccionFondo.Alta,
+                    TipoOperacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoOperacionFondos.AltaCuenta
                 });
 
                 var documentManager = Mvx.IoCProvider.Resolve<IDocumentManager>();
@@ -207,7 +205,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStatus("completado")
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                .WithEvent(DataLayerEventType.ProcessEnd, InputParameter?.Flat?.TransactionId)
+                .WithEvent(13, InputParameter?.Flat?.TransactionId)
                 .Build());
         }
     }

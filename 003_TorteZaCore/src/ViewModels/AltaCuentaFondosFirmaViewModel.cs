@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Util;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -11,9 +10,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Util.DataLayerExtensions;
-using static TorteZa.Core.Util.HomeConstants;
-using static TorteZa.Core.Util.HomeConstants.UI;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -192,7 +188,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await _altaCuentaFondoManager.FinalizarAltaCuentaFondo(request);
                 // Any state other than Ok, not just a thrown error, is shown as a failure and
                 // returns home.
-                if (response.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.EstadoFirmaFondos.Ok)
+                if (response.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.EstadoFirmaFondos.Aceptada)
                 {
                     // Stored private data is removed only after a confirmed signature, so a failed
                     // attempt keeps it.
@@ -288,7 +284,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStatus("en curso")
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                .WithEvent(DataLayerEventType.FormStart, InputParameter?.Flat?.TransactionId)
+                .WithEvent(4, InputParameter?.Flat?.TransactionId)
                 .Build());
         }
 

@@ -2,16 +2,12 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Util;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Util.DataLayerExtensions;
-using static TorteZa.Core.Util.HomeConstants;
-using static TorteZa.Core.Util.HomeConstants.UI;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -197,7 +193,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessName("alta cuenta fondos")
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                .WithEvent(DataLayerEventType.ProcessEnd, InputParameter?.Flat?.TransactionId)
+                .WithEvent(13, InputParameter?.Flat?.TransactionId)
                 .Build());
         }
     }

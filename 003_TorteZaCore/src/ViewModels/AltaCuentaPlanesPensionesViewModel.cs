@@ -159,7 +159,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {

@@ -77,10 +77,10 @@ public class AltaCuentaValoresConfirmacionViewModel : BaseReturnableWizardViewMo
 			
 			GetJustificanteValoresRequest getJustificanteValoresRequest = new GetJustificanteValoresRequest
 			{
-				TipoAccion = TipoAccionValores.AltaCuentaValores,
+				TipoAccion = TipoAccionValores.Alta,
 				IdOperacion = InputParameter.IdOperacion.ToString(),
 				Cuenta = InputParameter.CuentaValor,
-				TipoOperacion = TipoOperacionValores.Alta
+				TipoOperacion = TipoOperacionValores.AltaCuenta
 			};
 			justificante = await _managerValores.GetJustificanteCuentaValores(getJustificanteValoresRequest);
 			var doc = Mvx.IoCProvider.Resolve<IDocumentManager>();

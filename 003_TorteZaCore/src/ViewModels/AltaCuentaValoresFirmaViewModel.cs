@@ -195,7 +195,7 @@ public class AltaCuentaValoresFirmaViewModel : BaseReturnableWizardViewModel<Alt
 			
 			var response = await _altaCuentaValoresManager.FinalizarAltaCuentaValores(request);
 			
-			if (response.EstadoFirma == EstadoFirmaValores.FirmaOk)
+			if (response.EstadoFirma == EstadoFirmaValores.Finalizada)
 			{
 				// Clears the cached product list so the new account appears when products are next
 				// loaded.

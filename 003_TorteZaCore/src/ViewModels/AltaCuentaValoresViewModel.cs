@@ -3,7 +3,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Platforms;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;

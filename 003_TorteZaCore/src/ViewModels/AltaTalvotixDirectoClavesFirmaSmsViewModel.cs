@@ -7,7 +7,6 @@ namespace TorteZa.Core.ViewModels
     using System;
     using System.Threading.Tasks;
     using Microsoft.Extensions.Logging;
-    using TorteZa.Core.Exceptions;
 
     /// <summary>
     /// Keys chosen on the previous step, sent along with the SMS code for validation.

@@ -169,7 +169,7 @@ public class AltaTalvotixDirectoDocumentacionConfirmadaViewModel : BaseReturnabl
     #region Methods
     private void AltaIBDDocumentacionConfirmadaFlat()
     {
-        DataLayerBuilder dataLayer = new AdobeAnalyticsService.DataLayerBuilder();
+        AdobeAnalyticsService.DataLayerBuilder dataLayer = new AdobeAnalyticsService.DataLayerBuilder();
 
         // The section name "6 bienvenido talvotix directo" and step "6" belong together. The
         // signing screen reports "5 validar sms" and step 5 the same way.

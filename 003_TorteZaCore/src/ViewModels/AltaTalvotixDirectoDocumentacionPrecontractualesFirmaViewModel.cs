@@ -180,11 +180,11 @@ public class AltaTalvotixDirectoDocumentacionPrecontractualesFirmaViewModel : Ba
             // Evento onboarding
             if (App.Usuario is null)
             {
-                _ = TaskExtensions.LogExceptions(MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.OnboardingFirmaDocumentosPrecontractualesPost, "", "00000"));
+                _ = Services.TaskExtensions.LogExceptions(MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.OnboardingFirmaDocumentosPrecontractualesPost, "", "00000"));
             }
             else
             {
-                _ = TaskExtensions.LogExceptions(MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.OnboardingFirmaDocumentosPrecontractualesLogin, "", "00000"));
+                _ = Services.TaskExtensions.LogExceptions(MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.OnboardingFirmaDocumentosPrecontractualesLogin, "", "00000"));
             }
 
             // Shows the loading text while the server generates the signed documents.
@@ -264,7 +264,7 @@ public class AltaTalvotixDirectoDocumentacionPrecontractualesFirmaViewModel : Ba
     #region Methods
     private void AltaIBDValidarSMSFlat()
     {
-        DataLayerBuilder dataLayer = new AdobeAnalyticsService.DataLayerBuilder();
+        AdobeAnalyticsService.DataLayerBuilder dataLayer = new AdobeAnalyticsService.DataLayerBuilder();
 
         // Analytics step 5 for the SMS validation screen, matching the section name "5 validar
         // sms".

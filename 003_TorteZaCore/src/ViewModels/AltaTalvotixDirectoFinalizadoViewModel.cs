@@ -139,7 +139,7 @@ public class AltaTalvotixDirectoFinalizadoViewModel : BaseViewModel<AltaTalvotix
 
             if (App.Usuario != null)
             {
-                await _userManager.LogOut(showLogin: true);
+                await _userManager.LogOut(completeLogout: true);
             }
 
             await _navigationService.Navigate<HomePublicV2ViewModel>();

@@ -4,7 +4,6 @@ using TorteZa.Core.ViewModels;
 using TorteZa.Core.Models;
 using Microsoft.Maui.Devices.Sensors;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using System.Security.Cryptography;

@@ -1,15 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.ConfiguracionTemas;
-using TorteZa.Core.Resources.Strings;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.SignalR;
-using TorteZa.Core.ViewModels.Home;
-using TorteZa.Core.ViewModels.MiTalvotix.FAQs;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources.Strings;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;

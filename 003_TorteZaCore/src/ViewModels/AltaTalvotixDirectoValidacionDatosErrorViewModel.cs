@@ -118,7 +118,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // The full formatted text in UrlBanca, not only the bare URL, is passed as the web
                 // target.
-                Navigate(string.Empty, TipoAccion.Web, UrlBanca, string.Empty);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, UrlBanca, string.Empty);
             }
             catch (Exception ex)
             {

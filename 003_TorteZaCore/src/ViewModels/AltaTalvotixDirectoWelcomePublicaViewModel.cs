@@ -92,11 +92,11 @@ namespace TorteZa.Core.ViewModels
                     "ic_info_nodata",
                     ConfirmationButtonStyle.Azul,
                     ConfirmationButtonStyle.Blanco,
-                    verOculto: false,
-                    showTitle: false,
-                    marcarCasilla: false,
+                    cancelButtonIsVisible: false,
+                    doubleButton: false,
+                    mensajeIsVisible: false,
                     showedByBottomSheet: false,
-                    alineacionTexto: TextMensajeAligment.Left);
+                    textMensajeAligment: TextMensajeAligment.Left);
 
                 // Only the Continuar answer moves on; Salir leaves the user on this screen.
                 if (respuestaDialogo)

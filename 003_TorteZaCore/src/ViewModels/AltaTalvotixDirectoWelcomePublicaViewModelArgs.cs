@@ -2,8 +2,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Clientes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OnboardingIBD;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils;
 using MvvmCross;

@@ -1,7 +1,6 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
-using TorteZa.Core.Presenters.Wizards;
 using TorteZa.Core.Services;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
@@ -89,11 +88,11 @@ namespace TorteZa.Core.ViewModels
                    "ic_info_nodata",
                    ConfirmationButtonStyle.Azul,
                    ConfirmationButtonStyle.Blanco,
-                   verOculto: false,
-                   showTitle: false,
-                   marcarCasilla: false,
+                   cancelButtonIsVisible: false,
+                   doubleButton: false,
+                   mensajeIsVisible: false,
                    showedByBottomSheet: false,
-                   alineacionTexto: TextMensajeAligment.Left);
+                   textMensajeAligment: TextMensajeAligment.Left);
 
                     if (respuestaDialogo)
                     {

@@ -1,11 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
-using TorteZa.Core.Aspects;
-using TorteZa.Core.DataManagers.Responses;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Navigation.Wizard;
-using TorteZa.Core.Navigation.Wizard.Extensions;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;

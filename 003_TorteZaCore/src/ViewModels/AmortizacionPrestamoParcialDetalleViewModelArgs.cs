@@ -1,17 +1,12 @@
-using TorteZa.Core.Aspects;
-using TorteZa.Core.Builders;
 using MvvmCross.ViewModels;
-using TorteZa.Core.DataManagers.Responses;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Navigation.Wizard;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Converters;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Navigation.Wizard.Extensions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
 
 namespace TorteZa.Core.ViewModels

@@ -4,6 +4,7 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
+using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -98,7 +98,7 @@ namespace TorteZa.Core.ViewModels
                 FechaFormalizacion = InputParameter.DetallePrestamo.FechaFormalizacion;
                 // Any repayment type other than keeping the instalment is labelled as keeping the
                 // term.
-                Modalidad = InputParameter.DetallePrestamo.TipoAmortizacion == TipoAmortizacion.Cuota ? GetLocalizedText("MantenerCuota") : GetLocalizedText("MantenerDuracion");
+                Modalidad = InputParameter.DetallePrestamo.TipoAmortizacion == TipoAmortizacion.MantenerCuotaReducirPlazo ? GetLocalizedText("MantenerCuota") : GetLocalizedText("MantenerDuracion");
                 Cuota = InputParameter.DetallePrestamo.Cuota;
                 ImporteAmortizado = InputParameter.DetallePrestamo.ImporteAmortizado;
                 SaldoPosterior = InputParameter.DetallePrestamo.SaldoPosterior;

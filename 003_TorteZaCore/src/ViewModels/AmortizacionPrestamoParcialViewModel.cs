@@ -144,8 +144,8 @@ namespace TorteZa.Core.ViewModels
                 Nombre = InputParameter.Alias,
                 Numero = InputParameter.NumPrestamo,
                 NumeroOfuscado = "***" + InputParameter.NumPrestamo.Substring(0, 4),
-                Pendiente = new AmountViewModel(detallePrestamo.Saldo.ToDouble(), "€"),
-                Total = new AmountViewModel(detallePrestamo.Limite0.ToDouble(), "€"),
+                Pendiente = new AmountViewModel(Convert.ToDouble(detallePrestamo.Saldo), "€"),
+                Total = new AmountViewModel(Convert.ToDouble(detallePrestamo.Limite0), "€"),
                 TipoUltimaAmortizacion = detallePrestamo.TipoUltimaAmortizacion,
                 FechaConcesion = detallePrestamo.FechaConcesion,
                 IsSelected = true,
@@ -200,7 +200,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     ConsultaSituacionPrestamoResponse detallePrestamo = new ConsultaSituacionPrestamoResponse();
                     detallePrestamo = await prestamosManager.ConsultaSituacionPrestamo(new ConsultaSituacionPrestamoRequest { Prestamo = prestamo.Numero });
-                    if (detallePrestamo.TipoUltimaAmortizacion != TipoAmortizacion.Sin_Valor)
+                    if (detallePrestamo.TipoUltimaAmortizacion != TipoAmortizacion.Ninguno)
                     {
                         listPrestamos.Add(MappingPrestamo(detallePrestamo, prestamo));
                     }
@@ -263,8 +263,8 @@ namespace TorteZa.Core.ViewModels
             Nombre = prestamo.Alias,
             Numero = prestamo.Numero,
             NumeroOfuscado = "***" + prestamo.Numero.Substring(0, 4),
-            Pendiente = new AmountViewModel(detallePrestamo.Saldo.ToDouble(), "€"),
-            Total = new AmountViewModel(detallePrestamo.Limite0.ToDouble(), "€"),
+            Pendiente = new AmountViewModel(Convert.ToDouble(detallePrestamo.Saldo), "€"),
+            Total = new AmountViewModel(Convert.ToDouble(detallePrestamo.Limite0), "€"),
             TipoUltimaAmortizacion = detallePrestamo.TipoUltimaAmortizacion,
             FechaConcesion = detallePrestamo.FechaConcesion,
             IsSelected = false,
@@ -602,10 +602,10 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private bool CheckTipoAmortizacion()
         {
-            if (PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.NoSeActualiza ||
-                PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.ReducirPlazo)
+            if (PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.MantenerCuotaReducirPlazo ||
+                PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.MantenerPlazoReducirCuota)
             {
-                if (PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.NoSeActualiza)
+                if (PrestamoSeleccionado.TipoUltimaAmortizacion == TipoAmortizacion.MantenerCuotaReducirPlazo)
                 {
                     MantenerCuotaSelected = true;
                     MantenerDuracionSelected = false;
@@ -732,7 +732,7 @@ namespace TorteZa.Core.ViewModels
                     Importe = importeStr.ToDecimal(),
                     NombreCreador = App.Usuario.NombreCompleto,
                     Prestamo = prestamoSeleccionado.Numero,
-                    TipoAmortizacion = MantenerCuotaSelected ? TipoAmortizacionParcial.NoSeActualiza : TipoAmortizacionParcial.ReducirPlazo,
+                    TipoAmortizacion = MantenerCuotaSelected ? TipoAmortizacionParcial.MantenerCuotaReducirPlazo : TipoAmortizacionParcial.MantenerPlazoReducirCuota,
                 };
 
                 // A rejected simulation shows an error and goes to the home summary instead of the
@@ -762,7 +762,7 @@ namespace TorteZa.Core.ViewModels
                             IdOperacion = result.IdOperacion,
                             TotalCargo = new AmountViewModel(Convert.ToDouble(result.ComisionCompensacionPorAmortizacion) + importeStr.ToDouble(), "€"),
                             SaldoAnterior = new AmountViewModel(Convert.ToDouble(result.SaldoPosterior) + importeStr.ToDouble(), "€"),
-                            TipoAmortizacion = MantenerCuotaSelected ? TipoAmortizacion.NoSeActualiza : TipoAmortizacion.ReducirPlazo,
+                            TipoAmortizacion = MantenerCuotaSelected ? TipoAmortizacion.MantenerCuotaReducirPlazo : TipoAmortizacion.MantenerPlazoReducirCuota,
                             TipoAmortizacionStr = MantenerCuotaSelected ? GetLocalizedText("MantenerCuota") : GetLocalizedText("MantenerDuracion"),
                             CuadroAmortizacion = result.Vencimientos.ToList(),
                             MostrarAviso = result.Aviso,

@@ -1,13 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.FirmaIdentidad;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.I10n;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
@@ -61,7 +58,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                Title = GetLocalizedText(UILabels.Title);
+                Title = GetLocalizedText("Title");
 
                 await InicializarOperacion();
 
@@ -120,7 +117,7 @@ namespace TorteZa.Core.ViewModels
                     // exception.
                     _log.LogDebug("Error firmando " + fex.Message);
 
-                    var _fondosManager = IoC.Resolve<IFondosManager>();
+                    var _fondosManager = IoCProvider.Resolve<IFondosManager>();
 
                     // This request uses the id from the input parameters, unlike the success path,
                     // which uses the id returned when the cancellation was started.
@@ -186,7 +183,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public async Task InicializarOperacion()
         {
-            var fondosManager = IoC.Resolve<IFondosManager>();
+            var fondosManager = IoCProvider.Resolve<IFondosManager>();
 
             // Cleared first so an unmatched operation type leaves it null and takes the error path
             // below.
@@ -238,13 +235,13 @@ namespace TorteZa.Core.ViewModels
                 string message = string.Empty;
                 if (responseIniciar == null)
                 {
-                    message = GetLocalizedSharedText(UILabels.MensajeFirmaError);
+                    message = GetLocalizedSharedText("MensajeFirmaError");
                 }
                 else
                 {
                     message = responseIniciar?.Mensaje;
                 }
-                await _navigationService.ShowAlertDialogAsync(message, GetLocalizedSharedText(UILabels.ErrorTitle), GetLocalizedSharedText(UILabels.Ok));
+                await _navigationService.ShowAlertDialogAsync(message, GetLocalizedSharedText("ErrorTitle"), GetLocalizedSharedText("Ok"));
 
                 await _navigationService.Navigate<HomeResumenViewModel>();
 
@@ -258,7 +255,7 @@ namespace TorteZa.Core.ViewModels
                     UrlFirma = responseIniciar.UrlFirma,
                 };
 
-                Firma = FirmaIdentidadViewModel.GetInstance(operacionInfo, GetLocalizedText(UILabels.Continuar), GetLocalizedText(UILabels.Firma));
+                Firma = FirmaIdentidadViewModel.GetInstance(operacionInfo, GetLocalizedText("Continuar"), GetLocalizedText("Firma"));
 
                 // The signature view model triggers this view model's command, so completing the
                 // signature runs ExecuteFirmarCommand.
@@ -275,7 +272,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                var _fondosManager = IoC.Resolve<IFondosManager>();
+                var _fondosManager = IoCProvider.Resolve<IFondosManager>();
 
                 var requestFinalizar = new FinalizarOperacionRequest
                 {
@@ -307,12 +304,12 @@ namespace TorteZa.Core.ViewModels
                 }
                 // Success means the status is OK for whichever response was filled; any other
                 // status or a missing response counts as a failure.
-                if ((response != null && response.EstadoFirma == EstadoFirmaSPA.OK)
-                    || (responseExterno != null && responseExterno.EstadoFirma == EstadoFirmaFondos.Ok))
+                if ((response != null && response.EstadoFirma == EstadoFirmaSPA.Ok)
+                    || (responseExterno != null && responseExterno.EstadoFirma == EstadoFirmaFondos.Aceptada))
                 {
                     RegistrarFirmaOkFlat();
 
-                    IFileService fileService = IoC.Resolve<IFileService>();
+                    IFileService fileService = IoCProvider.Resolve<IFileService>();
 
                     // Private data is deleted only after a confirmed cancellation, before moving
                     // to the confirmation screen.
@@ -334,13 +331,13 @@ namespace TorteZa.Core.ViewModels
                     // always shows the generic signature error text.
                     if (response == null)
                     {
-                        message = GetLocalizedSharedText(UILabels.MensajeFirmaError);
+                        message = GetLocalizedSharedText("MensajeFirmaError");
                     }
                     else
                     {
                         message = response?.Mensaje;
                     }
-                    await _navigationService.ShowAlertDialogAsync(message, GetLocalizedSharedText(UILabels.ErrorTitle), GetLocalizedSharedText(UILabels.Ok));
+                    await _navigationService.ShowAlertDialogAsync(message, GetLocalizedSharedText("ErrorTitle"), GetLocalizedSharedText("Ok"));
 
                     await _navigationService.Navigate<HomeResumenViewModel>();
                 }
@@ -411,7 +408,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStatus("en curso")
                 .WithProcessQuantity($"{InputParameter?.Fondo?.Importe:N2}")
                 .WithProcessOrigin("")
-                .WithEvent(UIAnalyticsEvents.C_Start, InputParameter?.TransactionID)
+                .WithEvent(3, InputParameter?.TransactionID)
                 .Build();
 
             TrackState(data);
@@ -430,7 +427,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStatus("completado")
                 .WithProcessQuantity($"{InputParameter?.Fondo?.Importe.AmountValue:N2}")
                 .WithProcessOrigin("")
-                .WithEvent(UIAnalyticsEvents.C_End, InputParameter?.TransactionID)
+                .WithEvent(13, InputParameter?.TransactionID)
                 .Build();
 
             TrackState(data);

@@ -1,6 +1,5 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.I10n;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 
@@ -48,7 +47,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                Title = GetLocalizedText(UILabels.Title);
+                Title = GetLocalizedText("Title");
 
 
                 // Fondo must not be null; a null would throw here and be handled by
@@ -76,7 +75,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlertDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {
@@ -151,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlertDialog: false);
+                await HandleTalvotixError(e, navigateBack: false);
             }
         }
         private bool CanExecuteVerOrdenesCommand()

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.ServerDrivenGeneric.ServerDrivenIdentif;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -82,7 +81,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -208,7 +207,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -330,7 +329,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -468,7 +467,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -498,7 +497,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -603,7 +602,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

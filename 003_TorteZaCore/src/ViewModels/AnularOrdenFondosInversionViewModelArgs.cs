@@ -1,4 +1,3 @@
-using TorteZa.Core.CrispEntities;
 using MvvmCross.ViewModels;
 
 namespace TorteZa.Core.ViewModels

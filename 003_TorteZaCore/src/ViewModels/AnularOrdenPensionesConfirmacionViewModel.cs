@@ -74,7 +74,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -103,7 +103,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

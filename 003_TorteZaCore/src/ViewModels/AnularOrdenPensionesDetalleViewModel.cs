@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.Jaltatix_Omnicanalidad;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -53,7 +52,7 @@ namespace TorteZa.Core.ViewModels
                     IPlanesPensionesManager planesPensionesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
 
                     //En caso de que no sea ni aportación extraordinaria ni aportación recurrente ya que en ambos casos no será necesario realizar la búsqueda del detalle de la orden
-                    if (InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionExtraordinaria && InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionRecurrente)
+                    if (InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.APORTACION_EXTRAORDINARIA && InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionPeriodica)
                     {
                         //Realizar la búsqueda de detalle de la orden
                         GetDetalleOrdenAportacionPlanResponse detalleOrdenResponse = await planesPensionesManager.GetDetalleOrdenAportacionPlan(InputParameter?.OrdenSeleccionada.Id);
@@ -153,7 +152,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

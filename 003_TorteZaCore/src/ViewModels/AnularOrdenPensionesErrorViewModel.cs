@@ -62,7 +62,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMensaje: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

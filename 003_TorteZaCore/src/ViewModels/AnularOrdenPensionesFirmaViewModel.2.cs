@@ -84,21 +84,21 @@ namespace TorteZa.Core.ViewModels
                     // handed to Firma.OnFinalizarFirmarError, built from the
                     // OperacionFirmaFinalizar carried by the exception. An order type outside
                     // these three gets no finalize call, only the log and analytics entry.
-                    if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION_PERIODICA)
+                    if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPeriodica)
                     {
                         await Firma.OnFinalizarFirmarError(async () =>
                         {
                             await _planesManager.FinalizarSuspensionAportacionPeriodica(fex.OperacionFirmaFinalizar.ToServiceRequest());
                         }, Title);
                     }
-                    else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION)
+                    else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPlan)
                     {
                         await Firma.OnFinalizarFirmarError(async () =>
                         {
                             await _planesManager.FinalizarAnularAportacionPlan(fex.OperacionFirmaFinalizar.ToServiceRequest());
                         }, Title);
                     }
-                    else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_TRASPASO_EXTERNO)
+                    else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.TraspasoExterno)
                     {
                         await Firma.OnFinalizarFirmarError(async () =>
                         {
@@ -134,7 +134,7 @@ namespace TorteZa.Core.ViewModels
             var _planesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
             IniciarOperacionResponse iniciarOperacionResponse;
 
-            if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION_PERIODICA)
+            if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPeriodica)
             {
                 IniciarSuspensionAportacionPeriodicaRequest request = new IniciarSuspensionAportacionPeriodicaRequest
                 {
@@ -142,7 +142,7 @@ namespace TorteZa.Core.ViewModels
                 };
                 iniciarOperacionResponse = await _planesManager.IniciarSuspensionAportacionPeriodica(request);
             }
-            else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION)
+            else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPlan)
             {
                 IniciarAnularAportacionPlanRequest request = new IniciarAnularAportacionPlanRequest
                 {
@@ -152,7 +152,7 @@ namespace TorteZa.Core.ViewModels
                 };
                 iniciarOperacionResponse = await _planesManager.IniciarAnularAportacionPlan(request);
             }
-            else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_TRASPASO_EXTERNO)
+            else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.TraspasoExterno)
             {
                 IniciarAnulacionTraspasoExternoRequest request = new IniciarAnulacionTraspasoExternoRequest
                 {
@@ -205,15 +205,15 @@ namespace TorteZa.Core.ViewModels
                 var _planesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
                 FinalizarAnularOrdenResponse finalizarAnularOrdenResponse;
 
-                if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION_PERIODICA)
+                if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPeriodica)
                 {
                     finalizarAnularOrdenResponse = await _planesManager.FinalizarSuspensionAportacionPeriodica(operacionFirmaFinalizar.ToServiceRequest());
                 }
-                else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_APORTACION)
+                else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.AportacionPlan)
                 {
                     finalizarAnularOrdenResponse = await _planesManager.FinalizarAnularAportacionPlan(operacionFirmaFinalizar.ToServiceRequest());
                 }
-                else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.ANULACION_TRASPASO_EXTERNO)
+                else if (InputParameter?.OrdenSeleccionada.TipoOperacionPlanes == TipoOperacionPlanesEnum.TraspasoExterno)
                 {
                     finalizarAnularOrdenResponse = await _planesManager.FinalizarAnulacionTraspasoExterno(operacionFirmaFinalizar.ToServiceRequest());
                 }
@@ -225,7 +225,7 @@ namespace TorteZa.Core.ViewModels
                 // Only FIRMA_PENDIENTE counts as success here. Private data is deleted and the
                 // confirmation screen shown only in that state, and any other state goes to the
                 // error screen.
-                if (finalizarAnularOrdenResponse.EstadoFirma == EstadoFirmaPlanEnum.FIRMA_PENDIENTE)
+                if (finalizarAnularOrdenResponse.EstadoFirma == EstadoFirmaPlanEnum.PendienteFirma)
                 {
                     //Borrar datos cifrados de local storage
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();

@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
@@ -81,7 +80,7 @@ public class AnularOrdenPensionesResumenViewModel : BaseReturnableWizardViewMode
                 }
                 else if (InputParameter.OrdenSeleccionada.TipoOperacionPlanes ==
                          Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoOperacionPlanesEnum
-                             .TraspasoInterno)
+                             .TraspasoEntrePlanes)
                 {
 
                     GetDetalleTraspasoEntrePlanesResponse detalleOrdenTraspaso =

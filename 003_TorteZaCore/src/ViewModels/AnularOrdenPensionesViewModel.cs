@@ -1,7 +1,5 @@
-using TorteZa.Core.Flats;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
@@ -19,7 +17,7 @@ using ILocalizationService = TorteZa.Core.Services.ILocalizationService;
 namespace TorteZa.Core.ViewModels;
 
 [BindViewModelToView(typeof(AnularOrdenPensionesViewModelArgs))]
-[ParentViewModelType(typeof(OperativasPlanesPensionesViewModel))]
+[ParentViewModelType(typeof(OperativasViewModel))]
 [ShowAsStep(UseCurrentChildView = true)]
 
 public class AnularOrdenPensionesViewModelArgs : BaseViewModelArgs

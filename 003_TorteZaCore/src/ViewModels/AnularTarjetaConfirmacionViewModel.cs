@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels
                 var manegerOperativa = Mvx.IoCProvider.Resolve<IOperativasManager>();
                 // The replacement-card button is only offered when the client's operating rules
                 // allow op_alta_tarjeta.
-                NuevaTarjetaVisible = manegerOperativa.ReglaPermitada(TipoOperativa.op_alta_tarjeta);
+                NuevaTarjetaVisible = manegerOperativa.ReglaPermitada(TipoOperativa.Tarjetas_ContratarTarjeta);
             }
             catch (Exception ex)
             {

@@ -135,7 +135,7 @@ namespace TorteZa.Core.ViewModels
                     AnularTarjetaConfirmacionViewModelArgs args = new AnularTarjetaConfirmacionViewModelArgs()
                     {
                         TarjetaSeleccionada = InputParameter?.TarjetaSeleccionada,
-                        Motivo = InputParameter.ExtravioSeleccionado ? MotivoSolicitudTarjetaDto.MotivoConSolicitudDeExtravio : MotivoSolicitudTarjetaDto.MotivoConSolicitudDeRobo
+                        Motivo = InputParameter.ExtravioSeleccionado ? MotivoSolicitudTarjetaDto.Extravio : MotivoSolicitudTarjetaDto.Robo
                     };
                     // Navigation happens before the cache is cleared and the step 4 event is sent,
                     // so a failure in those lands in the catch after the confirmation screen is

@@ -1,8 +1,5 @@
-using TorteZa.Core.Factories;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Analytics;
-using TorteZa.Core.Services.Echannels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using MvvmCross;
 using MvvmCross.Commands;

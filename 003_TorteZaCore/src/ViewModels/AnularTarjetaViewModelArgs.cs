@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.Services.Echannels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;

@@ -137,7 +137,7 @@ namespace TorteZa.Core.ViewModels
                         Number = prod.Numero,
                         Name = prod.Alias,
                         Saldo = new AmountViewModel(Convert.ToDouble(prod.SaldoCapital), prod.SimboloMoneda),
-                        Tipo = TipoProducto.Cuenta,
+                        Tipo = TipoProducto.CUENTA,
                         IBAN = prod.Iban,
                         SaldoDisponible = prod.Disponible,
                         MonedaCargo = GetMonedaCargo(prod.SimboloMoneda)
@@ -494,7 +494,7 @@ namespace TorteZa.Core.ViewModels
                                                 .WithProcessName("anular transferencia")
                                                 .WithProcessStatus("iniciado")
                                                 .WithProcessOrigin(_processOrigin)
-                                                .WithEvent(MantGeneralEvents.Custom1, _transactionID)
+                                                .WithEvent(1, _transactionID)
                                                 .Build());
         }
         /// <summary>
@@ -510,7 +510,7 @@ namespace TorteZa.Core.ViewModels
                                                 .WithProcessName("anular transferencia")
                                                 .WithProcessStatus("en curso")
                                                 .WithProcessOrigin(_processOrigin)
-                                                .WithEvent(MantGeneralEvents.Custom2, _transactionID)
+                                                .WithEvent(2, _transactionID)
                                                 .Build());
         }
 

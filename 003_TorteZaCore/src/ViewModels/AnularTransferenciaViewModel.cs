@@ -351,7 +351,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public void ResumenFlat(int valueEvent)
         {
-            TrackState(new DataLayerBuilder()
+            TrackState(new AdobeAnalyticsService.DataLayerBuilder()
                 .WithSubsections("anular transferencia", "3 resumen", "", "", "", "")
                 .WithTransactionID(InputParameter?.TransactionID)
                 .WithProcessStep("3")

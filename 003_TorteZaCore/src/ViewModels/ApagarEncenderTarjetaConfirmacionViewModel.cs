@@ -5,7 +5,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -98,24 +98,24 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void LoadOperacionesPermitidas()
         {
-            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.Autorizado)
+            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.SinRestricciones)
             {
                 OperacionesInternetComercio = GetLocalizedText("OperacionesInternetComercio");
                 RestoOperaciones = GetLocalizedText("RestoOperaciones");
                 OperacionesPermitidasVisible = true;
             }
             // Pre-load authorization shows only the internet/shop line, without RestoOperaciones.
-            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.AutorizadoPreCarga)
+            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.SoloComercioSeguro)
             {
                 OperacionesInternetComercio = GetLocalizedText("OperacionesInternetComercio");
                 OperacionesPermitidasVisible = true;
             }
-            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Autorizado)
+            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional)
             {
                 OperacionesPresenciales = GetLocalizedText("OperacionesPresenciales");
                 OperacionesPermitidasVisible = true;
             }
-            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Autorizado)
+            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional)
             {
                 OperacionesCajero = GetLocalizedText("OperacionesCajero");
                 OperacionesPermitidasVisible = true;

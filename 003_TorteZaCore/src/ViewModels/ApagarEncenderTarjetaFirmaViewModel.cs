@@ -171,8 +171,8 @@ namespace TorteZa.Core.ViewModels
             var request = new IniciarCambiarEstadoTarjetaRequest
             {
                 NombreCreador = App.Usuario.NombreCompleto,
-                OperatoriaCajero = InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Permitida ? TipoOperatoriaTarjeta.TipoOperatoriaCajero.Permitida : TipoOperatoriaTarjeta.TipoOperatoriaCajero.Denegada,
-                OperatoriaComercio = InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Permitida ? TipoOperatoriaTarjeta.TipoOperatoriaComercio.Permitida : TipoOperatoriaTarjeta.TipoOperatoriaComercio.Denegada,
+                OperatoriaCajero = InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional ? TipoOperatoriaTarjeta.TipoOperatoriaCajero.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaCajero.NingunEntorno,
+                OperatoriaComercio = InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional ? TipoOperatoriaTarjeta.TipoOperatoriaComercio.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaComercio.NingunEntorno,
                 OperatoriaInternet = MappingOperatoriaInternet()
 
             };
@@ -210,13 +210,13 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private TipoOperatoriaTarjeta.TipoOperatoriaInternet MappingOperatoriaInternet()
         {
-            if (InputParameter?.OperarEnInternet == EnumOperatoriaInternetServiceResponse.Denegada)
-                return TipoOperatoriaTarjeta.TipoOperatoriaInternet.Denegada;
+            if (InputParameter?.OperarEnInternet == EnumOperatoriaInternetServiceResponse.NoAdmitido)
+                return TipoOperatoriaTarjeta.TipoOperatoriaInternet.NoAdmitido;
 
-            if (InputParameter?.OperarEnInternet == EnumOperatoriaInternetServiceResponse.Permitida)
-                return TipoOperatoriaTarjeta.TipoOperatoriaInternet.Permitida;
+            if (InputParameter?.OperarEnInternet == EnumOperatoriaInternetServiceResponse.SinRestricciones)
+                return TipoOperatoriaTarjeta.TipoOperatoriaInternet.SinRestricciones;
 
-            return TipoOperatoriaTarjeta.TipoOperatoriaInternet.PermitidaConLimitePorOperacion;
+            return TipoOperatoriaTarjeta.TipoOperatoriaInternet.SoloComercioSeguro;
         }
 
         #endregion
@@ -374,7 +374,7 @@ namespace TorteZa.Core.ViewModels
         private void ModificarOperativas()
         {
             TrackState(new DataLayerBuilder()
-                       .WithSubsections(subSection1: "tarjetas", subSection2: "apagar encender tarjeta", subSection3: "2 operación ok")
+                       .WithSubsections(sub1: "tarjetas", sub2: "apagar encender tarjeta", sub3: "2 operación ok")
                        .WithProductType("tarjetas")
                        .WithProductName(this.InputParameter?.TarjetaSeleccionada?.Nombre)
                        .WithProductCode("")
@@ -396,7 +396,7 @@ namespace TorteZa.Core.ViewModels
         {
             TrackState(new DataLayerBuilder()
                       .WithPageContentType("error:" + ex.GetType().Name)
-                      .WithSubsections(subSection1: "tarjetas", subSection2: "apagar encender tarjeta", subSection3: "error", subSection4: ex.Message ?? "")
+                      .WithSubsections(sub1: "tarjetas", sub2: "apagar encender tarjeta", sub3: "error", sub4: ex.Message ?? "")
                       .WithProductType("tarjetas")
                       .WithProductName(this.InputParameter?.TarjetaSeleccionada?.Nombre)
                       .WithProductCode("")

@@ -1,14 +1,11 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.JaltatixManagers.Firma;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.JaltatixManagers.Transacciones;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.AuthenticationService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

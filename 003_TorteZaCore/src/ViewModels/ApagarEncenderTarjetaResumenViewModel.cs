@@ -75,7 +75,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void LoadOperacionesPermitidas()
         {
-            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.Permitida)
+            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.SinRestricciones)
             {
                 // Only unlimited internet use also shows RestoOperaciones; with a per-operation
                 // limit just the internet text is set.
@@ -83,20 +83,20 @@ namespace TorteZa.Core.ViewModels
                 RestoOperaciones = GetLocalizedText("RestoOperaciones");
                 this.OperacionesPermitidasVisible = true;
             }
-            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.PermitidaConLimitePorOperacion)
+            if (InputParameter.OperarEnInternet == EnumOperatoriaInternetServiceResponse.SoloComercioSeguro)
             {
                 OperacionesInternetComercio = GetLocalizedText("OperacionesInternetComercio");
                 this.OperacionesPermitidasVisible = true;
             }
 
             // Presential operations follow the online shops setting, not a separate one.
-            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Permitida)
+            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional)
             {
                 OperacionesPresenciales = GetLocalizedText("OperacionesPresenciales");
                 this.OperacionesPermitidasVisible = true;
             }
 
-            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Permitida)
+            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional)
             {
                 OperacionesCajero = GetLocalizedText("OperacionesCajero");
                 this.OperacionesPermitidasVisible = true;

@@ -228,12 +228,12 @@ namespace TorteZa.Core.ViewModels
 
             // Internet has three levels. Blocked turns both internet switches off, e-commerce-only
             // turns on just the first, and any other value, including a null card, turns both on.
-            if (TarjetaSeleccionada?.InformacionGeneral?.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.Bloqueado)
+            if (TarjetaSeleccionada?.InformacionGeneral?.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.NoAdmitido)
             {
                 this.OperacionesInternetComercioElectronico = false;
                 this.RestoOperacionesInternet = false;
             }
-            else if (TarjetaSeleccionada?.InformacionGeneral?.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.SóloComercioElectrónico)
+            else if (TarjetaSeleccionada?.InformacionGeneral?.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.SoloComercioSeguro)
             {
                 this.OperacionesInternetComercioElectronico = true;
                 this.RestoOperacionesInternet = false;
@@ -244,8 +244,8 @@ namespace TorteZa.Core.ViewModels
                 this.RestoOperacionesInternet = true;
             }
 
-            this.OperacionesPresenciales = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Permitido;
-            this.OperacionesCajeros = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Permitido;
+            this.OperacionesPresenciales = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.NacionalInternacional;
+            this.OperacionesCajeros = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.NacionalInternacional;
             // The master switch is on when any use is allowed. RestoOperacionesInternet is not
             // checked because it can only be on together with
             // OperacionesInternetComercioElectronico.
@@ -447,15 +447,15 @@ namespace TorteZa.Core.ViewModels
         {
             if(!OperacionesInternetComercioElectronico)
             {
-                return EnumOperatoriaInternetServiceResponse.Bloqueado;
+                return EnumOperatoriaInternetServiceResponse.NoAdmitido;
             }
 
             if(!RestoOperacionesInternet)
             {
-                return EnumOperatoriaInternetServiceResponse.SóloComercioElectrónico;
+                return EnumOperatoriaInternetServiceResponse.SoloComercioSeguro;
             }
 
-            return EnumOperatoriaInternetServiceResponse.Permitido;
+            return EnumOperatoriaInternetServiceResponse.SinRestricciones;
         }
 
         //seleccionarApagarTarjetaCommand
@@ -611,9 +611,9 @@ namespace TorteZa.Core.ViewModels
                 {
                     TarjetaSeleccionada = this.TarjetaSeleccionada,
                     Flat = InputParameter?.Flat,
-                    OperarEnCajeros = this.OperacionesCajeros ? EnumOperatoriaCajeroServiceResponse.Permitido : EnumOperatoriaCajeroServiceResponse.Bloqueado,
+                    OperarEnCajeros = this.OperacionesCajeros ? EnumOperatoriaCajeroServiceResponse.NacionalInternacional : EnumOperatoriaCajeroServiceResponse.NingunEntorno,
                     OperarEnInternet = this.GetTipoOperarInternet(),
-                    OperarEnComerciosElectronicos = this.OperacionesPresenciales ? EnumOperatoriaComercioServiceResponse.Permitido : EnumOperatoriaComercioServiceResponse.Bloqueado
+                    OperarEnComerciosElectronicos = this.OperacionesPresenciales ? EnumOperatoriaComercioServiceResponse.NacionalInternacional : EnumOperatoriaComercioServiceResponse.NingunEntorno
                 };
                 await this._navigationService.Navigate<ApagarEncenderTarjetaDetalleViewModel, ApagarEncenderTarjetaDetalleViewModelArgs>(navigationArgs);
 

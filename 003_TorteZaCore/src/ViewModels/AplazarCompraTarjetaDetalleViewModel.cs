@@ -76,7 +76,7 @@ namespace TorteZa.Core.ViewModels
 
                 var datosOperacionFinanciada = InputParameter?.MovimientoAplazado?.DatosOperacionFinanciada;
 
-                ImporteFinanciacion = new Core.AmountViewModel(Convert.ToDouble(datosOperacionFinanciada?.Interes), "€");
+                ImporteFinanciacion = new AmountViewModel(Convert.ToDouble(datosOperacionFinanciada?.Interes), "€");
                 // Plazo must be set through the property so PlazoStr is rebuilt with it.
                 Plazo = InputParameter.MesesAplazamiento;
                 // Setting TipoInteres and TAE also builds their texts; a null value makes that
@@ -96,7 +96,7 @@ namespace TorteZa.Core.ViewModels
                         _lstVencimientos.Add(new VencimientoItemModel()
                         {
                             Fecha = plazoFinanciacion.Fecha.ToString("dd/MMM/yyyy").Replace(".", "").ToLower(),
-                            Importe = new Core.AmountViewModel(Convert.ToDouble(plazoFinanciacion.Importe), "€")
+                            Importe = new AmountViewModel(Convert.ToDouble(plazoFinanciacion.Importe), "€")
                         });
                     }
                 }

@@ -1,11 +1,7 @@
-using TorteZa.Core.Constants;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.JaltatixApiService;
 using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;
@@ -231,7 +227,7 @@ public class AplazarOperacionBaseViewModel<TViewModelArg> : BaseWizardViewModel<
         NombreCuenta = data.NombreCuenta;
         NumeroCuenta = data.NumeroCuenta;
         ConceptoPrestamo = data.Concepto;
-        FechaOperacion = data.FechaOperacion.ToString("dd-MMM-yyyy", IberconstanLocale.CodigoCulturaFecha);
+        FechaOperacion = data.FechaOperacion.ToString("dd-MMM-yyyy", new System.Globalization.CultureInfo("es-ES"));
         ImportePrestamo = new AmountViewModel(data.Importe, data.Moneda);
         _plazosMeses = opcionesPlazos;
         // First() and Last() throw on an empty list, so an empty options list fails here and

@@ -1,6 +1,4 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Helpers.Extensions;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta;
 using MvvmCross.Commands;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
@@ -8,7 +6,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using MvvmCross.Localization;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Models.Datalayers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Notifications;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;

@@ -1,14 +1,10 @@
-using Talvotix.EntidadesNegocio.Operaciones.Firma;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Notifications;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OperacionesGenericas;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Settings;
 using MvvmCross;
 using MvvmCross.Commands;
 using Microsoft.Extensions.Logging;
@@ -219,7 +215,7 @@ namespace TorteZa.Core.ViewModels
                     };
                     var finalizarResponse = await _operativassMetasManager.FinalizarAportacionEnMeta(request);
 
-                    if (finalizarResponse.EstadoFirma == EstadoFirmaAportacionEnMeta.Firmada)
+                    if (finalizarResponse.EstadoFirma == EstadoFirmaAportacionEnMeta.Aceptada)
                     {
                         // Private files and the cached accounts list are cleared so later screens
                         // reload balances that include the contribution.

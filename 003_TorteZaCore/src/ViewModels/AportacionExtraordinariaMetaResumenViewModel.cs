@@ -1,9 +1,5 @@
-using Talvotix.EntidadesNegocio.Clientes;
-using TorteZa.Core.Notifications;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Settings;
-using TorteZa.Core.UIModel.Responses;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Notifications;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross;

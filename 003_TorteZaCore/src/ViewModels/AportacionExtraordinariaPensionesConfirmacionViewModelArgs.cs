@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Presenters;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Services.AuthProvider;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Posicionglobal;
 using MvvmCross;
 using System.Linq;
 using MvvmCross.Commands;
@@ -13,7 +11,6 @@ using TorteZa.Core.Services;
 using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
 using System.Globalization;
-using TorteZa.Core.Models.Localizaciones;
 using static TorteZa.Core.Helpers.Extensions;
 
 namespace TorteZa.Core.ViewModels
@@ -143,7 +140,7 @@ namespace TorteZa.Core.ViewModels
         {
             // Any plan whose code starts with this prefix makes the whole account non-operable,
             // which clears the account selection.
-            SituacionCuentaPlanesResponse planes = await Mvx.IoCProvider.Resolve<IPlanesPensionesManager>().GetSituacionCuentaPlanes(CuentasPlanPensionesSeleccionada.Numero, true, false, true);
+            GetSituacionCuentaPlanesResponse planes = await Mvx.IoCProvider.Resolve<IPlanesPensionesManager>().GetSituacionCuentaPlanes(CuentasPlanPensionesSeleccionada.Numero, true, false, true);
             if (planes.SituacionCuenta.DatosPlanes.Any(p => p.Plan.StartsWith("0360003338")))
             {
                 await _navigationService.ShowAlertDialogAsync("Esta cuenta de planes no es operable", "Lo sentimos");
@@ -521,7 +518,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task LoadCuentaPadre()
         {
-            PosicionGlobalDto response = await Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo(["Inversion_PLANES_PENSION"]);
+            ProductosPosicionGlobal response = await Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo(["Inversion_PLANES_PENSION"]);
             List<PosicionGlobalCuentaPerfiladaDto> cuentasPlanPensiones = response.Inversion.PlanesPension.ToList();
 
             CuentasPlanPensiones = MappingCuentasPlanPensiones(cuentasPlanPensiones);
@@ -578,7 +575,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task LoadPlanesPensiones()
         {
-            ConsolidadoPlanesResponse response = await Mvx.IoCProvider.Resolve<IPlanesPensionesManager>().GetListadoPlanes(false);
+            GetListadoPlanesResponse response = await Mvx.IoCProvider.Resolve<IPlanesPensionesManager>().GetListadoPlanes(false);
             var planesPensiones = MappintPlanesPensiones(response.Planes);
 
             PlanesPensiones = planesPensiones;

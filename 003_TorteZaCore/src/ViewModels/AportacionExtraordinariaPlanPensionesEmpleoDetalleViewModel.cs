@@ -3,7 +3,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.PopupService;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

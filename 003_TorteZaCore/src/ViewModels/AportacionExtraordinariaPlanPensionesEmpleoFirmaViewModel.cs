@@ -2,13 +2,9 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Jaltatix.Types;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.PopupService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contribuyente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aportaciones;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -195,7 +191,7 @@ namespace TorteZa.Core.ViewModels
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 FinalizarAportacionExtraordinariaPlanEmpleoResponse response = await _planesEmpleoAportacionManager.FinalizarAportacionPlanEmpleo(request);
-                if (response.EstadoFirma == EstadoFirmaAportacionExtraordinariaPlanEmpleo.Firmada)
+                if (response.EstadoFirma == EstadoFirmaAportacionExtraordinariaPlanEmpleo.Finalizada)
                 {
                     // Private data is cleared only after the server reports the operation as
                     // Firmada. Any other state keeps it.

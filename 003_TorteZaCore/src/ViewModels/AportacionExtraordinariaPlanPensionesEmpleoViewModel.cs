@@ -734,7 +734,7 @@ namespace TorteZa.Core.ViewModels
                         var aportacionExtraordinariaPlanPensionesEmpleoDetalleViewModelArgs = new AportacionExtraordinariaPlanPensionesEmpleoDetalleViewModelArgs()
                         {
                             DatosAportacionExtraordinaria = aportacionExtraordinariaPlanPensionesEmpleoItemViewModel,
-                            IdOperacion = result.IdOperacion.Value,
+                            IdOperacion = result.IdOperacion,
                             Flat = _flat
                         };
 

@@ -1,11 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.PopupService;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

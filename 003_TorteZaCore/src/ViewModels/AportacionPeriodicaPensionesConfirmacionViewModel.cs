@@ -1,4 +1,3 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
@@ -7,7 +6,6 @@ using MvvmCross.Commands;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.IDataLayerService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -64,11 +62,11 @@ namespace TorteZa.Core.ViewModels
             {
                 // Closing resets the navigation stack to the root view; resetFilters is false so
                 // existing filters on that view are kept.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(resetFilters: false), CancellationToken.None);
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false), CancellationToken.None);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 
@@ -117,7 +115,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
@@ -8,8 +7,7 @@ using MvvmCross;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.IDataLayerService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -75,7 +73,7 @@ namespace TorteZa.Core.ViewModels
                 // Only one of PorcentajeStr or ImporteIncrementalStr is filled; the view should
                 // show whichever one is not null. Any type other than Porcentaje, including a null
                 // type, gets the incremental amount.
-                if (InputParameter?.DatosAportacionPeriodica?.TipoAportacion?.TipoAportacion == TipoAumentoCuotaPlanesEnum.Porcentaje)
+                if (InputParameter?.DatosAportacionPeriodica?.TipoAportacion?.TipoAportacion == TipoAumentoCuotaPlanesEnum.Porcentual)
                 {
                     PorcentajeStr = string.Format(GetLocalizedText("PorcentajeStr"), InputParameter?.DatosAportacionPeriodica?.PorcentajeSobreCuota);
                 }
@@ -210,7 +208,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 

@@ -6,8 +6,7 @@ using MvvmCross.Commands;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.IDataLayerService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -68,12 +67,12 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(resetFilters: false), CancellationToken.None);
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false), CancellationToken.None);
 
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 
@@ -93,7 +92,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
@@ -9,8 +8,7 @@ using MvvmCross;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.IDataLayerService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -110,7 +108,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
             finally
             {
@@ -168,7 +166,7 @@ namespace TorteZa.Core.ViewModels
             {
                 IPlanesPensionesManager _planesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
                 FinalizarAltaAportacionPeriodicaResponse finalizarOperacionResponse = await _planesManager.FinalizarAltaAportacionPeriodica(operacionFirmaFinalizar.ToServiceRequest());
-                if (finalizarOperacionResponse.EstadoFirma == EstadoFirmaPlanEnum.Firmada)
+                if (finalizarOperacionResponse.EstadoFirma == EstadoFirmaPlanEnum.OK)
                 {
                     IFileService _fileService = MvvmCross.Mvx.IoCProvider.Resolve<IFileService>();
                     // Private data is deleted only after a successful signature, before the
@@ -195,7 +193,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
         }
 
@@ -279,7 +277,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(exception: ex, showMessageBox: false);
+                await HandleTalvotixError(ex: ex, navigateBack: false);
             }
             finally
             {

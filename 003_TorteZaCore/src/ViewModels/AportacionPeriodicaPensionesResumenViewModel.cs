@@ -1,8 +1,5 @@
 using System.Threading.Tasks;
-using TorteZa.Core.Models.Enums;
-using TorteZa.Core.Models.Pages.Pension.AportacionPeriodicaPension;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Interfaces.Dap;
 using MvvmCross.Commands;
 using System;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
@@ -185,7 +182,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Service errors are passed on to the handler rather than ignored, so a failed
                 // navigation home is reported to the user.
-                await HandleTalvotixError(ex, ignoreServiceError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
             

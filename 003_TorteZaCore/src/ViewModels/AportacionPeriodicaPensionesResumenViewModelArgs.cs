@@ -1,13 +1,11 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.IDataLayerService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -10,7 +10,7 @@ using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using TorteZa.Core.Services;
 using TorteZa.Core.Models;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -350,7 +350,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Errors during selection are handled without the service error message.
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -384,7 +384,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSiguienteCuentasPlanPensionesCommand()
@@ -455,7 +455,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSeleccionarPlanPensionesCommand()
@@ -490,7 +490,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSiguientePlanPensionesCommand()
@@ -579,7 +579,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSeleccionarAportacionCommand(AportacionPeriodicaPlanesPensionesAportacionesViewModel tipoAportacion)
@@ -611,7 +611,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSiguienteTipoAportacionCommand()
@@ -642,7 +642,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteSeleccionarPeriodicidadCommand(KeyValuePair<int, string> seleccion)
@@ -985,7 +985,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessageIfJaltaTixServiceException: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -1029,7 +1029,7 @@ namespace TorteZa.Core.ViewModels
                              .WithProcessName(_flat?.ProcessName)
                              .WithProcessStatus("iniciado")
                              .WithProcessOrigin(_flat?.ProcessOrigin)
-                             .WithEvent((int)TipoEventoAdobe.iniciodecontratacion, _flat?.TransactionId)
+                             .WithEvent(1, _flat?.TransactionId)
                              .Build());
         }
         private void SeleccionarPlanPensionesAdobe()
@@ -1050,7 +1050,7 @@ namespace TorteZa.Core.ViewModels
                              .WithProcessName(_flat?.ProcessName)
                              .WithProcessStatus("en curso")
                              .WithProcessOrigin(_flat?.ProcessOrigin)
-                             .WithEvent((int)TipoEventoAdobe.inicioaltaproducto, _flat?.TransactionId)
+                             .WithEvent(2, _flat?.TransactionId)
                              .Build());
         }
         private void SeleccionarTipoAportacionAdobe()
@@ -1069,7 +1069,7 @@ namespace TorteZa.Core.ViewModels
                              .WithProcessName(_flat?.ProcessName)
                              .WithProcessStatus("en curso")
                              .WithProcessOrigin(_flat?.ProcessOrigin)
-                             .WithEvent((int)TipoEventoAdobe.iniciomodificacion, _flat?.TransactionId)
+                             .WithEvent(3, _flat?.TransactionId)
                              .Build());
         }
 

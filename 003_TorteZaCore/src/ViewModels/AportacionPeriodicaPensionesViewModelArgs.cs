@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Pages.Pension;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,11 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun.Personas;
 using MvvmCross.Commands;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
-using TorteZa.Core.Validations.AtributeValidations;
-using TorteZa.Core.Validations.FieldValidations;
-using TorteZa.Core.Validations.TypeValidations;
-using TorteZa.Core.Validations.TypeValidations.Personas;
 using MvvmCross.Localization;
 using System;
 

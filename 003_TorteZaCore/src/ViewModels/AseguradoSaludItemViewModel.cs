@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using MvvmCross.Commands;
 using System;
 

@@ -79,7 +79,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                List<SetearVideosTutoriales> _listaEtiqueta = new List<SetearVideosTutoriales>() { new SetearVideosTutoriales() { VideoId = this.IdVideo, EtiquetaVideo = EtiquetaVideo.VideoFavorito } };
+                List<SetearVideosTutoriales> _listaEtiqueta = new List<SetearVideosTutoriales>() { new SetearVideosTutoriales() { VideoId = this.IdVideo, EtiquetaVideo = EtiquetaVideo.Favorito } };
                 SetearEtiquetadoVideoRequest request = new SetearEtiquetadoVideoRequest()
                 {
                     SetearVideos = _listaEtiqueta

@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.CuentaCorriente;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System.Collections.ObjectModel;

@@ -95,7 +95,7 @@ namespace TorteZa.Core.ViewModels
                     // Sending SinEtiquetar clears the favourite tag. The request carries just this
                     // one video.
                     VideoId = IdVideo,
-                    EtiquetaVideo = EtiquetaVideo.SinEtiquetar
+                    EtiquetaVideo = EtiquetaVideo.NoFavorito
                     }
                 };
                 var request = new SetearEtiquetadoVideoRequest

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.CuentaCorriente;
 using System.Threading.Tasks;
 
 namespace TorteZa.Core.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.Traspasos;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
@@ -173,7 +172,7 @@ namespace TorteZa.Core.ViewModels
                 };
 
                 var response = await operativasMetasManager.FinalizarOperacionAsignarSaldoToMeta(request);
-                if (response.EstadoFirma == EstadoFirma.FIRMADA)
+                if (response.EstadoFirma == EstadoFirma.Firmada)
                 {
                     // Borrar los datos de firma del local storage
                     var fileService = Mvx.IoCProvider.Resolve<Services.IFileService>();

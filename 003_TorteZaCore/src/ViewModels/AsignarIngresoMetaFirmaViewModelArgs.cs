@@ -1,20 +1,11 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.Movimientos;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.ModelNamesProviders;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Cryptography;
-using TorteZa.Core.Styles;
-using TorteZa.Core.Transversal;
 using MvvmCross;
 using MvvmCross.Commands;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Authentication;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operativa;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Metas.Operativa;
-using Fido2NetLib;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Managers;
 

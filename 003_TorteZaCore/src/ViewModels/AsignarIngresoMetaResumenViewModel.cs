@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.JaltatixManagers.Traspasos;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Productos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 
 namespace TorteZa.Core.ViewModels

@@ -600,6 +600,26 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         TALVOTIX_WEBAPP_B2B_APERTURA_VOLUNTARIA_CLIENTE_DEFINE_CLAVES_GUARDAR_PARA_MAS_TARDE,
         TALVOTIX_WEBAPP_B2B_APERTURA_VOLUNTARIA_CLIENTE_DEFINE_SU_CAMBIO_DE_CLAVE_SALIR,
         USUARIO_HA_ADJUNTADO_UNA_IMAGEN,
-        USUARIO_HA_CANCELADO_EL_ONBOARDING
+        USUARIO_HA_CANCELADO_EL_ONBOARDING,
+        AltaIbercaDirectoFinClave2Sms,
+        AltaIbercaDirectoFinClave3Sms,
+        OnboardingFirmaDocumentosPrecontractualesPost,
+        OnboardingFirmaDocumentosPrecontractualesLogin,
+        PA0_OB_VOLVER_DESDE_FINAL_SIN_LOGIN,
+        IBD_OB_VOLVER_DESDE_FINAL,
+        OB05INICIOCLIENTE,
+        OB04INICIONOCLIENTE,
+        OB09INTRODUCIRCLAVESCLIENTE,
+        OB14INTRODUCIRCLAVESCLIENTE,
+        ALTA_CLIENTE_IB_DIRECTO_NUEVA_CLAVE_FIRMA_EN_CURSO,
+        APERTURA_ISINCLIENTE_NUEVA_CLAVE_FIRMA_EN_CURSO,
+        ALTA_CLIENTE_IB_DIRECTO_DATOS_NO_VALIDOS,
+        APERTURA_ISINCLIENTE_ERROR_DATOS_ACCESO,
+        ALTA_CLIENTE_IB_DIRECTO_DATOS_VALIDADOS_EN_CURSO,
+        APERTURA_ISINCLIENTE_DATOS_VALIDADOS_EN_CURSO,
+        PublicoOfertaCaptConfirmarContinuar,
+        AltaIbdPantallaMenuLateralConfirmarContinuar,
+        AltaIbdbPantallaBienvenidaMenuLateralConfirmarContinuar,
+        TarjetasAltaModeloPasoFirmaSeleccionado
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class GetJustificanteRequest
     {
+        public Guid IdOperacion { get; set; }
+        public string Cuenta { get; set; }
+        public TipoAccionFondo Accion { get; set; }
+        public TipoOperacionFondos TipoOperacion { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
 {
     /// <summary>
@@ -6,5 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class GetOrdenesFondosRequest
     {
         public int Pagina { get; set; }
+        public List<string> Cuentas { get; set; }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class IniciarAltaCuentaFondoRequest
     {
+        public Guid IdOperacion { get; set; }
     }
 }

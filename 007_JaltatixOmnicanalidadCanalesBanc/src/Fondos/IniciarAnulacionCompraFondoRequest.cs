@@ -8,5 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class IniciarAnulacionCompraFondoRequest
     {
         public Guid IdOperacion { get; set; }
+        public string NombreCreador { get; set; }
     }
 }

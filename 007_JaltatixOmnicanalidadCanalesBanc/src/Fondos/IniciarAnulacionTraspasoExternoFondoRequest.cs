@@ -8,5 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class IniciarAnulacionTraspasoExternoFondoRequest
     {
         public Guid IdOperacion { get; set; }
+        public string NombreCreador { get; set; }
+        public TipoTraspasoExterno TipoTraspaso { get; set; }
     }
 }

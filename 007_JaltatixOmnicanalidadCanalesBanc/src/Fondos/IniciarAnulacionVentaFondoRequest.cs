@@ -8,5 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class IniciarAnulacionVentaFondoRequest
     {
         public Guid IdOperacion { get; set; }
+        public string NombreCreador { get; set; }
+        public TipoReembolso TipoReembolso { get; set; }
     }
 }

@@ -5,5 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class SimularAltaCuentaFondoRequest
     {
+        public string IdCuenta { get; set; }
+        public string NombreCreador { get; set; }
     }
 }

@@ -5,5 +5,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
     /// </summary>
     public class IniciarAnulacionTraspasoExternoRequest
     {
+        public string IdOperacionOriginal { get; set; }
+        public string NombreCreador { get; set; }
+        public string NombreOrdenante { get; set; }
     }
 }

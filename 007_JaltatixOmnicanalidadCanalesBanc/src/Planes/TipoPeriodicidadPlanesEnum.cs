@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         Mensual = 0,
         Trimestral = 1,
         Semestral = 2,
-        Anual = 3
+        Anual = 3,
+        Prima
     }
 }

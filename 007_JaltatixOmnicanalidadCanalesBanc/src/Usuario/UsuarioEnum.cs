@@ -90,7 +90,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     PatrimoniosMonetariosBancaMovil,
     PruebaDeVidaResidenteConCredenciales,
     UsuarioConCredenciales,
-    SinCanales
+    SinCanales,
+    OMNI,
+    CLASICA,
+    GestorPersonal,
+    Prepago
   }
 
   #endregion

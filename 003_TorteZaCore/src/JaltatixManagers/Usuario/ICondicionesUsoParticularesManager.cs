@@ -17,7 +17,7 @@ namespace TorteZa.Core.JaltatixManagers.Usuario
         /// <summary>
         /// Obtener el detalle del contrato de condiciones uso no PSD2 
         /// </summary>
-        Task<GetContratosCondicionesResponse> ObtenerContratosCondiciones(int? version);
+        Task<GetContratosCondicionesResponse> ObtenerContratosCondiciones(int? version = null);
 
         /// <summary>
         /// Obtener la última versión del contrato de condiciones uso no PSD2

@@ -1,3 +1,5 @@
+using System;
+
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aportaciones
 {
     /// <summary>
@@ -5,5 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aporta
     /// </summary>
     public class IniciarAportacionExtraordinariaPlanEmpleoRequest
     {
+        public Guid IdOperacion { get; set; }
     }
 }

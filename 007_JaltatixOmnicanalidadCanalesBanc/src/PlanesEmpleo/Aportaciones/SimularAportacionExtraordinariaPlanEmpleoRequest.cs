@@ -5,5 +5,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Aporta
     /// </summary>
     public class SimularAportacionExtraordinariaPlanEmpleoRequest
     {
+        public string CuentaCobro { get; set; }
+        public string CuentaPlan { get; set; }
+        public string IdPlanDestino { get; set; }
+        public decimal Importe { get; set; }
+        public string NombreCreador { get; set; }
+        public string NombreOrdenante { get; set; }
+        public string NombrePlanDestino { get; set; }
     }
 }

@@ -117,7 +117,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
     /// <summary>
     /// Malfuncionamiento del chip
     /// </summary>
-    MalFuncionamiento = 3
+    MalFuncionamiento = 3,
+    NoRecibida,
+    Invalido
   }
 
   #endregion

@@ -12,7 +12,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos
     NoINEnoContrato = 1,
 
     NoINEyContrato = 2,
-    EMITIDO_CONFIRMAR
+    EMITIDO_CONFIRMAR,
+    CorrectoSincronizado,
+    NoDocumentacion,
+    Obligatorio,
+    NoExiste,
+    Pendiente,
+    Firmado
     }
 
   #endregion

@@ -8,9 +8,7 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using System.Net.Http;
 using System.Net.Sockets;
-using TorteZa.Core.ViewModels.Productos.Resumen;
 using TorteZa.Core.Converters;
-using TorteZa.Core.ViewModels.Productos.Cuentas.DetallesCuentaV2;
 
 namespace TorteZa.Core.ViewModels.PerfilUsuario.Parcial
 {

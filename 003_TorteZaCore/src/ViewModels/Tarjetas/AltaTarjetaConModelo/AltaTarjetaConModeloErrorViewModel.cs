@@ -119,12 +119,12 @@ public class AltaTarjetaConModeloErrorViewModel : BaseReturnableWizardViewModel<
             .WithPageContentType($"error: {GetLocalizedText("Descripcion")}")
 
             .WithSubsections(
-                                  level3: $"{"tarjetas"}",
-                                  level4: $"{"contratar tarjeta financiera alta con modelo"}",
-                                  level5: $"{"error"}",
-                                  level6: GetLocalizedText("Titulo"),
-                                  level7: "",
-                                  level8: "")
+                                  sub1: $"{"tarjetas"}",
+                                  sub2: $"{"contratar tarjeta financiera alta con modelo"}",
+                                  sub3: $"{"error"}",
+                                  sub4: GetLocalizedText("Titulo"),
+                                  sub5: "",
+                                  sub6: "")
 
             .WithProductType("tarjetas")
             .WithProductArea("particulares")

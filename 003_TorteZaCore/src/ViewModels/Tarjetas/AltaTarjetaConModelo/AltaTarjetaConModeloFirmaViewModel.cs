@@ -1,14 +1,9 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaContraReembolso;
-using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaVirtual;
-using TorteZa.Core.ViewModels.Tarjetas.CambioPin;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;

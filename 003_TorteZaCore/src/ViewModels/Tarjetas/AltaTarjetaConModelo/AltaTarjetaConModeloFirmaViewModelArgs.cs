@@ -1,8 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Models;
-using TorteZa.Core.Models.Constants;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Services.Firmas;
 using MvvmCross.Commands;
 using System;
 

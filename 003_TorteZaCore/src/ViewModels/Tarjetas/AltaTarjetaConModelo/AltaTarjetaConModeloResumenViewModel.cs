@@ -6,7 +6,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Banks;
 using MvvmCross;
 using MvvmCross.Commands;
 
@@ -224,7 +223,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
             {
                 // Mostrar página web del Opinator
                 string originUrl = urlOpinator;
-                Navigate(Title, TipoAccion.OpinarTarjetas, originUrl);
+                Navigate(Title, TipoAccion.InternalWeb, originUrl, string.Empty);
             }
             catch (Exception ex)
             {

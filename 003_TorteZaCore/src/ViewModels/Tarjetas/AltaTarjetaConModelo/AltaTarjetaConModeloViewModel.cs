@@ -1,7 +1,4 @@
-using TorteZa.Core.Connectivity;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Extensions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion;
 using TorteZa.Core;
@@ -9,9 +6,7 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Settings.DataLayer;
 using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo;
-using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo.Models;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -20,8 +15,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Lecturas.TarjetaDetalle;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Lecturas.TarjetaHome;
 using Duende.IdentityModel;
 using MimeTypes;
 
@@ -115,7 +108,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
             if (Tarjetas is null || !Tarjetas.Any())
             {
                 await _navigationService.ShowAlertDialogAsync(GetLocalizedSharedText("SinTarjetas"), String.Empty, "OK");
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(logout: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
         }
 
@@ -500,7 +493,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
                     IndicadorEnvio = EnvioAMiOficinaSeleccionado ? IndicadorEnvioAltaModeloDto.Oficina : IndicadorEnvioAltaModeloDto.Domicilio,
                     OficinaDestino = EnvioAMiOficinaSeleccionado ? _domicilioGestora : string.Empty, //<-- Aqui tiene que ir el codigo de la gestora
                     ReferenciaPreContrato = _datosBasicosTarjeta?.ReferenciaContrato,
-                    IndicadorOrigen = IndicadorOrigenAltaModeloDto.Banca,
+                    IndicadorOrigen = IndicadorOrigenAltaModeloDto.AltaModelo,
                     Producto = _datosBasicosTarjeta?.INEProductoAltaModelo,
                     INEAltaModelo = _datosBasicosTarjeta is not null ? _datosBasicosTarjeta.INEAltaModelo : default,//<-- ESTOS DATOS SALEN EN LA RESPUESTA DE CaracteristicasTarjeta 
                     IndicadorOperativa = "",

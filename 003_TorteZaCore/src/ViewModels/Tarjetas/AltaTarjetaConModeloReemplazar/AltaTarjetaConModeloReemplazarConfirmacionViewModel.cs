@@ -10,7 +10,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels.Tarjetas;
-using TorteZa.Core.ViewModels.Tarjetas.AltaCuentaAsociada;
 
 namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
 {
@@ -299,7 +298,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             {
                 // siendo un cierre no debemos añadir la url del entorno antes de la url del Opinator
                 string url = urlOpinator;
-                Navigate(Title, TipoAccion.Web, url, string.Empty, false);
+                Navigate(Title, TipoAccion.InternalWeb, url, string.Empty, false);
             }
             catch (Exception ex)
             {
@@ -320,7 +319,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             {
                 // Cleared before awaiting, so a second appearance cannot show the survey twice.
                 _pendingOpinator = false;
-                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(closeRootView: false));
+                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
                 await ShowOpinatorWebPage();
             }
         }

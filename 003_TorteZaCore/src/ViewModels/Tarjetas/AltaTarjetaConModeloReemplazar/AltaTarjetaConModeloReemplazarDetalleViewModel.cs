@@ -2,8 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.ViewModels.Auth;
 
 namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
 {

@@ -201,7 +201,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
                 // shows the backend message and leaves the user on this step.
                 var finalizarResponse = await _tarjetaContratacionManager.FinalizarAltaModeloDuplicadoTarjeta(request);
 
-                if (finalizarResponse.EstadoFirma == EstadoFirmaAltaModeloTarjeta.Ok)
+                if (finalizarResponse.EstadoFirma == EstadoFirmaAltaModeloTarjeta.Aceptada)
                 {
                     // Private data is deleted only after the backend has confirmed, so a failed or
                     // rejected confirmation keeps whatever the flow still needs.

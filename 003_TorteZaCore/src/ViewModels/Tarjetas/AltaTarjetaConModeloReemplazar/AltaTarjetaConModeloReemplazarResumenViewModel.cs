@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             try
             {
                 // Navigate to the Opinator web page
-                Navigate(Title, TipoAccion.Wizard, urlOpinator, string.Empty, false);
+                Navigate(Title, TipoAccion.InternalWeb, urlOpinator, string.Empty, false);
             }
             catch (Exception ex)
             {

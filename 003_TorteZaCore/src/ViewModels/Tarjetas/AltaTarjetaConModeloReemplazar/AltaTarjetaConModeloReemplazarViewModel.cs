@@ -7,6 +7,7 @@ using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion;
+using Oficina = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion.Oficina;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -50,7 +51,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, true, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -212,7 +213,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -252,7 +253,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteSiguienteTarjetaCommand()
@@ -419,7 +420,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteSiguienteMotivoSolicitudCommand()
@@ -495,7 +496,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -529,7 +530,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -595,7 +596,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
         /// <summary>
@@ -644,10 +645,10 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
                     NumeroTarjeta = TarjetaSeleccionada?.Numero,
                     CuentaAsociada = TarjetaSeleccionada.InformacionGeneral.CuentaAsociada,
                     MotivoSolicitud = DeterioroSeleccionado ? MotivoSolicitudTarjetaDto.Deterioro : MotivoSolicitudTarjetaDto.MalFuncionamiento,
-                    IndicadorEnvio = EnvioAMiOficinaSeleccionado ? IndicadorEnvioAltaModeloDto.OficinaGestora : IndicadorEnvioAltaModeloDto.DomicilioRegistro,
+                    IndicadorEnvio = EnvioAMiOficinaSeleccionado ? IndicadorEnvioAltaModeloDto.Oficina : IndicadorEnvioAltaModeloDto.Domicilio,
                     OficinaDestino = EnvioAMiOficinaSeleccionado ? _domicilioGestora : string.Empty,
                     ReferenciaPreContrato = datosBasicosTarjeta?.ReferenciaContrato,
-                    IndicadorOrigen = IndicadorOrigenAltaModeloDto.Reemplazo,
+                    IndicadorOrigen = IndicadorOrigenAltaModeloDto.Duplicado,
                     Producto = datosBasicosTarjeta?.INEProductoAltaModelo,
                     INEAltaModelo = datosBasicosTarjeta != null ? datosBasicosTarjeta.INEAltaModelo : false,
                     IndicadorOperativa = "",
@@ -702,7 +703,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -731,7 +732,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", urlMasInformacion: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
         private bool CanExecuteIrAAnularTarjetaCommand()

@@ -1,6 +1,5 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
-using TorteZa.Core.ViewModels.PerfilUsuario.MisOperaciones;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

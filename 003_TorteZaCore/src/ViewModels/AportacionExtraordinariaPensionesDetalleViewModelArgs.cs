@@ -1,0 +1,13 @@
+using System;
+
+namespace TorteZa.Core.ViewModels
+{
+    /// <summary>
+    /// Arguments of the detail step: the simulated contribution and the operation id it was given.
+    /// </summary>
+    public class AportacionExtraordinariaPensionesDetalleViewModelArgs : BaseViewModelArgs
+    {
+        public AportacionExtraordinariaPlanPensionesItemViewModel DatosAportacionExtraordinaria { get; set; }
+        public Guid IdOperacion { get; set; }
+    }
+}
