@@ -107,7 +107,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showModal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
 
                 // Runs after the error is shown, so a failure inside analytics does not hide the
                 // original error.
@@ -153,7 +153,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showModal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
 
             finally

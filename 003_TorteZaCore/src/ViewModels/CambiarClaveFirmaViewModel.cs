@@ -1,8 +1,6 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.HandleErrorService;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;

@@ -170,7 +170,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showModal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -201,7 +201,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showModal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -269,7 +269,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showModal: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {

@@ -34,7 +34,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -90,11 +90,11 @@ namespace TorteZa.Core.ViewModels
                 // The saved file name gets a local date prefix, for example
                 // "05032024_Contrato.pdf", while the user sees the name from the response
                 // unchanged.
-                await _documentManager.OpenPdf(byteArrayFile: Convert.FromBase64String(s: response.Documento), nombreCorrecto: $"{DateTime.Now.ToString("ddMMyyyy")}_{nombreDoc}", nombreAMostrar: response.NombreDocumento);
+                await _documentManager.OpenPdf(rawdoc: Convert.FromBase64String(s: response.Documento), filename: $"{DateTime.Now.ToString("ddMMyyyy")}_{nombreDoc}", title: response.NombreDocumento);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -127,7 +127,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
         }
 
@@ -145,7 +145,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
         }
 

@@ -1,6 +1,4 @@
-using TorteZa.Core.Models.Shared;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using TorteZa.Core.Models.Tarjetas;
 using System;
 
 namespace TorteZa.Core.ViewModels

@@ -166,7 +166,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, isReportDisable: true, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, navigateBack: true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -216,7 +216,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
         }
 

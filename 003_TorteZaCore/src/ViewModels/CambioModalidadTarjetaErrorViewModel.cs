@@ -49,7 +49,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, isReportDisable: true, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, navigateBack: true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -73,7 +73,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
         }
 
@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex: ex, message: "Client Operation");
+                await HandleTalvotixError(ex: ex, nombreOperacion: "Client Operation");
             }
         }
 

@@ -8,16 +8,13 @@ using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using static TorteZa.Core.Services.IMixPanelEvents;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos;
-using static TorteZa.Core.Models.Jaltatix.TarjetaDescargaINERequest;
 using MvvmCross.Commands;
-using TorteZa.Core.ViewModels.Tarjetas.CambioModalidad;
 using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 

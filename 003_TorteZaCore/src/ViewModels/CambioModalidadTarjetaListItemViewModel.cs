@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using TorteZa.Core.Extensions;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -3,7 +3,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Operaciones;
 using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos;
@@ -12,7 +11,6 @@ using MvvmCross.Commands;
 using System.Threading.Tasks;
 using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.ViewModels.Tarjetas.CambioModalidad;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -20,7 +18,7 @@ namespace TorteZa.Core.ViewModels;
 /// Input for the pre-contract step; IdOperacion identifies the operation across document downloads,
 /// pre-contract signing and the signing step.
 /// </summary>
-public class CambioModalidadTarjetaPrecontractualViewModelArgs : Models.BaseViewModelArgs
+public class CambioModalidadTarjetaPrecontractualViewModelArgs : BaseViewModelArgs
 {
     public CambioModalidadTarjetaListItemViewModel ModalidadTarjeta { get; set; }
     public GetInfoDocumentoIneTarjetaResponse InfoDocumentoIneTarjetaResponse { get; set; }

@@ -2,11 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using TorteZa.Core.Enums;
-using TorteZa.Core.Extensions.CustomExtensions;
-using TorteZa.Core.Logging;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Contrato;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Commands;
 namespace TorteZa.Core.ViewModels

@@ -3,8 +3,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Operaciones;
-using static TorteZa.Core.Services.IMixPanelEvents;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Services.AdobeAnalyticsService;

@@ -11,13 +11,11 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.TarjetasCreditoDebito;
-using TorteZa.Core.Views;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using MvvmCross;
 using MvvmCross.Presenters.Hints;
-using static TorteZa.Core.Services.AdobeAnalyticsService.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

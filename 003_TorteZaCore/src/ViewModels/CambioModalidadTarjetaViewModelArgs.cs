@@ -1,9 +1,4 @@
-using TorteZa.Core.CustomScreenResult;
-using TorteZa.Core.Enums;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Logging;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Imprescindible;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -1,10 +1,7 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Extensions;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Common;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;

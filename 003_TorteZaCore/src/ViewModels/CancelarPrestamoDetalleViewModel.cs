@@ -1,13 +1,11 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.JaltatixApiService;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos.Amortizacion;

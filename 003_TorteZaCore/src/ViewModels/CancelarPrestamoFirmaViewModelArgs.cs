@@ -1,10 +1,7 @@
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.JaltatixApiService;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

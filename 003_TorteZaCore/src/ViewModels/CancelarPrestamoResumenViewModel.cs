@@ -11,6 +11,7 @@ using MvvmCross.Navigation;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,4 +1,3 @@
-using TorteZa.Core.BancaApiManagers;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;

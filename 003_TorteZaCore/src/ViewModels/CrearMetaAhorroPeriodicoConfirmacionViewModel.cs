@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Interfaces.Services;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;

@@ -1,11 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Managers.BancaMovil;
-using TorteZa.Core.Messages.Wizard;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Threads;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
@@ -69,7 +66,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors from the dialog or closing are handled without showing a message to the
                 // user.
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -164,7 +161,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -293,7 +290,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // A failure in the finish call or the navigation is not shown to the user and no
                 // navigation takes place.
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -355,7 +352,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {

@@ -5,12 +5,10 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using System;
 using System.Globalization;
-using TorteZa.Core.Enums;
 using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross.ViewModels;
 using System.Text.RegularExpressions;
-using TorteZa.Core.Messaging;
 using TorteZa.Core.Converters;
 namespace TorteZa.Core.ViewModels
 {

@@ -1,7 +1,6 @@
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Messaging;
 using TorteZa.Core.Services;
 using System.Resources;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;

@@ -4,24 +4,12 @@ using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Response;
-using TorteZa.Core.Services.Api.ZonaSegura;
-using TorteZa.Core.Services.Api.Operacion;
-using Jaltatix.App.Core.Services;
-using TorteZa.Core.Models.Api;
-using TorteZa.Core.ViewModels.Widgets;
 using MvvmCross.Plugin.Messenger;
 using System.Security.Cryptography;
 using TorteZa.Core.Models;
 using System.Text.Json;
-using TorteZa.Core.Infrastructure.Interfaces;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Request;
 using System.Text.Json.Nodes;
 using System.Text.Json.Serialization;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Response.Customer;
-using TorteZa.Core.Models.Api.Operacion;
-using TorteZa.Core.Services.Api.Customer;
-using TorteZa.Core.Services.MiddleAdobe;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels

@@ -5,9 +5,6 @@ using MvvmCross.ViewModels;
 using System;
 using Newtonsoft.Json;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.FeatureFlags.Managers;
-using TorteZa.Core.FeatureFlags;
-using TorteZa.Core.BackendFilters.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers.Meta;
 

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Models.Common.Sesion;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
@@ -66,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Here errorFlow is true, unlike the handlers for signing and resending, because a
                 // failure in Initialize leaves the step with no usable form.
-                await HandleTalvotixError(ex, errorFlow: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

@@ -1,11 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Microflujos;
-using TorteZa.Core.Constants;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Repositories;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
@@ -13,7 +10,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using static TorteZa.Core.Constants.Constants;
+using static TorteZa.Core.Helpers.Constants;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Models.Common.FlatAnalytics;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.ViewModels;
 using System;

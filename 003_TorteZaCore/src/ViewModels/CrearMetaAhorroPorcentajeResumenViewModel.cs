@@ -4,7 +4,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PsdEntityRequestV3;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -4,7 +4,7 @@ using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.Constants.Constants;
+using static TorteZa.Core.Helpers.Constants;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -1,6 +1,4 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
-using TorteZa.Core.Extensions.Converter;
 using TorteZa.Core.Helpers;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

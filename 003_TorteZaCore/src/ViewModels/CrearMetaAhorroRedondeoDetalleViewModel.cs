@@ -188,7 +188,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // applyRepeatedErrorLogic is false, so a failed toggle does not count toward the
                 // repeated-error handling.
-                await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -227,7 +227,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

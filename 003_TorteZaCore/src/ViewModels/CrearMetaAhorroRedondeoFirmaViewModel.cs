@@ -80,7 +80,7 @@ public class CrearMetaAhorroRedondeoFirmaViewModel : BaseWizardViewModel<CrearMe
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 
@@ -167,7 +167,7 @@ public class CrearMetaAhorroRedondeoFirmaViewModel : BaseWizardViewModel<CrearMe
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
         finally
         {
@@ -289,7 +289,7 @@ public class CrearMetaAhorroRedondeoFirmaViewModel : BaseWizardViewModel<CrearMe
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
         finally
         {
@@ -374,7 +374,7 @@ public class CrearMetaAhorroRedondeoFirmaViewModel : BaseWizardViewModel<CrearMe
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, applyRepeatedErrorLogic: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
         finally
         {

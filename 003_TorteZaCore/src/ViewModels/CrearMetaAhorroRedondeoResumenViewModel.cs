@@ -1,11 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.DataAccess.WebLoans.Interfaces;
-using TorteZa.Core.Services.Messenger;
 using MvvmCross.Commands;
 using Refit;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

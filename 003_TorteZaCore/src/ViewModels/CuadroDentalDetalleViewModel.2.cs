@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using TorteZa.Core.JaltatixManagers.Contracts;
-using TorteZa.Core.ViewModels.Boundaries.PagoMovil;
-using TorteZa.Core.ViewModels.Page;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

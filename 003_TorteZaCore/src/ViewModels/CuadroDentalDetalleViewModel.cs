@@ -1,6 +1,4 @@
-using TorteZa.Core.BaseViewModels;
 using TorteZa.Core.Models;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using System.Collections.Generic;
 

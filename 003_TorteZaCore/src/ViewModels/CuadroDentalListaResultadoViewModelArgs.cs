@@ -1,4 +1,3 @@
-using TorteZa.Core.BaseViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental;
 using System.Collections.Generic;
 

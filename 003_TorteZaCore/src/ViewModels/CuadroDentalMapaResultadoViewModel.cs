@@ -4,13 +4,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Jaltatixs;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Models.Navigation;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Devices.Sensors;
 using MvvmCross;
@@ -522,7 +519,7 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
         catch (Exception ex)
         {
 
-            await HandleTalvotixError(ex, throwEx: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
 
     }
@@ -552,7 +549,7 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
         catch (Exception ex)
         {
 
-            await HandleTalvotixError(ex, throwEx: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.Navigation;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

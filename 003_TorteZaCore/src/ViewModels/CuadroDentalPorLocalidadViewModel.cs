@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,8 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Boundaries.PagoMovil;
-using TorteZa.Core.ViewModels.Page;
 using MvvmCross.Commands;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
@@ -11,7 +9,6 @@ using TorteZa.Core.ViewModels.Seguros;
 using System.Threading.Tasks;
 using System.Linq;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Validators.Utils;
 using System.Threading;
 
 namespace TorteZa.Core.ViewModels
@@ -376,9 +373,9 @@ namespace TorteZa.Core.ViewModels
 
             return new DataLayerBuilder()
                 .WithSubsections(
-                    seccion1: "seguros",
-                    seccion2: "asistencia dental",
-                    seccion3: "2 buscar centro",
+                    sub1: "seguros",
+                    sub2: "asistencia dental",
+                    sub3: "2 buscar centro",
                     flowSubnames: "")
                 .WithProductType("seguros")
                 .WithProcessStep("2")

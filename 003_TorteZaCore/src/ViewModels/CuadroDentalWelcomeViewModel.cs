@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -237,9 +236,9 @@ namespace TorteZa.Core.ViewModels
 
             return new DataLayerBuilder()
                 .WithSubsections(
-                    seccion1: "seguros",
-                    seccion2: "asistencia dental",
-                    seccion3: "1 tipo de busqueda",
+                    sub1: "seguros",
+                    sub2: "asistencia dental",
+                    sub3: "1 tipo de busqueda",
                     flowSubnames: "")
                 .WithProductType("seguros")
                 .WithProcessStep("1")

@@ -1,8 +1,5 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Common;
-using TorteZa.Core.ViewModels.Util;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using MvvmCross.Commands;
 

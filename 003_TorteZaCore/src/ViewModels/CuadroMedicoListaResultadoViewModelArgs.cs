@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.ViewModels.Boundaries.PagoMovil;
-using TorteZa.Core.ViewModels.Page;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using TorteZa.Core.ViewModels.Seguros;

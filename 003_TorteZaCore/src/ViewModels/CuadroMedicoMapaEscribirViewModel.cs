@@ -1,9 +1,6 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Common;
-using TorteZa.Core.ViewModels.Util;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Devices.Sensors;
 using MvvmCross.Commands;

@@ -1,8 +1,6 @@
-using TorteZa.Core.Dependencies.DependencyService;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Plugings.Navigation;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using Microsoft.Extensions.Logging;

@@ -2,7 +2,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.CuadroMedicoWMS;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 

@@ -1,5 +1,3 @@
-using Database.Model.Session;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;

@@ -1,5 +1,3 @@
-using TorteZa.Core.Common;
-using TorteZa.Core.Common.CustomExceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
@@ -9,7 +7,7 @@ using MvvmCross;
 using MvvmCross.Commands;
 using System.Collections.Concurrent;
 using static TorteZa.Core.JaltatixManagers.CuadroTalleresManager;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -47,7 +45,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

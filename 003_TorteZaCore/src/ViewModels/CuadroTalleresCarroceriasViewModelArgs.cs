@@ -1,9 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuadroTalleres;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.CuadroTalleresManager;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

@@ -52,7 +52,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

@@ -154,7 +154,7 @@ namespace TorteZa.Core.ViewModels
             var tipoTaller = InputParameter.TipoTaller.ToString().ToLower();
 
             return new DataLayerBuilder()
-                .WithSubsections(sec1: "seguros", sec2: "talleres", sec3: "listado de centros", sec4: $"{tipoTaller}")
+                .WithSubsections(sub1: "seguros", sub2: "talleres", sub3: "listado de centros", sub4: $"{tipoTaller}")
                 .WithProcessType("operativa cliente")
                 .WithProcessName("talleres auto")
                 .WithProcessTerm(tipoTaller)

@@ -360,7 +360,7 @@ namespace TorteZa.Core.ViewModels
             var tipoTaller = InputParameter.TipoTaller.ToString().ToLower();
 
             return new DataLayerBuilder()
-                .WithSubsections(sec1: "seguros", sec2: "talleres", sec3: "3 seleccionar direccion", sec4: $"{tipoTaller}")
+                .WithSubsections(sub1: "seguros", sub2: "talleres", sub3: "3 seleccionar direccion", sub4: $"{tipoTaller}")
                 .WithProductType("seguros")
                 .WithProcessStep("3")
                 .WithProcessType("operativa cliente")

@@ -2,9 +2,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.Channels;
-using TorteZa.Core.Services.Channels.CuadroTalleres;
-using TorteZa.Core.Services.WebviewInterceptor;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Devices.Sensors;
 using MvvmCross;
@@ -18,7 +15,6 @@ namespace TorteZa.Core.ViewModels
     using System.Collections.Generic;
     using System.Linq;
     using System.Web;
-    using static TorteZa.Core.Resources.ZalsazoResourcesIds;
 
     /// <summary>
     /// Step 2 of the workshop search. The address comes from the suggestion list, the address

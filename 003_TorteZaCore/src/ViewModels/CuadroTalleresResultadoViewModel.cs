@@ -14,7 +14,6 @@ using Microsoft.Extensions.Logging;
 using System.Collections;
 using MvvmCross;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.ViewModels.Seguros.Servicios.Auto.Parcial.CuadroTalleresInicioViewModel;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,9 +1,7 @@
-using TorteZa.Core.BaseViewModels;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Utils;
 using TorteZa.Core.JaltatixManagers;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Devices.Sensors;

@@ -1,8 +1,6 @@
-using TorteZa.Core.BaseViewModels;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using TorteZa.Core.ViewModels.Banking;
 using System;
 
 namespace TorteZa.Core.ViewModels

@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documento.Get.ObtenerImagen.Response;
-using TorteZa.Core.Extension;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;

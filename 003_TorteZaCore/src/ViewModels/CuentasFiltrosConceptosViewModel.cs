@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using MvvmCross.Commands;
 using TorteZa.Core.Models;
-using TorteZa.Core.ViewModels.Cuentas.Parcial;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;
 

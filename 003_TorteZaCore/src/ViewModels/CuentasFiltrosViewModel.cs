@@ -9,8 +9,6 @@ using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Exceptions.TalvotixExceptions;
-using TorteZa.Core.Services.Exceptions.ServiceExceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Helpers;
 using System.Globalization;
@@ -770,8 +768,8 @@ namespace TorteZa.Core.ViewModels
             if (ValidarImporte(ImporteHasta))
                 filtroAUX.ImporteMaximo = ImporteHasta.Replace(".", "").ToDouble();
             filtroAUX.Tipo = TipoMovimiento.Ninguno;
-            if (AbonoSelected) filtroAUX.Tipo = TipoMovimiento.Ingreso;
-            else if (CargoSelected) filtroAUX.Tipo = TipoMovimiento.Gasto;
+            if (AbonoSelected) filtroAUX.Tipo = TipoMovimiento.ABONO;
+            else if (CargoSelected) filtroAUX.Tipo = TipoMovimiento.CARGO;
             // Only the first selected concepto is sent. The screen never keeps more than one.
             if (ConceptosSeleccionados != null && ConceptosSeleccionados.Any())
             {
@@ -998,11 +996,11 @@ namespace TorteZa.Core.ViewModels
 
                 switch (FilterAux.Tipo)
                 {
-                    case TipoMovimiento.Ingreso:
+                    case TipoMovimiento.ABONO:
                         AbonoSelected = true;
                         AbonoSelectedTemp = true;
                         break;
-                    case TipoMovimiento.Gasto:
+                    case TipoMovimiento.CARGO:
                         CargoSelected = true;
                         CargoSelectedTemp = true;
                         break;

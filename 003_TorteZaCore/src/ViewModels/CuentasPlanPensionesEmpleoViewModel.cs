@@ -1,11 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Producto;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Extensions;
-using TorteZa.Core.ViewModels.Helpers;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,21 +1,15 @@
-using Jaltatix.ApplicationServer.Client.Exceptions;
-using Jaltatix.ApplicationServer.Client.Services.Security.UserDomain;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.GestionBonus;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Mappers.Cuentas;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.QRArreglosAyuntamiento;
-using TorteZa.Core.Services.QRTransferencias;
 using TorteZa.Core.Services.Session;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -25,6 +19,7 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Timers;
 using static TorteZa.Core.Helpers.Extensions;
+using TipoMovimiento = TorteZa.Core.Models.TipoMovimiento;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -1224,11 +1219,11 @@ namespace TorteZa.Core.ViewModels
                 }
                 switch (filtros.Tipo)
                 {
-                    case TipoMovimiento.Ingreso:
-                        AppliedFilters.Add(new CuentasFiltroItemViewModel { Tipo = TipoFiltroCuentas.Abono, Text = TipoMovimiento.Ingreso.ToString() });
+                    case TipoMovimiento.ABONO:
+                        AppliedFilters.Add(new CuentasFiltroItemViewModel { Tipo = TipoFiltroCuentas.Abono, Text = TipoMovimiento.ABONO.ToString() });
                         break;
-                    case TipoMovimiento.Gasto:
-                        AppliedFilters.Add(new CuentasFiltroItemViewModel { Tipo = TipoFiltroCuentas.Cargo, Text = TipoMovimiento.Gasto.ToString() });
+                    case TipoMovimiento.CARGO:
+                        AppliedFilters.Add(new CuentasFiltroItemViewModel { Tipo = TipoFiltroCuentas.Cargo, Text = TipoMovimiento.CARGO.ToString() });
                         break;
                 }
                 if (filtros.Concepto != null)
@@ -1938,9 +1933,9 @@ namespace TorteZa.Core.ViewModels
             {
                 switch (tipo)
                 {
-                    case TipoMovimiento.Ingreso:
+                    case TipoMovimiento.ABONO:
                         return TipoMovimientoDocumentoCuenta.Abono;
-                    case TipoMovimiento.Gasto:
+                    case TipoMovimiento.CARGO:
                         return TipoMovimientoDocumentoCuenta.Cargo;
                     default:
                         return TipoMovimientoDocumentoCuenta.Todos;
