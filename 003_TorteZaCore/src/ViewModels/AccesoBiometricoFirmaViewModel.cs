@@ -291,7 +291,7 @@ public class AccesoBiometricoFirmaViewModel : BaseViewModel<AccesoBiometricoFirm
             if (finalizar)
             {
                 // Acceso con Biometrico 
-                App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.Activated;
+                App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.Touchidfiles;
                 App.RememberUser.AccesoBeltelin = App.Usuario.AccesoModoIniciacion;
                 InputParameter.UserManager.UpdateRememberUser(App.RememberUser);
                 var secureStoreService = Mvx.IoCProvider.Resolve<ISecureStorageService>();
