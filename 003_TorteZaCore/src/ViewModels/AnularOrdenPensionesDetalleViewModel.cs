@@ -52,7 +52,7 @@ namespace TorteZa.Core.ViewModels
                     IPlanesPensionesManager planesPensionesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
 
                     //En caso de que no sea ni aportación extraordinaria ni aportación recurrente ya que en ambos casos no será necesario realizar la búsqueda del detalle de la orden
-                    if (InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.APORTACION_EXTRAORDINARIA && InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionPeriodica)
+                    if (InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionPlan && InputParameter.OrdenSeleccionada.TipoOperacionPlanes != TipoOperacionPlanesEnum.AportacionPeriodica)
                     {
                         //Realizar la búsqueda de detalle de la orden
                         GetDetalleOrdenAportacionPlanResponse detalleOrdenResponse = await planesPensionesManager.GetDetalleOrdenAportacionPlan(InputParameter?.OrdenSeleccionada.Id);
