@@ -110,12 +110,12 @@ namespace TorteZa.Core.ViewModels
                 OperacionesInternetComercio = GetLocalizedText("OperacionesInternetComercio");
                 OperacionesPermitidasVisible = true;
             }
-            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional)
+            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Activado)
             {
                 OperacionesPresenciales = GetLocalizedText("OperacionesPresenciales");
                 OperacionesPermitidasVisible = true;
             }
-            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional)
+            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Activado)
             {
                 OperacionesCajero = GetLocalizedText("OperacionesCajero");
                 OperacionesPermitidasVisible = true;

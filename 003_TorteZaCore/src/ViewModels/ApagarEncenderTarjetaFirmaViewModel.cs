@@ -171,8 +171,8 @@ namespace TorteZa.Core.ViewModels
             var request = new IniciarCambiarEstadoTarjetaRequest
             {
                 NombreCreador = App.Usuario.NombreCompleto,
-                OperatoriaCajero = InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional ? TipoOperatoriaTarjeta.TipoOperatoriaCajero.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaCajero.NingunEntorno,
-                OperatoriaComercio = InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional ? TipoOperatoriaTarjeta.TipoOperatoriaComercio.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaComercio.NingunEntorno,
+                OperatoriaCajero = InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Activado ? TipoOperatoriaTarjeta.TipoOperatoriaCajero.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaCajero.NingunEntorno,
+                OperatoriaComercio = InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Activado ? TipoOperatoriaTarjeta.TipoOperatoriaComercio.NacionalInternacional : TipoOperatoriaTarjeta.TipoOperatoriaComercio.NingunEntorno,
                 OperatoriaInternet = MappingOperatoriaInternet()
 
             };

@@ -90,13 +90,13 @@ namespace TorteZa.Core.ViewModels
             }
 
             // Presential operations follow the online shops setting, not a separate one.
-            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.NacionalInternacional)
+            if (InputParameter.OperarEnComerciosElectronicos == EnumOperatoriaComercioServiceResponse.Activado)
             {
                 OperacionesPresenciales = GetLocalizedText("OperacionesPresenciales");
                 this.OperacionesPermitidasVisible = true;
             }
 
-            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.NacionalInternacional)
+            if (InputParameter.OperarEnCajeros == EnumOperatoriaCajeroServiceResponse.Activado)
             {
                 OperacionesCajero = GetLocalizedText("OperacionesCajero");
                 this.OperacionesPermitidasVisible = true;

@@ -244,8 +244,8 @@ namespace TorteZa.Core.ViewModels
                 this.RestoOperacionesInternet = true;
             }
 
-            this.OperacionesPresenciales = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.NacionalInternacional;
-            this.OperacionesCajeros = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.NacionalInternacional;
+            this.OperacionesPresenciales = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Activado;
+            this.OperacionesCajeros = TarjetaSeleccionada?.InformacionGeneral?.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Activado;
             // The master switch is on when any use is allowed. RestoOperacionesInternet is not
             // checked because it can only be on together with
             // OperacionesInternetComercioElectronico.
@@ -611,9 +611,9 @@ namespace TorteZa.Core.ViewModels
                 {
                     TarjetaSeleccionada = this.TarjetaSeleccionada,
                     Flat = InputParameter?.Flat,
-                    OperarEnCajeros = this.OperacionesCajeros ? EnumOperatoriaCajeroServiceResponse.NacionalInternacional : EnumOperatoriaCajeroServiceResponse.NingunEntorno,
+                    OperarEnCajeros = this.OperacionesCajeros ? EnumOperatoriaCajeroServiceResponse.Activado : EnumOperatoriaCajeroServiceResponse.NingunEntorno,
                     OperarEnInternet = this.GetTipoOperarInternet(),
-                    OperarEnComerciosElectronicos = this.OperacionesPresenciales ? EnumOperatoriaComercioServiceResponse.NacionalInternacional : EnumOperatoriaComercioServiceResponse.NingunEntorno
+                    OperarEnComerciosElectronicos = this.OperacionesPresenciales ? EnumOperatoriaComercioServiceResponse.Activado : EnumOperatoriaComercioServiceResponse.NingunEntorno
                 };
                 await this._navigationService.Navigate<ApagarEncenderTarjetaDetalleViewModel, ApagarEncenderTarjetaDetalleViewModelArgs>(navigationArgs);
 
