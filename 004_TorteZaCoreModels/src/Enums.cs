@@ -272,7 +272,8 @@ namespace TorteZa.Core.Models {
         Mensual = 3,
         Anual = 4,
         Quincenal,
-        Trimestral
+        Trimestral,
+        Global
     }
 
     public enum TipoGastos

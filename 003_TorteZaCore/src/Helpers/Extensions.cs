@@ -25,6 +25,11 @@ namespace TorteZa.Core.Helpers
             return double.TryParse(importe?.Trim(), NumberStyles.Number, Cultura, out var valor) ? valor : 0;
         }
 
+        public static double ToDouble(this decimal importe)
+        {
+            return (double)importe;
+        }
+
         /// <summary>The amount a text holds, 0 when it holds none.</summary>
         public static decimal ToDecimal(this string importe)
         {

@@ -373,7 +373,7 @@ namespace TorteZa.Core.ViewModels
         /// <param name="type">Type for this url</param>
         /// <param name="targetUrl">Target url to manage by type</param>
         /// <param name="isPdfBuzon">Flag to detect custom pdf buzon url</param>
-        public void Navigate(string title, TipoAccion type, string targetUrl, string claveTexto, bool isPdfBuzon = false)
+        public void Navigate(string title, TipoAccion type, string targetUrl, string claveTexto = "", bool isPdfBuzon = false)
         {
             // The PDF flag takes priority over the action type.
             if (isPdfBuzon)

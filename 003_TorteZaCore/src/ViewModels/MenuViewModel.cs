@@ -116,7 +116,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     if (contrato.Valor == App.Usuario.ContratoEnCurso)
                     {
-                        if (App.Usuario.TipoUsuario == TipoDeLogin.Empresa)
+                        if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio)
                         {
                             ContratoActualStr = string.Format(GetLocalizedText("ContratoNegocios"), contrato.Codigo);
                         }
@@ -198,7 +198,7 @@ namespace TorteZa.Core.ViewModels
             {
                 case MenuItemEnum.HazTusNumetos:
                     if (App.Usuario == null || App.Usuario.TipoUsuario == TipoDeLogin.Online || App.Usuario.EsMenorFamilia ||
-                        !operativasManager.ReglaPermitada(TipoOperativa.Simulador))
+                        !operativasManager.ReglaPermitada(TipoOperativa.General_HazTusNumeros))
                     {
                         return null;
                     }
@@ -212,9 +212,9 @@ namespace TorteZa.Core.ViewModels
                     // completely rather than sending the user to the welcome screen.
                     if (App.Usuario == null ||
                         App.Usuario.Perfil?.Configuracion?.Pfm?.Finanzas?.Activado == null ||
-                        App.Usuario.TipoUsuario == TipoDeLogin.Empresa ||
+                        App.Usuario.TipoUsuario == TipoDeLogin.Negocio ||
                         App.Usuario.TipoUsuario == TipoDeLogin.Online ||
-                        !operativasManager.ReglaPermitada(TipoOperativa.Finanzas))
+                        !operativasManager.ReglaPermitada(TipoOperativa.General_MisFinanzas))
                     {
                         return null;
                     }
@@ -234,9 +234,9 @@ namespace TorteZa.Core.ViewModels
                     textString = "MisFinanzas";
                     break;
                 case MenuItemEnum.Bizum:
-                    if (App.Usuario == null || App.Usuario.TipoUsuario == TipoDeLogin.Empresa ||
+                    if (App.Usuario == null || App.Usuario.TipoUsuario == TipoDeLogin.Negocio ||
                         App.Usuario.TipoUsuario == TipoDeLogin.Online
-                        || !operativasManager.ReglaPermitada(TipoOperativa.Bizum))
+                        || !operativasManager.ReglaPermitada(TipoOperativa.BizumHome))
                     {
                         return null;
                     }
@@ -251,7 +251,7 @@ namespace TorteZa.Core.ViewModels
                     // The entry needs at least one manager assigned. Having permissions without a
                     // manager is not enough.
                     if (App.Usuario == null || !App.Usuario.EsUsuarioParticularConPermisosOperacion() || numeroGestores == 0 ||
-                        !operativasManager.ReglaPermitada(TipoOperativa.MiGestor))
+                        !operativasManager.ReglaPermitada(TipoOperativa.Gestor_MiGestor))
                     {
                         return null;
                     }
@@ -282,8 +282,8 @@ namespace TorteZa.Core.ViewModels
                     textString = "TodasLasOperaciones";
                     break;
                 case MenuItemEnum.ContratarPrestamo:
-                    if (App.Usuario == null || App.Usuario.TipoUsuario == TipoDeLogin.Empresa ||
-                        App.Usuario.TipoUsuario == TipoDeLogin.Online || !operativasManager.ReglaPermitada(TipoOperativa.SimulacionPPI))
+                    if (App.Usuario == null || App.Usuario.TipoUsuario == TipoDeLogin.Negocio ||
+                        App.Usuario.TipoUsuario == TipoDeLogin.Online || !operativasManager.ReglaPermitada(TipoOperativa.ContratarProductos_SimularPrestamo))
                     {
                         return null;
                     }
@@ -317,7 +317,7 @@ namespace TorteZa.Core.ViewModels
                     // whose profile has no IBD contract yet.
                     if (App.Usuario != null && App.Usuario.TipoUsuario == TipoDeLogin.Online && App.Usuario.Perfil != null
                         && !App.Usuario.Perfil.Configuracion.OnboardingIbd.TieneContratoIbd
-                        && operativasManager.ReglaPermitada(TipoOperativa.OnBoardingIBD))
+                        && operativasManager.ReglaPermitada(TipoOperativa.General_HazteClienteIbd))
                     {
                         viewModel = typeof(AltaTalvotixDirectoWelcomeViewModel);
                         iconName = "ic_altaibd_menu";
@@ -545,7 +545,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         await ObtenerURLAccesibilidad();
 
-                        Navigate(GetLocalizedText("Accesibilidad"), TipoAccion.WebBrowser, AccesibilidadURL);
+                        Navigate(GetLocalizedText("Accesibilidad"), TipoAccion.ExternalWeb, AccesibilidadURL);
 
                         return;
                     }
@@ -586,7 +586,7 @@ namespace TorteZa.Core.ViewModels
                 // The stack is reset to the root view first, so each menu destination opens on a
                 // clean root. The short delay lets that presentation change settle before the next
                 // navigation is pushed.
-                _navigationService.ChangePresentation(new RootViewPresentationHint(show: true));
+                _navigationService.ChangePresentation(new RootViewPresentationHint(animated: true));
 
                 await Task.Delay(100);
 

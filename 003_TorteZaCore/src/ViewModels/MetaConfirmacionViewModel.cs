@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using static Duende.IdentityModel.OidcConstants;
 using static TorteZa.Core.ViewModels.MetaDetalleViewModel;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

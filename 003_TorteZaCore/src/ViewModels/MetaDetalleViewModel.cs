@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                var p = new RootViewPresentationHint(close: false);
+                var p = new RootViewPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(p);
             }
             catch (System.Exception ex)
@@ -86,7 +86,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                var p = new CloseWizardPresentationHint(close: false);
+                var p = new CloseWizardPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(p);
             }
             catch (System.Exception ex)

@@ -15,6 +15,7 @@ using MvvmCross.Localization;
 using MvvmCross;
 using TorteZa.Core.Services;
 using TorteZa.Core.Presenters;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -187,7 +188,7 @@ namespace TorteZa.Core.ViewModels
                 };
                 FinalizarOperacionResponse responseFinalizarFirma = await _metaManager.FinalizarAltaCuentaMetas(request);
 
-                if (responseFinalizarFirma.EstadoFirma == (EstadoFirmaCuentasMetas) EstadoFirma.FIRMADA_TODAS_FIRMAS)
+                if (responseFinalizarFirma.EstadoFirma == (EstadoFirmaCuentasMetas) EstadoFirma.Firmada)
                 {
                     IFileService _fileService = Mvx.IoCProvider.Resolve<IFileService>();
                     // Private data is cleared only after a fully signed opening and before leaving

@@ -65,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -81,7 +81,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -97,7 +97,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -128,7 +128,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -252,7 +252,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -361,7 +361,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -439,7 +439,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -515,12 +515,12 @@ namespace TorteZa.Core.ViewModels
                     // Refreshes the header afterwards because the next-appointment date and
                     // counters may have changed.
                     await InicializarDatos();
-                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MiGestorCrear_CrearCitaRealizada).LogExceptions();
+                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroSolicitarCita).LogExceptions();
                 }
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -546,13 +546,13 @@ namespace TorteZa.Core.ViewModels
                             IdGestorSeleccionado = Contacto.GestorPrincipal.Nif
                         };
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(args);
-                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MiGestorChat_Creado).LogExceptions();
+                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion).LogExceptions();
                     }
                 }
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -564,7 +564,7 @@ namespace TorteZa.Core.ViewModels
             // Opens the link only when it is present; otherwise the tap does nothing.
             if (!string.IsNullOrEmpty(opcion.EnlaceVideollamada))
             {
-                Navigate(string.Empty, TipoAccion.URL, opcion.EnlaceVideollamada);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, opcion.EnlaceVideollamada);
             }
         }
 
@@ -618,12 +618,12 @@ namespace TorteZa.Core.ViewModels
                     FiltrosAplicados = new ObservableCollection<KeyValueString>();
                     FiltrosVisible = false;
                     await LoadCitas();
-                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MiGestorCitas_TabProximasSeleccionado).LogExceptions();
+                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroConsultarProximasCitas).LogExceptions();
                 }
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -651,12 +651,12 @@ namespace TorteZa.Core.ViewModels
                     FiltrosAplicados = new ObservableCollection<KeyValueString>();
                     FiltrosVisible = false;
                     await LoadCitas();
-                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MiGestorCitas_TabPasadasSeleccionado).LogExceptions();
+                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroConsultarCitasPasadas).LogExceptions();
                 }
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -694,7 +694,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -741,7 +741,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -785,7 +785,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -1115,7 +1115,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showCustomError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {

@@ -97,7 +97,7 @@ public class MiGestorConversacionesChatViewModel : BaseViewModel<MiGestorConvers
             
             // The audit event tells an open conversation apart from an archived one. LogExceptions
             // lets a failure be logged without stopping initialisation.
-            MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(this.ConversacionActiva ? EventoAuditoriaEnum.MigestorAccesoaconversacion : EventoAuditoriaEnum.MigestorAccesoaarchivadas).LogExceptions();
+            MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(this.ConversacionActiva ? EventoAuditoriaEnum.MuroEntrarEnUnaConversacionActiva : EventoAuditoriaEnum.MuroEntrarEnUnaConversacionArchivada).LogExceptions();
         }
         catch (Exception e)
         {
@@ -805,7 +805,7 @@ public class MiGestorConversacionesChatViewModel : BaseViewModel<MiGestorConvers
                 _messenger.Publish(new MiGestorRefrescoConversacionesRequestedMessage(this));
             }
             
-            MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(tieneAdjunto ? EventoAuditoriaEnum.MigestorEnviouarchivoaconver : EventoAuditoriaEnum.MigestorEnvioarespuestaaconver).LogExceptions();
+            MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(tieneAdjunto ? EventoAuditoriaEnum.MuroCrearMensajeConDocumento : EventoAuditoriaEnum.MuroCrearMensajeSinDocumento).LogExceptions();
         }
         catch (Exception e)
         {

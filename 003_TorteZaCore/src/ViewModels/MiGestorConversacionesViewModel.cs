@@ -518,7 +518,7 @@ namespace TorteZa.Core.ViewModels
                         // The chat is opened with this screen's selected advisor. The main-advisor
                         // variant below differs only in passing GestorPrincipal's Nif.
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(args);
-                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.INICIAR_NUEVA_CONVERSACION_CHAT, null)
+                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion, null)
                             .LogExceptions();
                         // After creating a conversation, the screen returns to the active tab with
                         // default, hidden filters so the new conversation can appear in the
@@ -564,7 +564,7 @@ namespace TorteZa.Core.ViewModels
                         };
 
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(args);
-                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.INICIAR_NUEVA_CONVERSACION_CHAT, null)
+                        Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion, null)
                             .LogExceptions();
                         ArchivadasSeleccionado = false;
                         ActivasSeleccionado = true;
@@ -664,7 +664,7 @@ namespace TorteZa.Core.ViewModels
                     FiltrosAplicados = new ObservableCollection<KeyValueString>();
                     FiltrosVisible = false;
                     await LoadConversaciones();
-                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.RECUPERAR_LISTA_CONVERSACIONES_CHAT, null)
+                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroConsultarConversacionesActivas, null)
                             .LogExceptions();
                 }
             }
@@ -700,7 +700,7 @@ namespace TorteZa.Core.ViewModels
                     FiltrosAplicados = new ObservableCollection<KeyValueString>();
                     FiltrosVisible = false;
                     await LoadConversaciones();
-                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.GESTOR_ARCHIVADAS_LISTA_CONVERSACIONES, null)
+                    Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroConsultarConversacionesArchivadas, null)
                             .LogExceptions();
                 }
             }
@@ -924,7 +924,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private async Task CargarPanelGestores(IEnumerable<Gestorv2> listadoGestores, Gestorv2 detalleGestorSeleccionado)
         {
-            if (App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Gestor)
+            if (App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.GestorPersonal)
             {
                 // Puesto is upper-cased without a null check, so a missing title throws here.
                 var gestores = listadoGestores.Select(x => new MiGestorInfoContactoListItemView

@@ -44,7 +44,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The audit event is fire-and-forget: its failures are logged and never block or
                 // fail the screen.
-                Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AccesoListadoDocumentos));
+                Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroConsultaDocumentosCompartidos));
 
             }
             catch (Exception exc)
@@ -176,14 +176,14 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Business users (TipoDeLogin.Negocios) get the role from Puesto upper-cased, only the
+        /// Business users (TipoDeLogin.Negocio) get the role from Puesto upper-cased, only the
         /// technical managers in the list, and a principal manager fetched separately, which stays
         /// unset when that call returns null. Other users get a generic localized role, and their
         /// principal is the list entry whose Nif matches the active manager.
         /// </summary>
         private async Task CargarPanelGestores(IEnumerable<Gestorv2> listadoGestores, Gestorv2 detalleGestorSeleccionado)
         {
-            if (App.Usuario.TipoUsuario == TipoDeLogin.Negocios)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio)
             {
                 // Puesto.ToUpper() throws if a manager arrives without Puesto, and the whole load
                 // then goes to the Initialize error handler.
@@ -754,7 +754,7 @@ namespace TorteZa.Core.ViewModels
                             IdGestorSeleccionado = Contacto.GestorPrincipal.Nif
                         };
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(param);
-                        Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AccesoFormularioAltaConversacionMensaje));
+                        Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion));
 
                     }
                 }
@@ -789,7 +789,7 @@ namespace TorteZa.Core.ViewModels
                             IdGestorSeleccionado = Contacto.GestorSeleccionado.Nif
                         };
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(param);
-                        Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AccesoFormularioAltaConversacionMensaje));
+                        Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion));
                     }
                 }
             }
@@ -915,7 +915,7 @@ namespace TorteZa.Core.ViewModels
                     });
                 }
 
-                Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.DescargarDocumento));
+                Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroAbrirUnDocumentoCompartido));
 
             }
             catch (Exception exc)

@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: true);
+                await HandleTalvotixError(exception, navigateBack: true);
             }
             finally
             {
@@ -122,7 +122,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -250,7 +250,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -338,7 +338,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {

@@ -47,7 +47,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: true);
+                await HandleTalvotixError(exception, navigateBack: true);
             }
             finally
             {
@@ -106,7 +106,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -143,7 +143,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
         bool CanExecuteCerrarCommand()

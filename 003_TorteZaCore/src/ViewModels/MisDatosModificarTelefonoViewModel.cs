@@ -42,7 +42,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: true);
+                await HandleTalvotixError(exception, navigateBack: true);
             }
             finally
             {
@@ -95,7 +95,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -136,7 +136,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, back: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
         bool CanExecuteCancelarCommand()

@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels
 
                 // TERMINAL logins are query-only. The setter also refreshes the photo command's
                 // CanExecute.
-                NoSoloConsultas = !(App.Usuario.TipoUsuario == TipoDeLogin.TERMINAL);
+                NoSoloConsultas = !(App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta);
 
                 var ops = Mvx.IoCProvider.Resolve<IOperativasManager>();
                 // Phone changes are always disabled here. The setter raises CanExecuteChanged so
@@ -254,7 +254,7 @@ namespace TorteZa.Core.ViewModels
         public override async Task<bool> OnCancelRequested()
         {
             bool ret = true;
-            if (App.Usuario.TipoUsuario == TipoDeLogin.PARTICULARES)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Particular)
             {
                 ret = await RequestCancelConfirmationFromUser(
                 GetLocalizedSharedText("MisDatosCancelProcessMessage"),

@@ -111,7 +111,7 @@ namespace TorteZa.Core.ViewModels
                     SelectorMensual = new MisFinanzasParcialComparativaSelectorMensualViewModel(fechaDesdeMensual, fechaHastaMensual);
                     SelectorMensual.ValuesChanged += OnSelectorValuesChanged;
                     break;
-                case TipoPeriodicidad.Rangos:
+                case TipoPeriodicidad.RangoFechas:
                     var fechaDesdeRangos = DateTime.Now;
                     fechaDesdeRangos = fechaDesdeRangos.AddYears(-limiteRecuperacionAnualidades);
 
@@ -148,7 +148,7 @@ namespace TorteZa.Core.ViewModels
 
         void InitializeTextos()
         {
-            if (TipoPeriodicidad == TipoPeriodicidad.Rangos)
+            if (TipoPeriodicidad == TipoPeriodicidad.RangoFechas)
             {
                 TextoInstrucciones = GetLocalizedText("InstruccionesParaRangos");
             }
@@ -246,7 +246,7 @@ namespace TorteZa.Core.ViewModels
                     return SelectorAnual != null && SelectorAnual.IsValid();
                 case TipoPeriodicidad.Mensual:
                     return SelectorMensual != null && SelectorMensual.IsValid();
-                case TipoPeriodicidad.Rangos:
+                case TipoPeriodicidad.RangoFechas:
                     return SelectorRangos != null && SelectorRangos.IsValid();
                 default:
                     // An unknown periodicity keeps Continuar disabled, so the Build methods that
@@ -263,7 +263,7 @@ namespace TorteZa.Core.ViewModels
                     return SelectorAnual.ConvertToPeriodicidadPrimerPeriodo();
                 case TipoPeriodicidad.Mensual:
                     return SelectorMensual.ConvertToPeriodicidadPrimerPeriodo();
-                case TipoPeriodicidad.Rangos:
+                case TipoPeriodicidad.RangoFechas:
                     return SelectorRangos.ConvertToPeriodicidadPrimerPeriodo();
                 default:
                     return null;
@@ -278,7 +278,7 @@ namespace TorteZa.Core.ViewModels
                     return SelectorAnual.ConvertToPeriodicidadSegundoPeriodo();
                 case TipoPeriodicidad.Mensual:
                     return SelectorMensual.ConvertToPeriodicidadSegundoPeriodo();
-                case TipoPeriodicidad.Rangos:
+                case TipoPeriodicidad.RangoFechas:
                     return SelectorRangos.ConvertToPeriodicidadSegundoPeriodo();
                 default:
                     return null;

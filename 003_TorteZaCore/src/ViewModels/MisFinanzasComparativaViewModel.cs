@@ -172,9 +172,9 @@ public class MisFinanzasComparativaViewModel : BaseViewModel<MisFinanzasComparat
     {
         switch (periodicidad.TipoPeriodicidad)
         {
-            case TipoPeriodicidad.AnioEconomico:
+            case TipoPeriodicidad.Mensual:
                 return periodicidad.FechaInicio.ToString("MMMM yyyy", _formatProvider);
-            case TipoPeriodicidad.AcumuladoAnual:
+            case TipoPeriodicidad.Anual:
                 return periodicidad.FechaInicio.Year.ToString();
             default:
                 string mesInicio = periodicidad.FechaInicio.ToString("dd MMM yyyy", _formatProvider);

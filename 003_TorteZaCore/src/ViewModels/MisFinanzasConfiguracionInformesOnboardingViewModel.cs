@@ -50,16 +50,16 @@ namespace TorteZa.Core.ViewModels
                 await _delegado.LoadConfiguracionCuentas();
                 await _delegado.LoadConfiguracionTarjetas();
 
-                if (this.PeriodicidadSeleccionada == TipoPeriodicidad.ANUAL)
+                if (this.PeriodicidadSeleccionada == TipoPeriodicidad.Anual)
                 {
                     PeriodicidadAnualSeleccionado = true;
                 }
-                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.MENSUAL)
+                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.Mensual)
                 {
                     PeriodicidadMensualSeleccionado = true;
 
                 }
-                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.RANGO_FECHAS)
+                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.RangoFechas)
                 {
                     PeriodicidadRangoFechasSeleccionada = true;
                     PeriodicidadRangoFechasSeleccionado = true;
@@ -240,7 +240,7 @@ namespace TorteZa.Core.ViewModels
                 PeriodicidadRangoFechasSeleccionado = false;
                 FechaDesde = null;
                 FechaHasta = null;
-                PeriodicidadSeleccionada = TipoPeriodicidad.MENSUAL;
+                PeriodicidadSeleccionada = TipoPeriodicidad.Mensual;
             }
         }
         #endregion
@@ -272,7 +272,7 @@ namespace TorteZa.Core.ViewModels
                 PeriodicidadRangoFechasSeleccionado = false;
                 FechaDesde = null;
                 FechaHasta = null;
-                PeriodicidadSeleccionada = TipoPeriodicidad.ANUAL;
+                PeriodicidadSeleccionada = TipoPeriodicidad.Anual;
             }
         }
         #endregion
@@ -307,7 +307,7 @@ namespace TorteZa.Core.ViewModels
                     PeriodicidadAnualSeleccionado = false;
                     FechaDesde = null;
                     FechaHasta = null;
-                    PeriodicidadSeleccionada = TipoPeriodicidad.RANGO_FECHAS;
+                    PeriodicidadSeleccionada = TipoPeriodicidad.RangoFechas;
                 }
             }
             catch (Exception e)
@@ -394,7 +394,7 @@ namespace TorteZa.Core.ViewModels
         {
             if (FechaDesde != null && FechaHasta != null)
             {
-                PeriodicidadSeleccionada = TipoPeriodicidad.RANGO_FECHAS;
+                PeriodicidadSeleccionada = TipoPeriodicidad.RangoFechas;
                 RangoFechaInicio = (DateTime)FechaDesde;
                 RangoFechaFin = (DateTime)FechaHasta;
                 PeriodicidadRangoFechasSeleccionada = true;

@@ -34,9 +34,9 @@ namespace TorteZa.Core.ViewModels
 			_productsManager = productsManager;
 			_currentState = new MisFinanzasDetalleCategoriaConMovimientosCurrentState()
 			{
-				Periodicidad = new PeriodicidadFinanzas(TipoPeriodicidad.Mes),
+				Periodicidad = new PeriodicidadFinanzas(TipoPeriodicidad.Mensual),
 				FechaSeleccionada = DateTime.Today,
-				TipoSerie = MisFinanzasTipoSerieEnum.Gasto
+				TipoSerie = MisFinanzasTipoSerieEnum.Gastos
 			};
 			_eventoManager = eventoManager;
 		}
@@ -64,7 +64,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, forceNavigateToError: true);
+				await this.HandleTalvotixError(ex, navigateBack: true);
 			}
 			finally
 			{
@@ -83,16 +83,16 @@ namespace TorteZa.Core.ViewModels
 				// Value throws when InputParameter is null.
 				IsExcluido = (this.InputParameter?.IsExcluido).Value;
 				TipoSerie = _currentState.TipoSerie;
-				EsIngreso = TipoSerie == MisFinanzasTipoSerieEnum.Ingreso;
+				EsIngreso = TipoSerie == MisFinanzasTipoSerieEnum.Ingresos;
 				Categoria = GetNombreCategoriaOrDefault(_currentState.CategoriaId);
 				CategoriaId = _currentState.CategoriaId;
 
 				switch (TipoSerie)
 				{
-					case MisFinanzasTipoSerieEnum.Ingreso:
+					case MisFinanzasTipoSerieEnum.Ingresos:
 						TituloGrafica = GetLocalizedSharedText("Ingresos");
 						break;
-					case MisFinanzasTipoSerieEnum.Gasto:
+					case MisFinanzasTipoSerieEnum.Gastos:
 						TituloGrafica = GetLocalizedSharedText("Gastos");
 						break;
 					case MisFinanzasTipoSerieEnum.Excluidos:
@@ -115,14 +115,14 @@ namespace TorteZa.Core.ViewModels
 				// later end date. Trimester is never shifted, so it does not need undoing.
 				if (saltosPeriodoAtras > 0)
 				{
-					if (periodo == TipoPeriodicidad.Mes)
+					if (periodo == TipoPeriodicidad.Mensual)
 						_currentState.FechaSeleccionada = _currentState.FechaSeleccionada.AddMonths(-saltosPeriodoAtras);
-					else if (periodo == TipoPeriodicidad.Anio)
+					else if (periodo == TipoPeriodicidad.Anual)
 						_currentState.FechaSeleccionada = _currentState.FechaSeleccionada.AddYears(-saltosPeriodoAtras);
 				}
 				InformeFinanzas.SetFechaSeleccionada(_currentState.FechaSeleccionada);
 				await InitMovimientos();
-				_eventoManager.RegistrarEvento(EventoAuditoriaEnum.Consulta_pfm_detalle_categoria).LogExceptions();
+				_eventoManager.RegistrarEvento(EventoAuditoriaEnum.MFVerDetalleCategoria).LogExceptions();
 
 				// This runs after the data has loaded, because ActualizarModoDiscreto refreshes
 				// the total and the movement rows that loading has just built.
@@ -132,7 +132,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, forceNavigateToError: true);
+				await this.HandleTalvotixError(ex, navigateBack: true);
 			}
 			finally
 			{
@@ -155,7 +155,7 @@ namespace TorteZa.Core.ViewModels
 			// -> Periodicidad año: desplazaremos la fecha máxima al primer período disponible (fin gráfica) cuando no todos los años de la gráfica están habilitados
 			switch (tipoPeriodicidad)
 			{
-				case TipoPeriodicidad.Mes:
+				case TipoPeriodicidad.Mensual:
 					// Months from the first charted month to the selected month. With a two-year
 					// window and today in May 2025, the start is June 2023, and a selection in
 					// August 2023 gives (2023-2023)*12 + 8-6 = 2, so the date moves 1 month
@@ -183,7 +183,7 @@ namespace TorteZa.Core.ViewModels
 					break;
 				// For years only the first two years of the window are shifted, by 2 and 1, so the
 				// selected year plus the one or two before it stay inside the window.
-				case TipoPeriodicidad.Anio:
+				case TipoPeriodicidad.Anual:
 					if (_currentState.FechaSeleccionada.Year == inicioFechaMinimaGrafica.Year)
 					{
 						saltosPeriodo = 2;
@@ -870,11 +870,11 @@ namespace TorteZa.Core.ViewModels
 			// When the series type matches no case, valores stays null and FirstOrDefault throws.
 			switch (_currentState.TipoSerie)
 			{
-				case MisFinanzasTipoSerieEnum.Ingreso:
+				case MisFinanzasTipoSerieEnum.Ingresos:
 					TotalSeleccionadoLabel = GetLocalizedText("Ingresos");
 					valores = InformeFinanzas.Ingresos.Valores;
 					break;
-				case MisFinanzasTipoSerieEnum.Gasto:
+				case MisFinanzasTipoSerieEnum.Gastos:
 					TotalSeleccionadoLabel = GetLocalizedText("Gastos");
 					valores = InformeFinanzas.Gastos.Valores;
 					break;
@@ -958,7 +958,7 @@ namespace TorteZa.Core.ViewModels
 				{
 					// An empty result shows the year message only for yearly periods. Every other
 					// period type, trimester included, gets the month message.
-					if (_currentState.Periodicidad.TipoPeriodicidad == TipoPeriodicidad.Anio)
+					if (_currentState.Periodicidad.TipoPeriodicidad == TipoPeriodicidad.Anual)
 						NoDataStr = "No existen movimientos para el año seleccionado";
 					else
 						NoDataStr = "No existen movimientos para el mes seleccionado";

@@ -527,7 +527,7 @@ public class MisFinanzasDetalleCategoriaViewModel : BaseReturnableWizardViewMode
                 TotalSeleccionadoLabel = GetLocalizedText("Gastos");
                 puntosGrafico = InformeFinanzas.Gastos.Valores;
                 break;
-            case MisFinanzasTipoSerieEnum.Netos:
+            case MisFinanzasTipoSerieEnum.Neto:
                 TotalSeleccionadoLabel = GetLocalizedText("Netos");
                 puntosGrafico = InformeFinanzas.Netos.Valores;
                 break;

@@ -250,7 +250,7 @@ namespace TorteZa.Core.ViewModels
                 case TipoPeriodicidad.Semanal:
                     return CalculateInfoFechasSemanal(fecha, _formatProvider);
 
-                case TipoPeriodicidad.Rango:
+                case TipoPeriodicidad.RangoFechas:
                     return CalculateInfoFechasRangos(periodicidad, _formatProvider);
 
                 default:

@@ -345,14 +345,14 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
     {
         var fechaInicio = PrimerPeriodoFechaInicio;
         var fechaFin = PrimerPeriodoFechaFin;
-        return new PeriodicidadFinanzas() { TipoPeriodicidad = TipoPeriodicidad.Personalizada, FechaInicio = fechaInicio, FechaFin = fechaFin };
+        return new PeriodicidadFinanzas() { TipoPeriodicidad = TipoPeriodicidad.RangoFechas, FechaInicio = fechaInicio, FechaFin = fechaFin };
     }
 
     public PeriodicidadFinanzas ConvertToPeriodicidadSegundoPeriodo()
     {
         var fechaInicio = SegundoPeriodoFechaInicio;
         var fechaFin = SegundoPeriodoFechaFin;
-        return new PeriodicidadFinanzas() { TipoPeriodicidad = TipoPeriodicidad.Personalizada, FechaInicio = fechaInicio, FechaFin = fechaFin };
+        return new PeriodicidadFinanzas() { TipoPeriodicidad = TipoPeriodicidad.RangoFechas, FechaInicio = fechaInicio, FechaFin = fechaFin };
     }
 
     #endregion

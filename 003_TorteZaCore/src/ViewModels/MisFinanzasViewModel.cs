@@ -112,7 +112,7 @@ namespace TorteZa.Core.ViewModels
 
                 IOperativasManager reglasAccesoManager = Mvx.IoCProvider.Resolve<IOperativasManager>();
 
-                MostrarMetas = reglasAccesoManager.ReglaPermitada(TipoOperativa.CuentaMeta);
+                MostrarMetas = reglasAccesoManager.ReglaPermitada(TipoOperativa.ContratarProductos_CuentaMetas);
 
                 OcultarInfoSensible = App.OcultarInfoSensibleGeneral.HasValue ? App.OcultarInfoSensibleGeneral.Value : false;
 
@@ -398,12 +398,12 @@ namespace TorteZa.Core.ViewModels
                     informeFavorito = graficasFavoritas.FirstOrDefault(i => i.TipoInforme == TipoInformePfm.IngresosGastos);
                     informeViewModel.Favorito = informeFavorito != null;
                     break;
-                case TipoInformePfm.GastosPorDistribucion:
-                case TipoInformePfm.GastosPorDistribucionAñoActual:
-                case TipoInformePfm.EvolucionPorCategorias:
+                case TipoInformePfm.DistribucionGastoMes:
+                case TipoInformePfm.DistribucionGastoAño:
+                case TipoInformePfm.DistribucionGastoSemana:
                     // All three distribution-type reports share one favourite flag, so any of them
                     // being saved marks this report as favourite.
-                    informeFavorito = graficasFavoritas.FirstOrDefault(i => i.TipoInforme == TipoInformePfm.EvolucionPorCategorias || i.TipoInforme == TipoInformePfm.GastosPorDistribucion || i.TipoInforme == TipoInformePfm.GastosPorDistribucionAñoActual);
+                    informeFavorito = graficasFavoritas.FirstOrDefault(i => i.TipoInforme == TipoInformePfm.DistribucionGastoSemana || i.TipoInforme == TipoInformePfm.DistribucionGastoMes || i.TipoInforme == TipoInformePfm.DistribucionGastoAño);
                     informeViewModel.Favorito = informeFavorito != null;
                     break;
                 case TipoInformePfm.RankingGastos:
@@ -484,9 +484,9 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 if (!InformeFinanzasPorDistribucion.Favorito)
-                    await ExecuteSeleccionarInformeFavoritoCommand(TipoInformePfm.GastosPorDistribucion);
+                    await ExecuteSeleccionarInformeFavoritoCommand(TipoInformePfm.DistribucionGastoMes);
                 else
-                    await ExecuteBorrarInformeFavoritoCommand(TipoInformePfm.GastosPorDistribucion);
+                    await ExecuteBorrarInformeFavoritoCommand(TipoInformePfm.DistribucionGastoMes);
             }
             catch (Exception ex)
             {
@@ -566,9 +566,9 @@ namespace TorteZa.Core.ViewModels
                     case TipoInformePfm.RankingGastos:
                         InformeRankingGastos.Favorito = true;
                         break;
-                    case TipoInformePfm.EvolucionPorCategorias:
-                    case TipoInformePfm.GastosPorDistribucion:
-                    case TipoInformePfm.GastosPorDistribucionAñoActual:
+                    case TipoInformePfm.DistribucionGastoSemana:
+                    case TipoInformePfm.DistribucionGastoMes:
+                    case TipoInformePfm.DistribucionGastoAño:
                         InformeFinanzasPorDistribucion.Favorito = true;
                         break;
                     default:
@@ -613,9 +613,9 @@ namespace TorteZa.Core.ViewModels
                     case TipoInformePfm.RankingGastos:
                         InformeRankingGastos.Favorito = false;
                         break;
-                    case TipoInformePfm.EvolucionPorCategorias:
-                    case TipoInformePfm.GastosPorDistribucion:
-                    case TipoInformePfm.GastosPorDistribucionAñoActual:
+                    case TipoInformePfm.DistribucionGastoSemana:
+                    case TipoInformePfm.DistribucionGastoMes:
+                    case TipoInformePfm.DistribucionGastoAño:
                         InformeFinanzasPorDistribucion.Favorito = false;
                         break;
                     default:
@@ -2248,7 +2248,7 @@ namespace TorteZa.Core.ViewModels
             {
                 new Enlace(0, "Traspaso entre\nMetas", string.Empty, "icon_transfer_bag_inverse", new Accion
                 {
-                    Tipo = TipoAccion.MenuLateral,
+                    Tipo = TipoAccion.InternalPage,
                     Texto = "TraspasoMeta",
                     Valor = "app:Metas",
                     CommandToExecute = TraspasoMetaViewModelCommand

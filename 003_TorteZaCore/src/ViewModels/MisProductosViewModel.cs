@@ -280,7 +280,7 @@ namespace TorteZa.Core.ViewModels
                                 }
                             }
 
-                            bool existePermisos = Mvx.IoCProvider.Resolve<IOperativasManager>().ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.PfMResumenMetas);
+                            bool existePermisos = Mvx.IoCProvider.Resolve<IOperativasManager>().ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.ContratarProductos_CuentaMetas);
                             if (existePermisos)
                             {
                                 MisFinanzasViewModelArgs mfVMPArgs = new MisFinanzasViewModelArgs()
@@ -587,8 +587,8 @@ namespace TorteZa.Core.ViewModels
             if (App.Usuario.TipoUsuario != TipoDeLogin.Corporativo)
             {
                 // The id is taken before Add, so with 3 featured links the new one gets id 3.
-                enlaces.Add(new Enlace(id: enlaces.Count, nombre: "Configurar Op. destacadas", valor: string.Empty, icono: "icon_retencion_inverse",
-                 accion: new Accion(tipoAccion: TipoAccion.NavegacionPestana, nombreCorto: "EditarOperacionesDestacadas", valor: "app:EditarOperacionesDestacadas", accionCommand: null)));
+                enlaces.Add(new Enlace(orden: enlaces.Count, titulo: "Configurar Op. destacadas", descripcion: string.Empty, icono: "icon_retencion_inverse",
+                 accion: new Accion(tipo: TipoAccion.InternalPage, texto: "EditarOperacionesDestacadas", valor: "app:EditarOperacionesDestacadas", accionAEjecutar: null)));
             }
 
             Operations = enlaces;

@@ -42,7 +42,7 @@ namespace TorteZa.Core.ViewModels
                 ContadorComprasDiarias = 2;
                 // Only credit cards show the monthly credit limit, and that row also shifts the
                 // other two counters up by one.
-                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.Credito;
+                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.CREDITO;
 
                 // Both the card type and a present credit limit are required; a credit card with
                 // no limit data keeps counters 2 and 3.
@@ -286,7 +286,7 @@ namespace TorteZa.Core.ViewModels
                    GetLocalizedSharedText("WizardCancelTitle"),
                    GetLocalizedSharedText("WizardCancelYes"),
                    GetLocalizedSharedText("WizardCancelNo"))
-                   ? await _navigationService.ChangePresentation(new RootViewPresentationHint(forceClosePresentation: false))
+                   ? await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false))
                    : false;
         }
 

@@ -105,7 +105,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
 
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(forceClosePresentation: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
 
             }
             catch (Exception ex)
@@ -128,12 +128,12 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public override async Task OnBackNavigation()
         {
-            await _navigationService.ChangePresentation(new RootViewPresentationHint(forceClosePresentation: false));
+            await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
 
         public override async Task<bool> OnCancelRequested()
         {
-            return await _navigationService.ChangePresentation(new RootViewPresentationHint(forceClosePresentation: false));
+            return await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
     }
 }

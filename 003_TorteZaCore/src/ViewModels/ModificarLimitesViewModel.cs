@@ -110,7 +110,7 @@ namespace TorteZa.Core.ViewModels
             // Only credit cards have a monthly credit limit. For other cards MostrarLimiteCredito
             // stays false, as reset by card selection, and that section is skipped when the next
             // step is built.
-            if (TarjetaSeleccionada.Tipo == TipoTarjeta.TCREDITO)
+            if (TarjetaSeleccionada.Tipo == TipoTarjeta.CREDITO)
             {
                 TituloCredito = GetLocalizedText("MensualCredito");
                 // Display text for the current limit. It relies on AmountViewModel's string
@@ -272,7 +272,7 @@ namespace TorteZa.Core.ViewModels
             {
                 IsBusy = true;
                 // Non-credit cards have no credit section, so the flow starts at purchases.
-                if (TarjetaSeleccionada.Tipo == TipoTarjeta.TCREDITO)
+                if (TarjetaSeleccionada.Tipo == TipoTarjeta.CREDITO)
                 {
                     LimiteCreditoExpanded = true;
                 }
@@ -845,12 +845,12 @@ namespace TorteZa.Core.ViewModels
         /// Ordinal of the daily purchases section on screen. Credit cards show the monthly credit
         /// section first, so purchases is third for them and second otherwise.
         /// </summary>
-        public int ContadorComprasDiarias => TarjetaSeleccionada.Tipo == TipoTarjeta.TCREDITO ? 3 : 2;
+        public int ContadorComprasDiarias => TarjetaSeleccionada.Tipo == TipoTarjeta.CREDITO ? 3 : 2;
 
         /// <summary>
         /// Ordinal of the ATM section, one after purchases.
         /// </summary>
-        public int ContadorCajeros => TarjetaSeleccionada.Tipo == TipoTarjeta.TCREDITO ? 4 : 3;
+        public int ContadorCajeros => TarjetaSeleccionada.Tipo == TipoTarjeta.CREDITO ? 4 : 3;
 
         #endregion
 

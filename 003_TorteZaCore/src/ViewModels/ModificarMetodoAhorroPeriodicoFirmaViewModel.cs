@@ -159,7 +159,7 @@ public class ModificarMetodoAhorroPeriodicoFirmaViewModel : BaseWizardViewModel<
                 FechaComienzo = transferenciaEncontrada.FechaComienzo,
                 IdTransferencia = transferenciaEncontrada.Id,
                 Importe = transferenciaEncontrada.Importe,
-                Periodicidad = transferenciaEncontrada.Periodicidad.Value.ToString() == "Mensual" ? Periodicidad.M : Periodicidad.S,
+                Periodicidad = transferenciaEncontrada.Periodicidad.Value.ToString() == "Mensual" ? Periodicidad.Mensual : Periodicidad.Semanal,
                 IdMeta = InputParameter!.Meta.Id,
             };
             responseIniciar = await _operativasMetasManager.IniciarOperacionModificarTransferenciasAsociadas(request);
@@ -196,7 +196,7 @@ public class ModificarMetodoAhorroPeriodicoFirmaViewModel : BaseWizardViewModel<
 
             // Any state other than OK is treated as a failure, but the user still goes to the
             // confirmation screen, with HasError carrying the outcome.
-            bool isError = respuesta.EstadoFirma != EstadoFirmaCuentasMetas.OK;
+            bool isError = respuesta.EstadoFirma != EstadoFirmaCuentasMetas.Aceptada;
             if (isError == false)
             {
                 // Private data is deleted only after a successful signature.

@@ -199,7 +199,7 @@ namespace TorteZa.Core.ViewModels
 				var finalizarOperacionResponseFirma = await _operativasMetasManager.FinalizarModificarAhorroPorcentualMeta(request);
                 // Anything other than Firmado, including pending states, counts as a failure on
                 // the result screen.
-                var error = finalizarOperacionResponseFirma.EstadoFirma != EstadoFirmaOperacionesMeta.Firmado;
+                var error = finalizarOperacionResponseFirma.EstadoFirma != EstadoFirmaOperacionesMeta.Aceptada;
 
                 if (!error)
                 {

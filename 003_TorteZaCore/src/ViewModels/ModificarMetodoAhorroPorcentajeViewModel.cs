@@ -210,7 +210,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -239,7 +239,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -274,7 +274,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -305,7 +305,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -358,7 +358,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -386,7 +386,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -429,7 +429,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -565,7 +565,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

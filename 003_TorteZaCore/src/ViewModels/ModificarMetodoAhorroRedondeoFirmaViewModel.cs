@@ -182,7 +182,7 @@ public class ModificarMetodoAhorroRedondeoFirmaViewModel : BaseWizardViewModel<M
 
             // Anything other than AltaCompletada is reported as an error, including states that
             // are neither complete nor failed.
-            bool hasError = resultado.EstadoFirma != EstadoFirmaOperacionesMeta.AltaCompletada;
+            bool hasError = resultado.EstadoFirma != EstadoFirmaOperacionesMeta.Aceptada;
 
             if (!hasError)
             {

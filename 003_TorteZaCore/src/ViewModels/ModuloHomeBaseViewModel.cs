@@ -65,8 +65,8 @@ namespace TorteZa.Core.ViewModels
 
         public bool EsUsuarioParticular => App.Usuario.EsUsuarioParticularConPermisosOperacion();
 
-        public bool EsUsuarioTarjeta => App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Tarjetas;
+        public bool EsUsuarioTarjeta => App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Tarjeta;
 
-        public bool EsUsuarioNegocios => App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocios;
+        public bool EsUsuarioNegocios => App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio;
     }   
 }

@@ -81,9 +81,9 @@ public class ModuloHomeProductoMarketingViewModel : ModuloHomeBaseViewModel
 		get {
 			return TipoSeccion switch
 			{
-				TipoSeccionEnum.Tecnologia => "productos tecnologicos y del hogar",
-				TipoSeccionEnum.Experiencias => "entradas",
-				TipoSeccionEnum.Ocio => "descuentos",
+				TipoSeccionEnum.ProductosTecnologicos => "productos tecnologicos y del hogar",
+				TipoSeccionEnum.Entradas => "entradas",
+				TipoSeccionEnum.Descuentos => "descuentos",
 				_ => "otros"
 			};
 		}

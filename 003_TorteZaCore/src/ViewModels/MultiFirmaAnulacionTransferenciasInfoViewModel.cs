@@ -9,6 +9,8 @@ using MvvmCross.Commands;
 using System.Collections.Generic;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -261,7 +263,7 @@ namespace TorteZa.Core.ViewModels
                 ObtenerRecursoResponse response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // Opens the base web banking address read from configuration, then closes this
                 // screen.
-                Navigate(String.Empty, TipoAccion.AccionWeb, response.Recurso);
+                Navigate(String.Empty, TipoAccion.ExternalWeb, response.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -250,13 +250,13 @@ public class MultiFirmaCambiarCuentaCargoDomiciliacionInfoViewModel : BaseWizard
             
             var response = await configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
 
-            Navigate(string.Empty, TipoAccion.navegacionUrl, response.Recurso, string.Empty, externNavigation:false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, isPdfBuzon:false);
             
             await _navigationService.Close(this);
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 
@@ -281,7 +281,7 @@ public class MultiFirmaCambiarCuentaCargoDomiciliacionInfoViewModel : BaseWizard
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 
@@ -312,7 +312,7 @@ public class MultiFirmaCambiarCuentaCargoDomiciliacionInfoViewModel : BaseWizard
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 

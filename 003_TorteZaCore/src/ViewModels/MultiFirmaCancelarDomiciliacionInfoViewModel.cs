@@ -254,13 +254,13 @@ public class MultiFirmaCancelarDomiciliacionInfoViewModel : BaseWizardViewModel<
             
             var response = await configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
 
-            Navigate(string.Empty, TipoAccion.navegacionUrl, response.Recurso, string.Empty, externNavigation:false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, isPdfBuzon:false);
             
             await _navigationService.Close(this);
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 
@@ -285,7 +285,7 @@ public class MultiFirmaCancelarDomiciliacionInfoViewModel : BaseWizardViewModel<
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 
@@ -316,7 +316,7 @@ public class MultiFirmaCancelarDomiciliacionInfoViewModel : BaseWizardViewModel<
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, wasCritical: false);
+            await HandleTalvotixError(ex, navigateBack: false);
         }
     }
 

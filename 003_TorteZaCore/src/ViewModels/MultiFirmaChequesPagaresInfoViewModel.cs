@@ -9,6 +9,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -309,9 +310,9 @@ namespace TorteZa.Core.ViewModels
                 // The web banking address is read from configuration under the "BancaWeb.Url.Base"
                 // key on every use, not cached.
                 Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.ObtenerRecursoResponse response = await configManager.ObtenerRecurso("BancaWeb.Url.Base");
-                // TipoAccion.Enlace with the resolved address opens it as a link. The address
+                // TipoAccion.ExternalWeb with the resolved address opens it as a link. The address
                 // comes only from the configuration response.
-                Navigate(string.Empty, TipoAccion.Enlace, response.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, false);
 
                 // The screen closes only after the link has been dispatched. If fetching the
                 // address throws, the screen stays open.
@@ -321,7 +322,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Failures here are handled with showError: false, so the user stays on this
                 // screen.
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -346,7 +347,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -377,7 +378,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

@@ -9,6 +9,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -362,7 +363,7 @@ namespace TorteZa.Core.ViewModels
                 // The web banking address is looked up under the "BancaWeb.Url.Base" configuration
                 // key on every use.
                 Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion.ObtenerRecursoResponse response = await configManager.ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.Enlace, response.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, false);
 
                 // The screen closes only after the link has been dispatched. If the lookup throws,
                 // the screen stays open.
@@ -371,7 +372,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Failures are handled with showError: false, and the user remains on this screen.
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -396,7 +397,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -427,7 +428,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

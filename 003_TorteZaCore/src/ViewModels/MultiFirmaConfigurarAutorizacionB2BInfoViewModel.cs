@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -88,7 +89,7 @@ namespace TorteZa.Core.ViewModels
                 this.ReferenciaMandato = response.ReferenciaMandato;
                 // Only TOTAL_PARCIAL counts as discrete; that branch alone reads the specific
                 // authorization for expiry date and amount.
-                this.EsDiscreta = response.TipoAutorizacionNueva == TipoAutorizacion.TOTAL_PARCIAL;
+                this.EsDiscreta = response.TipoAutorizacionNueva == TipoAutorizacion.Especifica;
                 if (this.EsDiscreta)
                 {
                     // In the discrete branch the charge account is shown as received, while the
@@ -214,7 +215,7 @@ namespace TorteZa.Core.ViewModels
                 // Reads the web banking base URL from remote configuration; a null response throws
                 // on Recurso and is reported via the catch.
                 ObtenerRecursoResponse recurso = await manager.ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.UrlExterna, recurso.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, recurso.Recurso, string.Empty, false);
                 // This screen closes after the external URL is opened, so returning to the app
                 // does not land back on it.
                 await _navigationService.Close(this);

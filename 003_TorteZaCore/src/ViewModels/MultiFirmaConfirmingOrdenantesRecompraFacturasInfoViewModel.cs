@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -190,7 +191,7 @@ namespace TorteZa.Core.ViewModels
                 // The web banking base URL comes from remote configuration, and a null response is
                 // reported through the catch.
                 ObtenerRecursoResponse recurso = await manager.ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.UrlExterna, recurso.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, recurso.Recurso, string.Empty, false);
                 // This screen closes after the external URL is launched.
                 await _navigationService.Close(this);
 

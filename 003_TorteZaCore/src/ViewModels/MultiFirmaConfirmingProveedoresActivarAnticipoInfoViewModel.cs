@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -288,7 +289,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The browser is opened before this screen closes, so returning from web banking
                 // does not come back to the detail.
-                Navigate(string.Empty, TipoAccion.NavegadorInterno, url.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.InternalWeb, url.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -290,7 +291,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The browser opens before this screen closes, so coming back does not return to
                 // the detail.
-                Navigate(string.Empty, TipoAccion.NavegadorInterno, url.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.InternalWeb, url.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

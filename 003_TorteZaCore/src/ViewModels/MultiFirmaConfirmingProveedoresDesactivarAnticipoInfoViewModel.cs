@@ -15,6 +15,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ConfirmingProveedores;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -165,7 +166,7 @@ namespace TorteZa.Core.ViewModels
                 // requested.
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(string.Empty, TipoAccion.ExternalLink, response.Recurso, string.Empty);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty);
 
                 await _navigationService.Close(this);
             }

@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using TorteZa.Core.Helpers;
 using MvvmCross;
 using MvvmCross.Commands;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -176,7 +177,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(string.Empty, TipoAccion.ExternalLink, response.Recurso, string.Empty);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty);
 
                 await _navigationService.Close(this);
             }

@@ -11,6 +11,7 @@ using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -161,7 +162,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: true, typeError: "Client Operation");
+                await HandleTalvotixError(e, navigateBack: true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -188,7 +189,7 @@ namespace TorteZa.Core.ViewModels
                 // command runs.
                 ObtenerRecursoResponse _recursoResponse =  await _configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(slash: string.Empty, TipoAccion.WebExterna, uri: _recursoResponse.Recurso);
+                Navigate(title: string.Empty, TipoAccion.ExternalWeb, targetUrl: _recursoResponse.Recurso);
                 // This screen is closed only after the external navigation has been requested. A
                 // failure in either step goes to the error handler and leaves the screen open.
                 await _navigationService.Close(this);

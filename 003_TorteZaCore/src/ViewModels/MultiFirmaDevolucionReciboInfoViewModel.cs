@@ -15,6 +15,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -219,7 +221,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: true, typeError: "Client Operation");
+                await HandleTalvotixError(e, navigateBack: true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -285,7 +287,7 @@ namespace TorteZa.Core.ViewModels
 
                 // This screen is closed only after the external navigation has been requested. A
                 // failure in either step goes to the error handler and leaves the screen open.
-                Navigate(slash: string.Empty, TipoAccion.WebExterna, uri: _recursoResponse.Recurso);
+                Navigate(title: string.Empty, TipoAccion.ExternalWeb, targetUrl: _recursoResponse.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception exception)

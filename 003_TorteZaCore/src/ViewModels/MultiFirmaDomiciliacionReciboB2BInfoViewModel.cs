@@ -10,6 +10,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
 using System.Text.RegularExpressions;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -163,7 +164,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var configResponse = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, Models.TipoAccion.NavegacionBancaWeb, configResponse.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, configResponse.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

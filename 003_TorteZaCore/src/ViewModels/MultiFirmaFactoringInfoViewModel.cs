@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -318,7 +319,7 @@ namespace TorteZa.Core.ViewModels
                 var managerConfiguracion = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
                 var recursos = await managerConfiguracion.ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(string.Empty, TipoAccion.Web, recursos.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, recursos.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -11,6 +11,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Ficheros;
 using MvvmCross;
 using MvvmCross.Commands;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -288,7 +289,7 @@ namespace TorteZa.Core.ViewModels
                 var url = await Mvx.IoCProvider.Resolve<TorteZa.Core.JaltatixManagers.IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // The address is opened externally, and this screen is then closed. When the user
                 // comes back to the app, the detail screen is no longer on top.
-                Navigate("", TipoAccion.Externa, url.Recurso, "", false);
+                Navigate("", TipoAccion.ExternalWeb, url.Recurso, "", false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

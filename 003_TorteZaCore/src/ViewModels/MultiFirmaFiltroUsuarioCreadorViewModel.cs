@@ -104,7 +104,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMewssage: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -285,7 +285,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMewssage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -312,7 +312,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMewssage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         #endregion

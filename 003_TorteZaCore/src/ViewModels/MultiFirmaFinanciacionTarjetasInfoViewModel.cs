@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -185,7 +186,7 @@ namespace TorteZa.Core.ViewModels
                 IConfiguracionManager configuracionManager = MvvmCross.Mvx.IoCProvider.Resolve<IConfiguracionManager>();
                 ObtenerRecursoResponse recurso =
                     await configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.URLNativo, recurso.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, recurso.Recurso);
                 // Closing comes after Navigate so the external URL is already requested when this
                 // view model leaves the stack.
                 await _navigationService.Close(this);

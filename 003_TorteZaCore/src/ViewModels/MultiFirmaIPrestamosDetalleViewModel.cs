@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -291,7 +292,7 @@ namespace TorteZa.Core.ViewModels
                     .ObtenerRecurso("BancaWeb.Url.Base");
                 // Opens the configured web banking base URL and then closes this screen. A failed
                 // resource lookup is handled without closing the screen.
-                Navigate(string.Empty, TipoAccion.NavegarAUrl, obtenerRecursoRequest.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, obtenerRecursoRequest.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

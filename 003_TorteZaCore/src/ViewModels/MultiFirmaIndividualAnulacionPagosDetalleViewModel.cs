@@ -15,6 +15,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.AEAT;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.SeguridadSocial;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos.AnulacionTasasTributosRecibos;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -399,7 +401,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var ObtenerRecursoResponse = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.Navegar, ObtenerRecursoResponse.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, ObtenerRecursoResponse.Recurso, string.Empty, false);
 
                 await _navigationService.Close(this);
             }

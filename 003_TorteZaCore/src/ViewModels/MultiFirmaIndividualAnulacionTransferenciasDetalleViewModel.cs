@@ -13,6 +13,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -258,7 +260,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var ObtenerRecursoResponse = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.Navegar, ObtenerRecursoResponse.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, ObtenerRecursoResponse.Recurso, string.Empty, false);
 
                 await _navigationService.Close(this);
             }

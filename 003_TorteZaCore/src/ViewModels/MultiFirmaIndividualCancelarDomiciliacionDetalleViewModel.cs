@@ -210,7 +210,7 @@ namespace TorteZa.Core.ViewModels
                 // The browser target is the configuration resource under this key. A failed lookup
                 // goes to HandleTalvotixError, and the screen stays open.
                 ObtenerRecursoResponse response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, Models.TipoAccion.AbrirNavegadorExterno, response.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, response.Recurso);
                 // The detail screen closes only after the browser navigation has been requested.
                 await _navigationService.Close(this);
             }

@@ -289,7 +289,7 @@ public class
 
             // The web banking address is read from configuration every time the command runs; this
             // screen closes after the navigation call is made.
-            Navigate(string.Empty, TipoAccion.WEB, urlBancaWeb.Recurso, string.Empty, false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, urlBancaWeb.Recurso, string.Empty, false);
             await _navigationService.Close(this);
         }
         catch (Exception exception)

@@ -225,7 +225,7 @@ public class MultiFirmaIndividualConfigurarAutorizacionB2BDetalleViewModel
         {
             var urlBancaWeb = await Mvx.IoCProvider!.Resolve<IConfiguracionManager>()!.ObtenerRecurso("BancaWeb.Url.Base");
 
-            Navigate(string.Empty, TipoAccion.WEB, urlBancaWeb.Recurso, string.Empty, false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, urlBancaWeb.Recurso, string.Empty, false);
             await _navigationService.Close(this);
         }
         catch (Exception exception)

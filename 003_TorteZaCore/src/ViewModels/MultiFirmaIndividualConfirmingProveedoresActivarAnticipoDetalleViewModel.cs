@@ -212,12 +212,12 @@ namespace TorteZa.Core.ViewModels
                 // The browser is opened before this screen closes. If the configured resource
                 // comes back null, the call throws before either step happens, and the error is
                 // handled without being shown to the user.
-                Navigate(string.Empty, Models.TipoAccion.BROWSER, bancaWebUrl.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, bancaWebUrl.Recurso);
                 await _navigationService.Close(this, new CancellationToken());
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -248,7 +248,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

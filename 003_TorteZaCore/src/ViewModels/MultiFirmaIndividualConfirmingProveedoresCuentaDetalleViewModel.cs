@@ -231,12 +231,12 @@ namespace TorteZa.Core.ViewModels
 
                 // Navigate runs before the close so that web banking opens first. Any failure is
                 // handled silently, and the screen stays open.
-                Navigate(string.Empty, Models.TipoAccion.BROWSER, bancaWebUrl.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, bancaWebUrl.Recurso);
                 await _navigationService.Close(this, new CancellationToken());
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -267,7 +267,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showError: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

@@ -262,7 +262,7 @@ public class MultiFirmaIndividualCuentasTraspasoACuentaDetalleViewModel : BaseWi
         try
         {
             var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-            Navigate(string.Empty, TorteZa.Core.Models.TipoAccion.Externa, response.Recurso, string.Empty, false);
+            Navigate(string.Empty, TorteZa.Core.Models.TipoAccion.ExternalWeb, response.Recurso, string.Empty, false);
             await _navigationService.Close(this);
         }
         catch (Exception ex)

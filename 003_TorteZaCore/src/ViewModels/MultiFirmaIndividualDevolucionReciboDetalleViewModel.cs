@@ -12,6 +12,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -233,7 +235,7 @@ namespace TorteZa.Core.ViewModels
                 var urlBancaDigital = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // The web site opens first; this screen is closed afterwards, so a failure to
                 // resolve the URL leaves the user on this screen.
-                Navigate(string.Empty, TipoAccion.TipoAccionAbrirWeb, urlBancaDigital.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, urlBancaDigital.Recurso);
 
                 await _navigationService.Close(this);
             }

@@ -17,6 +17,7 @@ using System.Threading;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Recibos;
 using Newtonsoft.Json.Linq;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -443,7 +444,7 @@ namespace TorteZa.Core.ViewModels
 
                 // A null resource result throws here, before the screen is closed, and the error
                 // handler takes it.
-                Navigate(string.Empty, TipoAccion.External, _url.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _url.Recurso, string.Empty, false);
 
                 // The detail screen is closed once the external navigation has been requested.
                 await _navigationService.Close(this, default(CancellationToken));

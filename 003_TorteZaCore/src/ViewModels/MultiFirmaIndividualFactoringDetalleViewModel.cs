@@ -9,6 +9,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -313,7 +315,7 @@ namespace TorteZa.Core.ViewModels
                 // The online banking address comes from the configuration resource
                 // "BancaWeb.Url.Base" rather than being fixed in code.
                 var _respConf = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.webview, _respConf.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.InternalWeb, _respConf.Recurso, string.Empty, false);
                 // Closes this screen once the web view has been opened, so going back does not
                 // return to this detail.
                 await _navigationService.Close(this);

@@ -9,6 +9,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Ficheros;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -271,7 +273,7 @@ namespace TorteZa.Core.ViewModels
                 // The online banking address comes from configuration. This screen is closed after
                 // the web view opens.
                 var _respConf = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.webview, _respConf.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.InternalWeb, _respConf.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception exc)

@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -349,7 +350,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var item = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, Models.TipoAccion.URL, item.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, item.Recurso);
 
                 // Closing happens only after the navigation to the URL has been requested; if the
                 // resource lookup throws, the screen stays open.
@@ -357,7 +358,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception _exception)
             {
-                await HandleTalvotixError(_exception, showError: false);
+                await HandleTalvotixError(_exception, navigateBack: false);
             }
         }
         private bool CanExecuteConsultarBancaDigitalCommand()
@@ -388,7 +389,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception _exception)
             {
-                await HandleTalvotixError(_exception, showError: false);
+                await HandleTalvotixError(_exception, navigateBack: false);
             }
         }
         private bool CanExecuteFirmarCommand()

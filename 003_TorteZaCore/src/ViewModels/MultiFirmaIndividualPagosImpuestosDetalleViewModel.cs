@@ -17,6 +17,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -397,7 +399,7 @@ namespace TorteZa.Core.ViewModels
                 // The URL comes from the remote resource "BancaWeb.Url.Base" on each press, not
                 // from a local constant.
                 ObtenerRecursoResponse _obtenerRecursoResponse = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.AbrirWeb, _obtenerRecursoResponse.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _obtenerRecursoResponse.Recurso);
                 // This screen closes only after the web navigation has been requested. If fetching
                 // the resource fails, the screen stays open.
                 await _navigationService.Close(this);

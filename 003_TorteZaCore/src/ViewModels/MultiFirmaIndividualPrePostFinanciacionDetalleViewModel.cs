@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -292,7 +293,7 @@ namespace TorteZa.Core.ViewModels
                 // Opens the web banking base URL read from configuration, then closes this screen
                 // so returning to the app does not land on it again. A missing resource makes
                 // Recurso throw, and that error goes to the handler.
-                Navigate(string.Empty, TipoAccion.NavegarAUrl, obtenerRecursoRequest.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, obtenerRecursoRequest.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -236,7 +237,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.ConsultarBancaOnline, response.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -239,7 +239,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.ConsultarBancaOnline, response.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

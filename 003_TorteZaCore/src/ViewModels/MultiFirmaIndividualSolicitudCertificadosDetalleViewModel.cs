@@ -9,6 +9,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -205,7 +207,7 @@ namespace TorteZa.Core.ViewModels
             {
                 ObtenerRecursoResponse obtenerRecursoResponse = await MvvmCross.Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 Navigate(string.Empty,
-                        TipoAccion.Browser,
+                        TipoAccion.ExternalWeb,
                         obtenerRecursoResponse.Recurso,
                         string.Empty);
                 // Runs after Navigate has been called. A failure in ObtenerRecurso therefore
@@ -306,7 +308,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // This localized suffix is appended to the formatted fee in both branches.
                 string meses = GetLocalizedText("MasIVA");
-                if (response.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.Normal)
+                if (response.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.Titularidad)
                 {
                     Subtitulo = _operacion.Subtitulo;
                     UsuarioCreador = response.NombreCreador;
@@ -329,7 +331,7 @@ namespace TorteZa.Core.ViewModels
                     }
 
                 }
-                else if (response.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.DeSaldo)
+                else if (response.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.Saldo)
                 {
                     Subtitulo = _operacion.Subtitulo;
                     UsuarioCreador = response.NombreCreador;
@@ -411,12 +413,12 @@ namespace TorteZa.Core.ViewModels
             _flat.ProcessDetail = Subtitulo;
             _flat.ProcessTerm = "operativa";
             TrackState(new DataLayerBuilder()
-                .WithSubsections(transactionType: "firma",
-                                 firstNav: "operaciones pendientes de firma",
-                                 secondNav: "firma individual",
-                                 thirdNav: "1 resumen",
-                                 queryString: string.Empty,
-                                 params1: string.Empty)
+                .WithSubsections(sub1: "firma",
+                                 sub2: "operaciones pendientes de firma",
+                                 sub3: "firma individual",
+                                 sub4: "1 resumen",
+                                 sub5: string.Empty,
+                                 sub6: string.Empty)
                 .WithProductType("firma")
                 .WithProductArea(App.Usuario.TipoUsuario.ToString())
                 .WithTransactionID(_flat.TransactionId)

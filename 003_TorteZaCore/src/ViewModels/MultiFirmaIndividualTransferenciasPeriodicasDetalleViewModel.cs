@@ -9,6 +9,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -266,7 +268,7 @@ namespace TorteZa.Core.ViewModels
                 // screen so the user does not come back to it.
                 Navigate(
                     string.Empty,
-                    TipoAccion.Url,
+                    TipoAccion.ExternalWeb,
                     _wwwBase.Recurso,
                     string.Empty);
                 await _navigationService.Close(this, default);

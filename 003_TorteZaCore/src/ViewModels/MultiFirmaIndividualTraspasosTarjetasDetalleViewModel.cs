@@ -8,6 +8,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.Cons
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -315,7 +316,7 @@ namespace TorteZa.Core.ViewModels
                 // Opens the configured online-banking URL, then closes this screen.
                 Navigate(
                     string.Empty,
-                    TipoAccion.Url,
+                    TipoAccion.ExternalWeb,
                     _wwwBase.Recurso,
                     string.Empty);
                 await _navigationService.Close(this, default);

@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -415,7 +417,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
             // Base URL of the online banking site, read from a configuration resource by key. The
             // screen closes only after navigation has been requested.
             ObtenerRecursoResponse recurso = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-            Navigate(string.Empty, TipoAccion.BancaWeb, recurso.Recurso);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, recurso.Recurso);
             await _navigationService.Close(this);
         }
         catch (Exception _ex)

@@ -13,6 +13,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -319,7 +321,7 @@ namespace TorteZa.Core.ViewModels
                 var managerConfiguracion = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
                 var recursos = await managerConfiguracion.ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(string.Empty, TipoAccion.Web, recursos.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, recursos.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

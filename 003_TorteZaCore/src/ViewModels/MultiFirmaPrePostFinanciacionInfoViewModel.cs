@@ -188,7 +188,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // asBaseView routes the error as a failure of the whole screen, since the detail
                 // could not be loaded.
-                await HandleTalvotixError(ex, asBaseView: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
 
             finally
@@ -311,7 +311,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Opens the online banking site first, then closes this screen to return to the
                 // starting screen.
-                Navigate(string.Empty, TipoAccion.WebsiteBancaOnline, _url.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _url.Recurso, string.Empty, false);
 
                 //Regreso a la pantalla inicial
                 await _navigationService.Close(this);

@@ -210,7 +210,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // asBaseView treats a loading failure as a failure of the whole screen.
-                await HandleTalvotixError(ex, asBaseView: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
 
             finally
@@ -370,7 +370,7 @@ namespace TorteZa.Core.ViewModels
                 
                 // Opens the online banking site and then closes this screen to return to the
                 // starting screen.
-                Navigate(string.Empty, TipoAccion.WebsiteBancaOnline, _url.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _url.Recurso, string.Empty, false);
                 
                 //Regreso a la pantalla inicial
                 await _navigationService.Close(this);

@@ -243,7 +243,7 @@ namespace TorteZa.Core.ViewModels
                 // The online-banking URL is read from a remote configuration resource, then the
                 // in-app browser popup opens before this modal closes.
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, Models.TipoAccion.PopupNavegador, response.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.InternalWeb, response.Recurso);
 
                 // para cerrar la modal 
                 await _navigationService.Close(this);

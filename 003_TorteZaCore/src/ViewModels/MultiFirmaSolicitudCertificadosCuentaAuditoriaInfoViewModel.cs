@@ -255,7 +255,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, Models.TipoAccion.PopupNavegador, response.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.InternalWeb, response.Recurso);
 
                 // para cerrar la modal 
                 await _navigationService.Close(this);

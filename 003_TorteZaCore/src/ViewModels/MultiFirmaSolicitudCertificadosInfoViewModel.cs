@@ -14,6 +14,8 @@ using TorteZa.Core.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -75,7 +77,7 @@ namespace TorteZa.Core.ViewModels
                 // The VAT suffix is shown only when there is a fee, so a zero fee shows the bare
                 // amount with no suffix.
                 string iva = _resultado.Comision == 0 ? "" : GetLocalizedText("MasIVA"); //Mas Iva
-                if (_resultado.TipoCertificado == TipoCertificadoEnum.Normal)
+                if (_resultado.TipoCertificado == TipoCertificadoEnum.Titularidad)
                 {
                     Subtitulo = _operacion.Subtitulo;
                     UsuarioCreador = _resultado.NombreCreador;
@@ -317,7 +319,7 @@ namespace TorteZa.Core.ViewModels
                 // Resolves the web banking base URL from configuration, then closes this screen
                 // after requesting the navigation.
                 var _recurso = await MvvmCross.Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.WEB_CONTRATACION, _recurso.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _recurso.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -14,6 +14,8 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -350,7 +352,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 var _recurso = await MvvmCross.Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.WEB_CONTRATACION, _recurso.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, _recurso.Recurso);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

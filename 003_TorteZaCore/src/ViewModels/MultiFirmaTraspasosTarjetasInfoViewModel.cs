@@ -10,6 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 
 namespace TorteZa.Core.ViewModels
@@ -262,7 +263,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var configResponse = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
 
-                Navigate(string.Empty, TipoAccion.Externa, configResponse.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, configResponse.Recurso);
 
                 await _navigationService.Close(this);
             }

@@ -620,6 +620,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         PublicoOfertaCaptConfirmarContinuar,
         AltaIbdPantallaMenuLateralConfirmarContinuar,
         AltaIbdbPantallaBienvenidaMenuLateralConfirmarContinuar,
-        TarjetasAltaModeloPasoFirmaSeleccionado
+        TarjetasAltaModeloPasoFirmaSeleccionado,
+        AccesoHomePFMFinal,
+        AccesoHomePFMPeriodoCambiado,
+        BM_CLK_BTN_FIN_CONTINUAR_SELECCIONAR_PRODUCTOS,
+        MFVerDetalleCategoria,
+        MiGestorCitas_CitaEliminada,
+        PFM_MISFINANZAS_GASTOSCOMERCIOS,
+        PFM_MISFINANZAS_GASTOSDIA
     }
 }

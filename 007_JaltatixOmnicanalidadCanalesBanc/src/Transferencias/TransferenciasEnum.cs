@@ -221,7 +221,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     Urgente = 2,
 
     Internacional = 3,
-    Omf
+    Omf,
+    SEPABonificacion
     }
 
   public enum TipoTransferenciaPeriodicaEnum

@@ -94,7 +94,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     OMNI,
     CLASICA,
     GestorPersonal,
-    Prepago
+    Prepago,
+    Online,
+    Asistido,
+    Corporativo,
+    CodigoDeRecuentoCompleto
   }
 
   #endregion

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 
 namespace TorteZa.Core.ViewModels.Multifirma.Info;
@@ -335,7 +336,7 @@ public class MultiFirmaConfirmingOrdenantesAmortizacionFinanciacionInfoViewModel
             IConfiguracionManager _configuracionManager = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
             // The configuration key must match the resource name the configuration service holds.
             ObtenerRecursoResponse _response = await _configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
-            Navigate(string.Empty, TipoAccion.LinkUrl, _response.Recurso, string.Empty, false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, _response.Recurso, string.Empty, false);
             // The screen closes only after the link request has been issued. If fetching the URL
             // fails, the screen stays open.
             await _navigationService.Close(this);

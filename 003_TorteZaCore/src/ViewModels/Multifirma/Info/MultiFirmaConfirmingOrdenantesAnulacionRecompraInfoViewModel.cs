@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Info;
 
@@ -324,7 +325,7 @@ public class MultiFirmaConfirmingOrdenantesAnulacionRecompraInfoViewModel : Base
         {
             IConfiguracionManager _configuracionManager = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
             ObtenerRecursoResponse _response = await _configuracionManager.ObtenerRecurso("BancaWeb.Url.Base");
-            Navigate(string.Empty, TipoAccion.LinkUrl, _response.Recurso, string.Empty, false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, _response.Recurso, string.Empty, false);
             await _navigationService.Close(this);
         }
         catch (Exception ex)

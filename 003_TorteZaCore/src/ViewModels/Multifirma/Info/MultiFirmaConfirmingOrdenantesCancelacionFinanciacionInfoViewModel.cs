@@ -10,6 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Info
 {
@@ -264,7 +266,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             try
             {
                 var urlBancaOnline = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.URL, urlBancaOnline.Recurso, string.Empty);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, urlBancaOnline.Recurso, string.Empty);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

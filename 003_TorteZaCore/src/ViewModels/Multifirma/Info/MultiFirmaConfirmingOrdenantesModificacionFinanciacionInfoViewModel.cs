@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Info
 {
@@ -410,7 +412,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 ObtenerRecursoResponse response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
 
                 // Opens the browser with single sign-on first, then closes this screen.
-                Navigate("", TipoAccion.BrowserWithSSO, response.Recurso, "");
+                Navigate("", TipoAccion.ExternalWeb, response.Recurso, "");
 
                 // The screen is closed after navigation is requested, so returning from the
                 // browser does not land back on this detail.

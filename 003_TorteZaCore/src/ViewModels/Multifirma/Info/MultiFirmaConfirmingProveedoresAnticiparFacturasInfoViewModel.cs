@@ -287,7 +287,7 @@ public class MultiFirmaConfirmingProveedoresAnticiparFacturasInfoViewModel : Bas
             var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
             // Opens the web banking URL from remote configuration outside the app, then closes
             // this screen. If the lookup fails, the screen stays open.
-            Navigate(string.Empty, Models.TipoAccion.AbrirUrlExterna,   response.Recurso);
+            Navigate(string.Empty, Models.TipoAccion.ExternalWeb,   response.Recurso);
             await _navigationService.Close(this);
         }
         catch (Exception ex)

@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
             finally
             {
@@ -328,14 +328,14 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 var res = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // This call is not awaited, so the close below does not wait for the navigation to
                 // finish.
-                Navigate("", TipoAccion.Favoritos, res.Recurso, "", false);
+                Navigate("", TipoAccion.InternalPage, res.Recurso, "", false);
 
 
                 await _navigationService.Close(this);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }
@@ -373,7 +373,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
         }
 
@@ -418,7 +418,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }

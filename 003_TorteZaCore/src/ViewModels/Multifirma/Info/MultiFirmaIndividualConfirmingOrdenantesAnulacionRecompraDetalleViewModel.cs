@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Info
 {
@@ -171,7 +173,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 var _urlConfiguracion = await MvvmCross.Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // Opens the web-banking base URL from remote configuration, then closes this
                 // screen so that back navigation does not return here.
-                Navigate(string.Empty, TipoAccion.urlInterna, _urlConfiguracion.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.InternalWeb, _urlConfiguracion.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

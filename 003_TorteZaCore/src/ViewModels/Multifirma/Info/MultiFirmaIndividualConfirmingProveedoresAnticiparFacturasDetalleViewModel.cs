@@ -12,6 +12,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Firmante = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Firmante;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
 namespace TorteZa.Core.ViewModels.Multifirma.Info
 {
     /// <summary>
@@ -328,14 +330,14 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 // The online-banking base address is read from remote configuration at the moment
                 // of use. The screen is closed only after the link navigation has been requested.
                 var urlBancaDigital = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.Link, urlBancaDigital.Recurso, string.Empty);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, urlBancaDigital.Recurso, string.Empty);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)
             {
                 // Unlike the silent handling used while loading, errors from the user's actions
                 // are shown to the user.
-                await HandleTalvotixError(ex, isSilent: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteConsultarBancaDigitalCommand() => true;
@@ -358,7 +360,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isSilent: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteFirmarCommand() => true;
@@ -390,12 +392,12 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             // type supplies the product area, and the same transaction id is used for the event.
             TrackState(new DataLayerBuilder()
                 .WithSubsections(
-                    section: "firma",
-                    subsection: "operaciones pendientes de firma",
-                    subsection2: "firma individual",
-                    subsection3: "1 resumen",
-                    subsection4: "",
-                    subsection5: "")
+                    sub1: "firma",
+                    sub2: "operaciones pendientes de firma",
+                    sub3: "firma individual",
+                    sub4: "1 resumen",
+                    sub5: "",
+                    sub6: "")
                 .WithProductType("firma")
                 .WithProductArea(App.Usuario.TipoUsuario.ToString())
                 .WithTransactionID(_flat.TransactionId)

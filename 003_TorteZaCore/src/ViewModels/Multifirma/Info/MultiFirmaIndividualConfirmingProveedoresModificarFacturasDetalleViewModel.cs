@@ -320,7 +320,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 // "BancaWeb.Url.Base". This screen closes only after the external navigation has
                 // been requested, and a failed lookup keeps it open.
                 var response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate(string.Empty, TipoAccion.WEB_EXTERNA, response.Recurso, string.Empty, false);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, false);
                 await _navigationService.Close(this);
             }
             catch (Exception ex)

@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
             finally
             {
@@ -284,14 +284,14 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             try
             {
                 var res = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
-                Navigate("", TipoAccion.Favoritos, res.Recurso, "", false);
+                Navigate("", TipoAccion.InternalPage, res.Recurso, "", false);
 
 
                 await _navigationService.Close(this);
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }
@@ -337,7 +337,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showPopupError: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }

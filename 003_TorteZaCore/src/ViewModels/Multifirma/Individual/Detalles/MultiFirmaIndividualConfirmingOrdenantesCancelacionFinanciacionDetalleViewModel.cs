@@ -11,6 +11,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 using MvvmCross;
 using MvvmCross.Commands;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
 {
@@ -274,7 +276,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
                 // The web banking URL comes from remote configuration under the key
                 // "BancaWeb.Url.Base". If that lookup fails, the browser is not opened and the
                 // screen stays open.
-                Navigate(string.Empty, TipoAccion.Browser, parametro.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, parametro.Recurso);
 
                 // Closes this detail screen after handing off to the browser.
                 await _navigationService.Close(this);

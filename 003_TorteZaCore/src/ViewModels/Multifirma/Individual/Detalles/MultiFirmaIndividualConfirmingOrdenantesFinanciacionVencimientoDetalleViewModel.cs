@@ -11,6 +11,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 using MvvmCross;
 using MvvmCross.Commands;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
 {
@@ -296,7 +298,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
 
                 // The URL comes from remote configuration under "BancaWeb.Url.Base". On failure
                 // the screen stays open.
-                Navigate(string.Empty, TipoAccion.Browser, parametro.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, parametro.Recurso);
 
                 // The detail screen is closed once the browser has been launched.
                 await _navigationService.Close(this);

@@ -13,6 +13,8 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Confirming;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using Constants = TorteZa.Core.Services.AdobeAnalyticsService.Constants;
 
 namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles;
 
@@ -316,7 +318,7 @@ public class MultiFirmaIndividualConfirmingOrdenantesModificacionFinanciacionDet
             // constant.
             ObtenerRecursoResponse response = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
             // The screen opens the address as an external URL and then closes itself.
-            Navigate(string.Empty, TipoAccion.URLExterna, response.Recurso, string.Empty, false);
+            Navigate(string.Empty, TipoAccion.ExternalWeb, response.Recurso, string.Empty, false);
             await _navigationService.Close(this);
         }
         catch (Exception ex)
