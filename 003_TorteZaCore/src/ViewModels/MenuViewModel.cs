@@ -150,9 +150,9 @@ namespace TorteZa.Core.ViewModels
                 lastConnection = App.Usuario.FechaUltimoAcceso;
             }
 
-            // The date uses the "dd MMMM" pattern with the sgx culture. The time uses the
+            // The date uses the "dd MMMM" pattern with the Spanish culture. The time uses the
             // invariant short pattern "HH:mm", so an access at 14:05 shows as "14:05".
-            LastConnection = string.Format(formatLastConnection, lastConnection.ToString("dd MMMM", sgx),
+            LastConnection = string.Format(formatLastConnection, lastConnection.ToString("dd MMMM", CultureConfiguration.EsES),
                     lastConnection.ToString("t", CultureInfo.InvariantCulture));
         }
 

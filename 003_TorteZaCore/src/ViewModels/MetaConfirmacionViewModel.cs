@@ -147,7 +147,7 @@ namespace TorteZa.Core.ViewModels
                 var the_document_manager = Mvx.IoCProvider.Resolve<IDocumentManager>();
                 // File name is the server name plus today's date, e.g.
                 // "Justificante_05032025.pdf"; the viewer title is the localized Anexo text.
-                await the_document_manager.OpenPdf(payload.Justificante, payload.NombreDocumento + "_" + DateTime.Now.ToString("ddMMyyyy") + ".pdf", GetLocalizedText(nameof(Strings.Anexo)));
+                await the_document_manager.OpenPdf(payload.Justificante, payload.NombreDocumento + "_" + DateTime.Now.ToString("ddMMyyyy") + ".pdf", GetLocalizedText("Anexo"));
             }
             catch (Exception ex)
             {

@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
                 // no simulation is created.
                 if (cuentasJaltatix.Any(c => c.Iban.EsCuentaMetas(cuentasJaltatix)))
                 {
-                    await _navigationService.ShowAlertDialogAsync(GetLocalizedText(nameof(Strings.YaTienesCuenta)), GetLocalizedText(nameof(Strings.YaTienesCuentaTitulo)), GetLocalizedSharedText(nameof(Strings.Ok)));
+                    await _navigationService.ShowAlertDialogAsync(GetLocalizedText("YaTienesCuenta"), GetLocalizedText("YaTienesCuentaTitulo"), GetLocalizedSharedText("Ok"));
                     // Return after closing so LoadData and the parameter request never run for a
                     // closed screen.
                     await _navigationService.Close(this, default);
@@ -90,7 +90,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 // Formats the string even when parametros is null; the placeholder is then filled
                 // with an empty value.
-                NivelRiesgoDescripcion2 = string.Format(GetLocalizedText(nameof(Strings.NivelRiesgoDescripcion2)), parametros?.MaximoCubiertoPorFondoGarantiaDepositosEntidadesTexto);
+                NivelRiesgoDescripcion2 = string.Format(GetLocalizedText("NivelRiesgoDescripcion2"), parametros?.MaximoCubiertoPorFondoGarantiaDepositosEntidadesTexto);
             }
             catch (Exception ex)
             {

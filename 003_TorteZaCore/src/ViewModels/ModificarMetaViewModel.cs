@@ -177,7 +177,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Failures while loading go through the shared handler with the controller
                 // exception category.
-                await HandleTalvotixError(ex, true, JaltatixConstants.CategoriaExcepcionController, "", -1);
+                await HandleTalvotixError(ex, true, "Client Operation", "", -1);
             }
             finally
             {

@@ -80,7 +80,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
             // IsBusy is reset in finally, so the busy state clears even when loading fails.
             IsBusy = true;
 
-            Title = GetLocalizedText(LocalizationKeys.MultiFirmaImpuestos.MultiPagoImporteFinanciado.Title);
+            Title = GetLocalizedText("Title");
 
             EsOperacionFirmada = InputParameter.EsOperacionFirmada;
 
@@ -107,8 +107,8 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
     {
         // Each payment type has a MOV_ and a DIG_ code, and both load the same detail. A type
         // matching no branch leaves all three EsPago flags false.
-        if (_operacion.TipoOperacion == Constants.TipoOperacion.References.MOV_PagoAEAT ||
-                   _operacion.TipoOperacion == Constants.TipoOperacion.References.DIG_PagoAEAT)
+        if (_operacion.TipoOperacion == "MOV_PagoAEAT" ||
+                   _operacion.TipoOperacion == "DIG_PagoAEAT")
         {
             // new Guid throws FormatException if IdOperacion is not a GUID string; Initialize
             // catches it and reports it through HandleTalvotixError.
@@ -125,7 +125,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
                 Titular = respuesta.Ordenante;
                 // The amount comes from the list item, not the detail response.
                 Importe = _operacion.ImporteAmount;
-                TipoImpuesto = GetLocalizedText(LocalizationKeys.MultiFirmaImpuestos.MultiPagoImporteFinanciado.TipoAEAT);
+                TipoImpuesto = GetLocalizedText("TipoAEAT");
                 NIF = respuesta.NIFContribuyente;
                 NumJustificante = respuesta.NumeroJustificante;
                 Ejercicio = respuesta.Ejercicio;
@@ -149,8 +149,8 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
             }
 
         }
-        else if (_operacion.TipoOperacion == Constants.TipoOperacion.References.MOV_PagoSS ||
-            _operacion.TipoOperacion == Constants.TipoOperacion.References.DIG_PagoSS)
+        else if (_operacion.TipoOperacion == "MOV_PagoSS" ||
+            _operacion.TipoOperacion == "DIG_PagoSS")
         {
             GetDetallePagoSeguridadSocialImpuestoResponse respuesta = await Mvx.IoCProvider.Resolve<IImpuestosManager>().GetDetallePagoSeguridadSocial(new Guid(_operacion.IdOperacion));
             if (respuesta is not null)
@@ -161,7 +161,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
                 FechaOperacion = respuesta.FechaCreacion?.ToString("dd/MM/yyyy HH:mm");
                 Titular = respuesta.Ordenante;
                 Importe = _operacion.ImporteAmount;
-                TipoImpuesto = GetLocalizedText(LocalizationKeys.MultiFirmaImpuestos.MultiPagoImporteFinanciado.TipoSS);
+                TipoImpuesto = GetLocalizedText("TipoSS");
                 CuentaCargo = StringToShortOfuscadoCuentaConverter.OfuscarNumero(respuesta.CuentaCargo);
                 Emisora = respuesta.Emisora;
                 Referencia = respuesta.Referencia;
@@ -177,8 +177,8 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
                 }
             }
         }
-        else if (_operacion.TipoOperacion == Constants.TipoOperacion.References.MOV_PagoTTR ||
-            _operacion.TipoOperacion == Constants.TipoOperacion.References.DIG_PagoTTR)
+        else if (_operacion.TipoOperacion == "MOV_PagoTTR" ||
+            _operacion.TipoOperacion == "DIG_PagoTTR")
         {
             GetDetallePagoTasasTributosRecibosImpuestoResponse respuesta = await Mvx.IoCProvider.Resolve<IImpuestosManager>().GetDetallePagoTasasTributosRecibos(new Guid(_operacion.IdOperacion));
             if (respuesta is not null)
@@ -189,7 +189,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
                 FechaOperacion = respuesta.FechaCreacion?.ToString("dd/MM/yyyy HH:mm");
                 Titular = respuesta.Ordenante;
                 Importe = _operacion.ImporteAmount;
-                TipoImpuesto = GetLocalizedText(LocalizationKeys.MultiFirmaImpuestos.MultiPagoImporteFinanciado.TipoTTR);
+                TipoImpuesto = GetLocalizedText("TipoTTR");
                 CuentaCargo = StringToShortOfuscadoCuentaConverter.OfuscarNumero(respuesta.CuentaCargo);
                 Referencia = respuesta.Referencia;
                 Emisora = respuesta.Emisora;
@@ -200,7 +200,7 @@ public class MultiFirmaPagosImpuestosInfoViewModel : BaseWizardViewModel<MultiFi
                 NumeroExpediente = respuesta.NumeroExpediente;
                 DatoEspecifico = respuesta.DatoEspecifico;
                 // A null EsDomiciliado shows as No, the same as false.
-                HayDomiciliacion = respuesta.EsDomiciliado == true ? GetLocalizedSharedText(LocalizationKeys.Generic.Common.Si) : GetLocalizedSharedText(LocalizationKeys.Generic.Common.No);
+                HayDomiciliacion = respuesta.EsDomiciliado == true ? GetLocalizedSharedText("Si") : GetLocalizedSharedText("No");
 
                 // The TTR detail carries its signers in DatosFirmaV2, not DatosFirma.
                 if (respuesta.DatosFirmaV2.DatosFirmantes != null)

@@ -115,7 +115,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, ErrorType.CLIENT_OPERATION, "");
+                await HandleTalvotixError(ex, true, "Client Operation", "");
             }
             finally
             {

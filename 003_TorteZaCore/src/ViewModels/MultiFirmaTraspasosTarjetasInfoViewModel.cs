@@ -107,7 +107,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, ErrorType.CLIENT_OPERATION, "");
+                await HandleTalvotixError(ex, true, "Client Operation", "");
             }
             finally
             {
@@ -125,7 +125,7 @@ namespace TorteZa.Core.ViewModels
 
             //Traspaso Crédito-> Cuenta
             //Traspaso Prepago -> Cuenta
-            if(_operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Credito_Cuenta  || _operacion.TipoOperacion == "DIG_Traspaso_Prepago_Cuenta") 
+            if(_operacion.TipoOperacion == "DIG_Traspaso_Credito_Cuenta"  || _operacion.TipoOperacion == "DIG_Traspaso_Prepago_Cuenta") 
             {
                 // new Guid throws FormatException if IdOperacion is not a GUID; Initialize's catch
                 // reports it.
@@ -161,7 +161,7 @@ namespace TorteZa.Core.ViewModels
 
                 }
             }
-            else if(_operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Cuenta_Credito || _operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Cuenta_Prepago)//Traspaso Cuenta -> Credito //Traspaso Cuenta -> Prepago 
+            else if(_operacion.TipoOperacion == "DIG_Traspaso_Cuenta_Credito" || _operacion.TipoOperacion == "DIG_Traspaso_Cuenta_Prepago")//Traspaso Cuenta -> Credito //Traspaso Cuenta -> Prepago 
             {
                 var _detalle = await Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>().ObtenerDetalleOperacionTraspasosTarjetas(new Guid(_operacion.IdOperacion));
 
@@ -188,10 +188,10 @@ namespace TorteZa.Core.ViewModels
 
                 }
             }
-            else if (_operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Credito_Prepago_A 
-                || _operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Credito_Prepago_D
-                || _operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Prepago_Credito_A 
-                || _operacion.TipoOperacion == Utilities.OP_DIG_Traspaso_Prepago_Credito_D) //Traspaso Credito -> Prepago // Traspaso Prepago -> Credito
+            else if (_operacion.TipoOperacion == "DIG_Traspaso_Credito_Prepago_A" 
+                || _operacion.TipoOperacion == "DIG_Traspaso_Credito_Prepago_D"
+                || _operacion.TipoOperacion == "DIG_Traspaso_Prepago_Credito_A" 
+                || _operacion.TipoOperacion == "DIG_Traspaso_Prepago_Credito_D") //Traspaso Credito -> Prepago // Traspaso Prepago -> Credito
             {
                 var _detalle = await Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>().ObtenerDetalleOperacionTraspasosTarjetas(new Guid(_operacion.IdOperacion));
 

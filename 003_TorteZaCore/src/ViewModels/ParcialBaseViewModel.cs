@@ -1,3 +1,6 @@
+using System.Globalization;
+using TorteZa.Core.Services;
+
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
@@ -5,5 +8,12 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class ParcialBaseViewModel : BaseLocatizationViewModel
     {
+        /// <summary>Culture of the app's current language, for the dates and amounts the parts show.</summary>
+        protected readonly IFormatProvider _formatProvider;
+
+        public ParcialBaseViewModel()
+        {
+            _formatProvider = new CultureInfo(Mvx.IoCProvider.Resolve<ILocalizationService>().GetCurrentCulture());
+        }
     }
 }

@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
             finally
             {
@@ -335,7 +335,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }
@@ -373,7 +373,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
         }
 
@@ -418,7 +418,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }

@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: true, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
             finally
             {
@@ -291,7 +291,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }
@@ -337,7 +337,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, navigateBack: false, opId: "Client Operation", resCode: "", resErrorCode: -1, url: "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.bank.example/forms/informacion");
             }
 
         }
