@@ -186,7 +186,7 @@ namespace TorteZa.Core.ViewModels
                     SegundoFactor = operacionFirmaFinalizar.SegundoFactor,
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
-                FinalizarOperacionResponse responseFinalizarFirma = await _metaManager.FinalizarAltaCuentaMetas(request);
+                FinalizarAltaCuentaMetasResponse responseFinalizarFirma = await _metaManager.FinalizarAltaCuentaMetas(request);
 
                 if (responseFinalizarFirma.EstadoFirma == (EstadoFirmaCuentasMetas) EstadoFirma.Firmada)
                 {

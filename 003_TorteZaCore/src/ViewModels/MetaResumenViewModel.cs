@@ -81,7 +81,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task<string> GetCuentaAsociada()
         {
-            List<CuentaManagerModel> listaCuentas = await Mvx.IoCProvider.Resolve<ICuentasManager>().GetMisCuentas();
+            IEnumerable<CuentaManagerModel> listaCuentas = await Mvx.IoCProvider.Resolve<ICuentasManager>().GetMisCuentas();
             // The linked account is the first one with mode "90" and agreement 0. If none matches,
             // FirstOrDefault returns null and the next line throws, which Initialize handles as an
             // error.

@@ -185,7 +185,7 @@ public class MisFinanzasComparativaViewModel : BaseViewModel<MisFinanzasComparat
     
     private void InitInformeComparativaIngresosGastos(ComparativaIngresosGastosResponse response)
     {
-        InformeComparativaIngresosGastos = InformeFinanzasViewModel.CreateFromResponse(response, _periodicidad1, _periodicidad2);
+        InformeComparativaIngresosGastos = InformeFinanzasViewModel.CreateFromResponse(response, _periodicidad1, _periodicidad2, 0);
     }
 
     private InformeFinanzasViewModel _informeComparativaIngresosGastos;

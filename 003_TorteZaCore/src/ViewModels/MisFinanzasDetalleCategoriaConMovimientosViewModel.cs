@@ -922,13 +922,12 @@ namespace TorteZa.Core.ViewModels
 				// Fetch product data
 				var _cuentasJaltatixManager = Mvx.IoCProvider.Resolve<ICuentasManager>();
 				var _tarjetasJaltatixManager = Mvx.IoCProvider.Resolve<ITarjetaManager>();
-				// Accounts and cards are fetched on every reload and passed to each
-				// MovimientoViewModel. Selecting a different period therefore fetches them again.
+				// Accounts and cards are fetched on every reload. Selecting a different period
+				// therefore fetches them again.
 				var cuentas = await _cuentasJaltatixManager.GetMisCuentas();
-				var tarjetas = await _tarjetasJaltatixManager.GetMisTarjetas(includeDetails: false);
+				var tarjetas = await _tarjetasJaltatixManager.GetMisTarjetas(ampliarInformacion: false);
 
-				// Pass product data to constructor
-				var movs = response.Transacciones.Select(model => new MovimientoViewModel(model, cuentas, tarjetas));
+				var movs = response.Transacciones.Select(model => new MovimientoViewModel(model));
 				// Sorting newest first before grouping decides the order of the groups and of the
 				// movements inside each group.
 				var allMovs = movs.OrderByDescending(mov => mov.Date).ToList();

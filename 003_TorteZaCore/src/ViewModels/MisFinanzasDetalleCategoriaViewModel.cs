@@ -18,6 +18,7 @@ using MvvmCross.ViewModels;
 using MvvmCross.Presenters.Hints;
 using System.Transactions;
 using Microsoft.Maui.Devices;
+using TipoPeriodicidad = TorteZa.Core.Models.TipoPeriodicidad;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -122,8 +122,6 @@ namespace TorteZa.Core.ViewModels
                 var tarjetas = await managerTrj.GetMisTarjetas();
 
 
-                // Accounts and cards are passed to each MovimientoViewModel as it is created from
-                // the raw transactions.
                 InitMovimientos(response, cuentas, tarjetas);
 
                 // The discreet toggle is only offered when the user's profile turns it on. Any
@@ -156,7 +154,7 @@ namespace TorteZa.Core.ViewModels
         {
             //ORDENAR TODO POR FECHA DESCENDENTE
             var movimientosOrdenados = response.Transacciones
-                .Select(model => new MovimientoViewModel(model, cuentas, tarjetas))
+                .Select(model => new MovimientoViewModel(model))
                 .OrderByDescending(mov => mov.Date)
                 .ToList();
 

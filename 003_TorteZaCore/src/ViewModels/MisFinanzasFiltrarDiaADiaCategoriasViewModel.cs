@@ -141,7 +141,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                _ = await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
             }
         }
 
@@ -162,7 +162,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                _ = await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
             }
         }
 
@@ -239,7 +239,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Here the error handler gets true, unlike the other handlers in this class, which
                 // pass false.
-                _ = await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation");
+                await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -304,7 +304,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                _ = await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation");
             }
         }
 

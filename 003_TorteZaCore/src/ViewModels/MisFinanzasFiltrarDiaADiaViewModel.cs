@@ -648,6 +648,14 @@ public class MisFinanzasFiltrarDiaADiaViewModel : BaseReturnableWizardViewModel<
         return false;
     }
 
+    /// <summary>True when the filter picks other categories than the filter the screen opened with, whatever their order.</summary>
+    private bool ComprobarCambiosListadoCategorias(FiltroFeedFinanzas filtroFinal)
+    {
+        var iniciales = filtrosIniciales.CategoriasFiltrado?.Select(c => c.Id).OrderBy(id => id) ?? Enumerable.Empty<int>();
+        var finales = filtroFinal.CategoriasFiltrado?.Select(c => c.Id).OrderBy(id => id) ?? Enumerable.Empty<int>();
+        return !iniciales.SequenceEqual(finales);
+    }
+
     /// <summary>
     /// Builds the filter to save. Presets are turned into concrete dates using today, so what is
     /// stored is fixed to the moment Filtrar was pressed.

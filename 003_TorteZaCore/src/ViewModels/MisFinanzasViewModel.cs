@@ -1653,6 +1653,14 @@ namespace TorteZa.Core.ViewModels
             return false;
         }
 
+        /// <summary>True when the two filters pick different categories, whatever their order.</summary>
+        private static bool ComprobarCambiosListadoCategorias(FiltroFeedFinanzas filtrosIniciales, FiltroFeedFinanzas filtroFinal)
+        {
+            var iniciales = filtrosIniciales.CategoriasFiltrado?.Select(c => c.Id).OrderBy(id => id) ?? Enumerable.Empty<int>();
+            var finales = filtroFinal.CategoriasFiltrado?.Select(c => c.Id).OrderBy(id => id) ?? Enumerable.Empty<int>();
+            return !iniciales.SequenceEqual(finales);
+        }
+
         public IMvxAsyncCommand<String> BorrarFiltroAplicadoCommand => _borrarFiltroAplicadoCommand ?? (_borrarFiltroAplicadoCommand = new MvxAsyncCommand<String>(async (String filtro) => 
         { await ExecuteBorrarFiltroAplicadoCommand(filtro); }));
         private IMvxAsyncCommand<String> _borrarFiltroAplicadoCommand;

@@ -1,6 +1,7 @@
 using System.Timers;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;

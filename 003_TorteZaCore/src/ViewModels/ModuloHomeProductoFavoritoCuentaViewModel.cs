@@ -10,7 +10,7 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class ModuloHomeProductoFavoritoCuentaViewModel : ModuloHomeProductoFavoritoViewModel
     {
-        public override TipoProducto TipoProducto => TipoProducto.Cuenta;
+        public override TipoProducto TipoProducto => TipoProducto.CUENTA;
 
         private bool _esCuentaConTuCasa;
         public bool EsCuentaConTuCasa

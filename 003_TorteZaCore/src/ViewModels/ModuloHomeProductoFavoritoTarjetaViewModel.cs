@@ -10,7 +10,7 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class ModuloHomeProductoFavoritoTarjetaViewModel : ModuloHomeProductoFavoritoViewModel
     {
-        public override TipoProducto TipoProducto => TipoProducto.Tarjeta;
+        public override TipoProducto TipoProducto => TipoProducto.TARJETA;
 
         /// <summary>
         /// Only meaningful with Gastado and Limite; the owner decides which amounts a non-credit

@@ -32,7 +32,7 @@ namespace TorteZa.Core.ViewModels
             get
             {
                 // Always reports Tarjeta, so the base module treats this favourite as a card.
-                return TipoProducto.Tarjeta;
+                return TipoProducto.TARJETA;
             }
         }
 

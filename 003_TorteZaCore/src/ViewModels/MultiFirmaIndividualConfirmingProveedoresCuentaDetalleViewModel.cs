@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using static TorteZa.Core.Services.AdobeAnalyticsService.Constants.Datalayer;
+using Configuracion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -3,6 +3,7 @@ using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Confirming;
 using MvvmCross;
+using TorteZa.Core.Helpers;
 
 namespace TorteZa.Core.ViewModels;
 

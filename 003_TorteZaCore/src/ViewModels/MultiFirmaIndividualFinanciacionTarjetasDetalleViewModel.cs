@@ -124,7 +124,7 @@ namespace TorteZa.Core.ViewModels
             // FechaCancelacion stay unset.
             if (_operacion.TipoOperacion == "DIG_Tarjeta_Financiacion")
             {
-                GetDetalleFinanciacionResponse _detalle = await _managerTarjetas.GetDetalleFinanciacion(new(_operacion.IdOperacion));
+                GetDetalleFinanciacionResponse _detalle = await _managerTarjetas.GetDetalleFinanciacion(new Guid(_operacion.IdOperacion));
 
                 if (_detalle != null)
                 {

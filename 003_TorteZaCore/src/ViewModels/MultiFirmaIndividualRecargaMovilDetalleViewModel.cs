@@ -305,7 +305,7 @@ namespace TorteZa.Core.ViewModels
             _flat.ProcessDetail = Subtitulo;
             _flat.ProcessTerm = "operativa";
 
-            AdobeLayerDataModel layerdataModel = new DataLayerBuilder()
+            Dictionary<string, string> layerdataModel = new DataLayerBuilder()
                 .WithSubsections("firma", "operaciones pendientes de firma", "firma individual", "1 resumen", "", "")
                 .WithProductType("firma")
                 .WithProductArea(App.Usuario.TipoUsuario.ToString())

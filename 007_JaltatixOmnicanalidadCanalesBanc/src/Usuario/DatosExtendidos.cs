@@ -11,7 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
         public string EstadoCivil { get; set; }
         public string Estudios { get; set; }
         public DateTime? FechaIngreso { get; set; }
-        public DateTime FechaNacimiento { get; set; }
+        public DateTime? FechaNacimiento { get; set; }
         public bool MarcaGestorBancaPrivada { get; set; }
         public string Nacionalidad { get; set; }
         public string PaisNacimiento { get; set; }

@@ -397,7 +397,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
                 var url = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
                 // Navigation is started without being awaited, then this screen closes; the
                 // external-exit action gets the online banking URL.
-                Navigate(string.Empty, TipoAccion.CAVeniPorQueSalimosDeLaAPP, url.Recurso);
+                Navigate(string.Empty, TipoAccion.ExternalWeb, url.Recurso);
                 
                 await _navigationService.Close(this);
             }

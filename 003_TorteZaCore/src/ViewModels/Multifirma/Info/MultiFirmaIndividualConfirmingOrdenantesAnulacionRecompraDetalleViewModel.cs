@@ -238,7 +238,7 @@ namespace TorteZa.Core.ViewModels.Multifirma.Info
             // values.
             _flat.ProcessTerm = "operativa";
 
-            Dictionary<string, object> datosResumenFirmaIndividualAnulacionRecompraFactura = new DataLayerBuilder()
+            Dictionary<string, string> datosResumenFirmaIndividualAnulacionRecompraFactura = new DataLayerBuilder()
                 .WithSubsections(
                     "firma",
                     "operaciones pendientes de firma",
