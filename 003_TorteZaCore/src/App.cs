@@ -52,6 +52,9 @@ namespace TorteZa.Core
         //Idioma actual
         public static string Language = null;
 
+        /// <summary>Culture of the app's current language, for the dates the screens write.</summary>
+        public static System.Globalization.CultureInfo Culture => new System.Globalization.CultureInfo(Mvx.IoCProvider.Resolve<ILocalizationService>().GetCurrentCulture());
+
         public static Usuario Usuario = null;
 
         //Identificador de app para api

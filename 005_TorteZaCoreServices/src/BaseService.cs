@@ -596,29 +596,8 @@ namespace TorteZa.Core.Services
                 TokenPFM = info.PfmInfo?.AccessToken;
                 Contrato = info.ContratoEnCurso;
                 TokenIdentity = info.TokenIdentity;
-                TipoUsuario = MapTipoUsuario(info.TipoUsuario);
+                TipoUsuario = info.TipoUsuario.ToTipoUsuarioLegacy();
                 TokenCuadroMedico = info.TokenCyvelin;
-            }
-        }
-
-        /// <summary>
-        /// Maps login types to the three user kinds. Any login type not listed here becomes
-        /// NoIdentificado.
-        /// </summary>
-        [Obsolete]
-        TipoUsuario MapTipoUsuario(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin tipoUsuario)
-        {
-            switch (tipoUsuario)
-            {
-                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular:
-                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaENoLogada:
-                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.AceptacionDeClaveOnline:
-                    return TipoUsuario.PARTICULAR;
-                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Negocio:
-                case global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.PersonaYNegocio:
-                    return TipoUsuario.EMPRESA;
-                default:
-                    return TipoUsuario.NINGUNO;
             }
         }
 

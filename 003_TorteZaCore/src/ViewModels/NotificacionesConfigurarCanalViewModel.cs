@@ -335,11 +335,11 @@ namespace TorteZa.Core.ViewModels
         {
             return new AdobeAnalyticsService.DataLayerBuilder()
             .WithSubsections(
-                section1: "otras pantallas",
-                section2: "configurar notificaciones mis finanzas",
-                section3: InputParameter?.Flat?.Subsection3,
-                section4: InputParameter?.Flat?.Subsection4,
-                section5: "notificaciones de saldo"
+                sub1: "otras pantallas",
+                sub2: "configurar notificaciones mis finanzas",
+                sub3: InputParameter?.Flat?.Subsection3,
+                sub4: InputParameter?.Flat?.Subsection4,
+                sub5: "notificaciones de saldo"
             )
             .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
             .Build();

@@ -1,4 +1,3 @@
-using FirmaIdentidad.UI.ViewModels;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
@@ -325,10 +324,10 @@ namespace TorteZa.Core.ViewModels
             return await _navigationService.ShowConfirmationDialogAsync(
                     message: GetLocalizedSharedText("WizardCancelMessage"),
                     title: GetLocalizedSharedText("WizardCancelTitle"),
-                    positiveText: GetLocalizedSharedText("WizardCancelYes"),
-                    negativeText: GetLocalizedSharedText("WizardCancelNo"),
-                    aceptarButtonColor: ConfirmationButtonStyle.Azul,
-                    cancelarButtonType: ConfirmationButtonStyle.Blanco
+                    okText: GetLocalizedSharedText("WizardCancelYes"),
+                    buttonCancelText: GetLocalizedSharedText("WizardCancelNo"),
+                    okButtonStyle: ConfirmationButtonStyle.Azul,
+                    cancelButtonStyle: ConfirmationButtonStyle.Blanco
                     )
                 && await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
         }

@@ -9,7 +9,6 @@ using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
 using TorteZa.Core;
 using System.Collections.Generic;
-using Firma;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 

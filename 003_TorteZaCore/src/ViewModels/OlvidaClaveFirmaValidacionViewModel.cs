@@ -245,7 +245,7 @@ namespace TorteZa.Core.ViewModels
                                         .WithProcessStep("2")
                                         .WithProcessOrigin("menu lateral")
                                         .WithTransactionID("")
-                                        .WithEvent(AnalyticsEventType.Step, InputParameter?.TransationId)
+                                        .WithEvent(2, InputParameter?.TransationId)
                                         .Build();
         }
 
@@ -259,7 +259,7 @@ namespace TorteZa.Core.ViewModels
                                            .WithProcessStep("3")
                                            .WithTransactionID(InputParameter?.TransationId)
                                            .WithProcessOrigin("menu lateral")
-                                           .WithEvent(AnalyticsEventType.ChangeSoftToken, InputParameter?.TransationId)
+                                           .WithEvent(13, InputParameter?.TransationId)
                                            .Build());
         }
 
@@ -272,7 +272,7 @@ namespace TorteZa.Core.ViewModels
                                            .WithProcessName("clave olvidada")
                                            .WithTransactionID(InputParameter?.TransationId)
                                            .WithProcessOrigin("menu lateral")
-                                           .WithEvent(AnalyticsEventType.ChangeSoftToken, InputParameter?.TransationId)
+                                           .WithEvent(13, InputParameter?.TransationId)
                                            .Build());
         }
     }

@@ -237,7 +237,7 @@ namespace TorteZa.Core.ViewModels
                 IConfiguracionManager configurationManager = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
                 ObtenerRecursoResponse recursoWeb = await configurationManager.ObtenerRecurso("BancaWeb.Url.Base");
                 // Opens the configured web banking base URL in the external browser.
-                Navigate(string.Empty, TipoAccion.AbrirNavegador, recursoWeb.Recurso);
+                Navigate(string.Empty, Models.TipoAccion.ExternalWeb, recursoWeb.Recurso);
             }
             catch (Exception ex)
             {

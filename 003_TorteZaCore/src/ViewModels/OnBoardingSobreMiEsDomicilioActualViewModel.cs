@@ -257,7 +257,7 @@ namespace TorteZa.Core.ViewModels
 
                 // If this call throws, the catch block shows the error screen instead of going on
                 // to the office step.
-                await _onboardingManager.ConfirmarDomicilioServicioReconocimientoExterno(InputParameter?.Dni);
+                await _onboardingManager.ConfirmarDomicilioServicioReconocimientoExterno(InputParameter?.Dni, null, true);
 
                 await _navigationService.Navigate<OnBoardingSobreMiOficinaViewModel>();
             }

@@ -289,7 +289,7 @@ namespace TorteZa.Core.ViewModels
                             && ActividadGeneradoraSeleccionada.Key > 0
                             && ProcedenciaFondosSeleccionado.Key > 0
                             && (string.IsNullOrEmpty(NominaDeclarada) ||
-                                 (Extensions.ValidarImporte(_localizationService, NominaDeclarada)))
+                                 (Helpers.Extensions.ValidarImporte(_localizationService, NominaDeclarada)))
                             && !string.IsNullOrWhiteSpace(NombreEmpresa);
 
                 case TipoActividadPorCuentaPropia:
@@ -303,7 +303,7 @@ namespace TorteZa.Core.ViewModels
                             && ActividadGeneradoraSeleccionada.Key > 0
                             && ProcedenciaFondosSeleccionado.Key > 0
                             && (string.IsNullOrEmpty(NominaDeclarada) ||
-                                 (Extensions.ValidarImporte(_localizationService, NominaDeclarada)));
+                                 (Helpers.Extensions.ValidarImporte(_localizationService, NominaDeclarada)));
 
                 case TipoActividadSinActividad:
                     // With no activity there is no start date, sector or subsector to require, so
@@ -313,7 +313,7 @@ namespace TorteZa.Core.ViewModels
                             && ActividadGeneradoraSeleccionada.Key > 0
                             && ProcedenciaFondosSeleccionado.Key > 0
                             && (string.IsNullOrEmpty(NominaDeclarada) ||
-                                 (Extensions.ValidarImporte(_localizationService, NominaDeclarada)));
+                                 (Helpers.Extensions.ValidarImporte(_localizationService, NominaDeclarada)));
 
                 default:
                     return false;

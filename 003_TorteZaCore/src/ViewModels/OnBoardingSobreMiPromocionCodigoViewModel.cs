@@ -266,7 +266,7 @@ namespace TorteZa.Core.ViewModels
                 var estadoProceso = await IoC.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 // The state is read before CancelarProceso so the contact's document number is
                 // still available for the audit event.
-                IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, equivalencia: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
+                IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, nif: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(completeLogout: false);
             }

@@ -287,7 +287,7 @@ namespace TorteZa.Core.ViewModels
             {
                 IOnboardingManager _onBoardingManager = IoC.IoCProvider.Resolve<IOnboardingManager>();
                 var estadoProceso = await IoC.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
-                IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, equivalencia: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
+                IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, nif: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(completeLogout: false);
             }

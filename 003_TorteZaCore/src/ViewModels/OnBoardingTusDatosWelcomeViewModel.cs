@@ -78,7 +78,7 @@ namespace TorteZa.Core.ViewModels
                 GetLocalizedText("Requisitos"),
                 GetLocalizedText("HazteCliente"),
                 GetLocalizedText("CONTINUAR"),
-                GetLocalizedText("SALIR"), showDialogButton: false, showCloseButton: false);
+                GetLocalizedText("SALIR"), isInformationDialog: false, blockTouchDismissal: false);
 
             // A false result means the user chose SALIR; the audit event is logged before leaving
             // for the public home.

@@ -47,7 +47,7 @@ namespace TorteZa.Core.ViewModels
              }
              catch(Exception exception)
              {
-                await HandleTalvotixError(exception, isFatalError:true);
+                await HandleTalvotixError(exception, navigateBack:true);
              }
              finally{
                  IsBusy = false;

@@ -180,7 +180,7 @@ namespace TorteZa.Core.ViewModels
             // and is marked non-returnable.
             await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
 
-            Navigate(enlace.Titulo, enlace.Accion.Tipo, enlace.Accion.Valor, enlace.Accion.Texto, returnable: false);
+            Navigate(enlace.Titulo, enlace.Accion.Tipo, enlace.Accion.Valor, enlace.Accion.Texto, isPdfBuzon: false);
         }
 
         public IMvxAsyncCommand EditarOperacionesDestacadasCommand

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using MvvmCross.Commands;
 using System.Text.RegularExpressions;
-using static TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

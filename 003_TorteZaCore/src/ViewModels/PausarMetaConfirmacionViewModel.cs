@@ -92,7 +92,7 @@ public class PausarMetaConfirmacionViewModel : BaseWizardViewModel<PausarMetaCon
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, true, JaltatixConstants.CategoriaExcepcionController, "", -1);
+            await HandleTalvotixError(ex, true, "Client Operation", "", -1);
         }
         finally
         {
@@ -320,7 +320,7 @@ public class PausarMetaConfirmacionViewModel : BaseWizardViewModel<PausarMetaCon
             .WithProcessStatus("completado")
             .WithProcessTerm(InputParameter?.Flat?.ProcessTerm)
             .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-            .WithEvent(AdobeDataLayerConstants.Events.WizardAndNotificationStepFullOk, InputParameter?.Flat?.TransactionId)
+            .WithEvent(13, InputParameter?.Flat?.TransactionId)
             .Build());
     }
 

@@ -556,7 +556,7 @@ namespace TorteZa.Core.ViewModels
         /// The dialog reuses the screen title. On iOS that title may already have been cleared by
         /// the tap handler.
         /// </summary>
-        private async Task<bool> UsuarioAceptaCompletarConfiguracionGdpr() => await _navigationService.ShowConfirmationCustomDialogAsync(message: GetLocalizedText("CompletarConfiguracionGdprMessage"), title: Title, okButtonText: GetLocalizedSharedText("Aceptar"), cancelButtonText: GetLocalizedSharedText("Cancelar"));
+        private async Task<bool> UsuarioAceptaCompletarConfiguracionGdpr() => await _navigationService.ShowConfirmationCustomDialogAsync(message: GetLocalizedText("CompletarConfiguracionGdprMessage"), title: Title, okText: GetLocalizedSharedText("Aceptar"), cancelText: GetLocalizedSharedText("Cancelar"));
 
         private bool CanExecuteEnlaceSeleccionSelectedCommand(object item) => item is Enlace;
 
@@ -610,14 +610,14 @@ namespace TorteZa.Core.ViewModels
                 {
                     var message = GetLocalizedText("AvisoMisFinanzasNoAceptadasMensaje");
                     var title = GetLocalizedText("AvisoMisFinanzasNoAceptadasTitulo");
-                    _navigationService.ShowAlertDialogAsync(message, title, SharedTextSource.GetText("Aceptar"));
+                    _navigationService.ShowAlertDialogAsync(message, title, GetLocalizedSharedText("Aceptar"));
                 }
             }
             else
             {
                 var message = GetLocalizedText("AvisoUsuarioNoRecordadoMensaje");
                 var title = GetLocalizedText("AvisoUsuarioNoRecordadoTitulo");
-                _navigationService.ShowAlertDialogAsync(message, title, SharedTextSource.GetText("OK"));
+                _navigationService.ShowAlertDialogAsync(message, title, GetLocalizedSharedText("OK"));
             }
         }
 

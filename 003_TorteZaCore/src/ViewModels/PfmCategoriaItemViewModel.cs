@@ -9,7 +9,7 @@ namespace TorteZa.Core.ViewModels
     /// One spending category or subcategory. Children are built from the model tree and hold a
     /// reference to their parent.
     /// </summary>
-    public class PfmCategoriaItemViewModel : Observable
+    public class PfmCategoriaItemViewModel : MvvmCross.ViewModels.MvxNotifyPropertyChanged
     {
         private bool _estaSeleccionado;
         private ObservableCollection<PfmCategoriaItemViewModel> _subcategorias;

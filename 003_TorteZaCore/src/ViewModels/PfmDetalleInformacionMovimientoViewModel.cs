@@ -141,7 +141,7 @@ namespace TorteZa.Core.ViewModels
                 FechaValor = this.Movimiento.FechaValor.ToString("dd/MMM/yyyy").Replace(".", "").ToUpper();
                 Hora = this.Movimiento.FechaOperacion.ToString("HH:mm");
                 Amount = new AmountViewModel { Amount = this.Movimiento.Importe, Currency = this.Movimiento.Moneda };
-                if (InputParameter is not null && InputParameter.TipoProducto is TipoProducto.PfmMovimientosCuenta)
+                if (InputParameter is not null && InputParameter.TipoProducto is TipoProducto.CUENTA)
                 {
                     // The account is matched by prefix, so the incoming number may be shorter than
                     // the stored one; the first account whose number starts with it wins, ignoring
@@ -158,7 +158,7 @@ namespace TorteZa.Core.ViewModels
                     // labelled as a charge.
                     InitMovimientoCuenta(cuenta, Movimiento.Importe > 0);
                 }
-                else if (InputParameter is not null && InputParameter.TipoProducto is TipoProducto.PfmMovimientosTarjeta)
+                else if (InputParameter is not null && InputParameter.TipoProducto is TipoProducto.TARJETA)
                 {
                     TarjetaManagerModel? tarjeta = _tarjetas.FirstOrDefault(x => x.Numero.StartsWith(InputParameter?.NumeroCuenta, StringComparison.OrdinalIgnoreCase));
                     // The masked number is built from the number passed in, not from the matched

@@ -321,11 +321,11 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void ConvertNuevaDivision()
         {
-            if (Extensions.ValidarImporte(_localizationService, NuevaDivisionText))
+            if (Helpers.Extensions.ValidarImporte(_localizationService, NuevaDivisionText))
             {
                 // The principal always takes the remainder, so the sum of the two parts equals the
                 // original absolute amount.
-                _cantidadNuevaDivision = Extensions.ToDouble(NuevaDivisionText);
+                _cantidadNuevaDivision = Helpers.Extensions.ToDouble(NuevaDivisionText);
                 DivisionPrincipal.Cantidad.Amount = _cantidadOriginalTransaccionPrincipal - _cantidadNuevaDivision;
 
                 DivisionPrincipalAmount = $"{DivisionPrincipal.Cantidad.Amount:N2} {Movimiento.Moneda}".Replace('.', ',');

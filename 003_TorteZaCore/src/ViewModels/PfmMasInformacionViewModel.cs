@@ -151,7 +151,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     // Masking happens after the document lookup, which reads the unmasked values
                     // from InputParameter rather than this property.
-                    NumeroProducto = StringToTinyStringOfuscadoConverter.OfuscarNumero(NumeroProducto);
+                    NumeroProducto = StringToShortStringOfuscadoConverter.OfuscarNumero(NumeroProducto);
                 }
                 if (InputParameter.Movimiento.EsOtroBanco())
                 {

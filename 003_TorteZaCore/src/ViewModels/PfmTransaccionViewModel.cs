@@ -7,7 +7,7 @@ namespace TorteZa.Core.ViewModels
     /// <summary>
     /// List row for one split of a movement, with selection, visibility and delete state.
     /// </summary>
-    public class PfmTransaccionViewModel : Observable
+    public class PfmTransaccionViewModel : MvvmCross.ViewModels.MvxNotifyPropertyChanged
     {
         public event EventHandler EstaSeleccionadoChanged;
 

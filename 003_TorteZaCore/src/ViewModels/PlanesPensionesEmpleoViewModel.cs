@@ -4,6 +4,7 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas;
+using TipoAccion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas.TipoAccion;
 using MvvmCross;
 using MvvmCross.Commands;
 
@@ -535,7 +536,7 @@ namespace TorteZa.Core.ViewModels
                 // were.
                 if (InputParameter.EsOperable)
                 {
-                    Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PensionesPse, operable: true);
+                    Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PensionesPse, false, operable: true);
                 }
             }
             catch (Exception ex)
@@ -557,7 +558,7 @@ namespace TorteZa.Core.ViewModels
             var planesEmpleoAportacionManager = Mvx.IoCProvider.Resolve<IPlanesEmpleoAportacionManager>();
             // The movements request is started before the orders request is built, so both calls
             // run in parallel. WhenAll then waits for both.
-            var responseMovimientosTask = planesEmpleoAportacionManager.ListadoMovimientosPlanEmpleo(InputParameter.Cuenta, PlanPensionesEmpleoSeleccionado.CodigoPlan);
+            var responseMovimientosTask = planesEmpleoAportacionManager.ListadoMovimientosPlanEmpleo(InputParameter.Cuenta, PlanPensionesEmpleoSeleccionado.CodigoPlan, null);
 
             ObtenerOrdenesPlanesEmpleoRequest request = new ObtenerOrdenesPlanesEmpleoRequest()
             {
@@ -613,11 +614,11 @@ namespace TorteZa.Core.ViewModels
                         IsFirmaUsuarioPendiente = orden.IsFirmaUsuarioPendiente,
                         NombrePlanDestino = orden.NombrePlanDestino,
                         PermiteAnulacion = orden.PermiteAnulacion && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular,
-                        TipoAportacionStr = orden.TipoAccion == TipoAccion.Aportacion ? GetLocalizedText("AportacionExtra") : orden.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("AportacionExtra") : "",
+                        TipoAportacionStr = orden.TipoAccion == TipoAccion.Alta ? GetLocalizedText("AportacionExtra") : orden.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("AportacionExtra") : "",
                         TipoAccion = orden.TipoAccion,
                         TipoOperacion = orden.TipoOperacion,
                         TipoOperacionFirma = orden.TipoOperacionFirma,
-                        CompletadaFinalizadaStr = orden.TipoAccion == TipoAccion.Aportacion ? GetLocalizedText("CompletadaFinalizadaStr") : orden.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("CompletadaFinalizadaStr") : "",
+                        CompletadaFinalizadaStr = orden.TipoAccion == TipoAccion.Alta ? GetLocalizedText("CompletadaFinalizadaStr") : orden.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("CompletadaFinalizadaStr") : "",
                         MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                         VerDetalleCommand = VerDetalleOrdenesCommand,
                         VerDetalle = GetLocalizedText("VerDetalle")

@@ -656,7 +656,7 @@ namespace TorteZa.Core.ViewModels
                                      .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                                      .WithProcessTerm(InputParameter?.Flat?.ProcessTerm)
                                      .WithProductName("traspaso externo de planes")
-                                     .WithEvent(ProcessStatesEnum.BuscarDestino, InputParameter?.Flat?.TransactionId)
+                                     .WithEvent(5, InputParameter?.Flat?.TransactionId)
                                      .Build());
         }
     }

@@ -53,7 +53,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
             // Extra operations are loaded only when the caller marks the context as operable.
             if (InputParameter.EsOperable)
             {
-                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Pensiones);
+                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Pensiones, false);
             }
         }
         catch (Exception ex)
@@ -71,7 +71,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
     {
         var planesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
 
-        var responseMovimientosTask = planesManager.ListadoMovimientosPlan(InputParameter.Cuenta?.Numero, PlanPensionesSeleccionado.CodigoPlan);
+        var responseMovimientosTask = planesManager.ListadoMovimientosPlan(InputParameter.Cuenta?.Numero, PlanPensionesSeleccionado.CodigoPlan, null);
 
         var request = new GetOrdenesRequest()
         {
@@ -977,12 +977,12 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
     {
         var dataLayer = new AdobeAnalyticsService.DataLayerBuilder()
             .WithSubsections(
-                            subSeccion1: "planes de pensiones",
-                            subSeccion2: "detalle movimiento",
-                            subSeccion3: "",
-                            subSeccion4: "",
-                            subSeccion5: "",
-                            subSeccion6: "")
+                            sub1: "planes de pensiones",
+                            sub2: "detalle movimiento",
+                            sub3: "",
+                            sub4: "",
+                            sub5: "",
+                            sub6: "")
             .WithProcessType("planes de pensiones")
             .WithProductName(this.PlanPensionesSeleccionado?.Nombre)
             .WithProductCode(this.Cuenta?.Numero)

@@ -58,7 +58,7 @@ namespace TorteZa.Core.ViewModels
         }
         private async Task LoadDatos()
         {
-            var productos = await MvvmCross.Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo([Jaltatix.Omnicanalidad.ServiceModel.MDP.ServicioOut.Models.Datos.Producto.EnumeradoRestSubtipos.Financiacion_PRESTAMOS.ToString()]);
+            var productos = await MvvmCross.Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo([PosicionGlobalTipoProducto.Financiacion.PRESTAMOS]);
             MappingPrestamos(productos?.Financiacion?.Prestamos?.ToList());
             // A requested loan number is only honoured when it matches a carousel item; with no
             // number, or with an empty carousel, the user is told there are no loans and the

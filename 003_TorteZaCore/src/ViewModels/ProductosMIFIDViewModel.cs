@@ -53,7 +53,7 @@ namespace TorteZa.Core.ViewModels
         private async Task<ContratoDocumento> GetContratoMarco()
         {
             IMiFIDManager _mifidManager = Mvx.IoCProvider.Resolve<IMiFIDManager>();
-            ObtenerContratoMarcoMifidResponse response = await _mifidManager.ObtenerContratoMarcoMifid();
+            ObtenerContratosMarcoMifidResponse response = await _mifidManager.ObtenerContratoMarcoMifid();
             DocumentoContratoMarcoMifid contratoMarco = response.ListaContratosMarco.Where(c => c.Estado == "02" || c.Estado == "03").FirstOrDefault();
             if (contratoMarco == null)
             {

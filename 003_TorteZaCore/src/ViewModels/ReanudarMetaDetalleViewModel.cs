@@ -122,11 +122,11 @@ namespace TorteZa.Core.ViewModels
                             var index = metodoRound?.PanTarjetasOrigen.IndexOf(tarjeta);
                             if (index == metodoRound?.PanTarjetasOrigen.Count - 1)
                             {
-                                aux2 += tarjeta.OfuscarNumero();
+                                aux2 += StringToShortOfuscadoTarjetaConverter.OfuscarNumero(tarjeta);
                             }
                             else
                             {
-                                aux2 += $"{tarjeta.OfuscarNumero()}\n";
+                                aux2 += $"{StringToShortOfuscadoTarjetaConverter.OfuscarNumero(tarjeta)}\n";
                             }
                         }
                         TarjetasAsociadas = aux2;

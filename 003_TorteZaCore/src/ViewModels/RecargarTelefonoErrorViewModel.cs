@@ -1,4 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using TipoDeLogin = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;

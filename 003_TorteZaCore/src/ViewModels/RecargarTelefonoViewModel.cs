@@ -432,7 +432,7 @@ namespace TorteZa.Core.ViewModels
                 AgregarAgenda = await _navigationService.ShowConfirmationDialogAsync(
                 $"{string.Format(GetLocalizedText("SeAnadira"), Alias + " - " + Telefono)}",
                 GetLocalizedText("QuieresAnadir"), GetLocalizedText("Anadir"),
-                icon: "ic_info_nodata", primaryButtonStyle: ConfirmationButtonStyle.Azul, secondaryButtonStyle: ConfirmationButtonStyle.Blanco,
+                imageSource: "ic_info_nodata", okButtonStyle: ConfirmationButtonStyle.Azul, cancelButtonStyle: ConfirmationButtonStyle.Blanco,
                 textMensajeAligment: TextMensajeAligment.Left);
             }
             catch (Exception ex)

@@ -7,7 +7,7 @@ namespace TorteZa.Core.ViewModels
     /// One simulated loan offer; it implements ISelectable so a list can mark a single offer
     /// through IsSelected.
     /// </summary>
-    public class ResultadoSimulacionItemViewModel : ParcialBaseViewModel, TorteZa.Core.ISelectable
+    public class ResultadoSimulacionItemViewModel : ParcialBaseViewModel, ISelectable
     {
         private bool _isSelected;
 

@@ -632,7 +632,7 @@ namespace TorteZa.Core.ViewModels
                                        .WithProcessStep("1")
                                        .WithProcessType("contratacion")
                                        .WithProcessName("contratacion prestamo")
-                                       .WithProcessStatus(Constants.Datalayer.VALUE_PROCESSSTATUS_INICIADO)
+                                       .WithProcessStatus(AdobeAnalyticsService.Constants.Datalayer.VALUE_PROCESSSTATUS_INICIADO)
                                        .WithProcessQuantity(_flatContratarPrestamo.ProcessQuantity)
                                        .WithProcessRate(InputParameter?.Simulacion?.CuotaMensualStr)
                                        .WithProcessOrigin(_flatContratarPrestamo.ProcessOrigin)

@@ -15,7 +15,7 @@ namespace TorteZa.Core.ViewModels
 
         public override Task Initialize()
         {
-            Title = GetLocalizedText(nameof(GENERAL_AplazarOperacion.Title));
+            Title = GetLocalizedText("Title");
 
             return base.Initialize();
         }
@@ -27,11 +27,11 @@ namespace TorteZa.Core.ViewModels
             // throw a FormatException.
             var confirmationArg = new ConfirmationViewModelArg
             {
-                Title = GetLocalizedText(nameof(GENERAL_AplazarOperacion.Confirmation_Title)),
-                PageTitle = GetLocalizedText(nameof(GENERAL_AplazarOperacion.Confirmation_PageTitle)),
-                Message = string.Format(GetLocalizedText(nameof(GENERAL_AplazarOperacion.Confirmation_Message)), Plazo),
+                Title = GetLocalizedText("Confirmation_Title"),
+                PageTitle = GetLocalizedText("Confirmation_PageTitle"),
+                Message = string.Format(GetLocalizedText("Confirmation_Message"), Plazo),
                 AdditionalInfo = null,
-                ButtonText = GetLocalizedText(nameof(GENERAL_AplazarOperacion.Confirmation_ButtonText)),
+                ButtonText = GetLocalizedText("Confirmation_ButtonText"),
                 DestinationViewModelTypeName = null,
                 DestinationViewModelArgsTypeName = null,
                 DestinationViewModelArgsJson = null

@@ -29,6 +29,8 @@ namespace TorteZa.Core.ViewModels
 
         protected override bool IsNonReturnableCheckpoint => false;
 
+        private readonly System.Globalization.CultureInfo _cultureInfo = App.Culture;
+
         public RetencionesCuentaDetalleViewModel()
         {
 
@@ -260,7 +262,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStatus("completado")
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                .WithEvent(EventType.ProcessComplete, InputParameter?.Flat?.TransactionId)
+                .WithEvent(13, InputParameter?.Flat?.TransactionId)
                 .Build();
             TrackState(d);
         }

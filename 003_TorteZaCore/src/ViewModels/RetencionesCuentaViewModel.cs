@@ -237,7 +237,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessName("retenciones")
                 .WithProcessStatus("iniciado")
                 .WithProcessStep("1")
-                .WithEvent(EventType.ProcessStart, _flat?.TransactionId)
+                .WithEvent(1, _flat?.TransactionId)
                 .WithProcessOrigin(_flat?.ProcessOrigin)
                 .WithTransactionID(_flat?.TransactionId)
                 .Build();

@@ -12,8 +12,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using AseguradoSimulacionSalud = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion.AseguradoSimulacionSalud;
-using SimulacionSeguroSalud = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion.SimulacionSeguroSalud;
 
 namespace TorteZa.Core.ViewModels
 {

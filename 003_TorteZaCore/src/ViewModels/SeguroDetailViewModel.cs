@@ -8,6 +8,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using MvvmCross;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
+using TipoSeguro = TorteZa.Core.Models.TipoSeguro;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -128,16 +129,16 @@ public class SeguroDetailViewModel : BaseViewModel<SeguroDetailViewModelArgs>
     {
         switch (SeguroSeleccionado.TipoSeguro)
         {
-            case TipoSeguro.Hogar:
+            case TipoSeguro.HOGAR:
                 return Ramo.RH.ToString();
-            case TipoSeguro.Decesos:
+            case TipoSeguro.DECESOS:
                 return Ramo.SD.ToString();
-            case TipoSeguro.Auto:
+            case TipoSeguro.AUTO:
                 return Ramo.M.ToString();
-            case TipoSeguro.Vida:
+            case TipoSeguro.VIDA:
                 return Ramo.V.ToString();
             default:
-                return TipoSeguro.Generico.ToString();
+                return TipoSeguro.OTROS.ToString();
         }
     }
     
@@ -150,7 +151,7 @@ public class SeguroDetailViewModel : BaseViewModel<SeguroDetailViewModelArgs>
     {
         try
         {
-            var args = await _navigationService.ShowCustomPromptEditarAliasDialogAsync(titulo: "Editar alias", primero: null, aceptarBotonTitulo: "GUARDAR", cancelarBotonTitulo: "CANCELAR", campoNombre: "Alias", campoValor: SeguroSeleccionado.Nombre);
+            var args = await _navigationService.ShowCustomPromptEditarAliasDialogAsync(titulo: "Editar alias", mensaje: null, okText: "GUARDAR", cancelText: "CANCELAR", HintTextoInput: "Alias", TextoInput: SeguroSeleccionado.Nombre);
             // Nothing is sent when the dialog is cancelled or the alias is unchanged.
             if (args.Ok)
             {

@@ -178,7 +178,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
     /// Maps the insurance line (Ramo) to the screen's policy type. Lines not listed here give
     /// default(TipoSeguro), which LoadDetalleSeguroSeleccionado treats as having no detail data.
     /// </summary>
-    private TipoSeguro GetTipoSeguro(Ramo ramo, string moda)
+    private TipoSeguroModel GetTipoSeguro(Ramo ramo, string moda)
     {
         switch (ramo)
         {
@@ -439,7 +439,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
         return responseGenerica;
     }
 
-    private void RellenarDetalleSegurosCyvelinParcial(TipoSeguro tipoSeguro, DetalleSeguroResponse resultResponseGenerica)
+    private void RellenarDetalleSegurosCyvelinParcial(TipoSeguroModel tipoSeguro, DetalleSeguroResponse resultResponseGenerica)
     {
         var detalleSeguroCyvelin = new SegurosParcialDetalleCyvelinViewModel();
 

@@ -12,7 +12,6 @@ using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Presenters;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using static TorteZa.Core.Models.Modelos;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
-using static TorteZa.Core.Models.Modelos;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -184,7 +183,7 @@ namespace TorteZa.Core.ViewModels
                     SelectedDate = FechaMatriculacion ?? DateTime.Now,
                     MaximumDate = DateTime.Now
                 };
-                DateTime? fecha = await _dialogService.DatePickerAsync(dialogConfig: config);
+                DateTime? fecha = await _dialogService.DatePickerAsync(config: config);
 
                 // A null result means the picker was cancelled, and the previous date is kept.
                 if (fecha != null)

@@ -6,7 +6,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Models.Modelos;
 
 namespace TorteZa.Core.ViewModels
 {

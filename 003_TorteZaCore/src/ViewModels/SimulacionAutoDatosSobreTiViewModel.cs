@@ -1,4 +1,3 @@
-using Godel.Core.Kernel.Exceptions;
 using TorteZa.Core.JaltatixManagers.Recibos;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.JaltatixManagers.Usuario;

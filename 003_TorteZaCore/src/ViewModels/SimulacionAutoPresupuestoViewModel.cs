@@ -541,7 +541,7 @@ public class SimulacionAutoPresupuestoViewModel : BaseReturnableWizardViewModel<
                       .WithProcessTerm(InputParameter?.Flat?.ProcessTerm)
                       .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                       .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                      .WithEvent((int)FlatEventData.OperacionOk, InputParameter?.Flat?.TransactionId)
+                      .WithEvent(13, InputParameter?.Flat?.TransactionId)
                        .Build());
     }
 }

@@ -12,15 +12,12 @@ using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
-using ParticularAccesoGestionUsuarios = TorteZa.Core.JaltatixManagers.Usuarios.Imp.ParticularAccesoGestionUsuarios;
 using MvvmCross.Commands;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
 using TorteZa.Core.Messages;
-using static TorteZa.Core.Constants.TalvotixAuthConstants;
 using System.ComponentModel.Design;
-using static TorteZa.Core.Services.AnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -52,7 +52,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, true, "Client Operation");
             }
             finally
             {
@@ -162,7 +162,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
             finally
             {
@@ -224,7 +224,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
         }
 

@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using RalnenexApp.Core.Constant;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using Microsoft.Extensions.Logging;
 using MvvmCross;

@@ -6,7 +6,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using RalnenexApp.Core.Constant;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
 

@@ -484,7 +484,7 @@ namespace TorteZa.Core.ViewModels
                     // again after returning to this step does not duplicate codes. If Coberturas
                     // is null or empty, the previous list stays in place, and the codes for garage
                     // and dogs are still added to it below.
-                    InputParameter.DatosSegurosHogar.Coberturas = new ();
+                    InputParameter.DatosSegurosHogar.Coberturas = new List<string>();
                     foreach (var cobertura in Coberturas)
                     {
                         if (cobertura.Seleccionada)

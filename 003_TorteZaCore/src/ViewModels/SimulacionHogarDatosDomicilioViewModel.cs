@@ -1,3 +1,4 @@
+using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar.SegurValuaCommonDto;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -169,12 +170,12 @@ namespace TorteZa.Core.ViewModels
                 // Any failure loading master data or the valuation lookup ends here; the screen
                 // stays with whatever lists were already assigned.
                 await HandleTalvotixError(
-                    error: ex,
-                    readErrorMessage: true,
-                    reason: "Client Operation",
-                    legalReference: "",
-                    probability: -1,
-                    techRecommendation: "https://www.talvotix.example/forms/informacion");
+                    ex: ex,
+                    navigateBack: true,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1,
+                    url: "https://www.talvotix.example/forms/informacion");
             }
             finally
             {
@@ -778,12 +779,12 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 await HandleTalvotixError(
-                    error: ex,
-                    readErrorMessage: false,
-                    reason: "Client Operation",
-                    legalReference: "",
-                    probability: -1,
-                    techRecommendation: "https://www.talvotix.example/forms/informacion");
+                    ex: ex,
+                    navigateBack: false,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1,
+                    url: "https://www.talvotix.example/forms/informacion");
             }
         }
 
@@ -841,7 +842,7 @@ namespace TorteZa.Core.ViewModels
                        .WithProductName(InputParameter?.Flat?.ProductName)
                        .WithTransactionID(InputParameter?.Flat?.TransactionId)
                        .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-                       .WithEvent(step: 2, id: InputParameter?.Flat?.TransactionId)
+                       .WithEvent(paso: 2, transactionId: InputParameter?.Flat?.TransactionId)
                        .Build());
         }
     }

@@ -1,4 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Simuladores;
 
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
@@ -45,7 +46,7 @@ public class SimuladorContratacionPlanPensionesViewModel : BaseReturnableWizardV
             
             // Esto lo hacemos porque en la primera carga no viene el plano pintado bien del todo
             await Task.Delay(1000);
-            Title = GetLocalizedText(nameof(Resources.Languages.SimularTusNumeros.Title));
+            Title = GetLocalizedText("Title");
             BypassIdleTimeoutKick = true;
 
             // Without both identity and session tokens the simulator cannot be authenticated, so

@@ -33,7 +33,7 @@ public class SimularTusNumerosViewModel: BaseReturnableWizardViewModel<BaseViewM
         try
         {
             IsBusy = true;
-            Title = GetLocalizedText(nameof(Resources.Languages.SimularTusNumeros.Title));
+            Title = GetLocalizedText("Title");
             
             // Esto lo hacemos porque en la primera carga no viene el plano pintado bien del todo
             await Task.Delay(1000);

@@ -8,5 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
     public class GetOrdenesResponse
     {
         public List<OrdenPlan> Ordenes { get; set; }
+        public bool VerMas { get; set; }
     }
 }

@@ -11,5 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
         public string Localidad { get; set; }
         public string Provincia { get; set; }
         public string Pais { get; set; }
+        public string TipoVia { get; set; }
     }
 }

@@ -35,12 +35,18 @@ namespace MvvmCross.ViewModels
         public Task RaiseAllPropertiesChanged() => RaisePropertyChanged(new PropertyChangedEventArgs(string.Empty));
 
         public Task RaisePropertyChanged(PropertyChangedEventArgs changedArgs)
-            => InvokeOnMainThreadAsync(() =>
+            => MvxMainThread.RunAsync(() =>
             {
                 PropertyChanged?.Invoke(this, changedArgs);
                 return Task.CompletedTask;
             });
 
-        protected Task InvokeOnMainThreadAsync(Func<Task> action) => MvxMainThread.RunAsync(action);
+        /// <summary>With maskExceptions, what the action throws is written to the trace and not passed on.</summary>
+        protected Task InvokeOnMainThreadAsync(Func<Task> action, bool maskExceptions = true)
+            => MvxMainThread.RunAsync(!maskExceptions ? action : async () =>
+            {
+                try { await action(); }
+                catch (Exception ex) { System.Diagnostics.Trace.WriteLine(ex); }
+            });
     }
 }

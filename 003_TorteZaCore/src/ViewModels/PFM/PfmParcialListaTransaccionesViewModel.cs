@@ -8,7 +8,6 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
-using Plugin.Maui.Biometric;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace TorteZa.Core.ViewModels.PFM

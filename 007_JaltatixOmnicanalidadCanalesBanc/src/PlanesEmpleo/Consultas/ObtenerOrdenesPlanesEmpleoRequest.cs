@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// </summary>
     public class ObtenerOrdenesPlanesEmpleoRequest
     {
+        public string Cuenta { get; set; }
+        public int Pagina { get; set; }
+        public int RegistrosPagina { get; set; }
+        public List<string> PlanesSeleccionados { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     public class ObtenerOrdenesPlanesEmpleoResponse : BaseApiResponse
     {
         public List<OrdenesPlanEmpleoDto> Ordenes { get; set; }
+        public bool VerMas { get; set; }
     }
 }
