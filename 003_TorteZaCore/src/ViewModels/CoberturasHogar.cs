@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 

@@ -1,6 +1,4 @@
 using MvvmCross.Commands;
-using TorteZa.Core.ViewModels.Fondos.Partials;
-using TorteZa.Core.Models.Common;
 using TorteZa.Core.Services;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;

@@ -1,7 +1,5 @@
-using TorteZa.Core.Extension;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using MvvmCross.Commands;
 using System.Text;

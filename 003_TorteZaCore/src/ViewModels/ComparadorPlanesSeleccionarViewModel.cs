@@ -1,4 +1,3 @@
-using TorteZa.Core.Behaviors;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;

@@ -1,7 +1,5 @@
 using System;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
-using TorteZa.Core.Models.GetAppDataDictionary;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using MvvmCross;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Protecciones;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 

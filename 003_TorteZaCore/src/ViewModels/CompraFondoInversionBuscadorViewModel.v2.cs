@@ -1,6 +1,5 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Response;
 using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.Certificados.Exceptions;
 using Microsoft.Maui.ApplicationModel;
 using System;
 using System.Collections.Generic;
@@ -18,20 +17,6 @@ using static System.Net.WebRequestMethods;
 
 namespace TorteZa.Core.ViewModels
 {
-    /// <summary>
-    /// Navigation data for the pre-contract step. The two setters for the required documents are
-    /// internal, so only this assembly can fill them.
-    /// </summary>
-    public class CompraFondoInversionPrecontratoViewModelArgs : BaseViewModelArgs
-    {
-        public Guid IdOperacion { get; set; }
-        public string TransactionID { get; set; }
-        public FondoInversionOperacionItemViewModel CompraFondo { get; set; }
-
-        public IList<DocumentoFondoViewModel> DocumentosFondosRequeridos { get; internal set; }
-        public bool DocumentosFondosRequeridosVisible { get; internal set; }
-    }
-
     /// <summary>
     /// Pre-contract step. It shows the MiFID notice and, when the fund has any, the documents that
     /// need acceptance. The pre-contract itself is signed later, when the signing screen

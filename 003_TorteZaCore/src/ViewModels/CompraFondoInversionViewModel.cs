@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.Helpers;
 using MvvmCross.Commands;
-using TorteZa.Core.Models.Fondos;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,8 +1,4 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Models.Context;
 using TorteZa.Core.Models;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.Fragments.Operaciones;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;

@@ -1,18 +1,14 @@
 using System.Threading.Tasks;
-using TorteZa.Core.JaltatixManagers.Customer;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contratos;
 using MvvmCross.Commands;
 using System;
 using System.Runtime.CompilerServices;
 using MvvmCross;
-using MainViewModel = TorteZa.Core.ViewModels.Main.Abstract.MainViewModel;
 using MvvmCross.ViewModels;
-using MainViewModelArgs = TorteZa.Core.ViewModels.Main.Abstract.MainViewModelArgs;
 using MvvmCross.Presenters.Hints;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

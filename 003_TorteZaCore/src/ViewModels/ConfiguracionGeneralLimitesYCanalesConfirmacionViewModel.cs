@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Theme;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -6,7 +6,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Theme;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -7,7 +7,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Embed;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -10,7 +10,6 @@ using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Embed;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources; 
 using MvvmCross.Commands; 
 using MvvmCross.Localization; 
 using MvvmCross.Navigation;
@@ -12,7 +11,6 @@ using MvvmCross.ViewModels;
 using MvvmCross.IoC;
 using TorteZa.Core.Presenters;
 using Microsoft.Extensions.Logging;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Response;
 using TorteZa.Core.Models;
 using System.Reflection;
 

@@ -7,7 +7,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.UsersServices;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

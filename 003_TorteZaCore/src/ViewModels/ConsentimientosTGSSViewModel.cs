@@ -1,13 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seleccionable;
 using TorteZa.Core.JaltatixManagers.Consentimientos;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Services;
-using TorteZa.Core.UsersServices;
-using TorteZa.Core.Util;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

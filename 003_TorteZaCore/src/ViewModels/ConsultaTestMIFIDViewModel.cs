@@ -6,12 +6,9 @@ using System.Text.Json;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Encuestas;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
-using TorteZa.Core.Services.Models;
 using System.Threading.Tasks;
-using static TorteZa.Core.Messengers.TriggerActionMessage;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,9 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Movimientos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.StaticValues;
-using TorteZa.Core.UsersServices;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -7,11 +7,9 @@ using System;
 using System.Linq;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Models;
-using static TorteZa.Core.Models.Enums.CommonEnumeration;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.AdobeAnalyticsService.AnalyticsService;
 
 /// <summary>
 /// Detail screen for one past movement: loads either an own-account transfer or a transfer, fills

@@ -1,11 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Movimientos;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.StaticValues;
-using TorteZa.Core.UsersServices;
-using TorteZa.Core.Validations;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,7 +1,6 @@
 namespace TorteZa.Core.ViewModels
 {
     using TorteZa.Core.Models;
-    using static TorteZa.Core.Models.Enums.CommonEnumeration;
 
     /// <summary>
     /// One filter option shown in the transfer consultation filters: the filter type and its

@@ -1,9 +1,6 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.FirmaCanal.Models;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Transferencias.Prepayment;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils;

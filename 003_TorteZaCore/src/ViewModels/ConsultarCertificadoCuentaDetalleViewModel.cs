@@ -1,5 +1,4 @@
 using TorteZa.Core;
-using TorteZa.Core.Controls;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,10 +1,8 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Helpers.JaltatixInvoker;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Cuentas.Certificados.Parcial;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,4 +1,3 @@
-using TorteZa.Core.ViewModels.Cuentas.Certificados.Parcial;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -7,21 +7,16 @@ using System.Windows.Input;
 using TorteZa.Core.Models;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
-using TorteZa.Core.Controls;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Newtonsoft.Json;
-using TorteZa.Core.Services.Http;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using MvvmCross.Plugin.JsonLocalization;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion.DTOs;
 using System.Collections.ObjectModel;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using TorteZa.Core.ViewModels.Cuentas.Certificados.Parcial;
 
 namespace TorteZa.Core.ViewModels
 {

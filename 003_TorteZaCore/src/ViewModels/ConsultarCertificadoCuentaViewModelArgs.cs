@@ -1,4 +1,3 @@
-using TorteZa.Core.Helpers.Attributes;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Navigation;

@@ -7,7 +7,6 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Utils;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 
 namespace TorteZa.Core.ViewModels;

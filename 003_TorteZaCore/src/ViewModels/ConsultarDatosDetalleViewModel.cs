@@ -5,7 +5,6 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 
 namespace TorteZa.Core.ViewModels;
 

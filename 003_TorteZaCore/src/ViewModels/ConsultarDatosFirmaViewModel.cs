@@ -1,6 +1,4 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.Models.Tarjetas;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -8,8 +6,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Firmas.Contract;
-using TorteZa.Core.Enumerations.Telepago;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Models.Jaltatix;
 using Microsoft.Extensions.Logging;

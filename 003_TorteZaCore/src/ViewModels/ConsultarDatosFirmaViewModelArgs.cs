@@ -4,7 +4,6 @@ using TorteZa.Core.JaltatixManagers.Tarjetas;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Utils;
 using Microsoft.Maui.ApplicationModel.DataTransfer;
 using MvvmCross;
 

@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.ViewModels.Tarjetas.Base;
 using MvvmCross;
 using MvvmCross.Commands;
 namespace TorteZa.Core.ViewModels

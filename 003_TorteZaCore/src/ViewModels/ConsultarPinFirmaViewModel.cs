@@ -1,13 +1,11 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using TorteZa.Core.InternalModels.Firma;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Tarjetas.Base;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Tarjetas.Base;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using MvvmCross;
 using MvvmCross.Commands;

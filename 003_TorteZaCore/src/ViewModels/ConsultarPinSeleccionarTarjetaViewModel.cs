@@ -2,7 +2,6 @@ using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Tarjetas.Base;
 using MvvmCross;
 using MvvmCross.Commands;
 namespace TorteZa.Core.ViewModels

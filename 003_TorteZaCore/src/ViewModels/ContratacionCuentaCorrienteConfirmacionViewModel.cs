@@ -8,7 +8,6 @@ using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -3,7 +3,6 @@ using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using static TorteZa.Core.Services.AdobeAnalyticsService.FlatConstants;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using System.Collections.Generic;
 using TorteZa.Core.JaltatixManagers;

@@ -1,16 +1,13 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Modelos;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Http;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;
 using Newtonsoft.Json;
 using System.Runtime;
-using static TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

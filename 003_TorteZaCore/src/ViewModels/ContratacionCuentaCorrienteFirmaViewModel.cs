@@ -7,8 +7,6 @@ using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService.FlatConstants;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MiCartera;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 
 namespace TorteZa.Core.ViewModels;

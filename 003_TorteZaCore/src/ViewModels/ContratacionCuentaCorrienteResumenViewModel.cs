@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.Managers;
 using System;
 using System.Net.Http;
-using TorteZa.Core.Services.Common;
 using Newtonsoft.Json;
 using Microsoft.Extensions.Logging.Abstractions;
 using TorteZa.Core.JaltatixManagers.Usuario;

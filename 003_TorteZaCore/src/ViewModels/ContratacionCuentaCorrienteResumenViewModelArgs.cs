@@ -1,12 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Flat.Cuentas;
 using MvvmCross.Commands;
 using System;
-using static TorteZa.Core.Services.AdobeAnalyticsService.FlatConstants;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using static TorteZa.Core.Services.AdobeAnalyticsService.FlatConstants.PageContent_PlazoFijoLiquidez;
 using TorteZa.Core.JaltatixManagers;
 
 namespace TorteZa.Core.ViewModels;

@@ -1,9 +1,7 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.Properties;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.Common;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -17,7 +15,6 @@ using System.Net.Http;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.API;
 
 namespace TorteZa.Core.ViewModels
 {

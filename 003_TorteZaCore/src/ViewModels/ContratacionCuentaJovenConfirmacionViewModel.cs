@@ -1,10 +1,7 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AsistenteVirtual;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operaciones;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resx;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -14,9 +11,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operaciones.InformacionContratoWeb;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Common;
 
 namespace TorteZa.Core.ViewModels
 {

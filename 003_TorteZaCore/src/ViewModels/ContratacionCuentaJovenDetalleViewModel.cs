@@ -7,7 +7,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documento;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 

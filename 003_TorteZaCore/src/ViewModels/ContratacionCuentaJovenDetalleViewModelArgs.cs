@@ -1,21 +1,14 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AsistenteVirtual;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operaciones;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Salesforce;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resx;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.API;
-using TorteZa.Core.Services.Common;
 using MvvmCross;
 using MvvmCross.Commands;
 using Newtonsoft.Json;
-using WebServices.BackendExterno;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -6,7 +6,7 @@ using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
 using TorteZa.Core.Models;
-using static TorteZa.Core.Constants;
+using TorteZa.Core.Models.Jaltatix;
 using MvvmCross.Commands;
 using TorteZa.Core.Presenters;
 using MvvmCross.Base;

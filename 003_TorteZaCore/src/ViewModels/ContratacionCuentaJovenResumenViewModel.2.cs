@@ -5,7 +5,7 @@ using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels;
 

@@ -4,7 +4,7 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using MvvmCross;
 using MvvmCross.Commands;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.AltaCuenta;
 using TorteZa.Core.Services;
 

@@ -1,12 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services;
-using TorteZa.Core.UI.Components;
-using TorteZa.Models;
 
 using MvvmCross;
 using MvvmCross.Commands;

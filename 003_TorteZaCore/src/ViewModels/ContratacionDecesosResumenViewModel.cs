@@ -5,7 +5,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos.Contrat
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.UI.Components;
 
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,8 +1,5 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.Contratacion;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos.Contratacion;
 using Microsoft.Extensions.Logging;

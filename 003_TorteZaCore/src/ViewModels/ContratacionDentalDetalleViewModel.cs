@@ -3,7 +3,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contrata
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Resources.Languages;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,5 +1,4 @@
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.Languages;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using System;

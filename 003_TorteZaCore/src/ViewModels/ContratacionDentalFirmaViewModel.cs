@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,6 @@
 using Duende.IdentityModel.OidcClient;
 using TorteZa.Core.JaltatixManagers.Seguros.Dental;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

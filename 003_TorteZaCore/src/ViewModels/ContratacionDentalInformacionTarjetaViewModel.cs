@@ -1,6 +1,5 @@
 using Duende.IdentityModel.OidcClient;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Utils;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,11 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Parsers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Domotica;
-using TorteZa.Core.Services.Domotica.Maca;
-using TorteZa.Core.Services.Seguros.Dentales;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using Newtonsoft.Json;

@@ -11,7 +11,6 @@ using TorteZa.Core.JaltatixManagers.Usuario;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;
-using TorteZa.Core.Utils;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,4 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Models.ComponentesPersonalizados.Segmentadora;
-using TorteZa.Core.Domain.Seguros.Vida.Contratacion;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Seguros.Vida;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 

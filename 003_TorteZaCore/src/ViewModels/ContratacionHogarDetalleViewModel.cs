@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Identity;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

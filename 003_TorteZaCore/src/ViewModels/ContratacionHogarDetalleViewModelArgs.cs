@@ -1,6 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.Shared;
 using Microsoft.Maui.ApplicationModel;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,6 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using TorteZa.Core.Managers.Identity;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;

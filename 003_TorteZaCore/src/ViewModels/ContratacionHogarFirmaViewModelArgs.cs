@@ -1,21 +1,15 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.DataModels;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.JaltatixManagerresponse.Seguros.Responses;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Identity;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using TorteZa.Core.ValueObjects;
-using TorteZa.Jaltatix.iGenLib.Standar.ValueObjects;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using Newtonsoft.Json;
 using Refit;
 using System.Timers;
-using TorteZa.Core.Resources;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Aspects;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
-using Jaltatix.Omnicanalidad.Contract;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Aspects;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Navigation.Wizard;
-using TorteZa.Core.Navigation.Wizard.Extensions;
 using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,6 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Channel.Facade;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Iberlivion.v2.Model;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mensaje;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
@@ -17,8 +14,6 @@ using MvvmCross.Commands;
 using TorteZa.Core.Models;
 using static System.Net.Mime.MediaTypeNames;
 using Microsoft.AspNetCore.SignalR.Client;
-using TorteZa.Core.JaltatixManagers.Seguros.Vida;
-using TorteZa.Core.Models.Seguros;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Channel.Facade;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Iberlivion.v2.Model;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
@@ -14,8 +12,6 @@ using MvvmCross.Commands;
 using TorteZa.Core.Models;
 using System.Collections.ObjectModel;
 using TorteZa.Core.Managers;
-using TorteZa.Core.JaltatixManagers.Seguros.Vida;
-using TorteZa.Core.Models.Seguros;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
 

@@ -1,8 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Factory;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
 using TorteZa.Core.Managers;
 using MvvmCross.Commands;
@@ -12,7 +10,6 @@ using MvvmCross.ViewModels;
 using MvvmCross.Navigation;
 using System.Threading.Tasks;
 using System.Linq;
-using TorteZa.Core.Models.Seguros.Salud;
 using TorteZa.Core.Messages;
 
 namespace TorteZa.Core.ViewModels;

@@ -1,17 +1,10 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Channel.Facade;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Exceptions;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Iberlivion.v2.Model;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Medainformacion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mensaje;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Seguros;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Seguros;
 using TorteZa.Core.ViewModels;
 using Microsoft.AspNetCore.SignalR.Client;
 using MvvmCross;

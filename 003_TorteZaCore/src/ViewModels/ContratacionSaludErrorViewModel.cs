@@ -1,9 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers.Recibos;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
-using TorteZa.Core.Models.Client;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Contratacion;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

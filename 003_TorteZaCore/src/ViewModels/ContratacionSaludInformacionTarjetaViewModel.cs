@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
-using TorteZa.Core.Models.Client;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

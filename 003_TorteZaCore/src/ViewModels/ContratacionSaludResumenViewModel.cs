@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Extensiones;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;

@@ -1,7 +1,5 @@
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
-using TorteZa.Core.Models.Client;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Contratacion;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 

@@ -1,12 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuration;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Meta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contratacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Products;
 using TorteZa.Core.JaltatixManagers.Seguros.Salud;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using Microsoft.Maui.ApplicationModel;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Contracts;
 
 namespace TorteZa.Core.ViewModels
 {

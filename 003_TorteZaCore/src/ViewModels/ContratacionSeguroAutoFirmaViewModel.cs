@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Consulta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Models.Jaltatix;

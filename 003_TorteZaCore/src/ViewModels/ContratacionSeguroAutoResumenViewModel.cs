@@ -5,16 +5,11 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
-using TorteZa.Core.JaltatixManagers.Session;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.ApiRest.Entities.Enums;
-using TorteZa.Core.Services.Messages;
 using TorteZa.Core.Services.Session;
-using TorteZa.Core.Services.Storage.Enums;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Consulta;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.Services;
 using MvvmCross;

@@ -3,7 +3,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Seguros.Auto;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.Models.Socket.Milacoruna.Response;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;

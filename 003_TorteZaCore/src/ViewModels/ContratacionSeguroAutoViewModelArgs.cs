@@ -1,15 +1,8 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.BackendModels.OrquestadorOInspiraModel;
-using TorteZa.Core.Services.Api.AltaSimpleModel;
-using TorteZa.Core.Services.Api.DirectusModel;
-using TorteZa.Core.Services.Api.OrquestadorOInspiraModel;
-using TorteZa.Core.Services.Api.PreciosModel;
 using MvvmCross;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using System.Text.Json;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Models.Enums;
 
 namespace TorteZa.Core.ViewModels;
 

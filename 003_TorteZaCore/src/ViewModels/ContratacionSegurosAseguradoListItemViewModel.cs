@@ -1,7 +1,5 @@
 namespace TorteZa.Core.ViewModels
 {
-  using TorteZa.Core.Models.ContratacionKmAhora;
-  using TorteZa.Core.Resources;
   using TorteZa.Core.Services;
   using MvvmCross;
   using MvvmCross.Commands;

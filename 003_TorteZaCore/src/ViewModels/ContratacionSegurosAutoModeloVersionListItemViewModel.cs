@@ -1,6 +1,5 @@
 namespace TorteZa.Core.ViewModels
 {
-  using TorteZa.Core.Models.ContratacionKmAhora.Scrap.Versiones;
   using MvvmCross.Commands;
 
   /// <summary>

@@ -1,8 +1,6 @@
 namespace TorteZa.Core.ViewModels
 {
-  using TorteZa.Core.Contracts;
   using TorteZa.Core.Managers;
-  using TorteZa.Core.Resources;
   using TorteZa.Core.Services;
   using MvvmCross;
   using MvvmCross.Commands;

@@ -1,7 +1,6 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.AdobeAnalyticsService.Action.SeguroHogar;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -9,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Seguros;
-using TorteZa.Core.JaltatixManagers.Session;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 

@@ -1,7 +1,4 @@
-using TorteZa.Core.Managers.Base;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Flats;
-using TorteZa.Core.ReceiveMessages;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
@@ -11,7 +8,6 @@ using Refit;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Extensions.HtmlClearExtension;
 
 namespace TorteZa.Core.ViewModels
 {

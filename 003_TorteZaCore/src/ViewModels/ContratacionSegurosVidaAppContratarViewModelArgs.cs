@@ -1,7 +1,4 @@
-using TorteZa.Core.Managers.Base;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Flats;
-using TorteZa.Core.ReceiveMessages;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
@@ -9,7 +6,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using Refit;
-using static TorteZa.Core.Extensions.HtmlClearExtension;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -14,7 +14,6 @@ using MvvmCross.Navigation;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService.AdobeAnalyticsService;
 using static System.Runtime.InteropServices.JavaScript.JSType;
 
 namespace TorteZa.Core.ViewModels

@@ -1,15 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
-using Jaltatix.Omnicanalidad.Servicios.Tipos;
-using TorteZa.Contracts.Utils.Const;
 using TorteZa.Core.JaltatixManagers.Seguros;
-using TorteZa.Core.MensajesAuxiliares;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AdobeAnalyticsService.Models;
-using TorteZa.Core.Services.ErroresServices;
-using TorteZa.Core.Services.SoapServices.Const;
-using TorteZa.Core.Utils;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Exceptions;
@@ -18,7 +11,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.ViewModels.ContratacionSegurosVidaAppFirmaViewModel;
 
 namespace TorteZa.Core.ViewModels
 {

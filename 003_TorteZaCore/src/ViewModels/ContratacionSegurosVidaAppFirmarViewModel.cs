@@ -2,7 +2,6 @@ namespace TorteZa.Core.ViewModels;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
-using TorteZa.Core.Errors;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;

@@ -1,5 +1,3 @@
-using TorteZa.Core.MensajesAuxiliares;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.Core;
 using System;

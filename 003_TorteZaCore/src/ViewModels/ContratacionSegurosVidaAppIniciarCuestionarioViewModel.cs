@@ -1,7 +1,6 @@
 namespace TorteZa.Core.ViewModels;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
-using TorteZa.Core.ExtensionMethods;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;

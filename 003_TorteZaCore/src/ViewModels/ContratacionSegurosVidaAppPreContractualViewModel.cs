@@ -1,6 +1,5 @@
 namespace TorteZa.Core.ViewModels;
 
-using TorteZa.Core.ExtensionMethods;
 using TorteZa.Core.JaltatixManagers.Seguros;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;

@@ -1,6 +1,5 @@
 namespace TorteZa.Core.ViewModels;
 
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gestores.Caratula;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida;
 using TorteZa.Core.Models.Jaltatix;
 using System;

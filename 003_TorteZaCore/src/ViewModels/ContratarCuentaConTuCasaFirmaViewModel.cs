@@ -1,11 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Messaging.Messages;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AnalyticsService;
-using TorteZa.Core.Validations;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using MvvmCross.Logging;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Configuration;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa;

@@ -1,9 +1,4 @@
-using TorteZa.Core.Messaging.Messages.Events;
-using TorteZa.Core.UiModels;
-using TorteZa.Core.Constants;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AnalyticsService;
-using TorteZa.Core.Validations;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 

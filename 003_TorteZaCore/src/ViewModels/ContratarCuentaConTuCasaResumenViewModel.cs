@@ -1,11 +1,9 @@
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AnalyticsService;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.JsonLocalization;
 using TorteZa.Core.Services;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

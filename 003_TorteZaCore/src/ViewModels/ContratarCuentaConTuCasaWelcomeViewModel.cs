@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documento.Get.ObtenerImagen.Response;
-using TorteZa.Core.Extension;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
@@ -27,7 +25,7 @@ public class ContratarCuentaConTuCasaWelcomeViewModel : BaseReturnableWizardView
     /// </summary>
     protected override bool IsNonReturnableCheckpoint => true;
     private readonly IUsuarioManager _usuarioManager;
-    private Models.PropiedadesFlat _flat;
+    private PropiedadesFlat _flat;
     private string _Descripcion;
     private byte[] _rutaImagen;
     private string _urlBienvenida;
@@ -58,7 +56,7 @@ public class ContratarCuentaConTuCasaWelcomeViewModel : BaseReturnableWizardView
             UrlBienvenida = parametrosCuentaConTuCasa.UrlInformacionContractual;
             // The flat is created only after loading succeeds, and the tracking call below reads
             // its TransactionId.
-            _flat = new Models.PropiedadesFlat();
+            _flat = new PropiedadesFlat();
             InicioWelcomeInformacionFlat();
         }
         catch (Exception ex)

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources.Strings;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Prestamos;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Jaltatix.AdobeAnalytics;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
@@ -12,7 +11,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Messengers;
 
 namespace TorteZa.Core.ViewModels;
 

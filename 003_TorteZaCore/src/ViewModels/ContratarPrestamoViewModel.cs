@@ -4,14 +4,11 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Strings;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using TorteZa.Core.Services.MTServices;
 
 namespace TorteZa.Core.ViewModels
 {

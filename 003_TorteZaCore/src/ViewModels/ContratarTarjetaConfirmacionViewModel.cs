@@ -3,7 +3,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Http;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

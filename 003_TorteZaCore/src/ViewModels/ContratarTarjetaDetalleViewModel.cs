@@ -1,5 +1,3 @@
-using TorteZa.Core.Bindings;
-using TorteZa.Core.Extensions;
 using MvvmCross.Commands;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
@@ -10,7 +8,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion;
 using MvvmCross;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Managers;
-using TorteZa.Core.ViewModels.Proceso.Release;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 

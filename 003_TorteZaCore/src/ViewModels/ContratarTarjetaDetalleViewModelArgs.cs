@@ -1,13 +1,8 @@
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Jaltatix.Session;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Tarjetas;
-using TorteZa.Core.Models.Tarjetas.Contratacion;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Http;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

@@ -1,8 +1,4 @@
-using TorteZa.Core.Bindings;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Proceso.Release;
-using TorteZa.Core.ViewModels.Proceso.Release.MVM;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;

@@ -5,7 +5,6 @@ using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion;
 using TorteZa.Core.Converters;
-using TorteZa.Core.JaltatixManagers.Otp;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;

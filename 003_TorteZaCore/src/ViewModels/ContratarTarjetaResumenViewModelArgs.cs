@@ -1,16 +1,12 @@
 using System;
 using MvvmCross;
 using MvvmCross.ViewModels;
-using TorteZa.Core.Facades.Servicio;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Shared;
 using TorteZa.Core.Services;
-using Jaltatix.DataTypes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.ViewModels;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Firmas.Components.Exceptions;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

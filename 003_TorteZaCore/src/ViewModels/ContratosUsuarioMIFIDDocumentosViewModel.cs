@@ -7,13 +7,8 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Dialogs.Security;
-using TorteZa.Core.ViewModels.Transferencias;
 
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contratacion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentasTarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,7 +1,5 @@
-using TorteZa.Core.DownloadManager;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Resources.Strings;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;

@@ -1,11 +1,8 @@
-using TorteZa.Core.DownloadManager;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
-using TorteZa.Core.Strings.Jaltatix.Consultas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid;
-using TorteZa.Core.Resources.Strings;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -14,7 +11,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Timers;
-using static TorteZa.Core.Messengers.TriggerActionMessage;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,4 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Chats;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;

@@ -5,7 +5,6 @@ using TorteZa.Core.ViewModels;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross;
-using TorteZa.Core.Models.Enum;
 
 namespace TorteZa.Core.ViewModels
 {

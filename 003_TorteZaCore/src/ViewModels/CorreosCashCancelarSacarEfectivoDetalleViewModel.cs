@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using MvvmCross.Commands;
-using TorteZa.Core.Resources;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross;
-using TorteZa.Core.Services.GenericToast;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Models.Enum;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Login;  
-using TorteZa.Core.Entities;
 using System.Web;
  
 namespace TorteZa.Core.ViewModels

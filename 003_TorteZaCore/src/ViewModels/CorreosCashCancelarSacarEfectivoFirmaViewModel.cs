@@ -1,14 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.Response;
-using TorteZa.Core.CorreosCashServices;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Factories.Mapper;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Views;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,5 +1,3 @@
-using TorteZa.Core.Utils;
-using TorteZa.Core.Utils.Extensions;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels

@@ -1,7 +1,5 @@
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Base;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Resources;
 using MvvmCross.Commands;
 using TorteZa.Core.Managers;
 

@@ -3,8 +3,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.CoreCorreosCash;
-using TorteZa.Core.Utils.Constants;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,12 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.ImageProvider;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Views;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

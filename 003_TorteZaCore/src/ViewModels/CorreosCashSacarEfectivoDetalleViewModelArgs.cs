@@ -1,5 +1,4 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Models.Exception;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using AdobeDataLayerConstants = TorteZa.Core.Services.AdobeAnalyticsService.Constants.Datalayer;

@@ -1,6 +1,4 @@
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ResourceManagers;
-using TorteZa.Core.MvxExt;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

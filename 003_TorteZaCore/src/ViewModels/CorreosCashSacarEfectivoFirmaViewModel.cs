@@ -8,8 +8,6 @@ using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AdobeAnalyticsService.Flat;
-using TorteZa.Core.Services.Localizadores;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,14 +1,11 @@
-using TorteZa.Core.Models.Entities;
 using MvvmCross.Commands;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
 using MvvmCross;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.MvxExt.UI.Wizard;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.Services;
-using TorteZa.Core.CorreosCash;
 using TorteZa.Core.Models;
 
 namespace TorteZa.Core.ViewModels

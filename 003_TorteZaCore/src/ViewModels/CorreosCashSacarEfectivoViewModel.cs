@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
-using Jaltatix.Framework.Communication;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
 using TorteZa.Core.JaltatixManagers;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Services.AdobeAnalyticsService.Flow;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Views;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using System;

@@ -1,11 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Enums;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;
 using System.Collections.ObjectModel;
-using FilterTypeEnum = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.CorrespondenciaFilterType;
 
 namespace TorteZa.Core.ViewModels
 {

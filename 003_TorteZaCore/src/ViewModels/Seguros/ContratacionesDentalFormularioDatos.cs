@@ -1,7 +1,7 @@
 namespace TorteZa.Core.ViewModels.Seguros;
 
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.SeguroSalud;
+using static TorteZa.Core.Models.SeguroSalud;
 using System;
 using System.Collections.Generic;
 
