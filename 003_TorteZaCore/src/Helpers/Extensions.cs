@@ -15,7 +15,7 @@ namespace TorteZa.Core.Helpers
     /// Helpers the screens and managers call on texts, amounts, dates and collections. Amounts
     /// are read and written as the app shows them, in Spanish: "1.234,56".
     /// </summary>
-    public static class Extensions
+    public static partial class Extensions
     {
         private static readonly CultureInfo Cultura = new CultureInfo("es-ES");
 
@@ -138,18 +138,6 @@ namespace TorteZa.Core.Helpers
             using var copia = new MemoryStream();
             stream.CopyTo(copia);
             return copia.ToArray();
-        }
-
-        /// <summary>Sends the exception to the error service, without waiting for it.</summary>
-        public static void ReportException(this Exception ex)
-        {
-            var error = new ClientExceptionRequest
-            {
-                ClientException = ex,
-                NombreOperacion = "Client Operation",
-                User = App.Usuario?.CodigoUsuario,
-            };
-            Mvx.IoCProvider.Resolve<IErrorService>().ReportException(error).LogExceptions();
         }
 
         public static bool SameDayMonthYear(this DateTime fecha, DateTime otra)

@@ -13,7 +13,7 @@ namespace TorteZa.Core.Helpers
     /// The personal finance manager's models of the app turned into those its service takes,
     /// and the categories of the signed-in user set on a transaction.
     /// </summary>
-    public static class PfmExtensions
+    public static partial class PfmExtensions
     {
         public static Filtro ToNewPFMFiltro(this OldFiltro filtro)
         {
@@ -84,35 +84,6 @@ namespace TorteZa.Core.Helpers
         }
 
         /// <summary>
-        /// Sets the category of the transaction from the user's categories: a subcategory with its
-        /// parent, or a parent alone.
-        /// </summary>
-        public static PFMTransaccion SetCategories(this PFMTransaccion transaccion)
-        {
-            var categorias = App.Usuario?.PfmInfo?.Categorias;
-            if (categorias == null)
-                return transaccion;
-            var padre = categorias.FirstOrDefault(c => c.Id == transaccion.IdCategoria && c.IdCategoriaPadre == null);
-            if (padre != null)
-            {
-                transaccion.Categoria = padre;
-                transaccion.SubCategoria = null;
-                return transaccion;
-            }
-            foreach (var categoria in categorias)
-            {
-                var sub = categoria.Subcategorias?.FirstOrDefault(s => s.Id == transaccion.IdCategoria);
-                if (sub != null)
-                {
-                    transaccion.Categoria = categoria;
-                    transaccion.SubCategoria = sub;
-                    break;
-                }
-            }
-            return transaccion;
-        }
-
-        /// <summary>
         /// True while the version of the personal finances terms the user accepted is not the
         /// latest one the configuration gives.
         /// </summary>
@@ -120,12 +91,6 @@ namespace TorteZa.Core.Helpers
         {
             var ultimaVersion = Mvx.IoCProvider.Resolve<IConfigManager>().GetUltimaVersionTerminos(TipoTerminos.Positiva);
             return finanzas.CondicionesAceptadasVersion != ultimaVersion;
-        }
-
-        /// <summary>The transaction of the service as the app's model, with its categories set.</summary>
-        public static PFMTransaccion SetCategories(this PfmTransaccion transaccion)
-        {
-            return new PFMTransaccion(transaccion).SetCategories();
         }
     }
 }
