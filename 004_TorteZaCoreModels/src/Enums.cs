@@ -155,7 +155,9 @@ namespace TorteZa.Core.Models {
         /// </summary>
         NINGUNO = -1,
         TALVOTIX = 0,
-        CAI = 1
+        CAI = 1,
+        Normal,
+        Hexadecimal
     }
 
     /// <summary>
@@ -261,7 +263,9 @@ namespace TorteZa.Core.Models {
         FlujoCaja,
         GastosHucha,
         GastosSaldoCuenta,
-        InformeFinanzas
+        InformeFinanzas,
+        GastosPorAgrupacionPrincipal,
+        GastosPorComercio
     }
 
     public enum TipoPeriodicidad
@@ -273,7 +277,8 @@ namespace TorteZa.Core.Models {
         Anual = 4,
         Quincenal,
         Trimestral,
-        Global
+        Global,
+        HastaHoy
     }
 
     public enum TipoGastos

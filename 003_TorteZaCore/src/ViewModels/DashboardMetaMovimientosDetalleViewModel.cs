@@ -83,14 +83,14 @@ namespace TorteZa.Core.ViewModels
             {
                 // Any failure during loading, including id parsing, is routed here with clearStack
                 // set.
-                await HandleTalvotixError(ex, clearStack: true, "Client Operation", location: "https://www.bankapp.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, "Client Operation", url: "https://www.bankapp.example/forms/informacion");
             }
             finally { IsBusy = false; }
         }
 
         private async Task LoadData()
         {
-            if (InputParameter?.Movimiento?.TipoMetodoAhorro == TipoMetodoAhorro.TransferenciaAutomaticaRecibos)
+            if (InputParameter?.Movimiento?.TipoMetodoAhorro == TipoMetodoAhorro.TransferenciaPeriodica)
             {
                 GetDetalleMovimientoTransferenciaPeriodicaRequest request = new GetDetalleMovimientoTransferenciaPeriodicaRequest()
                 {
@@ -114,7 +114,7 @@ namespace TorteZa.Core.ViewModels
                     HoraOperacion = InputParameter?.Movimiento?.FechaReal.ToString("HH:mm");
                 }
             }
-            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.Porcentual)
+            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.AhorroPorcentualIngreso)
             {
                 // The movement id is parsed as a Guid here, but as an Int64 for card round-ups. A
                 // malformed id throws here and is handled by the catch in Initialize.
@@ -146,7 +146,7 @@ namespace TorteZa.Core.ViewModels
                     HoraOperacion = InputParameter?.Movimiento?.FechaReal.ToString("HH:mm");
                 }
             }
-            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RedondeoTC)
+            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RedondeoTarjeta)
             {
                 // This stays null, not empty, when the service returns no original purchases, so
                 // the bound list receives null in that case.
@@ -201,7 +201,7 @@ namespace TorteZa.Core.ViewModels
 
                 DetalleMovimientosRedondeo = detalleMovimientosRedondeo;
             }
-            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.Envios)
+            else if (InputParameter.Movimiento.TipoMetodoAhorro == TipoMetodoAhorro.TraspasoEntreMetas)
             {
                 // The sign of the listed amount decides the call: zero or positive is fetched as a
                 // contribution, negative as a withdrawal.

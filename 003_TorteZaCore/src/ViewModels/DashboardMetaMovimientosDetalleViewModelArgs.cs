@@ -1,4 +1,3 @@
-using TorteZa.Core.Services.Messenger;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,15 +1,9 @@
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.AdobeAnalyticsService.Abstractions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Obtener;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.ModelConverters;
 using TorteZa.Core.Models;
-using TorteZa.Core.QueryModels;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.RefitClients;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -17,7 +11,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Globalization;
 using System.Collections.ObjectModel;
-using static TorteZa.Core.Services.RoutesConstants;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels
@@ -126,8 +119,8 @@ namespace TorteZa.Core.ViewModels
                 {
                     if (metodo.Tipo == TipoMetodoAhorro.TransferenciaPeriodica) // Ahorro Periodico
                         metodo.AhorroTotalPeriodo = new AmountViewModel(Convert.ToDouble(movimientosResponse?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.TransferenciaPeriodica).Sum(p => p.Importe.AmountValue)), "€");
-                    if (metodo.Tipo == TipoMetodoAhorro.PorcentajeIngreso) // Porcentaje de Ingreso
-                        metodo.AhorroTotalPeriodo = new AmountViewModel(Convert.ToDouble(movimientosResponse?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.PorcentajeIngreso).Sum(p => p.Importe.AmountValue)), "€");
+                    if (metodo.Tipo == TipoMetodoAhorro.AhorroPorcentualIngreso) // Porcentaje de Ingreso
+                        metodo.AhorroTotalPeriodo = new AmountViewModel(Convert.ToDouble(movimientosResponse?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.AhorroPorcentualIngreso).Sum(p => p.Importe.AmountValue)), "€");
                     if (metodo.Tipo == TipoMetodoAhorro.RedondeoTarjeta) // Redondeo Tarjeta
                         metodo.AhorroTotalPeriodo = new AmountViewModel(Convert.ToDouble(movimientosResponse?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.RedondeoTarjeta).Sum(p => p.Importe.AmountValue)), "€");
                 }
@@ -309,8 +302,8 @@ namespace TorteZa.Core.ViewModels
                     Cuenta = movimiento.TextoProcedenciaMovimiento,
                     Metodo = movimiento.TipoMovimiento,
                     TipoMetodoAhorro = movimiento.TipoMetodoAhorro,
-                    EsMovimientoNegativo = (movimiento.Importe <= 0 || movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaDeAhorro),
-					EsRetirada = movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaDeAhorro,
+                    EsMovimientoNegativo = (movimiento.Importe <= 0 || movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaExtraordinaria),
+					EsRetirada = movimiento.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaExtraordinaria,
 					VerDetalleMovimientoCommand = VerDetalleMovimientoCommand,
 					CodigoProductoAsociado = movimiento.CodigoProductoAsociado,
                     ImporteDiscreto = "**** €",
@@ -419,9 +412,9 @@ namespace TorteZa.Core.ViewModels
                 var listAportacionRetiradaTraspaso = new List<MovimientosMetaItemViewModel>();
                 // One toggle covers four types: manual contributions, withdrawals, transfers and
                 // plan returns.
-                listAportacionRetiradaTraspaso = movimientosIniciales?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.Manual || 
-                                                                             m.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaDeAhorro || 
-                                                                             m.TipoMetodoAhorro == TipoMetodoAhorro.Traspaso || 
+                listAportacionRetiradaTraspaso = movimientosIniciales?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.AportacionExtraordinaria || 
+                                                                             m.TipoMetodoAhorro == TipoMetodoAhorro.RetiradaExtraordinaria || 
+                                                                             m.TipoMetodoAhorro == TipoMetodoAhorro.TraspasoEntreMetas || 
                                                                              m.TipoMetodoAhorro == TipoMetodoAhorro.RetornoPlanAhorro)?.ToList();
                 if (listAportacionRetiradaTraspaso != null && listAportacionRetiradaTraspaso.Any()) 
                 { 
@@ -442,7 +435,7 @@ namespace TorteZa.Core.ViewModels
 			if (PorcentajeIngresoSeleccionado)
 			{
 				var listPorcentajeIngreso = new List<MovimientosMetaItemViewModel>();
-				listPorcentajeIngreso = movimientosIniciales?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.PorcentajeIngreso)?.ToList();
+				listPorcentajeIngreso = movimientosIniciales?.Where(m => m.TipoMetodoAhorro == TipoMetodoAhorro.AhorroPorcentualIngreso)?.ToList();
 				if (listPorcentajeIngreso != null && listPorcentajeIngreso.Any())
 				{
 					movimientosFiltrados.AddRange(listPorcentajeIngreso);

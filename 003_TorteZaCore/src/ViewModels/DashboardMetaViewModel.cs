@@ -4,13 +4,11 @@ using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.UserInteraction;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consulta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using Microsoft.Maui.ApplicationModel;
@@ -312,7 +310,7 @@ namespace TorteZa.Core.ViewModels
             // States other than Activada and Pausada leave EstadoStr and Activada unchanged.
             switch (Estado)
             {
-                case EstadoMeta.Activada:
+                case EstadoMeta.Activa:
                     EstadoStr = GetLocalizedText("MetaActivada");
                     Activada = true;
                     break;
@@ -334,21 +332,21 @@ namespace TorteZa.Core.ViewModels
             // delete.
             if (InputParameter.PermiteTraspasoEntreMetas)
             {
-                operativas.Add(new Enlace(0, "Traspaso entre\nMetas", string.Empty, "icon_transfer_bag_inverse", new Accion() { Tipo = TipoAccion.Comando, Texto = "TraspasoMeta", Valor = "app:Metas", CommandToExecute = TraspasoMetaViewModelCommand }));
+                operativas.Add(new Enlace(0, "Traspaso entre\nMetas", string.Empty, "icon_transfer_bag_inverse", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "TraspasoMeta", Valor = "app:Metas", CommandToExecute = TraspasoMetaViewModelCommand }));
             }
-            operativas.Add(new Enlace(0, "Aportación\nextraordinaria", string.Empty, "icon_aportacion", new Accion() { Tipo = TipoAccion.Comando, Texto = "AportacionExtraordinariaMetas", Valor = "app:Metas", CommandToExecute = AportacionExtraordinariaMetasCommand }));
-            operativas.Add(new Enlace(1, "Retirada\nextraordinaria", string.Empty, "icon_retirada", new Accion() { Tipo = TipoAccion.Comando, Texto = "RetiradaExtraordinariaMetas", Valor = "app:Metas", CommandToExecute = RetiradaExtraordinariaMetasCommand }));
+            operativas.Add(new Enlace(0, "Aportación\nextraordinaria", string.Empty, "icon_aportacion", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "AportacionExtraordinariaMetas", Valor = "app:Metas", CommandToExecute = AportacionExtraordinariaMetasCommand }));
+            operativas.Add(new Enlace(1, "Retirada\nextraordinaria", string.Empty, "icon_retirada", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "RetiradaExtraordinariaMetas", Valor = "app:Metas", CommandToExecute = RetiradaExtraordinariaMetasCommand }));
             // At most one of pause or resume is offered, chosen by the current state. Any other
             // state offers neither.
-            if (Estado == EstadoMeta.Activada)
+            if (Estado == EstadoMeta.Activa)
             {
-                operativas.Add(new Enlace(2, "Pausar meta", string.Empty, "icon_pausa", new Accion() { Tipo = TipoAccion.Comando, Texto = "PausarMeta", Valor = "app:Metas", CommandToExecute = PausarMetasCommand }));
+                operativas.Add(new Enlace(2, "Pausar meta", string.Empty, "icon_pausa", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "PausarMeta", Valor = "app:Metas", CommandToExecute = PausarMetasCommand }));
             }
             else if (Estado == EstadoMeta.Pausada)
             {
-                operativas.Add(new Enlace(2, "Reanudar meta", string.Empty, "icon_play", new Accion() { Tipo = TipoAccion.Comando, Texto = "ReanudarMeta", Valor = "app:Metas", CommandToExecute = ReanudarMetasCommand }));
+                operativas.Add(new Enlace(2, "Reanudar meta", string.Empty, "icon_play", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "ReanudarMeta", Valor = "app:Metas", CommandToExecute = ReanudarMetasCommand }));
             }
-            operativas.Add(new Enlace(3, "Eliminar meta", string.Empty, "laf_papelera_eliminar", new Accion() { Tipo = TipoAccion.Comando, Texto = "EliminarMeta", Valor = "app:Metas", CommandToExecute = EliminarMetasCommand }));
+            operativas.Add(new Enlace(3, "Eliminar meta", string.Empty, "laf_papelera_eliminar", new Accion() { Tipo = TipoAccion.DesarrollosOCommand, Texto = "EliminarMeta", Valor = "app:Metas", CommandToExecute = EliminarMetasCommand }));
 
             return operativas;
         }
@@ -684,7 +682,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // The choice is made from the goal passed in, not from the Estado property of this
                 // view model.
-                if (InputParameter.Meta.Estado == EstadoMeta.Activada)
+                if (InputParameter.Meta.Estado == EstadoMeta.Activa)
                     await ExecutePausarMetasCommand();
                 else
                     await ExecuteReanudarMetasCommand();
@@ -896,7 +894,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Any type other than Periodico or Redondeo opens the percentage editor.
-                if (metodoAhorro.Tipo == TipoMetodoAhorro.Periodico)
+                if (metodoAhorro.Tipo == TipoMetodoAhorro.TransferenciaPeriodica)
                 {
                     await _navigationService.Navigate<ModificarMetodoAhorroPeriodicoViewModel, ModificarMetodoAhorroPeriodicoViewModelArgs>(
                         new ModificarMetodoAhorroPeriodicoViewModelArgs() { Meta = InputParameter.Meta, MetodoAhorroId = metodoAhorro.Id });
@@ -937,7 +935,7 @@ namespace TorteZa.Core.ViewModels
                     GetLocalizedText("Aceptar"), GetLocalizedText("Cancelar"),
                     null, ConfirmationButtonStyle.Azul, ConfirmationButtonStyle.Blanco))
                 {
-                    if (metodoAhorro.Tipo == TipoMetodoAhorro.Periodico)
+                    if (metodoAhorro.Tipo == TipoMetodoAhorro.TransferenciaPeriodica)
                     {
                         EliminarMetodoAhorroPeriodicoFirmaViewModelArgs argumentos = new EliminarMetodoAhorroPeriodicoFirmaViewModelArgs
                         {

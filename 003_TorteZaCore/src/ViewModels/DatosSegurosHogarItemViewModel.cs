@@ -1,14 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagerresponse.Seguros;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
-using TorteZa.Core.MockExamples;
-using TorteZa.Core.Models.Enums;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Monomarca;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;

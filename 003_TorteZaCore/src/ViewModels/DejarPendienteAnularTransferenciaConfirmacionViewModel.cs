@@ -1,11 +1,7 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Autorizacion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Remesas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using TorteZa.Core.ApiService;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Plannings;
 using System;
 using System.Threading.Tasks;
 using MvvmCross.Commands;

@@ -1,9 +1,7 @@
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Ofi;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Usuarios;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

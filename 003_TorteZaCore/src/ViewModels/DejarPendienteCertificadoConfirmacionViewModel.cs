@@ -1,8 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.Messages;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Firma;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Shared;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;
@@ -173,7 +172,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 else
                 {
-                    await _navigationService.ChangePresentation(new RootViewPresentationHint(clearBackStack: false));
+                    await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
                 }
             }
             catch (Exception ex)

@@ -55,7 +55,7 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, isBlocking: true);
+            await HandleTalvotixError(e, navigateBack: true);
         }
         finally
         {
@@ -190,8 +190,8 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
     {
         Operations = new List<Enlace>
         {
-            new Enlace (0, "Cancelacion total",string.Empty,"icon_cancel_order_inverse", new Accion(TipoAccion.VistaApp, "DepositosCancelacion", "app:DepositosCancelacion")),
-            new Enlace (1, "Cancelacion parcial", string.Empty,"icon_cancel_order_inverse", new Accion(TipoAccion.VistaApp, "DepositosCancelacion", "app:DepositosCancelacion"))
+            new Enlace (0, "Cancelacion total",string.Empty,"icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "DepositosCancelacion", "app:DepositosCancelacion")),
+            new Enlace (1, "Cancelacion parcial", string.Empty,"icon_cancel_order_inverse", new Accion(TipoAccion.InternalPage, "DepositosCancelacion", "app:DepositosCancelacion"))
         };
     }
 

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Observables;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using System;
@@ -185,7 +184,7 @@ namespace TorteZa.Core.ViewModels
                 // loads even if the detail came back null.
                 if (Anulable)
                 {
-                    var ops = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleOrdenReembolsoFondo, false, true);
+                    var ops = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleFondos, false, true);
                     Operations = ops;
                 }
             }

@@ -1,5 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
@@ -119,7 +118,7 @@ namespace TorteZa.Core.ViewModels
                 // flagged as cancellable.
                 if (Anulable)
                 {
-                    Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.Detalle_Operaciones_Fondos);
+                    Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleFondos);
                 }
 
             }

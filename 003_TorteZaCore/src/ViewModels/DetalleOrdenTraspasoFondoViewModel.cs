@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.Properties;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels;
 using System;
@@ -83,7 +82,7 @@ namespace TorteZa.Core.ViewModels
 
                     }
                 }
-                else if (this.InputParameter?.TipoAccion == TipoAccionFondo.Anular)
+                else if (this.InputParameter?.TipoAccion == TipoAccionFondo.Anulacion)
                 {
                     // Cancelled orders switch the section heading to "DatosStr" and never load a
                     // precontract document.
@@ -129,7 +128,7 @@ namespace TorteZa.Core.ViewModels
                 // holds the cancel action.
                 if (this.Anulable)
                 {
-                    var operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.OperacionesFondo, false, true);
+                    var operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleFondos, false, true);
                     this.Operations = operations;
                 }
 

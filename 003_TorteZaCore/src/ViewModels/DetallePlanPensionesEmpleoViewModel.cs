@@ -228,21 +228,21 @@ namespace TorteZa.Core.ViewModels
             {
                 switch (retencionTramo.Tipo)
                 {
-                    case TipoEjercicioPlanesEmpleo.PrimerEjercicio:
+                    case TipoEjercicioPlanesEmpleo.UltimoEjercicio:
                         {
-                            // PrimerEjercicio fills the "last year" fields; single-year periods
+                            // UltimoEjercicio fills the "last year" fields; single-year periods
                             // show only the start date.
                             FechaUltimoEjercicio = retencionTramo.FechaInicioEjercicio;
                             RentabilidadUltimoEjercicio = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.RentabilidadDesdeInicioIndividual:
+                    case TipoEjercicioPlanesEmpleo.InicioPlan:
                         {
                             FechaInicioPlan = retencionTramo.FechaInicioEjercicio;
                             RentabilidadInicioPlan = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.UltimosTresEjercicios:
+                    case TipoEjercicioPlanesEmpleo.Ultimos3Ejercicios:
                         {
                             // Multi-year periods show "start - end", e.g. "2019 - 2023" with "4.5
                             // %" beside it.
@@ -250,25 +250,25 @@ namespace TorteZa.Core.ViewModels
                             RentabilidadUltimos3Ejercicios = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.UltimosCincoEjercicios:
+                    case TipoEjercicioPlanesEmpleo.Ultimos5Ejercicios:
                         {
                             FechaUltimos5Ejercicios = $"{retencionTramo.FechaInicioEjercicio} - {retencionTramo.FechaFinEjercicio}";
                             RentabilidadUltimos5Ejercicios = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.UltimosDiezEjercicios:
+                    case TipoEjercicioPlanesEmpleo.Ultimos10Ejercicios:
                         {
                             FechaUltimos10Ejercicios = $"{retencionTramo.FechaInicioEjercicio} - {retencionTramo.FechaFinEjercicio}";
                             RentabilidadUltimos10Ejercicios = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.UltimosQuinceEjercicios:
+                    case TipoEjercicioPlanesEmpleo.Ultimos15Ejercicio:
                         {
                             FechaUltimos15Ejercicio = $"{retencionTramo.FechaInicioEjercicio} - {retencionTramo.FechaFinEjercicio}";
                             RentabilidadUltimos15Ejercicio = $"{retencionTramo.Rentabilidad} %";
                             break;
                         }
-                    case TipoEjercicioPlanesEmpleo.Inicio:
+                    case TipoEjercicioPlanesEmpleo.EjercicioInicial:
                         {
                             FechaEjercicioInicial = retencionTramo.FechaInicioEjercicio;
                             RentabilidadEjercicioInicial = $"{retencionTramo.Rentabilidad} %";

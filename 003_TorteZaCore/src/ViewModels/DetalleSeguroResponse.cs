@@ -1,8 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Consultas;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Auto;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.ViewAux.Information.HistoriaSeguro;
 using MimeTypes;
 using MvvmCross.Commands;
 using MvvmCross.Logging;

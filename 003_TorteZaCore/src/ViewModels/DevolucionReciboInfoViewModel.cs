@@ -1,4 +1,3 @@
-using TorteZa.Core.IocMapping.DataProvider;
 using TorteZa.Core.Managers;
 using System;
 using System.Text.Json.Serialization;

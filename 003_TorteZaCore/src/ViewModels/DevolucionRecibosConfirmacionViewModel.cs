@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.Devoluciones;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Maestros.Clasificadores;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
@@ -71,7 +70,7 @@ public class DevolucionRecibosConfirmacionViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, isBlocking: true);
+            await HandleTalvotixError(e, navigateBack: true);
         }
         finally
         {
@@ -174,7 +173,7 @@ public class DevolucionRecibosConfirmacionViewModel : BaseReturnableWizardViewMo
     {
         try
         {
-            await _navigationService.ChangePresentation(new RootViewPresentationHint(abrirPosGlobal: false));
+            await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
         catch (Exception e)
         {

@@ -1,11 +1,8 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.RecibosPagados.Devoluciones;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Receptores;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Comun;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels;

@@ -1,8 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta.Common;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Reporting;
-using TorteZa.Core.ViewModels.Transferencias.Service;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -1,8 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Security;
-using TorteZa.Core.ViewModels.Transferencias.Service;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

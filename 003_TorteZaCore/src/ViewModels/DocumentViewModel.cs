@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources; 
 using TorteZa.Core.Services; 
 using MvvmCross.Commands; 
 using MvvmCross.Localization; 
@@ -10,7 +9,6 @@ using System.Threading.Tasks;
 using MvvmCross.ViewModels;
 using MvvmCross.IoC;
 using MimeTypes;
-using IBloqueo = Talvotix.Canales.Service;
 
 namespace TorteZa.Core.ViewModels
 {

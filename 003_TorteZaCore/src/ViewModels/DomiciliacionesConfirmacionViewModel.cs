@@ -1,11 +1,8 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
-using TorteZa.Core.Infrastructure;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Transferencias.Service;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta.Common.Enums;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -4,6 +4,8 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
+using Usuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using ReglasOperatividadCliente = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -54,8 +56,8 @@ namespace TorteZa.Core.ViewModels
                 IOperativasManager operativasManager = MvvmCross.Mvx.IoCProvider.Resolve<IOperativasManager>();
                 // "Leave pending" is offered only to users who logged in with a username and whose
                 // operating rules allow signing later.
-                FirmaPendienteVisible = (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.LoginConUsuario
-                                              && operativasManager.ReglaPermitada(ReglasOperatividadCliente.TipoOperativa.FirmarMasTarde));
+                FirmaPendienteVisible = (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Usuario
+                                              && operativasManager.ReglaPermitada(ReglasOperatividadCliente.TipoOperativa.Firmar_DejarOperacionPendiente));
 
                 // A null or empty list gives false, so a missing list is treated as a single
                 // operation.

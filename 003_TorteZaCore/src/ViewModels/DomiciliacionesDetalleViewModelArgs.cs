@@ -1,6 +1,5 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.ViewModels.Transferencias.Service;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 

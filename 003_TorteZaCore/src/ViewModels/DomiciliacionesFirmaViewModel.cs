@@ -1,11 +1,9 @@
 using TorteZa.Core.JaltatixManagers.Domiciliaciones;
-using TorteZa.Core.Messagers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.Contracts.VueloGlobal;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones;
 using Microsoft.Extensions.Logging;

@@ -2,7 +2,6 @@ using TorteZa.Core.JaltatixManagers.Domiciliaciones;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.BancaPersonal;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -5,7 +5,6 @@ namespace TorteZa.Core.ViewModels
     using System.Collections.ObjectModel;
     using System.Linq;
     using System.Threading.Tasks;
-    using TorteZa.Core.ConstantsModels;
     using TorteZa.Core.JaltatixManagers;
     using TorteZa.Core.JaltatixManagers.Domiciliaciones;
     using TorteZa.Core.Models;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources; 
 using MvvmCross.Commands; 
 using MvvmCross.Localization; 
 using MvvmCross.Navigation;
@@ -9,7 +8,6 @@ using System.Threading.Tasks;
 using MvvmCross.ViewModels;
 using MvvmCross.IoC;
 using MvvmCross;
-using IBloqueo = Talvotix.Canales.Service;
 
 
 namespace TorteZa.Core.ViewModels

@@ -1,4 +1,3 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Models;
 
 namespace TorteZa.Core.ViewModels

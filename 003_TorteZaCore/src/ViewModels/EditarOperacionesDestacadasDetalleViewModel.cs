@@ -1,8 +1,6 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.JaltaTix;
 using TorteZa.Core.Services;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OperacionesDestacadas;

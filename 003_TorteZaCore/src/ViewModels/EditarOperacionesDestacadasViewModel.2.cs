@@ -65,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             // Null when no section has the featured context; MapEnlacesOperacionesDestacadasInit
             // then fails on its first non-featured link, and the error goes to
             // HandleTalvotixError.
-            _destacadasOrigen = operativas.FirstOrDefault(g => g.Contexto == ContextoOperacion.Destacados);
+            _destacadasOrigen = operativas.FirstOrDefault(g => g.Contexto == ContextoOperacion.Destacadas);
 
             // True only when the featured section exists and has zero links; a missing section or
             // null list leaves it false.
@@ -75,7 +75,7 @@ namespace TorteZa.Core.ViewModels
 
             foreach (var operativa in operativas)
             {
-                bool destacado = operativa.Contexto == ContextoOperacion.Destacados;
+                bool destacado = operativa.Contexto == ContextoOperacion.Destacadas;
                 // Only the featured section gets the "sort and add" header text; other groups pass
                 // null.
                 string ordenaYAñade = destacado ? GetLocalizedText("OrdenaYAñade") : null;
@@ -234,11 +234,11 @@ namespace TorteZa.Core.ViewModels
 
             foreach (var operativa in operativasToShow)
             {
-                bool destacado = operativa.Contexto == ContextoOperacion.Destacados;
+                bool destacado = operativa.Contexto == ContextoOperacion.Destacadas;
                 string ordenaYAñade = destacado ? GetLocalizedText("OrdenaYAñade") : null;
                 // Skips the server's featured section whenever a featured group already exists, so
                 // the edited one is not replaced.
-                if ((operativa.Contexto == ContextoOperacion.Destacados && GroupedItems == null) || operativa.Contexto != ContextoOperacion.Destacados)
+                if ((operativa.Contexto == ContextoOperacion.Destacadas && GroupedItems == null) || operativa.Contexto != ContextoOperacion.Destacadas)
                 {
                     groupedItems.Add(new OperativasDestacadasGroup(operativa.Orden, operativa.Titulo,
                         MapEnlacesOperacionesDestacadas(operativa.Enlaces, destacado), ordenaYAñade));
@@ -338,13 +338,12 @@ namespace TorteZa.Core.ViewModels
                     else
                     {
                         await _navigationService.ShowConfirmationDialogAsync(
-                                mensaje: GetLocalizedText("MaximoOperaciones"),
-                                titulo: GetLocalizedText("Aviso"),
-                                textConfirmacion: GetLocalizedText("Ok"),
-                                textCancel: string.Empty,
-                                cancelCommand: null,
-                                confirmationButtonColor: ConfirmationButtonStyle.Azul,
-                                cancelButtonColor: ConfirmationButtonStyle.Blanco
+                                message: GetLocalizedText("MaximoOperaciones"),
+                                title: GetLocalizedText("Aviso"),
+                                okText: GetLocalizedText("Ok"),
+                                buttonCancelText: string.Empty,
+                                okButtonStyle: ConfirmationButtonStyle.Azul,
+                                cancelButtonStyle: ConfirmationButtonStyle.Blanco
                             );
                         return;
                     }
@@ -384,13 +383,12 @@ namespace TorteZa.Core.ViewModels
                     else
                     {
                         await _navigationService.ShowConfirmationDialogAsync(
-                                mensaje: GetLocalizedText("MinimoAgregarOperaciones"),
-                                titulo: GetLocalizedText("Aviso"),
-                                textConfirmacion: GetLocalizedText("Ok"),
-                                textCancel: string.Empty,
-                                cancelCommand: null,
-                                confirmationButtonColor: ConfirmationButtonStyle.Azul,
-                                cancelButtonColor: ConfirmationButtonStyle.Blanco
+                                message: GetLocalizedText("MinimoAgregarOperaciones"),
+                                title: GetLocalizedText("Aviso"),
+                                okText: GetLocalizedText("Ok"),
+                                buttonCancelText: string.Empty,
+                                okButtonStyle: ConfirmationButtonStyle.Azul,
+                                cancelButtonStyle: ConfirmationButtonStyle.Blanco
                             );
                         return;
                     }
@@ -436,13 +434,12 @@ namespace TorteZa.Core.ViewModels
                 if (operativas.Count < 2)
                 {
                     await _navigationService.ShowConfirmationDialogAsync(
-                            mensaje: GetLocalizedText("MinimoAgregarOperaciones"), 
-                            titulo: GetLocalizedText("Aviso"),
-                            textConfirmacion: GetLocalizedText("Aceptar"),
-                            textCancel: string.Empty,
-                            cancelCommand: null,
-                            confirmationButtonColor: ConfirmationButtonStyle.Azul,
-                            cancelButtonColor: ConfirmationButtonStyle.Blanco
+                            message: GetLocalizedText("MinimoAgregarOperaciones"), 
+                            title: GetLocalizedText("Aviso"),
+                            okText: GetLocalizedText("Aceptar"),
+                            buttonCancelText: string.Empty,
+                            okButtonStyle: ConfirmationButtonStyle.Azul,
+                            cancelButtonStyle: ConfirmationButtonStyle.Blanco
                         );
                     return;
                 }

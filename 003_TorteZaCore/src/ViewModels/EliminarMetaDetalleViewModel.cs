@@ -1,8 +1,5 @@
 using MvvmCross.Commands;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Models;
-using TorteZa.Core.Services.Models.InternalEntities;
-using TorteZa.Core.Services.ServiceAgents;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -166,7 +166,7 @@ public class EliminarMetaFirmaViewModel : BaseWizardViewModel<EliminarMetaFirmaV
             var res = await _operativasMetasManager.FinalizarEliminarMeta(request);
             // Any signature state other than OK is reported as a failure, but the confirmation
             // screen still opens and shows it through HasError.
-            var hasError = res.EstadoFirma != EstadoFirmaCuentasMetas.OK;
+            var hasError = res.EstadoFirma != EstadoFirmaCuentasMetas.Aceptada;
             // Private data is cleared on both outcomes, before branching, so it is also cleared
             // when the signature state is not OK.
             MvxIoCProvider.Instance.Resolve<IFileService>()?.DeletePrivateData();

@@ -1,7 +1,4 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Services.Models;
-using TorteZa.Core.Services.Models.InternalEntities;
-using TorteZa.Core.Services.ServiceAgents;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.Services;
 

@@ -168,7 +168,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await _metasManager.FinalizarEliminarTransferenciaPeriodica(request);
                 // Any signing state other than Firmada counts as a failure, including states that
                 // are neither signed nor rejected.
-                var hasError = response.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas.EstadoFirmaOperacionesMeta.Firmada;
+                var hasError = response.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas.EstadoFirmaOperacionesMeta.Aceptada;
                 if (!hasError)
                 {
                     var _fileService = Mvx.IoCProvider.Resolve<IFileService>();

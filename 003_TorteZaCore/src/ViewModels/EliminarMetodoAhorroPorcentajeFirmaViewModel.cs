@@ -169,7 +169,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await _metasManager.FinalizarEliminarAhorroPorcentual(request);
                 // Only the Firmada state counts as success; every other state is reported as an
                 // error.
-                var hasError = response.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas.EstadoFirmaOperacionesMeta.Firmada;
+                var hasError = response.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas.EstadoFirmaOperacionesMeta.Aceptada;
                 if (!hasError)
                 {
                     var _fileService = Mvx.IoCProvider.Resolve<IFileService>();

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.OperacionesMetas;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.Managers;
-using TorteZa.Core.ViewModels.AportacionMeta;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -2,9 +2,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaciones
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers.Meta;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.NotificacionPush.Models;
 using TorteZa.Core.Managers;
-using TorteZa.Core.JaltatixManagers.PagoSinTarjeta;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
@@ -212,7 +210,7 @@ namespace TorteZa.Core.ViewModels
                 IOperativasMetasManager _operativasMetasManager = Mvx.IoCProvider.Resolve<IOperativasMetasManager>();
                 FinalizarOperacionRequest request = operacionFirmaFinalizar.ToServiceRequest();
                 var response = await _operativasMetasManager.FinalizarEliminacionRedondeoTarjeta(request);
-                bool hasError = response.EstadoFirma != EstadoFirmaOperacionesMeta.Firmada;
+                bool hasError = response.EstadoFirma != EstadoFirmaOperacionesMeta.Aceptada;
                 if (!hasError)
                 {
                     IFileService _fileService = Mvx.IoCProvider.Resolve<IFileService>();

@@ -6,8 +6,6 @@ using MvvmCross.ViewModels;
 using MvvmCross;
 using System.Net.Mail;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Preferencias;
-using TorteZa.Core.Preferences;
 
 namespace TorteZa.Core.ViewModels
 {

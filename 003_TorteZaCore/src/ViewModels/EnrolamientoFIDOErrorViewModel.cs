@@ -1,8 +1,6 @@
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Interfaces;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.BusinessObject;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -2,7 +2,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Euro6000Plus;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.BackEndEntities;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -11,8 +10,6 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
-using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.IniciarOperacionRequest;
-using TorteZa.Core.ViewModels.LogOut;
 
 namespace TorteZa.Core.ViewModels
 {

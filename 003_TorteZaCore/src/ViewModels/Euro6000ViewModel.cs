@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
-using TorteZa.Core.Localization;
 using MvvmCross.Commands;
 using System.Linq;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.ViewModels.Transferencias;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Web;
-using TorteZa.Core.Localization;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels
@@ -118,7 +117,7 @@ namespace TorteZa.Core.ViewModels
         {
 	        try
 	        {
-		        Navigate(string.Empty, Models.TipoAccion.Web, url);
+		        Navigate(string.Empty, Models.TipoAccion.InternalWeb, url);
 	        }
 	        catch (System.Exception ex)
 	        {

@@ -1,4 +1,3 @@
-using TorteZa.Core.ViewModels.Shared;
 using System;
 
 namespace TorteZa.Core.ViewModels

@@ -2,7 +2,6 @@
 
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;

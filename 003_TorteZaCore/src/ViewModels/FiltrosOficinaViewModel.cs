@@ -7,8 +7,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Services.Application;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 
@@ -130,7 +128,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -150,7 +148,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -168,7 +166,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -180,11 +178,11 @@ namespace TorteZa.Core.ViewModels
                 // The key is read from configuration on each tap. Only Recurso is used, opened as
                 // an in-app web page.
                 var servicioInfo = await configuracionManager.ObtenerRecurso("Oficinas.Url.Buscador.Cajeros.Euro600");
-                Navigate(string.Empty, TipoAccion.WebInApp, servicioInfo.Recurso);
+                Navigate(string.Empty, TipoAccion.InternalWeb, servicioInfo.Recurso);
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 

@@ -218,7 +218,7 @@ public class FirmaIdentidadViewModel : BaseLocatizationViewModel<OperacionFirmaI
         if (FirmarCommand == null)
             throw new ArgumentNullException(nameof(FirmarCommand));
 
-        AccionFirma accionFirma = AccionFirma.ClaveSMSFirma;
+        AccionFirma accionFirma = AccionFirma.Firmar;
         string claveFirma = this.ClaveFirma;
         string claveSms = this.ClaveSms;
         // Clears any previous key error before the new attempt.
@@ -312,7 +312,7 @@ public class FirmaIdentidadViewModel : BaseLocatizationViewModel<OperacionFirmaI
         if (ReenviarSMSCommand == null)
             throw new ArgumentNullException(nameof(ReenviarSMSCommand));
 
-        AccionFirma accionFirma = AccionFirma.SolicitudReenvioSMS;
+        AccionFirma accionFirma = AccionFirma.ReenviarSms;
 
         var firmaEjecutarRequest = new FirmaEjecutarRequest() { InputsFirma = _inputsFirma, Accion = accionFirma };
         OperacionFirmaFinalizar resultado = new OperacionFirmaFinalizar();

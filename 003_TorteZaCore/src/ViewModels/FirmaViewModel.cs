@@ -69,28 +69,28 @@ public class FirmaViewModel : BaseLocatizationViewModel
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         else if (operacion is DomiciliacionesActualizarViewModel)
         {
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         else if (operacion is GdprModificacionFinalidadesViewModel)
         {
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         else if (operacion is PagoImpuestosFirmaViewModel)
         {
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         else if (operacion is BuzonAsuntosPendientesDetalleViewModel)
         {
@@ -98,14 +98,14 @@ public class FirmaViewModel : BaseLocatizationViewModel
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         else if (operacion is CambioModalidadTarjetaFirmaViewModel)
         {
             IsClaveSMSVisible = false;
             IsCoordenadaTarjetaVisible = false;
             IsClaveFirmaVisible = true;
-            Firma = TipoFirma.F1;
+            Firma = TipoFirma.PIN;
         }
         // The keypad always starts hidden.
         IsTecladoVisible = false;

@@ -5,7 +5,6 @@ using TorteZa.Core.Models.Jaltatix;
 using MvvmCross.Commands;
 using MvvmCross.IoC;
 using System;
-using System.Utils.Data;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Prestamos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
@@ -61,7 +60,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, closeViewModelIfNOK: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -229,7 +228,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, closeViewModelIfNOK: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -338,7 +337,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, closeViewModelIfNOK: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -424,7 +423,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Failing to finalize closes the screen, unlike a failure while signing, which
                 // keeps it open.
-                await HandleTalvotixError(ex, closeViewModelIfNOK: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 

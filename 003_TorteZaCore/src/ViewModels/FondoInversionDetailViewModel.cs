@@ -2,7 +2,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Response;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -131,7 +130,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // A failure at any step skips the remaining steps. Properties already set keep
                 // their values, and the error is reported with a toast.
-                await HandleTalvotixError(ex, showToast: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -148,8 +147,8 @@ namespace TorteZa.Core.ViewModels
         {
             var fondosManager = Mvx.IoCProvider.Resolve<IFondosManager>();
             var res = await fondosManager.ObtenerSumatoriosFondo(
-                criterioBusqueda: InputParameter?.NumCuenta,
-                nombreReducido: NombreReducido
+                idCuentaFondo: InputParameter?.NumCuenta,
+                nombreFondo: NombreReducido
                 );
 
             // With no totals returned, the amounts and TAE keep their previous values.
@@ -661,7 +660,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Errors here are reported without a toast, unlike errors during initialization.
-                await HandleTalvotixError(ex, showToast: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -696,7 +695,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, showToast: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {

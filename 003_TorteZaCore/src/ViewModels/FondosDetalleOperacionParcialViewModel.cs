@@ -1,8 +1,5 @@
 using MvvmCross.Commands;
-using TorteZa.Core.Interfaces.Models;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using TorteZa.Core.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using System;

@@ -1,10 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Text.RegularExpressions;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Categorization;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.LoginFlat;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Productos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
@@ -107,7 +104,7 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
 
             OrdenFondosListItemViewModel ordenItem = new OrdenFondosListItemViewModel()
             {
-                EsAnulable = orden.PermiteAnulacion && App.Usuario.TipoUsuario == TipoDeLogin.Individual,
+                EsAnulable = orden.PermiteAnulacion && App.Usuario.TipoUsuario == TipoDeLogin.Particular,
                 EstadoOperacion = orden.Estado,
                 FechaOperacion = orden.FechaOperacion ?? new DateTime(1900, 1, 1),
                 TipoAccion = orden.TipoAccion,
@@ -116,8 +113,8 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
                 Importe = new AmountViewModel(Convert.ToDouble(orden.Importe), orden.SimboloMoneda),
                 NumOperacion = orden.IdOperacion.ToString(),
                 IsOpReembolso = orden.Tipo == TipoOperacionFondos.Reembolso,
-                IsOpSuscripcion = orden.Tipo == TipoOperacionFondos.Suscripcion,
-                IsOpTraspaso = orden.Tipo == TipoOperacionFondos.TraspasoPropio || orden.Tipo == TipoOperacionFondos.TraspasoExterno,
+                IsOpSuscripcion = orden.Tipo == TipoOperacionFondos.Suscripción,
+                IsOpTraspaso = orden.Tipo == TipoOperacionFondos.Traspaso || orden.Tipo == TipoOperacionFondos.TraspasoExterno,
                 MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                 MovimientoPositivo = orden.Importe > 0,
             };

@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using System.Collections.Generic;
-using static TorteZa.Core.ViewModels.PerfilFinancieroViewModel;
 
 namespace TorteZa.Core.ViewModels
 {

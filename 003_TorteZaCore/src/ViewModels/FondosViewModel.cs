@@ -9,14 +9,7 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Estados.Fondos;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Dtos;
-using TorteZa.Core.Services.Helpers;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.Services.Navigation.Interfaces;
-using TorteZa.Core.Services.Navigation.NavigationServices;
-using TorteZa.Core.ViewModels.Transversal;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -94,7 +87,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Read-only logins cannot use the orders tab. See
                 // CanExecuteSeleccionarTabOrdenesCommand and the Consultas tab routing.
-                SoloConsulta = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Solo_Consulta;
+                SoloConsulta = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.ParticularSoloConsulta;
                 TabFondosSeleccionada = true;
 
                 UpdateNoDataStr();
@@ -223,7 +216,7 @@ namespace TorteZa.Core.ViewModels
 
                 var orden = new OrdenFondosListItemViewModel
                 {
-                    EsAnulable = ((ordenFondo.PermiteAnulacion) && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Gestor_Asignado),
+                    EsAnulable = ((ordenFondo.PermiteAnulacion) && App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Particular),
                     EstadoOperacion = ordenFondo.Estado,
                     FechaOperacion = ordenFondo.FechaOperacion ?? new DateTime(1900,1,1),
                     TipoAccion = ordenFondo.TipoAccion,
@@ -232,7 +225,7 @@ namespace TorteZa.Core.ViewModels
                     Importe = new AmountViewModel(Convert.ToDouble(ordenFondo.Importe), ordenFondo.SimboloMoneda) ,
                     NumOperacion = ordenFondo.IdOperacion.ToString(),
                     IsOpReembolso = ordenFondo.Tipo == TipoOperacionFondos.Reembolso,
-                    IsOpSuscripcion = ordenFondo.Tipo == TipoOperacionFondos.Suscripcion,
+                    IsOpSuscripcion = ordenFondo.Tipo == TipoOperacionFondos.Suscripción,
                     IsOpTraspaso = ordenFondo.Tipo == TipoOperacionFondos.Traspaso || ordenFondo.Tipo == TipoOperacionFondos.TraspasoExterno,
                     MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                     MovimientoPositivo = ordenFondo.Importe > 0
@@ -781,7 +774,7 @@ namespace TorteZa.Core.ViewModels
                     if (CuentaFondoSeleccionada.EsOperable)
                     {
                         var tmpProductsManager = Mvx.IoCProvider.Resolve<IProductsManager>();
-                        Operations = await tmpProductsManager.GetOperationsByContextoOperacion(ContextoOperacion.OperativaFondos4Vientos, false, true);
+                        Operations = await tmpProductsManager.GetOperationsByContextoOperacion(ContextoOperacion.Fondos, false, true);
                     }
                     else
                     {

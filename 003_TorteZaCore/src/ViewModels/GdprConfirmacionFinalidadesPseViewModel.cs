@@ -210,7 +210,7 @@ namespace TorteZa.Core.ViewModels
             GdprConsultaJustificanteRequest request = new GdprConsultaJustificanteRequest()
             {
                 CodigoReferencia = InputParameter.IdHistorico,
-                TipoConsulta = InputParameter != null && InputParameter.EsCorroboracion ? TipoConsultaGdpr.Corroboracion : TipoConsultaGdpr.Aceptacion,
+                TipoConsulta = InputParameter != null && InputParameter.EsCorroboracion ? TipoConsultaGdpr.Corroboracion : TipoConsultaGdpr.Consentimiento,
             };
 
             return await gdprManager.JustificanteGDPR(request);

@@ -5,8 +5,6 @@ using MimeTypes;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Utils.CheckPoints;
-using static TorteZa.Core.Utils.Constants;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -179,7 +177,7 @@ namespace TorteZa.Core.ViewModels
             var request = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr.GdprConsultaJustificanteRequest
             {
                 CodigoReferencia = InputParameter.IdHistorico,
-                TipoConsulta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr.TipoConsultaGdpr.Referencia
+                TipoConsulta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr.TipoConsultaGdpr.Consentimiento
             };
 
             return await manager.JustificanteGDPR(request);

@@ -21,8 +21,8 @@ namespace TorteZa.Core.ViewModels
             // yet answered.
             this.Aceptado = aceptado switch
             {
-                GdprEstadoConsentimiento.Si => true,
-                GdprEstadoConsentimiento.No => false,
+                GdprEstadoConsentimiento.Consiente => true,
+                GdprEstadoConsentimiento.NoConsiente => false,
                 _ => null
             };
 

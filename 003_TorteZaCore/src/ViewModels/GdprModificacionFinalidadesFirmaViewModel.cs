@@ -10,8 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static TorteZa.Core.Utils.CheckPoints;
-using static TorteZa.Core.Utils.Constants;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
 using TorteZa.Core.JaltatixManagers.Gdpr;
-using TorteZa.Core.Triggers;
 using Microsoft.Maui.ApplicationModel;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,9 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers.Gdpr;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Messengers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
@@ -69,9 +67,9 @@ namespace TorteZa.Core.ViewModels
                 AceptadoInformacionBasica = false;
 
                 // La opción de editar datos se habilita en todos los usuarios excepto en Presentación
-                PermiteModificarDatosSoloConsultas = App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Presentacion;
+                PermiteModificarDatosSoloConsultas = App.Usuario.TipoUsuario != Usuario.TipoDeLogin.ParticularSoloConsulta;
 
-                if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Presentacion)
+                if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.ParticularSoloConsulta)
                 {
                     // This check must run before LoadDataFromServer, because the flags it sets
                     // decide which consents are built and whether they are editable.
@@ -209,7 +207,7 @@ namespace TorteZa.Core.ViewModels
                 // corroborated on the server and then confirmed.
                 if (TieneCambiosGDPR())
                 {
-                    if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Presentacion)
+                    if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.ParticularSoloConsulta)
                     {
                         await _navigationService.Navigate<GdprModificacionFinalidadesPseFirmaViewModel, GdprModificacionFinalidadesPseFirmaViewModelArgs>(
                             new GdprModificacionFinalidadesPseFirmaViewModelArgs
@@ -228,16 +226,16 @@ namespace TorteZa.Core.ViewModels
                 }
                 else
                 {
-                    if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Presentacion)
+                    if (App.Usuario != null && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.ParticularSoloConsulta)
                     {
                         var request = new GdprCorroborarConsentimientoPorTipoUsuarioRequest();
                         var Clausulas = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr.Clausulas();
                         // A consent that is missing from the list, for example P2 to P4 when only
                         // P1 is shown, is sent as Rechazado, the same as an explicit rejection.
-                        Clausulas.RecibirPublicidadTalvotix = Finalidades.FirstOrDefault(f => f.Key == "P1")?.Aceptado == true ? GdprEstadoConsentimiento.Aceptado : GdprEstadoConsentimiento.Rechazado;
-                        Clausulas.CesionDatosTalvotix = Finalidades.FirstOrDefault(f => f.Key == "P2")?.Aceptado == true ? GdprEstadoConsentimiento.Aceptado : GdprEstadoConsentimiento.Rechazado;
-                        Clausulas.RecibirPublicidadOtrasEmpresas = Finalidades.FirstOrDefault(f => f.Key == "P3")?.Aceptado == true ? GdprEstadoConsentimiento.Aceptado : GdprEstadoConsentimiento.Rechazado;
-                        Clausulas.CesionDatosOtrasEmpresas = Finalidades.FirstOrDefault(f => f.Key == "P4")?.Aceptado == true ? GdprEstadoConsentimiento.Aceptado : GdprEstadoConsentimiento.Rechazado;
+                        Clausulas.RecibirPublicidadTalvotix = Finalidades.FirstOrDefault(f => f.Key == "P1")?.Aceptado == true ? GdprEstadoConsentimiento.Consiente : GdprEstadoConsentimiento.NoConsiente;
+                        Clausulas.CesionDatosTalvotix = Finalidades.FirstOrDefault(f => f.Key == "P2")?.Aceptado == true ? GdprEstadoConsentimiento.Consiente : GdprEstadoConsentimiento.NoConsiente;
+                        Clausulas.RecibirPublicidadOtrasEmpresas = Finalidades.FirstOrDefault(f => f.Key == "P3")?.Aceptado == true ? GdprEstadoConsentimiento.Consiente : GdprEstadoConsentimiento.NoConsiente;
+                        Clausulas.CesionDatosOtrasEmpresas = Finalidades.FirstOrDefault(f => f.Key == "P4")?.Aceptado == true ? GdprEstadoConsentimiento.Consiente : GdprEstadoConsentimiento.NoConsiente;
                         request.Clausulas = Clausulas;
                         // The user type sent to the server follows the no-default-contract case
                         // that was found in VerificarContratoSoloConsulta.
@@ -357,7 +355,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                Navigate("Protección de datos", TipoAccion.Navegar, _urlMasInformacion, "", false);
+                Navigate("Protección de datos", TipoAccion.InternalWeb, _urlMasInformacion, "", false);
             }
             catch (Exception ex)
             {
@@ -400,7 +398,7 @@ namespace TorteZa.Core.ViewModels
                     }
                     else
                     {
-                        Navigate(Title, TipoAccion.Navegar, finalidad.Url, "", false);
+                        Navigate(Title, TipoAccion.InternalWeb, finalidad.Url, "", false);
                     }
                 }
                 catch (Exception ex)

@@ -1,4 +1,3 @@
-using TorteZa.Core.Messengers;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 

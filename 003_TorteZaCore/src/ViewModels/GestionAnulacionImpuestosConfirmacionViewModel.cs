@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using MvvmCross.Commands;
 using TorteZa.Core.Managers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Services.Exceptions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos;
 using TorteZa.Core.Presenters;

@@ -6,13 +6,9 @@ using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Core;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
-using TorteZa.Core.Services.Exceptions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Models;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CajonSastre;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operaciones;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels

@@ -3,10 +3,8 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.Exceptions;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos;
 using MvvmCross;
@@ -204,7 +202,7 @@ namespace TorteZa.Core.ViewModels
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 FinalizarAnulacionPagoTasasTributosRecibosResponse response = await _TarjetasManager.FinalizarAnulacionPagoTasasTributosRecibos(request);
-                if (response.EstadoFirma == EstadoFirmaImpuestos.FirmaOK)
+                if (response.EstadoFirma == EstadoFirmaImpuestos.Aceptada)
                 {
                     // Private data is cleared only after a confirmed signature, before moving to
                     // confirmation.

@@ -3,7 +3,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Entities.Enumerations;
 
 namespace TorteZa.Core.ViewModels;
 

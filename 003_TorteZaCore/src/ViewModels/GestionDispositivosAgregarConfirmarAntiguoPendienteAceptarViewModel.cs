@@ -51,7 +51,7 @@ namespace TorteZa.Core.ViewModels
                 List<string> additionalData = new List<String>();
                 // The device name is sent as an additional-data entry prefixed with "devicename#".
                 additionalData.Add("devicename#" + _deviceInfoService.DeviceName());
-                procesoPendiente = await _scaManager.IniciarProceso(OperacionSca.AltaDispositivo, additionalData);
+                procesoPendiente = await _scaManager.IniciarProceso(OperacionSca.ControlDispositivos_Registro, additionalData);
                 // The deadline is set only after the process has started. If starting fails,
                 // timeoutDate stays null and IniciarPolling returns without polling.
                 timeoutDate = DateTime.Now.AddMinutes(5);
@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
                             // on the next ViewAppearing.
                             case EstadoProcesoSca.EnCurso:
                                 break;
-                            case EstadoProcesoSca.Autorizado:
+                            case EstadoProcesoSca.Exitoso:
                                 await OnRegistroAutorizado();
                                 break;
                             default:
@@ -280,14 +280,14 @@ namespace TorteZa.Core.ViewModels
             var intento = 0;
             while (!cts.IsCancellationRequested)
             {
-                var resultado = await _scaManager.ComprobarEstadoProceso(procesoPendiente.IdProcesoSca, OperacionSca.AltaDispositivoConfirmacion);
+                var resultado = await _scaManager.ComprobarEstadoProceso(procesoPendiente.IdProcesoSca, OperacionSca.ControlDispositivos_Registro_ComprobarEstado);
                 switch (resultado.Estado)
                 {
                     case EstadoProcesoSca.EnCurso:
-                    case EstadoProcesoSca.Autorizado:
+                    case EstadoProcesoSca.Exitoso:
                         return resultado;
-                    case EstadoProcesoSca.Creado:
-                    case EstadoProcesoSca.Reintentar:
+                    case EstadoProcesoSca.Inicializado:
+                    case EstadoProcesoSca.Reintento:
                         await Task.Delay(GetEsperaEntreReintentos(intento), cts);
                         intento++;
                         break;

@@ -78,7 +78,7 @@ namespace TorteZa.Core.ViewModels
                 IsBusy = true;
 
                 // Iniciar proceso SCA para alta de dispositivo confiable
-                var result = await _scaManager.IniciarProceso(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.AsignacionClave, null);
+                var result = await _scaManager.IniciarProceso(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.ControlDispositivos_Registro_Confirmar, null);
 
                 var args = new GestionDispositivosAgregarConfirmarAntiguoClaveFirmaViewModelArgs()
                 {

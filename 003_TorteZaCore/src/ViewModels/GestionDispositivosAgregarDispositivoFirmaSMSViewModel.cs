@@ -1,7 +1,6 @@
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.IdentityServices;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;
@@ -59,7 +58,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The SCA process must exist before the user can resend or accept. Both use
                 // IdProcesoSCA, which stays null if this call fails.
-                ScaIniciarProcesoResponse proceso = await _scaManager.IniciarProceso(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.AltaDispositivo);
+                ScaIniciarProcesoResponse proceso = await _scaManager.IniciarProceso(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.ControlDispositivos_Registro);
                 IdProcesoSCA = proceso.IdProcesoSca;
             }
             catch (Exception ex)
@@ -118,7 +117,7 @@ namespace TorteZa.Core.ViewModels
                 // Resends the code within the same SCA process instead of starting a new one, so
                 // the id passed forward stays valid.
                 IsBusy = true;
-                await _scaManager.ReintentarProceso(IdProcesoSCA, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.AltaDispositivo);
+                await _scaManager.ReintentarProceso(IdProcesoSCA, Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.ControlDispositivos_Registro);
                 await _navigationService.ShowAlertDialogAsync(GetLocalizedSharedText("MensajeEnvioSMS"), GetLocalizedSharedText("TituloEnvioSMS"));
             }
             catch (Exception ex)

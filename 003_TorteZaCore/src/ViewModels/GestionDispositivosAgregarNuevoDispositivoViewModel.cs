@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Client;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

@@ -1,8 +1,4 @@
-using TorteZa.Core.Models.Enum;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.GenericToast;
-using TorteZa.Core.Services.LocationService;
-using TorteZa.Core.Services.PinService;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;

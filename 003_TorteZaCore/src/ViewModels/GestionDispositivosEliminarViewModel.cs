@@ -63,7 +63,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The SCA process must exist before the user can sign or ask for a resend; its id
                 // is kept for both later calls.
-                var procesoSCAIniciado = await _scaManager.IniciarProceso(OperacionSca.EliminarDispositivo, null!);
+                var procesoSCAIniciado = await _scaManager.IniciarProceso(OperacionSca.ControlDispositivos_Eliminar, null!);
 
                 IdProcesoSCA = procesoSCAIniciado.IdProcesoSca;
 
@@ -122,7 +122,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Resending reuses the same process id, so the code the user then types still
                 // matches the process that FinalizarProceso checks.
-                await _scaManager.ReintentarProceso(IdProcesoSCA, OperacionSca.EliminarDispositivo);
+                await _scaManager.ReintentarProceso(IdProcesoSCA, OperacionSca.ControlDispositivos_Eliminar);
 
                 await _navigationService.ShowAlertDialogAsync(GetLocalizedSharedText("MensajeEnvioSMS"), GetLocalizedSharedText("TituloEnvioSMS"));
             }
@@ -208,7 +208,7 @@ namespace TorteZa.Core.ViewModels
         {
             var validacionFirma = new ValidacionSca
             {
-                Tipo = TipoCampoSca.FirmaOtp,
+                Tipo = TipoCampoSca.ClaveFirma,
                 Valor = Firma
             };
 

@@ -1,11 +1,5 @@
-using TorteZa.Core.Models.Client;
-using TorteZa.Core.Models.Enum;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.EncryptionService;
-using TorteZa.Core.Services.GenericToast;
-using TorteZa.Core.Services.LocationService;
-using TorteZa.Core.Services.PinService;
 using MvvmCross.Commands;
 using System;
 using System.Collections.Generic;

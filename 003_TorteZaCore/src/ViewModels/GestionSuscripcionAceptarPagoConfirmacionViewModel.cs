@@ -1,5 +1,3 @@
-using TorteZa.Core.Base;
-using TorteZa.Core.Models.GestionSuscripcionCobroDirecto;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;

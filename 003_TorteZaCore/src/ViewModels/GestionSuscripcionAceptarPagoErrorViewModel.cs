@@ -1,4 +1,3 @@
-using TorteZa.Core.Base;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;

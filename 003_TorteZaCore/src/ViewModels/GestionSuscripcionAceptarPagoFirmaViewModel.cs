@@ -10,9 +10,7 @@ using MvvmCross.ViewModels;
 using Duende.IdentityModel.Client;
 using System.Runtime.CompilerServices;
 using Duende.IdentityModel.OidcClient;
-using TorteZa.Core.Exceptions;
 using System.Net.Http;
-using TorteZa.Core.Extensions.OpenIdConnect;
 using Duende.IdentityModel;
 using System.Threading.Tasks;
 
@@ -192,7 +190,7 @@ namespace TorteZa.Core.ViewModels
                 UrlFirma = responseIniciar.UrlFirma
             };
 
-            Firma = FirmaIdentidadViewModel.GetInstance(firma: firma, accionFirmarTextoBoton: GetLocalizedText("Continuar"), claveFirmaTitulo: GetLocalizedText("Firma"));
+            Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar: firma, textoFirmar: GetLocalizedText("Continuar"), titulo: GetLocalizedText("Firma"));
             // The signature view's buttons run this class's commands, so IsBusy and error handling
             // go through this view model. The wiring must happen before InicializarFirma.
             Firma.FirmarCommand = this.FirmarCommand;

@@ -1,7 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Contactos;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels;
 using MvvmCross;

@@ -12,9 +12,7 @@ using MvvmCross.ViewModels;
 using Duende.IdentityModel.Client;
 using System.Runtime.CompilerServices;
 using Duende.IdentityModel.OidcClient;
-using TorteZa.Core.Exceptions;
 using System.Net.Http;
-using TorteZa.Core.Extensions.OpenIdConnect;
 using Duende.IdentityModel;
 using System.Threading.Tasks;
 
@@ -248,7 +246,7 @@ namespace TorteZa.Core.ViewModels
                 UrlFirma = responseIniciar.UrlFirma
             };
 
-            Firma = FirmaIdentidadViewModel.GetInstance(firma: firma, accionFirmarTextoBoton: GetLocalizedText("Continuar"), claveFirmaTitulo: GetLocalizedText("Firma"));
+            Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar: firma, textoFirmar: GetLocalizedText("Continuar"), titulo: GetLocalizedText("Firma"));
             // Bound before InicializarFirma, so the signature view's buttons run this class's
             // commands with its busy and error handling.
             Firma.FirmarCommand = this.FirmarCommand;

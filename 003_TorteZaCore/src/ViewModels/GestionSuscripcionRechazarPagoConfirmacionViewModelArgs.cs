@@ -1,5 +1,3 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Contactos;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels;
 using MvvmCross;

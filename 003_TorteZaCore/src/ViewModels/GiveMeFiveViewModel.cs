@@ -4,7 +4,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Resources;
 using MvvmCross;
 using MvvmCross.Commands;
 
@@ -122,9 +121,9 @@ namespace TorteZa.Core.ViewModels
             {
                 // The answer is awaited; the audit event is fire-and-forget, with its errors only
                 // logged.
-                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.Positiva);
+                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.ME_GUSTA);
 
-                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AppValoracionMeGusta).LogExceptions();
+                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.GIVP).LogExceptions();
             }
             catch (System.Exception ex)
             {
@@ -177,9 +176,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.Negativa);
+                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.NO_ME_GUSTA);
 
-                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AppValoracionNoMeGusta).LogExceptions();
+                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.GIVN).LogExceptions();
             }
             catch (System.Exception ex)
             {
@@ -209,9 +208,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.AppValoracionMasTarde).LogExceptions();
+                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.GIVM).LogExceptions();
 
-                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.Meh);
+                await _usuarioManager.SatisfaccionContestar(this.InputParameter.IdSatisfacion, TipoSatisfaccion.MAS_TARDE);
 
                 await this._navigationService.Close(this);
             }

@@ -1,5 +1,3 @@
-using TorteZa.Core.FocusComponents;
-using TorteZa.Core.Presentation.SituacionesEspeciales;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

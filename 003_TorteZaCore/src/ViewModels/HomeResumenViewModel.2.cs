@@ -1,39 +1,19 @@
-using TorteZa.Core.Events;
-using TorteZa.Core.Functions;
-using TorteZa.Core.HttpProxies;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Gdpr;
-using TorteZa.Core.JaltatixManagers.MyLocations;
-using TorteZa.Core.JaltatixManagers.Notarios;
-using TorteZa.Core.JaltatixManagers.Ofertas;
-using TorteZa.Core.JaltatixManagers.Proveedores;
-using TorteZa.Core.JaltatixManagers.QR;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.InformePfm;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.ChatBot;
-using TorteZa.Core.ViewModels.Sign;
 using TorteZa.Core.ViewModels.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Aplicacion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Canales.Request;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Globales;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Microgradas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notarios;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.ActivarTarjeta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TiendasFacilesCerca;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.Request;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuarios.Preferencias;
+using GetContadoresResponse = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.GetContadoresResponse;
 using Microsoft.Maui.ApplicationModel;
 using MvvmCross;
 using MvvmCross.Base;
@@ -152,7 +132,7 @@ namespace TorteZa.Core.ViewModels
                     // Listeners receive only 1 or 0, never the real count.
                     _messenger.Publish<UnReadInboxMessage>(new UnReadInboxMessage(this, MostrarBolitaMensajesSinLeer ? 1 : 0), false);
                 }
-                else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocios || App.Usuario.TipoUsuario == TipoDeLogin.Empresa)
+                else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
                     var _multifirmaManager = Mvx.IoCProvider.Resolve<IMultifirmaManager>();
 
@@ -381,7 +361,7 @@ namespace TorteZa.Core.ViewModels
 
                     // Tracking is allowed only if every collected consent is SI. A single other
                     // value turns it off.
-                    if (list.All(f => f == GdprEstadoConsentimiento.SI))
+                    if (list.All(f => f == GdprEstadoConsentimiento.Consiente))
                     {
                         _adobeAnalyticsManager.SetPrivacyStatus(true);
                     }
@@ -390,7 +370,7 @@ namespace TorteZa.Core.ViewModels
                         _adobeAnalyticsManager.SetPrivacyStatus(false);
                     }
                 }
-                else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocios || App.Usuario.TipoUsuario == TipoDeLogin.Empresa)
+                else if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
                     _adobeAnalyticsManager.SetPrivacyStatus(true);
                 }
@@ -420,7 +400,7 @@ namespace TorteZa.Core.ViewModels
                 if (App.Usuario != null)
                 {
                     //PRIMERO EL CONJUNTO DE PRODUCTOS
-                    if (App.Usuario.EsUsuarioParticularConPermisosOperacion() || App.Usuario.TipoUsuario == TipoDeLogin.Empresa)
+                    if (App.Usuario.EsUsuarioParticularConPermisosOperacion() || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                     {
                         // Users with consult-only access keep whatever tile list was there before.
                         // No loading placeholder is shown for them.
@@ -443,7 +423,7 @@ namespace TorteZa.Core.ViewModels
 
                             // Minors under a family company login see only the discounts tile. The
                             // other four images are still downloaded.
-                            if (App.Usuario.TipoUsuario == TipoDeLogin.Empresa && App.Usuario.EsMenorFamilia) //caso especial onboarding niños
+                            if (App.Usuario.TipoUsuario == TipoDeLogin.Familias && App.Usuario.EsMenorFamilia) //caso especial onboarding niños
                             {
                                 TarjetaContratacionProductos = new List<ModuloHomeContratacionProductosViewModel>
                                 {
@@ -505,10 +485,10 @@ namespace TorteZa.Core.ViewModels
             {
                 if (App.Usuario != null)
                 {
-                    if (_operativasManager.ReglaPermitada(TipoOperativa.Ver_Oferta_MasProductos))
+                    if (_operativasManager.ReglaPermitada(TipoOperativa.General_ContratarProductos))
                     {
                         //PRIMERO EL CONJUNTO DE PRODUCTOS
-                        if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Empresa)
+                        if (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                         {
                             //dentro tambien estara la publicidad
                             var modulo = new ModuloHomeProductoMarketingViewModel();

@@ -1,10 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fichero;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
-using TorteZa.Core.ViewModelArgs;
 using TorteZa.Core.ViewModels;
 using System;
 using System.Collections.Generic;
@@ -29,10 +26,10 @@ namespace TorteZa.Core.ViewModels
                 // name as the title.
                 switch (tarjeta.TipoSeccion)
                 {
-                    case TipoSeccionEnum.MasOfertas:
+                    case TipoSeccionEnum.ProductosTecnologicos:
                         Navigate(GetLocalizedText("Consiguelo"), tarjeta.TipoAccion, tarjeta.Url, null, false);
                         break;
-                    case TipoSeccionEnum.Cine:
+                    case TipoSeccionEnum.Entradas:
                         Navigate(GetLocalizedText("Entradas"), tarjeta.TipoAccion, tarjeta.Url, null, false);
                         break;
                     case TipoSeccionEnum.Descuentos:
@@ -46,7 +43,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only cards that open a web page are additionally registered through
                 // RegistrarProductoMarketingWebFlat.
-                if (tarjeta.TipoAccion == TipoAccion.Web)
+                if (tarjeta.TipoAccion == Models.TipoAccion.InternalWeb)
                 {
                     RegistrarProductoMarketingWebFlat(tarjeta);
                 }
@@ -450,7 +447,7 @@ namespace TorteZa.Core.ViewModels
                 if (lstFavoritos != null && lstFavoritos.Any())
                 {
                     //Marcamos los que se han de mostrar
-                    IngresosGastosFavorito = lstFavoritos.Contains(TipoInformePfm.IngresosYGastos);
+                    IngresosGastosFavorito = lstFavoritos.Contains(TipoInformePfm.IngresosGastos);
                     // Any of the three spending breakdown types counts as a distribution
                     // favourite, and all of them are served by the same panel.
                     DistribucionGastosFavorito = lstFavoritos.Any(tipo => tipo == TipoInformePfm.GastosPorAgrupacionPrincipal || tipo == TipoInformePfm.GastosPorComercio || tipo == TipoInformePfm.GastosPorCategoria);

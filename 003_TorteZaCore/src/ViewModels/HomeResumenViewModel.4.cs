@@ -521,7 +521,7 @@ namespace TorteZa.Core.ViewModels
             private set => SetProperty(ref _tabIngresosTotalText, value);
         }
 
-        public bool TabIngresosSelected => _currentState.TipoSerie == MisFinanzasTipoSerieEnum.Ingreso;
+        public bool TabIngresosSelected => _currentState.TipoSerie == MisFinanzasTipoSerieEnum.Ingresos;
 
         public string TabGastosTotalText
         {
@@ -529,7 +529,7 @@ namespace TorteZa.Core.ViewModels
             private set => SetProperty(ref _tabGastosTotalText, value);
         }
 
-        public bool TabGastosSelected => _currentState.TipoSerie == MisFinanzasTipoSerieEnum.Gasto;
+        public bool TabGastosSelected => _currentState.TipoSerie == MisFinanzasTipoSerieEnum.Gastos;
 
         public string TabNetoTotalText
         {

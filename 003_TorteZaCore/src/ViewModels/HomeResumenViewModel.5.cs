@@ -1,33 +1,12 @@
-using AutoMapper;
-using TorteZa.Core.AppManager;
-using TorteZa.Core.Extensions.Management;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.OTP;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Analytics;
-using TorteZa.Core.ViewModels.Contratacion.InicioConSimulador;
-using TorteZa.Core.ViewModels.NavegacionExterna;
 using TorteZa.Core.ViewModels.PFM;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Clientes.Perfiles;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Desacople.Modelo.Cuentas.Response;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Marketing;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PFM.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PFM.Configuracion.Metas.Entorno;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PFM.Configuracion.Metas.Request;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PFM.Informes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Productos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Productos.Contratacion.Latente;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Productos.Traspasos;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
-using TelneTixApp.Helpers;
-using TelneTixApp.Services;
-using TelneTixApp.Services.Analytics;
 using MvvmCross.Commands;
 using MvvmCross.Localization;
 using MvvmCross.Navigation;
@@ -40,9 +19,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
-using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Desacople.EnumsGenericos;
-using static TorteZa.Core.Models.AnalyticsModel;
-using static TorteZa.Core.Services.Analytics.Claves.UsabilidadTrackUsabilityEvents;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -133,7 +109,7 @@ namespace TorteZa.Core.ViewModels
                 // and the login is a normal one.
                 if (CuentasHelper.EsCuentaMetas(producto.Iban, cuentasJaltatix))
                 {
-                    if ((App.Usuario?.Perfil?.Configuracion?.Pfm?.Finanzas?.Activado ?? false) && App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Normal)
+                    if ((App.Usuario?.Perfil?.Configuracion?.Pfm?.Finanzas?.Activado ?? false) && App.Usuario.TipoUsuario == TipoDeLogin.Normal)
                     {
                         MisFinanzasViewModelArgs myfinanzasParameters = new MisFinanzasViewModelArgs()
                         {
@@ -257,9 +233,9 @@ namespace TorteZa.Core.ViewModels
                 Plastico = plastico,
 
                 VerDetalleProductoCommand = VerDetalleProductoFavoritoTarjetaCommand,
-                TarjetaApagada = tarjeta.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Rechazo &&
-                             tarjeta.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Rechazo &&
-                             tarjeta.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.Prohibida,
+                TarjetaApagada = tarjeta.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.NingunEntorno &&
+                             tarjeta.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.NingunEntorno &&
+                             tarjeta.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.NoAdmitido,
                 ImporteDiscreto = tarjeta.ImporteDiscreto,
                 ImporteDiscretoVisible = App.OcultarInfoSensibleGeneral ?? false
             };

@@ -1,15 +1,11 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultifactorConnection;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma;
-using TorteZa.Core.Convertes;
-using TorteZa.Core.ExtensionMethods;
+using Usuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Managers.Notificaciones;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Embeddings;
-using TorteZa.Core.ViewModels.OtrosProductosIberficon;
 using Microsoft.Extensions.Logging;
 using MimeTypes;
 using MvvmCross;
@@ -20,7 +16,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Utilidades.Client;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -149,7 +144,7 @@ namespace TorteZa.Core.ViewModels
         {
             // Representante logins never register or unregister this device for notifications
             // here.
-            if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Representante)
+            if (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.ParticularSoloConsulta)
             {
                 INotificacionesManager notificacionesManager = Mvx.IoCProvider.Resolve<INotificacionesManager>();
 
@@ -242,8 +237,8 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 if (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Particular ||
-                    (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Menor && !App.Usuario.EsMenorFamilia) ||
-                    App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Representante)
+                    (App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia) ||
+                    App.Usuario?.TipoUsuario == Usuario.TipoDeLogin.ParticularSoloConsulta)
                 {
                     if (!App.Usuario.GDPRRespondido)
                     {

@@ -1,8 +1,5 @@
 #nullable disable
 using TorteZa.Core.Models;
-using TorteZa.Core.JaltatixManagers.Helpers;
-using TorteZa.Core.Theme.Interfaces;
-using TorteZa.Core.ViewModels.NotificacionesSms;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.Plugin.Messenger;
@@ -16,41 +13,22 @@ using System.Timers;
 using Timer = System.Timers.Timer;
 using MvvmCross;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.CustomControls;
-using TorteZa.Core.Charts;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Base;
-using TorteZa.Core.Localization.Constants;
-using TorteZa.Core.Controllers.Helpers;
+using TorteZa.Core.JaltatixManagers.Usuario;
 using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.PerfilUsuario;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.BankModels.Biometria;
-using TorteZa.Core.Controllers.Helpers.Behaviours.Validaciones;
 using TorteZa.Core.ViewModels.HomeResumen.Parcial;
 using TorteZa.Core.Services.Session;
-using Constants = TorteZa.Core.Constants.Constants;
+using Constants = TorteZa.Core.Helpers.Constants;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls;
-using TorteZa.Core.JaltatixManagers.Siprem;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Siprem;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario.Recursos;
-using Jaltatix.Omnicanalidad.Servicios.MobileBank.Contract;
-using TorteZa.Core.ViewModels.HomeResumen.SlideOver.OperacionesDestacadas;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Siprem.Transferencias;
 
 
 namespace TorteZa.Core.ViewModels
 {
-    public class HomeResumenViewModel : BaseOperativesViewModel
+    public partial class HomeResumenViewModel : BaseOperativesViewModel
     {
-        #region Producto Carrusel
-        public InformeFinanzasPorDistribucionViewModel InformeFinanzasDistribucionGastosFavorito { get; set; }
-        public InformeFinanzasPorRankingViewModel InformeFinanzasRankingGastosFavorito { get; set; }
-        public InformeFinanzasViewModel InformeIngresosGastos { get; set; }
-        public IEnumerable<ModuloHomeProductoFavoritoCuentaViewModel> CuentasFavoritas { get; set; }
-        public IEnumerable<ModuloHomeProductoFavoritoTarjetaViewModel> TarjetasFavoritas { get; set; }
-        #endregion
         #region Comandos para carrusel cuentas
 
         /// <summary>
@@ -87,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 MostrarListadoCuentasVisible = !MostrarListadoCuentasVisible;
-                App.Usuario.Perfil.Configuracion.EstiloCuentasDashboard = MostrarListadoCuentasVisible ? TipoEstiloDashboard.ListadoCompleto : TipoEstiloDashboard.Carrusel;
+                App.Usuario.Perfil.Configuracion.EstiloCuentasDashboard = MostrarListadoCuentasVisible ? TipoEstiloDashboard.Lista : TipoEstiloDashboard.Carrusel;
 		        await Mvx.IoCProvider.Resolve<IPerfilUsuarioManager>().GuardarPerfilConfiguracion();
             }
             catch (Exception error)
@@ -101,7 +79,6 @@ namespace TorteZa.Core.ViewModels
             return true;
         }
 
-        private bool _MostrarListadoCuentasVisible;
 
         public bool MostrarListadoCuentasVisible
         {
@@ -134,9 +111,6 @@ namespace TorteZa.Core.ViewModels
         public IMvxAsyncCommand<ModuloHomeProductoFavoritoTarjetaViewModel> NavegarProductoTarjetaCommand => _navegarProductoTarjetaCommand ??= new MvxAsyncCommand<ModuloHomeProductoFavoritoTarjetaViewModel>(async producto => await ExecuteNavegarProductoTarjetaCommand(producto));
 
 
-        private IMvxAsyncCommand<ModuloHomeProductoFavoritoTarjetaViewModel> _navegarProductoTarjetaCommand;
-        private IMvxAsyncCommand _moverScrollTopCommand;
-
         public IMvxAsyncCommand MostrarListadoTarjetasCommand => _MostrarListadoTarjetasCommand ??= new MvxAsyncCommand(async () => await ExecuteMostrarListadoTarjetasCommand(), () => CanExecuteMostrarListadoTarjetasCommand());
 
         /// <summary>
@@ -147,7 +121,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 MostrarListadoTarjetasVisible = !MostrarListadoTarjetasVisible;
-                App.Usuario.Perfil.Configuracion.EstiloTarjetasDashboard = MostrarListadoTarjetasVisible ? TipoEstiloDashboard.ListadoCompleto : TipoEstiloDashboard.Carrusel;
+                App.Usuario.Perfil.Configuracion.EstiloTarjetasDashboard = MostrarListadoTarjetasVisible ? TipoEstiloDashboard.Lista : TipoEstiloDashboard.Carrusel;
 		        await Mvx.IoCProvider.Resolve<IPerfilUsuarioManager>().GuardarPerfilConfiguracion();
             }
             catch (Exception error)
@@ -161,7 +135,6 @@ namespace TorteZa.Core.ViewModels
             return true;
         }
 
-        private bool _MostrarListadoTarjetasVisible;
         public bool MostrarListadoTarjetasVisible
         {
             get => _MostrarListadoTarjetasVisible;
@@ -180,7 +153,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 MostrarListadoPublicidadVisible = !MostrarListadoPublicidadVisible;
-                App.Usuario.Perfil.Configuracion.EstiloPublicidadDashboard = MostrarListadoPublicidadVisible ? TipoEstiloDashboard.ListadoCompleto : TipoEstiloDashboard.Carrusel;
+                App.Usuario.Perfil.Configuracion.EstiloPublicidadDashboard = MostrarListadoPublicidadVisible ? TipoEstiloDashboard.Lista : TipoEstiloDashboard.Carrusel;
 		        await Mvx.IoCProvider.Resolve<IPerfilUsuarioManager>().GuardarPerfilConfiguracion();
             }
             catch (Exception error)
@@ -194,7 +167,6 @@ namespace TorteZa.Core.ViewModels
             return true;
         }
 
-        private bool _MostrarListadoPublicidadVisible;
         public bool MostrarListadoPublicidadVisible
         {
             get => _MostrarListadoPublicidadVisible;
@@ -208,21 +180,18 @@ namespace TorteZa.Core.ViewModels
             get => _OpcionCarruselListadoCuentasVisible;
             set => SetProperty(ref _OpcionCarruselListadoCuentasVisible, value);
         }
-        private bool _OpcionCarruselListadoCuentasVisible;
 
         public bool OpcionCarruselListadoTarjetasVisible
         {
             get => _OpcionCarruselListadoTarjetasVisible;
             set => SetProperty(ref _OpcionCarruselListadoTarjetasVisible, value);
         }
-        private bool _OpcionCarruselListadoTarjetasVisible;
 
         public bool OpcionCarruselListadoPublicidadVisible
         {
             get => _OpcionCarruselListadoPublicidadVisible;
             set => SetProperty(ref _OpcionCarruselListadoPublicidadVisible, value);
         }
-        private bool _OpcionCarruselListadoPublicidadVisible;
 
         /// <summary>
         /// Restores the saved layout choices. A missing profile or configuration compares unequal
@@ -230,9 +199,9 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void LoadPreferences()
         {
-            MostrarListadoCuentasVisible = App.Usuario.Perfil?.Configuracion?.EstiloCuentasDashboard == TipoEstiloDashboard.ListadoCompleto;
-            MostrarListadoTarjetasVisible = App.Usuario.Perfil?.Configuracion?.EstiloTarjetasDashboard == TipoEstiloDashboard.ListadoCompleto;
-            MostrarListadoPublicidadVisible = App.Usuario.Perfil?.Configuracion?.EstiloPublicidadDashboard == TipoEstiloDashboard.ListadoCompleto;
+            MostrarListadoCuentasVisible = App.Usuario.Perfil?.Configuracion?.EstiloCuentasDashboard == TipoEstiloDashboard.Lista;
+            MostrarListadoTarjetasVisible = App.Usuario.Perfil?.Configuracion?.EstiloTarjetasDashboard == TipoEstiloDashboard.Lista;
+            MostrarListadoPublicidadVisible = App.Usuario.Perfil?.Configuracion?.EstiloPublicidadDashboard == TipoEstiloDashboard.Lista;
         }
 
         #endregion
@@ -379,7 +348,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                Navigate(GetLocalizedText("BlogTitulo"), TipoAccion.WebView, BlogURL);
+                Navigate(GetLocalizedText("BlogTitulo"), TipoAccion.InternalWeb, BlogURL);
             }
             catch (Exception error)
             {
@@ -580,26 +549,6 @@ namespace TorteZa.Core.ViewModels
         }
         #endregion
 
-        private IMvxAsyncCommand _MostrarListadoCuentasCommand;
-        private IMvxAsyncCommand _MostrarListadoTarjetasCommand;
-        private IMvxAsyncCommand _MostrarListadoPublicidadCommand;
-        private IMvxCommand _activarModoDiscretoCommand;
-        private bool _modoDiscretoVisible;
-        private string _BlogURL;
-        private byte[] _rutaImagenBlog;
-        private IMvxAsyncCommand _navigateBlogCommand;
-        private EnlaceOperacionDestacadaHome _OperacionDestacadaWelcome1;
-        private EnlaceOperacionDestacadaHome _OperacionDestacadaWelcome2;
-        private EnlaceOperacionDestacadaHome _OperacionDestacadaWelcome3;
-        private bool _OperacionesDestacadasWelcomeVisible;
-        private IMvxAsyncCommand<EnlaceOperacionDestacadaHome> _SeleccionarOperacionDestacadaWelcomeCommand;
-        private IMvxAsyncCommand _refrescarProductosCommand;
-        private bool _RefrescarProductosEnabled;
-
-        /// <summary> 
-        ///     Variable de estado para mantener nombre de página referida del evento contratar para ti.
-        /// </summary> 
-        private string currentPageNameForContratarParaTi;
         //---->Inicio: Moverse al principio de la lista de publicidad en hogar cuando está scrolleado
         public IMvxAsyncCommand MoverScrollTopCommand => _moverScrollTopCommand ??= new MvxAsyncCommand(async () => await ExecuteMoverScrollTopCommand());
 

@@ -1,22 +1,11 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuario;
-using TorteZa.Core.Ayudas;
-using TorteZa.Core.AyudasModel.Child;
-using TorteZa.Core.AyudasModel.Map;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers.Usuario;
-using TorteZa.Core.TalvotixTrace;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Managers.Model;
 using TorteZa.Core.Managers.Models;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.PushNotifications;
 using TorteZa.Core.ViewModels.Common;
-using TorteZa.Core.ViewModels.Operacion.Inbox;
-using TorteZa.Core.ViewModels.Operativa.BancaMovil;
-using TorteZa.Core.ViewModels.Operativa.Operacion;
-using TorteZa.Core.ViewModels.Operativa.Pago;
-using TorteZa.Core.ViewModels.Parameter;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -27,17 +16,9 @@ using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading.Tasks;
 using TorteZa.Core.Services;
-using TorteZa.Core.Helpers.Firebase;
 using Microsoft.Maui.ApplicationModel;
 using System.Threading;
 using Microsoft.Maui.Networking;
-using TorteZa.Core.NotificacionesBI;
-using TorteZa.Core.VisitasBanner;
-using TorteZa.Core.ViewModels.TarjetaHija;
-using TorteZa.Core.JaltatixManagers.Model;
-using TorteZa.Core.Pfm.Managers;
-using TorteZa.Core.Pfm.Models;
-using TorteZa.Core.VisitasBannerInicio;
 
 namespace TorteZa.Core.ViewModels
 {

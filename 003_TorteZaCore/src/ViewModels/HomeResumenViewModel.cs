@@ -1,4 +1,3 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
@@ -19,12 +18,13 @@ using MvvmCross.Plugin.JsonLocalization;
 using MvvmCross.Presenters.Hints;
 using MvvmCross.ViewModels;
 using System.Collections.Concurrent;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Dispositivo;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using Enlace = TorteZa.Core.Models.Enlace;
+using TipoAccion = TorteZa.Core.Models.TipoAccion;
+using TipoPeriodicidad = TorteZa.Core.Models.TipoPeriodicidad;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -229,20 +229,20 @@ namespace TorteZa.Core.ViewModels
                 // the dashboard and the login events. Audit calls are not awaited and only log
                 // their failures.
                 IsBusy = true;
-                if (App.Usuario.TipoUsuario != TipoDeLogin.Consulta)
+                if (App.Usuario.TipoUsuario != TipoDeLogin.ParticularSoloConsulta)
                 {
-                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.DashboardCliente).LogExceptions();
-                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.Login).LogExceptions();
+                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.ConsultaDashboard).LogExceptions();
+                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.LoginInicioSesion).LogExceptions();
                 }
                 else
                 {
-                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.DashboardAPIv3Acceso).LogExceptions();
+                    _eventoManager.RegistrarEvento(EventoAuditoriaEnum.InicioSesionSoloConsultas).LogExceptions();
                 }
                 // Resets the app-wide flags for hiding sensitive data at the start of each home
                 // session.
                 App.OcultarInfoSensibleGeneral = null;
                 App.OcultarInfoMovimientosTarjetasRealizadosEnOtrasDivisas = false;
-                EsUsuarioNegocios = App.Usuario.TipoUsuario == TipoDeLogin.Negocios;
+                EsUsuarioNegocios = App.Usuario.TipoUsuario == TipoDeLogin.Negocio;
                 Postlogin(); //Enviar datos post login
 
                 EsOficinaPublica = Mvx.IoCProvider.Resolve<IConfiguracionManager>().GetEntornoOficinaPublica();
@@ -273,7 +273,7 @@ namespace TorteZa.Core.ViewModels
             IDeepLinkService _deepLinkingService = Mvx.IoCProvider.Resolve<IDeepLinkService>();
             ConfiguracionModel configuracionJaltaTix = await _configuracionManager.GetConfiguracion();
 
-            if (configuracionJaltaTix.RequiereActualizarApp == RequiereActualizarEnum.ActualizacionObligatoria)
+            if (configuracionJaltaTix.RequiereActualizarApp == RequiereActualizarEnum.Obligatoria)
             {
                 await _navigationService.ShowAlertDialogAsync(GetLocalizedText("HayVersionNuevaObligatoria"), GetLocalizedText("ActualizacionObligatoria"), GetLocalizedText("IrStore"));
                 _deepLinkingService.OpenAppStoreToUpdate();
@@ -428,7 +428,7 @@ namespace TorteZa.Core.ViewModels
                         // been answered, so consent is always asked before any redirection.
                         if (App.Usuario.GDPRRespondido && navegacionRealizada == false) navegacionRealizada = await ProcesarDeeplinkNotificacionesPendiente();
 
-                        if (App.Usuario.TipoUsuario == TipoDeLogin.Consulta && navegacionRealizada == false) navegacionRealizada = await MostrarAltaTalvotixDirecto();
+                        if (App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta && navegacionRealizada == false) navegacionRealizada = await MostrarAltaTalvotixDirecto();
 
                         // The funnel check runs only when nothing has navigated yet; once it
                         // returns true the funnel counts as the navigation and blocks the later
@@ -557,7 +557,7 @@ namespace TorteZa.Core.ViewModels
         {
             List<Enlace> operaciones;
             operaciones = (await _operativasManager.OperacionesDestacadas()).Enlaces;
-            if (App.Usuario.TipoUsuario != TipoDeLogin.Consulta)
+            if (App.Usuario.TipoUsuario != TipoDeLogin.ParticularSoloConsulta)
             {
                 // Tile that opens the editor for the featured shortcuts; it always takes the first
                 // free slot of the three.
@@ -567,7 +567,7 @@ namespace TorteZa.Core.ViewModels
                         string.Empty,
                         "laf_icon_lapiz_relleno",
                         new Accion(
-                            TipoAccion.LoadViewModelWithArgs,
+                            TipoAccion.InternalPage,
                             "EditarOperacionesDestacadas",
                             "app:EditarOperacionesDestacadas"),
                         SeleccionarOperacionDestacadaWelcomeCommand,
@@ -601,7 +601,7 @@ namespace TorteZa.Core.ViewModels
                         string.Empty,
                         "icon_retencion_inverse",
                         new Accion(
-                            TipoAccion.LoadViewModelWithArgs,
+                            TipoAccion.InternalPage,
                             "EditarOperacionesDestacadas",
                             "app:EditarOperacionesDestacadas")));
             }
@@ -632,7 +632,7 @@ namespace TorteZa.Core.ViewModels
                     Avatar = avatar,
                     TarjetaSeleccionadaCommand = NavegarAPerfilUsuarioCommand
                 };
-                SoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.Consulta;
+                SoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta;
                 // Tells other screens that the user's photo may have changed.
                 _messenger.Publish<UserPhotoChangedMessage>(new UserPhotoChangedMessage(this), false);
             }

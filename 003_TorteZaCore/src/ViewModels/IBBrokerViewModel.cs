@@ -103,7 +103,7 @@ public class IBBrokerViewModel : BaseReturnableWizardViewModel
 			
 		}
 		catch (Exception e){
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 		finally{
 			IsBusy = false;

@@ -1,5 +1,3 @@
-using TorteZa.Core.AyudasModel;
-using TorteZa.Core.ViewModels.Contract;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -136,7 +136,7 @@ public class InformeFinanzasComparativaCategoriasViewModel : InformeFinanzasBase
         
         var vm = new InformeFinanzasComparativaCategoriasViewModel()
         {
-            TipoInforme = TipoInformePfm.ComparativaCategoriasDetalle,
+            TipoInforme = TipoInformePfm.ComparativaCategorias,
             TipoSerie = tipoSerie,
             Serie = new CharSerieCategoriasComparativaPfm()
             {

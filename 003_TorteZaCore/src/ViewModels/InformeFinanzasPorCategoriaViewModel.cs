@@ -28,7 +28,7 @@ namespace TorteZa.Core.ViewModels
 
     public InformeFinanzasPorCategoriaViewModel()
     {
-      TipoInforme = TipoInformePfm.InformeFinanzas_Categoria;
+      TipoInforme = TipoInformePfm.GastosPorCategoria;
     }
 
     #endregion
@@ -66,7 +66,7 @@ namespace TorteZa.Core.ViewModels
     {
       return new InformeFinanzasPorCategoriaViewModel
       {
-        TipoInforme = TipoInformePfm.InformeFinanzas_Categoria,
+        TipoInforme = TipoInformePfm.GastosPorCategoria,
         Titulo = "Gastos por categorías",
         HasErrors = true,
         ErrorMessage = new BaseLocatizationViewModel().GetLocalizedSharedText("MisFinanzasInformeSinDatos"),
@@ -104,9 +104,9 @@ namespace TorteZa.Core.ViewModels
       if (response == null) return CreateEmpty();
       InformeFinanzasPorCategoriaViewModel ret;
       // Only GASTOS and INGRESOS build a chart; any other series type gives the error report.
-      if (tipo == MisFinanzasTipoSerieEnum.GASTOS)
+      if (tipo == MisFinanzasTipoSerieEnum.Gastos)
         ret = CreateFromResponseGastos(response);
-      else if (tipo == MisFinanzasTipoSerieEnum.INGRESOS)
+      else if (tipo == MisFinanzasTipoSerieEnum.Ingresos)
         ret = CreateFromResponseIngresos(response);
       else
         ret = CreateWithError(new NotSupportedException("Tipo de serie no soportado"));
@@ -126,7 +126,7 @@ namespace TorteZa.Core.ViewModels
       var ret = new InformeFinanzasPorCategoriaViewModel
       {
         Titulo = string.Empty,
-        TipoInforme = TipoInformePfm.InformeFinanzas_Ingresos,
+        TipoInforme = TipoInformePfm.IngresosPorCategoria,
       };
       ret.Serie = new ChartSerieCategoriasPfm
       {
@@ -178,7 +178,7 @@ namespace TorteZa.Core.ViewModels
       var ret = new InformeFinanzasPorCategoriaViewModel
       {
         Titulo = string.Empty,
-        TipoInforme = TipoInformePfm.InformeFinanzas_Categoria,
+        TipoInforme = TipoInformePfm.GastosPorCategoria,
       };
       ret.Serie = new ChartSerieCategoriasPfm
       {

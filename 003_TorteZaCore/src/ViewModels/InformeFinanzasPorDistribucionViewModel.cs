@@ -28,7 +28,7 @@ namespace TorteZa.Core.ViewModels
 
     public InformeFinanzasPorDistribucionViewModel()
     {
-      TipoInforme = TipoInformePfm.Informe_Distribucion;
+      TipoInforme = TipoInformePfm.DistribucionGastoMes;
     }
 
     #endregion
@@ -53,7 +53,7 @@ namespace TorteZa.Core.ViewModels
     {
       return new InformeFinanzasPorDistribucionViewModel
       {
-        TipoInforme = TipoInformePfm.Informe_Distribucion,
+        TipoInforme = TipoInformePfm.DistribucionGastoMes,
         Titulo = "Distribución del gasto",
         HasErrors = true,
         ErrorMessage = new BaseLocatizationViewModel().GetLocalizedSharedText("MisFinanzasInformeSinDatos"),
@@ -145,7 +145,7 @@ namespace TorteZa.Core.ViewModels
       return new InformeFinanzasPorDistribucionViewModel
       {
         Titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoAnual"),
-        TipoInforme = TipoInformePfm.Informe_Distribucion_Anual,
+        TipoInforme = TipoInformePfm.DistribucionGastoAño,
         Serie = new ChartSerieDistribucionesPfm
         {
           Nombre = new BaseLocatizationViewModel().GetLocalizedSharedText("Gastos"),
@@ -185,7 +185,7 @@ namespace TorteZa.Core.ViewModels
       return new InformeFinanzasPorDistribucionViewModel
       {
         Titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoSemanal"),
-        TipoInforme = TipoInformePfm.Informe_Distribucion_Semanal,
+        TipoInforme = TipoInformePfm.DistribucionGastoSemana,
         Serie = new ChartSerieDistribucionesPfm
         {
           Nombre = new BaseLocatizationViewModel().GetLocalizedSharedText("Gastos"),
@@ -250,7 +250,7 @@ namespace TorteZa.Core.ViewModels
       return new InformeFinanzasPorDistribucionViewModel
       {
         Titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoMensual"),
-        TipoInforme = TipoInformePfm.Informe_Distribucion,
+        TipoInforme = TipoInformePfm.DistribucionGastoMes,
         Serie = new ChartSerieDistribucionesPfm
         {
           Nombre = new BaseLocatizationViewModel().GetLocalizedSharedText("Gastos"),

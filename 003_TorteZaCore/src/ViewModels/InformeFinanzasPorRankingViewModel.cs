@@ -63,7 +63,7 @@ namespace TorteZa.Core.ViewModels
         {
             return new InformeFinanzasPorRankingViewModel
             {
-                TipoInforme = TipoInformePfm.Rankings_ingresos,
+                TipoInforme = TipoInformePfm.RankingGastos,
                 Titulo = "Ranking de gastos",
                 HasErrors = true,
                 ErrorMessage = new BaseLocatizationViewModel().GetLocalizedSharedText("MisFinanzasInformeSinDatos"),
@@ -137,7 +137,7 @@ namespace TorteZa.Core.ViewModels
 				
 			return new InformeFinanzasPorRankingViewModel
 			{
-				TipoInforme = TipoInformePfm.Rankings_ingresos,
+				TipoInforme = TipoInformePfm.RankingGastos,
 				Titulo = "Ranking de gastos",
 				Serie = new ChartSerieRankingPfm
 				{

@@ -138,7 +138,7 @@ namespace TorteZa.Core.ViewModels
         case TipoPeriodicidad.Anual:
           FechaSeleccionadaAsString = RangoFechaParaAño(fecha, provider);
           break;
-        case TipoPeriodicidad.Rangos:
+        case TipoPeriodicidad.RangoFechas:
           FechaSeleccionadaAsString = RangoFechaParaRangos(Periodicidad, provider);
           break;
         default:
@@ -265,13 +265,13 @@ namespace TorteZa.Core.ViewModels
       string titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("InformeIngresosGastos");
       switch (tipoInforme)
       {
-        case TipoInformePfm.DistribucionGastoAnualCategoria:
+        case TipoInformePfm.DistribucionGastoAño:
           titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoAnual");
           break;
-        case TipoInformePfm.DistribucionGastoMensualCategoria:
+        case TipoInformePfm.DistribucionGastoMes:
           titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoMensual");
           break;
-        case TipoInformePfm.DistribucionGastoSemanalCategoria:
+        case TipoInformePfm.DistribucionGastoSemana:
           titulo = new BaseLocatizationViewModel().GetLocalizedSharedText("TituloInformeDistribucionGastoSemanal");
           break;
         default:
@@ -556,7 +556,7 @@ namespace TorteZa.Core.ViewModels
           return fecha.ToString("MMM", formatProvider).Replace(".", string.Empty);
         case TipoPeriodicidad.Anual:
           return fecha.ToString("yyyy");
-        case TipoPeriodicidad.Rangos:
+        case TipoPeriodicidad.RangoFechas:
           return periodicidad.FechaInicio.ToString("d") + " - " + periodicidad.FechaFin.ToString("d");
         default:
           return "ERR";
@@ -577,7 +577,7 @@ namespace TorteZa.Core.ViewModels
           return fecha.ToString("MMM yy", formatProvider).Replace(".", string.Empty);
         case TipoPeriodicidad.Anual:
           return fecha.ToString("yyyy");
-        case TipoPeriodicidad.Rangos:
+        case TipoPeriodicidad.RangoFechas:
           return periodicidad.FechaInicio.ToString("dd-MM-yyyy") + Environment.NewLine + periodicidad.FechaFin.ToString("dd-MM-yyyy");
         default:
           return "ERR";

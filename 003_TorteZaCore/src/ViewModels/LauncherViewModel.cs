@@ -1,7 +1,4 @@
 using System.Text;
-using TorteZa.Core.DependencyInjection;
-using TorteZa.Core.DependencyInjection.Jaltatix;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Gdpr;
 using TorteZa.Core.JaltatixManagers.Usuario;
@@ -166,7 +163,7 @@ namespace TorteZa.Core.ViewModels
                 usuario.Ticket = _deepLinkingModel.Ticket;
                 usuario.SessionToken = _deepLinkingModel.SessionToken;
                 usuario.TokenIdentity = _deepLinkingModel.TokenIdentity;
-                usuario.TipoUsuario = TipoDeLogin.Individual;
+                usuario.TipoUsuario = TipoDeLogin.Particular;
                 usuario.CookiesIdentity = _deepLinkingModel.CookiesIdentity;
 
                 _fileService.WriteTextFile<GeneralConfig>("general.txt", new GeneralConfig() { IsRememberUserChecked = isRememberUserChecked });
@@ -275,7 +272,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task CondicionesContrato(TipoDeLogin tipoUsuario)
         {
-            if (tipoUsuario == TipoDeLogin.Familia)
+            if (tipoUsuario == TipoDeLogin.Familias)
             {
                 var _condicionesUsoFamiliasManager = MvvmCross.Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();
                 var condicionesVersion = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias();
@@ -357,13 +354,13 @@ namespace TorteZa.Core.ViewModels
             {
                 App.RememberUser = new RememberUserModel()
                 {
-                    IsSoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.Consultas,
+                    IsSoloConsultas = App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta,
                     IsEmpresa = App.Usuario.TipoUsuario == TipoDeLogin.Negocio,
-                    IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familia,
+                    IsFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familias,
                     UserName = App.Usuario.CodigoUsuario,
                     FullName = App.Usuario.NombreCompleto,
                     UserAvatar = App.Usuario.FotoBytes,
-                    TouchIdStatus = TouchIdSelectedAccess.Enabled,
+                    TouchIdStatus = TouchIdSelectedAccess.TouchIdEnabled,
                     NICI = App.Usuario.NICI
                 };
 
@@ -410,7 +407,7 @@ namespace TorteZa.Core.ViewModels
             App.Usuario.TieneTelefono = !String.IsNullOrEmpty(du.DatosContacto.Telefono);
             App.Usuario.FechaUltimoAcceso = ua.Accesos.OrderBy(x => x.HoraAcceso).Last()?.HoraAcceso ?? DateTime.Now;
 
-            if (App.Usuario.TipoUsuario == TipoDeLogin.Familia)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Familias)
             {
                 App.Usuario.EsMenorFamilia = await contratosFamiliaManager.EsMenorFamilia();
             }
@@ -421,7 +418,7 @@ namespace TorteZa.Core.ViewModels
         private async Task ComprobarGdpr()
         {
             var _gdprManager = MvvmCross.Mvx.IoCProvider.Resolve<IGdprManager>();
-            if (App.Usuario?.TipoUsuario == TipoDeLogin.Individual || (App.Usuario?.TipoUsuario == TipoDeLogin.Familia && !App.Usuario.EsMenorFamilia) || (App.Usuario?.TipoUsuario == TipoDeLogin.Consultas))
+            if (App.Usuario?.TipoUsuario == TipoDeLogin.Particular || (App.Usuario?.TipoUsuario == TipoDeLogin.Familias && !App.Usuario.EsMenorFamilia) || (App.Usuario?.TipoUsuario == TipoDeLogin.ParticularSoloConsulta))
             {
                 var gdprFormulario = await _gdprManager.ObtenerFormulario();
                 App.Usuario.GDPRRespondido = !gdprFormulario.MostrarConsentimientos;
@@ -443,7 +440,7 @@ namespace TorteZa.Core.ViewModels
 
             if (!App.Usuario.CondicionesAceptadas && App.Usuario.ExisteCambioCondiciones)
             {
-                if (App.Usuario.TipoUsuario == TipoDeLogin.Familia)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
                     if (App.Usuario.ExisteCambioCondiciones)
                     {

@@ -148,7 +148,7 @@ namespace TorteZa.Core.ViewModels
         {
             var path= await _documentManager.DownloadFile(url.AbsoluteUri, name);
             // The downloaded local path is turned into a file URI before navigating.
-            Navigate(Title, TipoAccion.Default, new Uri(path).AbsoluteUri);
+            Navigate(Title, TipoAccion.InternalWeb, new Uri(path).AbsoluteUri);
         }
 
         private async Task MostrarEnlacePdfAndroid(Uri url, string name)

@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -98,7 +98,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, isForegroundFlow: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 

@@ -627,6 +627,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         MFVerDetalleCategoria,
         MiGestorCitas_CitaEliminada,
         PFM_MISFINANZAS_GASTOSCOMERCIOS,
-        PFM_MISFINANZAS_GASTOSDIA
+        PFM_MISFINANZAS_GASTOSDIA,
+        AccesoRecordado,
+        PFM_API_CALL_RESUMEN
     }
 }

@@ -30,6 +30,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// </summary>
         Cancelada,
         OperacionIniciada,
-        OperacionAceptada
+        OperacionAceptada,
+        CobroPagoEnviado,
+        CobroPagoPendienteEnviar
     }
 }

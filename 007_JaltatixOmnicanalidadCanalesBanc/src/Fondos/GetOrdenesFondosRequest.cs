@@ -8,5 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     {
         public int Pagina { get; set; }
         public List<string> Cuentas { get; set; }
+        public List<string> Fondos { get; set; }
     }
 }

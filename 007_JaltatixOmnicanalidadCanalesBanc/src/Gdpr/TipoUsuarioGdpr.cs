@@ -6,6 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         /// Generico is 0 and is the default user type.
         /// </summary>
         Generico = 0,
-        Pse = 1
+        Pse = 1,
+        UsuarioSinContratoDefecto,
+        UsuarioConContratoDefecto
     }
 }

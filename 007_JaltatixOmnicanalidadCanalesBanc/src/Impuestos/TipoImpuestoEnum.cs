@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         /// </summary>
         AEAT = 0,
         SeguridadSocial = 1,
-        TasasTributosRecibos = 2
+        TasasTributosRecibos = 2,
+        Poliza
     }
 }

@@ -21,6 +21,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         MovimientosCuenta,
         NotificacionesPositivas,
         PagosCompartidos,
-        Presupuestos
+        Presupuestos,
+        SummaryNotification,
+        UpcomingPaymentsPending,
+        ExpectedIncomePending,
+        NotificacionMarketing,
+        Iberpuntos
     }
 }

@@ -7,6 +7,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         /// </summary>
         LimitesGastoCuenta = 0,
         LimitesIngresoCuenta = 1,
-        AvailableAmountSettings = 2
+        AvailableAmountSettings = 2,
+        TotalSpentNotification,
+        TotalIncomeNotification,
+        IncomeDetected
     }
 }

@@ -10,6 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Pin = 2,
         Fido = 3,
         OTP,
-        SmsOtp
+        SmsOtp,
+        Canal
     }
 }

@@ -98,7 +98,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Online,
     Asistido,
     Corporativo,
-    CodigoDeRecuentoCompleto
+    CodigoDeRecuentoCompleto,
+    Autorizado,
+    COM,
+    OT,
+    Normal
   }
 
   #endregion

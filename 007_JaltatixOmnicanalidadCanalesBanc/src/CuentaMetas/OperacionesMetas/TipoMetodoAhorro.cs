@@ -15,6 +15,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         TraspasoAhorro,
         AportacionExtra,
         RetiradaExtra,
-        Redondeo
+        Redondeo,
+        RetornoPlanAhorro
     }
 }

@@ -5,6 +5,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
     /// </summary>
     public class EjerciciosPlanEmpleoResponseDto
     {
+        public TipoEjercicioPlanesEmpleo Tipo { get; set; }
+        public float Rentabilidad { get; set; }
         public string FechaInicioEjercicio { get; set; }
         public string FechaFinEjercicio { get; set; }
     }

@@ -11,7 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         public string CodigoPlan { get; set; }
         public DateTime FechaCotizacion { get; set; }
         public DateTime FechaInicioPlan { get; set; }
-        public DateTime FechaValorLiquidativo { get; set; }
+        public DateTime? FechaValorLiquidativo { get; set; }
         public decimal ImporteValorLiquidativo { get; set; }
         public string MercadoFinanciero { get; set; }
         public string MercadoGeografico { get; set; }

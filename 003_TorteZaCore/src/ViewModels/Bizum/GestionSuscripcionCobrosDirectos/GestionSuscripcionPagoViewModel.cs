@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using TorteZa.Core.ViewModels;
-using TorteZaTorteZa.Core.ViewModels;
 
 namespace TorteZa.Core.ViewModels.Bizum.GestionSuscripcionCobrosDirectos
 {
@@ -48,7 +47,7 @@ namespace TorteZa.Core.ViewModels.Bizum.GestionSuscripcionCobrosDirectos
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showDialog: true);
+                await HandleTalvotixError(ex, navigateBack: true);
                 return;
             }
             finally

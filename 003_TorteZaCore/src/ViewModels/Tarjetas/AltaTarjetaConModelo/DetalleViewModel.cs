@@ -1,14 +1,10 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Common;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Prontopago;
 using TorteZa.Core.JaltatixManagers.TrajetasContratacion;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross;
 using MvvmCross.Commands;
-using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo.ConsultarEstadoContratacionTarjeta;
 
 namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
 {
