@@ -1,6 +1,4 @@
-using TorteZa.Core.JaltatixManagers.Comun;
 using TorteZa.Core.Models;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

@@ -86,7 +86,7 @@ public class BeltelinAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 
@@ -111,7 +111,7 @@ public class BeltelinAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 
@@ -145,7 +145,7 @@ public class BeltelinAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 
@@ -177,7 +177,7 @@ public class BeltelinAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 }

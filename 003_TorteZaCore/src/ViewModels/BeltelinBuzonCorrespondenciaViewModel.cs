@@ -1,11 +1,8 @@
-using TorteZa.Core.Constants;
-using TorteZa.Core.Enumerations;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Buzon;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -129,7 +129,7 @@ public class BeltelinContactoConfianzaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 		finally
 		{

@@ -1,4 +1,3 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using MvvmCross;

@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Beltelin;
@@ -228,7 +227,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Errors here are handled without alerting the user.
-                await HandleTalvotixError(ex, alertUser: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -322,7 +321,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, alertUser: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {

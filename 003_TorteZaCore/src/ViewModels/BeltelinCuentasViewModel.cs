@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using MvvmCross;
@@ -114,7 +113,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Navigation errors are handled without alerting the user.
-                await HandleTalvotixError(ex, alertUser: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -138,7 +137,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, alertUser: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
     }

@@ -64,7 +64,7 @@ public class BeltelinDeshabilitarAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 
@@ -91,7 +91,7 @@ public class BeltelinDeshabilitarAyudaViewModel : BaseViewModel
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
     }
 }

@@ -94,7 +94,7 @@ public class BeltelinDialogoAyudaViewModel : BaseViewModel<BeltelinDialogoAyudaV
 		}
 		catch (Exception e)
 		{
-			await HandleTalvotixError(e, finishExecution: false);
+			await HandleTalvotixError(e, navigateBack: false);
 		}
 	}
 }

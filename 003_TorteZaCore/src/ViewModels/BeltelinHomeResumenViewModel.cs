@@ -3,7 +3,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Messages;
-using TorteZa.Core.PushNotification;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

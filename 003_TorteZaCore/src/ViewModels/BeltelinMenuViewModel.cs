@@ -1,6 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;

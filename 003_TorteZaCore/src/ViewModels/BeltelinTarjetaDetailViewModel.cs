@@ -147,7 +147,7 @@ namespace TorteZa.Core.ViewModels
                 // Any value other than Permitido or SoloComercioSeguro reads as not allowed.
                 switch (tarjetaProduct.InformacionGeneral.OperatoriaInternet)
                 {
-                    case EnumOperatoriaInternetServiceResponse.Permitido:
+                    case EnumOperatoriaInternetServiceResponse.Activado:
                         ComprasInternet = GetLocalizedText("Permitido");
                         break;
                     case EnumOperatoriaInternetServiceResponse.SoloComercioSeguro:
@@ -160,8 +160,8 @@ namespace TorteZa.Core.ViewModels
 
                 // Any value other than Permitido reads as NoPermitido, both here and for cash
                 // machines.
-                ComprasPresenciales = tarjetaProduct.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Permitido ? GetLocalizedText("Permitido") : GetLocalizedText("NoPermitido");
-                OperacionCajeros = tarjetaProduct.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Permitido ? GetLocalizedText("Permitido") : GetLocalizedText("NoPermitido");
+                ComprasPresenciales = tarjetaProduct.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Activado ? GetLocalizedText("Permitido") : GetLocalizedText("NoPermitido");
+                OperacionCajeros = tarjetaProduct.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Activado ? GetLocalizedText("Permitido") : GetLocalizedText("NoPermitido");
                 
             }
 

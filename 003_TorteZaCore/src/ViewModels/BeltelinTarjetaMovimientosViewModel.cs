@@ -375,7 +375,7 @@ namespace TorteZa.Core.ViewModels
 			{
 				// Paging errors are reported with showOracleError set to false, unlike the errors
 				// raised in Initialize.
-				await this.HandleTalvotixError(e, showOracleError: false);
+				await this.HandleTalvotixError(e, navigateBack: false);
 			}
 			finally
 			{

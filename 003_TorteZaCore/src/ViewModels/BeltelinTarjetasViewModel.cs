@@ -206,7 +206,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, showOracleError: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
 		}
 
@@ -246,7 +246,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, showOracleError: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
 		}
 		#endregion

@@ -1,4 +1,3 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Services;
 using MvvmCross;

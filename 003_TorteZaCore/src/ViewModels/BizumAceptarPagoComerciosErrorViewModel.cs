@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Aplicacion.Errors;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;

@@ -1,19 +1,13 @@
-using TorteZa.Core.Models.Bizum;
-using TorteZa.Core.Models.Payment;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.Wizards;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
 using BancaMovil = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.Models.Payment.Bizum;
 using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Models.Jaltatix;
-using TorteZa.Core.Models.Payment.Iberpay;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -229,7 +223,7 @@ namespace TorteZa.Core.ViewModels
                 };
                 var confirmacioOperacion = await _requestToPayManager.FinalizarAceptacionPagoEnComercioOnLine(request);
 
-                if (confirmacioOperacion.EstadoFirma == BancaMovil.EstadoFirma.FirmaConfirmada)
+                if (confirmacioOperacion.EstadoFirma == BancaMovil.EstadoFirma.Aceptado)
                 {
                     var requestConfirmacion = new BizumAceptarPagoComerciosConfirmacionViewModelArgs
                     {

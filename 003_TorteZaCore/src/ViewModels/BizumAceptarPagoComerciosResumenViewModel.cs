@@ -1,6 +1,5 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Wizards;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;

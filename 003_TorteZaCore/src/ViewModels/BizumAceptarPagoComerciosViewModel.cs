@@ -1,11 +1,6 @@
-using TorteZa.Core.Wizards;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Bizum;
-using TorteZa.Core.Models.Wizard;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Interfaces;
-using TorteZa.Core.Utils;
 using TorteZa.Core.ViewModels.Bizum;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Analytics;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
 

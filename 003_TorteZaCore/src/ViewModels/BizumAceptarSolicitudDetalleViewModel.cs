@@ -1,11 +1,9 @@
 using System;
 using System.Globalization;
 using System.Threading.Tasks;
-using TorteZa.Core.Analytics;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
-using TorteZa.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.Analytics;
 using TorteZa.Core.Presenters;
-using TorteZa.Extensions;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels;

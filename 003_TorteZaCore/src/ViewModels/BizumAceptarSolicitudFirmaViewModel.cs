@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
-using TorteZa.Core.JaltatixMappers.Bizum.BizumEntrePersonas;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
@@ -77,7 +76,7 @@ public class BizumAceptarSolicitudFirmaViewModel : BaseReturnableWizardViewModel
             MovilOrdenante = App.Usuario.PerfilBizum.Movil,
             NifOrdenante = App.Usuario.NIF,
             NombreOrdenante = App.Usuario.NombreCompleto,
-            TipoPago = PagoType.Cliente,
+            TipoPago = PagoType.R2P,
             SessionId = App.Usuario.PerfilBizum.CecaSesionId,
             EsSolicitudDePago = true
         };
@@ -158,7 +157,7 @@ public class BizumAceptarSolicitudFirmaViewModel : BaseReturnableWizardViewModel
 
             var responseFinalizar = await _bizumEntrePersonasManager.FinalizarOperacionPagoBizum(request, _importe);
 
-            if (responseFinalizar.EstadoFirma == OmnicanalidadEstadoFirma.Completado)
+            if (responseFinalizar.EstadoFirma == OmnicanalidadEstadoFirma.Firmado)
             {
                 // The amount is replaced with its absolute value so the confirmation screen shows
                 // a positive figure.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Infrastructure;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers.Contactos;
 using TorteZa.Core.Models;

@@ -9,10 +9,6 @@ using System.Runtime.CompilerServices;
 using MvvmCross.Plugin.Messenger;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.ViewModels.Bizum;
-using TorteZa.Core.JaltatixManagers.AgendaContactos.BizumAgendaContactos;
-using TorteZa.Core.AgendaContactos;
-using TorteZa.Core.Resources;
-using TorteZa.Core.Enums;
 
 namespace TorteZa.Core.ViewModels
 {

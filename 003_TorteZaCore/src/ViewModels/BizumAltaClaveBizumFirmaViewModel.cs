@@ -1,3 +1,4 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -7,13 +8,10 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuario;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.FirmarAltaBizum;
-using TorteZa.Core.Activates;
 using TorteZa.Core.Models.Jaltatix;
 using MvvmCross;
 using TorteZa.Core.Presenters;
 using System.Collections.Generic;
-using TorteZa.Core.Configuration;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Microsoft.Extensions.Logging;
 

@@ -1,6 +1,5 @@
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -175,7 +174,7 @@ namespace  TorteZa.Core.ViewModels
             {
                 // This screen closes the whole wizard with a close hint, while the other screens
                 // in these files go to the root view.
-                var hint = new CloseWizardPresentationHint(clearBackStack: false);
+                var hint = new CloseWizardPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(hint);
             }
             catch (Exception e)

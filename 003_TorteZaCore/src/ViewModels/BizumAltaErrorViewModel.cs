@@ -1,7 +1,5 @@
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.Banking;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -102,7 +100,7 @@ namespace  TorteZa.Core.ViewModels
             try
             {
 
-                var hint = new RootViewPresentationHint(clearBackStack:false);
+                var hint = new RootViewPresentationHint(animated:false);
                 await _navigationService.ChangePresentation(hint);
 
             }

@@ -67,7 +67,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors here are handled with assigmentLocal true, unlike the command handlers,
                 // which pass false.
-                await HandleTalvotixError(ex, assigmentLocal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -135,7 +135,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal:false);
+                await HandleTalvotixError(exc, navigateBack:false);
             }
             finally
             {
@@ -163,12 +163,12 @@ namespace TorteZa.Core.ViewModels
             IGestionUsuarioManager gestionUserBizumManager = Mvx.IoCProvider.Resolve<IGestionUsuarioManager>();
             var requestIniciar = new IniciarGestionUsuarioCecaRequest
             {
-                TipoOperacionCeca = TipoOperacionCeca.Registro,
+                TipoOperacionCeca = TipoOperacionCeca.ALTA,
                 Movil = App.Usuario.Telefono?.Replace(" ", String.Empty),
                 AliasUsuario = new List<AliasUsuarioDto>{
                                 new AliasUsuarioDto
                                 {
-                                TipoAlias = TipoAlias.Telefono,
+                                TipoAlias = TipoAlias.Movil,
                                 ValorAlias = App.Usuario.Telefono?.Replace(" ", String.Empty),
                                 ValidezAliasVerificada = true
                                     }
@@ -250,7 +250,7 @@ namespace TorteZa.Core.ViewModels
                                 Iban = InputParameter?.CuentaOrigen.Iban,
                                 NombreIban = InputParameter?.CuentaOrigen.Alias,
                             };
-                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Activo;
+                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.ACTV;
                         }
                     }
                     catch (Exception)
@@ -260,7 +260,7 @@ namespace TorteZa.Core.ViewModels
                             Iban = InputParameter?.CuentaOrigen.Iban,
                             NombreIban = InputParameter?.CuentaOrigen.Alias,
                         };
-                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Activo;
+                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.ACTV;
                     }
 
                     await _navigationService.Navigate<BizumAltaConfirmacionViewModel, BizumAltaConfirmacionViewModelArgs>(new BizumAltaConfirmacionViewModelArgs { Flat = this.InputParameter?.Flat });
@@ -283,7 +283,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 
@@ -350,7 +350,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
             finally
             {
@@ -374,7 +374,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 

@@ -54,7 +54,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, assigmentLocal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -92,7 +92,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 

@@ -51,7 +51,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, assigmentLocal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -93,7 +93,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 
@@ -120,7 +120,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 

@@ -50,7 +50,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, assigmentLocal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -97,7 +97,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 
@@ -124,7 +124,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exc)
             {
-                await HandleTalvotixError(exc, assigmentLocal: false);
+                await HandleTalvotixError(exc, navigateBack: false);
             }
         }
 

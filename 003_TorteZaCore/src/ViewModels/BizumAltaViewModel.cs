@@ -1,16 +1,12 @@
 using TorteZa.Core.JaltatixManagers.Bizum.ConfiguracionBizum;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Cajeros;
-using TorteZa.Core.Models.CuentasDepositos;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Bizum.BizumEnviar.Parcial;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Configuracion;
-using JaltatixManager.Constants;
-using JaltatixManager.Exceptions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -240,7 +236,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
 
         }
@@ -298,7 +294,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 TerminosYCondicionesLeido = false;
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -365,7 +361,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 ProteccionDatosLeido = false;
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -431,7 +427,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -485,9 +481,9 @@ namespace TorteZa.Core.ViewModels
 
             TrackState(new DataLayerBuilder()
                     .WithSubsections(
-                        seccion1: "cuentas",
-                        seccion2: "alta bizum",
-                        seccion3: "1 inicio")
+                        sub1: "cuentas",
+                        sub2: "alta bizum",
+                        sub3: "1 inicio")
                     .WithProductName(InputParameter.Flat?.ProductName)
                     .WithProductType("cuentas")
                     .WithProductArea("particulares")
@@ -498,7 +494,7 @@ namespace TorteZa.Core.ViewModels
                     .WithProcessName("alta bizum")
                     .WithProcessStatus("iniciado")
                     .WithProcessOrigin(InputParameter.Flat?.ProcessOrigin)
-                    .WithEvent(eventId: 1, InputParameter?.Flat?.TransactionId)
+                    .WithEvent(paso: 1, InputParameter?.Flat?.TransactionId)
                     .Build());
         }
 
@@ -510,9 +506,9 @@ namespace TorteZa.Core.ViewModels
         {
             TrackState(new DataLayerBuilder()
                     .WithSubsections(
-                        seccion1: "cuentas",
-                        seccion2: "alta bizum",
-                        seccion3: "2 cuenta asociada")
+                        sub1: "cuentas",
+                        sub2: "alta bizum",
+                        sub3: "2 cuenta asociada")
                     .WithProductName("bizum")
                     .WithProductType("cuentas")
                     .WithProductArea("particulares")
@@ -523,7 +519,7 @@ namespace TorteZa.Core.ViewModels
                     .WithProcessName("alta bizum")
                     .WithProcessStatus("en curso")
                     .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-                    .WithEvent(eventId: 2, InputParameter?.Flat?.TransactionId)
+                    .WithEvent(paso: 2, InputParameter?.Flat?.TransactionId)
                     .Build());
 
         }
@@ -533,9 +529,9 @@ namespace TorteZa.Core.ViewModels
             InputParameter.Flat.ProcessName = "alta bizum";
             TrackState(new DataLayerBuilder()
                     .WithSubsections(
-                        seccion1: "cuentas",
-                        seccion2: "alta bizum",
-                        seccion3: "3 terminos y condiciones")
+                        sub1: "cuentas",
+                        sub2: "alta bizum",
+                        sub3: "3 terminos y condiciones")
                     .WithProductName(InputParameter.Flat?.ProductName)
                     .WithProductType("cuentas")
                     .WithProductArea("particulares")
@@ -546,7 +542,7 @@ namespace TorteZa.Core.ViewModels
                     .WithProcessName("alta bizum")
                     .WithProcessStatus("en curso")
                     .WithProcessOrigin(InputParameter.Flat?.ProcessOrigin)
-                    .WithEvent(eventId: 3, InputParameter?.Flat?.TransactionId)
+                    .WithEvent(paso: 3, InputParameter?.Flat?.TransactionId)
                     .Build());
         }
         #endregion

@@ -2,7 +2,6 @@ using TorteZa.Core.JaltatixManagers.Bizum;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Bizum;
-using JaltatixManager.Exceptions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -87,7 +86,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -115,7 +114,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -139,9 +138,9 @@ namespace TorteZa.Core.ViewModels
         {
             TrackState(new DataLayerBuilder()
                     .WithSubsections(
-                        seccion1: "cuentas",
-                        seccion2: "baja bizum",
-                        seccion3: "3 operacion ok")
+                        sub1: "cuentas",
+                        sub2: "baja bizum",
+                        sub3: "3 operacion ok")
                     .WithProductName(InputParameter.Flat?.ProductName)
                     .WithProductType("cuentas")
                     .WithProductArea("particulares")
@@ -152,7 +151,7 @@ namespace TorteZa.Core.ViewModels
                     .WithProcessName(InputParameter.Flat?.ProcessName)
                     .WithProcessStatus("completado")
                     .WithProcessOrigin(InputParameter.Flat?.ProcessOrigin)
-                    .WithEvent(eventId: 13, InputParameter?.Flat?.TransactionId).Build());
+                    .WithEvent(paso: 13, InputParameter?.Flat?.TransactionId).Build());
         }
         #endregion
     }

@@ -1,6 +1,5 @@
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using JaltatixManager.Exceptions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -86,7 +85,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, canReintentar: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 
@@ -104,9 +103,9 @@ namespace TorteZa.Core.ViewModels
             => TrackState(new DataLayerBuilder()
                     .WithPageContentType("error: " + MensajeError)
                     .WithSubsections(
-                        seccion1: "cuentas",
-                        seccion2: "baja bizum",
-                        seccion3: "error", GetLocalizedText("Titulo"))
+                        sub1: "cuentas",
+                        sub2: "baja bizum",
+                        sub3: "error", GetLocalizedText("Titulo"))
                     .WithProductName(InputParameter.Flat?.ProductName)
                     .WithProductType("cuentas")
                     .WithProductArea("particulares")

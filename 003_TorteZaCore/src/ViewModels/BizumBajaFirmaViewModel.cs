@@ -150,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             var gestionUserBizumManager = Mvx.IoCProvider.Resolve<IGestionUsuarioManager>();
             var request = new IniciarGestionUsuarioCecaRequest
             {
-                TipoOperacionCeca = TipoOperacionCeca.Baja,
+                TipoOperacionCeca = TipoOperacionCeca.BAJA,
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId
             };
 
@@ -208,7 +208,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Any state other than Correcta is treated as a failure and leads to the error
                 // screen.
-                if (response.EstadoFirma == EstadoFirma.Correcta)
+                if (response.EstadoFirma == EstadoFirma.Aceptada)
                 {
                     //se borran las alertas bizum
                     try
@@ -226,11 +226,11 @@ namespace TorteZa.Core.ViewModels
                         // A missing or rejected lookup, or an exception, marks the local profile
                         // as removed, since the signature already succeeded.
                         if (datosResponse == null || datosResponse.Rejected)
-                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Baja;
+                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.BAJA;
                     }
                     catch (Exception ex)
                     {
-                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Baja;
+                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.BAJA;
                     }
 
                     this.RegistrarFirmaFlat();                   

@@ -1,12 +1,9 @@
-using TorteZa.Core.Errores;
 using TorteZa.Core.JaltatixManagers.Bizum;
-using TorteZa.Core.Models.Bizum;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
-using JaltatixManager.Exceptions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionIdCeca = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    Estados = new List<EstadosOperacionesBizum>() { EstadosOperacionesBizum.Pendiente, EstadosOperacionesBizum.Confirmado },
+                    Estados = new List<EstadosOperacionesBizum>() { EstadosOperacionesBizum.Pendient1f, EstadosOperacionesBizum.Aceptada },
                     Elementos = 50,
                     Pagina = 1
                 };

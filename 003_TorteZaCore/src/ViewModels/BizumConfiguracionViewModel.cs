@@ -1,5 +1,3 @@
-using Talvotix.Contracts.BancaMovil.External.FormDataContractsDTO.v1.Request;
-using TorteZa.Core.Controls;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
@@ -41,7 +39,7 @@ namespace TorteZa.Core.ViewModels
                 Title = GetLocalizedText("Title");
                 // Family-login users alone get the limits lookup, so TusLimitesVisible stays false
                 // for every other login type.
-                if(App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Familia)
+                if(App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Familias)
                 {
                     // This call is not awaited, because LoadLimitesUsuarioFamilia is async void.
                     // Initialize can therefore finish and clear IsBusy before the limits arrive,

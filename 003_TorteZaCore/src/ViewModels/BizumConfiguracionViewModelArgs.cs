@@ -1,4 +1,3 @@
-using TorteZa.Core.Infrastructure;
 using TorteZa.Core.Models;
 
 namespace TorteZa.Core.ViewModels;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Controls;
 using TorteZa.Core.Managers.Contactos;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;

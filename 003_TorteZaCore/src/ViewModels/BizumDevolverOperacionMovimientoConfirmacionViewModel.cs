@@ -1,5 +1,3 @@
-using TorteZa.Core.Base;
-using TorteZa.Core.Models.Bizum;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;
@@ -80,7 +78,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(isLogged: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {
@@ -104,7 +102,7 @@ namespace TorteZa.Core.ViewModels
 
         public override async Task<bool> OnCancelRequested()
         {
-            return await _navigationService.ChangePresentation(new RootViewPresentationHint(isLogged: false));
+            return await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
 
     }

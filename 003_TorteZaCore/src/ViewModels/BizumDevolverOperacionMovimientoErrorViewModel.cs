@@ -1,5 +1,3 @@
-using TorteZa.Core.Base;
-using TorteZa.Core.Models.Bizum;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using System;
@@ -65,7 +63,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // This screen closes the wizard through CloseWizardPresentationHint, while the
                 // confirmation screen goes to the root view.
-                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(isLogged: false));
+                await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

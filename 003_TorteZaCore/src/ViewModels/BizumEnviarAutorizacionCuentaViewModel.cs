@@ -6,9 +6,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Trasferencias;
-using TorteZa.Core.Services.Trasferencias;
-using TorteZa.Core.ViewModels.Parameters;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
@@ -196,7 +193,7 @@ public class BizumEnviarAutorizacionCuentaViewModel : BaseReturnableWizardViewMo
             IsBusy = true;
             // Retries the same process id and operation as Initialize, so no new process is
             // started and the required fields stay as they were.
-            await Mvx.IoCProvider.Resolve<JaltatixManagers.ISCAManager>().ReintentarProceso(idProcesoSca, OperacionSca.BizumAutorizacionCuenta);
+            await Mvx.IoCProvider.Resolve<JaltatixManagers.ISCAManager>().ReintentarProceso(idProcesoSca, OperacionSca.Bizum_EnviarBizumConCuentaDiferente);
         }
         catch (Exception e)
         {
@@ -241,7 +238,7 @@ public class BizumEnviarAutorizacionCuentaViewModel : BaseReturnableWizardViewMo
             {
                 validacionesSca.Add(new ValidacionSca
                 {
-                    Tipo = TipoCampoSca.SMS,
+                    Tipo = TipoCampoSca.Sms,
                     Valor = Sms,
                 });
             }
@@ -388,11 +385,11 @@ public class BizumEnviarAutorizacionCuentaViewModel : BaseReturnableWizardViewMo
 
             // Opens the process and learns which credentials it wants; the SMS and signing-key
             // fields follow from the result.
-            var scaProceso = await Mvx.IoCProvider.Resolve<JaltatixManagers.ISCAManager>().IniciarProceso(OperacionSca.BizumAutorizacionCuenta);
+            var scaProceso = await Mvx.IoCProvider.Resolve<JaltatixManagers.ISCAManager>().IniciarProceso(OperacionSca.Bizum_EnviarBizumConCuentaDiferente);
             idProcesoSca = scaProceso.IdProcesoSca;
             // Setting these flags re-evaluates Continuar, so it becomes available once the
             // required fields are filled.
-            RequiereSMS = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.SMS);
+            RequiereSMS = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.Sms);
             RequiereClaveFirma = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.ClaveFirma);
         }
         catch (Exception e)

@@ -1,8 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Operaciones;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Cms;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
@@ -120,7 +118,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception e)
             {
                 OcultarBotonJustificanteVisible = true;
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -191,7 +189,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -217,11 +215,11 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await this._navigationService.ChangePresentation(new RootViewPresentationHint(isReloadNavigation: false));
+                await this._navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -245,7 +243,7 @@ namespace TorteZa.Core.ViewModels
         #region Cancelar
         public override async Task<bool> OnCancelRequested()
         {
-            return await this._navigationService.ChangePresentation(new RootViewPresentationHint(isReloadNavigation: false));
+            return await this._navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
         #endregion
 
@@ -289,7 +287,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -330,7 +328,7 @@ namespace TorteZa.Core.ViewModels
         private void BizumEnviarConfirmacionFlat()
         {
             this.TrackState(new AdobeAnalyticsService.DataLayerBuilder()
-            .WithSubsections(context: "cuentas", feature: "operaciones bizum", productNameFly: "4 operacion ok")
+            .WithSubsections(sub1: "cuentas", sub2: "operaciones bizum", sub3: "4 operacion ok")
             .WithProductName(this.InputParameter?.Flat?.ProductName)
             .WithProductArea("particulares")
             .WithProductCode(this.InputParameter?.Flat?.ProductCode)
@@ -343,7 +341,7 @@ namespace TorteZa.Core.ViewModels
             .WithProcessStatus("completado")
             .WithProcessStep("4")
             .WithProcessTerm(this.InputParameter?.Flat?.ProcessTerm)
-            .WithEvent(EventType.CheckpointStep11, this.InputParameter?.Flat?.TransactionId ?? "")
+            .WithEvent(13, this.InputParameter?.Flat?.TransactionId ?? "")
             .Build()
             );
         }

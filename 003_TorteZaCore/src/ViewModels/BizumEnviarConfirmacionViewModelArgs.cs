@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Trasferencias;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

@@ -1,7 +1,5 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.Cms;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using MvvmCross;
@@ -57,7 +55,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -104,7 +102,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 
@@ -131,11 +129,11 @@ namespace TorteZa.Core.ViewModels
             {
                 // Cancelling discards the whole wizard by resetting to the root view without
                 // reloading it.
-                await this._navigationService.ChangePresentation(new RootViewPresentationHint(isReloadNavigation: false));
+                await this._navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, showAlert: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(e, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
         }
 

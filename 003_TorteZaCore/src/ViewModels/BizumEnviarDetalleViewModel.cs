@@ -2,10 +2,8 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Infrastructure;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
@@ -152,7 +150,7 @@ namespace TorteZa.Core.ViewModels
                 Importe = Convert.ToDecimal(this.InputParameter?.DatosOperacion.ImporteIndividual.AmountValue),
                 IbanOrdenante = this.InputParameter?.DatosOperacion.CuentaOrigen.Iban,
                 Informacion = this.InputParameter?.DatosOperacion.Concepto,
-                TipoPago = AliasPagoType.Telefono,
+                TipoPago = AliasPagoType.P2P,
                 NombreOrdenante = App.Usuario.NombreCompleto,
                 Beneficiarios = GetBeneficiarios()
             };
@@ -323,7 +321,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void VerificarFraude()
         {
-            if (this.resultAnalizarBizum.EstadoOperacion == EstadoOperacionSolicitudPago.OperacionFraudulenta)
+            if (this.resultAnalizarBizum.EstadoOperacion == EstadoOperacionSolicitudPago.FRAD)
             {
                 throw new JaltatixBackendException(new ApiGatewayErrorInfo
                 {

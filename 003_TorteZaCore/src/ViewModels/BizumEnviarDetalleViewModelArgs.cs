@@ -1,9 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Cms;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using MvvmCross;

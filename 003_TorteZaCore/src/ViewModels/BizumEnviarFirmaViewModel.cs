@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers.BizumComun;
-using TorteZa.Core.JaltatixManagers.Firma;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
@@ -10,9 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.Models;
-using TorteZa.Core.Utilities;
 using MvvmCross.ViewModels;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Models.Jaltatix.Firma;
@@ -20,7 +17,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.ContactosFrecuentes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
-using TorteZa.Core.UiModels.Bizum.Parcial;
 using Microsoft.Extensions.Logging;
 
 namespace TorteZa.Core.ViewModels
@@ -169,7 +165,7 @@ namespace TorteZa.Core.ViewModels
                 MovilOrdenante = App.Usuario.PerfilBizum.Movil,
                 NifOrdenante = App.Usuario.NIF,
                 NombreOrdenante =  App.Usuario.PerfilBizum.Nombre,
-                TipoPago = PagoType.Puntual,
+                TipoPago = PagoType.P2P,
                 SessionId =  App.Usuario.PerfilBizum.CecaSesionId,
                 EsSolicitudDePago = false
             };
@@ -257,9 +253,9 @@ namespace TorteZa.Core.ViewModels
             BizumEnviarFirmaFlat();
 
             var resultFinalizar = await _manager.FinalizarOperacionPagoBizum(request, _importe);
-            // Only EstadoFirma.Finalizado is treated as success. Any other state goes to the error
+            // Only EstadoFirma.Firmado is treated as success. Any other state goes to the error
             // screen.
-            if (resultFinalizar.EstadoFirma == EstadoFirma.Finalizado)
+            if (resultFinalizar.EstadoFirma == EstadoFirma.Firmado)
             {
                 // Frequent contacts are saved only after a finalized transfer and before any
                 // multimedia upload.
@@ -280,8 +276,8 @@ namespace TorteZa.Core.ViewModels
                         {
                             CargarContenidoBizumRequest request2 = new CargarContenidoBizumRequest
                             {
-                                TipoFichero = FicheroType.Imagen,
-                                TipoDato = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.DatoType.Foto,
+                                TipoFichero = FicheroType.OPE,
+                                TipoDato = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.DatoType.IMG,
                                 EstadoOperacion = EstadoConsultasOperaciones.Boceto,
                                 ExtensionFichero = "PNG",
                                 IdElementoACargar = item.RefId,
@@ -310,8 +306,8 @@ namespace TorteZa.Core.ViewModels
                         {
                             CargarContenidoBizumRequest request2 = new CargarContenidoBizumRequest
                             {
-                                TipoFichero = FicheroType.Imagen,
-                                TipoDato = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.DatoType.TextoPtip,
+                                TipoFichero = FicheroType.OPE,
+                                TipoDato = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.DatoType.MSG,
                                 EstadoOperacion = EstadoConsultasOperaciones.Boceto,
                                 IdElementoACargar = item.RefId,
                                 Fichero = Convert.ToBase64String(Encoding.UTF8.GetBytes(InputParameter?.DatosOperacion.Mensaje)),
@@ -351,10 +347,10 @@ namespace TorteZa.Core.ViewModels
                     // A recipient counts as accepted only when both states are Aceptado. Pending
                     // means EstadoOperacion2388 is Aceptado and EstadoOperacion2387 is Pendiente.
                     // Any other combination is neither.
-                    bool aceptado = item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Aceptado
-                                    && item.EstadoOperacion2387 == EstadoOperacionSolicitudPago.Aceptado;
+                    bool aceptado = item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Correcto
+                                    && item.EstadoOperacion2387 == EstadoOperacionSolicitudPago.Correcto;
 
-                    bool pendiente = item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Aceptado
+                    bool pendiente = item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Correcto
                                      && item.EstadoOperacion2387 == EstadoOperacionSolicitudPago.Pendiente;
 
                     // Select is used only for its side effect, and ToList forces it to run.

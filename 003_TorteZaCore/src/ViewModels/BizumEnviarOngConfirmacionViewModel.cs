@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TorteZa.Core.ViewModels.Bizum;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
-using TorteZa.Core.ViewModels.Cuentas;
 using TorteZa.Core.Managers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;

@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
                 Importe = System.Convert.ToDecimal(InputParameter?.DatosOperacion.ImporteIndividual.AmountValue),
                 IbanOrdenante = InputParameter?.DatosOperacion.CuentaOrigen.Iban,
                 Informacion = InputParameter?.DatosOperacion.Concepto,
-                TipoPago = AliasPagoType.ParticularesNoEmpresa,
+                TipoPago = AliasPagoType.P2P,
                 NombreOrdenante = App.Usuario.NombreCompleto,
                 Beneficiarios = GetBeneficiarios()
             };
@@ -281,7 +281,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void VerificarFraude()
         {
-            if (resultAnalizarBizum.EstadoOperacion == EstadoOperacionSolicitudPago.PostergadaCausaRiesgoFraude)
+            if (resultAnalizarBizum.EstadoOperacion == EstadoOperacionSolicitudPago.FRAD)
             {
                 throw new JaltatixBackendException(new ApiGatewayErrorInfo() { FriendlyMessage = resultAnalizarBizum.RejectedMessage, Code = "FRA" });
             }

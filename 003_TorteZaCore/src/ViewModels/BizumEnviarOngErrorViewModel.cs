@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using MvvmCross.Commands;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumOng;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -1,7 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Models.Jaltatix;
@@ -137,7 +136,7 @@ namespace TorteZa.Core.ViewModels
                 MovilOrdenante = App.Usuario.PerfilBizum.Movil,
                 NifOrdenante = App.Usuario.NIF,
                 NombreOrdenante = App.Usuario.PerfilBizum.Nombre,
-                TipoPago = PagoType.RecibirDinero,
+                TipoPago = PagoType.CONG,
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                 EsSolicitudDePago = false
             };
@@ -234,8 +233,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 CargarContenidoBizumRequest requestFoto = new CargarContenidoBizumRequest
                                 {
-                                    TipoFichero = FicheroType.FOTO,
-                                    TipoDato = DatoType.BINARIO,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.IMG,
                                     EstadoOperacion = EstadoConsultasOperaciones.Solicitada,
                                     ExtensionFichero = "PNG",
                                     IdElementoACargar = r.RefId,
@@ -264,8 +263,8 @@ namespace TorteZa.Core.ViewModels
                                 // Base64.
                                 CargarContenidoBizumRequest requestMensaje = new CargarContenidoBizumRequest
                                 {
-                                    TipoFichero = FicheroType.FOTO,
-                                    TipoDato = DatoType.MENSAJE,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.MSG,
                                     EstadoOperacion = EstadoConsultasOperaciones.Solicitada,
                                     IdElementoACargar = r.RefId,
                                     Fichero = ToBase64String(System.Text.Encoding.UTF8.GetBytes(InputParameter?.DatosOperacion.Mensaje)),
@@ -311,8 +310,8 @@ namespace TorteZa.Core.ViewModels
                             // A recipient counts as accepted only when both status fields are
                             // Aceptado; any other combination leaves Success untouched and zeroes
                             // that recipient's amount instead.
-                            bool aceptado =  item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Aceptado
-                                && item.EstadoOperacion2387 == EstadoOperacionSolicitudPago.Aceptado;
+                            bool aceptado =  item.EstadoOperacion2388 == EstadoOperacionSolicitudPago.Correcto
+                                && item.EstadoOperacion2387 == EstadoOperacionSolicitudPago.Correcto;
                             if (aceptado)
                             {
                                 // ToList is only there to run the Select, whose assignments change

@@ -7,14 +7,12 @@ using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Bizum;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
-using TorteZa.Core.ViewModels.Maestros;
 using MvvmCross.Commands;
 using System.Collections.ObjectModel;
 using System.Linq;
 using MvvmCross.ViewModels;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Maestros;
 using Microsoft.Maui.Storage;
 using Microsoft.Maui.Media;
 using Mobile.Platform.Media;
@@ -278,7 +276,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 			finally
 			{
@@ -372,7 +370,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
         }
 
@@ -445,7 +443,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -515,7 +513,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception) 
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -565,7 +563,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -602,9 +600,9 @@ namespace TorteZa.Core.ViewModels
 			{
 				// This validates the property Importe, which was already stored by SetProperty,
 				// rather than the value argument. Both hold the same text here.
-				if (Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), Importe))
+				if (Helpers.Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), Importe))
 				{
-					ImporteVM = new AmountViewModel(Extensions.ToDouble(Importe), "€");
+					ImporteVM = new AmountViewModel(Helpers.Extensions.ToDouble(Importe), "€");
 					// The comparisons use lifted nullable operators. If the limits are not loaded
 					// yet, they are false and any parsed amount passes.
 					if (ImporteVM.Amount < ImporteMinimo?.Amount || ImporteVM.Amount > ImporteMaximo?.Amount)
@@ -818,7 +816,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -895,7 +893,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, showGenericError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -944,7 +942,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -980,7 +978,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, showGenericError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -1038,7 +1036,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 
@@ -1148,7 +1146,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, showGenericError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 			finally
 			{

@@ -1,9 +1,6 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Models.Bizum;
-using TorteZa.Core.Models.InternalModels;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Interfaces;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;

@@ -1,28 +1,20 @@
 using MvvmCross;
 using MvvmCross.Commands;
-using Fido2NetLib.Serialization;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comun;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuarios;
-using TorteZa.Core.Constants;
-using TorteZa.Core.NetworkManager.HalifaxLocator;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.BizumLocator;
 using TorteZa.Core.ViewModels.Bizum;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using TorteZa.Core.ViewModels.Common;
-using TorteZa.Core.ViewModels.Stateful;
-using TorteZa.Core.ViewModels.Swift;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
 using System.Collections.ObjectModel;
 using System.Globalization;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -630,7 +622,7 @@ public class BizumEnviarViewModel : BaseReturnableWizardViewModel<BizumEnviarVie
     {
         try
         {
-            if (Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), Importe))
+            if (Helpers.Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), Importe))
             {
                 // The amount is always treated as euros, whatever the selected account's currency.
                 ImporteVM = new AmountViewModel(Importe.ToDouble(), "€");

@@ -1,12 +1,8 @@
-using TorteZa.Core.CAP.Enums;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Models.Request;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
 using TorteZa.Core.ViewModels.Common;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Models;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.WS;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

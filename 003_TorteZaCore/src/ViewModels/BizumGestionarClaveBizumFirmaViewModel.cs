@@ -61,7 +61,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
         {
             // A failure while starting the operation closes the view, because without
             // responseIniciar and Firma the screen cannot sign.
-            await HandleTalvotixError(ex, showErrorCloseView: true, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation");
         }
         finally { IsBusy = false; }
     }
@@ -117,7 +117,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
         }
         finally
         {
@@ -147,7 +147,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
             {
                 new AliasUsuarioDto
                 {
-                    TipoAlias = TipoAlias.AliasMovil,
+                    TipoAlias = TipoAlias.Movil,
                     ValorAlias = App.Usuario.PerfilBizum.Movil,
                     ValidezAliasVerificada = true
                 }
@@ -246,7 +246,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
         }
     }
 
@@ -300,7 +300,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
         }
         finally
         {
@@ -322,7 +322,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
 		}
     }
     

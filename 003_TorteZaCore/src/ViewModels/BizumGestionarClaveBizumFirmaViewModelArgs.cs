@@ -5,11 +5,9 @@ using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuario;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using TorteZa.Core.Activates;
 using TorteZa.Core.Models.Jaltatix;
 using MvvmCross;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Configuration;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 
 namespace TorteZa.Core.ViewModels

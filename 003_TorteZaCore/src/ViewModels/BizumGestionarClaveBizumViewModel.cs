@@ -48,7 +48,7 @@ public class
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, showErrorCloseView: true, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation");
         }
         finally { IsBusy = false; }
     }
@@ -126,7 +126,7 @@ public class
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
         }
     }
 
@@ -156,7 +156,7 @@ public class
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
 		}
     }
 

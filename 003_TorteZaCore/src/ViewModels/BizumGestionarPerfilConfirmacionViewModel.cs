@@ -36,7 +36,7 @@ public class BizumGestionarPerfilConfirmacionViewModel : BaseReturnableWizardVie
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, showErrorCloseView: true, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation");
         }
         finally { IsBusy = false; }
     }
@@ -65,7 +65,7 @@ public class BizumGestionarPerfilConfirmacionViewModel : BaseReturnableWizardVie
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
         }
     }
 

@@ -37,7 +37,7 @@ public class BizumGestionarPerfilErrorViewModel : BaseReturnableWizardViewModel<
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, showErrorCloseView: true, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation");
         }
         finally { IsBusy = false; }
     }
@@ -62,7 +62,7 @@ public class BizumGestionarPerfilErrorViewModel : BaseReturnableWizardViewModel<
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, controlItem: "Client Operation");
+            await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
 		}
     }
 

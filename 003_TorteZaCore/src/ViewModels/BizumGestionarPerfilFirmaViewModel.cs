@@ -1,3 +1,5 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
+using Microsoft.Extensions.Logging;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
@@ -98,7 +100,7 @@ public class BizumGestionarPerfilFirmaViewModel : BaseReturnableWizardViewModel<
             await Firma.OnFinalizarFirmarError(async () => await gestionUserBizumManager.FinalizarGestionUsuarioCeca(request), Title);
             // The audit event is fired without awaiting. Its exceptions are only logged, so
             // auditing cannot block or fail the flow.
-            TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
+            Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
 
         }
         catch (Exception e)
@@ -125,13 +127,13 @@ public class BizumGestionarPerfilFirmaViewModel : BaseReturnableWizardViewModel<
         var gestionUserBizumManager = Mvx.IoCProvider.Resolve<IGestionUsuarioManager>();
         var request = new IniciarGestionUsuarioCecaRequest
         {
-            TipoOperacionCeca = TipoOperacionCeca.Alta,
+            TipoOperacionCeca = TipoOperacionCeca.ALTA,
             Movil = App.Usuario.PerfilBizum.Movil,
             AliasUsuario = new List<AliasUsuarioDto>
             {
                 new AliasUsuarioDto
                 {
-                    TipoAlias = TipoAlias.NumMovil,
+                    TipoAlias = TipoAlias.Movil,
                     ValorAlias = App.Usuario.PerfilBizum.Movil,
                     ValidezAliasVerificada = true
                 }
@@ -188,7 +190,7 @@ public class BizumGestionarPerfilFirmaViewModel : BaseReturnableWizardViewModel<
             };
 
             var response = await gestionUserBizumManager.FinalizarGestionUsuarioCeca(request);
-            TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
+            Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
 
             if (response.EstadoFirma == EstadoFirma.Aceptado)
             {

@@ -41,7 +41,7 @@ public class BizumGestionarPerfilViewModel
             TelefonoAsociado = App.Usuario.PerfilBizum.Movil;
             await LoadCuentas();
             // The audit event is fired without awaiting. Its exceptions are only logged.
-            TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
+            Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.BizumGestionarPerfilViewModel));
 
         }
         catch (Exception ex)

@@ -11,14 +11,12 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.SuscripcionesCobrosDirectos;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Services;
 using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.JaltatixManagers.BizumID;
-using TorteZa.Core.Models.Bizum.GestionSuscripcionPagosDirectos;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels.Common;
@@ -26,7 +24,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.JsonLocalization;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.Services.AdobeAnalyticsService.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -462,7 +459,7 @@ namespace TorteZa.Core.ViewModels
                                         case "GENDER":
                                             // Anything other than Masculino, including missing
                                             // data, becomes "F".
-                                            con.Valor = (usuarioResp?.DatosContacto?.Sexo == Sexo.Masculino) ? "M" : "F";
+                                            con.Valor = (usuarioResp?.DatosContacto?.Sexo == Sexo.Hombre) ? "M" : "F";
                                             break;
                                         case "EMAIL":
                                             con.Valor = usuarioResp?.DatosContacto?.Email;
@@ -610,7 +607,7 @@ namespace TorteZa.Core.ViewModels
                                             con.ValorDato = usuarioResp?.DatosContacto?.FechaNacimiento != null ? ((DateTime)usuarioResp.DatosContacto.FechaNacimiento).ToString("yyyy-MM-dd") : "";
                                             break;
                                         case "GENDER":
-                                            con.ValorDato = (usuarioResp?.DatosContacto?.Sexo == Sexo.Masculino) ? "M" : "F";
+                                            con.ValorDato = (usuarioResp?.DatosContacto?.Sexo == Sexo.Hombre) ? "M" : "F";
                                             break;
                                         case "EMAIL":
                                             con.ValorDato = usuarioResp?.DatosContacto?.Email;
@@ -842,7 +839,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SessionIdCeca = App.Usuario.PerfilBizum.CecaSesionId,
                 MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                Estados = new List<EstadosOperacionesBizum>() { EstadosOperacionesBizum.Confirmada }
+                Estados = new List<EstadosOperacionesBizum>() { EstadosOperacionesBizum.Aceptada }
             };
 
             var response = await manager.ConsultarPagoSuscripcionCobrosDirectos(request);

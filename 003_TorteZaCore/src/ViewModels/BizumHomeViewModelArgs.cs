@@ -1,8 +1,4 @@
-using TorteZa.Core.Models.Response.Bizum;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.RestClients;
-using TorteZa.Core.Services.Services;
-using TorteZa.Core.Services.Services.BizumIdServices;
 using MimeTypes;
 using MvvmCross.Exceptions;
 using MvvmCross.Plugin.Messenger;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers.BizumID;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID;
 using MvvmCross;
 using MvvmCross.Commands;
-using TorteZa.Core.ViewModels.BizumID;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -91,14 +89,14 @@ namespace TorteZa.Core.ViewModels
             {
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                 MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
+                TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
                 Pagina = 1,
                 Elementos = 15,
                 FechaFin = DateTime.Now,
                 FechaInicio = DateTime.Now.AddYears(-1),
                 EstadosConsentimiento = new List<EstadoConsentimientoBizumID>
                 {
-                    EstadoConsentimientoBizumID.ACEPTADO
+                    EstadoConsentimientoBizumID.Todos
                 }
             };
 
@@ -170,7 +168,7 @@ namespace TorteZa.Core.ViewModels
                     string fecha = $"{consentimiento.Estado} el {consentimiento.FechaAlta.ToString("dd MMM yyyy").Replace(".", "")}";
                     // Revoked and expired consents show the date of their last change instead of
                     // the registration date.
-                    if (consentimiento.Estado == EstadoConsentimientoBizumID.REVOCADO || consentimiento.Estado == EstadoConsentimientoBizumID.CADUCADO)
+                    if (consentimiento.Estado == EstadoConsentimientoBizumID.Cancelado || consentimiento.Estado == EstadoConsentimientoBizumID.Caducado)
                     {
                         fecha = $"{consentimiento.Estado} el {consentimiento.FechaUltimaModificacion.ToString("dd MMM yyyy").Replace(".", "")}";
                     }
@@ -361,14 +359,14 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
                     FechaInicio = DateTime.Now.AddYears(-1),
                     EstadosConsentimiento = new List<EstadoConsentimientoBizumID>
                     {
-                        EstadoConsentimientoBizumID.CONSENTIMIENTO_ACEPTADO
+                        EstadoConsentimientoBizumID.Aceptado
                     }
                 };
 
@@ -449,14 +447,14 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
                     FechaInicio = DateTime.Now.AddYears(-1),
                     EstadosConsentimiento = new List<EstadoConsentimientoBizumID>
                     {
-                        EstadoConsentimientoBizumID.REVOCADO
+                        EstadoConsentimientoBizumID.Cancelado
                     }
                 };
 
@@ -534,14 +532,14 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
                     FechaInicio = DateTime.Now.AddYears(-1),
                     EstadosConsentimiento = new List<EstadoConsentimientoBizumID>
                     {
-                        EstadoConsentimientoBizumID.ACEPTADO
+                        EstadoConsentimientoBizumID.Todos
                     }
                 };
 
@@ -642,15 +640,15 @@ namespace TorteZa.Core.ViewModels
                 List<EstadoConsentimientoBizumID> estados = new List<EstadoConsentimientoBizumID>();
                 if (MostrarRevocadosSeleccionado)
                 {
-                    estados.Add(EstadoConsentimientoBizumID.REVOCADO);
+                    estados.Add(EstadoConsentimientoBizumID.Cancelado);
                 }
                 else if (MostrarAñadidosSeleccionado)
                 {
-                    estados.Add(EstadoConsentimientoBizumID.CONSENTIMIENTO_ACEPTADO);
+                    estados.Add(EstadoConsentimientoBizumID.Aceptado);
                 }
                 else
                 {
-                    estados.Add(EstadoConsentimientoBizumID.ACEPTADO);
+                    estados.Add(EstadoConsentimientoBizumID.Todos);
                 }
 
 
@@ -659,7 +657,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
                     Pagina = pagina + 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,

@@ -82,7 +82,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Setting this also raises CanExecuteChanged on the revoke command, so the revoke
                 // button is enabled only when the consent is currently in force.
-                EliminarConsentimientoVisible = InputParameter?.Comercio?.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConsentimientoBizumID.CONSENTIMIENTO_VIGENTE;
+                EliminarConsentimientoVisible = InputParameter?.Comercio?.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConsentimientoBizumID.Activo;
 
                 // Runs inside the try so a failed history load is routed to HandleTalvotixError;
                 // IsBusy stays true until it finishes.
@@ -114,7 +114,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                 MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                TipoOrdenacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.TipoOrdenacionBizumID.FECHA_MAS_RECIENTE,
+                TipoOrdenacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.TipoOrdenacionBizumID.Descendente,
                 Pagina = 1,
                 Elementos = 50,
                 FechaFin = DateTime.Now,
@@ -148,7 +148,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     // Only successful logins are listed; entries in any other state are dropped,
                     // so a page can contribute fewer than 50 rows or none at all.
-                    if (conexion.EstadoConexion == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConexionType.NESPER_OK)
+                    if (conexion.EstadoConexion == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConexionType.OK)
                     {
                         var acceso = new InicioSesionConexionHistorial
                         {
@@ -421,7 +421,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.TipoOrdenacionBizumID.FECHA_MAS_RECIENTE,
+                    TipoOrdenacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.TipoOrdenacionBizumID.Descendente,
                     Pagina = pagina + 1,
                     Elementos = 50,
                     FechaFin = DateTime.Now,
@@ -452,7 +452,7 @@ namespace TorteZa.Core.ViewModels
 
                     foreach (var conexion in obtenerDetalleConexionesResponse.Conexiones)
                     {
-                        if (conexion.EstadoConexion == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConexionType.NESPER_OK)
+                        if (conexion.EstadoConexion == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID.EstadoConexionType.OK)
                         {
                             var acceso = new InicioSesionConexionHistorial
                             {

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Commands;
-using TorteZa.Core.Presenters.Attributes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID;
 using TorteZa.Core.JaltatixManagers.BizumID;
 using TorteZa.Core.Presenters;

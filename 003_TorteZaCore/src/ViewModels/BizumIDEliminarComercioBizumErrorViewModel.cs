@@ -88,7 +88,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void IrInicioCommandExecute()
         {
-            _navigationService.ChangePresentation(new RootViewPresentationHint(openHome: true));
+            _navigationService.ChangePresentation(new RootViewPresentationHint(animated: true));
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using TorteZa.Core.ViewModels;
 using MvvmCross.Commands;
-using TorteZa.Core.Presenters.Attributes;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID;
 using TorteZa.Core.JaltatixManagers.BizumID;
 using TorteZa.Core.Presenters;

@@ -13,7 +13,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static TorteZa.Core.Errors;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -314,7 +313,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(openHome: true));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: true));
 
             }
             catch (Exception ex)

@@ -1,11 +1,9 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.DataMessages;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -44,7 +42,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, isDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {

@@ -6,16 +6,12 @@ using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Services.Session;
 using System.Runtime.CompilerServices;
 using System.Globalization;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bancomovil.Consulta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bancomovil;
-using TorteZa.Core.Enums;
 using TorteZa.Core.Helpers;
 using Microsoft.Extensions.Logging;
 using System.Threading.Tasks;
 using System;
 using System.Linq;
 using TorteZa.Core.Services;
-using TorteZa.Core.Resources;
 using System.Collections.Generic;
 
 namespace TorteZa.Core.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Exceptions;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using MvvmCross.Plugin.Messenger;
@@ -57,7 +56,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception e)
             {
                 // Shown as a dialog because the screen is still starting up.
-                await HandleTalvotixError(e, isDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {

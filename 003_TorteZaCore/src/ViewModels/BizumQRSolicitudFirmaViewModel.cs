@@ -5,7 +5,6 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Exceptions;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -66,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, isDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {
@@ -164,7 +163,7 @@ namespace TorteZa.Core.ViewModels
                 MovilOrdenante = InputParameter.DatosOperacion.TelefonoOrdenante,
                 NifOrdenante = App.Usuario.NIF,
                 NombreOrdenante = App.Usuario.NombreCompleto,
-                TipoPago = PagoType.Particular,
+                TipoPago = PagoType.P2P,
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                 EsSolicitudDePago = false
             };
@@ -215,7 +214,7 @@ namespace TorteZa.Core.ViewModels
             return beneficiarios;
         }
         /// <summary>
-        /// Finalises a successful signature. Only EstadoFirma.FIRMADA leads to confirmation; any
+        /// Finalises a successful signature. Only EstadoFirma.Firmado leads to confirmation; any
         /// other state shows the server message, or the generic text when that message is empty.
         /// </summary>
         public async Task OnFinalizarFirmarOk(OperacionFirmaFinalizar operacionFirmaFinalizar)
@@ -239,7 +238,7 @@ namespace TorteZa.Core.ViewModels
 
 
 
-                if (responseFinalizar.EstadoFirma == EstadoFirma.FIRMADA)
+                if (responseFinalizar.EstadoFirma == EstadoFirma.Firmado)
                 {
                     //Navigate to confirmacion
                     BizumQRSolicitudConfirmacionViewModelArgs args = new BizumQRSolicitudConfirmacionViewModelArgs();

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.DataMessages;
 using TorteZa.Core.Managers;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -54,7 +53,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                await HandleTalvotixError(e, isDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.BizumComun;
-using TorteZa.Core.Models.Base;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.QRCode;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
@@ -125,8 +124,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 DescargarContenidoBizumRequest requestfoto = new DescargarContenidoBizumRequest()
                                 {
-                                    TipoFichero = FicheroType.Imagen,
-                                    TipoDato = DatoType.Contenido,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.IMG,
                                     IdElementoDescargar = movimiento.ReferenciaOperacionAsignada,
                                     SessionId = App.Usuario.PerfilBizum.CecaSesionId
                                 };
@@ -146,8 +145,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 DescargarContenidoBizumRequest requestmensaje = new DescargarContenidoBizumRequest()
                                 {
-                                    TipoFichero = FicheroType.Imagen,
-                                    TipoDato = DatoType.Mensaje,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.MSG,
                                     IdElementoDescargar = movimiento.ReferenciaOperacionAsignada,
                                     SessionId = App.Usuario.PerfilBizum.CecaSesionId
                                 };
@@ -179,7 +178,7 @@ namespace TorteZa.Core.ViewModels
                         // user on this screen with polling already finished.
                         switch (movimiento.IdentificacionTipoOperacion.TipoOperacion)
                         {
-                            case TipoOperacion.CobrarBizum:
+                            case TipoOperacion.Pago:
                                 {
                                     /** Cobrar **/
                                     var operacionArgs = new BizumQRPagoConfirmacionViewModelArgs()
@@ -190,7 +189,7 @@ namespace TorteZa.Core.ViewModels
                                     await _navigationService.Navigate<BizumQRPagoConfirmacionViewModel, BizumQRPagoConfirmacionViewModelArgs>(operacionArgs);
                                     break;
                                 }
-                            case TipoOperacion.SolicitarBizum:
+                            case TipoOperacion.SolicitudPago:
                                 {
                                     /** Solicitar **/
                                     var operacionArgs = new BizumQRSolicitudDetalleViewModelArgs()
@@ -619,7 +618,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Only summary and detail screens offer a retry on an initialization error.
-                await HandleTalvotixError(ex, allowReintentar: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally { IsBusy = false; }
         }
@@ -867,7 +866,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, allowReintentar: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally { IsBusy = false; }
         }

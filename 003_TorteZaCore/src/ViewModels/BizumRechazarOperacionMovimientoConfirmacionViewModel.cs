@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.DataMessages;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using TorteZa.Core.DataMessages;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;

@@ -1,4 +1,3 @@
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -138,7 +137,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // clearBackStack is false, so going home keeps the navigation history underneath.
-                var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+                var hint = new Presenters.RootViewPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(hint);
             }
             catch (Exception e)
@@ -168,7 +167,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public override async Task<bool> OnCancelRequested()
         {
-            var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+            var hint = new Presenters.RootViewPresentationHint(animated: false);
             return await _navigationService.ChangePresentation(hint);
         }
     }

@@ -1,5 +1,3 @@
-using TorteZa.Core.Utils;
-using TorteZa.Core.ViewModels.Banking;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -98,7 +96,7 @@ namespace TorteZa.Core.ViewModels
 
             try
             {
-                var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+                var hint = new Presenters.RootViewPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(hint);
             }
             catch (Exception e)
@@ -119,13 +117,13 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public override async Task<bool> OnCancelRequested()
         {
-            var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+            var hint = new Presenters.RootViewPresentationHint(animated: false);
             return await _navigationService.ChangePresentation(hint);
         }
 
         public override Task OnBackNavigation()
         {
-            var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+            var hint = new Presenters.RootViewPresentationHint(animated: false);
             return _navigationService.ChangePresentation(hint);
         }
     }

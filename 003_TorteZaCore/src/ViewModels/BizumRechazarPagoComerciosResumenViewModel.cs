@@ -1,4 +1,3 @@
-using TorteZa.Core.Utils;
 using MvvmCross;
 using MvvmCross.Commands;
 using System;
@@ -124,7 +123,7 @@ namespace TorteZa.Core.ViewModels
 
             try
             {
-                var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+                var hint = new Presenters.RootViewPresentationHint(animated: false);
                 await _navigationService.ChangePresentation(hint);
             }
             catch (Exception e)
@@ -141,7 +140,7 @@ namespace TorteZa.Core.ViewModels
 
         public override async Task<bool> OnCancelRequested()
         {
-            var hint = new Presenters.RootViewPresentationHint(clearBackStack: false);
+            var hint = new Presenters.RootViewPresentationHint(animated: false);
             return await _navigationService.ChangePresentation(hint);
         }
 

@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.ViewModels.Banking;
 
 namespace TorteZa.Core.ViewModels
 {

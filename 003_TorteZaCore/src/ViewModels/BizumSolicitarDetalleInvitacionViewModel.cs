@@ -1,3 +1,10 @@
+using System.Text;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.JaltatixManagers.BizumComun;
+using TorteZa.Core.Presenters;
+
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
@@ -76,7 +83,7 @@ namespace TorteZa.Core.ViewModels
 
                 var resultado = await ConfirmarSolicitudBizumMultipleBizum();
                 
-                if (resultado.EstadoOperacion == EstadoOperacionSolicitudPago.F)
+                if (resultado.EstadoOperacion == EstadoOperacionSolicitudPago.Correcto)
                 {
                     await Mvx.IoCProvider.Resolve<IContactosFrecuentesBizumManager>().GuardarContactosFrecuentes(InputParameter?.DatosOperacion?.Destinatarios);
 
@@ -96,8 +103,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 var request = new CargarContenidoBizumRequest
                                 {
-                                    TipoFichero = FicheroType.Photo,
-                                    TipoDato = DatoType.Document,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.IMG,
                                     EstadoOperacion = EstadoConsultasOperaciones.Normal,
                                     ExtensionFichero = "PNG",
                                     IdElementoACargar = item.ReferenciaOperacionAsignada,
@@ -122,8 +129,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 var request = new CargarContenidoBizumRequest
                                 {
-                                    TipoFichero = FicheroType.Photo,
-                                    TipoDato = DatoType.Message,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.MSG,
                                     EstadoOperacion = EstadoConsultasOperaciones.Normal,
                                     IdElementoACargar = item.ReferenciaOperacionAsignada,
                                     Fichero = Convert.ToBase64String(Encoding.UTF8.GetBytes(InputParameter?.DatosOperacion.Mensaje)),

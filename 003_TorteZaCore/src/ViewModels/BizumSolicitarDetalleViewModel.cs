@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePersonas;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels.Bizum;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
@@ -99,7 +98,7 @@ namespace TorteZa.Core.ViewModels
 
                         // The invitation notice is shown only when there is exactly one recipient
                         // and that recipient lacks the service. Any other count hides it.
-                        MensajeUsuarioSinBizumVisible = InputParameter.DatosOperacion.Destinatarios.Count == 1 && !InputParameter.DatosOperacion.Destinatarios[0].TieneBizum;
+                        MensajeUsuarioSinBizumVisible = destinatarios.Count == 1 && !destinatarios[0].TieneBizum;
                         
                         Destinatarios = destinatarios;
 
@@ -321,8 +320,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 var foto = new CargarContenidoBizumRequest()
                                 {
-                                    TipoFichero = FicheroType.Imagen,
-                                    TipoDato = DatoType.SolicitudPago,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.IMG,
                                     EstadoOperacion = EstadoConsultasOperaciones.OK,
                                     ExtensionFichero = "PNG",
                                     IdElementoACargar = item.ReferenciaOperacionAsignada,
@@ -348,8 +347,8 @@ namespace TorteZa.Core.ViewModels
                             {
                                 var foto = new CargarContenidoBizumRequest()
                                 {
-                                    TipoFichero = FicheroType.Imagen,
-                                    TipoDato = DatoType.Mensaje,
+                                    TipoFichero = FicheroType.OPE,
+                                    TipoDato = DatoType.MSG,
                                     EstadoOperacion = EstadoConsultasOperaciones.OK,
                                     IdElementoACargar = item.ReferenciaOperacionAsignada,
                                     Fichero = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(InputParameter?.DatosOperacion.Mensaje)),
@@ -526,7 +525,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, sendAnalytics: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
+                await HandleTalvotixError(exception, navigateBack: false, "Client Operation", "", -1, "https://www.bank.example/forms/informacion");
             }
         }
 

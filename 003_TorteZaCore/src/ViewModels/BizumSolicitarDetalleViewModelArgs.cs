@@ -1,3 +1,5 @@
+using TorteZa.Core.ViewModels.Bizum.Parcial;
+
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>

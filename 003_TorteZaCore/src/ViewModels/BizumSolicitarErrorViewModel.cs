@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using Microsoft.Extensions.Logging;

@@ -1,8 +1,5 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Services.Proxy.Bizum;
 using TorteZa.Core.ViewModels.Bizum.Parcial;
-using TalvotixParticulares.Core.Resources.Languages;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Logging;

@@ -77,7 +77,7 @@ namespace TorteZa.Core.ViewModels
                 // The branches are keyed on operation type and EsEnviada. Only sent payments show
                 // the source account. Received entries set Ordenante, and sent ones set
                 // Destinatario. Any other type falls back to the entry's own Title.
-                if (InputParameter?.MovimientoSelected.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.Envio
+                if (InputParameter?.MovimientoSelected.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.Pago
                     && InputParameter.MovimientoSelected.EsEnviada)
                 {
                     Titulo = GetLocalizedText("EnvioBizum");
@@ -85,20 +85,20 @@ namespace TorteZa.Core.ViewModels
                     Destinatario = InputParameter.MovimientoSelected.AliasBeneficiario;
                     TelefonoDestinatario = InputParameter.MovimientoSelected.TelefonoBeneficiario;
                 }
-                else if (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Envio
+                else if (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Pago
                     && !InputParameter.MovimientoSelected.EsEnviada)
                 {
                     Titulo = GetLocalizedText("PagoBizumRecibido");
                     Ordenante = InputParameter?.MovimientoSelected?.ContraparteNombreBizum;
                 }
-                else if (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Solicitud
+                else if (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.SolicitudPago
                     && InputParameter.MovimientoSelected.EsEnviada)
                 {
                     Titulo = GetLocalizedText("SolicitudEnviada");
                     Destinatario = InputParameter?.MovimientoSelected?.ContraparteNombreBizum;
                     TelefonoDestinatario = InputParameter.MovimientoSelected.TelefonoBeneficiario;
                 }
-                else if (InputParameter?.MovimientoSelected.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.Solicitud
+                else if (InputParameter?.MovimientoSelected.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.SolicitudPago
                     && !InputParameter.MovimientoSelected.EsEnviada)
                 {
                     Titulo = GetLocalizedText("SolicitudRecibida");
@@ -120,20 +120,20 @@ namespace TorteZa.Core.ViewModels
                 Importe = InputParameter?.MovimientoSelected?.Amount;
 
                 var estado = InputParameter?.MovimientoSelected?.Estado;
-                TextoRojo = estado == EstadoConsultasOperaciones.Caducado
+                TextoRojo = estado == EstadoConsultasOperaciones.CAD
                     || estado == EstadoConsultasOperaciones.Rechazado
-                    || estado == EstadoConsultasOperaciones.Anulado
+                    || estado == EstadoConsultasOperaciones.ANL
                     || estado == EstadoConsultasOperaciones.Error
-                    || estado == EstadoConsultasOperaciones.Cancelado
+                    || estado == EstadoConsultasOperaciones.CAN
                     || estado == EstadoConsultasOperaciones.Denegado
-                    || estado == EstadoConsultasOperaciones.Fallido;
-                TextoAzul = estado == EstadoConsultasOperaciones.Aceptado;
+                    || estado == EstadoConsultasOperaciones.RJC_NLN;
+                TextoAzul = estado == EstadoConsultasOperaciones.COM;
 
                 // The amount is highlighted for two cases: a payment received and a request the
                 // user sent.
-                ImporteAzul = (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Envio
+                ImporteAzul = (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Pago
                         && !InputParameter.MovimientoSelected.EsEnviada)
-                    || (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.Solicitud
+                    || (InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion?.TipoOperacion == TipoOperacion.SolicitudPago
                         && InputParameter.MovimientoSelected.EsEnviada);
 
                 // Resolved from the container on every Initialize call. A null result keeps the
@@ -187,7 +187,7 @@ namespace TorteZa.Core.ViewModels
 
                     // The pay wording and the confirmation text are used only for a received
                     // request. Every other case uses the action's own localized name.
-                    EsSolicitudRecibida = InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.Solicitud
+                    EsSolicitudRecibida = InputParameter?.MovimientoSelected?.IdentificacionTipoOperacion.TipoOperacion == TipoOperacion.SolicitudPago
                         && !InputParameter.MovimientoSelected.EsEnviada;
 
                     if (EsSolicitudRecibida)
@@ -230,11 +230,11 @@ namespace TorteZa.Core.ViewModels
             {
                 var request = new DescargarContenidoBizumRequest()
                 {
-                    TipoFichero = FicheroType.Movimientos,
-                    TipoDato = DatoType.Mensaje,
+                    TipoFichero = FicheroType.OPE,
+                    TipoDato = DatoType.MSG,
                     IdElementoDescargar = InputParameter.MovimientoSelected.ReferenciaOperacionAsignada,
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
-                    EstadoOperacionContenido = EstadoConsultasOperaciones.Aceptado
+                    EstadoOperacionContenido = EstadoConsultasOperaciones.COM
                 };
 
                 var adicional = await Mvx.IoCProvider.Resolve<IBizumComunManager>().DescargarContenidoBizum(request);
@@ -262,11 +262,11 @@ namespace TorteZa.Core.ViewModels
             {
                 var request = new DescargarContenidoBizumRequest()
                 {
-                    TipoFichero = FicheroType.Movimientos,
-                    TipoDato = DatoType.Foto,
+                    TipoFichero = FicheroType.OPE,
+                    TipoDato = DatoType.IMG,
                     IdElementoDescargar = InputParameter.MovimientoSelected.ReferenciaOperacionAsignada,
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
-                    EstadoOperacionContenido = EstadoConsultasOperaciones.Aceptado
+                    EstadoOperacionContenido = EstadoConsultasOperaciones.COM
                 };
 
                 var adicionalFoto = await Mvx.IoCProvider.Resolve<IBizumComunManager>().DescargarContenidoBizum(request);
@@ -480,8 +480,8 @@ namespace TorteZa.Core.ViewModels
                 {
                     switch (accion)
                     {
-                        case AccionOperacion.RepetirBizum:
-                            if (_movimiento.TipoPago == PagoType.Ong)
+                        case AccionOperacion.RepetirEnvio:
+                            if (_movimiento.TipoPago == PagoType.CONG)
                             {
                                 await _navigationService.Navigate<BizumEnviarOngViewModel, BizumEnviarOngViewModelArgs>(new BizumEnviarOngViewModelArgs()
                                 {
@@ -529,7 +529,7 @@ namespace TorteZa.Core.ViewModels
                                 }
                             });
                             break;
-                        case AccionOperacion.AceptarSolicitudEnviada:
+                        case AccionOperacion.AceptarSolicitud:
                             var cuentaUsuario = await Mvx.IoCProvider.Resolve<IBizumComunManager>().ObtenerCuentasBizum();
                             var cuenta = cuentaUsuario?.FirstOrDefault(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban);
                             // The account set in the user's Bizum profile must be among the Bizum
@@ -549,7 +549,7 @@ namespace TorteZa.Core.ViewModels
                             };
                             await _navigationService.Navigate<BizumAceptarSolicitudDetalleViewModel, BizumAceptarSolicitudDetalleViewModelArgs>(args);
                             break;
-                        case AccionOperacion.RechazarSolicitudRecibida:
+                        case AccionOperacion.Rechazar:
                             {
                                 var alertResult = await _navigationService.ShowConfirmationDialogAsync(
                                 GetLocalizedText("ConfirmarSolicitudPagoRecibidaRechazar"), null, GetLocalizedText("SiQuiero"), GetLocalizedText("Cancelar"));
@@ -570,7 +570,7 @@ namespace TorteZa.Core.ViewModels
                                     await _navigationService.Navigate<BizumRechazarOperacionMovimientoErrorViewModel, BizumRechazarOperacionMovimientoErrorViewModelArgs>(new BizumRechazarOperacionMovimientoErrorViewModelArgs() { MensajeError = response.RejectedMessage });
                                 break;
                             }
-                        case AccionOperacion.AnularSolicitudEnviada:
+                        case AccionOperacion.Anular:
                             {
                                 var alertResult = await _navigationService.ShowConfirmationDialogAsync(
                                 GetLocalizedText("ConfirmacionAnulacionSolicitudBizum"), null, GetLocalizedText("SiQuiero"), GetLocalizedText("Cancelar"));
@@ -585,7 +585,7 @@ namespace TorteZa.Core.ViewModels
                                     await _navigationService.Navigate<BizumAnularOperacionMovimientoErrorViewModel, BizumAnularOperacionMovimientoErrorViewModelArgs>(new BizumAnularOperacionMovimientoErrorViewModelArgs() { MensajeError = response.RejectedMessage });
                                 break;
                             }
-                        case AccionOperacion.DevolverOperacionBizum:
+                        case AccionOperacion.DevolverEnvio:
                             {
                                 var alertResult = await _navigationService.ShowConfirmationDialogAsync(
                                 GetLocalizedText("ConfirmacionDevolucionPagoRecibidoBizum"), null, GetLocalizedText("SiQuiero"), GetLocalizedText("Cancelar"));

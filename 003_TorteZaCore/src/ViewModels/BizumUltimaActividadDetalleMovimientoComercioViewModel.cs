@@ -5,7 +5,6 @@ using TorteZa.Core.JaltatixManagers;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.BaseComun;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Models;
@@ -434,14 +433,14 @@ namespace TorteZa.Core.ViewModels
                 // First guess at red text from a fixed list of states; it is overwritten below
                 // when the pending list is available.
                 TextoRojo = iEstado == EstadoConsultasOperaciones.PendienteAceptarCliente ||
-                    iEstado == EstadoConsultasOperaciones.Rechazada ||
+                    iEstado == EstadoConsultasOperaciones.Rechazado ||
                     iEstado == EstadoConsultasOperaciones.Error ||
                     iEstado == EstadoConsultasOperaciones.PendienteEnviardecliente||
                     iEstado == EstadoConsultasOperaciones.PendienteParaRechazar||
                     iEstado == EstadoConsultasOperaciones.ErrorEnvioAlBeneficiario||
                     iEstado == EstadoConsultasOperaciones.ErrorEnvioAlOrdenante;
 
-                TextoAzul = iEstado == EstadoConsultasOperaciones.Realizada;
+                TextoAzul = iEstado == EstadoConsultasOperaciones.COM;
 
                 // When the manager returns a pending list and the state is known, that list alone
                 // decides both PagoPendiente and TextoRojo. Otherwise PagoPendiente stays false.
@@ -505,8 +504,8 @@ namespace TorteZa.Core.ViewModels
 
                 var iRequest = new DescargarContenidoBizumRequest
                 {
-                    TipoFichero = FicheroType.TXT,
-                    TipoDato = DatoType.URLFichero,
+                    TipoFichero = FicheroType.OPE,
+                    TipoDato = DatoType.MSG,
                     IdElementoDescargar = InputParameter.MovimientoSelected.ReferenciaOperacionAsignada,
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId
                 };

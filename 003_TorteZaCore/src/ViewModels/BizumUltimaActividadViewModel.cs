@@ -1,9 +1,6 @@
-using TorteZa.Core.Base;
-using TorteZa.Core.Constants;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers.BizumComun;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Bizum;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.Session;
@@ -340,7 +337,7 @@ namespace TorteZa.Core.ViewModels
             // Every item is wrapped in a new BizumMovimientoViewModel that shares this screen's
             // selection command, so a tap on an item opens its detail screen.
             var result = groupedMovimientos?.Select(group => new ItemGroup<BizumMovimientoViewModel>(
-                                    keyOrder: 0,
+                                    orden: 0,
                                     key: group.Key,
                                     items: group.Select(me => new BizumMovimientoViewModel(me)
                                     {

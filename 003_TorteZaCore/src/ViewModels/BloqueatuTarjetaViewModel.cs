@@ -1,24 +1,19 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
-using TorteZa.Core.Application;
 using TorteZa.Core.Models;
 using TorteZa.Core.JaltatixManagers.Tarjetas;
 using TorteZa.Core.Presenters;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
-using TorteZa.Core.Services.Tarjetas;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Enums;
 using MvvmCross;
 using Microsoft.Maui.ApplicationModel;
 using static TorteZa.Core.JaltatixManagers.TarjetaManagerModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.ViewModels.TarjetaVirtual;
 using Duende.IdentityModel.Client;
-using static TorteZa.Core.Application.Constantes;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -217,7 +212,7 @@ namespace TorteZa.Core.ViewModels
 
 			// Exactly one of IsCredito, IsPrepago or IsOther ends up true. Only credit and prepaid
 			// cards get labels; any other type leaves DisponibleStr and LimiteStr null.
-			if (tarjeta.Tipo == TipoTarjeta.Credito)
+			if (tarjeta.Tipo == TipoTarjeta.CREDITO)
 			{
 				IsCredito = true;
 				// The labels change with the type, but the amounts bound beside them are always
@@ -225,7 +220,7 @@ namespace TorteZa.Core.ViewModels
 				DisponibleStr = "Gastado: ";
 				LimiteStr = "Límite: ";
 			}
-			else if (tarjeta.Tipo == TipoTarjeta.Prepago)
+			else if (tarjeta.Tipo == TipoTarjeta.PREPAGO)
 			{
 				IsPrepago = true;
 				DisponibleStr = "Saldo disponible: ";

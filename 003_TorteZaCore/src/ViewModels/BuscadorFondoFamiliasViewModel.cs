@@ -1,4 +1,3 @@
-using TorteZa.Core.BancaApiManagers;
 using MvvmCross.Commands;
 using System.Collections.Generic;
 

@@ -1,12 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Models.BeanComun;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Fondos.Histórico;
-using TorteZa.Core.Services.Fondos.Valoración;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

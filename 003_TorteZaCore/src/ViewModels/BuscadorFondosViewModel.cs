@@ -1,11 +1,8 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Authentication;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.ApiGatewayClients;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -1672,7 +1669,7 @@ namespace TorteZa.Core.ViewModels
 			// 2, asks for historical returns, so a new search type needs its own branch here.
 			if (tipoBuscadorFondoSeleccionado.Key == 0)
 			{
-				request.OrigenLlamada = OrigenLlamadaGetFondos.DatosGenerales;
+				request.OrigenLlamada = OrigenLlamadaGetFondos.BuscadorDatosGenerales;
 			}
 			else if (tipoBuscadorFondoSeleccionado.Key == 1)
 			{

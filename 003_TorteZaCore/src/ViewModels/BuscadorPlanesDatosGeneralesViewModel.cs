@@ -1,4 +1,3 @@
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using Microsoft.Extensions.Logging;
@@ -276,23 +275,23 @@ public class BuscadorPlanesDatosGeneralesViewModel : BaseViewModel<BuscadorPlane
                     UltimoEjercicioStr = string.Format(GetLocalizedText("UltimoEjercicio"), actualYear -1);
                     UltimoEjercicio = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
                     break;
-                case TipoEjercicioResponseEnum.TresUltimos:
+                case TipoEjercicioResponseEnum.Ultimos3Ejercicios:
                     TresUltimosStr = string.Format(GetLocalizedText("TresUltimos"), actualYear - 3, actualYear - 1);
                     TresUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
                     break;
-                case TipoEjercicioResponseEnum.CincoUltimos:
+                case TipoEjercicioResponseEnum.Ultimos5Ejercicios:
                     CincoUltimosStr = string.Format(GetLocalizedText("CincoUltimos"), actualYear - 5, actualYear - 1);
                     CincoUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
                     break;
-                case TipoEjercicioResponseEnum.DiezUltimos:
+                case TipoEjercicioResponseEnum.Ultimos10Ejercicios:
                     DiezUltimosStr = string.Format(GetLocalizedText("DiezUltimos"), actualYear - 10, actualYear - 1);
                     DiezUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
                     break;
-                case TipoEjercicioResponseEnum.QuinceUltimos:
+                case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
                     QuinceUltimosStr = string.Format(GetLocalizedText("QuinceUltimos"), actualYear - 15, actualYear - 1);
                     QuinceUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
                     break;
-                case TipoEjercicioResponseEnum.DesdeInicioGestora:
+                case TipoEjercicioResponseEnum.InicioPlan:
                     // This label uses the period's own start date instead of a year worked out
                     // from the current date.
                     DesdeIncioStr = string.Format(GetLocalizedText("DesdeIncio"), tramo.FechaInicioEjercicio);

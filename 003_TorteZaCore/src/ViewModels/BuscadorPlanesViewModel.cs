@@ -308,19 +308,19 @@ public class BuscadorPlanesViewModel : BaseWizardViewModel<BuscadorPlanesViewMod
 						listValue.UltimoEjercicioStr = string.Format(GetLocalizedText("UltimoEjercicio"), tramo.FechaInicioEjercicio);
 						listValue.UltimoEjercicio = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
 						break;
-					case TipoEjercicioResponseEnum.CincoEjercicios:
+					case TipoEjercicioResponseEnum.Ultimos5Ejercicios:
 						listValue.CincoUltimosStr = string.Format(GetLocalizedText("CincoUltimos"), tramo.FechaInicioEjercicio, tramo.FechaFinEjercicio);
 						listValue.CincoUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
 						break;
-					case TipoEjercicioResponseEnum.DiezEjercicios:
+					case TipoEjercicioResponseEnum.Ultimos10Ejercicios:
 						listValue.DiezUltimosStr = string.Format(GetLocalizedText("DiezUltimos"), tramo.FechaInicioEjercicio, tramo.FechaFinEjercicio);
 						listValue.DiezUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
 						break;
-					case TipoEjercicioResponseEnum.QuinceEjercicios:
+					case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
 						listValue.QuinceUltimosStr = string.Format(GetLocalizedText("QuinceUltimos"), tramo.FechaInicioEjercicio, tramo.FechaFinEjercicio);
 						listValue.QuinceUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
 						break;
-					case TipoEjercicioResponseEnum.TresEjercicios:
+					case TipoEjercicioResponseEnum.Ultimos3Ejercicios:
 						listValue.TresUltimosStr = string.Format(GetLocalizedText("TresUltimos"), tramo.FechaInicioEjercicio, tramo.FechaFinEjercicio);
 						listValue.TresUltimos = tramo.Rentabilidad != 0 ? $"{tramo.Rentabilidad} %" : "-";
 						break;
@@ -811,7 +811,7 @@ public class BuscadorPlanesViewModel : BaseWizardViewModel<BuscadorPlanesViewMod
 	private void InitializeAdobe()
     {
 	    var builder = new AdobeAnalyticsService.DataLayerBuilder();
-	    TrackState((DataLayer)builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
+	    TrackState(builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
 		    .WithProductType("planes de pensiones")
 		    .WithProductArea("particulares")
 		    .WithProcessType("operativa cliente")
@@ -825,7 +825,7 @@ public class BuscadorPlanesViewModel : BaseWizardViewModel<BuscadorPlanesViewMod
     private void OrdenarAdobe()
     {
 	    var builder = new AdobeAnalyticsService.DataLayerBuilder();
-	    TrackState((DataLayer)builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
+	    TrackState(builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
 		    .WithProductType("planes de pensiones")
 		    .WithProductArea("particulares")
 		    .WithProcessType("operativa cliente")
@@ -841,7 +841,7 @@ public class BuscadorPlanesViewModel : BaseWizardViewModel<BuscadorPlanesViewMod
 	private void CompararPlanesAdobe()
     {
 	    var builder = new AdobeAnalyticsService.DataLayerBuilder();
-	    TrackState((DataLayer)builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
+	    TrackState(builder.WithSubsections("planes de pensiones", "buscador", "", "", "", "")
 		    .WithProductType("planes de pensiones")
 		    .WithProductArea("particulares")
 		    .WithProcessType("operativa cliente")

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.Models;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels
@@ -49,7 +48,7 @@ namespace TorteZa.Core.ViewModels
 
             catch (Exception e)
             {
-                await HandleTalvotixError(e, isDialog: true);
+                await HandleTalvotixError(e, navigateBack: true);
             }
             finally
             {

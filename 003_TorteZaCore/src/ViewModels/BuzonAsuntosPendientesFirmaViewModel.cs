@@ -172,7 +172,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await manager.FinalizarFirmaDocumento(request);
                 // Only a correct signature clears the private data and opens confirmation; any
                 // other state leaves the user on this screen with no message from here.
-                if (response.EstadoFirma == EstadoFirma.Correcta)
+                if (response.EstadoFirma == EstadoFirma.Completada)
                 {
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();
 

@@ -302,12 +302,12 @@ namespace TorteZa.Core.ViewModels
         private void RegistrarDocumentosFirmadosDetalleFlat()
         {
             TrackState(new DataLayerBuilder()
-                .WithSubsections(sections: "buzon",
-                                 channelVariableOne: "documentos firmados",
-                                 channelVariableTwo: "detalle documento " + Nombre,
-                                 channelVariableThree: "",
-                                 channelVariablefour: "",
-                                 channelVariableFive: "")
+                .WithSubsections(sub1: "buzon",
+                                 sub2: "documentos firmados",
+                                 sub3: "detalle documento " + Nombre,
+                                 sub4: "",
+                                 sub5: "",
+                                 sub6: "")
                 .WithProductName("buzon")
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .Build());

@@ -73,7 +73,7 @@ namespace TorteZa.Core.ViewModels
                 // This resets navigation to the root with back/cancel disabled, so the failed
                 // download screen cannot be returned to.
                 await _navigationService.ChangePresentation(
-                    new RootViewPresentationHint(backCancelEnabled: false)
+                    new RootViewPresentationHint(animated: false)
                 );
             }
             catch (Exception ex)
@@ -98,12 +98,12 @@ namespace TorteZa.Core.ViewModels
             // There is no space between "detalle documento" and the name. Flat is read with '.',
             // so a null Flat throws here, and the exception is caught by Initialize.
             TrackState(new DataLayerBuilder()
-                .WithSubsections(sections: "buzon",
-                                   channelVariableOne: "asuntos pendientes firma",
-                                   channelVariableTwo: "detalle documento" + InputParameter?.NombreDescriptivo,
-                                   channelVariableThree: "error descarga",
-                                   channelVariablefour: "",
-                                   channelVariableFive: "")
+                .WithSubsections(sub1: "buzon",
+                                   sub2: "asuntos pendientes firma",
+                                   sub3: "detalle documento" + InputParameter?.NombreDescriptivo,
+                                   sub4: "error descarga",
+                                   sub5: "",
+                                   sub6: "")
                 .WithProductCode(InputParameter?.Flat.ProductCode)
                 .WithProductName("buzon")
                 .WithProductArea("particulares")

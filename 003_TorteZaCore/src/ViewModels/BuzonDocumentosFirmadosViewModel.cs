@@ -1,7 +1,5 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Contratacion;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Enums;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using MvvmCross.Commands;
 using System;
@@ -187,12 +185,12 @@ namespace TorteZa.Core.ViewModels
             if (NoData)
             {
                 TrackState(new DataLayerBuilder()
-                .WithSubsections(sections: "buzon",
-                                 channelVariableOne: "documentos firmados",
-                                 channelVariableTwo: "vacio",
-                                 channelVariableThree: "",
-                                 channelVariablefour: "",
-                                 channelVariableFive: "")
+                .WithSubsections(sub1: "buzon",
+                                 sub2: "documentos firmados",
+                                 sub3: "vacio",
+                                 sub4: "",
+                                 sub5: "",
+                                 sub6: "")
                 .WithProductName("buzon")
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .Build());
@@ -200,12 +198,12 @@ namespace TorteZa.Core.ViewModels
             else
             {
                 TrackState(new DataLayerBuilder()
-                .WithSubsections(sections: "buzon",
-                                 channelVariableOne: "documentos firmados",
-                                 channelVariableTwo: "listado completo",
-                                 channelVariableThree: "",
-                                 channelVariablefour: "",
-                                 channelVariableFive: "")
+                .WithSubsections(sub1: "buzon",
+                                 sub2: "documentos firmados",
+                                 sub3: "listado completo",
+                                 sub4: "",
+                                 sub5: "",
+                                 sub6: "")
                 .WithProductName("buzon")
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .Build());

@@ -629,6 +629,26 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         PFM_MISFINANZAS_GASTOSCOMERCIOS,
         PFM_MISFINANZAS_GASTOSDIA,
         AccesoRecordado,
-        PFM_API_CALL_RESUMEN
+        PFM_API_CALL_RESUMEN,
+        CallAtencionClienteBeltelin,
+        ViewBeltelinAyuda,
+        CallBeltelinContactoConfianza,
+        SetBeltelinContactoConfianza,
+        VerDetalleSaldoBeltelin,
+        VerDetalleCuentaBeltelin,
+        IFACILConsultaCuentasCorrientes,
+        IFACILConsultaTarjetasCredito,
+        IFACILVerCorrespondencia,
+        IFACILHRNuestrasActividades,
+        IFACILHRInicio,
+        IFACILIniciarHomeCompleto,
+        IFACILCerrarMenu,
+        InformacionDetalle,
+        InformacionMovimientos,
+        ERROR_ACCESO_BIZUM,
+        ErrorLogin,
+        BizumGestionarPerfilViewModel,
+        CargarHomeBizum,
+        DocumentoDescargado
     }
 }

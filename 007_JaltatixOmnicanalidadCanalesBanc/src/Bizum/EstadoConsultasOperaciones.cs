@@ -173,6 +173,19 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         PDTEPAGOBENEF,
         SV_NS,
         RJC_NLN,
-        PAGO_REGISTRADO_LOTERIAS
+        PAGO_REGISTRADO_LOTERIAS,
+        Rechazado,
+        Error,
+        Denegado,
+        PendienteConfirmacion,
+        PendienteAceptarCliente,
+        PendienteEnviardecliente,
+        PendienteParaRechazar,
+        ErrorEnvioAlBeneficiario,
+        ErrorEnvioAlOrdenante,
+        Boceto,
+        Solicitada,
+        OK,
+        Normal
     }
 }

@@ -24,6 +24,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia
         FONDOSYPLANES = 15,
         TRANSFERENCIAS = 16,
         BANCADIGITAL = 19,
-        CERTIFICADOS = 20
+        CERTIFICADOS = 20,
+        Mes
     }
 }

@@ -15,6 +15,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
         Negada = 7,
         SinFirma = 8,
         Aceptado,
-        Pendiente
+        Pendiente,
+        FIRMADO,
+        CERRADO,
+        CREADO,
+        ABIERTO,
+        RECHAZADO,
+        PENDIENTE_EJECUTAR,
+        PENDIENTE_FIRMAR,
+        SFIRMADO_FIN
     }
 }

@@ -5,5 +5,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class GetFondosRequest
     {
+        public bool BancaPrivada { get; set; }
+        public bool FondosCliente { get; set; }
+        public bool Mifid { get; set; }
+        public OrigenLlamadaGetFondos OrigenLlamada { get; set; }
     }
 }

@@ -32,6 +32,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePer
         LMNS,
         NSLD,
         Correcto,
-        OK
+        OK,
+        Pendiente
     }
 }

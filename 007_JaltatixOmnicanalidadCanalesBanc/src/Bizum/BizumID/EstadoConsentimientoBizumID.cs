@@ -10,6 +10,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         PendienteRegistro = 5,
         PendienteLogin = 6,
         Todos = 7,
-        Activo
+        Activo,
+        AUTO_REVOCADO_AUTENTURA_DESACTIVADA,
+        EXPIRADO_AUTENTURA_CADUCADA
     }
 }

@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         HOUR = 0,
         DAY = 1,
         WEEK = 2,
-        MONTH = 3
+        MONTH = 3,
+        RenovarPorPeriodosFijos,
+        PENDIENTE
     }
 }

@@ -14,7 +14,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         /// <summary>
         /// Descendente: Ordena descendentemente los usuarios por nombre.
         /// </summary>
-        Descendente
+        Descendente,
+        FechaAlta
     }
 
 }

@@ -12,6 +12,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuari
         MODIFICACION,
 
         //Baja
-        BAJA
+        BAJA,
+        Manual,
+        BizumUsuarioRecuperarEcheckout
     }
 }

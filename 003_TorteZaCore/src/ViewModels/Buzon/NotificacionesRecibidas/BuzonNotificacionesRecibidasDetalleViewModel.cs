@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.General;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;

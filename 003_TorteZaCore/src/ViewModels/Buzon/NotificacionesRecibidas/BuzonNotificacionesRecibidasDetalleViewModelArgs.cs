@@ -3,7 +3,6 @@ using MvvmCross.Navigation;
 using TorteZa.Core.ViewModels.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using TorteZa.Core.Exceptions;
 using MvvmCross.Exceptions;
 using TorteZa.Core.Helpers;
 
