@@ -246,13 +246,13 @@ namespace TorteZa.Core.ViewModels.Consentimientos
         {
 			try
 			{
-				var args = new ConsentimientosTalvotixVidaFirmaViewModelArgs()
+				var args = new ConsentimientosTGSSFirmaViewModelArgs()
 				{
 					Consentimiento = InputParameter?.Consentimiento
 				};
 				// Only the consent object travels to the signing step; the holder data shown here
 				// is not passed on.
-				await _navigationService.Navigate<ConsentimientosTalvotixVidaFirmaViewModel, ConsentimientosTalvotixVidaFirmaViewModelArgs>(args);
+				await _navigationService.Navigate<ConsentimientosTGSSFirmaViewModel, ConsentimientosTGSSFirmaViewModelArgs>(args);
 			}
 			catch (Exception ex)
 			{
