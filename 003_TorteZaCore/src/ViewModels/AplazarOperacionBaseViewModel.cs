@@ -227,7 +227,7 @@ public class AplazarOperacionBaseViewModel<TViewModelArg> : BaseWizardViewModel<
         NombreCuenta = data.NombreCuenta;
         NumeroCuenta = data.NumeroCuenta;
         ConceptoPrestamo = data.Concepto;
-        FechaOperacion = data.FechaOperacion.ToString("dd-MMM-yyyy", new System.Globalization.CultureInfo("es-ES"));
+        FechaOperacion = data.FechaOperacion.ToString("dd-MMM-yyyy", App.Culture);
         ImportePrestamo = new AmountViewModel(data.Importe, data.Moneda);
         _plazosMeses = opcionesPlazos;
         // First() and Last() throw on an empty list, so an empty options list fails here and
