@@ -1,4 +1,3 @@
-using TorteZa.Core.Models.Productos;
 
 using MvvmCross.Commands;
 

@@ -1,5 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.CoreModels;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using MvvmCross;

@@ -1,6 +1,5 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Interfaces;
 using MvvmCross.Commands;
 using MvvmCross.Localization;
 using Newtonsoft.Json.Linq;

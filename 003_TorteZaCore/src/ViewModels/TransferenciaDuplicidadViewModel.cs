@@ -1,5 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;

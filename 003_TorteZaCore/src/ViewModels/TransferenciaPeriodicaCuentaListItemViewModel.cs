@@ -1,10 +1,6 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.M021_Transferencias;
-using TorteZa.Core.Constants;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Logging;
 using TorteZa.Core.Services;
-using TorteZa.Core.Util;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
 using MvvmCross.Commands;

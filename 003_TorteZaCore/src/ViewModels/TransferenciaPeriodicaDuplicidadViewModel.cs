@@ -1,6 +1,4 @@
-using Talvotix.MobileBankingToolkit;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Models.Chatbot;
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 

@@ -1,9 +1,7 @@
-using Talvotix.MobileBankingToolkit;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Models;
-using TorteZa.Core.Plugins.LoginPlugin;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

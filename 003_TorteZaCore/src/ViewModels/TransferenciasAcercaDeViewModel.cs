@@ -1,13 +1,7 @@
-using TorteZa.Core.Models.Productos;
 using MvvmCross.Commands;
 using TorteZa.Core.Models;
-using TorteZa.Core.JaltatixManagers.Productos;
-using JaltatixManagers.Productos.Contract;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Resources.Languages;
-using TorteZa.Core.JaltatixManagers.MagoPago;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Plugins.NavigationPlugin.Wizard;
 
 namespace TorteZa.Core.ViewModels
 {

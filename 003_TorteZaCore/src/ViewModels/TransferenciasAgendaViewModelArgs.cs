@@ -1,11 +1,6 @@
-using TorteZa.Core.ApiService;
-using TorteZa.Core.ApiService.Error;
-using TorteZa.Core.ApiService.Cache;
 using TorteZa.Core.Converters;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Plannings;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,17 +1,14 @@
 using System;
 using System.Threading.Tasks;
 using Duende.IdentityModel;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Operativas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Estados;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Validators.Transferencias;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Exceptions;

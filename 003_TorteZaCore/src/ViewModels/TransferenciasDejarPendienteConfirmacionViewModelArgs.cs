@@ -1,6 +1,5 @@
 using Duende.IdentityModel;
 using TorteZa.Core.JaltatixManagers.Transferencias;
-using TorteZa.Core.Localization;
 using TorteZa.Core.Presenters;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -2,7 +2,6 @@ using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Ressources;
 using TorteZa.Core.ViewModels;
 using System;
 using System.Threading.Tasks;

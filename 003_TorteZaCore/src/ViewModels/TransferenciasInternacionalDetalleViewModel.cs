@@ -1,13 +1,11 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Service.User;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Utils;
-using TorteZa.Core.Extensions;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

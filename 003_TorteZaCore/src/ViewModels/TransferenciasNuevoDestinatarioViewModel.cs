@@ -1,10 +1,7 @@
 using System.Text.Json;
 
-using TorteZa.Core.Activation;
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Cuentas;
-using TorteZa.Core.JaltatixManagers.MobLog;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Services;

@@ -1,9 +1,7 @@
-using Talvotix.LogService.Shared.Enums.Canal;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Zenromex.CentralData.IntegracionAltan.Contracts.Enumerations;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

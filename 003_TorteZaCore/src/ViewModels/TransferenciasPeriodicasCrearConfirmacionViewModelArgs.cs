@@ -1,15 +1,8 @@
 using System;
-using Talvotix.MobileBankingToolkit;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Transferencias;
-using TorteZa.Core.JaltatixPresets;
-using TorteZa.Core.Interfaces;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Global;
-using TorteZa.Core.Models.Users;
-using TorteZa.Core.Resources.Languages;
-using TorteZa.Core.SharedModels;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 

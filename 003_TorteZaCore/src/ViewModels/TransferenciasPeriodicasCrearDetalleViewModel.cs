@@ -1,15 +1,11 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.EncryptedIdDomain;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.Converters;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.Payments;
-using TorteZa.Core.Zenromex.CentralData.IntegracionAltan.Contracts.Enumerations;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
-using Talvotix.LogService.Shared.Enums.Canal;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;

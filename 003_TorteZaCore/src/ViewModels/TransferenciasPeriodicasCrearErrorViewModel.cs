@@ -1,4 +1,3 @@
-using Talvotix.LogService.Shared.Enums.Canal;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;

@@ -1,8 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Requests.Transferencias;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,5 +1,3 @@
-using TorteZa.Common.Resources;
-using TorteZa.Core.Components.Models;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;

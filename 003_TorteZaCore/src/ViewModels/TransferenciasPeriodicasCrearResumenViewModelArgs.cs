@@ -1,8 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.UraSesamo;
 using TorteZa.Core.Models;
-using TorteZa.Core.Requests;
 
 namespace TorteZa.Core.ViewModels
 {

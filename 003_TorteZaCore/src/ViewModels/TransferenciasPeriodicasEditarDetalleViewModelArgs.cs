@@ -1,11 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cards;
 using TorteZa.Core.Managers;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.UIConfiguration;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -7,7 +7,6 @@ using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cards;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using TorteZa.Core.JaltatixManagers;
 

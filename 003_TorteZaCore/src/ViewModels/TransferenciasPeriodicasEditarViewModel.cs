@@ -1,9 +1,7 @@
-using TorteZa.Core.Dependencies;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
-using TorteZa.Core.TrueUps;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,9 +1,6 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Logging;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Implementations;
 using Microsoft.Maui.Devices;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -7,8 +7,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Resources;
-using TorteZa.Core.ViewModels.Busqueda;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

@@ -6,8 +6,6 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Resources;
-using TorteZa.Core.ViewModels.Busqueda;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Localization;

@@ -1,15 +1,10 @@
 using Duende.IdentityModel.Client;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Contact;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.AuthenticationServive;
-using TorteZa.Core.UIConfiguration;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Communications;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

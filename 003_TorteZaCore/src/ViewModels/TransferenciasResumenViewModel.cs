@@ -1,13 +1,10 @@
 using Duende.IdentityModel.OidcClient;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Extenciones.Generics;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Prevalidacion;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using MvvmCross;

@@ -1,9 +1,7 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.JaltatixManagers.Usuario;
 using TorteZa.Core.Models;
-using TorteZa.Core.Platforms;
 using TorteZa.Core.Services;
 
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas;

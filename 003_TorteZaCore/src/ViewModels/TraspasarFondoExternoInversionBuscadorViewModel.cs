@@ -1,11 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Models.Responses;
-using TorteZa.Core.Services.Api;
-using TorteZa.Core.Services.Api.Endpoints;
-using TorteZa.Core.Services.Api.v2.Endpoints;
 using TorteZa.Core.ViewModels;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,12 +1,6 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Extensions;
-using TorteZa.Core.Handlers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Services.Api;
-using TorteZa.Core.Services.Api.Endpoints;
-using TorteZa.Core.Services.Api.v2.Endpoints;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

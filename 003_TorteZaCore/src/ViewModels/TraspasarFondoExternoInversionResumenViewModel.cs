@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Platforms;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;

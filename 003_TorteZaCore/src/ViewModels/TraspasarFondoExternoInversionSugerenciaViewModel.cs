@@ -1,5 +1,4 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using TorteZa.Core.Jaltatix.Managers;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Services;
 using MvvmCross.Base;

@@ -2,7 +2,6 @@ using System.Web;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using TorteZa.Core.Platforms;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.Logging;

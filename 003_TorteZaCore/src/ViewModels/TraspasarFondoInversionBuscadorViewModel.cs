@@ -1,13 +1,6 @@
-using TorteZa.Core.Constants;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuenta;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Personas.Cliente;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Personas.Firmantes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transversales;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

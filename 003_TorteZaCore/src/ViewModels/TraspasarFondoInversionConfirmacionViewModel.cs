@@ -1,10 +1,6 @@
-using TorteZa.Core.Constants;
-using TorteZa.Core.Helpers.Navigation;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Emails.Csi;
 using TorteZa.Core.Managers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.Enums;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

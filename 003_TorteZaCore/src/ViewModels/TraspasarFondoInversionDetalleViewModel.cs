@@ -4,8 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.Managers;
-using TorteZa.Core.ViewModels.Results;
-using TorteZa.Core.ViewModels.Wizard;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -1,16 +1,7 @@
-using TorteZa.Core.Constants;
-using TorteZa.Core.Handlers;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Helpers.Navigation;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.JaltatixManagers.Emails.Csi;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Enums;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.Request;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Personas.Cliente;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Personas.Firmantes;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transversales;
 using MvvmCross;
 using System;
 using static TorteZa.Core.Constants.ModalButtonsAction;

@@ -8,8 +8,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.ViewModels.Results;
-using TorteZa.Core.ViewModels.Wizard;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;

@@ -1,7 +1,5 @@
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
-using TorteZa.Core.Extensions;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Base;
@@ -12,10 +10,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Privalia;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Hipotecas;
 
 namespace TorteZa.Core.ViewModels
 {

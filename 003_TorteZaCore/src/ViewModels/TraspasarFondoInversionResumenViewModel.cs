@@ -1,5 +1,3 @@
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Presenters;

@@ -1,9 +1,7 @@
 using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
-using TorteZa.Core.Models.PosicionGlobal;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.LogServices;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using MvvmCross.Commands;
 using System;

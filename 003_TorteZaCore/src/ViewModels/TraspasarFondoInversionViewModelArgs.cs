@@ -1,5 +1,3 @@
-using TorteZa.Core.Exceptions;
-using TorteZa.Core.Extensions;
 using Microsoft.Extensions.Logging;
 using MvvmCross.ViewModels;
 

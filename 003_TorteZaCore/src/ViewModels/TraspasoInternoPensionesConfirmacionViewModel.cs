@@ -1,4 +1,3 @@
-using TorteZa.Core.Properties;
 using TorteZa.Core.Services.AdobeAnalyticsService;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Commands;

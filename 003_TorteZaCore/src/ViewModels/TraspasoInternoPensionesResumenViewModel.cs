@@ -1,4 +1,3 @@
-using TorteZa.Core.Properties;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services.AdobeAnalyticsService;

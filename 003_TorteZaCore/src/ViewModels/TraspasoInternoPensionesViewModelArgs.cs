@@ -1,8 +1,5 @@
-using TorteZa.Core.Model;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Properties;
 using TorteZa.Core.Services.AdobeAnalyticsService;
-using TorteZa.Core.Services.DataLayerServices;
 using MvvmCross;
 using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;

@@ -1,5 +1,4 @@
 using TorteZa.Core.Models;
-using TorteZa.Core.ViewModelResults;
 
 namespace TorteZa.Core.ViewModels
 {

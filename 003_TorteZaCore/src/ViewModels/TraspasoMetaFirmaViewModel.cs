@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;

@@ -1,6 +1,5 @@
 using Convert = System.Convert;
 using TorteZa.Core.Models;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Commands;

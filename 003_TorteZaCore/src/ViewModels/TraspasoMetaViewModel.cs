@@ -1,6 +1,4 @@
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Models.AhorroMonitoring;
-using TorteZa.Core.Models.MiGestor;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.AdobeAnalyticsService;

@@ -1,5 +1,4 @@
 using TorteZa.Core.JaltatixManagers.Meta;
-using TorteZa.Core.Resources;
 using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using System;

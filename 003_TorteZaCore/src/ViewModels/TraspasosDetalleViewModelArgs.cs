@@ -1,6 +1,5 @@
 using TorteZa.Core.JaltatixManagers.Transferencias;
 using TorteZa.Core.Managers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AppContracts.Common;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Traspasos;
 using MvvmCross.Commands;
 

@@ -1,6 +1,4 @@
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.OperacionesFirma;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Traspasos;
-using TorteZa.Core.Exceptions;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;

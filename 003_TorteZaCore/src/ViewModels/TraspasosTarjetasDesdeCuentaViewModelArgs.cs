@@ -1,5 +1,4 @@
 #nullable disable
-using TorteZa.Core.Reports;
 using TorteZa.Core.Services;
 using MvvmCross.ViewModels;
 

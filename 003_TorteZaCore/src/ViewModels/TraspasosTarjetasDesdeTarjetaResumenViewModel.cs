@@ -5,13 +5,8 @@ using System.Threading.Tasks;
 using System.Timers;
 using TorteZa.Core.Converters;
 using TorteZa.Core.Models;
-using TorteZa.Core.Models.Errores;
-using TorteZa.Core.Models.Sa;
-using TorteZa.Core.Models.Tarjeta;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using TorteZa.Core.Services.Glc;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 
 namespace TorteZa.Core.ViewModels;

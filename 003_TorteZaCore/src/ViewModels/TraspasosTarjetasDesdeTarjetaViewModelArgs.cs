@@ -1,7 +1,4 @@
 using TorteZa.Core.Converters;
-using TorteZa.Core.Models.Errores;
-using TorteZa.Core.Models.Tarjeta;
-using TorteZa.Core.Utils;
 using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 

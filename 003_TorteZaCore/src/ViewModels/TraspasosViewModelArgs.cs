@@ -1,6 +1,3 @@
-using Jaltatix.Iberbanca.Canales.BancaMovil.Contract.Domains;
-using Jaltatix.Iberbanca.Canales.BancaMovil.Contract.Parametro;
-using Jaltatix.Iberbanca.Canales.Comun.Contract.Common;
 using Newtonsoft.Json;
 using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
@@ -9,10 +6,6 @@ using MvvmCross.Commands;
 using MvvmCross.Plugin.Messenger;
 using MvvmCross.ViewModels;
 using TorteZa.Core.JaltatixManagers;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Parametro;
-using TorteZa.Core.SmartActions;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domains;
-using Jaltatix.Omnicanalidad.Canales.Comun.Contract.UI;
 using TorteZa.Core.Presenters;
 
 namespace TorteZa.Core.ViewModels

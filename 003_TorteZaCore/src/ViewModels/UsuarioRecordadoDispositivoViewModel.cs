@@ -1,7 +1,6 @@
 using TorteZa.Core.Models;
 using MvvmCross.Commands;
 using System;
-using TorteZa.Core.Services.Localizacion;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -6,14 +6,10 @@ using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
-using TorteZa.Core.Comunications;
-using TorteZa.Core.Navigation;
 using TorteZa.Core.Messages;
 using TorteZa.Core.Managers;
 using MvvmCross.Base;
 using TorteZa.Core.Presenters;
-using TorteZa.Core.Tags;
-using TorteZa.Core.JaltatixManagers.BanktransferManager;
 
 namespace TorteZa.Core.ViewModels
 {
