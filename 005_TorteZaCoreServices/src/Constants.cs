@@ -27,5 +27,18 @@ namespace TorteZa.Core.Helpers
         public const double CACHE_LONG = 6 * 60 * 60;
         public const double CACHE_LONGER = 24 * 60 * 60;
         public const double CACHE_ONE_WEEK = 7 * 24 * 60 * 60;
+
+        /// <summary>Keys of texts that a screen names through nameof (the key is the member's name).</summary>
+        public static class LocalizationConstants
+        {
+            public static class AhorroPasos
+            {
+                public static class Pantalla
+                {
+                    public const string Title = nameof(Title);
+                    public const string CuentaMeta = nameof(CuentaMeta);
+                }
+            }
+        }
     }
 }

@@ -204,5 +204,11 @@ namespace TorteZa.Core.Helpers
         {
             return fecha.ToString("D", Cultura);
         }
+
+        /// <summary>The decimal separator of the culture the app is shown in (e.g. "," in Spanish).</summary>
+        public static string GetDecimalSeparator(this ILocalizationService localizationService)
+        {
+            return new CultureInfo(localizationService.GetCurrentCulture()).NumberFormat.NumberDecimalSeparator;
+        }
     }
 }

@@ -47,12 +47,12 @@ namespace TorteZa.Core.JaltatixManagers
         /// <summary>
         /// A null fecha leaves the date filter unset.
         /// </summary>
-        Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlanEmpleo(string idCuentaPlanes, string plan, DateTime? fecha);
+        Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlanEmpleo(string idCuentaPlanes, string plan = null, DateTime? fecha = null);
         /// <summary>
         /// esPlanPension and informacionRentabilidad are passed through as flags on the account
         /// situation query.
         /// </summary>
-        Task<GetSituacionCuentaPlanesResponse> GetSituacionCuentaPlanesEmpleo(string idCuenta, bool esPlanPension, bool informacionRentabilidad);
+        Task<GetSituacionCuentaPlanesResponse> GetSituacionCuentaPlanesEmpleo(string idCuenta, bool esPlanPension = false, bool informacionRentabilidad = false);
         Task<DetalleSituacionPlanResponse> DetalleSituacionPlan(string idCuentaPlanes, string idPlan);
         Task<GetDetalleCuentaPlanesResponse> GetDetalleCuentaPlanes(string idCuenta);
         #endregion

@@ -83,7 +83,7 @@ namespace TorteZa.Core.JaltatixManagers
         /// </summary>
         Task<IEnumerable<OrdenPensionesListItem>> GetOrdenesAnulables(GetOrdenesRequest request);
         Task<GetOrdenesResponse> GetOrdenes(GetOrdenesRequest request);
-        Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlan(string idCuentaPlanes, string plan, DateTime? fecha);
+        Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlan(string idCuentaPlanes, string plan = null, DateTime? fecha = null);
         Task<AportacionesPeriodicasResponse> AportacionesPeriodicas(string cuentaPlan);
         Task<ConsultaJustificantePlanesResponse> ConsultaJustificantePlanes(ConsultaJustificantePlanesRequest request);
         Task<DetalleSituacionPlanResponse> DetalleSituacionPlan(string idCuentaPlanes, string idPlan);

@@ -14,7 +14,7 @@ namespace TorteZa.Core.JaltatixManagers
     /// </summary>
     public interface IProductsManager : IDisposable
     {
-        Task<List<Enlace>> GetOperationsByContextoOperacion(ContextoOperacion contexto, bool bloqueable, bool operable = true);
+        Task<List<Enlace>> GetOperationsByContextoOperacion(ContextoOperacion contexto, bool bloqueable = false, bool operable = true);
         Task<List<Enlace>> GetTarjetaOperations(TarjetaManagerModel tarjeta, bool bloqueable);
         Task<List<Enlace>> GetCuentaOperations(CuentaManagerModel product);
         /// <summary>

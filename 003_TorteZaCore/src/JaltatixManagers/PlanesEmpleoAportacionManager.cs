@@ -175,7 +175,7 @@ namespace TorteZa.Core.JaltatixManagers
         /// The date is nullable and forwarded as is; how a null date is treated is decided by the
         /// consultas service.
         /// </summary>
-        public async Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlanEmpleo(string idCuentaPlanes, string plan, DateTime? fecha)
+        public async Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlanEmpleo(string idCuentaPlanes, string plan = null, DateTime? fecha = null)
         {
             var _planesEmpleoConsultasManager = Mvx.IoCProvider.Resolve<IPlanesEmpleoConsultasService>();
             var _cachedData = Mvx.IoCProvider.Resolve<ICacheService>();
@@ -188,7 +188,7 @@ namespace TorteZa.Core.JaltatixManagers
         /// Both flags are passed straight through and select the account kind and whether
         /// profitability data is requested.
         /// </summary>
-        public async Task<GetSituacionCuentaPlanesResponse> GetSituacionCuentaPlanesEmpleo(string idCuenta, bool esPlanPension, bool informacionRentabilidad)
+        public async Task<GetSituacionCuentaPlanesResponse> GetSituacionCuentaPlanesEmpleo(string idCuenta, bool esPlanPension = false, bool informacionRentabilidad = false)
         {
             var _planesEmpleoConsultasManager = Mvx.IoCProvider.Resolve<IPlanesEmpleoConsultasService>();
             var _cachedData = Mvx.IoCProvider.Resolve<ICacheService>();

@@ -416,7 +416,7 @@ namespace TorteZa.Core.JaltatixManagers
             });
         }
 
-        public async Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlan(string idCuentaPlanes, string plan, DateTime? fecha)
+        public async Task<ListadoMovimientosPlanResponse> ListadoMovimientosPlan(string idCuentaPlanes, string plan = null, DateTime? fecha = null)
         {
             IPlanesConsultaService planesConsultaService = Mvx.IoCProvider.Resolve<IPlanesConsultaService>();
             return await _cacheService.GetDataNoCacheJaltatix(() =>

@@ -48,7 +48,7 @@ namespace TorteZa.Core.JaltatixManagers
         }
         #endregion
         #region Operations
-        public async Task<List<Enlace>> GetOperationsByContextoOperacion(ContextoOperacion contexto,bool bloqueable, bool operable = true)
+        public async Task<List<Enlace>> GetOperationsByContextoOperacion(ContextoOperacion contexto,bool bloqueable = false, bool operable = true)
         {
             // Consulta_ivirtual users only get operations from the Consulta context; any other
             // context returns null, not an empty list.

@@ -57,7 +57,7 @@ namespace TorteZa.Core.ViewModels
                 RegistrarInicioFlat();
                 // Representative-only and pension-beneficiary logins get the family instructions
                 // text.
-                this.EsNegocioFamilia = (App.Usuario.TipoUsuario == TipoDeLogin.SoloRepresentante || App.Usuario.TipoUsuario == TipoDeLogin.SoloBeneficiarioPensiones);
+                this.EsNegocioFamilia = (App.Usuario.TipoUsuario == TipoDeLogin.Familias || App.Usuario.TipoUsuario == TipoDeLogin.FamiliasYWeb);
                 this.Instrucciones = this.EsNegocioFamilia ? GetLocalizedText("InstruccionesFamilias") : GetLocalizedText("Instrucciones");
 
             }
@@ -131,7 +131,7 @@ namespace TorteZa.Core.ViewModels
                 ValidarClave(NuevaClaveText) &&
                 ValidarClave(RepetirClaveText) &&
                 NuevaClaveText == RepetirClaveText &&
-                ((App.Usuario.TipoUsuario != TipoDeLogin.Completo && App.Usuario.TipoUsuario != TipoDeLogin.SoloPosicionGlobal) || _validator.ValidarClaveAccesoNueva(RepetirClaveText));
+                ((App.Usuario.TipoUsuario != TipoDeLogin.Particular && App.Usuario.TipoUsuario != TipoDeLogin.Negocio) || _validator.ValidarClaveAccesoNueva(RepetirClaveText));
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private bool ValidarClave(string clave)
         {
-            return (App.Usuario.TipoUsuario == TipoDeLogin.Completo || App.Usuario.TipoUsuario == TipoDeLogin.SoloPosicionGlobal) ?
+            return (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.Negocio) ?
                 !string.IsNullOrEmpty(clave) && (clave.Length == 6) :
                 !string.IsNullOrEmpty(clave) && (clave.Length >= 5) && (clave.Length <= 8);
         }

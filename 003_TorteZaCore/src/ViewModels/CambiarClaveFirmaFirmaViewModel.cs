@@ -207,7 +207,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessStep("2")
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-                .WithEvent((int)ProductListEventsEnum.SetProducts, InputParameter?.Flat?.TransactionId)
+                .WithEvent(13, InputParameter?.Flat?.TransactionId)
                 .Build();
 
             TrackState(metodo);

@@ -50,7 +50,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Families and FamiliasYWeb users get their own instructions text; every other
                 // login type gets the generic one.
-                EsNegocioFamilia = App.Usuario.TipoUsuario == Usuario.TipoDeLogin.Familias || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.FamiliasYWeb;
+                EsNegocioFamilia = App.Usuario.TipoUsuario == TipoDeLogin.Familias || App.Usuario.TipoUsuario == TipoDeLogin.FamiliasYWeb;
                 Instrucciones = EsNegocioFamilia ? GetLocalizedText("InstruccionesFamilias") : GetLocalizedText("Instrucciones");
             }
             catch (Exception ex)
@@ -131,7 +131,7 @@ namespace TorteZa.Core.ViewModels
                 && ValidarClave(NuevaClaveText)
                 && ValidarClave(RepetirClaveText)
                 && NuevaClaveText == RepetirClaveText
-                && (App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Particular && App.Usuario.TipoUsuario != Usuario.TipoDeLogin.Pyme || _validator.ValidarClaveFirmaNueva(RepetirClaveText));
+                && (App.Usuario.TipoUsuario != TipoDeLogin.Particular && App.Usuario.TipoUsuario != TipoDeLogin.Negocio || _validator.ValidarClaveFirmaNueva(RepetirClaveText));
         }
 
         private bool ValidarClave(string clave)
@@ -256,7 +256,7 @@ namespace TorteZa.Core.ViewModels
                                             .WithProcessStatus("iniciado").WithProcessStep("1")
                                             .WithTransactionID(InputParameter?.Flat?.TransactionId)
                                             .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-                                            .WithEvent(AnalyticsEventType.Start, InputParameter?.Flat?.TransactionId)
+                                            .WithEvent(1, InputParameter?.Flat?.TransactionId)
                                             .Build());
         }
 

@@ -237,7 +237,7 @@ namespace TorteZa.Core.ViewModels
                 // when no local contract matches ContratoEnCurso.
                 App.Usuario.ContratoEnCurso = ContratoSeleccionado.Valor;
 
-                MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CambiarContrato).LogExceptions();
+                MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.SeleccionarContrato).LogExceptions();
 
                 MvvmCross.Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();
 

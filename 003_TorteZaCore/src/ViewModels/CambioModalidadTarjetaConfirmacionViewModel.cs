@@ -30,7 +30,7 @@ namespace TorteZa.Core.ViewModels
                 // The contract is offered only when the document status is known and is not
                 // NoFormalizado; a null response or null status hides it.
                 ContratoVisible = InputParameter?.InfoDocumentoIneTarjetaResponse?.INECambioModalidaPago is not null &&
-                                  InputParameter?.InfoDocumentoIneTarjetaResponse?.INECambioModalidaPago != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos.TipoSituacionDocumentoIne.NoFormalizado;
+                                  InputParameter?.InfoDocumentoIneTarjetaResponse?.INECambioModalidaPago != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos.TipoSituacionDocumentoIne.NoDocumentacion;
             }
             catch (Exception ex)
             {

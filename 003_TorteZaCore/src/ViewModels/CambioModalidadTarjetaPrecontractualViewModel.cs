@@ -63,7 +63,7 @@ public class CambioModalidadTarjetaPrecontractualViewModel : BaseReturnableWizar
 
             // The information sheet step is shown only when the backend marks it as required; a
             // null value here throws and is handled as an error.
-            DescargarINEVisible = InputParameter.InfoDocumentoIneTarjetaResponse.INECambioModalidaPago.Value == TipoSituacionDocumentoIne.Si;
+            DescargarINEVisible = InputParameter.InfoDocumentoIneTarjetaResponse.INECambioModalidaPago.Value == TipoSituacionDocumentoIne.Obligatorio;
         }
         catch (Exception ex)
         {

@@ -16,6 +16,7 @@ using MvvmCross.Logging;
 using MvvmCross;
 using MvvmCross.Presenters.Hints;
 using TorteZa.Core.Services.AdobeAnalyticsService;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -131,7 +132,7 @@ namespace TorteZa.Core.ViewModels
             var listadotarjetasResponse = await _tarjetasManager.GetMisTarjetas(true);
             if (listadotarjetasResponse != null && listadotarjetasResponse.Any())
             {
-                var listadoTarjetasResponseCreditoDebito = listadotarjetasResponse?.Where(t => t.Tipo == TipoTarjeta.Credito).ToList();
+                var listadoTarjetasResponseCreditoDebito = listadotarjetasResponse?.Where(t => t.Tipo == TipoTarjeta.CREDITO).ToList();
                 var listadoTarjetas = await _tarjetasManager.MappingTarjetas(listadoTarjetasResponseCreditoDebito);
                 var tarjetasPermiteCambioModalidad = listadoTarjetas?.Where(t => t.InformacionGeneral.PermiteCambioModalidad);
                 if (tarjetasPermiteCambioModalidad != null && tarjetasPermiteCambioModalidad.Any())
@@ -172,7 +173,7 @@ namespace TorteZa.Core.ViewModels
                                 // percentage. A missing value becomes 0, which makes any new
                                 // percentage count as different when the enable check compares
                                 // them.
-                                case TipoModalidadPagoTarjeta.FraccionadoSaldo:
+                                case TipoModalidadPagoTarjeta.Fraccionado:
                                     item.DatosAmpliados = new DatosAmpliados
                                     {
                                         TipoModalidad = ModificarModalidadEnum.Fraccionado,
@@ -840,7 +841,7 @@ namespace TorteZa.Core.ViewModels
         {
             if (ModalidadSeleccionada.TipoModalidad == ModificarModalidadEnum.Fraccionado)
             {
-                return TipoModalidadPagoTarjeta.FraccionadoSaldo;
+                return TipoModalidadPagoTarjeta.Fraccionado;
             }
             else if (ModalidadSeleccionada.TipoModalidad == ModificarModalidadEnum.Diferido)
             {
@@ -885,7 +886,7 @@ namespace TorteZa.Core.ViewModels
                    .WithProcessStatus("iniciado")
                    .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                    .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                   .WithEvent(EventsAdobeAnalytics.processStart, InputParameter?.Flat?.TransactionId)
+                   .WithEvent(1, InputParameter?.Flat?.TransactionId)
                    .Build());
         }
 
@@ -912,7 +913,7 @@ namespace TorteZa.Core.ViewModels
                    .WithProcessStatus("en curso")
                    .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                    .WithTransactionID(InputParameter?.Flat?.TransactionId)
-                   .WithEvent(EventsAdobeAnalytics.processStep, InputParameter?.Flat?.TransactionId)
+                   .WithEvent(2, InputParameter?.Flat?.TransactionId)
                    .Build());
         }
     }

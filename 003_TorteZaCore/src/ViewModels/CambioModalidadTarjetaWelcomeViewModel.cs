@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mime;
 using System.Threading.Tasks;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 
 namespace TorteZa.Core.ViewModels
@@ -106,7 +107,7 @@ namespace TorteZa.Core.ViewModels
                     var tarjetas = await Mvx.IoCProvider.Resolve<ITarjetaManager>()
                                                        .GetMisTarjetas(false);
 
-                    if (tarjetas != null && tarjetas.Any(t => t.Tipo == TipoTarjeta.Credito))
+                    if (tarjetas != null && tarjetas.Any(t => t.Tipo == TipoTarjeta.CREDITO))
                     {
                         var args = new CambioModalidadTarjetaViewModelArgs
                         {

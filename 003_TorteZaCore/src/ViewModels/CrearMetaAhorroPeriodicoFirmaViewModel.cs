@@ -268,7 +268,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Anything other than an Ok signature state counts as an error, including every
                 // non-Ok value.
-                var error = operativaFinalizarResult.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.EstadoFirmaCuentasMetas.Ok;
+                var error = operativaFinalizarResult.EstadoFirma != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.EstadoFirmaCuentasMetas.Aceptada;
 
                 // Private data is deleted only once the goal is signed successfully.
                 if (!error)

@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only state F counts as success; any other returned state is shown as an error on
                 // the confirmation screen.
-                var hasError = response.EstadoFirma != EstadoFirmaCuentasMetas.F;
+                var hasError = response.EstadoFirma != EstadoFirmaCuentasMetas.Aceptada;
                 if (!hasError)
                 {
                     // Private data is deleted only after a successful signature, so a failed

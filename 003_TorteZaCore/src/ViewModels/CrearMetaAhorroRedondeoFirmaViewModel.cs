@@ -269,7 +269,7 @@ public class CrearMetaAhorroRedondeoFirmaViewModel : BaseWizardViewModel<CrearMe
             var request = operacionFirmaFinalizar.ToServiceRequest();
             var finalizarMeta = await _operativasMetasManager.FinalizarOperacionCreacionMeta(request);
             // Anything other than Completado, including pending states, is shown as an error.
-            var showError = (finalizarMeta.EstadoFirma != EstadoFirmaCuentasMetas.Completado);
+            var showError = (finalizarMeta.EstadoFirma != EstadoFirmaCuentasMetas.Aceptada);
 
             if (!showError)
             {

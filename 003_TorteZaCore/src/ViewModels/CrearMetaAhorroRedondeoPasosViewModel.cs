@@ -95,7 +95,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // A card is eligible only if it is not hidden, is operable, is active and is
                 // credit or debit.
-                var t = tarjetas.Where(t=> !t.Oculto && t.EsOperable &&  t.InformacionGeneral.Activa && (t.Tipo == TipoTarjeta.Credito || t.Tipo == TipoTarjeta.Debito)).Select(t => new TarjetasItemViewModel(t)).ToList();
+                var t = tarjetas.Where(t=> !t.Oculto && t.EsOperable &&  t.InformacionGeneral.Activa && (t.Tipo == TipoTarjeta.CREDITO || t.Tipo == TipoTarjeta.DEBITO)).Select(t => new TarjetasItemViewModel(t)).ToList();
                 if (t is not null && t.Any())
                 {
                     Tarjetas = t;

@@ -122,7 +122,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     item.SeleccionarCategoriaCommand = SeleccionarCategoriaCommand;
                     // The "Otra" category is preselected so the form starts with a valid category.
-                    if (item.Categoria == CategoriaEnum.Otra)
+                    if (item.Categoria == CategoriaEnum.Otros)
                     {
                         item.Seleccionada = true;
                         CategoriaSeleccionada = item;

@@ -376,7 +376,7 @@ namespace TorteZa.Core.ViewModels
                     sub1: "seguros",
                     sub2: "asistencia dental",
                     sub3: "2 buscar centro",
-                    flowSubnames: "")
+                    sub4: "")
                 .WithProductType("seguros")
                 .WithProcessStep("2")
                 .WithProcessType("operativa cliente")

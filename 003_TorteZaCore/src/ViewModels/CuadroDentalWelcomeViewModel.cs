@@ -57,7 +57,7 @@ namespace TorteZa.Core.ViewModels
                 var segurosRiesgoCyvelin = await _segurosManager.GetSegurosRiesgoCyvelin();
                 // At least one insurance of type Dental is required. An empty list counts as no
                 // cover.
-                haySeguroDental = segurosRiesgoCyvelin.Any(s => s.TipoSeguro == Models.TipoSeguro.Dental);
+                haySeguroDental = segurosRiesgoCyvelin.Any(s => s.TipoSeguro == Models.TipoSeguro.DENTAL);
                 if (!haySeguroDental)
                 {
                     // The alert is awaited before closing, so the message is seen first. The
@@ -239,7 +239,7 @@ namespace TorteZa.Core.ViewModels
                     sub1: "seguros",
                     sub2: "asistencia dental",
                     sub3: "1 tipo de busqueda",
-                    flowSubnames: "")
+                    sub4: "")
                 .WithProductType("seguros")
                 .WithProcessStep("1")
                 .WithProcessType("operativa cliente")

@@ -31,7 +31,7 @@ namespace TorteZa.Core.ViewModels
 
                 var seguros = await MvvmCross.Mvx.IoCProvider.Resolve<ISegurosManager>().GetSegurosRiesgoCyvelin();
                 // An empty policy list counts as having no auto policy.
-                var haySeguroAuto = seguros.Any(s =>s.TipoSeguro== Core.Models.TipoSeguro.PolizaAuto);
+                var haySeguroAuto = seguros.Any(s =>s.TipoSeguro== Core.Models.TipoSeguro.AUTO);
                 // The image is loaded before the check, so it is fetched even when the screen is
                 // about to close.
                 RutaImagen = await ObtenerImagen("tallereswelcome");

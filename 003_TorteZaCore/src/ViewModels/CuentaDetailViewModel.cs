@@ -469,7 +469,7 @@ namespace TorteZa.Core.ViewModels
                 var operativasManager = Mvx.IoCProvider.Resolve<IOperativasManager>();
                 // The flag changes only when the operation rule is allowed. If it is not,
                 // EsCuentaConTuCasa keeps its previous value.
-                if (operativasManager.ReglaPermitada(TipoOperativa.CuentaConTuCasa))
+                if (operativasManager.ReglaPermitada(TipoOperativa.ContratarProductos_ContratarCuentaConTuCasa))
                 {
                     // Length > 12 guarantees that Substring(10, 2) is in range. For example, with
                     // 13 or more characters it reads positions 10 and 11.

@@ -38,7 +38,7 @@ public class CuentaFondoDetailViewModel : BaseViewModel<CuentaFondoDetailViewMod
             Fondos = InputParameter.Fondos;
             // Query-only logins get a flag the view can bind to, for example to hide the rename
             // action.
-            SoloConsultas = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.AppConsulta;
+            SoloConsultas = App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.ParticularSoloConsulta;
             CuentaFondo = InputParameter?.CuentaFondo;
 
             var fondosManager = Mvx.IoCProvider.Resolve<IFondosManager>();

@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public string NumCuentaOfuscado
         {
-            get => StringToTinyStringOfuscadoConverter.OfuscarNumero(NumCuenta);
+            get => StringToShortStringOfuscadoConverter.OfuscarNumero(NumCuenta);
         }
         public AmountViewModel SaldoAsignadoMetas
         {

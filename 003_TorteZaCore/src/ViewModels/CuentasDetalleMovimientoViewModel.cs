@@ -346,7 +346,7 @@ namespace TorteZa.Core.ViewModels
 			{
 				// Operations are only loaded for deferrable movements. Otherwise the list is
 				// cleared.
-				Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.AplazarCompraTarjeta, averiguarUltimoMovimiento: true);
+				Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.Movimientos, operable: true);
 			}
 			else
 			{

@@ -475,12 +475,12 @@ namespace TorteZa.Core.ViewModels
                 // SCA runs only when the range needs it and the SCA manager also says this
                 // operation on this account still needs validation. Otherwise the filter is saved
                 // and returned at once.
-                if (scaNecesaria && _scaManager.RequiereValidacion(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.ConsultaBancaMovil, NumeroCuenta))
+                if (scaNecesaria && _scaManager.RequiereValidacion(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca.OperacionSca.ConsultaMovimientosMas90Dias, NumeroCuenta))
                 {
                     IsBusy = true;
                     SCAValidacionViewModelArgs ViewModelArgs = new SCAValidacionViewModelArgs()
                     {
-                        Operacion = OperacionSca.ConsultaBancaMovil,
+                        Operacion = OperacionSca.ConsultaMovimientosMas90Dias,
                         Identificador = NumeroCuenta
                     };
 
@@ -767,7 +767,7 @@ namespace TorteZa.Core.ViewModels
                 filtroAUX.ImporteMinimo = ImporteDesde.Replace(".", "").ToDouble();
             if (ValidarImporte(ImporteHasta))
                 filtroAUX.ImporteMaximo = ImporteHasta.Replace(".", "").ToDouble();
-            filtroAUX.Tipo = TipoMovimiento.Ninguno;
+            filtroAUX.Tipo = TipoMovimiento.TODOS;
             if (AbonoSelected) filtroAUX.Tipo = TipoMovimiento.ABONO;
             else if (CargoSelected) filtroAUX.Tipo = TipoMovimiento.CARGO;
             // Only the first selected concepto is sent. The screen never keeps more than one.

@@ -131,7 +131,7 @@ namespace TorteZa.Core.ViewModels
                     if (CuentaCarruselSeleccionada.EsOperable)
                     {
                         // consultamos las operaciones disponible
-                        Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PLANES_PENSIONES, false, true);
+                        Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Pensiones, false, true);
                     }
                     else
                     {
@@ -464,7 +464,7 @@ namespace TorteZa.Core.ViewModels
                     string tipoAportacionStr;
                     // The order type picks the localized suffix. Anything other than an internal
                     // or external transfer is labelled as an extra contribution.
-                    if (orden.TipoAportacion == TipoOperacionPlanesEnum.TraspasoInterno)
+                    if (orden.TipoAportacion == TipoOperacionPlanesEnum.TraspasoEntrePlanes)
                     {
                         tipoAportacionStr = GetTipoAccionStr(orden.TipoAccion) + GetLocalizedText("TraspasoInterno");
                     }
@@ -538,7 +538,7 @@ namespace TorteZa.Core.ViewModels
             string tipoAccionStr = string.Empty;
             switch (tipoAccion)
             {
-                case TipoAccionPlanesEnum.Anulacion:
+                case TipoAccionPlanesEnum.Anular:
                     tipoAccionStr = "Anulación ";
                     break;
                 case TipoAccionPlanesEnum.Suspension:

@@ -18,6 +18,7 @@ using DetalleMovimientoPlanesPensionesEmpleoViewModel = TorteZa.Core.ViewModels.
 using DetalleMovimientoPlanesPensionesEmpleoViewModelArgs = TorteZa.Core.ViewModels.DetalleMovimientoPlanesPensionesEmpleoViewModelArgs;
 using DetalleOrdenPlanesPensionesEmpleoViewModel = TorteZa.Core.ViewModels.DetalleOrdenPlanesPensionesEmpleoViewModel;
 using DetalleOrdenPlanesPensionesEmpleoViewModelArgs = TorteZa.Core.ViewModels.DetalleOrdenPlanesPensionesEmpleoViewModelArgs;
+using TipoAccion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consultas.TipoAccion;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -104,7 +105,7 @@ namespace TorteZa.Core.ViewModels
                     // null, so the view shows no operations for them.
                     if (CuentaCarruselSeleccionada.EsOperable)
                     {
-                        Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PlanEmpleo);
+                        Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.PensionesPse);
                     }
                     else
                     {
@@ -814,9 +815,9 @@ namespace TorteZa.Core.ViewModels
                         MostrarMenuCuentaPlanPensionesEmpleoCommand = MostrarMenuCuentaPlanPensionesEmpleoCommand,
                         VerDetalleCuentaPlanPensionesEmpleoCommand = VerDetalleCuentaPlanPensionesEmpleoCommand,
                         MasInformacionCuentaPlanPensionesEmpleoCommand = MasInformacionCuentaPlanPensionesEmpleoCommand,
-                        VerDetalle = GetLocalizedText(nameof(VerDetalle)),
-                        MasInformacion = GetLocalizedText(nameof(MasInformacion)),
-                        AportacionMaxText= GetLocalizedText(nameof(AportacionMaxText)),
+                        VerDetalle = GetLocalizedText("VerDetalle"),
+                        MasInformacion = GetLocalizedText("MasInformacion"),
+                        AportacionMaxText= GetLocalizedText("AportacionMaxText"),
                         AportacionMax = new AmountViewModel(Convert.ToDouble(plan.SituacionCuenta.DatosCuenta.AportacionMaximaAnual), "€"),
                         PlanesPensionesEmpleo = await MappingPlanesEmpleo(plan.SituacionCuenta.DatosPlanes.ToList(), item.Numero),
                         TipoProducto = "Inversion_PLANES_EMPLEO"
@@ -856,9 +857,9 @@ namespace TorteZa.Core.ViewModels
                             ProvisionMatematica = item.ProvisionMatematica,
                             Saldo = new AmountViewModel(Convert.ToDouble(item.Saldo), "€"),
                             TieneAportacionPeriodica = item.TieneAportacionPeriodica,
-                            AportacionesText = GetLocalizedText(nameof(AportacionesText)),
+                            AportacionesText = GetLocalizedText("AportacionesText"),
                             Aportaciones = new AmountViewModel(Convert.ToDouble(item.AportacionesAnioActual), "€"),
-                            DerechosText = GetLocalizedText(nameof(DerechosText)),
+                            DerechosText = GetLocalizedText("DerechosText"),
                             Derechos = new AmountViewModel(Convert.ToDouble(item.Saldo), "€"),
                             SeleccionarPlanPensionesEmpleoCommand = SeleccionarPlanPensionesEmpleoCommand
                         };
@@ -915,15 +916,15 @@ namespace TorteZa.Core.ViewModels
                         Importe = new AmountViewModel(Convert.ToDouble(ordenConsultada.Importe), "€"),
                         IsFirmaUsuarioPendiente = ordenConsultada.IsFirmaUsuarioPendiente,
                         NombrePlanDestino = ordenConsultada.NombrePlanDestino,
-                        PermiteAnulacion = ordenConsultada.PermiteAnulacion && App.Usuario.TipoUsuario == TipoDeLogin.Talvotix,
-                        TipoAportacionStr = (ordenConsultada.TipoAccion == TipoAccion.Alta ? GetLocalizedText(nameof(AportacionExtra)) : (ordenConsultada.TipoAccion == TipoAccion.Cancelacion ? "Anulación " + GetLocalizedText(nameof(AportacionExtra)) : "")),
+                        PermiteAnulacion = ordenConsultada.PermiteAnulacion && App.Usuario.TipoUsuario == TipoDeLogin.Particular,
+                        TipoAportacionStr = (ordenConsultada.TipoAccion == TipoAccion.Alta ? GetLocalizedText("AportacionExtra") : (ordenConsultada.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("AportacionExtra") : "")),
                         TipoAccion = ordenConsultada.TipoAccion,
                         TipoOperacion = ordenConsultada.TipoOperacion,
                         TipoOperacionFirma = ordenConsultada.TipoOperacionFirma,
-                        CompletadaFinalizadaStr = (ordenConsultada.TipoAccion == TipoAccion.Alta ? GetLocalizedText(nameof(CompletadaFinalizadaStr)) : (ordenConsultada.TipoAccion == TipoAccion.Cancelacion ? "Anulación " + GetLocalizedText(nameof(CompletadaFinalizadaStr)) : "")),
+                        CompletadaFinalizadaStr = (ordenConsultada.TipoAccion == TipoAccion.Alta ? GetLocalizedText("CompletadaFinalizadaStr") : (ordenConsultada.TipoAccion == TipoAccion.Anulacion ? "Anulación " + GetLocalizedText("CompletadaFinalizadaStr") : "")),
                         MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                         VerDetalleCommand = VerDetalleOrdenesCommand,
-                        VerDetalle = GetLocalizedText(nameof(VerDetalle))
+                        VerDetalle = GetLocalizedText("VerDetalle")
                     };
 
                     // The cancel command and label are attached only to cancellable orders, so the
@@ -931,7 +932,7 @@ namespace TorteZa.Core.ViewModels
                     if (orden.PermiteAnulacion)
                     {
                         orden.AnularCommand = AnularOrdenCommand;
-                        orden.Anular = GetLocalizedText(nameof(Anular));
+                        orden.Anular = GetLocalizedText("Anular");
                     }
 
                     ordenesPSE.Add(orden);
@@ -984,7 +985,7 @@ namespace TorteZa.Core.ViewModels
                             TipoOperacionMovimiento = movimientoConsultado.TipoOperacionMovimiento,
                             Importe = new AmountViewModel(Convert.ToDouble(movimientoConsultado.ImporteMovimiento), "€"),
                             MostrarMenuMovimientosCommand = MostrarMenuMovimientosCommand,
-                            VerDetalle = GetLocalizedText(nameof(VerDetalle)),
+                            VerDetalle = GetLocalizedText("VerDetalle"),
                             VerDetalleMovimientosCommand = VerDetalleMovimientosCommand
                         };
                         movimientosPsE.Add(movimiento);

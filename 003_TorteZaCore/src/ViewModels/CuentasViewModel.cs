@@ -103,7 +103,7 @@ namespace TorteZa.Core.ViewModels
                 CalculadoraVisible = false;
                 ModoDiscretoVisible = App.Usuario?.Perfil?.Configuracion?.ModoDiscretoActivo ?? false;
                 IOperativasManager operativas = Mvx.IoCProvider.Resolve<IOperativasManager>();
-                DescargarDocumentosVisible = operativas.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.DescargaMovimientosProducto);
+                DescargarDocumentosVisible = operativas.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Cuentas_DescargarDocumentoMovimientos);
 
                 ActualizarRefreshTimer();
             }
@@ -208,7 +208,7 @@ namespace TorteZa.Core.ViewModels
                             TarjetaSeleccionadaCommand = NavigateToSelectedCuentaCommand,
                             VerDetalleProductoCommand = NavigateToSelectedCuentaCommand,
                             ImporteDiscreto = cuenta.ImporteDiscreto,
-                            ImporteDiscretoVisible = OcultarInfoSensible && this.App.Usuario?.Perfil?.Configuracion?.ModoDiscretoActivo == true,
+                            ImporteDiscretoVisible = OcultarInfoSensible && App.Usuario?.Perfil?.Configuracion?.ModoDiscretoActivo == true,
                         });
                     }
                 }
@@ -573,7 +573,7 @@ namespace TorteZa.Core.ViewModels
             IOperativasManager _operativasManager = Mvx.IoCProvider.Resolve<IOperativasManager>();
             // Cuenta Con Tu Casa is flagged only if the client may contract products, whatever the
             // account is.
-            if (!_operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.ContratarProducto))
+            if (!_operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.General_ContratarProductos))
             {
                 return false;
             }
@@ -646,16 +646,16 @@ namespace TorteZa.Core.ViewModels
                 IBAN = selectedCuenta.Iban,
                 Prefijo = selectedCuenta.ClaseCuenta,
                 EsConsultable = selectedCuenta.EsConsultable,
-                Tipo = TipoProducto.ProductosAhorro_Inversion,
+                Tipo = TipoProducto.CUENTA,
                 Saldo = selectedCuenta.SaldoCapital,
                 Moneda = selectedCuenta.SimboloMoneda,
-                Orden = NumericExtensions.GetValueOrDefault(selectedCuenta.Orden),
+                Orden = selectedCuenta.Orden.GetValueOrDefault(),
                 IdProductoInterno = selectedCuenta.Numero,
                 Nombre = selectedCuenta.Alias,
                 Oculto = selectedCuenta.Oculto,
                 Operable = selectedCuenta.EsOperable,
                 Dispuesto = selectedCuenta.Disponible.AmountValue,
-                OrdenPM = NumericExtensions.GetValueOrDefault(selectedCuenta.Orden)
+                OrdenPM = selectedCuenta.Orden.GetValueOrDefault()
 
             };
 
@@ -717,7 +717,7 @@ namespace TorteZa.Core.ViewModels
                             ProductoJson = serializedCuentaSeleccionada,
                             IbanProductoAsociado = selectedCuentaViewModel.ProductoFavorito.Iban,
                             AliasProductoAsociado = selectedCuentaViewModel.ProductoFavorito.Alias,
-                            TipoProducto = TipoProducto.ProductosAhorro_Inversion,
+                            TipoProducto = TipoProducto.CUENTA,
                             Flat = new PropiedadesFlat { ProcessOrigin = "menu operativas" }
                         };
                         await _navigationService.Navigate<PfmDetalleTransaccionViewModel, PfmDetalleTransaccionViewModelArgs>(args);
@@ -1252,12 +1252,12 @@ namespace TorteZa.Core.ViewModels
                 var operacionSCAManager = Mvx.IoCProvider.Resolve<ISCAManager>();
                 // Screens that need no strong authentication continue straight away. Cancelling
                 // the validation or an error counts as failure.
-                if (operacionSCAManager.RequiereValidacion(OperacionSca.Cuentas, identificador))
+                if (operacionSCAManager.RequiereValidacion(OperacionSca.ConsultaMovimientosMas90Dias, identificador))
                 {
                     IsBusy = true;
                     var args = new SCAValidacionViewModelArgs
                     {
-                        Operacion = OperacionSca.Cuentas,
+                        Operacion = OperacionSca.ConsultaMovimientosMas90Dias,
                         Identificador = identificador
                     };
                     SCAValidacionViewModelResult result = await _navigationService.Navigate<SCAValidacionViewModel, SCAValidacionViewModelArgs, SCAValidacionViewModelResult>(args);
@@ -1309,7 +1309,7 @@ namespace TorteZa.Core.ViewModels
             //<!-- BEGIN USER CODE ExecuteIrABizumCommand -->
             try
             {
-                Navigate("BizumHome", TipoAccion.Home, "app:BizumHome");
+                Navigate("BizumHome", TipoAccion.InternalPage, "app:BizumHome");
             }
             catch (Exception ex)
             {
@@ -1328,8 +1328,8 @@ namespace TorteZa.Core.ViewModels
         /// Bizum needs both the easy-Bizum rule and the Bizum-operations rule. It does not depend
         /// on the selected account.
         /// </summary>
-        public bool PuedeHacerBizum => _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.BizumFacil)
-                                    && _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.BizumOperaciones);
+        public bool PuedeHacerBizum => _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Cuentas_HacerBizum)
+                                    && _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Bizum_UsoGeneral);
         #endregion  // IrABizumCommand
 
         #region IrATransferenciasCommand
@@ -1387,9 +1387,9 @@ namespace TorteZa.Core.ViewModels
                 // The account must carry the Transferencias permission and the client rule must
                 // allow complementary transfers. A missing permission key yields a default pair
                 // whose Value is false.
-                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Transferencias).FirstOrDefault().Value == true)
+                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Transferencia).FirstOrDefault().Value == true)
                 {
-                    return _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.TransferenciasComplementarias);
+                    return _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Cuentas_Transferencias);
                 }
                 return false;
             }
@@ -1453,7 +1453,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Same two-step check as transfers, using the Traspasos permission and the
                 // Traspasos rule.
-                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Traspasos).FirstOrDefault().Value == true)
+                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Traspaso).FirstOrDefault().Value == true)
                 {
                     return _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Traspasos);
                 }
@@ -1911,7 +1911,7 @@ namespace TorteZa.Core.ViewModels
 
                 // The date is prefixed as ddMMyyyy, so a file named "extracto.pdf" saved on 5
                 // March 2024 becomes "05032024_extracto.pdf".
-                _ = await Mvx.IoCProvider.Resolve<IDocumentManager>().OpenPdf(fichero.Documento, DateTime.Now.ToString("ddMMyyyy") + "_" + fichero.NombreDocumento, fichero.NombreDocumento);
+                await Mvx.IoCProvider.Resolve<IDocumentManager>().OpenPdf(fichero.Documento, DateTime.Now.ToString("ddMMyyyy") + "_" + fichero.NombreDocumento, fichero.NombreDocumento);
                 MenuDescargarDocumentosVisible = false;
             }
             catch (Exception ex)

@@ -629,6 +629,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         PFM_MISFINANZAS_GASTOSCOMERCIOS,
         PFM_MISFINANZAS_GASTOSDIA,
         AccesoRecordado,
-        PFM_API_CALL_RESUMEN
+        PFM_API_CALL_RESUMEN,
+        CuentasDescargaDocumento
     }
 }

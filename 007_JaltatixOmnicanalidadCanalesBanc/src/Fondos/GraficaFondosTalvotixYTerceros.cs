@@ -6,6 +6,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class GraficaFondosTalvotixYTerceros
     {
         public string Nombre { get; set; }
-        public decimal? Porcentaje { get; set; }
+        public decimal Porcentaje { get; set; }
     }
 }

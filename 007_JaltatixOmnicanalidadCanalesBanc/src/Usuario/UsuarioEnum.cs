@@ -102,7 +102,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Autorizado,
     COM,
     OT,
-    Normal
+    Normal,
+    FamiliasYWeb,
+    SecondFactor,
+    NoEmpresaHelvetia
   }
 
   #endregion
