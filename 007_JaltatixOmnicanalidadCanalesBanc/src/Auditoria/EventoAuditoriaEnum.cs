@@ -649,6 +649,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         ErrorLogin,
         BizumGestionarPerfilViewModel,
         CargarHomeBizum,
-        DocumentoDescargado
+        DocumentoDescargado,
+        CuentasDescargaDocumento
     }
 }
