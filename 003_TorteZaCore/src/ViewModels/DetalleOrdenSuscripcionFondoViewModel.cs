@@ -118,7 +118,7 @@ namespace TorteZa.Core.ViewModels
                 // flagged as cancellable.
                 if (Anulable)
                 {
-                    Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleFondos);
+                    Operations = await _productManager.GetOperationsByContextoOperacion(ContextoOperacion.DetalleFondos, false);
                 }
 
             }

@@ -74,7 +74,7 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
             // InputParameter is dereferenced here without a null check, unlike the lines above.
             if (InputParameter.EsOperable)
             {
-                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Fondos);
+                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Fondos, false);
             }
         }
         catch (Exception ex)

@@ -195,7 +195,7 @@ namespace TorteZa.Core.ViewModels
             return productoFavorito != null;
         }
 
-        private ModuloHomeProductoFavoritoViewModel CrearProductoFavoritoCuenta(TorteZa.Core.JaltatixManagers.CuentaManagerModel cuenta)
+        private ModuloHomeProductoFavoritoCuentaViewModel CrearProductoFavoritoCuenta(TorteZa.Core.JaltatixManagers.CuentaManagerModel cuenta)
         {
             var favoritoCuenta = new ModuloHomeProductoFavoritoCuentaViewModel()
             {
@@ -212,7 +212,7 @@ namespace TorteZa.Core.ViewModels
             return favoritoCuenta;
         }
 
-        private ModuloHomeProductoFavoritoViewModel CrearProductoFavoritoTarjeta(TarjetaManagerModel tarjeta, string plastico)
+        private ModuloHomeProductoFavoritoTarjetaViewModel CrearProductoFavoritoTarjeta(TarjetaManagerModel tarjeta, string plastico)
         {
             // Card amounts are always shown in euros, unlike accounts, which take the symbol from
             // the account itself.

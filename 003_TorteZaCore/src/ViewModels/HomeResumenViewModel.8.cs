@@ -29,7 +29,7 @@ namespace TorteZa.Core.ViewModels
         /// profile load is reported and handled but does not stop the rest: preferences still load
         /// and the menu recalculation is still published.
         /// </summary>
-        private async Task GetInformacionPrincipal()
+        private async Task InicializacionPerfilUsuario()
         {
             try
             {
@@ -74,7 +74,7 @@ namespace TorteZa.Core.ViewModels
         /// a visible finances section. Otherwise all three widgets are cleared so stale data is not
         /// shown.
         /// </summary>
-        private async Task LoadInformeIngresosGastos()
+        private async Task InicializarFinanzasInformeFavorito()
         {
             if (App.Usuario != null && App.Usuario.EsUsuarioParticularConPermisosOperacion() && App.Usuario.PfmLogado
                 && App.Usuario.Perfil?.Configuracion.Pfm.Finanzas.CondicionesAceptadasFecha != null
@@ -92,13 +92,13 @@ namespace TorteZa.Core.ViewModels
             
         }
 
-        private async Task LoadInformeMisFinanzasPorCategorias(CancellationToken cancellationToken)
+        private async Task UpdateInformeIngresosGastosPorCategorias(CancellationToken cancellationToken = default)
         {
             try
             {
                 // The full response is kept in the shared state so a later date or series change
                 // can reselect from it without another request.
-                _currentState.IngresosGastosCategoriasResponse = await _finanzasManager.InformeIngresosGastosCategorias( cancellationToken);
+                _currentState.IngresosGastosCategoriasResponse = await _finanzasManager.GetIngresosGastosCategorias(_currentState.FechaSeleccionada);
 
                 var informe = InformeFinanzasPorCategoriaViewModel.CreateFromResponse(_currentState.IngresosGastosCategoriasResponse.Select(_currentState.FechaSeleccionada), _currentState.TipoSerie);
                 informe.SeleccionarCategoriaCommand = (MvxCommand<ChartCategoriaPfm>)SeleccionarCategoriaCommand;
@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
 
         }
 
-        private async Task LoadInformeMisFinanzasFeedMovimientos(CancellationToken cancellationToken)
+        private async Task InicializarInformePfmFeed(CancellationToken cancellationToken = default)
         {
             try
             {

@@ -244,6 +244,18 @@ namespace TorteZa.Core.ViewModels
             return informeFinanzas;
         }
 
+        /// <summary>
+        /// An empty report marked with the module's load error. As in the other finance reports,
+        /// the user sees the generic PFM access message, not the exception's.
+        /// </summary>
+        public static InformeFinanzasFeedMovimientosViewModel CreateWithError(Exception error)
+        {
+            var informeFinanzas = CreateEmpty();
+            informeFinanzas.ErrorCargaModulo = true;
+            informeFinanzas.ErrorCargaModuloTexto = informeFinanzas.GetLocalizedSharedText("ErrorAccesoPFM");
+            return informeFinanzas;
+        }
+
         public async Task AñadirMovimientosAInforme(FeedMovimientosInformeResponse response)
         {
             var   localizationService = MvvmCross.Mvx.IoCProvider.Resolve<ILocalizationService>();

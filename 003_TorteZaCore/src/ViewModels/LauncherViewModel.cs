@@ -134,8 +134,8 @@ namespace TorteZa.Core.ViewModels
 
             try
             {
-                var responseUser = _userManager.GetUser();
-                var generalConfig = _userManager.GetGeneralConfig();
+                _userManager.GetUser();
+                _userManager.GetGeneralConfig();
                 RememberUserModel rememberUser = _fileService.ReadTextFile<RememberUserModel>("user_recordado.txt");
                 bool isRememberUserChecked = rememberUser != null;
                 if (rememberUser != null)
@@ -275,7 +275,7 @@ namespace TorteZa.Core.ViewModels
             if (tipoUsuario == TipoDeLogin.Familias)
             {
                 var _condicionesUsoFamiliasManager = MvvmCross.Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();
-                var condicionesVersion = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias();
+                var condicionesVersion = await _condicionesUsoFamiliasManager.ObtenerContratosCondicionesFamilias(null);
 
                 var ultimaVersionCondicionesAceptadasTask = _condicionesUsoFamiliasManager.ObtenerContratoCondicionesFamiliasAceptadas(condicionesVersion.Version);
                 var anteriorVersionCondicionesAceptadasTask = _condicionesUsoFamiliasManager.ObtenerContratoCondicionesFamiliasAceptadas(condicionesVersion.Version - 1);
@@ -300,7 +300,7 @@ namespace TorteZa.Core.ViewModels
                 if (tipoUsuario == TipoDeLogin.Negocio)
                 {
                     var _condicionesUsoManager = MvvmCross.Mvx.IoCProvider.Resolve<ICondicionesUsoNegocioManager>();
-                    var condicionesVersion = await _condicionesUsoManager.ObtenerContratosCondiciones();
+                    var condicionesVersion = await _condicionesUsoManager.ObtenerContratosCondiciones(null);
 
                     var ultimaVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(condicionesVersion.Version);
                     var anteriorVersionCondicionesAceptadasTask = _condicionesUsoManager.ObtenerContratoCondicionesAceptadas(condicionesVersion.Version - 1);

@@ -14,6 +14,8 @@ namespace TorteZa.Core.Models.Jaltatix
         public string ErrorCode { get; set; }
         public string ErrorText { get; set; }
         public bool SegundoFactor { get; set; }
+        /// <summary>True when the signature went through: the answer carries no error code.</summary>
+        public bool OperacionOk => string.IsNullOrEmpty(ErrorCode);
 
         /// <summary>The request that finishes the operation with this signature.</summary>
         public FinalizarOperacionRequest ToServiceRequest()
