@@ -58,9 +58,9 @@ namespace TorteZa.Core.ViewModels
 		{
             try
             {
-                // Retry starts the registration again from EnrolamientoFIDOViewModel rather than
+                // Retry starts the registration again from GestionDispositivosAgregarDispositivoViewModel rather than
                 // going back to an earlier step.
-                await _navigationService.Navigate<EnrolamientoFIDOViewModel>();
+                await _navigationService.Navigate<GestionDispositivosAgregarDispositivoViewModel>();
             }
             catch (Exception ex)
             {

@@ -192,13 +192,13 @@ namespace TorteZa.Core.ViewModels
                 IEuro6000Manager _euro6000Manager = Mvx.IoCProvider.Resolve<IEuro6000Manager>();
                 if (InputParameter?.ModificarProductoAsociado ?? false)
                 {
-                    FinalizarOperacionModificarProductoAsociadoEuro6000PlusResponse finalizarModificar =
+                    FinalizarModificarProductoAsociadoEuro6000PlusResponse finalizarModificar =
                         await _euro6000Manager.FinalizarOperacionModificarProductoAsociadoEuro6000Plus(operacionFirmaFinalizar.ToServiceRequest());
                     finalizarFirmaOk = finalizarModificar.EstadoFirma == EstadoFirma.Firmado;
                 }
                 else
                 {
-                    FinalizarOperacionRegistroEuro6000PlusResponse finalizarRegistro =
+                    FinalizarOperacionRegistroAltaEuro6000PlusResponse finalizarRegistro =
                         await _euro6000Manager.FinalizarOperacionRegistroEuro6000Plus(operacionFirmaFinalizar.ToServiceRequest());
                     finalizarFirmaOk = finalizarRegistro.EstadoFirma == EstadoFirma.Firmado;
                 }

@@ -227,7 +227,7 @@ public class GestionDispositivosAgregarConfirmarAntiguoConfirmacionViewModel : B
 
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
 
-                .WithEvent(AdobeAnalyticsService.EventosData.LogicMonitor, InputParameter?.Flat?.TransactionId)
+                .WithEvent(13, InputParameter?.Flat?.TransactionId)
                 .Build());
     }
 

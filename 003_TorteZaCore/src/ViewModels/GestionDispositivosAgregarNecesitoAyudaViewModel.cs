@@ -81,7 +81,7 @@ namespace TorteZa.Core.ViewModels
             {
                // Going back leaves the wizard entirely and clears the navigation stack back to the
                // application root.
-               await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+               await _navigationService.ChangePresentation(new Presenters.RootViewPresentationHint(false));
             }
             catch (Exception ex)
             {

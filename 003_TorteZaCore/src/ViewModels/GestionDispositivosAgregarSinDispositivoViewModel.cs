@@ -76,7 +76,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+                await _navigationService.ChangePresentation(new Presenters.RootViewPresentationHint(false));
             }
             catch (Exception ex)
             {

@@ -170,13 +170,13 @@ namespace TorteZa.Core.ViewModels
                 // listed; in every other case the generic error confirmation screen is shown.
                 if (estaRegistrado && Dispositivos.Count == 1)
                 {
-                    var args = new EnrolamientoFIDOBorrarViewModelArgs
+                    var args = new GestionDispositivosEliminarViewModelArgs
                     {
                         Dispositivo = dispositivosResult.FirstOrDefault(x => x.deviceId.ToString() == dispositivo.IdDispositivo),
                         Flat = flat
                     };
 
-                    await _navigationService.Navigate<EnrolamientoFIDOBorrarViewModel, EnrolamientoFIDOBorrarViewModelArgs>(args);
+                    await _navigationService.Navigate<GestionDispositivosEliminarViewModel, GestionDispositivosEliminarViewModelArgs>(args);
                 }
                 else
                 {
@@ -230,7 +230,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 else
                 {
-                    var args = new EnrolamientoFIDOViewModelArgs
+                    var args = new GestionDispositivosAgregarDispositivoViewModelArgs
                     {
                         Flat = new PropiedadesFlat
                         {
@@ -238,7 +238,7 @@ namespace TorteZa.Core.ViewModels
                         }
                     };
 
-                    await _navigationService.Navigate<EnrolamientoFIDOViewModel, EnrolamientoFIDOViewModelArgs>(args);
+                    await _navigationService.Navigate<GestionDispositivosAgregarDispositivoViewModel, GestionDispositivosAgregarDispositivoViewModelArgs>(args);
                 }
             }
             catch (Exception ex)

@@ -327,14 +327,14 @@ namespace TorteZa.Core.ViewModels
                             (App.IsAndroid() && (intentos <= 4)))
                         {
 
-                            var arg = new EnrolamientoFIDOWelcomeViewModelArgs()
+                            var arg = new GestionDispositivosAgregarDispositivoWelcomeViewModelArgs()
                             {
                                 Flat = new PropiedadesFlat()
                                 {
                                     ProcessOrigin = "dashboard",
                                 }
                             };
-                            await _navigationService.Navigate<EnrolamientoFIDOWelcomeViewModel, EnrolamientoFIDOWelcomeViewModelArgs>(arg, null);
+                            await _navigationService.Navigate<GestionDispositivosAgregarDispositivoWelcomeViewModel, GestionDispositivosAgregarDispositivoWelcomeViewModelArgs>(arg, null);
                             // The counter is incremented only after the welcome screen has been
                             // navigated to, so a failed navigation does not use up an attempt.
                             _controlDispositivosManager.IncrementarContadorLogins(App.Usuario.CodigoUsuario);

@@ -271,7 +271,7 @@ namespace TorteZa.Core.ViewModels
         {
             IConfiguracionManager _configuracionManager = Mvx.IoCProvider.Resolve<IConfiguracionManager>();
             IDeepLinkService _deepLinkingService = Mvx.IoCProvider.Resolve<IDeepLinkService>();
-            ConfiguracionModel configuracionJaltaTix = await _configuracionManager.GetConfiguracion();
+            ConfiguracionResponse configuracionJaltaTix = await _configuracionManager.GetConfiguracion();
 
             if (configuracionJaltaTix.RequiereActualizarApp == RequiereActualizarEnum.Obligatoria)
             {
