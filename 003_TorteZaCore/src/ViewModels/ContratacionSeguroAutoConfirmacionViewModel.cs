@@ -180,12 +180,12 @@ namespace TorteZa.Core.ViewModels
         {
             var dlBuilder = new AdobeAnalyticsService.DataLayerBuilder()
                 .WithSubsections(
-                    section: "seguros",
-                    subsection1: "seguro de auto",
-                    subsection2: "8 operacion ok",
-                    subsection3: "",
-                    subsection4: "",
-                    subsection5: "")
+                    sub1: "seguros",
+                    sub2: "seguro de auto",
+                    sub3: "8 operacion ok",
+                    sub4: "",
+                    sub5: "",
+                    sub6: "")
                 .WithProductName(InputParameter.Flat?.ProductName)
                 .WithProductType("seguros")
                 .WithProductArea("particulares")

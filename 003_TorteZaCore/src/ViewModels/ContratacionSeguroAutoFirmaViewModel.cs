@@ -225,7 +225,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Every other signing state is treated as an error, including states that are not
                 // failures on their own.
-                if (response.EstadoFirma == EstadoFirmaSeguros.Contratada)
+                if (response.EstadoFirma == EstadoFirmaSeguros.Aceptada)
                 {
                     ContratacionSeguroAutoConfirmacionViewModelArgs args = new ContratacionSeguroAutoConfirmacionViewModelArgs()
                     {
@@ -340,7 +340,7 @@ namespace TorteZa.Core.ViewModels
             {
                 pref = new PreferenciasNuevaPolizaConModalidadDto()
                 {
-                    FormaPago = InputParameter.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza.FormaPago ?? FormaPagoAutomovil.SIN_FORMA_PAGO,
+                    FormaPago = InputParameter.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza.FormaPago ?? FormaPagoAutomovil.Indefinido,
                     FechaEfecto = InputParameter.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza.FechaEfecto ?? DateTime.Now,
                     CodigoModalidad = modalidadSeleccionada.Codigo.GetValueOrDefault(),
                     Franquicia = modalidadSeleccionada.Franquicia.GetValueOrDefault(),

@@ -1304,7 +1304,7 @@ namespace TorteZa.Core.ViewModels
             {
                 InputParameter.DatosSeguroAuto.Simulacion.PolizaVigor = new PolizaVigor()
                 {
-                    TipoAseguradora = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.TipoAseguradora.Sin
+                    TipoAseguradora = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contratacion.TipoAseguradora.Indefinido
                 };
             }
             // Surnames are split on single spaces into the first two parts only. For example

@@ -193,7 +193,7 @@ namespace TorteZa.Core.ViewModels
         {
             // Step 5 of the simulation funnel is marked "completado", and event 13 carries the
             // same transaction id as the process.
-            TrackState(new DataLayerBuilder()
+            TrackState(new AdobeAnalyticsService.DataLayerBuilder()
                         .WithSubsections("seguros", "simulacion seguro Renrara Personal", "5 operacion ok",
                         "", "", "")
                         .WithProductName("seguro Renrara Personal")

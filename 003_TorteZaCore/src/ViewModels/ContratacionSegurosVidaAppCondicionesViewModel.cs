@@ -112,11 +112,11 @@ namespace TorteZa.Core.ViewModels
 
                 // Only the saved questionnaire state is checked here; a null response would throw
                 // and be reported through the error handler without navigating.
-                CheckFormularioGuardadoResponse cfgResp = await _segurosVidaManager.CheckFormularioGuardado(InputParameter.DatosSeguro.CaseId);
+                ComprobarEstadoFormularioResponse cfgResp = await _segurosVidaManager.CheckFormularioGuardado(InputParameter.DatosSeguro.CaseId);
 
                 // A questionnaire already completed for this case means the policy cannot be
                 // issued, so the flow stops on that screen and skips the questionnaire branches.
-                if (cfgResp.EstadoFormulario == EstadoCuestionario.Completado)
+                if (cfgResp.EstadoFormulario == EstadoCuestionario.CumplimentadoNoEmitible)
                 {
                     var args = new ContratacionSegurosVidaAppNoEmitibleViewModelArgs()
                     {
@@ -186,7 +186,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessQuantity(InputParameter?.Flat?.ProcessQuantity)
                 .WithProcessTerm(InputParameter?.Flat?.ProcessTerm)
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
-                .WithEvent(EventPostValues.CONTRATACION, InputParameter?.Flat?.TransactionId)
+                .WithEvent(2, InputParameter?.Flat?.TransactionId)
                 .Build());
         }
 

@@ -226,7 +226,7 @@ namespace TorteZa.Core.ViewModels
                     // A null or rejected quote goes to the generic error screen.
                     if (simularTarifaResponse != null && !simularTarifaResponse.Rejected)
                     {
-                        if (simularTarifaResponse.Status == StatusSeguroVida.NoEmitible)
+                        if (simularTarifaResponse.Status == StatusSeguroVida.Rejected)
                         {
                             var modalArgs = new ContratacionSegurosVidaAppNoEmitibleViewModelArgs();
                             await _navigationService.Navigate<ContratacionSegurosVidaAppNoEmitibleViewModel, ContratacionSegurosVidaAppNoEmitibleViewModelArgs>(modalArgs);
@@ -236,7 +236,7 @@ namespace TorteZa.Core.ViewModels
 
                             // Master data is fetched again, this time only for the personal
                             // details shown on the conditions screen.
-                            var datosMaestros = await JaltatixServices.SegurosVidaManager.GetDatosMaestros();
+                            var datosMaestros = await _segurosVidaAppManager.GetDatosMaestros();
 
                             var datosSeguro = new DatosSeguroItemViewModel()
                             {
@@ -247,9 +247,9 @@ namespace TorteZa.Core.ViewModels
                                 CaseId = simularTarifaResponse.CaseId,
                                 PrecisaCumplimentarCuestionario = simularTarifaResponse.PrecisaCumplimentarCuestionario,
                                 UrlCuestionario = simularTarifaResponse.UrlCuestionario,
-                                ImportePrima = new AmountViewModel(Convert.ToDouble(simularTarifaResponse?.Tarifa?.ImportePrima)),
-                                PrimaAnual = new AmountViewModel(Convert.ToDouble(simularTarifaResponse?.Tarifa?.PrimaAnual)),
-                                ImporteAsegurar = new AmountViewModel(Convert.ToDouble(Importe)),
+                                ImportePrima = new AmountViewModel(Convert.ToDouble(simularTarifaResponse?.Tarifa?.ImportePrima), "€"),
+                                PrimaAnual = new AmountViewModel(Convert.ToDouble(simularTarifaResponse?.Tarifa?.PrimaAnual), "€"),
+                                ImporteAsegurar = new AmountViewModel(Convert.ToDouble(Importe), "€"),
                                 FormaPago = formaPagoSeguroVida,
                                 Coberturas = simularTarifaResponse?.Tarifa?.Coberturas,
                             };

@@ -101,7 +101,7 @@ namespace TorteZa.Core.ViewModels
             if (triggerValidarFormulario != null)
                 StopTriggerFormulario();
 
-            triggerValidarFormulario = new Timer(VALIDAR_FORMULARIO_TICK_INTERVAL);
+            triggerValidarFormulario = new System.Timers.Timer(VALIDAR_FORMULARIO_TICK_INTERVAL);
             // AutoReset keeps the timer firing every interval until StopTriggerFormulario is
             // called.
             triggerValidarFormulario.AutoReset = true;
@@ -138,7 +138,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     switch (comprobarEstadoResponse.EstadoFormulario)
                     {
-                        case EstadoCuestionario.Apto:
+                        case EstadoCuestionario.CumplimentadoEmitible:
                             // Each final state stops the timer first, so later ticks cannot
                             // navigate a second time.
                             StopTriggerFormulario();
@@ -149,7 +149,7 @@ namespace TorteZa.Core.ViewModels
                             };
                             await _navigationService.Navigate<ContratacionSegurosVidaAppPreContractualViewModel, ContratacionSegurosVidaAppPreContractualViewModelArgs>(preContractualArgs);                            
                             break;
-                        case EstadoCuestionario.NoApto:
+                        case EstadoCuestionario.CumplimentadoNoEmitible:
                             StopTriggerFormulario();
                             ContratacionSegurosVidaAppNoEmitibleViewModelArgs noEmitibleArgs = new()
                             {
@@ -161,7 +161,7 @@ namespace TorteZa.Core.ViewModels
                             StopTriggerFormulario();
                             await _navigationService.Navigate<ContratacionSegurosVidaAppErrorViewModel>();
                             break;
-                        case EstadoCuestionario.Pendiente:                            
+                        case EstadoCuestionario.PendienteCumplimentar:                            
                             // Post-increment compares the old count, so the timeout fires on the
                             // 181st pending poll.
                             if (ticks++ >= VALIDAR_FORMULARIO_TICK_LIMIT)

@@ -479,7 +479,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithEvent
                     (
-                        (int)EventosAdobe.StartProcessStep,
+                        4,
                         InputParameter?.Flat?.TransactionId
                     )
                 .Build());

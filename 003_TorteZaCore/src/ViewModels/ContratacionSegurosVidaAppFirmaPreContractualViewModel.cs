@@ -240,7 +240,7 @@ namespace TorteZa.Core.ViewModels
 
                 var responseFinalizar = await _segurosVidaAppManager.FirmarCuestionarioSuscripcionFinalizar(request);
 
-                if (responseFinalizar.EstadoFirma == EstadoFirmaCuestionarioSuscripcion.Firmado)
+                if (responseFinalizar.EstadoFirma == EstadoFirmaCuestionarioSuscripcion.Aceptada)
                 {
                     // IsBusy is set again here because the caller's finally may already be
                     // pending. The analytics event is sent before the quote request, so it is
@@ -255,9 +255,9 @@ namespace TorteZa.Core.ViewModels
 
                     StatusSeguroVida? ConsultarTarificadorStatusCode = responseSimulacion.Status;
 
-                    // A NoEmitible status ends the flow on the cannot-be-issued page with empty
+                    // A Rejected status ends the flow on the cannot-be-issued page with empty
                     // arguments.
-                    if (ConsultarTarificadorStatusCode == StatusSeguroVida.NoEmitible)
+                    if (ConsultarTarificadorStatusCode == StatusSeguroVida.Rejected)
                     {
                         ContratacionSegurosVidaAppNoEmitibleViewModelArgs parameter = new ContratacionSegurosVidaAppNoEmitibleViewModelArgs {};
 

@@ -216,7 +216,7 @@ public class ContratacionSegurosVidaAppFirmarViewModel : BaseReturnableWizardVie
 
             var respuesta = await _segurosVidaAppManager.FinalizarFirmaContratacion(request);
 
-            if (respuesta.EstadoFirma == EstadoFirmaContratacionSeguroVida.Firmado)
+            if (respuesta.EstadoFirma == EstadoFirmaContratacionSeguroVida.Aceptada)
             {
                 // The server sets the effective date at signing, and it is stored on the shared
                 // contract data for the confirmation screen.

@@ -132,9 +132,7 @@ namespace TorteZa.Core.ViewModels
                             };
                             await _navigationService.Navigate<SimulacionDentalWelcomeViewModel, SimulacionDentalWelcomeViewModelArgs>(dentalArgs);
                             break;
-                        // This case matches the name of the View type, not the ViewModel, but it
-                        // still navigates to ContratacionSegurosVidaAppWelcomeViewModel.
-                        case nameof(ContratacionSegurosVidaAppWelcomeView):
+                        case nameof(ContratacionSegurosVidaAppWelcomeViewModel):
                             var segurovidaArgs = new ContratacionSegurosVidaAppWelcomeViewModelArgs
                             {
                                 Flat = new PropiedadesFlat()

@@ -68,7 +68,7 @@ public class ContratarPrestamoConfirmacionViewModel : BaseWizardViewModel<Contra
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, true, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, true, "Client Operation", "");
         }
         finally
         {
@@ -107,7 +107,7 @@ public class ContratarPrestamoConfirmacionViewModel : BaseWizardViewModel<Contra
             catch (Exception ex)
             {
 
-                await HandleTalvotixError(ex, false, ReportViewType.ClientOperation, "");
+                await HandleTalvotixError(ex, false, "Client Operation", "");
             }
         }
         finally
@@ -154,7 +154,7 @@ public class ContratarPrestamoConfirmacionViewModel : BaseWizardViewModel<Contra
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, false, "Client Operation", "");
 
         }
     }
@@ -180,7 +180,7 @@ public class ContratarPrestamoConfirmacionViewModel : BaseWizardViewModel<Contra
         catch (Exception ex)
         {
 
-            await HandleTalvotixError(ex, false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, false, "Client Operation", "");
         }
     }
 

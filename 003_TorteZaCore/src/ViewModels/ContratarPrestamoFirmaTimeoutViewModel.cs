@@ -48,7 +48,7 @@ public class ContratarPrestamoFirmaTimeoutViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, reportData: true, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "");
         }
         finally
         {
@@ -66,7 +66,7 @@ public class ContratarPrestamoFirmaTimeoutViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, reportData: false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "");
         }
     }
 
@@ -83,7 +83,7 @@ public class ContratarPrestamoFirmaTimeoutViewModel : BaseReturnableWizardViewMo
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, reportData: false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "");
         }
     }
 

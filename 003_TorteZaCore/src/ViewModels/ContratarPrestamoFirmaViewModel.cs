@@ -70,7 +70,7 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
         catch (Exception ex)
         {
             RegistrarContratacionError(DataLayerBuilder.GetErrorType(ex), ex.Message);
-            await HandleTalvotixError(ex, reportData: true, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "");
         }
         finally
         {
@@ -150,7 +150,7 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, reportData: false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "");
         }
         finally
         {
@@ -233,7 +233,7 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, reportData: true, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(e, navigateBack: true, "Client Operation", "");
 
             RegistrarContratacionError(DataLayerBuilder.GetErrorType(e), e.Message);
         }
@@ -295,7 +295,7 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
         catch (Exception ex)
         {
 
-            await HandleTalvotixError(ex, false, ReportViewType.ClientOperation, "");
+            await HandleTalvotixError(ex, false, "Client Operation", "");
         }
         finally
         {

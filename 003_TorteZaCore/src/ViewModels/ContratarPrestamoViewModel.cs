@@ -71,11 +71,11 @@ namespace TorteZa.Core.ViewModels
                     await _navigationService.Close(this);
                     return;
                 }
-                await HandleTalvotixError(ex, closeViewModelIfNOK: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, closeViewModelIfNOK: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -118,7 +118,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, closeViewModelIfNOK: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, "Client Operation", "", -1, "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -148,7 +148,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public override async Task<bool> OnCancelRequested()
         {
-            return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(force: false));
+            return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
         }
 
         public override Dictionary<string, string> GenerarDataLayer()

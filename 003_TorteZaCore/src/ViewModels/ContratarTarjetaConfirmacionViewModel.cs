@@ -229,7 +229,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var titulo = Title;
                 var url = urlOpinator;
-                Navigate(titulo, TipoAccion.Url, url);
+                Navigate(titulo, TipoAccion.InternalWeb, url);
             }
             catch (Exception ex)
             {

@@ -68,7 +68,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, asError: true);
+                await HandleTalvotixError(exception, navigateBack: true);
             }
             finally
             {
@@ -195,7 +195,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch(Exception exception)
             {
-                await HandleTalvotixError(exception, asError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -263,7 +263,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception exception)
             {
-                await HandleTalvotixError(exception, asError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
         }
 
@@ -339,7 +339,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch(Exception exception)
             {
-                await HandleTalvotixError(exception, asError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {
@@ -404,7 +404,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch(Exception exception)
             {
-                await HandleTalvotixError(exception, asError: false);
+                await HandleTalvotixError(exception, navigateBack: false);
             }
             finally
             {

@@ -57,7 +57,7 @@ namespace TorteZa.Core.ViewModels
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, asError: true);
+				await HandleTalvotixError(exception, navigateBack: true);
 			}
 			finally
 			{
@@ -91,11 +91,11 @@ namespace TorteZa.Core.ViewModels
 		{
 			try
 			{
-				await _navigationService.ChangePresentation(new RootViewPresentationHint(pino: false));
+				await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
 			}
 			catch (Exception exception)
 			{
-				await HandleTalvotixError(exception, asError: false);
+				await HandleTalvotixError(exception, navigateBack: false);
 			}
 		}
 

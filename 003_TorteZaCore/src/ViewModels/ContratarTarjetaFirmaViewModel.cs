@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch(Exception ex)
             {
-                await HandleTalvotixError(ex, true, ClientOperation: "Client Operation", ErrorCodeWhenException: -1, UrlErrorWhenException: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally { this.IsBusyDocumento = false; }
             
@@ -130,7 +130,7 @@ namespace TorteZa.Core.ViewModels
                 // Any other failure is recorded for analytics and then passed to the shared error
                 // handler.
                 ErrorFlat(ex);
-                await HandleTalvotixError(ex, ClientOperation: "Client Operation", ErrorCodeWhenException: -1, UrlErrorWhenException: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
 
             finally
@@ -216,7 +216,7 @@ namespace TorteZa.Core.ViewModels
 
                 var response = await _tarjetaContratacionManager.FinalizarContratacionTarjeta(request);
 
-                if (response.EstadoFirma == EstadoFirmaContratacionTarjeta.Firmada)
+                if (response.EstadoFirma == EstadoFirmaContratacionTarjeta.Finalizada)
                 {
                     //NavegarSiguientePantalla
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();
@@ -245,7 +245,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 ErrorFlat(ex);
-                await HandleTalvotixError(ex, ClientOperation: "Client Operation", ErrorCodeWhenException: -1, UrlErrorWhenException: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
         #endregion
@@ -281,7 +281,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-               await  HandleTalvotixError(ex, ClientOperation: "Client Operation", ErrorCodeWhenException: -1, UrlErrorWhenException: "https://www.banco.example/forms/informacion");
+               await  HandleTalvotixError(ex, nombreOperacion: "Client Operation", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -301,10 +301,10 @@ namespace TorteZa.Core.ViewModels
         public override async Task<bool> OnCancelRequested()
         {
             if(await RequestCancelConfirmationFromUser(
-                cancelarOpMensaje: GetLocalizedSharedText("WizardCancelMessage"),
-                cancelarOpTitulo: GetLocalizedSharedText("WizardCancelTitle"),
-                cancelarOpPositiveButtonTexto: GetLocalizedSharedText("WizardCancelYes"),
-                cancelarOpNegativeButtonTexto: GetLocalizedSharedText("WizardCancelNo")))
+                message: GetLocalizedSharedText("WizardCancelMessage"),
+                title: GetLocalizedSharedText("WizardCancelTitle"),
+                okText: GetLocalizedSharedText("WizardCancelYes"),
+                cancelText: GetLocalizedSharedText("WizardCancelNo")))
             {
                 // Cancellation is only reported to the service when a signing operation id exists;
                 // failures from that call are ignored so the wizard still closes.

@@ -300,7 +300,7 @@ namespace TorteZa.Core.ViewModels
         {
             string url = urlOpinator;
             // Opens the survey in an in-app web view and uses the screen title as its heading.
-            Navigate(Title, TipoAccion.UrlWebView, url, string.Empty, false);
+            Navigate(Title, TipoAccion.InternalWeb, url, string.Empty, false);
         }
         catch (Exception ex)
         {

@@ -508,7 +508,7 @@ public class ContratarTarjetaViewModel : BaseReturnableWizardViewModel<Contratar
                 RelacionCorrespondencia = relacionCorrespondencia
             },
             IndicadorDocumentoINE = _datosBasicosTarjeta.IndicadorContratoINE,
-            IndicadorEnvio = EnvioAMiOficinaSeleccionado == true ? IndicadorEnvioDto.EnviarAlTitular : IndicadorEnvioDto.EnviarEnMano,
+            IndicadorEnvio = EnvioAMiOficinaSeleccionado == true ? IndicadorEnvioDto.Oficina : IndicadorEnvioDto.Domicilio,
             NifTitular = App.Usuario.NIF,
             NombreCreador = App.Usuario.NombreCompleto,
             NombreDireccion = direccion,

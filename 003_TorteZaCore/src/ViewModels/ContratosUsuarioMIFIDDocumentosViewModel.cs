@@ -683,7 +683,7 @@ namespace TorteZa.Core.ViewModels
                 // With no type selected, all test types are requested.
                 var request = new ObtenerHistoricoDocumentosMifidRequest()
                 {
-                    TipoTest = (TipoSeleccionado.HasValue ? (TipoTestMifid)TipoSeleccionado.Value.Key : TipoTestMifid.Todos),
+                    TipoTest = (TipoSeleccionado.HasValue ? (TipoTestMifid)TipoSeleccionado.Value.Key : TipoTestMifid.SIN_DEFINIR),
                     FechaDesde = fechaDesdeNullable ?? null,
                     FechaHasta = fechaHastaNullable ?? null,
                 };

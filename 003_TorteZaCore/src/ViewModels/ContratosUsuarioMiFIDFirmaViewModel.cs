@@ -152,7 +152,7 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Only EstadoFirmaMifid.Correcta leads to the summary. Any other state shows the server's
+        /// Only EstadoFirmaMifid.Aceptada leads to the summary. Any other state shows the server's
         /// message and returns home.
         /// </summary>
         public async Task OnFinalizarFirmarOk(OperacionFirmaFinalizar operacionFirmaFinalizar)
@@ -170,7 +170,7 @@ namespace TorteZa.Core.ViewModels
                     TipoOperacion = responseIniciarFirma.TipoOperacion
                 };
                 FinalizarFirmaDocumentosMifidResponse response = await _mifidManager.FinalizarFirmaDocumentosMifid(request);
-                if (response.EstadoFirma == EstadoFirmaMifid.Correcta)
+                if (response.EstadoFirma == EstadoFirmaMifid.Aceptada)
                 {
                     var args = new ContratosUsuarioMiFIDResumenViewModelArgs
                     {

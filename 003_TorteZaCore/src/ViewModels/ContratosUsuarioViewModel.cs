@@ -37,7 +37,7 @@ public class ContratosUsuarioViewModel : BaseWizardViewModel<ContratosUsuarioVie
 
             // Users logged in as type U are read-only; this flag must be set before LoadContratos,
             // which reads it to drop DocumentoTalvotixDirecto.
-            SoloConsultas = App.Usuario!.TipoUsuario == TipoDeLogin.U;
+            SoloConsultas = App.Usuario!.TipoUsuario == TipoDeLogin.ParticularSoloConsulta;
             await LoadContratos();
         }
         catch (Exception ex)
@@ -72,9 +72,9 @@ public class ContratosUsuarioViewModel : BaseWizardViewModel<ContratosUsuarioVie
                 response.Especialistas.Titulo = string.IsNullOrEmpty(response.Especialistas.Titulo) ? GetLocalizedText("SinTitulo") : response.Especialistas.Titulo;
             }
 
-            // Users of type D never see the direct, read-only or alert documents; only the
+            // Familias users never see the direct, read-only or alert documents; only the
             // specialists document stays, and only for users who are not EsMenorFamilia.
-            if (App.Usuario!.TipoUsuario != TipoDeLogin.D)
+            if (App.Usuario!.TipoUsuario != TipoDeLogin.Familias)
             {
                 // The direct contract is hidden when it has no URI or the user is read-only.
                 DocumentoTalvotixDirecto = (string.IsNullOrEmpty(response.DocumentoTalvotixDirecto.URI) || SoloConsultas) ? null : response.DocumentoTalvotixDirecto;
@@ -263,7 +263,7 @@ public class ContratosUsuarioViewModel : BaseWizardViewModel<ContratosUsuarioVie
             SetProperty(ref _alertas, value);
             // Visibility also excludes read-only users, so for them the alerts command stays
             // disabled even when the document exists.
-            AlertasVisible = value != null && value.Documento != null && App.Usuario!.TipoUsuario != TipoDeLogin.U;
+            AlertasVisible = value != null && value.Documento != null && App.Usuario!.TipoUsuario != TipoDeLogin.ParticularSoloConsulta;
         }
     }
 
@@ -362,7 +362,7 @@ public class ContratosUsuarioViewModel : BaseWizardViewModel<ContratosUsuarioVie
         {
             SetProperty(ref _especialistas, value);
             // Same rule as for alerts: needs a Documento and a user who is not type U.
-            EspecialistasVisible = value != null && value.Documento != null && App.Usuario!.TipoUsuario != TipoDeLogin.U;
+            EspecialistasVisible = value != null && value.Documento != null && App.Usuario!.TipoUsuario != TipoDeLogin.ParticularSoloConsulta;
         }
     }
 

@@ -44,7 +44,7 @@ namespace TorteZa.Core.ViewModels
                     NoDisponible = true;
                 }
 
-                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CORREOSCASH_DETALLE).LogExceptions();
+                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashOperacionesDeRetiradaDetalle).LogExceptions();
             }
             catch (Exception ex)
             {
@@ -330,11 +330,11 @@ namespace TorteZa.Core.ViewModels
             };
             if (!cancelar)
             {
-                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CORREOSCASH_SACAR_DOMICILIO, eventoAuditoriaRequest).LogExceptions();
+                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarADomicilioRepetir, eventoAuditoriaRequest).LogExceptions();
             }
             else
             {
-                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CORREOSCASH_CANCELAR_SACAR, eventoAuditoriaRequest).LogExceptions();
+                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarADomicilioCancelar, eventoAuditoriaRequest).LogExceptions();
             }
         }
 

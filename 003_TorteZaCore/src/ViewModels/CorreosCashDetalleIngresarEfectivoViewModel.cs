@@ -44,7 +44,7 @@ namespace TorteZa.Core.ViewModels
                 
                 // The audit event is not awaited, so a slow or failing audit call never blocks or
                 // breaks the screen. LogExceptions keeps its faults from going unobserved.
-                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.INGRESO_CORREOS_CASH_CW).LogExceptions();  
+                Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashOperacionesDeIngresoDetalle).LogExceptions();  
             }
             catch (Exception ex)
             {

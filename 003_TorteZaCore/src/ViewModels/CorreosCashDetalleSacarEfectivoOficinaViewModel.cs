@@ -262,7 +262,7 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
             };
             await _navigationService.Navigate<CorreosCashSacarEfectivoViewModel, CorreosCashSacarEfectivoViewModelArgs>(args);
             // The audit event is recorded only after navigation returns, and it is not awaited.
-            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.ClienteAccedeRepetirOrden, null).LogExceptions();
+            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEnCorreosRepetir, null).LogExceptions();
         }
         catch (Exception ex)
         {
@@ -375,11 +375,11 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
 
         if (cancelar)
         {
-            eventoManager.RegistrarEvento(EventoAuditoriaEnum.ClienteCancelaOrdenCorreosCash, req).LogExceptions();
+            eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEnCorreosCancelar, req).LogExceptions();
         }
         else
         {
-            eventoManager.RegistrarEvento(EventoAuditoriaEnum.ClienteAccedeRepetirOrden, req).LogExceptions();
+            eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEnCorreosRepetir, req).LogExceptions();
         }
     }
     #endregion

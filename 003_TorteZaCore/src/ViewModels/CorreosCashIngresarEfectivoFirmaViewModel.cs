@@ -121,7 +121,7 @@ namespace TorteZa.Core.ViewModels
                 Mensaje = responseIniciar.Mensaje,
                 UrlFirma = responseIniciar.UrlFirma
             };
-            Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar, buttonText: GetLocalizedText("Continuar"), title: GetLocalizedText("Firma"));
+            Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar, textoFirmar: GetLocalizedText("Continuar"), titulo: GetLocalizedText("Firma"));
             Firma.FirmarCommand = FirmarCommand;
             Firma.ReenviarSMSCommand = ReenviarSMSCommand;
             await Firma.InicializarFirma();

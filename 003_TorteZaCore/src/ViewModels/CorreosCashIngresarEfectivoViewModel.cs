@@ -84,15 +84,15 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception e)
             {
-                // Only errors during setup are reported with informError true; selection and
+                // Only errors during setup are reported with navigateBack true; selection and
                 // continue errors pass false.
                 await HandleTalvotixError(
                     e,
-                    informError: true,
-                    texto1: "Client Operation",
-                    texto2: "",
-                    textoAux: -1,
-                    urlErrorTecnico: "https://www.bank.example/forms/informacion");
+                    navigateBack: true,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1,
+                    url: "https://www.bank.example/forms/informacion");
             }
             finally
             {
@@ -166,18 +166,18 @@ namespace TorteZa.Core.ViewModels
 
                 // The audit event is not awaited; its exceptions are only logged and never block
                 // the selection.
-                TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.ClienteRica_IngresoEfectivo_SeleccionarCuenta, null));
+                Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashIngresarEfectivoElecciónCuenta, null));
 
             }
             catch (Exception e)
             {
                 await HandleTalvotixError(
                     e,
-                    informError: false,
-                    texto1: "Client Operation",
-                    texto2: "",
-                    textoAux: -1,
-                    urlErrorTecnico: "https://www.bank.example/forms/informacion");
+                    navigateBack: false,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1,
+                    url: "https://www.bank.example/forms/informacion");
             }
         }
 
@@ -294,11 +294,11 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(
                     e,
-                    informError: false,
-                    texto1: "Client Operation",
-                    texto2: "",
-                    textoAux: -1,
-                    urlErrorTecnico: "https://www.bank.example/forms/informacion");
+                    navigateBack: false,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1,
+                    url: "https://www.bank.example/forms/informacion");
 
             }
             finally

@@ -456,7 +456,7 @@ namespace TorteZa.Core.ViewModels
                 // The audit event is not awaited, so closing the screen does not wait for it to be
                 // recorded.
                 MvvmCross.Mvx.IoCProvider.Resolve<IEventoManager>()
-                    .RegistrarEvento(EventoAuditoriaEnum.CorreosCashMisOperacionesHacerClickBotonAplicarFiltrosRecogidaACorreos)
+                    .RegistrarEvento(EventoAuditoriaEnum.CorreosCashOperacionesDeIngresoFiltrado)
                     .LogExceptions();
 
                 await _navigationService.Close(this, filtro);

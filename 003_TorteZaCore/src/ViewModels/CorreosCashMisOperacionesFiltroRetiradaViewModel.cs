@@ -410,7 +410,7 @@ public class CorreosCashMisOperacionesFiltroRetiradaViewModel
 
 			IEventoManager eventoManager = Mvx.IoCProvider.Resolve<IEventoManager>();
 			// Not awaited, so closing the screen does not wait for the audit event.
-			eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCash).LogExceptions();
+			eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashOperacionesDeRetiradaFiltrado).LogExceptions();
 
 			await _navigationService.Close(this, filtro);
 		}
@@ -512,8 +512,7 @@ public class CorreosCashMisOperacionesFiltroRetiradaViewModel
 	// Metodo que genera el diccionario con los datos que serán enviados a Adobe Analytics.
 	public override Dictionary<string, string> GenerarDataLayer()
 	{
-		// Six subsection levels, the last two sent as empty strings. The product type is the enum
-		// name in lower case.
+		// Six subsection levels, the last two sent as empty strings.
 		return new DataLayerBuilder()
 			.WithSubsections(
 				"cuentas",
@@ -522,7 +521,7 @@ public class CorreosCashMisOperacionesFiltroRetiradaViewModel
 				"filtros",
 				"",
 				"")
-			.WithProductType(DataLayerKeys.ProductTypeEnum.CUENTAS.ToString().ToLower())
+			.WithProductType("cuentas")
 			.WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
 			.Build();
 	}

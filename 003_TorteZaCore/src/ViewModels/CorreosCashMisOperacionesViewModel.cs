@@ -110,7 +110,7 @@ namespace TorteZa.Core.ViewModels
                             new CorreosCashDetalleIngresarEfectivoViewModelArgs { Operacion = operacion, Flat = InputParameter?.Flat });
                         break;
                     case TipoOrden.EnviarDomicilioEfectivoCorreosCash:
-                        await _navigationService.Navigate<CorreosCashDetalleEnvioViewModel, CorreosCashDetalleSacarEfectivoDomicilioViewModelArgs>(
+                        await _navigationService.Navigate<CorreosCashDetalleSacarEfectivoDomicilioViewModel, CorreosCashDetalleSacarEfectivoDomicilioViewModelArgs>(
                             new CorreosCashDetalleSacarEfectivoDomicilioViewModelArgs { Operacion = operacion, Flat = InputParameter?.Flat });
                         break;
                     case TipoOrden.EnviarOficinaEfectivoCorreosCash:

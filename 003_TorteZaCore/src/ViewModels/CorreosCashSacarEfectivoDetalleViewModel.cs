@@ -258,7 +258,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Navigation failures are handled without showing a message to the user.
-                await HandleTalvotixError(ex, showMessage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

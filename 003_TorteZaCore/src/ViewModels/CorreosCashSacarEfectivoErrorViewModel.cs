@@ -110,7 +110,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         #endregion
@@ -136,7 +136,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
         private bool CanExecuteVolverAInicioCommand()

@@ -1,6 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.Response;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Models.Jaltatix;
@@ -67,7 +68,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showAlert: true, suffix: "Client Operation");
+                await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -145,7 +146,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showAlert: false, suffix: "Client Operation");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -207,7 +208,7 @@ namespace TorteZa.Core.ViewModels
                     UrlFirma = responseIniciar.UrlFirma
                 };
 
-                Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar, buttonText: GetLocalizedText("Continuar"), title: GetLocalizedText("Firma"));
+                Firma = FirmaIdentidadViewModel.GetInstance(operacionFirmaIniciar, textoFirmar: GetLocalizedText("Continuar"), titulo: GetLocalizedText("Firma"));
 
                 // Wires this view model's commands into the signature control so its buttons run
                 // the finish and resend logic here.
@@ -286,7 +287,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showAlert: false, suffix: "Client Operation");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -355,7 +356,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showAlert: false, suffix: "Client Operation");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -394,11 +395,11 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public override async Task<bool> OnCancelRequested()
         {
-            if (await RequestCancelConfirmationFromUser(GetLocalizedSharedText("WizardCancelMessage"), Title: GetLocalizedSharedText("WizardCancelTitle"),
-                ConfirmarCancelacionText: GetLocalizedSharedText("WizardCancelYes"), DeclinarCancelacionText: GetLocalizedSharedText("WizardCancelNo")))
+            if (await RequestCancelConfirmationFromUser(GetLocalizedSharedText("WizardCancelMessage"), title: GetLocalizedSharedText("WizardCancelTitle"),
+                okText: GetLocalizedSharedText("WizardCancelYes"), cancelText: GetLocalizedSharedText("WizardCancelNo")))
             {
                 await NotificarCancelacionFirma();
-                return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(closeTab: false));
+                return await _navigationService.ChangePresentation(new CloseWizardPresentationHint(animated: false));
             }
 
             return false;
@@ -474,11 +475,11 @@ namespace TorteZa.Core.ViewModels
 
             if (EsEnvioDomicilio)
             {
-                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.ClienteCorreosCashEnvioDomicilioFirmarOperacion, parametros).LogExceptions();
+                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarADomicilioFirma, parametros).LogExceptions();
             }
             else
             {
-                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.ClienteCorreosCashEnvioOficinaFirmarOperacion, parametros).LogExceptions();
+                _eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEnCorreosFirma, parametros).LogExceptions();
             }
         }
 

@@ -232,7 +232,7 @@ public class CorreosCashSacarEfectivoViewModel
             ResetCamposSeleccionarCuenta();
             RegistrarSeleccionarCuentaSacarEfectivoFlat();
             // The audit call is not awaited. LogExceptions is used so failures only get logged.
-            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCash_Iniciada).LogExceptions();
+            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEfectivoElecciónCuenta).LogExceptions();
 
         }
         catch (Exception ex)
@@ -539,7 +539,7 @@ public class CorreosCashSacarEfectivoViewModel
         {
             TipoRetiradaEnabled = TipoRetiradaExpanded = true;
             RegistrarSeleccionarDestinatarioSacarEfectivoFlat();
-            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCash_DatosSustituto).LogExceptions();
+            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEfectivoDestinatario).LogExceptions();
 
         }
         catch (Exception ex)
@@ -890,7 +890,7 @@ public class CorreosCashSacarEfectivoViewModel
                 GetLocalizedText("ComisionAplicada"),
                 ComisionDomicilio
             );
-            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCash_DireccionEnvio).LogExceptions();
+            Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarADomicilioDomicilio).LogExceptions();
             RegistrarSeleccionarDireccionDestinatarioDomicilioSacarEfectivoFlat();
         }
         catch (Exception ex)
@@ -1332,12 +1332,12 @@ public class CorreosCashSacarEfectivoViewModel
             if (EnvioDomicilioSeleccionado)
             {
                 RegistrarSeleccionarImporteDomicilioSacarEfectivoFlat();
-                eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCash_NuevoEnvioDomicilio).LogExceptions();
+                eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarADomicilioImporte).LogExceptions();
             }
             else
             {
                 RegistrarSeleccionarImporteOficinaSacarEfectivoFlat();
-                eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCash_NuevoEnvioOficina).LogExceptions();
+                eventoManager.RegistrarEvento(EventoAuditoriaEnum.CorreosCashSacarEnCorreosImporte).LogExceptions();
             }
             
         }

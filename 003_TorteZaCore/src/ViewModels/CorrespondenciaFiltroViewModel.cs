@@ -131,52 +131,52 @@ namespace TorteZa.Core.ViewModels
                         // key repeated in the stored list has no further effect. The ToList call
                         // forces the Select to run; without it the lazy query would never set
                         // IsEnabled.
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.CuentasCanceladas).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.TODAS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "AHORRO":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Ahorro).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.AHORRO).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "FONDOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Fondos).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.FONDOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "PLANES":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Planes).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.PLANES).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "VALORES":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Valores).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.VALORES).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "TARJETAS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Tarjetas).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.TARJETAS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "AHORROYFINANCIACION":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.AhorroYFinanciacion).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.AHORROYFINANCIACION).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "SEGUROSAHORRO":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.SegurosAhorro).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.SEGUROSAHORRO).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "CARTERA":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Cartera).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.CARTERA).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "RECIBOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Recibos).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.RECIBOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "CONTRATOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Contratos).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.CONTRATOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "EXTRACTOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Extractos).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.EXTRACTOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "INFORMACIONFISCAL":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.InformacionFiscal).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.INFORMACIONFISCAL).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "BANCADIGITAL":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.BancaDigital).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.BANCADIGITAL).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "CERTIFICADOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Certificados).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.CERTIFICADOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                     case "OTROSDOCUMENTOS":
-                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.Desconocida).Select(f => f.IsEnabled = true).ToList();
+                        FiltrosPorTipoDuplicado.Where(f => f.Agrupacion == AgrupacionCorrespondenciaEnumDto.OTROSDOCUMENTOS).Select(f => f.IsEnabled = true).ToList();
                         break;
                 }
             }
@@ -217,22 +217,22 @@ namespace TorteZa.Core.ViewModels
         {
             return new ObservableCollection<FilterCorrespondenciaTipoDuplicadoViewModel>
             {
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_cancel_order_inverse", Name = GetLocalizedText("CuentasCanceladas"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.CuentasCanceladas, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_saving", Name = GetLocalizedText("Ahorro"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Ahorro , ApplyFiltrosCommand = ApplyFiltrosCommand  },
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_investment_inverse", Name = GetLocalizedText("Fondos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Fondos, ApplyFiltrosCommand = ApplyFiltrosCommand },
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_saving_inverse", Name = GetLocalizedText("Planes"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Planes, ApplyFiltrosCommand = ApplyFiltrosCommand },
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_valores_inverse", Name = GetLocalizedText("Valores"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Valores, ApplyFiltrosCommand = ApplyFiltrosCommand },
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_tarjetas_inverse", Name = GetLocalizedText("Tarjetas"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Tarjetas, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_financiacion_inverse", Name = GetLocalizedText("Financiacion"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Financiacion, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_seguros_inverse", Name = GetLocalizedText("Seguros"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.SegurosAhorro, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_cartera_inverse", Name = GetLocalizedText("Cartera"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Cartera, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_recibos_inverse", Name = GetLocalizedText("Recibos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Recibos, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_contracts_inverse", Name = GetLocalizedText("Contratos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Contratos, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_invoice_inverse", Name = GetLocalizedText("Extractos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Extractos, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_informacionfiscal_inverse", Name = GetLocalizedText("Informacionfiscal"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.InformacionFiscal, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_certificados_inverse", Name = GetLocalizedText("Certificados"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Certificados, ApplyFiltrosCommand = ApplyFiltrosCommand },
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_banca_digital_inverse", Name = GetLocalizedText("BancaDigital"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.BancaDigital, ApplyFiltrosCommand = ApplyFiltrosCommand},
-                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_otros_inverse", Name = GetLocalizedText("Otros"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.Desconocida, ApplyFiltrosCommand = ApplyFiltrosCommand }
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_cancel_order_inverse", Name = GetLocalizedText("CuentasCanceladas"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.TODAS, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_saving", Name = GetLocalizedText("Ahorro"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.AHORRO , ApplyFiltrosCommand = ApplyFiltrosCommand  },
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_investment_inverse", Name = GetLocalizedText("Fondos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.FONDOS, ApplyFiltrosCommand = ApplyFiltrosCommand },
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_saving_inverse", Name = GetLocalizedText("Planes"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.PLANES, ApplyFiltrosCommand = ApplyFiltrosCommand },
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_valores_inverse", Name = GetLocalizedText("Valores"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.VALORES, ApplyFiltrosCommand = ApplyFiltrosCommand },
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_tarjetas_inverse", Name = GetLocalizedText("Tarjetas"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.TARJETAS, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_financiacion_inverse", Name = GetLocalizedText("Financiacion"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.AHORROYFINANCIACION, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_seguros_inverse", Name = GetLocalizedText("Seguros"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.SEGUROSAHORRO, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_cartera_inverse", Name = GetLocalizedText("Cartera"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.CARTERA, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_recibos_inverse", Name = GetLocalizedText("Recibos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.RECIBOS, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_contracts_inverse", Name = GetLocalizedText("Contratos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.CONTRATOS, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_invoice_inverse", Name = GetLocalizedText("Extractos"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.EXTRACTOS, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_informacionfiscal_inverse", Name = GetLocalizedText("Informacionfiscal"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.INFORMACIONFISCAL, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_certificados_inverse", Name = GetLocalizedText("Certificados"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.CERTIFICADOS, ApplyFiltrosCommand = ApplyFiltrosCommand },
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_banca_digital_inverse", Name = GetLocalizedText("BancaDigital"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.BANCADIGITAL, ApplyFiltrosCommand = ApplyFiltrosCommand},
+                new FilterCorrespondenciaTipoDuplicadoViewModel { IconFilter = "icon_otros_inverse", Name = GetLocalizedText("Otros"), IsEnabled = false, Agrupacion = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Correspondencia.AgrupacionCorrespondenciaEnumDto.OTROSDOCUMENTOS, ApplyFiltrosCommand = ApplyFiltrosCommand }
             };
         }
         #endregion

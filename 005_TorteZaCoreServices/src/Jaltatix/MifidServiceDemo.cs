@@ -107,7 +107,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             var response = new FinalizarFirmaDocumentosMifidResponse()
             {
-                EstadoFirma = EstadoFirmaMifid.Aceptado,
+                EstadoFirma = EstadoFirmaMifid.Aceptada,
                 Mensaje = "¡Hecho! Ha firmado operacion documentos mifid",
                 Rejected = false,
                 RejectedMessage = string.Empty,

@@ -93,7 +93,7 @@ namespace TorteZa.Core.Services.Jaltatix
             var response = new ComprobarEstadoFormularioResponse
             {
                 
-                EstadoFormulario = EstadoCuestionario.NoContestado,
+                EstadoFormulario = EstadoCuestionario.PendienteCumplimentar,
             };
 
             await PreExecute();
@@ -137,7 +137,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // clock at call time.
             var response = new FinalizarContratacionResponse
             {
-                EstadoFirma = EstadoFirmaContratacionSeguroVida.Validada,
+                EstadoFirma = EstadoFirmaContratacionSeguroVida.Aceptada,
                 Rejected = false,
                 RejectedMessage = string.Empty,
                 FechaEfecto = DateTime.Now
@@ -258,7 +258,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // effective date.
             var response = new FirmarCuestionarioSuscripcionFinalizarResponse
             {
-                EstadoFirma = EstadoFirmaCuestionarioSuscripcion.Validada,
+                EstadoFirma = EstadoFirmaCuestionarioSuscripcion.Aceptada,
                 Rejected = false,
                 RejectedMessage = string.Empty,
             };

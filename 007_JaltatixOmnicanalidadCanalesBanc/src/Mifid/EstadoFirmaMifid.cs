@@ -8,7 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Aceptada = 3,
-        Error = 4,
-        Aceptado
+        Error = 4
     }
 }

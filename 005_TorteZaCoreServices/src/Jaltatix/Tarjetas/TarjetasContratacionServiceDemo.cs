@@ -46,7 +46,7 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
                     IsFirmaUsuarioPendiente = true,
                 },
 
-                EstadoFirma = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion.EstadoFirmaContratacionTarjeta.Aceptada,
+                EstadoFirma = global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contratacion.EstadoFirmaContratacionTarjeta.Finalizada,
                 Mensaje = "La operación de contratación de tarjeta ha sido realizada satisfactoriamente",
                 Titulo = "Operación Aceptada Correctamente",
             };

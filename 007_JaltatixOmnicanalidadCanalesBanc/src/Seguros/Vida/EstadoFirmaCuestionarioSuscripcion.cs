@@ -11,7 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     Aceptada = 3,
 
-    Error = 4,
-    Validada
-    }
+    Error = 4
+  }
 }

@@ -8,9 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     CumplimentadoNoEmitible = 2,
 
-    Error = 3,
-    NoContestado
-    }
+    Error = 3
+  }
 
   /// <summary>
   /// Starts at 1; 0 matches no state.
@@ -23,9 +22,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Vida
 
     Aceptada = 3,
 
-    Error = 4,
-    Validada
-    }
+    Error = 4
+  }
 
   /// <summary>
   /// Each value is the number of months in the period, for example Trimestral = 3 and Anual = 12.

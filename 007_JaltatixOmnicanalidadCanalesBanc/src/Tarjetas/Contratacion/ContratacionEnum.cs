@@ -36,9 +36,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Contrataci
 
     Error = 2,
 
-    ErrorValidacion = 3,
-    Aceptada
-    }
+    ErrorValidacion = 3
+  }
 
   #endregion
 }

@@ -282,7 +282,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
 
                 var url = urlOpinator;
 
-                Navigate(this.Title, TipoAccion.WEB, url, string.Empty, false);
+                Navigate(this.Title, TipoAccion.InternalWeb, url, string.Empty, false);
 
             }
 
