@@ -98,7 +98,7 @@ public class ComparadorFondoSeleccionarViewModel : BaseViewModel<ComparadorFondo
             BancaPrivada = false,
             FondosCliente = true,
             Mifid = false,
-            OrigenLlamada = OrigenLlamadaGetFondos.BANCAMOVIL,
+            OrigenLlamada = OrigenLlamadaGetFondos.Comparador,
         };
 
         var resultado = await fondoManager.ObtenerFondos(peticion);

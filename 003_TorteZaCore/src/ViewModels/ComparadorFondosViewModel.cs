@@ -87,7 +87,7 @@ namespace TorteZa.Core.ViewModels
 				BancaPrivada = false,
 				FondosCliente = true,
 				Mifid = false,
-				OrigenLlamada = OrigenLlamadaGetFondos.Fondos
+				OrigenLlamada = OrigenLlamadaGetFondos.Comparador
 
 			};
 
@@ -1126,7 +1126,7 @@ namespace TorteZa.Core.ViewModels
 			TrackState(new AdobeAnalyticsService.DataLayerBuilder()
 				.WithSubsections("fondos", "comparador", "", "", "", "")
 				.WithProductType("fondos")
-				.WithProcessType(ProcessType: "operativa cliente")
+				.WithProcessType(processType: "operativa cliente")
 				.Build());
 		}
 
@@ -1135,7 +1135,7 @@ namespace TorteZa.Core.ViewModels
 			TrackState(new AdobeAnalyticsService.DataLayerBuilder()
 				.WithSubsections("fondos", "comparador", "", "", "", "")
 				.WithProductType("fondos")
-				.WithProcessType(ProcessType: "operativa cliente")
+				.WithProcessType(processType: "operativa cliente")
 				.WithEventCategory("comparador-fondos")
 				.WithEventAction("incluir")
 				.WithEvent("event37")
@@ -1147,7 +1147,7 @@ namespace TorteZa.Core.ViewModels
 			TrackState(new AdobeAnalyticsService.DataLayerBuilder()
 				.WithSubsections("fondos", "comparador", "", "", "", "")
 				.WithProductType("fondos")
-				.WithProcessType(ProcessType: "operativa cliente")
+				.WithProcessType(processType: "operativa cliente")
 				.WithEventCategory("comparador-fondos")
 				.WithEventAction("comparar")
 				.WithEventLabel(GetListaFondosAdobe())
@@ -1160,7 +1160,7 @@ namespace TorteZa.Core.ViewModels
 			TrackState(new AdobeAnalyticsService.DataLayerBuilder()
 				.WithSubsections("fondos", "comparador", "", "", "", "")
 				.WithProductType("fondos")
-				.WithProcessType(ProcessType: "operativa cliente")
+				.WithProcessType(processType: "operativa cliente")
 				.WithEventCategory("descargas")
 				.WithEventAction("unica")
 				.WithEventDetail("fondos")

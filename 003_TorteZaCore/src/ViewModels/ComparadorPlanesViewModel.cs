@@ -671,7 +671,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 6:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimoEjercicioComercializado)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimoEjercicio)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {
@@ -683,7 +683,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 7:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimosTresEjercicios)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.Ultimos3Ejercicios)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {
@@ -696,7 +696,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 8:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimosCincoEjercicios)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.Ultimos5Ejercicios)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {
@@ -706,7 +706,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 9:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimosDiezEjercicios)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.Ultimos10Ejercicios)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {
@@ -716,7 +716,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 10:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.UltimosQuinceEjercicios)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.Ultimos15Ejercicio)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {
@@ -726,7 +726,7 @@ namespace TorteZa.Core.ViewModels
                         break;
                     case 11:
                         rentabilidad = plan.RentabilidadTramos
-                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.RentabilidadEnInicioPlan)
+                            .Where(e => e.Tipo == TipoEjercicioResponseEnum.InicioPlan)
                             .FirstOrDefault();
                         if (rentabilidad is not null)
                         {

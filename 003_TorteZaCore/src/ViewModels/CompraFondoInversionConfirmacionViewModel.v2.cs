@@ -168,8 +168,8 @@ namespace TorteZa.Core.ViewModels
                 {
                     IdOperacion = InputParameter.IdOperacion,
                     Cuenta = InputParameter.CompraFondo.NumeroCuenta,
-                    TipoOperacion = TipoOperacionFondos.NuevaSuscripcion,
-                    Accion = TipoAccionFondo.SuscripcionFondo
+                    TipoOperacion = TipoOperacionFondos.Suscripción,
+                    Accion = TipoAccionFondo.Alta
                 };
 
                 var result = await _fondosManager.ObtenerJustificante(request);

@@ -92,7 +92,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, true, "Client Operation", descripcion: "");
             }
             finally
             {
@@ -186,7 +186,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // A failed download passes false to the error handler, so the customer stays on
                 // this screen.
-                await HandleTalvotixError(ex, false, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, false, "Client Operation", descripcion: "");
             }
             finally
             {
@@ -226,7 +226,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, false, "Client Operation", descripcion: "");
             }
         }
 
@@ -307,7 +307,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, false, "Client Operation", descripcion: "");
             }
             finally
             {

@@ -80,7 +80,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, true, "Client Operation", descripcion: "");
             }
             finally
             {
@@ -159,7 +159,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, false, "Client Operation", descripcion: "");
             }
             finally
             {
@@ -252,7 +252,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // A failure here is reported both to the customer and to analytics.
-                await HandleTalvotixError(ex, false, "Client Operation", traceIdViewModel: "");
+                await HandleTalvotixError(ex, false, "Client Operation", descripcion: "");
                 RegistrarFirmaErrorFlat(ex);
             }
         }
@@ -310,7 +310,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void RegistrarFlatFirma()
         {
-            DataLayerBuilder dataLayer = new DataLayerBuilder()
+            var dataLayer = new DataLayerBuilder()
                 .WithSubsections("fondos", "suscripcion", "3 firma", "", "", "")
                 .WithProductName(InputParameter?.Flat?.ProductName)
                 .WithProductType("fondos")
@@ -333,7 +333,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void RegistrarFirmaOKFlat()
         {
-            DataLayerBuilder dataLayer = new DataLayerBuilder()
+            var dataLayer = new DataLayerBuilder()
                 .WithSubsections("fondos", "suscripcion", "4 operacion ok", "", "", "")
                 .WithProductName(InputParameter?.Flat?.ProductName)
                 .WithProductType("fondos")
@@ -356,7 +356,7 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private void RegistrarFirmaErrorFlat(Exception ex)
         {
-            DataLayerBuilder dataLayer = new DataLayerBuilder()
+            var dataLayer = new DataLayerBuilder()
                 .WithPageContentType("error:" + DataLayerBuilder.GetErrorType(ex))
                 .WithSubsections("fondos", "suscripcion", "error", DataLayerBuilder.GetErrorMessage(ex), "", "")
                 .WithProductName(InputParameter?.Flat?.ProductName)

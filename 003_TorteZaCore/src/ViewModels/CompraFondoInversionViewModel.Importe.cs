@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using TorteZa.Core.Models;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 
 namespace TorteZa.Core.ViewModels
 {

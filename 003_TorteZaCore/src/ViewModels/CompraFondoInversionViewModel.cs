@@ -128,7 +128,7 @@ namespace TorteZa.Core.ViewModels
 
             // One request returns both the bank's funds and those of other managers; they are
             // split by EsFondoTalvotix in MappingFondosFamilias.
-            var result = await MvvmCross.Mvx.IoCProvider.Resolve<IFondosManager>().ObtenerFondos(new GetFondosRequest { BancaPrivada = false, FondosCliente = false, OrigenLlamada = OrigenLlamadaGetFondos.DetalleInversiones, Mifid = false });
+            var result = await MvvmCross.Mvx.IoCProvider.Resolve<IFondosManager>().ObtenerFondos(new GetFondosRequest { BancaPrivada = false, FondosCliente = false, OrigenLlamada = OrigenLlamadaGetFondos.CompraFondos, Mifid = false });
             this.result = result;
             if (result != null)
             {

@@ -66,7 +66,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Loads the current contract first; in the profile path LoadDataFromPerfilUsuario
                 // replaces it with the version matching the last acceptance.
-                var contrato = await Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>().ObtenerContratosCondicionesFamilias();
+                var contrato = await Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>().ObtenerContratosCondicionesFamilias(null);
                 contratoCondicionesFamilias = contrato;
 
                 // A missing InputParameter means this is not a first acceptance, so the button

@@ -182,9 +182,8 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 string titulo = Title;
-                // The survey opens as a web page using the current screen title, with the title
-                // bar hidden.
-                Navigate(titulo, TipoAccion.WEB, urlOpinator, showTitle: false);
+                // The survey opens as a web page using the current screen title.
+                Navigate(titulo, TipoAccion.InternalWeb, urlOpinator, isPdfBuzon: false);
             }
             catch (Exception ex)
             {

@@ -45,7 +45,7 @@ namespace TorteZa.Core.ViewModels
                 IsBusy = true;
                 // Only basic-profile users see the message returned by the server. Every other
                 // user gets the generic localized text.
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.PerfilBasico)
+                if (App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.ParticularSoloConsulta)
                 {
                     // The text comes from response.Mensaje on the signing screen and can be null
                     // or empty.

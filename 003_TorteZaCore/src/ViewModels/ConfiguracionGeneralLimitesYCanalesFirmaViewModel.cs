@@ -222,7 +222,7 @@ namespace TorteZa.Core.ViewModels
         {
             // Nothing is sent to the server unless the user confirms the cancel dialog.
             bool si = await _navigationService.ShowConfirmationDialogAsync(GetLocalizedSharedText("WizardCancelMessage"), GetLocalizedSharedText("WizardCancelTitle"),
-                GetLocalizedSharedText("WizardCancelYes"), GetLocalizedSharedText("WizardCancelNo"), alignmentMsg: TextMensajeAligment.Left);
+                GetLocalizedSharedText("WizardCancelYes"), GetLocalizedSharedText("WizardCancelNo"), textMensajeAligment: TextMensajeAligment.Left);
             if (si)
             {
                 // The backend is told only when an operation id exists. Without one there is

@@ -128,7 +128,7 @@ namespace TorteZa.Core.ViewModels
                 // blocked here.
                 if (result.ControlTotal == false && BancaTelefonica && result.BancaTelefonica == false)
                 {
-                    await NavigationService.ShowAlertDialogAsync(GetLocalizedText("MensajeBancaTelefonica"),
+                    await _navigationService.ShowAlertDialogAsync(GetLocalizedText("MensajeBancaTelefonica"),
                                  "Error Banca Telefónica", "Ok");
                     return;
                 }

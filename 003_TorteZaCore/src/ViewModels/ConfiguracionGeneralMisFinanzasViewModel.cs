@@ -119,7 +119,7 @@ namespace TorteZa.Core.ViewModels
                 if (Activado)
                 {
                     var dialogMessage = GetLocalizedText("AvisoDesactivacionNotificaciones");
-                    await NavigationService.ShowAlertDialogAsync(dialogMessage, "Aviso", GetLocalizedSharedText("Aceptar"));
+                    await _navigationService.ShowAlertDialogAsync(dialogMessage, "Aviso", GetLocalizedSharedText("Aceptar"));
 
                     await DesactivarMisFinanzas();
                     // This returns to the private home even when the user declines the
@@ -146,11 +146,11 @@ namespace TorteZa.Core.ViewModels
         {
             if (App.IsiOS())
             {
-                NavigationService.ChangePresentation(new RootViewPresentationHint(autoShowPrivateHome: false));
+                _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             else
             {
-                NavigationService.ChangePresentation(new RootViewPresentationHint(autoShowPrivateHome: false));
+                _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
         }
 
@@ -314,7 +314,7 @@ namespace TorteZa.Core.ViewModels
 
                 if (!App.Usuario.PfmLogado)
                 {
-                    await NavigationService.ShowAlertDialogAsync(
+                    await _navigationService.ShowAlertDialogAsync(
                         GetLocalizedSharedText("ErrorServicioNoDisponible"),
                         GetLocalizedSharedText("ErrorTitle"));
 
@@ -331,7 +331,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task DesactivarMisFinanzas()
         {
-            if (await NavigationService.ShowConfirmationCustomDialogAsync(
+            if (await _navigationService.ShowConfirmationCustomDialogAsync(
                           GetLocalizedText("DesactivarMisFinanzasPregunta"),
                           GetLocalizedText("DesactivarMisFinanzas"),
                           GetLocalizedSharedText("Si"), GetLocalizedSharedText("No"),

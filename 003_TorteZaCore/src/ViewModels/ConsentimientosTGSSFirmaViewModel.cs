@@ -135,7 +135,7 @@ namespace TorteZa.Core.ViewModels
             {
                 EstadoConsentimiento = (int?)InputParameter?.Consentimiento?.Estado ?? -1,
                 NombreCreador = App.Usuario.NombreCompleto,
-                TipoConsentimiento = InputParameter?.Consentimiento?.TipoConsentimiento ?? 0
+                TipoConsentimiento = (TipoConsentimiento)(InputParameter?.Consentimiento?.TipoConsentimiento ?? 0)
             };
 
 
@@ -187,9 +187,9 @@ namespace TorteZa.Core.ViewModels
 
                 var response = await _consentimientosManager.FinalizacionConsentimientos(IniciaFinalizarFirmaRequest);
 
-                // Only the Firmado state counts as success; any other returned state goes to the
+                // Only the Finalizada state counts as success; any other returned state goes to the
                 // error screen.
-                if (response.EstadoFirma == EstadoFirmaConsentimiento.Firmado)
+                if (response.EstadoFirma == EstadoFirmaConsentimiento.Finalizada)
                 {
                     //Borramos el fichero del dispositivo para que no quede huella
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();

@@ -77,7 +77,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     foreach (var item in consentimientosDisponibles.Consentimientos)
                     {
-                        if (item != null && (item.TipoConsentimiento == TipoConsentimiento.AltaTGSS))
+                        if (item != null && (item.TipoConsentimiento == (int)TipoConsentimiento.TGSS))
                         {
                             AuxConsentimiento = item;
                         }
@@ -85,14 +85,14 @@ namespace TorteZa.Core.ViewModels
                 }
             }
 
-            // The preselected option mirrors the stored state. A Pendiente state preselects
+            // The preselected option mirrors the stored state. A Sin_Responder state preselects
             // nothing, so the user has to choose first.
-            if (AuxConsentimiento?.Estado == EstadoConsentimiento.Autorizado)
+            if (AuxConsentimiento?.Estado == (int)EstadoConsentimiento.Aceptado)
             {
                 AutorizacionSeleccionado = true;
                 NoSeleccionado = false;
             }
-            else if (AuxConsentimiento?.Estado == EstadoConsentimiento.NoAutorizado)
+            else if (AuxConsentimiento?.Estado == (int)EstadoConsentimiento.Rechazado)
             {
                 AutorizacionSeleccionado = false;
                 NoSeleccionado = true;
@@ -152,11 +152,11 @@ namespace TorteZa.Core.ViewModels
                 {
                     // The choice is written onto the consent object that is then handed to the
                     // signing step, and the signing step sends this state to the server.
-                    AuxConsentimiento.Estado = EstadoConsentimiento.Autorizado;
+                    AuxConsentimiento.Estado = (int)EstadoConsentimiento.Aceptado;
                 }
                 else if (AutorizacionSeleccionado != null && AutorizacionSeleccionado == false)
                 {
-                    AuxConsentimiento.Estado = EstadoConsentimiento.NoAutorizado;
+                    AuxConsentimiento.Estado = (int)EstadoConsentimiento.Rechazado;
                 }
 
                 var argsFirma = new ConsentimientosTGSSFirmaViewModelArgs()
@@ -178,8 +178,8 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// Signing is allowed only when the choice would change the stored state. For example, if
-        /// the consent is Autorizado, choosing true keeps the button disabled and choosing false
-        /// enables it. From Pendiente, any choice enables it. Any other state never enables it.
+        /// the consent is Aceptado, choosing true keeps the button disabled and choosing false
+        /// enables it. From Sin_Responder, any choice enables it. Any other state never enables it.
         /// </summary>
         private bool CanExecuteFirmarCommand()
         {
@@ -190,11 +190,11 @@ namespace TorteZa.Core.ViewModels
 
             switch (AuxConsentimiento.Estado)
             {
-                case EstadoConsentimiento.Autorizado:
+                case (int)EstadoConsentimiento.Aceptado:
                     return !AutorizacionSeleccionado.Value;
-                case EstadoConsentimiento.NoAutorizado:
+                case (int)EstadoConsentimiento.Rechazado:
                     return AutorizacionSeleccionado.Value;
-                case EstadoConsentimiento.Pendiente:
+                case (int)EstadoConsentimiento.Sin_Responder:
                     return true;
                 default:
                     return false;

@@ -116,7 +116,7 @@ public class ConsultaTransferenciasDetalleViewModel : BaseViewModel<ConsultaTran
         var iTraspasosManager = MvvmCross.Mvx.IoCProvider.Resolve<ITraspasosManager>();
         // The movement type is upper-cased before comparison, so the case it arrives in does not
         // matter; a null TipoTransferencia throws here and ends in the catch of Initialize.
-        if (InputParameter.Movimiento.TipoTransferencia.ToUpper() == TipoTransferencia.Trasp.ToString())
+        if (InputParameter.Movimiento.TipoTransferencia.ToUpper() == TipoTransferencia.TRASPASO.ToString())
         {
             //Aqui ira si es un traspaso
             responseDetalleTraspaso = await iTraspasosManager.GetDetalleMovimientoTraspaso(new Guid(InputParameter.Movimiento.NumeroOperacion));
@@ -354,7 +354,7 @@ public class ConsultaTransferenciasDetalleViewModel : BaseViewModel<ConsultaTran
             // The movement type chooses the target form: own-account transfers open the
             // own-account screen, everything else the transfer screen, both prefilled with the
             // same fields.
-            if (InputParameter.Movimiento.TipoTransferencia.ToLower() == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoMovimiento.TipoTransferenia.ToString().ToLower())
+            if (InputParameter.Movimiento.TipoTransferencia.ToLower() == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoMovimiento.Traspaso.ToString().ToLower())
             {
                 TraspasosViewModelArgs traspasosViewModelArgs = new TraspasosViewModelArgs
                 {
@@ -451,13 +451,13 @@ public class ConsultaTransferenciasDetalleViewModel : BaseViewModel<ConsultaTran
         InputParameter.Flat.ProductName = InputParameter?.CuentaMovimiento?.Alias;
 
         // Compares in lower case; a null type gives "repetir transferencia".
-        InputParameter.Flat.ProcessName = InputParameter?.Movimiento?.TipoTransferencia?.ToLower() == TipoTransferencia.Trasp.ToString().ToLower() ?
+        InputParameter.Flat.ProcessName = InputParameter?.Movimiento?.TipoTransferencia?.ToLower() == TipoTransferencia.TRASPASO.ToString().ToLower() ?
         "repetir traspaso" : "repetir transferencia";
 
 
         TrackState(new DataLayerBuilder()
                 .WithSubsections(InputParameter.Flat.ProcessName,
-                subsection2: "1 seleccion cuenta")
+                sub2: "1 seleccion cuenta")
                 .WithProductType("cuentas")
                 .WithProductName(InputParameter?.Flat?.ProductName)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
@@ -474,7 +474,7 @@ public class ConsultaTransferenciasDetalleViewModel : BaseViewModel<ConsultaTran
     {
         TrackState(new DataLayerBuilder()
                 .WithSubsections(InputParameter?.Flat?.ProcessName,
-                subsection2: "2 seleccion movimiento a repetir")
+                sub2: "2 seleccion movimiento a repetir")
                 .WithProductType("cuentas")
                 .WithProductName(InputParameter?.Flat?.ProductName)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)

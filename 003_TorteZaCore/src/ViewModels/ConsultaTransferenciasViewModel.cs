@@ -273,8 +273,8 @@ namespace TorteZa.Core.ViewModels
                 GetMovimientosRequest request = new GetMovimientosRequest()
                 {
                     CuentasOrigen = new[] { CuentaSeleccionada.Iban.Trim().Replace(" ", "") },
-                    Estado = new[] { EstadoOperacionMovimiento.PAGADO },
-                    TipoMovimiento = TipoMovimientoDto.Enviado,
+                    Estado = new[] { EstadoOperacionMovimiento.Finalizada },
+                    TipoMovimiento = TipoMovimientoDto.Todo,
                     Page = countPages
 
                 };
@@ -589,10 +589,10 @@ namespace TorteZa.Core.ViewModels
             try
             {
 
-                // A transfer still queued (encolado) opens the cancellation screen, which receives
+                // A standard transfer marked Anulacion opens the cancellation screen, which receives
                 // only its operation number. Every other movement opens the detail screen with the
                 // movement, the account and the Flat.
-                if (MovimientoSeleccionado.TipoOperacionMovimiento == TipoOperacionMovimiento.TRANSFERENCIA && MovimientoSeleccionado.TipoTransferencia == TipoMovimiento.encolado.ToString())
+                if (MovimientoSeleccionado.TipoOperacionMovimiento == TipoOperacionMovimiento.Anulacion && MovimientoSeleccionado.TipoTransferencia == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoMovimiento.TransferenciaSepa.ToString())
                 {
                     ConsultaTransferenciasDetalleAnularViewModelArgs mm = new ConsultaTransferenciasDetalleAnularViewModelArgs() {
                         NumeroOperacion = MovimientoSeleccionado.NumeroOperacion                        
@@ -679,8 +679,8 @@ namespace TorteZa.Core.ViewModels
                 GetMovimientosRequest request = new GetMovimientosRequest()
                 {
                     CuentasOrigen = new[] { CuentaSeleccionada.Iban.Trim().Replace(" ", "") },
-                    Estado = new[] { EstadoOperacionMovimiento.PAGADO },
-                    TipoMovimiento = TipoMovimientoDto.Enviado,
+                    Estado = new[] { EstadoOperacionMovimiento.Finalizada },
+                    TipoMovimiento = TipoMovimientoDto.Todo,
                     Page = ++countPages
                 };
                 getMovimientosResponse = await _transferenciasManager.GetMovimientos(request);

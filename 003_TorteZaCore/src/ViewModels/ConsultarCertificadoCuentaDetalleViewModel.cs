@@ -80,7 +80,7 @@ namespace TorteZa.Core.ViewModels
                 Estado = GetDescripcionEstado(operacion.Estado);
                 TipoCertificado = operacion?.TipoCertificado.ToString();
                 CuentaCertificado = operacion?.Cuenta;
-                EsCertificadoSaldo = (operacion?.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.CertificadoSaldo);
+                EsCertificadoSaldo = (operacion?.TipoCertificado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TipoCertificadoEnum.Saldo);
                 var auxList = new List<Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.TitularDetalle>();
                 // Each party is copied into a TitularDetalle so the list can be split by role and
                 // passed on to the signing screen unchanged.

@@ -118,7 +118,7 @@ public class ConsultarCertificadoCuentaFiltroViewModel : BaseReturnableWizardVie
         var TiposCertificados = new Dictionary<int, string>();
 
         if (App.IsAndroid())
-            TiposCertificados.Add(-1, GetLocalizedText(nameof(TipoCertificadoHint)));
+            TiposCertificados.Add(-1, GetLocalizedText("TipoCertificadoHint"));
 
         if (tiposCertificado != null && tiposCertificado.Any())
         {

@@ -266,7 +266,7 @@ namespace TorteZa.Core.ViewModels
                         EstadoStr = GetDescripcionEstado(certificado.Estado),
                         IdCertificado = certificado.IdCertificado,
                         TipoCertificado = certificado.TipoCertificado,                        
-                        DescargarVisible = certificado.Estado == EstadosOperacionCertificadosDto.Finalizado,
+                        DescargarVisible = certificado.Estado == EstadosOperacionCertificadosDto.Finalizada,
                         DescargarCommand = DescargarCommand,
 						DescargarTitle = GetLocalizedText("Descargar"),
 						VerDetalleCommand = VerDetalleCommand,
@@ -287,13 +287,13 @@ namespace TorteZa.Core.ViewModels
             string descripcion = string.Empty;
             switch (estado)
             {
-				case EstadosOperacionCertificadosDto.Eliminado:
+				case EstadosOperacionCertificadosDto.Eliminada:
                     descripcion = "Eliminada";
                     break;
                 case EstadosOperacionCertificadosDto.Error:
                     descripcion = "Error";
                     break;
-                case EstadosOperacionCertificadosDto.Finalizado:
+                case EstadosOperacionCertificadosDto.Finalizada:
                     descripcion = "Finalizada";
                     break;
                 case EstadosOperacionCertificadosDto.FirmaCancelada:
@@ -302,10 +302,10 @@ namespace TorteZa.Core.ViewModels
                 case EstadosOperacionCertificadosDto.FirmaPendiente:
                     descripcion = "Firma Pendiente";
                     break;
-                case EstadosOperacionCertificadosDto.Iniciado:
+                case EstadosOperacionCertificadosDto.Iniciada:
                     descripcion = "Iniciada";
                     break;
-                case EstadosOperacionCertificadosDto.NoAutorizado:
+                case EstadosOperacionCertificadosDto.NoAutorizada:
                     descripcion = "No Autorizada";
                     break;
                 case EstadosOperacionCertificadosDto.Procesando:

@@ -9,6 +9,7 @@ using TorteZa.Core.JaltatixManagers;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Models.Jaltatix;
 using Microsoft.Extensions.Logging;
+using TorteZa.Core.Presenters;
 using FirmaConstants = TorteZa.Core.Models.Jaltatix.Firma.FirmaConstants;
 
 namespace TorteZa.Core.ViewModels;
@@ -179,8 +180,8 @@ public class ConsultarDatosFirmaViewModel : BaseReturnableWizardViewModel<Consul
         var firmaOk =
             await _tarjetasOperatoriaManager.FinalizarConsultarCvv(operacionFirmaFinalizar.ToServiceRequest());
 
-        // Only FirmaOk reveals data. Any other EstadoFirma goes to the error screen.
-        if (firmaOk.EstadoFirma == EstadoFirmaTarjeta.FirmaOk)
+        // Only Firmada reveals data. Any other EstadoFirma goes to the error screen.
+        if (firmaOk.EstadoFirma == EstadoFirmaTarjeta.Firmada)
         {
             // The expiry date comes from the card passed into the wizard, and only the CVV comes
             // from the finalize response.

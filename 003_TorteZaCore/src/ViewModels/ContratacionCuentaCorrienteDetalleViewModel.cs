@@ -48,7 +48,7 @@ public class ContratacionCuentaCorrienteDetalleViewModel : BaseReturnableWizardV
             SimularAltaCuentaResponse simularResult = await _altaCuentasManager.SimularAltaCuenta(new SimularAltaCuentaRequest()
             {
                 NombreCreador = App.Usuario.NombreCorto,
-                TipoCuenta = TipoCuentaGeneral.PlazoFijo
+                TipoCuenta = TipoCuentaGeneral.CuentaCorriente
             });
 
             this.simulacion = simularResult;

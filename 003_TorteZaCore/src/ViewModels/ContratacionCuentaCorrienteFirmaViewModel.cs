@@ -186,9 +186,9 @@ public class ContratacionCuentaCorrienteFirmaViewModel : BaseReturnableWizardVie
 
             FinalizarAltaCuentaResponse finalizarResult = await _altaCuentasManager.FinalizarFirmaAlta(request);
 
-            // Only the Correct state leads to confirmation; any other state is logged with the
+            // Only the ACEPTADO state leads to confirmation; any other state is logged with the
             // server message and shows the error screen.
-            if (finalizarResult.EstadoFirma == EstadoFirma.Correct)
+            if (finalizarResult.EstadoFirma == EstadoFirma.ACEPTADO)
             {
                 await _navigationService.Navigate<ContratacionCuentaCorrienteConfirmacionViewModel, ContratacionCuentaCorrienteConfirmacionViewModelArgs>(new ContratacionCuentaCorrienteConfirmacionViewModelArgs()
                 {

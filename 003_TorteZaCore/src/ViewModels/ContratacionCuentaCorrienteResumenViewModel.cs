@@ -70,7 +70,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // A failure while initialising logs the user out, unlike the document commands,
                 // which only report the error.
-                await HandleTalvotixError(ex, logout: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 // Any failure loading parameters or the image logs the user out.
-                await HandleTalvotixError(ex, logout: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -82,7 +82,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task SetParametros()
         {
-            var parametros = await Mvx.IoCProvider.Resolve<IAltaCuentasManager>().ObtenerParametrizacionCuenta(TipoCuentaGeneral.Corriente);
+            var parametros = await Mvx.IoCProvider.Resolve<IAltaCuentasManager>().ObtenerParametrizacionCuenta(TipoCuentaGeneral.CuentaCorriente);
             // Each key is optional. A missing one leaves the property at its default (0 for the
             // ages, null for the texts).
             if (parametros.LinkInformacionCuenta.TryGetValue("EdadMinimaCuentaCorriente", out var valueEdadMinima))
@@ -189,7 +189,7 @@ namespace TorteZa.Core.ViewModels
                 // The last path segment is the file name. For example, ".../docs/info.pdf" with a
                 // date of 5 March 2024 opens as "05032024_info.pdf".
                 string fileName = url.Segments[url.Segments.Count() - 1];
-                await Mvx.IoCProvider.Resolve<IDocumentManager>().OpenPdf(url.ToString(), (DateTime.Now.ToString("ddMMyyyy") + "_" + fileName));
+                await Mvx.IoCProvider.Resolve<IDocumentManager>().OpenPdf(url.ToString(), (DateTime.Now.ToString("ddMMyyyy") + "_" + fileName), "");
             }
             catch (Exception ex)
             {

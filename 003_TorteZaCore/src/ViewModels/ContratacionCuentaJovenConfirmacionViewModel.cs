@@ -75,7 +75,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, logout: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

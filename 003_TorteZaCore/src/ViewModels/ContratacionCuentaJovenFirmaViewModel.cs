@@ -187,9 +187,9 @@ namespace TorteZa.Core.ViewModels
                 };
 
                 var finalizarFirmaResponse = await _altaCuentasManager.FinalizarFirmaAlta(request);
-                // Only a Tramitada signature counts as success; any other state, including pending
+                // Only an ACEPTADO signature counts as success; any other state, including pending
                 // ones, goes to the error screen.
-                if (finalizarFirmaResponse.EstadoFirma == EstadoFirma.Tramitada)
+                if (finalizarFirmaResponse.EstadoFirma == EstadoFirma.ACEPTADO)
                 {
                     var args = new ContratacionCuentaJovenConfirmacionViewModelArgs()
                     {

@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (System.Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
             finally
             {
@@ -113,7 +113,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 catch (System.Exception ex)
                 {
-                    await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                    await HandleTalvotixError(ex, false, "Client Operation");
                 }
             }
             finally
@@ -150,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
         }
 
@@ -182,7 +182,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
         }
 

@@ -91,7 +91,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, true, "Client Operation");
             }
             finally
             {
@@ -170,7 +170,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, MetricsConstants.Values.CategoryClientOperation);
+                await HandleTalvotixError(ex, false, "Client Operation");
             }
         }
 

@@ -85,7 +85,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Goes back to the root view with clearBackStack set to false, so the back stack
                 // is not cleared.
-                await this._navigationService.ChangePresentation(new RootViewPresentationHint(clearBackStack: false));
+                await this._navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {

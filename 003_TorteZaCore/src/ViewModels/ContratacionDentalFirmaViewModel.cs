@@ -70,7 +70,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isMandatoryRefresh: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -151,7 +151,7 @@ namespace TorteZa.Core.ViewModels
             var request = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion.IniciarOperacionSeguroDentalRequest
             {
                 IdOperacion = InputParameter.DatosSeguroDental.IdOperacionFirma,
-                DatosEnvio = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.DatosEnvioSeguroDental
+                DatosEnvio = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Contratacion.DatosEnvioSeguroDental
                 {
                     CodigoPostal = InputParameter.DatosSeguroDental.CodigoPostal,
                     TipoVia = InputParameter.DatosSeguroDental.TipoVia,
@@ -232,7 +232,7 @@ namespace TorteZa.Core.ViewModels
 
 
         /// <summary>
-        /// Finishes the signed operation; only the FirmaCorrecta state leads to confirmation, every
+        /// Finishes the signed operation; only the TodasFirmas state leads to confirmation, every
         /// other state to the error screen.
         /// </summary>
         public async Task OnFinalizarFirmarOk(OperacionFirmaFinalizar operacionFirmaFinalizar)
@@ -254,7 +254,7 @@ namespace TorteZa.Core.ViewModels
                 };
 
                 var responseFinalizar = await segurosDentalAppManager.FinalizarSeguroDental(request);
-                if (responseFinalizar.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.EstadoFirmaSeguroDental.FirmaCorrecta)
+                if (responseFinalizar.EstadoFirma == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.EstadoFirmaSeguroDental.TodasFirmas)
                 {
                     var args = new ContratacionDentalConfirmacionViewModelArgs()
                     {

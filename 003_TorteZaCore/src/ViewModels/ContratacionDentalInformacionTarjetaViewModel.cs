@@ -69,7 +69,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isMandatoryRefresh: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

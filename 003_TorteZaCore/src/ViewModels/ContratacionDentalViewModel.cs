@@ -586,7 +586,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors here come from loading master data, address or accounts. The busy flag is
                 // still reset in finally.
-                await HandleTalvotixError(ex, isAsyncCommand: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {
@@ -618,7 +618,7 @@ namespace TorteZa.Core.ViewModels
             // Matched by province name, not code. An unmatched name yields a default pair with a
             // null Key.
             ProvinciaSeleccionada = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
-            Poblacion = infoDomicilio.Municipio;
+            Poblacion = infoDomicilio.Localidad;
         }
 
         private async Task LoadTiposViasProvincias()

@@ -242,7 +242,7 @@ namespace TorteZa.Core.ViewModels
                     CodigoPostal = InputParameter.DatosSeguroHogar.DomicilioCodigoPostal,
                     DatosUbicacion = InputParameter.DatosSeguroHogar.DatosUbicacionSeleccionado,
                     Provincia = InputParameter.DatosSeguroHogar.DomicilioProvincia,
-                    TipoVia = new TipoVia()
+                    TipoVia = new()
                     {
                         Codigo = InputParameter.DatosSeguroHogar.DomicilioTipoViaCodigo,
                         Descripcion = InputParameter.DatosSeguroHogar.DomicilioTipoViaDescripcion,
@@ -271,7 +271,7 @@ namespace TorteZa.Core.ViewModels
             // Otherwise DatosPerros stays null.
             if ((InputParameter?.DatosSeguroHogar?.GarantiasRespCivilPerrosPeligrososCapitalAsegurado.HasValue) == true)
             {
-                if (InputParameter?.DatosSeguroHogar.GarantiasRespCivilPerrosPeligrososCapitalAsegurado.Value.Key != -1)
+                if (InputParameter?.DatosSeguroHogar.GarantiasRespCivilPerrosPeligrososCapitalAsegurado.Value.Key != ResponsabilidadCivilPerros.Indefinido)
                 {
                     opcionales = new CoberturaDatosPerrosDto
                     {

@@ -607,7 +607,7 @@ namespace TorteZa.Core.ViewModels
                 .WithProcessName("contratacion seguro de hogar")
                 .WithProcessOrigin(_flat?.ProcessOrigin)
                 .WithTransactionID(_flat?.TransactionId)
-                .WithEvent(DataLayerEvent.EVENT1, _flat?.TransactionId)
+                .WithEvent(1, _flat?.TransactionId)
                 .Build());
         }
         #endregion        

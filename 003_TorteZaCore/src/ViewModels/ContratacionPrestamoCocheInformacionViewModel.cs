@@ -69,7 +69,7 @@ namespace TorteZa.Core.ViewModels
                 var url = await manager.ObtenerRecurso("BancaWeb.Url.Base");
                 // The URL is only read from the resource after the await, so a failed lookup
                 // throws into the catch before any navigation happens.
-                base.Navigate(string.Empty, TipoAccion.GoToBancaWeb, url.Recurso, string.Empty);
+                base.Navigate(string.Empty, TipoAccion.ExternalWeb, url.Recurso, string.Empty);
                 await _navigationService.ChangePresentation(new RootViewPresentationHint(true));
             }
             catch (Exception ex)

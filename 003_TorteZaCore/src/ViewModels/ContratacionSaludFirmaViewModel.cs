@@ -101,8 +101,8 @@ namespace TorteZa.Core.ViewModels
                     Token = ex.OperacionFirmaFinalizar.FirmaToken
                 };
                 await Firma.OnFinalizarFirmarError(
-                    onFinalizarFirma: async () => { await _segurosSaludAppManager.FinalizarSeguroSalud(request); },
-                    titleScreen: Title
+                    operacion: async () => { await _segurosSaludAppManager.FinalizarSeguroSalud(request); },
+                    pageTitle: Title
                     );
             }
             catch (Exception ex)

@@ -142,7 +142,7 @@ namespace TorteZa.Core.ViewModels
             // Unlike the street type, the province is matched by its name (Value), not its code.
             // With no match, the key is null.
             ProvinciaSeleccionada = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
-            Poblacion = infoDomicilio.Municipio;
+            Poblacion = infoDomicilio.Localidad;
         }
 
         private async Task LoadTiposViasProvincias()

@@ -650,6 +650,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         BizumGestionarPerfilViewModel,
         CargarHomeBizum,
         DocumentoDescargado,
-        CuentasDescargaDocumento
+        CuentasDescargaDocumento,
+        ModificarMisFinanzas
     }
 }

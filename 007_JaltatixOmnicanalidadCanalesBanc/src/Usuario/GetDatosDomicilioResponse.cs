@@ -12,5 +12,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
         public string Provincia { get; set; }
         public string Pais { get; set; }
         public string TipoVia { get; set; }
+        public int? Numero { get; set; }
+        public string Portal { get; set; }
+        public string Escalera { get; set; }
+        public string Piso { get; set; }
+        public string Puerta { get; set; }
     }
 }

@@ -27,6 +27,10 @@ namespace MvvmCross.Navigation
         public virtual Task<bool> Navigate(Type viewModelType, IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default)
             => Show(ViewModelLoader.LoadViewModel(viewModelType), presentationBundle, cancellationToken);
 
+        public virtual Task<bool> Navigate<TParameter>(Type viewModelType, TParameter param, IMvxBundle presentationBundle = null,
+            CancellationToken cancellationToken = default)
+            => Show(ViewModelLoader.LoadViewModel(viewModelType, param), presentationBundle, cancellationToken);
+
         public virtual Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default)
             where TViewModel : IMvxViewModel
             => Navigate(typeof(TViewModel), presentationBundle, cancellationToken);

@@ -156,7 +156,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			{
 				// Errors go to a dialog rather than a snackbar, and IsBusyDocumento is cleared in
 				// finally either way.
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
 			finally
 			{
@@ -205,7 +205,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
         }
 
@@ -253,7 +253,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}		
         }
 

@@ -158,7 +158,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			{
 				// Errors go to a dialog rather than a snackbar, and IsBusyDocumento is cleared in
 				// finally either way.
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
 			finally
 			{
@@ -207,7 +207,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}
         }
 
@@ -256,7 +256,7 @@ namespace TorteZa.Core.ViewModels.Consentimientos
 			}
 			catch (Exception ex)
 			{
-				await this.HandleTalvotixError(ex, snackbarMode: false);
+				await this.HandleTalvotixError(ex, navigateBack: false);
 			}		
         }
 
