@@ -323,7 +323,8 @@ namespace TorteZa.Core.Models {
         NotEnabled,
         Touchidfiles,
         Failed,
-        Disabled
+        Disabled,
+        unsopported
     }
 
     /// <summary>

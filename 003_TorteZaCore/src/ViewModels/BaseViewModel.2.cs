@@ -75,6 +75,10 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public virtual bool WelremexClearPosition { get; set; } = true;
         /// <summary>
+        /// Whether the screen's analytics data includes private user information
+        /// </summary>
+        public virtual bool IsUseOfPrivateInformationForAnalytics => false;
+        /// <summary>
         /// Adobe Analytics
         /// </summary>
         protected readonly IAdobeAnalyticsManager _adobeAnalyticsManager;

@@ -466,8 +466,4 @@ namespace TorteZa.Core.ViewModels
             return FondoSeleccionado != null;
         }
     }
-
-    public class TraspasarFondoExternoInversionBuscadorViewModelArgs : BaseViewModelArgs
-    {
-    }
 }

@@ -205,7 +205,7 @@ namespace TorteZa.Core.ViewModels
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 FinalizarTraspasoExternoFondoResponse response = await _fondosManager.FinalizarTraspasoExternoFondo(request);
-                if (response.EstadoFirma == EstadoFirmaFondos.OperativaCorrecta)
+                if (response.EstadoFirma == EstadoFirmaFondos.Aceptada)
                 {
                     FirmaOkTraspasoExternoAdobe();
                     // Private data is deleted only after a successful transfer, before opening the

@@ -14,7 +14,6 @@ using MvvmCross.ViewModels;
 using MvvmCross.Plugin.Messenger;
 using Microsoft.Maui.Storage;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
-using LogPerfomance = TorteZa.Core.Services.LogAplicacionPerfomance.LogPerfomance;
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>

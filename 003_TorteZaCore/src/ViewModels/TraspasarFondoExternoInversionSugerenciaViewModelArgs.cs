@@ -6,7 +6,6 @@ using TorteZa.Core.Services;
 using MvvmCross.Commands;
 using MvvmCross.Logging;
 using MvvmCross.Navigation;
-using LogPerfomance = TorteZa.Core.Services.LogAplicacionPerfomance.LogPerfomance;
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>

@@ -188,7 +188,7 @@ namespace TorteZa.Core.ViewModels
             {
                 BancaPrivada = false,
                 FondosCliente = false,
-                OrigenLlamada = OrigenLlamadaGetFondos.TraspasoInicial,
+                OrigenLlamada = OrigenLlamadaGetFondos.TrapasoFondos,
                 Mifid = false,
             };
 

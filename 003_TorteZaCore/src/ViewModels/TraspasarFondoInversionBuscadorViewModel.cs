@@ -9,9 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static TorteZa.Core.ViewModels.TraspasarAltaPlanPensionesViewModel;
 using static TorteZa.Core.ViewModels.TraspasarFondoInversionViewModel;
-using static Jaltatix.Omnicanalidad.Canal.Tecnologia.Proveedores.Services.Datagate.V2.ClienteDatagateService;
 
 namespace TorteZa.Core.ViewModels
 {

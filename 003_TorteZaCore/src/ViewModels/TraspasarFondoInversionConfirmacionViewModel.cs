@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     IdOperacion = InputParameter.IdOperacion,
                     Cuenta = InputParameter.Traspaso.CuentaNumero,
-                    TipoOperacion = TipoOperacionFondos.TraspasarRescatar,
+                    TipoOperacion = TipoOperacionFondos.Traspaso,
                     Accion = TipoAccionFondo.Traspaso
                 };
 

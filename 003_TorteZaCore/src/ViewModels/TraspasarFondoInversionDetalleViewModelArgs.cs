@@ -4,8 +4,6 @@ using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using MvvmCross;
 using System;
-using static TorteZa.Core.Constants.ModalButtonsAction;
-using static Jaltatix.Omnicanalidad.Canal.Tecnologia.Proveedores.Services.Datagate.V2.ClienteDatagateService;
 
 namespace TorteZa.Core.ViewModels
 {

@@ -518,8 +518,8 @@ namespace TorteZa.Core.ViewModels
             // Unknown or missing transfer types show as null rather than a label.
             TipoTraspaso = InputParameter?.Traspaso?.TipoTraspaso switch
             {
-                TipoTraspasoExterno.TraspasoParcial => GetLocalizedText("TraspasoParcial"),
-                TipoTraspasoExterno.TraspasoTotal => GetLocalizedText("TraspasoTotal"),
+                TipoTraspasoExterno.Parcial => GetLocalizedText("TraspasoParcial"),
+                TipoTraspasoExterno.Total => GetLocalizedText("TraspasoTotal"),
                 _ => null
             };
 

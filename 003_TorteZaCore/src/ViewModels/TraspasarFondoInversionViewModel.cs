@@ -129,7 +129,7 @@ namespace TorteZa.Core.ViewModels
         {
             var _posicionGlobalManager = MvvmCross.Mvx.IoCProvider.Resolve<IPosicionGlobalManager>();
 
-            var mis_productos_filter = await _posicionGlobalManager.ObtenerProductosPorTipo(tipos: new string[] { "Inversion_FONDOS" });
+            var mis_productos_filter = await _posicionGlobalManager.ObtenerProductosPorTipo(tiposProducto: new string[] { "Inversion_FONDOS" });
 
             if (mis_productos_filter != null &&
                 mis_productos_filter.Inversion != null &&
@@ -1339,7 +1339,7 @@ namespace TorteZa.Core.ViewModels
                         DocumentosDestino = MappingDocumentos(resultFondoTraspuesto.DocumentosExtraFondoDestino),
 
                         #region avisos
-                        TipoTraspaso = TotalSeleccionado ? TipoTraspasoExterno.CambioGestoraFondo : TipoTraspasoExterno.Generico,
+                        TipoTraspaso = TotalSeleccionado ? TipoTraspasoExterno.Total : TipoTraspasoExterno.Parcial,
                         AvisoMifid = string.Join("\n", resultFondoTraspuesto.AvisoMifid.Parrafos),
                         #endregion avisos
 
@@ -1353,7 +1353,7 @@ namespace TorteZa.Core.ViewModels
                     await _navigationService.ShowConfirmationDialogAsync(
                             resultFondoTraspuesto?.InfoError?.Mensajes?.ElementAt(0),
                             title: GetLocalizedText("TituloError"),
-                            acceptText: GetLocalizedText("VolverOperativa")
+                            okText: GetLocalizedText("VolverOperativa")
                         );
                 }
                 #endregion traspasar fondo

@@ -164,7 +164,7 @@ namespace TorteZa.Core.ViewModels
                 var estado = response.EstadoFirma;
                 // Only the signed state counts as success. Any other state goes to the error
                 // screen.
-                if (estado == JaltatixContractPlanes.EstadoFirmaPlanEnum.EstadoFirmaFirmado)
+                if (estado == JaltatixContractPlanes.EstadoFirmaPlanEnum.OK)
                 {
                     // Private data is deleted only after a confirmed signature, before the app
                     // moves on.

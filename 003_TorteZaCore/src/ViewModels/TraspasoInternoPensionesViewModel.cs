@@ -8,7 +8,6 @@ using TorteZa.Core.Helpers;
 using TorteZa.Core.Services;
 using MvvmCross.Logging;
 using TorteZa.Core.JaltatixManagers;
-using static TorteZa.Core.JaltatixManagers.PosicionGlobalManager;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -840,7 +839,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task LoadCuentaPadre()
         {
-            GetProductosPorTipoResponse response = await Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo("Inversion_PLANES_PENSION");
+            ProductosPosicionGlobal response = await Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo("Inversion_PLANES_PENSION");
             CuentasPlanPensiones = MappintCuentasPlanPensiones(response.Inversion.PlanesPension);
             if (CuentasPlanPensiones != null && CuentasPlanPensiones.Any())
             {

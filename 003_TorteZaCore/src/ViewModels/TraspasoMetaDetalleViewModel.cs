@@ -49,7 +49,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (System.Exception ex)
             {
-                await HandleTalvotixError(ex, isFatal: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

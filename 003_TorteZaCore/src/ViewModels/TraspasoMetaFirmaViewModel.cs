@@ -213,7 +213,7 @@ public class TraspasoMetaFirmaViewModel : BaseReturnableWizardViewModel<Traspaso
 
             var response = await manager.FinalizarTraspasoEntreMetas(request);
 
-            if (response.EstadoFirma == EstadoFirmaTraspasoEntreMetas.Confirmada)
+            if (response.EstadoFirma == EstadoFirmaTraspasoEntreMetas.Aceptada)
             {
                 // Private data is cleared only after a confirmed transfer, and before navigating
                 // away.

@@ -7,7 +7,7 @@ using System;
 
 
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
 namespace TorteZa.Core.ViewModels;
 
 #region [ Args ]

@@ -7,7 +7,7 @@ using MvvmCross;
 using MvvmCross.Commands;
 using System;
 using System.Threading.Tasks;
-using static Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 
 namespace TorteZa.Core.ViewModels
 {

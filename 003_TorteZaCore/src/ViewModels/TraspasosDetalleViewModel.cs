@@ -1,3 +1,5 @@
+using ReglasOperatividadCliente = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente;
+using Usuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Traspasos;
 using TorteZa.Core.JaltatixManagers;
@@ -118,7 +120,7 @@ namespace TorteZa.Core.ViewModels
                 var operativasManager = Mvx.IoCProvider.Resolve<IOperativasManager>();
                 FirmaPendienteVisible = (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.BevConClave ||
                     App.Usuario.TipoUsuario == Usuario.TipoDeLogin.EmpresasConClave) 
-                    && operativasManager.ReglaPermitada(ReglasOperatividadCliente.TipoOperativa.TRASPASOS_FIRMAPENDIENTE);
+                    && operativasManager.ReglaPermitada(ReglasOperatividadCliente.TipoOperativa.Firmar_DejarOperacionPendiente);
             }
             catch (Exception exp)
             {

@@ -1,3 +1,4 @@
+using Usuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using MvvmCross.Commands;
 using System;

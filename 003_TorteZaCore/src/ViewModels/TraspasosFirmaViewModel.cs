@@ -4,7 +4,6 @@ using TorteZa.Core.Models.Jaltatix;
 using TorteZa.Core.Models.Jaltatix.Firma;
 using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
-using AdobeAnalyticsService = TorteZa.Core.Services.AdobeAnalyticsService;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using System;
@@ -240,7 +239,7 @@ namespace TorteZa.Core.ViewModels
             if (await _navigationService.ShowConfirmationDialogAsync(
                         GetLocalizedSharedText("WizardCancelMessage"), GetLocalizedSharedText("WizardCancelTitle"),
                         GetLocalizedSharedText("WizardCancelYes"), GetLocalizedSharedText("WizardCancelNo"),
-                        buttonLeftStyle: ConfirmationButtonStyle.Azul, buttonRightStyle: ConfirmationButtonStyle.Blanco))
+                        okButtonStyle: ConfirmationButtonStyle.Azul, cancelButtonStyle: ConfirmationButtonStyle.Blanco))
             {
                 // The server is told about the cancellation only if a signing operation exists.
                 // Any failure while closing it is swallowed, so the wizard closes either way.

@@ -441,7 +441,7 @@ namespace TorteZa.Core.ViewModels
                     catch { }
                 }
 
-                return await _navigationService.ChangePresentation(new RootViewPresentationHint(show: false));
+                return await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
 
             return false;

@@ -153,7 +153,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Own current accounts are wrapped in the "CuentaDestino" text; any other
                 // destination shows its bare name.
-                NombreProductoDestino = InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CuentaCorrientePropia ?
+                NombreProductoDestino = InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA ?
                     string.Format(GetLocalizedText("CuentaDestino"), InputParameter?.ProductoDestino?.Nombre)
                     : InputParameter?.ProductoDestino?.Nombre;
                 NumeroProductoDestino = StringToShortOfuscadoTarjetaConverter.OfuscarNumero(InputParameter?.ProductoDestino?.DisplayNumber);

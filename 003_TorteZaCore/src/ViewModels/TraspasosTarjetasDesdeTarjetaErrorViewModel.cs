@@ -1,3 +1,4 @@
+using Usuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;

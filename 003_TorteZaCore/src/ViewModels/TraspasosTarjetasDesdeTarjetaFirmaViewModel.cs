@@ -1,3 +1,4 @@
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos;
@@ -109,7 +110,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             // again in InicializarOperacion, OnFinalizarFirmarOk and OnCancelRequested, and all
             // four copies must stay in step. The final else catches every pair not matched above,
             // not only prepaid to credit card.
-            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -125,7 +126,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 // factor and token come from the exception.
                 await Firma.OnFinalizarFirmarError(() => _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToCuenta(request), Title);
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TarjetaPrepago)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -138,7 +139,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 };
                 await Firma.OnFinalizarFirmarError(() => _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToTarjetaPrepago(request), Title);
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -193,7 +194,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
     {
         var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
         var operacion = new OperacionFirmaIniciar();
-        if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+        if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaCreditoToCuenta(
                 new IniciarOperacionTarjetaCreditoToCuentaRequest
@@ -208,7 +209,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             // then uses it to cancel any operation the backend did start.
             idOperacion = response.IdOperacion;
         }
-        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TarjetaPrepago)
+        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaCreditoToTarjetaPrepago(
                 new IniciarOperacionTarjetaCreditoToTarjetaPrepagoRequest
@@ -225,7 +226,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             operacion.UrlFirma = response.UrlFirma;
             idOperacion = response.IdOperacion;
         }
-        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaPrepagoToCuenta(
                 new IniciarOperacionTraspasoTarjetaPrepagoToCuentaRequest
@@ -292,7 +293,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             string textoMensaje = "";
             string tituloMensaje = "";
 
-            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -304,11 +305,11 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 var response = await _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToCuenta(request);
-                valido = response.EstadoFirma == EstadoFirmaTarjeta.Confirmado;
+                valido = response.EstadoFirma == EstadoFirmaTarjeta.COMPLETO;
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TarjetaPrepago)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -320,11 +321,11 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 var response = await _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToTarjetaPrepago(request);
-                valido = response.EstadoFirma == EstadoFirmaTarjeta.Confirmado;
+                valido = response.EstadoFirma == EstadoFirmaTarjeta.COMPLETO;
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -336,7 +337,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 var response = await _tarjetasTraspasosManager.FinalizarTraspasoTarjetaPrepagoToCuenta(request);
-                valido = response.EstadoFirma == EstadoFirmaTarjeta.Confirmado;
+                valido = response.EstadoFirma == EstadoFirmaTarjeta.COMPLETO;
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
@@ -352,7 +353,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     Token = operacionFirmaFinalizar.FirmaToken
                 };
                 var response = await _tarjetasTraspasosManager.FinalizarTarjetaPrepagoToTarjetaCredito(request);
-                valido = response.EstadoFirma == EstadoFirmaTarjeta.Confirmado;
+                valido = response.EstadoFirma == EstadoFirmaTarjeta.COMPLETO;
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
@@ -373,9 +374,9 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 };
                 // The commission is carried to confirmation only for credit card to account
                 // transfers that came with an operation id.
-                if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito)
+                if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO)
                 {
-                    if (InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+                    if (InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
                         if (InputParameter?.IdOperacion != null)
                             confirmacionArgs.Comision = InputParameter?.Comision;
@@ -574,15 +575,15 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     // Cancellation calls the service directly with the manual-cancel error code
                     // and no token or second factor.
                     var _tarjetasTraspasosService = Mvx.IoCProvider.Resolve<ITarjetasTraspasosService>();
-                    if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+                    if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaCreditoToCuenta(request);
                     }
-                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TarjetaPrepago)
+                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaCreditoToTarjetaPrepago(request);
                     }
-                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta)
+                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaPrepagoToCuenta(request);
                     }

@@ -72,7 +72,7 @@ public class
 
             // Account destinations are wrapped in the localized "CuentaDestino" format with the
             // name as argument; card destinations show the bare name.
-            NombreProductoDestino = InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.Cuenta
+            NombreProductoDestino = InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA
                 ? string.Format(GetLocalizedText("CuentaDestino"), InputParameter?.ProductoDestino?.Nombre)
                 : InputParameter?.ProductoDestino?.Nombre;
 

@@ -1,3 +1,4 @@
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
@@ -357,7 +358,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only a credit-card source may send to other people's saved cards. The "no cards"
                 // message is shown only when that option is hidden and no own card qualifies.
-                OtrasTarjetasVisible = TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.Credito;
+                OtrasTarjetasVisible = TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.CREDITO;
                 // A null message hides the empty-state text.
                 NoDataTarjetasStr = !OtrasTarjetasVisible && (TarjetasDestino == null || !TarjetasDestino.Any()) ? "No tiene tarjetas disponibles" : null;
 
@@ -933,7 +934,7 @@ namespace TorteZa.Core.ViewModels
                         Nombre = CuentaDestinoSeleccionada.Alias,
                         DisplayNumber = CuentaDestinoSeleccionada.Iban,
                         NumCuenta = CuentaDestinoSeleccionada.NumCuenta,
-                        TipoProducto = TipoProducto.Cuenta
+                        TipoProducto = TipoProducto.CUENTA
                     };
                 }
                 else if (TarjetaDestinoSeleccionada != null && CuentaDestinoSeleccionada == null)
@@ -942,7 +943,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         Nombre = TarjetaDestinoSeleccionada.Nombre,
                         DisplayNumber = TarjetaDestinoSeleccionada.Numero,
-                        TipoProducto = TipoProducto.Tarjeta
+                        TipoProducto = TipoProducto.TARJETA
                     };
                 }
                 else if (TarjetaAgendaSeleccionada != null)
@@ -951,7 +952,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         Nombre = TarjetaAgendaSeleccionada.Nombre,
                         DisplayNumber = TarjetaAgendaSeleccionada.NumeroTarjeta,
-                        TipoProducto = TipoProducto.Tarjeta
+                        TipoProducto = TipoProducto.TARJETA
                     };
                 }
 
@@ -1161,7 +1162,7 @@ namespace TorteZa.Core.ViewModels
                 // Fees are simulated only for a credit card going to an own account. Every other
                 // source and destination pair continues with no simulation, so IdOperacion and
                 // Comision stay null.
-                if (TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.Credito && CuentaDestinoSeleccionada != null)
+                if (TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.CREDITO && CuentaDestinoSeleccionada != null)
                 {
                     var simulacionBody = new SimularOperacionTarjetaCreditoToCuentaRequest()
                     {

@@ -541,7 +541,7 @@ public class VenderFondoInversionViewModel: BaseReturnableWizardViewModel<Vender
                 NombreCreador = App.Usuario.NombreCompleto,
                 NombreFondo = FondoSeleccionado.Nombre,
                 TipoReembolso = ParcialSeleccionado
-                    ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoReembolso.Importe
+                    ? Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoReembolso.Parcial
                     : Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos.TipoReembolso.Total,
             };
 

@@ -62,7 +62,7 @@ namespace TorteZa.Core.ViewModels
                         Nombre = InputParameter.NombreTarjeta,
                         Numero = "* " + InputParameter.Tarjeta,
                     },
-                    Importe = new AmountViewModel(double.Parse(InputParameter.Importe, sgx), "€"),
+                    Importe = new AmountViewModel(double.Parse(InputParameter.Importe, Helpers.CultureConfiguration.EsES), "€"),
                     ImporteTarjeta = InputParameter.NombreTarjeta + " *" + tarjetaOfuscada
                 };
             }

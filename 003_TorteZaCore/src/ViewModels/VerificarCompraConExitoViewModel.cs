@@ -104,7 +104,7 @@ namespace TorteZa.Core.ViewModels
                     else
                     {
 
-                        await _navigationService.ChangePresentation(new RootViewPresentationHint(URLInicial: false));
+                        await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
                     }
                 }
             }

@@ -90,14 +90,14 @@ namespace TorteZa.Core.ViewModels
                     // TouchIdStatus on the remembered user.
                     if (AccesoBiometricoSoportado())
                     {
-                        App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.allow;
+                        App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.Accepted;
                     }
                     else
                     {
                         App.RememberUser.TouchIdStatus = TouchIdSelectedAccess.unsopported;
                     }
 
-                    if (App.RememberUser.TouchIdStatus == TouchIdSelectedAccess.allow)
+                    if (App.RememberUser.TouchIdStatus == TouchIdSelectedAccess.Accepted)
                     {
                         // Set only on this branch. The finally block clears it on every path,
                         // including the early returns.

@@ -5,5 +5,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     /// </summary>
     public class GetFondosExternosRequest
     {
+        public string CodigoISIN { get; set; }
+        public string Denominacion { get; set; }
+        public int Pagina { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         CompraFondos = 5,
         VentaFondos = 6,
         TrapasoFondos = 7,
-        AnularSuscripcion = 8
+        AnularSuscripcion = 8,
+        Wap
     }
 }

@@ -6,5 +6,18 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class SimularTraspasoExternoFondoRequest
     {
         public decimal Importe { get; set; }
+        public string IdCuentaFondo { get; set; }
+        public string CodigoISINFondoOrigen { get; set; }
+        public string CuentaEntidadOrigen { get; set; }
+        public string IdFondoOrigen { get; set; }
+        public string NIFComercializadora { get; set; }
+        public string NombreGestora { get; set; }
+        public string IdFondoDestino { get; set; }
+        public string NombreFondoDestino { get; set; }
+        public string NombreFondoOrigen { get; set; }
+        public string NombreCreador { get; set; }
+        public string Entidad { get; set; }
+        public TipoTraspasoExterno Tipo { get; set; }
+        public bool EsExtranjero { get; set; }
     }
 }

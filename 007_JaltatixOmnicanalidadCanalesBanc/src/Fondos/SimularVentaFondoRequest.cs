@@ -6,5 +6,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public class SimularVentaFondoRequest
     {
         public decimal Importe { get; set; }
+        public string IdCuentaFondo { get; set; }
+        public string IdFondo { get; set; }
+        public string NombreCreador { get; set; }
+        public string NombreFondo { get; set; }
+        public TipoReembolso TipoReembolso { get; set; }
     }
 }

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Modificacion = 3,
         AnularModificacion = 4,
         Normal,
-        Revocación
+        Revocación,
+        Traspaso
     }
 }

@@ -5,5 +5,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
     /// </summary>
     public class IniciarTraspasoEntrePlanesRequest
     {
+        public string IdOperacion { get; set; }
+        public string NombreOrdenante { get; set; }
+        public TipoTraspasoPlanesEnum TipoTraspaso { get; set; }
     }
 }

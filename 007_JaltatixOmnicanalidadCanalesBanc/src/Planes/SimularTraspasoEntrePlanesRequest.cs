@@ -5,5 +5,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
     /// </summary>
     public class SimularTraspasoEntrePlanesRequest
     {
+        public string Cuenta { get; set; }
+        public bool EsNuevoPlan { get; set; }
+        public decimal Importe { get; set; }
+        public string NombreCreador { get; set; }
+        public string NombreOrdenante { get; set; }
+        public string NombrePlanDestino { get; set; }
+        public string NombrePlanOrigen { get; set; }
+        public string PlanDestino { get; set; }
+        public string PlanOrigen { get; set; }
+        public TipoTraspasoPlanesEnum TipoTraspaso { get; set; }
     }
 }

@@ -105,7 +105,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Normal,
     FamiliasYWeb,
     SecondFactor,
-    NoEmpresaHelvetia
+    NoEmpresaHelvetia,
+    BevConClave,
+    EmpresasConClave,
+    SuplenteTarjetas,
+    TeleColaborador,
+    PinOtpApp
   }
 
   #endregion
