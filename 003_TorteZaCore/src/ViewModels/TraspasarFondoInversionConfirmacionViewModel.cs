@@ -47,7 +47,7 @@ namespace TorteZa.Core.ViewModels
                     IdOperacion = InputParameter.IdOperacion,
                     Cuenta = InputParameter.Traspaso.CuentaNumero,
                     TipoOperacion = TipoOperacionFondos.Traspaso,
-                    Accion = TipoAccionFondo.Traspaso
+                    Accion = TipoAccionFondo.Alta
                 };
 
                 var documento = await iFondoManager.ObtenerJustificante(peticion);

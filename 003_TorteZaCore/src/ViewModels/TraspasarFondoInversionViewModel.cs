@@ -161,7 +161,7 @@ namespace TorteZa.Core.ViewModels
             {
                 BancaPrivada = false,
                 FondosCliente = false,
-                OrigenLlamada = OrigenLlamadaGetFondos.Wap,
+                OrigenLlamada = OrigenLlamadaGetFondos.TrapasoFondos,
                 Mifid = false,
             };
 

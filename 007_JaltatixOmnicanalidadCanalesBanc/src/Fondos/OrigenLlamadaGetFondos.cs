@@ -13,7 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         CompraFondos = 5,
         VentaFondos = 6,
         TrapasoFondos = 7,
-        AnularSuscripcion = 8,
-        Wap
+        AnularSuscripcion = 8
     }
 }

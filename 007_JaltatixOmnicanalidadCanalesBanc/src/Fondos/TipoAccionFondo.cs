@@ -11,7 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Modificacion = 3,
         AnularModificacion = 4,
         Normal,
-        Revocación,
-        Traspaso
+        Revocación
     }
 }
