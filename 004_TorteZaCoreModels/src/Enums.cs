@@ -119,7 +119,8 @@ namespace TorteZa.Core.Models {
         AHORRO,
         SORT,
         PROPIA,
-        DebitoVirtual
+        DebitoVirtual,
+        Obret
     }
 
     /// <summary>

@@ -15,6 +15,7 @@ using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -66,10 +67,10 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(
                     ex,
-                    showWithOffline: true,
-                    errorType: "Client Operation",
-                    errorDetails: "",
-                    contactCategory: -1
+                    navigateBack: true,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1
                 );
             }
             finally
@@ -91,14 +92,14 @@ namespace TorteZa.Core.ViewModels
 
             var txresult = new StringBuilder(GetLocalizedText("OperativasDescription") + "\n");
             // DESCRIPCIÓN INTERNET
-            if (TarjetaProduct.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.NoPermitido)
+            if (TarjetaProduct.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.NoAdmitido)
             {
                 txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasInternetComercioElectronico"), noPermitida));
                 txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasInternetResto"), noPermitida));
                 ComercioElectronico = noPermitida;
                 RestoComercioElectronico = noPermitida;
             }
-            else if (TarjetaProduct.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.Parcial)
+            else if (TarjetaProduct.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.SoloComercioSeguro)
             {
                 txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasInternetComercioElectronico"), permitida));
                 txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasInternetResto"), noPermitida));
@@ -115,11 +116,11 @@ namespace TorteZa.Core.ViewModels
 
             // DESCRIPCIÓN COMERCIO
             txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasPresenciales"), (ComprasPresenciales = 
-                (TarjetaProduct.InformacionGeneral.OperatoriaComercio != EnumOperatoriaComercioServiceResponse.Permitido) ? noPermitida : permitida)));
+                (TarjetaProduct.InformacionGeneral.OperatoriaComercio != EnumOperatoriaComercioServiceResponse.NacionalInternacional) ? noPermitida : permitida)));
 
             // DESCRIPCIÓN CAJERO
             txresult.Append(string.Format(formatoPermitida, GetLocalizedText("ComprasCajero"), (Cajeros = 
-                (TarjetaProduct.InformacionGeneral.OperatoriaCajero != EnumOperatoriaCajeroServiceResponse.Permitido) ? noPermitida : permitida)));
+                (TarjetaProduct.InformacionGeneral.OperatoriaCajero != EnumOperatoriaCajeroServiceResponse.NacionalInternacional) ? noPermitida : permitida)));
 
             OperacionesCajerosTxt = txresult.ToString();
 
@@ -171,12 +172,12 @@ namespace TorteZa.Core.ViewModels
             {
                 List<Enlace> lstOperativas = new List<Enlace>();
 
-                if (Mvx.IoCProvider.Resolve<IOperativasManager>().ReglaPermitada(TipoOperativa.CambioModalidadTarjeta) &&
+                if (Mvx.IoCProvider.Resolve<IOperativasManager>().ReglaPermitada(TipoOperativa.ModalidadTarjeta) &&
                     TarjetaProduct.InformacionGeneral.PermiteCambioModalidad)
                 {
                     // The title "Modalidad pago" is the key that HandleOperationItemClicked
                     // matches on.
-                    lstOperativas.Add(new Enlace(0, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.ViewModel, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome")));
+                    lstOperativas.Add(new Enlace(0, "Modalidad pago", string.Empty, "icon_card_modalidad", new Accion(TipoAccion.InternalPage, "CambioModalidadTarjetaWelcome", "app:CambioModalidadTarjetaWelcome")));
                 }
                 if (lstOperativas != null && lstOperativas.Any())
                 {
@@ -198,9 +199,9 @@ namespace TorteZa.Core.ViewModels
             {
                 // Section visibility depends on the card type; the constructor sets all three to
                 // true, and these lines narrow them once the card is known.
-                IsSectionSaldosVisible = (producto.Tipo == TipoTarjeta.TarjetaCredito || producto.Tipo == TipoTarjeta.TarjetaDebito);
-                IsSectionAutorizacionesVisible = (producto.Tipo == TipoTarjeta.TarjetaCredito);
-                IsSectionLimitesVisible = (producto.Tipo == TipoTarjeta.TarjetaCredito || producto.Tipo == TipoTarjeta.TarjetaPrepago);
+                IsSectionSaldosVisible = (producto.Tipo == TipoTarjeta.CREDITO || producto.Tipo == TipoTarjeta.DEBITO);
+                IsSectionAutorizacionesVisible = (producto.Tipo == TipoTarjeta.CREDITO);
+                IsSectionLimitesVisible = (producto.Tipo == TipoTarjeta.CREDITO || producto.Tipo == TipoTarjeta.PREPAGO);
 
 
 
@@ -436,7 +437,7 @@ namespace TorteZa.Core.ViewModels
         /// The alias can be edited only when the user logged in as ClienteTalvotix; the command's
         /// CanExecute uses this same rule.
         /// </summary>
-        public bool EditarAliasVisible => App.Usuario.TipoUsuario == TipoDeLogin.ClienteTalvotix;
+        public bool EditarAliasVisible => App.Usuario.TipoUsuario == TipoDeLogin.Particular;
 
         private IMvxAsyncCommand _navigateToEditarAliasProductoCommand;
         public IMvxAsyncCommand NavigateToEditarAliasProductoCommand
@@ -468,7 +469,7 @@ namespace TorteZa.Core.ViewModels
                             Numero = TarjetaProduct.Numero,
                             NumeroSinOfuscar = TarjetaProduct.Numero,
                             Orden = TarjetaProduct?.Orden ?? 0,
-                            TipoProducto = TipoProducto.Tarjeta,
+                            TipoProducto = TipoProducto.TARJETA,
                             ProductoTipo = TarjetaProduct.ClaseCuenta
                         },
                         NavigateToHomeResumen = true 
@@ -478,10 +479,10 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(
                     ex,
-                    showWithOffline: false,
-                    errorType: "Client Operation",
-                    errorDetails: "",
-                    contactCategory: -1
+                    navigateBack: false,
+                    nombreOperacion: "Client Operation",
+                    descripcion: "",
+                    numero: -1
                 );
             }
         }

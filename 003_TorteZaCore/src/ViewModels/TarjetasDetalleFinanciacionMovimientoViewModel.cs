@@ -113,7 +113,7 @@ namespace TorteZa.Core.ViewModels
             // A null InputParameter counts as not financiable. Clearing Operations hides the
             // deferral entry for purchases that cannot be deferred.
             if (this.InputParameter?.Movimiento.Financiable ?? false)
-                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.OPERACIONES_TARJETAS_COMPRAS, this.InputParameter.PermiteBloquear, true);
+                this.Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Movimientos, this.InputParameter.PermiteBloquear, true);
             else
                 this.Operations = null;
         }

@@ -77,7 +77,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors are handled without showing a message, so a failed load leaves the screen
                 // partly filled and gives no visible notice.
-                await HandleTalvotixError(ex, showMessage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
             finally
             {
@@ -108,7 +108,7 @@ namespace TorteZa.Core.ViewModels
                 // Tarjeta is read without a null check here, so a financiable movement needs a
                 // card in the arguments.
                 bool bloqueable = InputParameter.Tarjeta.Bloqueable;
-                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.OPERACIONES_TARJETAS_COMPRAS, bloqueable, true);
+                Operations = await Mvx.IoCProvider.Resolve<IProductsManager>().GetOperationsByContextoOperacion(ContextoOperacion.Movimientos, bloqueable, true);
             }
             else
                 Operations = null;
@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
             // remaining balance. Any other type leaves Saldo and TextSaldo unset.
             switch (InputParameter?.Tarjeta?.TipoTarjeta)
             {
-                case TipoTarjeta.Credito:
+                case TipoTarjeta.CREDITO:
                     TextSaldo = GetLocalizedText("Limitedisponible");
                     Saldo = new AmountViewModel()
                     {
@@ -125,9 +125,9 @@ namespace TorteZa.Core.ViewModels
                         Currency = InputParameter?.Tarjeta?.Moneda
                     };
                     break;
-                case TipoTarjeta.Prepago:
-                case TipoTarjeta.Debito:
-                case TipoTarjeta.Virtual:
+                case TipoTarjeta.PREPAGO:
+                case TipoTarjeta.DEBITO:
+                case TipoTarjeta.DebitoVirtual:
                     TextSaldo = GetLocalizedText("SaldoRestante");
                     Saldo = new AmountViewModel()
                     {
@@ -258,7 +258,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, showMessage: false);
+                await HandleTalvotixError(ex, navigateBack: false);
             }
         }
 

@@ -19,6 +19,8 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
+using MovimientoTarjeta = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.MovimientoTarjeta;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -139,7 +141,7 @@ namespace TorteZa.Core.ViewModels
         /// This is derived from the backing field. The TipoTarjetaSelected setter raises its
         /// change.
         /// </summary>
-        public bool IsTarjetaSelectedCredito => _TipoTarjetaSelected == TipoTarjeta.Credito;
+        public bool IsTarjetaSelectedCredito => _TipoTarjetaSelected == TipoTarjeta.CREDITO;
 
 
         // comandos
@@ -230,7 +232,7 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
-                TipoTarjetaSelected = TipoTarjeta.None;
+                TipoTarjetaSelected = TipoTarjeta.NINGUNO;
             }
         }
 
@@ -334,8 +336,8 @@ namespace TorteZa.Core.ViewModels
                             // A card is shown as switched off only when ATM and shop use are both
                             // Desactivada while internet use is Activado. Any error here is
                             // swallowed so that movements still load.
-                            var ativado = SelectedCard.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.Desactivada
-                                && SelectedCard.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.Desactivada
+                            var ativado = SelectedCard.InformacionGeneral.OperatoriaCajero == EnumOperatoriaCajeroServiceResponse.NingunEntorno
+                                && SelectedCard.InformacionGeneral.OperatoriaComercio == EnumOperatoriaComercioServiceResponse.NingunEntorno
                                 && SelectedCard.InformacionGeneral.OperatoriaInternet == EnumOperatoriaInternetServiceResponse.Activado;
                             foreach (var item in Tarjetas)
                             {
@@ -611,7 +613,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Only credit cards have an amount due. For any other type, the info line is
                 // hidden and no call is made.
-                if (pro?.Tipo != TipoTarjeta.Credito)
+                if (pro?.Tipo != TipoTarjeta.CREDITO)
                 {
                     InfoVisible = false;
                     return; //Debito No da info en la llamada
@@ -780,7 +782,7 @@ namespace TorteZa.Core.ViewModels
                     Numero = prod.Numero,
                     Prefijo = prod.ClaseCuenta,
                     EsConsultable = prod.EsConsultable,
-                    Tipo = TipoProducto.TarjetaCredito,
+                    Tipo = TipoProducto.TARJETA,
                     Saldo = prod.Saldo,
                     Moneda = "€",
                     Orden = prod.Orden ?? 0,
@@ -880,7 +882,7 @@ namespace TorteZa.Core.ViewModels
                         NumeroOperacion = mov.NumMovimiento,
                         MovimientoPfmId = mov.IdMovimientoPfm,
                         ProductoJson = prodJson,
-                        TipoProducto = TipoProducto.TarjetaCredito
+                        TipoProducto = TipoProducto.TARJETA
                     };
                     await _navigationService.Navigate<PfmDetalleTransaccionViewModel, PfmDetalleTransaccionViewModelArgs>(args);
                 }
@@ -894,15 +896,15 @@ namespace TorteZa.Core.ViewModels
         private TipoTarjeta GetTipoTarjeta(TarjetaManagerModel tarjetaManagerModel)
         {
             if (tarjetaManagerModel.IsCreditCard)
-                return TipoTarjeta.Credito;
+                return TipoTarjeta.CREDITO;
 
             if (tarjetaManagerModel.IsDebitCard)
-                return TipoTarjeta.Debito;
+                return TipoTarjeta.DEBITO;
 
             if (tarjetaManagerModel.IsPrepaidCard)
-                return TipoTarjeta.PrePago;
+                return TipoTarjeta.PREPAGO;
 
-            return TipoTarjeta.None;
+            return TipoTarjeta.NINGUNO;
         }
 
         private IMvxAsyncCommand<MovimientoTarjetaItemViewModel>? _selectedMovimientoAplazadoCommand;

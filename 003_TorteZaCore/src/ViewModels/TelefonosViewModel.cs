@@ -88,7 +88,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Email contacts navigate with the description as the value; every other action
                 // type uses Accion.Valor.
-                if (enlace.Accion.Tipo == TipoAccion.Email)
+                if (enlace.Accion.Tipo == TipoAccion.WebEmailClient)
                 {
                     Navigate(enlace.Titulo, enlace.Accion.Tipo, enlace.Descripcion, enlace.Accion.Texto);
                 }

@@ -80,19 +80,19 @@ namespace TorteZa.Core.ViewModels
 			//Dependiendo del codigo de la respuesta, mostrar la información adecuada
 			switch (validarVopResponse?.ResultVOP)
 			{
-				case VerificationOfPayeeResult.VoPMatch:
+				case VerificationOfPayeeResult.MTCH:
 					VerificacionOk = true;
 					break;
-				case VerificationOfPayeeResult.VoPCloseMatch:
+				case VerificationOfPayeeResult.CMTC:
 					VerificacionAltaCoincidencia = true;
 					// Only a close match shows the name held by the destination entity, formatted
 					// into the localized description.
 					DescripcionAltaCoincidencia = String.Format(GetLocalizedText("DescripcionAltaCoincidencia"), validarVopResponse.NombreRegistradoEntidadDestinataria);
 					break;
-				case VerificationOfPayeeResult.VoPNoMatch:
+				case VerificationOfPayeeResult.NMTC:
 					VerificacionKo = true;
 					break;
-				case VerificationOfPayeeResult.VoPNotAvailable:
+				case VerificationOfPayeeResult.NOAP:
 					VerificacionNoDisponible = true;
 					break;
 				// Error, pending and any unknown or null result are all shown as "not available",
@@ -187,7 +187,7 @@ namespace TorteZa.Core.ViewModels
 				}
 
 				// Si es MatchCloseSe visualiza PopUp para alertas
-				if (InputParameter.ResultVoP?.ResultVOP == VerificationOfPayeeResult.VoPCloseMatch)
+				if (InputParameter.ResultVoP?.ResultVOP == VerificationOfPayeeResult.CMTC)
 				{
 					// A close match stops here and waits for the popup; AceptarPopupCommand then
 					// continues to the detail screen.

@@ -115,11 +115,11 @@ namespace TorteZa.Core.ViewModels
                         Alias = item.Alias,
                         AliasStr = aliasStr,
                         NumCuenta = item.CuentaDestino?.Replace(" ", ""),
-                        Tipo = TipoProducto.Cuenta,
+                        Tipo = TipoProducto.CUENTA,
                         BIC = item.Bic,
                         NombreBeneficiario = item.Destinatario,
                         IsDestinoAgenda = true,
-                        EsCuentaConfianza = item.TipoBeneficiario == TipoBeneficiario.Confianza
+                        EsCuentaConfianza = item.TipoBeneficiario == TipoBeneficiario.CuentaConfianza
                     };
                     itemViewModels.Add(viewModel);
                 }

@@ -354,7 +354,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     Iban = !string.IsNullOrEmpty(InputParameter?.Beneficiario?.Iban) ? InputParameter?.Beneficiario?.Iban?.Replace(" ", "") : InputParameter?.DatosOperacionTransferencia?.CuentaAbono,
                     NumCuenta = InputParameter?.DatosOperacionTransferencia?.CuentaAbono?.Replace(" ", ""),
-                    Tipo = TipoProducto.Cuenta,
+                    Tipo = TipoProducto.CUENTA,
                     BIC = InputParameter?.Beneficiario?.Bic,
                     NombreBeneficiario = InputParameter?.Beneficiario.Nombre,
                     IsDestinoAgenda = InputParameter.EsDesdeAgenda,

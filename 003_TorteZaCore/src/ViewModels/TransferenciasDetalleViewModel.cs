@@ -324,7 +324,7 @@ namespace TorteZa.Core.ViewModels
                 // Leaving the transfer pending is offered only to business and self-employed
                 // logins, and only when the operational rule allows it. This runs even when there
                 // are no input parameters.
-                FirmaPendienteVisible = (App.Usuario.TipoUsuario == TipoDeLogin.Empresa || App.Usuario.TipoUsuario == TipoDeLogin.Autonomo) && reglas.ReglaPermitada(TipoOperativa.ControlTransferenciasPendientesDeFirma);
+                FirmaPendienteVisible = (App.Usuario.TipoUsuario == TipoDeLogin.Negocio || App.Usuario.TipoUsuario == TipoDeLogin.Autonomo) && reglas.ReglaPermitada(TipoOperativa.Firmar_DejarOperacionPendiente);
 
                 // The info box is shown only when the deadline is not red and pending signature is
                 // available. An international transfer therefore never shows it.
@@ -333,7 +333,7 @@ namespace TorteZa.Core.ViewModels
 
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, contactTitle: "Client Operation");
+                await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation");
             }
             finally
             {
@@ -347,16 +347,16 @@ namespace TorteZa.Core.ViewModels
             // show the "not available" text.
             switch (validarVopResponse?.ResultVOP)
             {
-                case VerificationOfPayeeResult.ExactMatch:
+                case VerificationOfPayeeResult.MTCH:
                     VerificacionTitularidad = GetLocalizedText("CoincidenciaExacta");
                     break;
-                case VerificationOfPayeeResult.HighMatch:
+                case VerificationOfPayeeResult.CMTC:
                     VerificacionTitularidad = GetLocalizedText("AltaCoincidencia");
                     break;
-                case VerificationOfPayeeResult.NoMatch:
+                case VerificationOfPayeeResult.NMTC:
                     VerificacionTitularidad = GetLocalizedText("NoHayCoincidencia");
                     break;
-                case VerificationOfPayeeResult.Unavailable:
+                case VerificationOfPayeeResult.NOAP:
                     VerificacionTitularidad = GetLocalizedText("VerificacionNoDisponible");
                     break;
                 default:
@@ -492,7 +492,7 @@ namespace TorteZa.Core.ViewModels
 
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, contactTitle: "Client Operation");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
             }
 
             finally
@@ -704,7 +704,7 @@ namespace TorteZa.Core.ViewModels
 
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, contactTitle: "Client Operation");
+                await HandleTalvotixError(ex, nombreOperacion: "Client Operation");
             }
 
             finally

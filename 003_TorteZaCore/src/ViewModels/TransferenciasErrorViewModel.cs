@@ -6,6 +6,7 @@ using TorteZa.Core.ViewModels;
 using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 
 namespace TorteZa.Core.ViewModels;
 
@@ -68,7 +69,7 @@ public class TransferenciasErrorViewModel : BaseReturnableWizardViewModel<Transf
                 // For PasswordSMS users the server message is shown as is, so an empty or null
                 // MensajeError leaves the description empty; other users fall back to a generic
                 // localized text.
-                if (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.PasswordSMS)
+                if (App.Usuario.TipoUsuario == TipoDeLogin.PasswordSMS)
                 {
                     Descripcion = InputParameter?.MensajeError;
                 }
@@ -176,7 +177,7 @@ public class TransferenciasErrorViewModel : BaseReturnableWizardViewModel<Transf
             // any failure is reported through the error handler instead of opening the browser.
             var urlBanca = await Mvx.IoCProvider.Resolve<IConfiguracionManager>().ObtenerRecurso("BancaWeb.Url.Base");
 
-            Navigate(string.Empty, Models.TipoAccion.OpenExternalBrowser, urlBanca.Recurso, string.Empty);
+            Navigate(string.Empty, Models.TipoAccion.ExternalWeb, urlBanca.Recurso, string.Empty);
         }
         catch (Exception ex)
         {

@@ -116,7 +116,7 @@ namespace TorteZa.Core.ViewModels
                 // The pending-signature option is offered only to Certificado or Operaciones
                 // users, and only when the international-pending rule allows it.
                 FirmaPendienteVisible = (App.Usuario.TipoUsuario == TipoDeLogin.Certificado || App.Usuario.TipoUsuario == TipoDeLogin.Operaciones)
-                    && operativasManager.ReglaPermitada(TipoOperativa.TransferenciaInternacionalPendiente);
+                    && operativasManager.ReglaPermitada(TipoOperativa.Firmar_DejarOperacionPendiente);
             }
             catch (Exception ex)
             {

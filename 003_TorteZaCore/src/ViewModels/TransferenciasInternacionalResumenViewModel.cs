@@ -102,7 +102,7 @@ namespace TorteZa.Core.ViewModels
                     Comision = new AmountViewModel(Convert.ToDouble(InputParameter.DatosOperacionTransferencia.Comision), "€");
                     Ordenante = InputParameter.DatosOperacionTransferencia.Ordenante;
 
-                    OrdenanteVisible = App.Usuario.TipoUsuario == TipoDeLogin.Colectivos || App.Usuario.TipoUsuario == TipoDeLogin.Empresa;
+                    OrdenanteVisible = App.Usuario.TipoUsuario == TipoDeLogin.Colectivos || App.Usuario.TipoUsuario == TipoDeLogin.Negocio;
                     // Pais is trimmed and so must not be null here, unlike Poblacion, which is
                     // copied unchanged.
                     Pais = InputParameter.DatosOperacionTransferencia.Pais.Trim();

@@ -12,7 +12,6 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using Newtonsoft.Json;
-using static TorteZa.Core.JaltatixManagers.PrevalidacionOperacion.PrevalidacionOutput;
 
 namespace TorteZa.Core.ViewModels
 {

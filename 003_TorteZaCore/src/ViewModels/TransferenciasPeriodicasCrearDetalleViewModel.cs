@@ -124,16 +124,16 @@ public class TransferenciasPeriodicasCrearDetalleViewModel
         // Verificacion VoP
         switch (validarVopResponse?.ResultVOP)
         {
-            case VerificationOfPayeeResult.CoincidenciaExacta:
+            case VerificationOfPayeeResult.MTCH:
                 VerificacionTitularidad = GetLocalizedText("CoincidenciaExacta");
                 break;
-            case VerificationOfPayeeResult.AltaCoincidencia:
+            case VerificationOfPayeeResult.CMTC:
                 VerificacionTitularidad = GetLocalizedText("AltaCoincidencia");
                 break;
-            case VerificationOfPayeeResult.NoHayCoincidencia:
+            case VerificationOfPayeeResult.NMTC:
                 VerificacionTitularidad = GetLocalizedText("NoHayCoincidencia");
                 break;
-            case VerificationOfPayeeResult.VerificacionNoDisponible:
+            case VerificationOfPayeeResult.NOAP:
             default:
                 VerificacionTitularidad = GetLocalizedText("VerificacionNoDisponible");
                 break;

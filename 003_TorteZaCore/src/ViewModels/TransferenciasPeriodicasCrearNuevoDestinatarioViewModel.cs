@@ -12,7 +12,7 @@ namespace TorteZa.Core.ViewModels
     /// Wizard step that builds a new payee for a recurring transfer and returns it as a
     /// CuentaItemViewModel when the screen closes.
     /// </summary>
-    public class TransferenciasPeriodicasCrearNuevoDestinatarioViewModel : BaseReturnableWizardViewModel<TransferenciasPeriodicasCrearNuevoDestinatarioViewModelArgs, CuentaItemViewModel>
+    public class TransferenciasPeriodicasCrearNuevoDestinatarioViewModel : BaseReturnableWizardViewModel<TransferenciasNuevoDestinatarioViewModelArgs, CuentaItemViewModel>
     {
         ValidarCuentaResponse validarCuentaResponse;
 

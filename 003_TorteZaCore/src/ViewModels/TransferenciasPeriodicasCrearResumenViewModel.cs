@@ -8,7 +8,6 @@ using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using System;
 using System.Threading.Tasks;
-using static TorteZa.Core.Exceptions.TalvotixException;
 using Domain = TorteZa.Core.Models;
 
 
@@ -153,7 +152,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isVisibleRetryButton: true, source: "Client Operation", codCosmonova: "", idOperation: -1, urlWebViewer: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: true, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -171,16 +170,16 @@ namespace TorteZa.Core.ViewModels
         {
             switch (validarVopResponse?.ResultVOP)
             {
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.ExactMatch:
+                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.MTCH:
                     this.VerificacionTitularidad = GetLocalizedText("CoincidenciaExacta");
                     break;
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.CloseMatch:
+                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.CMTC:
                     this.VerificacionTitularidad = GetLocalizedText("AltaCoincidencia");
                     break;
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.NoMatch:
+                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.NMTC:
                     this.VerificacionTitularidad = GetLocalizedText("NoHayCoincidencia");
                     break;
-                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.VerificationNotAvailable:
+                case Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.VerificationOfPayeeResult.NOAP:
                     this.VerificacionTitularidad = GetLocalizedText("VerificacionNoDisponible");
                     break;
                 default:
@@ -318,7 +317,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, isVisibleRetryButton: false, source: "Client Operation", codCosmonova: "", idOperation: -1, urlWebViewer: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, navigateBack: false, nombreOperacion: "Client Operation", descripcion: "", numero: -1, url: "https://www.banco.example/forms/informacion");
             }
         }
 

@@ -127,7 +127,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         NumCuenta = NumeroTarjetaAgenda,
                         Alias = NombreTarjetaAgenda,
-                        Tipo = TipoProducto.Tarjeta,
+                        Tipo = TipoProducto.TARJETA,
                         EsPropia = true
                     };
                     TabTarjetasSeleccionada = true;
@@ -288,7 +288,7 @@ namespace TorteZa.Core.ViewModels
                         NumCuenta = item.Numero,
                         Alias = item.Alias,
                         SaldoCapital = new AmountViewModel(item.Saldo.Value, item.Moneda),
-                        Tipo = TipoProducto.Tarjeta,
+                        Tipo = TipoProducto.TARJETA,
                         Plastico = tarjetaResponse.Plastico.Imagen,
                         EsPropia = true,
                     };
@@ -1263,7 +1263,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         NumCuenta = NumeroTarjetaAgenda,
                         Alias = NombreTarjetaAgenda,
-                        Tipo = TipoProducto.Tarjeta,
+                        Tipo = TipoProducto.TARJETA,
                         EsPropia = true
                     };
                 }
@@ -1533,7 +1533,7 @@ namespace TorteZa.Core.ViewModels
                             // screen.
                             _resultVoP = new ValidarVopResponse()
                             {
-                                ResultVOP = VerificationOfPayeeResult.NoConcluyente
+                                ResultVOP = VerificationOfPayeeResult.NOAP
                             };
                         }
 
@@ -2413,7 +2413,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 else if (DuracionSeleccionada.Key == 2)
                 {
-                    Duracion = TipoDuracion.FechaFinal;
+                    Duracion = TipoDuracion.Fecha;
                     FechaFinVisible = true;
                 }
                 else
@@ -2530,7 +2530,7 @@ namespace TorteZa.Core.ViewModels
                         InfoVeces = String.Format(GetLocalizedText("InfoVeces"), FechaInicio,
                             fechaFin.ToString("dd/MM/yyyy"));
                         break;
-                    case TipoPeriodicidad.Bimestral:
+                    case TipoPeriodicidad.Bimensual:
                         var tmpFecha2 = DateTime.ParseExact(FechaInicio, "dd/MM/yyyy",
                             CultureInfo.GetCultureInfo("es-ES"));
                         // Example for Bimestral: 15/01/2025 with 3 payments gives 15/07/2025,

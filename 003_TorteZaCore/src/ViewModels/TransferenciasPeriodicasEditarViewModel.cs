@@ -8,6 +8,7 @@ using MvvmCross.ViewModels;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias;
 using TorteZa.Core.Services;
+using TipoPeriodicidad = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoPeriodicidad;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -80,7 +81,7 @@ namespace TorteZa.Core.ViewModels
         Nombre = t.Alias,
         NumeroProducto = t.Iban,
         NumeroProductoCcc = t.Numero,
-        ImagenKeyTipoProducto = TipoProducto.CuentaCorriente.ToString(),
+        ImagenKeyTipoProducto = TipoProducto.CUENTA.ToString(),
         Saldo = new AmountViewModel(Convert.ToDouble(t.SaldoCapital), t.SimboloMoneda)
     })
     .ToList();
@@ -140,13 +141,13 @@ namespace TorteZa.Core.ViewModels
 
             switch (InputParameter?.Orden?.DatosOriginales?.DatosOperacion.Periodicidad)
             {
-                case TipoPeriodicidad.Diario:
+                case TipoPeriodicidad.Semanal:
                     textoPeriodicidad = GetLocalizedText("Semanal");
                     break;
                 case TipoPeriodicidad.Mensual:
                     textoPeriodicidad = GetLocalizedText("Mensual");
                     break;
-                case TipoPeriodicidad.Bimestral:
+                case TipoPeriodicidad.Bimensual:
                     textoPeriodicidad = GetLocalizedText("Bimestral");
                     break;
                 case TipoPeriodicidad.Trimestral:

@@ -104,7 +104,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Errors during setup raise an alert but leave the screen open with whatever
                 // fields were already filled.
-                await HandleTalvotixError(ex, showAlert: true);
+                await HandleTalvotixError(ex, navigateBack: true);
             }
             finally
             {

@@ -13,6 +13,7 @@ using MvvmCross.Localization;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
+using TipoPeriodicidad = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoPeriodicidad;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -114,7 +115,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, TextCategory: "Client Operation", URL: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -236,7 +237,7 @@ namespace TorteZa.Core.ViewModels
                 // A failure clears the flag even if an earlier attempt had set it, so Continuar is
                 // disabled again.
                 ComisionesLeidas = false;
-                await HandleTalvotixError(ex, false, TextCategory: "Client Operation", URL: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -302,7 +303,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, TextCategory: "Client Operation", URL: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
 

@@ -12,6 +12,7 @@ using MvvmCross.Localization;
 using MvvmCross.ViewModels;
 using System;
 using System.Threading.Tasks;
+using TipoPeriodicidad = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoPeriodicidad;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -113,7 +114,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, true, TextCategory: "Client Operation", URL: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, true, nombreOperacion: "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
             finally
             {
@@ -251,7 +252,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                await HandleTalvotixError(ex, false, TextCategory: "Client Operation", URL: "https://www.banco.example/forms/informacion");
+                await HandleTalvotixError(ex, false, nombreOperacion: "Client Operation", url: "https://www.banco.example/forms/informacion");
             }
         }
 

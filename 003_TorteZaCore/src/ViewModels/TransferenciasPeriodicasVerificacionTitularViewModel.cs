@@ -114,19 +114,19 @@ namespace TorteZa.Core.ViewModels
             {
                 switch (validarVopResponse.ResultVOP)
                 {
-                    case VerificationOfPayeeResult.Correcto:
+                    case VerificationOfPayeeResult.MTCH:
                         VerificacionOk = true;
                         break;
-                    case VerificationOfPayeeResult.CoincidenciaParcial:
+                    case VerificationOfPayeeResult.CMTC:
                         VerificacionAltaCoincidencia = true;
                         // The format text takes the name registered at the destination bank as its
                         // single argument.
                         DescripcionAltaCoincidencia = string.Format(GetLocalizedText("DescripcionAltaCoincidencia"), validarVopResponse.NombreRegistradoEntidadDestinataria);                        
                         break;
-                    case VerificationOfPayeeResult.Incorrecto:
+                    case VerificationOfPayeeResult.NMTC:
                         VerificacionKo = true;
                         break;
-                    case VerificationOfPayeeResult.SinRespuesta:
+                    case VerificationOfPayeeResult.NOAP:
                         VerificacionNoDisponible = true;
                         break;
                     default:
@@ -246,7 +246,7 @@ namespace TorteZa.Core.ViewModels
 
                 // This reads InputParameter.ResultVoP, which a re-check has already replaced, so
                 // the warning reflects the newest answer for the edited name.
-                if (InputParameter?.ResultVoP?.ResultVOP == VerificationOfPayeeResult.Incorrecto)
+                if (InputParameter?.ResultVoP?.ResultVOP == VerificationOfPayeeResult.NMTC)
                 {
                     MostrarPopPup = true;
                 }

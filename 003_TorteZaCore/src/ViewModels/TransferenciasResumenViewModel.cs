@@ -15,7 +15,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using static TorteZa.Core.Services.AdobeAnalyticsService;
+using TorteZa.Core.Services.AdobeAnalyticsService;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -84,7 +85,7 @@ namespace TorteZa.Core.ViewModels
                     // currency.
                     Comision = new AmountViewModel(Convert.ToDouble(InputParameter.DatosOperacionTransferencia.Comision), "€");
                     Ordenante = InputParameter.DatosOperacionTransferencia.Ordenante;
-                    OrdenanteVisible = (App.Usuario.TipoUsuario == Usuario.TipoDeLogin.PermisoTotalParticular || App.Usuario.TipoUsuario == Usuario.TipoDeLogin.PermisoParcialParticular);
+                    OrdenanteVisible = (App.Usuario.TipoUsuario == TipoDeLogin.Particular || App.Usuario.TipoUsuario == TipoDeLogin.ParticularSoloConsulta);
                     Pais = InputParameter.DatosOperacionTransferencia.Pais.Trim();
                     Poblacion = InputParameter.DatosOperacionTransferencia.Poblacion;
                     IsTransferenciaInternacional = InputParameter.DatosOperacionTransferencia.IsTransferenciaInternacional;
@@ -193,13 +194,13 @@ namespace TorteZa.Core.ViewModels
         {
             switch (validarVopResponse?.ResultVOP)
             {
-                case VerificationOfPayeeResult.MatchExactMatch:
+                case VerificationOfPayeeResult.MTCH:
                     return GetLocalizedText("CoincidenciaExacta");
-                case VerificationOfPayeeResult.CloseMatchHighMatch:
+                case VerificationOfPayeeResult.CMTC:
                     return GetLocalizedText("AltaCoincidencia");
-                case VerificationOfPayeeResult.NoMatch:
+                case VerificationOfPayeeResult.NMTC:
                     return GetLocalizedText("NoHayCoincidencia");
-                case VerificationOfPayeeResult.UnableToDetermineMatch:
+                case VerificationOfPayeeResult.NOAP:
                     return GetLocalizedText("VerificacionNoDisponible");
                 default:
                     return GetLocalizedText("VerificacionNoDisponible");

@@ -198,7 +198,7 @@ namespace TorteZa.Core.ViewModels
                     // An account qualifies only if it is operable, can be queried, and has the
                     // national-transfer permission set to true. If the key is missing,
                     // FirstOrDefault gives a default pair whose Value is false.
-                    return (c.PermisosOperaciones != null) && c.PermisosOperaciones.Where(p => p.Key == TipoOperacionService.TRANSFERENCIA_NACIONAL).FirstOrDefault().Value;
+                    return (c.PermisosOperaciones != null) && c.PermisosOperaciones.Where(p => p.Key == TipoOperacionService.Transferencia).FirstOrDefault().Value;
                 }
                 return false;
             }).ToList() : null;
@@ -1423,9 +1423,9 @@ namespace TorteZa.Core.ViewModels
                     }
                     catch (Exception)
                     {
-                        // A failed verification call is turned into a TecnicalError result so the
+                        // A failed verification call is turned into an Error result so the
                         // verification screen still opens with something to show.
-                        _resultVoP = new ValidarVopResponse() { ResultVOP = VerificationOfPayeeResult.TecnicalError };
+                        _resultVoP = new ValidarVopResponse() { ResultVOP = VerificationOfPayeeResult.Error };
                     }
 
                     operacionTransferencia = GetDatosOperacion();
@@ -1651,7 +1651,7 @@ namespace TorteZa.Core.ViewModels
                     Destinatario = DestinoSeleccionado.NombreBeneficiario,
                     EsIbanSepa = DestinoSeleccionado.EsIbanSepa,
                     Iban = !string.IsNullOrEmpty(DestinoSeleccionado.Iban) ? DestinoSeleccionado.Iban?.Replace(" ", "") : DestinoSeleccionado.NumCuenta?.Replace(" ", ""),
-                    TipoBeneficiario = DestinoSeleccionado.EsCuentaConfianza ? TipoBeneficiario.TrustedAccount : TipoBeneficiario.AgendaDestinatario
+                    TipoBeneficiario = DestinoSeleccionado.EsCuentaConfianza ? TipoBeneficiario.CuentaConfianza : TipoBeneficiario.Cuenta
                 };
                 operacionTransferencia.BeneficiarioAgenda = agregarBenef;
             }
@@ -1767,7 +1767,7 @@ namespace TorteZa.Core.ViewModels
 
             // Business logins always order as the main holder. Personal logins use the chosen
             // holder for international transfers and the logged-in user for all others.
-            if (App.Usuario.TipoUsuario == TipoDeLogin.Empresas)
+            if (App.Usuario.TipoUsuario == TipoDeLogin.Negocio)
             {
                 var titular = _titulares.Where(t => t.EsTitularPrincipal).FirstOrDefault();
 

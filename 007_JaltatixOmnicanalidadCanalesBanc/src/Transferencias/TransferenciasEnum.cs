@@ -95,7 +95,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     Error = 1,
 
     FueraHorario = 2,
-    Aceptado
+    Aceptado,
+    Rejected
     }
 
   /// <summary>
@@ -209,7 +210,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     //Transferencia SEPA Otra entidad, misma sucursal
     CS = 6,
     //Transferencia SEPA Otra entidad, diferente sucursal
-    CI = 7
+    CI = 7,
+    Standard,
+    Instant,
+    SEPA,
+    NoSEPA,
+    Periodica,
+    Transferencia
   }
 
   public enum TipoTransferenciaDto
@@ -222,7 +229,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
 
     Internacional = 3,
     Omf,
-    SEPABonificacion
+    SEPABonificacion,
+    Tercero
     }
 
   public enum TipoTransferenciaPeriodicaEnum
@@ -270,6 +278,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     ///  No es posible determinar el resultado de la comprobación por no existir esta funcionalidad.
     /// </summary>			
     NOAP = 3,
-    VopCemAccountNameMatchOk
+    VopCemAccountNameMatchOk,
+    Error,
+    Pendiente
     }
 }

@@ -110,7 +110,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     EmpresasConClave,
     SuplenteTarjetas,
     TeleColaborador,
-    PinOtpApp
+    PinOtpApp,
+    ClienteSA,
+    Certificado,
+    Operaciones,
+    Colectivos,
+    PasswordSMS
   }
 
   #endregion
