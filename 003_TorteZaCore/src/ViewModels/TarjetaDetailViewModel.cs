@@ -130,7 +130,7 @@ namespace TorteZa.Core.ViewModels
         {
 
             var _tarjetasManager = Mvx.IoCProvider.Resolve<ITarjetaManager>();
-            IEnumerable<TarjetaManagerModel> lstTarjetas = await _tarjetasManager.GetMisTarjetas(forceRefresh: true);
+            IEnumerable<TarjetaManagerModel> lstTarjetas = await _tarjetasManager.GetMisTarjetas(ampliarInformacion: true);
             // The card list is refreshed from the service on every load and the card is picked by
             // number; if no card matches, TarjetaProduct is null and the next line throws, which
             // Initialize reports through HandleTalvotixError.

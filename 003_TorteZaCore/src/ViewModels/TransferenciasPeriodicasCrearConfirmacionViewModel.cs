@@ -122,7 +122,7 @@ public class TransferenciasPeriodicasCrearConfirmacionViewModel
         catch (Exception exception)
         {
             await HandleTalvotixError(exception,
-                category: LogTalvotixCategories.ClientOperation);
+                nombreOperacion: LogTalvotixCategories.ClientOperation);
         }
         finally
         {
@@ -185,7 +185,7 @@ public class TransferenciasPeriodicasCrearConfirmacionViewModel
         catch (Exception exception)
         {
             await HandleTalvotixError(exception,
-                category: LogTalvotixCategories.ClientOperation);
+                nombreOperacion: LogTalvotixCategories.ClientOperation);
         }
     }
 
@@ -218,7 +218,7 @@ public class TransferenciasPeriodicasCrearConfirmacionViewModel
         catch (Exception exception)
         {
             await HandleTalvotixError(exception,
-                category: LogTalvotixCategories.ClientOperation);
+                nombreOperacion: LogTalvotixCategories.ClientOperation);
         }
     }
 

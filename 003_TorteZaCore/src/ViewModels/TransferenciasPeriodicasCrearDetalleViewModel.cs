@@ -301,7 +301,7 @@ public class TransferenciasPeriodicasCrearDetalleViewModel
             // had been read before.
             ComisionesLeidas = false;
             await HandleTalvotixError(exception,
-                category: LogTalvotixCategories.ClientOperation);
+                nombreOperacion: LogTalvotixCategories.ClientOperation);
         }
         finally
         {
@@ -366,7 +366,7 @@ public class TransferenciasPeriodicasCrearDetalleViewModel
         catch (Exception exception)
         {
             await HandleTalvotixError(exception,
-                category: LogTalvotixCategories.ClientOperation);
+                nombreOperacion: LogTalvotixCategories.ClientOperation);
         }
     }
 

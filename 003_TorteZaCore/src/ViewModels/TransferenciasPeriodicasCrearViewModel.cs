@@ -17,6 +17,7 @@ using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using TipoPeriodicidad = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoPeriodicidad;
+using TipoTarjeta = TorteZa.Core.Models.TipoTarjeta;
 
 namespace TorteZa.Core.ViewModels
 {
@@ -1754,7 +1755,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                if (Extensions.ValidarImporte(_localizationService, Importe))
+                if (Helpers.Extensions.ValidarImporte(_localizationService, Importe))
                 {
                     ImporteVM = new AmountViewModel(Importe.ToDouble(), "€");
                     // The amount must be strictly positive. The currency is always euros.

@@ -533,7 +533,7 @@ namespace TorteZa.Core.ViewModels
 
                 // resetMainStack is false, so the return goes to the root presentation without
                 // resetting the main stack.
-                await _navigationService.ChangePresentation(new RootViewPresentationHint(resetMainStack: false));
+                await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
             }
             catch (Exception ex)
             {
@@ -581,7 +581,7 @@ namespace TorteZa.Core.ViewModels
 
         public override async Task<bool> OnCancelRequested()
         {
-            return await _navigationService.ChangePresentation(new RootViewPresentationHint(resetMainStack: false));
+            return await _navigationService.ChangePresentation(new RootViewPresentationHint(animated: false));
         }
 
         /// <summary>

@@ -574,7 +574,7 @@ namespace TorteZa.Core.ViewModels
                     titular = _titulares?.Where(t => t.EsTitularPrincipal)?.FirstOrDefault();
                 }
                 TitularesCuenta = transferenciasManager?.GetListadoTitulares(_titulares, GetLocalizedText("Ordenante"));
-                TitularSelected = TitularesCuenta.Where(t => t.Key == titular?.Codigo)?.FirstOrDefault();
+                TitularSelected = TitularesCuenta.Where(t => t.Key == titular?.Codigo).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -675,7 +675,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                if (Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), ImporteStr))
+                if (Helpers.Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<ILocalizationService>(), ImporteStr))
                 {
                     if (ImporteStr.ToDouble() <= 0)
                     {
