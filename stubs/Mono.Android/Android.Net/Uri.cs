@@ -1,10 +1,10 @@
-// Stand-in for Android.Net.Uri (Mono.Android): a URI, parsed as written.
+// Stand-in for Android.Net.Uri (Mono.Android): a URI, parsed as written; parcelable, so it goes in an intent's extras.
 using Android.Runtime;
 
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	public abstract class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		public abstract string Scheme { get; }
 

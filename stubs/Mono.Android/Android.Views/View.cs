@@ -257,14 +257,21 @@ namespace Android.Views
 		/// <summary>Places the view; a change of size calls OnSizeChanged, and OnLayout follows.</summary>
 		public void Layout (int l, int t, int r, int b)
 		{
+			bool changed = SetFrame (l, t, r, b);
+			OnLayout (changed, l, t, r, b);
+			if (changed)
+				LayoutChange?.Invoke (this, new LayoutChangeEventArgs (l, t, r, b));
+		}
+
+		/// <summary>Sets the view's bounds, calling OnSizeChanged on a change of size; true when they changed.</summary>
+		protected virtual bool SetFrame (int l, int t, int r, int b)
+		{
 			int oldW = Width, oldH = Height;
 			bool changed = l != Left || t != Top || r != Right || b != Bottom;
 			Left = l; Top = t; Right = r; Bottom = b;
 			if (oldW != Width || oldH != Height)
 				OnSizeChanged (Width, Height, oldW, oldH);
-			OnLayout (changed, l, t, r, b);
-			if (changed)
-				LayoutChange?.Invoke (this, new LayoutChangeEventArgs (l, t, r, b));
+			return changed;
 		}
 
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom) { }
