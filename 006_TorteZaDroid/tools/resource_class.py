@@ -5,7 +5,7 @@ usage: resource_class.py RES_DIR MANIFEST FRAMEWORK_APK WORK_DIR OUT_CS NAMESPAC
 
 The resources are copied to WORK_DIR/res with file names in lower case (aapt takes no capitals there),
 aapt numbers them against the framework's resources and writes its symbols (R.txt), and each symbol
-becomes a field of the nested class that Xamarin names for its kind, under the file's own name.
+becomes a constant of the nested class that Xamarin names for its kind, under the file's own name.
 """
 import os, re, shutil, subprocess, sys
 
@@ -55,11 +55,14 @@ with open(os.path.join(work, 'R.txt'), encoding='utf-8') as f:
             field = f'public const int {name} = {value};'
         kinds.setdefault(CLASSES.get(kind, kind.capitalize()), []).append(field)
 
+# As in a .NET Android app: the constants stand in ResourceConstant of the designer namespace, and the app's
+# Resource class derives from it (so that `using static` of Resource brings in none of the nested classes).
 lines = ['// Made by the build (tools/resource_class.py) from the Android resources under Resources/; do not edit.',
-         f'namespace {namespace}', '{', '\tpublic partial class Resource', '\t{']
+         'namespace _Microsoft.Android.Resource.Designer', '{', '\tpublic partial class ResourceConstant', '\t{']
 for cls in sorted(kinds):
     lines += [f'\t\tpublic partial class {cls}', '\t\t{'] + [f'\t\t\t{field}' for field in kinds[cls]] + ['\t\t}']
-lines += ['\t}', '}', '']
+lines += ['\t}', '}', '', f'namespace {namespace}', '{',
+          '\tpublic partial class Resource : global::_Microsoft.Android.Resource.Designer.ResourceConstant', '\t{', '\t}', '}', '']
 os.makedirs(os.path.dirname(out_cs) or '.', exist_ok=True)
 with open(out_cs, 'w', encoding='utf-8') as f:
     f.write('\n'.join(lines))

@@ -1,5 +1,6 @@
 // Part of the Android.Content.Res stand-in (Mono.Android): the app's resources. Ids come from the
-// Resource classes that the build generates (a nested class per kind: Id, Layout, String, ...);
+// Resource classes that the build generates (a nested class per kind: Id, Layout, String, ..., in
+// Resource or, in an app, in the ResourceConstant class that its Resource derives from);
 // values and layouts from the Android resource folder, res/ beside the app (TORTEZA_RES_DIR, else
 // Resources under the app's base directory): values/*.xml for strings, colors, dimensions, integers,
 // booleans and arrays, layout/NAME.xml for layouts, as an Android build would package them.
@@ -47,7 +48,7 @@ namespace Android.Content.Res
 				} catch (ReflectionTypeLoadException e) {
 					types = e.Types.Where (t => t != null).ToArray ();
 				}
-				foreach (var type in types.Where (t => t.Name == "Resource" && t.IsClass && !t.IsNested)) {
+				foreach (var type in types.Where (t => (t.Name == "Resource" || t.Name == "ResourceConstant") && t.IsClass && !t.IsNested)) {
 					foreach (var nested in type.GetNestedTypes ()) {
 						var kind = KindOf (nested.Name);
 						foreach (var field in nested.GetFields (BindingFlags.Public | BindingFlags.Static).Where (f => f.FieldType == typeof (int))) {
