@@ -1,6 +1,6 @@
 using Android.Content;
 using Android.Content.PM;
-using Xamarin.Essentials;
+using Microsoft.Maui.Storage;
 using MvvmCross.Platforms.Android;
 using TorteZa.Core.Services;
 using TorteZa.Core.JaltatixManagers;

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using Android.Content;
 using Com.Eltevan.Android.Commons.Utils;
-using Com.Eltevan.Android.Inbox;
 using Com.Eltevan.Xamarin.Android;
 using Com.Eltevan.Xamarin.Models;
 using Com.Eltevan.Xamarin.Android.InApp;

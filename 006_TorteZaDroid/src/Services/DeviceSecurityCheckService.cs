@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Android.Content;
 using Android.OS;
-using Xamarin.Essentials;
 using Java.Util;
 using MvvmCross;
 using MvvmCross.Plugin.Messenger;
