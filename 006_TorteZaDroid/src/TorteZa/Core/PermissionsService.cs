@@ -135,17 +135,17 @@ namespace TorteZa.Core
                 {
                     if (ContextCompat.CheckSelfPermission(CurrentActivity, Manifest.Permission.PostNotifications) != (int)Permission.Granted)
                     {
-                        Permisos.Add(TipoPermiso.POST_NOTIFICATIONS);
+                        Permisos.Add(TipoPermiso.NOTIFICACIONES);
                     }
 
                     if (ContextCompat.CheckSelfPermission(CurrentActivity, Manifest.Permission.AccessCoarseLocation) != (int)Permission.Granted)
                     {
-                        Permisos.Add(TipoPermiso.ACCESS_COARSE_LOCATION);
+                        Permisos.Add(TipoPermiso.GEOLOCALIZACION);
                     }
 
                     if (ContextCompat.CheckSelfPermission(CurrentActivity, Manifest.Permission.ReadContacts) != (int)Permission.Granted)
                     {
-                        Permisos.Add(TipoPermiso.READ_CONTACTS);
+                        Permisos.Add(TipoPermiso.CONTACTOS);
                     }
                 }
             }

@@ -1,0 +1,36 @@
+using MvvmCross.IoC;
+using MvvmCross.Platforms.Android.Core;
+using TorteZa.Core;
+using TorteZa.Core.Services;
+using TorteZa.Core.Services.PostNotificationPermissionService;
+using TorteZa.Core.Services.QRCode;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Droid.Services;
+
+namespace TorteZa.Droid
+{
+    /// <summary>
+    /// MvvmCross setup of the Android app: creates the core App and registers the platform services
+    /// it and its view models resolve, before App.Initialize runs.
+    /// </summary>
+    public class Setup : MvxAppCompatSetup<App>
+    {
+        protected override void InitializeFirstChance(IMvxIoCProvider iocProvider)
+        {
+            iocProvider.LazyConstructAndRegisterSingleton<INotificationDeviceInfoService, NotificationDeviceInfoService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IDevicePushNotificationService, DevicePushNotificationService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPermissionsService, PermissionsService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPostNotificationPermissionService, PostNotificationPermissionService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPackageNameService, PackageNameService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPlatformFileService, PlatformFileService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IShareService, ShareService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IWebService, WebService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IQRCodeService, QRCodeService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IWelremexService, Services.WelremexService.WelremexService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IAppPreferences, AndroidPreferences>();
+            iocProvider.LazyConstructAndRegisterSingleton<ISharedPreferencesManager, SharedPreferencesManager>();
+
+            base.InitializeFirstChance(iocProvider);
+        }
+    }
+}
