@@ -6,8 +6,6 @@ using AndroidX.AppCompat.Widget;
 using AndroidX.Core.Widget;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Seguros.Hogar;
-using TorteZa.Droid.Views.Health.Adapters;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -5,8 +5,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Seguros.Hogar;
-using TorteZa.Droid.Views.Health.Adapters;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

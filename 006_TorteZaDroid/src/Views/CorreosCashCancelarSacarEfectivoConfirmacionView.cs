@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Utils;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 using AndroidX.AppCompat.Widget;

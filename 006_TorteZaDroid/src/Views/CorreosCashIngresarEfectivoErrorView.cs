@@ -3,9 +3,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Utils;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Utils;
 
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

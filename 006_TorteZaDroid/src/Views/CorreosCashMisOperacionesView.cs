@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Utils;
 
 namespace TorteZa.Droid.Views
 {

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.ViewHelpers;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -14,7 +14,6 @@ using TorteZa.Droid.CustomViews;
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Graphics;
-using TorteZa.Droid.ViewHelpers;
 
 namespace TorteZa.Droid.Views
 {

@@ -2,7 +2,6 @@ using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Mediators;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

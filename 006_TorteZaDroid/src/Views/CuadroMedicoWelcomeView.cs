@@ -9,8 +9,6 @@ using System.Runtime.CompilerServices;
 using Android.Provider;
 using Android.Runtime;
 using MvvmCross.DroidX.RecyclerView;
-using TorteZa.Android.Helpers;
-using TorteZa.Core.Models.App_Data;
 using TorteZa.Core.ViewModels.Seguros.Servicios.Auto.Parcial;
 using TorteZa.Droid.Helpers;
 using System.Timers;
@@ -21,7 +19,6 @@ using TorteZa.Core.Helpers;
 using MvvmCross;
 using TorteZa.Core.Services;
 using TorteZa.Core.Models;
-using TorteZa.Core.Services.Http;
 using AndroidX.Core.Content;
 using MvvmCross.Plugin.Messenger;
 

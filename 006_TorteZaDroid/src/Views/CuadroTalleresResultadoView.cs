@@ -20,8 +20,6 @@ using TorteZa.Core.Models;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.ViewModels.Seguros.Servicios.Auto.Parcial;
-using TorteZa.Droid.Views.Health.Adapters;
-using TorteZa.Droid.Views.Health.Listener;
 using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.IoC;

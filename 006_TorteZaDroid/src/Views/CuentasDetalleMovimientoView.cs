@@ -8,7 +8,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.AdapterSelectors;
 using TorteZa.Droid.CustomViews;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;

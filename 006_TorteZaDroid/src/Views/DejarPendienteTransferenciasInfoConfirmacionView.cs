@@ -6,8 +6,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Aplazados;
-using TorteZa.Droid.Views.UI;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -10,7 +10,6 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Bancor;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;

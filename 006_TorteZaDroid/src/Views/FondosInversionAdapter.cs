@@ -5,7 +5,6 @@ using Android.Widget;
 using AndroidX.Lifecycle;
 using AndroidX.RecyclerView.Widget;
 using Com.Skydoves.Balloon;
-using TorteZa.Core.Translation;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Base;
 using MvvmCross.Binding.Extensions;

@@ -7,8 +7,6 @@ using Google.Android.Material.Tabs;
 using TorteZa.Core;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Main.Views.HomeResume.Adapters;
-using TorteZa.Droid.Utils;
 using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;

@@ -14,7 +14,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Core.Content;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utils;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Plugin.Color.Platforms.Android;

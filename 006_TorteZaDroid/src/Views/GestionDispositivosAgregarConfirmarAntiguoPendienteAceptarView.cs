@@ -7,8 +7,6 @@ using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Tools;
-using TorteZa.Droid.Views.Dialogs;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utils;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 using AndroidX.AppCompat.Widget;

@@ -12,7 +12,6 @@ using AndroidX.ViewPager2.Widget;
 using Google.Android.Material.Tabs;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.ViewModels.LeasingRenting.Parcial;
-using TorteZa.Droid.BindingContext;
 using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using TorteZa.Droid.Views.Main.Productos.LeasingRenting.Adapters;
 using MvvmCross;

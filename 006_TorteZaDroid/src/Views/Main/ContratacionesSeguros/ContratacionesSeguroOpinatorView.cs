@@ -5,8 +5,6 @@ using Android.Views;
 using Android.Webkit;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Shared;
-using TorteZa.Droid.Shared.Views;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views.Main.ContratacionesSeguros

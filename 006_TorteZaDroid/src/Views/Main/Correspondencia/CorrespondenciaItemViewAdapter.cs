@@ -7,12 +7,9 @@ using AndroidX.Fragment.App;
 using AndroidX.Lifecycle;
 using AndroidX.RecyclerView.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Shared.Adapters;
-using TorteZa.Droid.Shared.Views;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views.Fragments;
-using TorteZa.Core.Models.Correspondencia;
 
 namespace TorteZa.Droid.Views.Main.Correspondencia
 {

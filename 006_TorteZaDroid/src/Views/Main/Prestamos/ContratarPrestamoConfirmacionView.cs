@@ -9,7 +9,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.RecyclerView.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Transferencias;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

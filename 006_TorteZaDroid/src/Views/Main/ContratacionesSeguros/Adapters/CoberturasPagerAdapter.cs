@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Views;
 using AndroidX.Fragment.App;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Shared.Views;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views.Fragments;

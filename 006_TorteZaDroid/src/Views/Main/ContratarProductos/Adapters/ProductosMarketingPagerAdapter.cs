@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using AndroidX.ViewPager.Widget;
 using Object = Java.Lang.Object;
 using Uri = System.Uri;
-using TorteZa.Core.ViewModels.Tasks;
 using TorteZa.Core.Services;
 using TorteZa.Droid.Services;
 using Exception = System.Exception;

@@ -15,8 +15,6 @@ using Com.Skydoves.Balloon;
 using Com.Skydoves.Balloon.Animations;
 
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Tasks;
-using TorteZa.Core.Services.Tasks;
 
 using Java.Lang;
 using Java.Util.Functions;

@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Com.Skydoves.Balloon;
-using TorteZa.Core.Localization.Resources;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Services;
 using MvvmCross.Commands;

@@ -4,8 +4,6 @@ using AndroidX.Fragment.App;
 using AndroidX.Lifecycle;
 using AndroidX.ViewPager2.Adapter;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.Localizables;
-using TorteZa.Droid.Shared.Views;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Views.Fragments;

@@ -1,5 +1,4 @@
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Shared.Controls.CarouselFlingViewPager.SnapHelperViewPager;
 using System.Collections.Generic;
 using AndroidX.ViewPager2.Widget;
 using MvvmCross;

@@ -13,7 +13,6 @@ using AndroidX.ViewPager2.Adapter;
 using AndroidX.Fragment.App;
 using AndroidX.Lifecycle;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Services.Tasks;
 using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

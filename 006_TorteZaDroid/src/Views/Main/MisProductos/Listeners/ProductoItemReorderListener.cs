@@ -1,6 +1,5 @@
 using Android.Views;
 using Com.Telerik.Widget.List;
-using TorteZa.Core.Constants;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

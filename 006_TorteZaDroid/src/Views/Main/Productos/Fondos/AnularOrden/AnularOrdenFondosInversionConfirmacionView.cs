@@ -14,7 +14,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.Platforms.Android.Presenters;
 using Android.Content.Res;
 using AndroidX.AppCompat.Widget;
-using TorteZa.Core.Extensions;
 
 using TorteZa.Core.ViewModels;
 using MvvmCross;

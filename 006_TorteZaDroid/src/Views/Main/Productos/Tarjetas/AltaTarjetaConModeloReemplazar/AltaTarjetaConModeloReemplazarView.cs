@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Views.InputMethods;
 using AndroidX.Fragment.App;
-using TorteZa.Core.BindingHelpers;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar;
