@@ -4,6 +4,7 @@ using TorteZa.Core;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.PostNotificationPermissionService;
 using TorteZa.Core.Services.QRCode;
+using TorteZa.Core.Services.Contacto;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Droid.Services;
 
@@ -27,6 +28,23 @@ namespace TorteZa.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IWebService, WebService>();
             iocProvider.LazyConstructAndRegisterSingleton<IQRCodeService, QRCodeService>();
             iocProvider.LazyConstructAndRegisterSingleton<IWelremexService, Services.WelremexService.WelremexService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IPdfService, PdfService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IFileService, FileService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ILocalizationService, LocalizationService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IDialogService, DialogService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IDeepLinkService, DeepLinkService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ISecureStorageService, SecureStorageService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ITouchIdService, TouchIdService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IBiometriaDispositivoService, BiometriaDispositivoService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IImageService, ImageService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IImageDownloadService, ImageDownloadService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IMediaStorageService, MediaStorageService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ICheckModernHttpService, CheckModernHttpService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ILlamadaService, LlamadaService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IMapsService, MapsService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ICalendarService, CalendarService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IContactoService, ContactoService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IProveedoresPagoExternosService, ProveedoresPagoExternosService>();
             iocProvider.LazyConstructAndRegisterSingleton<IAppPreferences, AndroidPreferences>();
             iocProvider.LazyConstructAndRegisterSingleton<ISharedPreferencesManager, SharedPreferencesManager>();
 

@@ -24,4 +24,16 @@ public static class MediaPicker
         AppFolder.Record("MediaPicker.PickPhotoAsync");
         return Task.FromResult<FileResult>(null);
     }
+
+    public static Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null)
+    {
+        AppFolder.Record("MediaPicker.CaptureVideoAsync");
+        return Task.FromResult<FileResult>(null);
+    }
+
+    public static Task<FileResult> PickVideoAsync(MediaPickerOptions options = null)
+    {
+        AppFolder.Record("MediaPicker.PickVideoAsync");
+        return Task.FromResult<FileResult>(null);
+    }
 }

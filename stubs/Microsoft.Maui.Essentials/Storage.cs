@@ -10,7 +10,7 @@ namespace Microsoft.Maui.Storage;
 /// <summary>The app's folders, under the app folder.</summary>
 public static class FileSystem
 {
-    internal static string AppDataDirectory => AppFolder.Sub("files");
+    public static string AppDataDirectory => AppFolder.Sub("files");
 
     public static string CacheDirectory => AppFolder.Sub("cache");
 }

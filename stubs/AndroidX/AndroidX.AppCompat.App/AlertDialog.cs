@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.AppCompat.App.AlertDialog (AndroidX): a dialog with a title, a message or a
-// view, and up to three buttons; a button click (PerformButtonClick, as the user would) runs its
-// handler and dismisses the dialog.
+// view, and up to three buttons or a list of items; a button or item click (PerformButtonClick with
+// the button, or the item's index, as the user would) runs its handler and dismisses the dialog.
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -25,6 +25,12 @@ namespace AndroidX.AppCompat.App
 		public void SetView (View view) => CustomView = view;
 
 		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => buttons [whichButton] = (text, handler);
+
+		internal void SetItems (string [] items, EventHandler<DialogClickEventArgs> handler)
+		{
+			for (int i = 0; i < items.Length; i++)
+				buttons [i] = (items [i], handler);
+		}
 
 		public string GetButtonText (int whichButton) => buttons.TryGetValue (whichButton, out var b) ? b.text : null;
 
@@ -92,6 +98,8 @@ namespace AndroidX.AppCompat.App
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) => Step (d => d.SetButton (ButtonNegative, text, handler));
 
 			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton (Text (textId), handler);
+
+			public Builder SetItems (string [] items, EventHandler<DialogClickEventArgs> handler) => Step (d => d.SetItems (items, handler));
 
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) => Step (d => d.SetButton (ButtonNeutral, text, handler));
 

@@ -9,6 +9,7 @@ namespace Android.Content
 	public class Intent : Java.Lang.Object, IParcelable
 	{
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionInsert = "android.intent.action.INSERT";
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionSend = "android.intent.action.SEND";
 		public const string ActionSendto = "android.intent.action.SENDTO";
