@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.ViewModels;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Activity = Android.App.Activity;

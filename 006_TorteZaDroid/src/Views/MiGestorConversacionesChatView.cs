@@ -9,7 +9,6 @@ using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Helpers;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Object = Java.Lang.Object;
-using TorteZa.Droid.ViewModels;
 using AndroidX.RecyclerView.Widget;
 using Java.Lang;
 using System.Collections.Generic;

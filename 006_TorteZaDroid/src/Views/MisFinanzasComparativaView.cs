@@ -7,7 +7,6 @@ using Android.Widget;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Handlers;
 
 namespace TorteZa.Droid.Views
 {

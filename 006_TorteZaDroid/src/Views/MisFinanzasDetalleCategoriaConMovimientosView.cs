@@ -14,7 +14,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using TorteZa.Core;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Handlers;
 
 namespace TorteZa.Droid.Views
 {

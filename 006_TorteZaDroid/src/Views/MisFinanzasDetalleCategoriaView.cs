@@ -19,7 +19,6 @@ using Com.Telerik.Widget.Palettes;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Handlers;
 using TorteZa.Core.Models;
 using System.Linq;
 using Android.Content;

@@ -13,8 +13,6 @@ using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using XamarinAndroid.PdfViewer;
 using static Java.Util.Concurrent.Flow;
-using Xamarin.Google.Crypto.Tink.Shaded.Protobuf;
-using TorteZa.Core.Events;
 using Android.Widget;
 using MvvmCross.Plugin.Messenger;
 using Android.Runtime;
@@ -22,7 +20,6 @@ using TorteZa.Core.ViewModels;
 using System.ComponentModel;
 using TorteZa.Core.Models;
 using System.Collections.Generic;
-using TorteZa.Droid.Views.Utils;
 
 namespace TorteZa.Droid.Views
 {

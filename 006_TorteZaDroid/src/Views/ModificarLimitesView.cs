@@ -11,7 +11,7 @@ using Math = System.Math;
 
 namespace TorteZa.Droid.Views
 {
-	[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.mainLayoutDashboard, true, addToBackStack: true)]
+	[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.mainLayoutDashboard, addToBackStack: true)]
 	public class ModificarLimitesView : BaseFragment<ModificarLimitesViewModel>, SeekBar.IOnSeekBarChangeListener
     {
 		private AppCompatSeekBar limiteMensualCreditoSeekbar;

@@ -5,7 +5,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using AndroidX.Fragment.App;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Fragments;
 using MvvmCross.Base;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;

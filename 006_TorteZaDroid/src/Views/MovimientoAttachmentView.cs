@@ -10,7 +10,6 @@ using AndroidX.Lifecycle;
 using TorteZa.Core;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid;
-using TorteZa.Resources;
 using Java.IO;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -5,8 +5,6 @@ using Android.Util;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Aplazados;
-using TorteZa.Droid.Views.UI;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -5,7 +5,6 @@ using TorteZa.Core.ViewModels;
 using Microsoft.Maui.Devices;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using Serilog;
 
 namespace TorteZa.Droid.Views;
 

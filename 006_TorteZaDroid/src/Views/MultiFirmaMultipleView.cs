@@ -5,7 +5,6 @@ using TorteZa.Core.ViewModels;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using Serilog;
 
 namespace TorteZa.Droid.Views;
 

@@ -2,10 +2,8 @@ using System;
 using System.Linq.Expressions;
 
 using Android.Graphics;
-using TorteZa.Core.Models.Multifirma;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
-using TorteZa.Core.Services.Contract;
 using AndroidX.Lifecycle;
 using AndroidX.RecyclerView.Widget;
 using Android.Views;

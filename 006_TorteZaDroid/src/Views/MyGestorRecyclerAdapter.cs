@@ -7,7 +7,6 @@ using AndroidX.SwipeRefreshLayout.Widget;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Helpers;
-using TorteZa.Helpers;
 using MvvmCross.Base;
 using MvvmCross.Binding;
 using MvvmCross.Binding.Bindings;

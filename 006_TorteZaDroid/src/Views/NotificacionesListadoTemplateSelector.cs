@@ -1,5 +1,4 @@
 using Android.Nfc;
-using TorteZa.Core.Models.Notificaciones.Listado;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 
 namespace TorteZa.Droid.Views

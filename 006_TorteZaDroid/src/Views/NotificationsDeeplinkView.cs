@@ -10,8 +10,6 @@ using Com.Eltevan.Android.Commons.Models;
 using Com.Eltevan.Android.Commons.Utils;
 using Com.Eltevan.Android.Inapp;
 using Com.Eltevan.Android.Inapp.Models;
-using Com.Eltevan.Android.Inapp.Services;
-using Com.Eltevan.Android.Logger;
 using Com.Eltevan.Android.Push.Models;
 using TorteZa.Core.ViewModels;
 using Debug = System.Diagnostics.Debug;

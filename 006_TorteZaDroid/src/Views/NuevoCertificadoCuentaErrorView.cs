@@ -5,9 +5,7 @@ using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.AdapterSelectors;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Fonts;
 using TorteZa.Droid.Helpers;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -8,16 +8,13 @@ using AndroidX.AppCompat.Widget;
 using AndroidX.Core.Content;
 using Com.Skydoves.Balloon;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.AdapterSelectors;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Fonts;
 using TorteZa.Droid.Helpers;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;
 using AndroidX.CoordinatorLayout.Widget;
-using TorteZa.Core.Utils;
 
 namespace TorteZa.Droid.Views
 {

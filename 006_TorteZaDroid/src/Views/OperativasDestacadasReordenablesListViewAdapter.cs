@@ -6,7 +6,6 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Com.Telerik.Widget.List;
 using TorteZa.Core.ViewModels;
-using ImageViewBinding;
 
 namespace TorteZa.Droid.Views
 {

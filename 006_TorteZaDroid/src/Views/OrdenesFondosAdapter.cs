@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Text;
 using Android.Views;
-using TorteZa.Core.Translation;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;

@@ -4,7 +4,6 @@ using Android.Content.Res;
 using Android.OS;
 using Android.Runtime;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Products.Pensiones;
 
 namespace TorteZa.Droid.Views
 {

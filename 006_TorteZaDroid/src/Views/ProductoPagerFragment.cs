@@ -10,7 +10,6 @@ using Android.Graphics.Drawables;
 using Android.Widget;
 using TorteZa.Core.Models;
 using Newtonsoft.Json;
-using Microsoft.Extensions.Logging;
 
 namespace TorteZa.Droid.Views
 {

@@ -16,7 +16,6 @@ using Android.App;
 using Android.Content;
 using Android.Provider;
 using Android.Widget;
-using OnBoardingSDK;
 using MvvmCross.Binding.BindingContext;
 using Android.Graphics;
 
@@ -25,7 +24,6 @@ namespace TorteZa.Droid.Views
     [MvxFragmentPresentation(
          typeof(MainViewModel),
          Resource.Id.mainLayoutDashboard,
-         true,
          addToBackStack: true)]
     public class RecargarTelefonoConfirmacionView : BaseFragment<RecargarTelefonoConfirmacionViewModel>
     {

@@ -15,7 +15,6 @@ namespace TorteZa.Droid.Views
     [MvxFragmentPresentation(
          typeof(MainViewModel),
          Resource.Id.mainLayoutDashboard,
-         true,
          addToBackStack: true)]
     public class RecargarTelefonoErrorView : BaseFragment<RecargarTelefonoErrorViewModel>
     {

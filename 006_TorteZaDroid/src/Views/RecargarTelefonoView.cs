@@ -7,7 +7,7 @@ using MvvmCross.ViewModels;
 
 namespace TorteZa.Droid.Views
 {
-    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.mainLayoutDashboard, true, addToBackStack: true)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.mainLayoutDashboard, addToBackStack: true)]
     public class RecargarTelefonoView : BaseFragment<RecargarTelefonoViewModel>
     {
         protected override int FragmentId => Resource.Layout.view_recargar_telefono;

@@ -8,7 +8,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Android;
 using Android.Content.PM;
 using Google.Android.Material.Button;
-using TorteZa.Droid.Views.Main.Share;
 using TorteZa.Droid.Views.Main;
 
 namespace TorteZa.Droid.Views

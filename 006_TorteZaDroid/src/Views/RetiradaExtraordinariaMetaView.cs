@@ -4,8 +4,6 @@ using Android.Views;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Binding.BindingContext;
 using TorteZa.Core.Helpers;
-using TorteZa.Droid.Resources;
-using TorteZa.Droid.Utils;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using MvvmCross.WeakSubscription;

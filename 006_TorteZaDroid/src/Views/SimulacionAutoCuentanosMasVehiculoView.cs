@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Skydoves.Balloon;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utils;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

@@ -1,4 +1,3 @@
-using TorteZa.Core.Extensions;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Base;
 using MvvmCross.Binding.BindingContext;

@@ -6,7 +6,6 @@ namespace TorteZa.Droid.Views
     [MvxFragmentPresentation(
          typeof(MainViewModel),
          Resource.Id.mainLayoutDashboard,
-         true,
          addToBackStack: true)]
     public class TarjetaDetailView : BaseFragment<TarjetaDetailViewModel>
 	{

@@ -8,7 +8,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Misc;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Logging;

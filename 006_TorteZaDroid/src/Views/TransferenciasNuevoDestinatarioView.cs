@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Misc;
 using Java.Interop;
 using MvvmCross;
 using MvvmCross.Binding;

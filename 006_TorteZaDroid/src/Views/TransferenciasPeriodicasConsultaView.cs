@@ -5,12 +5,10 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using AndroidX.SwipeRefreshLayout.Widget;
 using TorteZa.Core.ViewModels;
-using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using Serilog;
 
 namespace TorteZa.Droid.Views
 {

@@ -11,7 +11,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Misc;
 using Java.Interop;
 using MvvmCross;
 using MvvmCross.Binding;

@@ -2,10 +2,8 @@ using Android.App;
 using Android.Content.PM;
 
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.ApiArguments;
 using TorteZa.Droid.CustomViews;
 
-using Microsoft.Extensions.Logging;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;

@@ -5,10 +5,8 @@ using Android.Content.PM;
 using Android.OS;
 
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.ApiArguments;
 using TorteZa.Droid.CustomViews;
 
-using Microsoft.Extensions.Logging;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.Views;

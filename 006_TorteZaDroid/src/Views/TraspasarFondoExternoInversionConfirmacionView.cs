@@ -7,7 +7,6 @@ using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
 
-using Microsoft.Extensions.Logging;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

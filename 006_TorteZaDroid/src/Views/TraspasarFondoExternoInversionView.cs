@@ -1,10 +1,8 @@
 using Android.Views;
 
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.ApiArguments;
 using TorteZa.Droid.CustomViews;
 
-using Microsoft.Extensions.Logging;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -5,8 +5,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.ViewModels.ApiArguments;
-using TorteZa.Droid.CustomProperties;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -1,7 +1,6 @@
 using System;
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Main.Ordenes;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

@@ -1,6 +1,5 @@
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Main.Ordenes;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
