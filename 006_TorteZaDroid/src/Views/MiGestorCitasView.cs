@@ -9,6 +9,7 @@ using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Activity = Android.App.Activity;
 using AndroidX.RecyclerView.Widget;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace TorteZa.Droid.Views
 {
@@ -32,7 +33,7 @@ namespace TorteZa.Droid.Views
             rvCitas.AddItemDecoration(new GridSpacingItemDecoration(1, DimensionHelper.DipToPx(this.Context, 2f), false));
             // Header, footer and no-data layouts are specific to appointments; the header is where
             // the filter tags are bound.
-            var adapter = new MyGestorRecyclerAdapter(this.Context, this.BindingContext, this.ViewLifecycleOwner, Resource.Layout.item_header_migestor_citas, Resource.Layout.item_footer_migestor_citas, Resource.Layout.item_recycler_nodata_generico);
+            var adapter = new MyGestorRecyclerAdapter(this.Context, (IMvxAndroidBindingContext)this.BindingContext, this.ViewLifecycleOwner, Resource.Layout.item_header_migestor_citas, Resource.Layout.item_footer_migestor_citas, Resource.Layout.item_recycler_nodata_generico);
             rvCitas.Adapter = adapter;
             return view;
         }

@@ -5,6 +5,7 @@ using TorteZa.Core.ViewModels;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Activity = Android.App.Activity;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace TorteZa.Droid.Views
 {
@@ -22,7 +23,7 @@ namespace TorteZa.Droid.Views
             view = base.OnCreateView(inflater, container, savedInstanceState);
             rvArchivosAdjuntos = view.FindViewById<MvxRecyclerView>(Resource.Id.rvArchivosAdjuntos);
             // No footer (0), and a no-data layout specific to attachments.
-            adapter = new MyGestorRecyclerAdapter(this.Context, this.BindingContext, this.ViewLifecycleOwner, Resource.Layout.item_header_migestor_documentos_adjuntos, 0, Resource.Layout.item_recycler_nodata_migestor_docsadjuntos);
+            adapter = new MyGestorRecyclerAdapter(this.Context, (IMvxAndroidBindingContext)this.BindingContext, this.ViewLifecycleOwner, Resource.Layout.item_header_migestor_documentos_adjuntos, 0, Resource.Layout.item_recycler_nodata_migestor_docsadjuntos);
             rvArchivosAdjuntos.Adapter = adapter;
             return view;
         }

@@ -18,6 +18,7 @@ using Activity = Android.App.Activity;
 using Android.Util;
 using Android.Widget;
 using Android.Graphics;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace TorteZa.Droid.Views
 {
@@ -36,7 +37,7 @@ namespace TorteZa.Droid.Views
             rvChat = view.FindViewById<MvxRecyclerView>(Resource.Id.rvChat);
             // No header or footer layouts: the chat list is only the flattened messages, which
             // keeps adapter positions equal to indexes in that list.
-            adapter = new MyGestorRecyclerAdapter(this.Context, this.BindingContext, this.ViewLifecycleOwner);
+            adapter = new MyGestorRecyclerAdapter(this.Context, (IMvxAndroidBindingContext)this.BindingContext, this.ViewLifecycleOwner);
             rvChat.Adapter = adapter;
             // ItemsSource is set once here because the view model's PropertyChanged subscription
             // starts only in OnResume, so an earlier Mensajes change would be missed.

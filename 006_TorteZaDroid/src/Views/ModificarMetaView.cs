@@ -26,7 +26,7 @@ namespace TorteZa.Droid.Views
             helpFecha = view.FindViewById<ImageView>(Resource.Id.image_view_help_fecha);
             // The balloon is built once per created view, with its HTML text localized through the
             // view model, and only shown on a tap of the help icon.
-            var builder = MisarixBalloonBuilder.Create(Activity, this);
+            var builder = IberBalloonBuilder.Create(Activity, this);
             builder.SetTextIsHtml(true);
             hintFecha = builder.SetText(ViewModel.GetLocalizedText("InfoFecha")).Build();
             return view;

@@ -159,7 +159,7 @@ namespace TorteZa.Droid.Views
             set.Apply();
 
             // Balloon
-            var builder = MisarixBalloonBuilder.Create(_context, (ILifecycleOwner)_context).SetTextIsHtml(true);
+            var builder = IberBalloonBuilder.Create(_context, (ILifecycleOwner)_context).SetTextIsHtml(true);
             var hintInfo = builder.SetText(item.HoraCaducidadBalloonStr).Build();
 
             // Removing the stored handlers first keeps a recycled row from stacking click

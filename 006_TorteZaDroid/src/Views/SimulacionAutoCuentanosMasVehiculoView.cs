@@ -49,7 +49,7 @@ namespace TorteZa.Droid.Views
 
             // One builder makes both balloons. Only the text changes between the two Build calls,
             // and the HTML flag set first applies to both.
-            var builder = MisarixBalloonBuilder.Create(Activity, this);
+            var builder = IberBalloonBuilder.Create(Activity, this);
             builder.SetTextIsHtml(true);
             ballonMatricula = builder.SetText(ViewModel.GetLocalizedText("MatriculaInfo")).Build();
             ballonFechaMatricula = builder.SetText(ViewModel.GetLocalizedText("FechaMatriculacionInfo")).Build();

@@ -215,7 +215,7 @@ namespace TorteZa.Droid.Views
 
 		private void Bt_Click(object sender, EventArgs e)
 		{
-			mKeyboardHandler.CloseSoftKeyboard(forceClose: true);
+			mKeyboardHandler.CloseSoftKeyboard(clearfocus: true);
 		}
 
 		private void Expandable_OnExpandedChanged(object sender, bool e)
