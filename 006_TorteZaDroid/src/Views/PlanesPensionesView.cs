@@ -17,6 +17,7 @@ using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using AndroidX.ViewPager.Widget;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 
 namespace TorteZa.Droid.Views
@@ -132,7 +133,7 @@ namespace TorteZa.Droid.Views
             var transformer = new CarrouselPage2Transformer(DimensionHelper.DipToPx(Context, 8), DimensionHelper.DipToPx(Context, 16));
             vpPlanes.SetPageTransformer(transformer);
 
-            adapterPlanesPensiones = new PlanesPensionesPagerRecyclerAdapter(Context, BindingContext);
+            adapterPlanesPensiones = new PlanesPensionesPagerRecyclerAdapter(Context, (IMvxAndroidBindingContext)BindingContext);
 
             adapterPlanesPensiones.ItemsSource = planesPensiones;
 
