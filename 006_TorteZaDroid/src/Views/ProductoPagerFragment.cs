@@ -10,6 +10,7 @@ using Android.Graphics.Drawables;
 using Android.Widget;
 using TorteZa.Core.Models;
 using Newtonsoft.Json;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 
 namespace TorteZa.Droid.Views
 {
