@@ -284,27 +284,27 @@ namespace TorteZa.Droid.Views
                     this.lDocumentoValidando.Visibility = ViewStates.Gone;
                     this.lDocumentoError.Visibility = ViewStates.Gone;
                     this.lDocumentoEliminado.Visibility = ViewStates.Gone;
-                    if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCACCESIBLE)
+                    if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCUMENTO_ABRIR)
                     {
                             this.lDocumentoAbrir.Visibility = ViewStates.Visible;
                             return;
                     }
-                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCPORDESCARGAR)
+                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCUMENTO_DESCARGAR)
                     {
                             this.lDocumentoDescargar.Visibility = ViewStates.Visible;
                             return;
                     }
-                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCVALIDANDO)
+                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCUMENTO_VALIDANDO)
                     {
                             this.lDocumentoValidando.Visibility = ViewStates.Visible;
                             return;
                     }
-                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCERROR)
+                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCUMENTO_ERROR)
                     {
                             this.lDocumentoError.Visibility = ViewStates.Visible;
                             return;
                     }
-                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCELIMINADO)
+                    else if (documento.TipoMensaje == MiGestorConversacionTipoMensaje.DOCUMENTO_ELIMINADO)
                     {
                             this.lDocumentoEliminado.Visibility = ViewStates.Visible;
                     }
