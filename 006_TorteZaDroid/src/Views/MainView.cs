@@ -23,7 +23,6 @@ using MvvmCross.Platforms.Android.Core;
 using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using ZXing.Net.Mobile.Android;
-using static TorteZa.Droid.Helpers.LocationHelper;
 using static MvvmCross.Plugin.Color.Platforms.Android.MvxColorValueConverter;
 using Exception = System.Exception;
 
@@ -277,7 +276,7 @@ namespace TorteZa.Droid.Views
                         // link, so it is initialised before the view model is used.
                         EnsureMvvmCrossInitialized();
 
-                        ViewModel?.ShowLauncherView(data);
+                        ViewModel?.InitLauncherView(data);
                     }
                 }
             }
@@ -346,7 +345,7 @@ namespace TorteZa.Droid.Views
                 }
                 else if (LastFragmentNeedsConfirmation() || OnBackNavigation)
                 {
-                    ((BaseFragment)GetCurrentFragment()).ViewModel.OnBackNavigation();
+                    ((IBaseViewModel)((BaseFragment)GetCurrentFragment()).ViewModel).OnBackNavigation();
                 }
                 else if (GetCurrentFragment()?.GetType() == typeof(HomeResumenView))
                 {
