@@ -44,7 +44,19 @@ namespace TorteZa.Core.Models {
         LEASINGRENTING,
         FondoInversion,
         PlanPensiones,
-        PlanAhorro
+        PlanAhorro,
+        // Names the product icons of TorteZa.Droid read, the same products as the members above
+        Cuenta = CUENTA,
+        Tarjeta = TARJETA,
+        Prestamo = PRESTAMO,
+        Inversion = FONDODEINVERSION,
+        Pensiones = PLANDEPENSIONES,
+        Plazo = DEPOSITO,
+        Valores = VALORES,
+        Seguros = SEGURO,
+        Inversion_PIAS = PlanAhorro + 1,
+        Bolsa,
+        Facturas
     }
 
     public enum TipoEstadoProducto
@@ -93,7 +105,13 @@ namespace TorteZa.Core.Models {
         Entradas = 6,
 
         EuronetCadtronics = 13,
-        Sucursales
+        Sucursales,
+
+        Sabadell2 = 15,
+
+        TicketRestaurant = 16,
+
+        Euro4000 = 17
 
     }
 
@@ -266,7 +284,9 @@ namespace TorteZa.Core.Models {
         GastosSaldoCuenta,
         InformeFinanzas,
         GastosPorAgrupacionPrincipal,
-        GastosPorComercio
+        GastosPorComercio,
+        Participaciones,
+        BolsaEmpleo
     }
 
     public enum TipoPeriodicidad

@@ -1,5 +1,4 @@
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Controls;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 
 namespace TorteZa.Droid

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using TorteZa.Core.Helpers;
-using TorteZa.Core.Managers.Resources;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Helpers;
@@ -133,10 +132,10 @@ namespace TorteZa.Droid
 
 			// Numeric keys use 5x2 and alphanumeric keys 4x4; any other type keeps the 5x2
 			// default.
-			if (MyViewModel.TipoTeclado == TipoTecladoFirma.Numero) {
+			if (MyViewModel.TipoTeclado == TipoTecladoFirma.Normal) {
 				columns = 5;
 				rows = 2;
-			} else if (MyViewModel.TipoTeclado == TipoTecladoFirma.Alfanumerico) {
+			} else if (MyViewModel.TipoTeclado == TipoTecladoFirma.Hexadecimal) {
 				columns = 4;
 				rows = 4;
 			}

@@ -128,10 +128,10 @@ namespace TorteZa.Droid
 			int rows = 2;
 
 			// A numeric keypad is 5x2 and an alphanumeric one 4x4; other types fall back to 5x2.
-			if (MyViewModel.TipoTeclado == TipoTecladoFirma.Numero) {
+			if (MyViewModel.TipoTeclado == TipoTecladoFirma.Normal) {
 				columns = 5;
 				rows = 2;
-			} else if (MyViewModel.TipoTeclado == TipoTecladoFirma.Alfanumerico) {
+			} else if (MyViewModel.TipoTeclado == TipoTecladoFirma.Hexadecimal) {
 				columns = 4;
 				rows = 4;
 			}

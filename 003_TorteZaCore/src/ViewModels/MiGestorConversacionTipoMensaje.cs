@@ -11,5 +11,6 @@ public enum MiGestorConversacionTipoMensaje
     DOCUMENTO_ABRIR,
     DOCUMENTO_VALIDANDO,
     DOCUMENTO_ERROR,
-    DOCUMENTO_ELIMINADO
+    DOCUMENTO_ELIMINADO,
+    MensajeAlias
 }

@@ -1,3 +1,5 @@
+using TorteZa.Core.Models;
+
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class ProductViewModel : ParcialBaseViewModel
     {
+        public TipoProducto Tipo { get; set; }
+
+        public Producto Product { get; set; }
     }
 }

@@ -23,13 +23,13 @@ namespace TorteZa.Droid.Converters
 
             switch (value)
             {
-                case NotificacionesConfigurarTipo.Movimientos:
+                case NotificacionesConfigurarTipo.Cargo:
                     imageName = "laf_icon_cargos";
                     break;
-                case NotificacionesConfigurarTipo.Ingresos:
+                case NotificacionesConfigurarTipo.Ingreso:
                     imageName = "laf_icon_ingresos";
                     break;                
-                case NotificacionesConfigurarTipo.Alertas:							
+                case NotificacionesConfigurarTipo.SaldoCuenta:							
                     imageName = "ic_moneda";
                     break;
                 default:

@@ -8,8 +8,6 @@ using Android.Widget;
 
 using TorteZa.Core.Services;
 using static Android.App.DatePickerDialog;
-using TorteZa.Droid.Utils;
-using TorteZa.Core.Validators;
 using TorteZa.Core.Models;
 
 namespace TorteZa.Droid.CustomViews

@@ -4,7 +4,6 @@ using Android.OS;
 using Com.Eltevan.Android.Push;
 using Com.Eltevan.Android.Push.Models;
 using Com.Eltevan.Android.Push.Services;
-using TorteZa.Core.Constants;
 using TorteZa.Droid.Views;
 using Org.Json;
 

@@ -186,6 +186,19 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         Boceto,
         Solicitada,
         OK,
-        Normal
+        Normal,
+        Cancelado,
+        RechazadoTotalmente,
+        Vencido,
+        ImpagadoTotalmente,
+        Ejecutado,
+        Enviado,
+        Enviando,
+        EnviandoConsulta,
+        EnviarConError,
+        Pagado,
+        PagadoParcialmente,
+        PendienteImposicionImpuesto,
+        Pendiente
     }
 }

@@ -24,6 +24,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
         Recogida,
         CanceladaOperador,
         Disponible,
-        Modelo
+        Modelo,
+        Eliminado,
+        Caducado,
+        EnModificacion,
+        Finalizado
     }
 }

@@ -309,6 +309,10 @@ namespace AndroidX.RecyclerView.Widget
 
 			public int ChildCount => Recycler?.ChildCount ?? 0;
 
+			public int PaddingLeft => Recycler?.PaddingLeft ?? 0;
+
+			public int PaddingTop => Recycler?.PaddingTop ?? 0;
+
 			public View GetChildAt (int index) => Recycler?.GetChildAt (index);
 
 			public View FindViewByPosition (int position) => Recycler?.FindViewHolderForAdapterPosition (position)?.ItemView;

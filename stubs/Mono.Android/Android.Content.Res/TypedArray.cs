@@ -65,7 +65,7 @@ namespace Android.Content.Res
 
 		public float GetFloat (int index, float defValue) => float.TryParse (Value (index), NumberStyles.Float, CultureInfo.InvariantCulture, out var f) ? f : defValue;
 
-		public int GetColor (int index, int defValue) => Value (index) is string s && s.StartsWith ("#") ? Color.ParseColor (s).ToArgb () : defValue;
+		public Color GetColor (int index, int defValue) => Value (index) is string s && s.StartsWith ("#") ? Color.ParseColor (s) : new Color (defValue);
 
 		public ColorStateList GetColorStateList (int index) => Value (index) is string s && s.StartsWith ("#") ? ColorStateList.ValueOf (Color.ParseColor (s)) : null;
 

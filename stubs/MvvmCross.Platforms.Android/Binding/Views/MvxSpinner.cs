@@ -26,13 +26,15 @@ namespace MvvmCross.Platforms.Android.Binding.Views
         {
             if (adapter != null)
                 Adapter = adapter;
-            base.ItemSelected += (s, e) =>
-            {
-                var item = Adapter?.GetRawItem(e.Position);
-                SetSelectedItem(item);
-                if (HandleItemSelected != null && HandleItemSelected.CanExecute(item))
-                    HandleItemSelected.Execute(item);
-            };
+            base.ItemSelected += (s, e) => HandleSelected(e.Position);
+        }
+
+        protected virtual void HandleSelected(int position)
+        {
+            var item = Adapter?.GetRawItem(position);
+            SetSelectedItem(item);
+            if (HandleItemSelected != null && HandleItemSelected.CanExecute(item))
+                HandleItemSelected.Execute(item);
         }
 
         protected MvxSpinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
