@@ -4,7 +4,6 @@ using Google.Android.Material.CheckBox;
 using Google.Android.Material.ProgressIndicator;
 using TorteZa.Core.ViewModels;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
-using Square.Picasso;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Android;
 using Android.Text;

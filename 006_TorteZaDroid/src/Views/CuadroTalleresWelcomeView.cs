@@ -1,4 +1,3 @@
-using Acr.UserDialogs;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;

@@ -7,7 +7,6 @@ using AndroidX.AppCompat.App;
 using Com.Telerik.Widget.List;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.ViewModels;
-using Microsoft.Maui.Graphics.Text;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;

@@ -14,7 +14,6 @@ using Com.Telerik.Widget.Legend;
 using Com.Telerik.Widget.Palettes;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Helpers;
-using Microsoft.Maui.Graphics;
 using MvvmCross.Binding;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

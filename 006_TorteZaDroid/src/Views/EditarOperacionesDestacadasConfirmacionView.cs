@@ -13,14 +13,12 @@ using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
 
-using Com.Ibancomovil.Sdk;
 
 
 using Android.App;
 using Android.Util;
 using Android.Content;
 
-using OnBoardingSDK;
 using AndroidX.AppCompat.Widget;
 
 namespace TorteZa.Droid.Views

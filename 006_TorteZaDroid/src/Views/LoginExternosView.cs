@@ -12,7 +12,6 @@ using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using AndroidX.Core.Hardware.Fingerprint;
 using TorteZa.Core;
-using TorteZa.Core.App;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Services;
 using Java.Security;

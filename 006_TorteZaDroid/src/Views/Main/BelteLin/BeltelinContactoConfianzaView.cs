@@ -23,7 +23,6 @@ using ZXing;
 using TorteZa.Droid.Services;
 using Android.Media;
 using MvvmCross.Plugin.Messenger;
-using MessagesTalvotix;
 using TorteZa.Core.Messages;
 using MvvmCross.Platforms.Android.Views;
 using Android.App;

@@ -39,7 +39,6 @@ using TorteZa.Core.Models;
 using MvvmCross;
 using MvvmCross;
 using MvvmCross;
-using Microsoft.Maui.Graphics;
 using MvvmCross;
 
 namespace TorteZa.Droid.Views.Main.FIDO.Adapters
