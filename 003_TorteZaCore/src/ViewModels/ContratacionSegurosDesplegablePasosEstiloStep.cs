@@ -7,6 +7,8 @@ namespace TorteZa.Core.ViewModels
     {
         Futuro,
         Actual,
-        Completado
+        Completado,
+        Introduccion,
+        Pendiente
     }
 }

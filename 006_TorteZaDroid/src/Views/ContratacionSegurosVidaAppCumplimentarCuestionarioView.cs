@@ -20,7 +20,6 @@ using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using MvvmCross.WeakSubscription;
-using static TorteZa.Droid.Listeners.CustomScreenOrientationChangeReceiver;
 
 namespace TorteZa.Droid.Views
 {

@@ -16,7 +16,6 @@ using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using MvvmCross.WeakSubscription;
-using static TorteZa.Droid.Listeners.CustomScreenOrientationChangeReceiver;
 
 namespace TorteZa.Droid.Views
 {

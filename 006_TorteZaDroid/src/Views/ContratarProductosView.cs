@@ -17,7 +17,6 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using MvvmCross.WeakSubscription;
 using System.ComponentModel;
-using static TorteZa.Droid.Listeners.CustomScreenOrientationChangeReceiver;
 
 namespace TorteZa.Droid.Views
 {

@@ -10,7 +10,7 @@ using Toolbar = AndroidX.AppCompat.Widget.Toolbar;
 
 namespace TorteZa.Droid.Views
 {
-    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.fragment_container, true, addToBackStack: true)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.fragment_container, addToBackStack: true)]
     [Register("torteza.droid.views.GestionAnulacionImpuestosConfirmacionView")]
     public class GestionAnulacionImpuestosConfirmacionView : BaseFragment<GestionAnulacionImpuestosConfirmacionViewModel>
     {

@@ -7,7 +7,7 @@ using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views
 {
-    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.fragment_container, true, addToBackStack: true)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.fragment_container, addToBackStack: true)]
     [Register("torteza.droid.views.GestionAnulacionImpuestosView")]
     public class GestionAnulacionImpuestosView : BaseFragment<GestionAnulacionImpuestosViewModel>
     {

@@ -18,7 +18,7 @@ namespace TorteZa.Droid.Views.Main.Bizum.GestionSuscripcionCobrosDirectos
     /// </summary>
     [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
     [Register("torteza.droid.views.GestionSuscripcionPagoView")]
-    public class GestionSuscripcionPagoView : Main.BaseFragment<GestionSuscripcionPagoViewModel>
+    public class GestionSuscripcionPagoView : BaseFragment<GestionSuscripcionPagoViewModel>
     {
         protected override int FragmentId => Resource.Layout.fragment_gestion_suscripcion_pago;
         private MvxRecyclerView rvSuscripciones;
