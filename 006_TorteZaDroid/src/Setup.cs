@@ -1,3 +1,4 @@
+using Mobile.Platform.Media;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Core;
 using TorteZa.Core;
@@ -39,6 +40,7 @@ namespace TorteZa.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IImageService, ImageService>();
             iocProvider.LazyConstructAndRegisterSingleton<IImageDownloadService, ImageDownloadService>();
             iocProvider.LazyConstructAndRegisterSingleton<IMediaStorageService, MediaStorageService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IMediaFileExtensions, MediaFileExtensions>();
             iocProvider.LazyConstructAndRegisterSingleton<ICheckModernHttpService, CheckModernHttpService>();
             iocProvider.LazyConstructAndRegisterSingleton<ILlamadaService, LlamadaService>();
             iocProvider.LazyConstructAndRegisterSingleton<IMapsService, MapsService>();
