@@ -12,7 +12,6 @@ using TorteZa.Core.Messages;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Converters;
-using TorteZa.Droid.Presenters;
 using TorteZa.Droid.ViewModels;
 using TorteZa.Droid.Views.Main.Common;
 using Microsoft.Maui.Devices;

@@ -7,7 +7,6 @@ using AndroidX.AppCompat.Widget;
 using TorteZa.Core;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Activities;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Commands;

@@ -6,13 +6,11 @@ using TorteZa.Core;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.ViewModels;
-using TorteZa.Droid.Views.Activities;
 using MvvmCross;
 using MvvmCross.WeakSubscription;
 using AndroidX.Fragment.App;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
-using OnBoardingSDK.Views;
 using Android.Widget;
 
 namespace TorteZa.Droid.Views;
