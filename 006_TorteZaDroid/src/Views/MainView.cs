@@ -14,6 +14,7 @@ using AndroidX.Fragment.App;
 using TorteZa.Core;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Helpers;
+using TorteZa.Core.Localization;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using Java.Lang;
