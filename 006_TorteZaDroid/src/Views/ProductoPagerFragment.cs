@@ -62,16 +62,16 @@ namespace TorteZa.Droid.Views
             {
                 switch(vm.Tipo)
                 {
-                    case TipoProducto.CUENTAS:
+                    case TipoProducto.CUENTA:
                         layoutResource = 2131559767;
                         break;
-                    case TipoProducto.CARTERA_VALORES:
+                    case TipoProducto.VALORES:
                         layoutResource = 2131559502;
                         break;
-                    case TipoProducto.PRESTAMOS:
+                    case TipoProducto.PRESTAMO:
                         layoutResource = 2131560548;
                         break;
-                    case TipoProducto.TARJETAS:
+                    case TipoProducto.TARJETA:
                         layoutResource = 2131560481;
                         break;
                     default:
