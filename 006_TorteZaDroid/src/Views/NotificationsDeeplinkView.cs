@@ -42,10 +42,10 @@ public class NotificationsDeeplinkView : BaseToolbarActivity<NotificationsDeepli
             string push_data = string.Empty;
 
             //Este caso es cuando haces click sobre el aviso en la bandeja de notificaciones
-            if (Intent.HasExtra(Constants.EXTRA_INAPP))
+            if (Intent.HasExtra(InApp.ExtraInapp))
             {
                 // Only the action's App value is used; inAppPush is built but not read.
-                var inAppPush = new InApp((string?)Intent?.Extras?.Get(Constants.EXTRA_INAPP));
+                var inAppPush = new InApp((string?)Intent?.Extras?.Get(InApp.ExtraInapp));
                 var inAppAction = new InAppAction((Java.Lang.Object?)(string?)Intent?.Extras?.Get("StatisticInAppService.EXTRA_ACTION"));
                 var inActionapp = inAppAction.App;
 
@@ -54,7 +54,7 @@ public class NotificationsDeeplinkView : BaseToolbarActivity<NotificationsDeepli
             else
             {
                 //Este caso es cuando hacemos click sobre el aviso pero tenemos la app en 1er plano
-                var push = new Push((string?)Intent?.Extras?.Get(Constants.EXTRA_PUSH));
+                var push = new Push((string?)Intent?.Extras?.Get(CorePush.ExtraPush));
                 appUri = push.Action?.App;
                 push_data = push.Data;
             }
