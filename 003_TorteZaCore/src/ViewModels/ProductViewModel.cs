@@ -10,5 +10,11 @@ namespace TorteZa.Core.ViewModels
         public TipoProducto Tipo { get; set; }
 
         public Producto Product { get; set; }
+
+        /// <summary>An investment fund, under either of the names TipoProducto gives funds.</summary>
+        public bool IsFondoInversion => Tipo == TipoProducto.FONDODEINVERSION || Tipo == TipoProducto.FondoInversion;
+
+        /// <summary>A pension plan, under either of the names TipoProducto gives pension plans.</summary>
+        public bool IsPlanPension => Tipo == TipoProducto.PLANDEPENSIONES || Tipo == TipoProducto.PlanPensiones;
     }
 }
