@@ -9,6 +9,7 @@ using AndroidX.RecyclerView.Widget;
 using Com.Skydoves.Balloon;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;

@@ -10,7 +10,6 @@ using TorteZa.Core;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using Com.Skydoves.Balloon;
-using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Common;
 using MvvmCross.Base;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
@@ -76,7 +75,7 @@ namespace TorteZa.Droid.Views
             // Two-column grid. The decoration uses the same span count of 2 and a negative spacing
             // of -4 dip, so both values must change together.
             rv.SetLayoutManager(new AndroidX.RecyclerView.Widget.GridLayoutManager(Context, 2));
-            rv.AddItemDecoration(new GridSpacingItemDecoration(2, Utils.DimensionHelper.DipToPx(Context, -4), false));
+            rv.AddItemDecoration(new GridSpacingItemDecoration(2, DimensionHelper.DipToPx(Context, -4), false));
 
             var set = this.CreateBindingSet<FondoInversionDetailView, FondoInversionDetailViewModel>();
 

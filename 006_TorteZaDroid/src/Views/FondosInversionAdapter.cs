@@ -11,7 +11,6 @@ using MvvmCross.Binding.Extensions;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using System.Linq;
-using static TorteZa.Core.Utils.Enums;
 
 namespace TorteZa.Droid.Views
 {

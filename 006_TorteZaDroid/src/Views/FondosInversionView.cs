@@ -11,6 +11,7 @@ using TorteZa.Droid.Views.Main.HomeResume.Adapters;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Plugin.Color;
 using System;
 using System.Collections.Generic;
@@ -108,7 +109,7 @@ namespace TorteZa.Droid.Views
             CarrouselPage2Transformer transformer = new CarrouselPage2Transformer(DimensionHelper.DipToPx(Context, 8), DimensionHelper.DipToPx(Context, 16));
             vpFondos.SetPageTransformer(transformer);
 
-            adapterFondos = new FondosInversionPagerRecyclerAdapter(Context, BindingContext)
+            adapterFondos = new FondosInversionPagerRecyclerAdapter(Context, (IMvxAndroidBindingContext)BindingContext)
             {
                 ItemsSource = fondos
             };

@@ -20,6 +20,8 @@ namespace Com.Telerik.Widget.Palettes
 			return entry;
 		}
 
+		public PaletteEntry GetEntry (string family) => GetEntry (family, 0);
+
 		public PaletteEntry GetEntry (int index) => GetEntry ("", index);
 
 		public ChartPalette ClonePalette ()
