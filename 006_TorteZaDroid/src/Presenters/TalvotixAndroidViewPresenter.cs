@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Linq;
 using MvvmCross.Core;
 using System.Collections.Generic;
-using TorteZa.Core.ViewModels.GestionBeltelin.NewAddon;
 using AndroidX.Fragment.App;
 using MvvmCross.ViewModels;
 using MvvmCross;
