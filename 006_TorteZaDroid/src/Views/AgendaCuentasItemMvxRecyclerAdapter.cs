@@ -6,7 +6,6 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using Android.Views;
 using System.Collections.Generic;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Services.Factories;
 using TorteZa.Core.Services;
 using Android.App;
 using Android.Widget;

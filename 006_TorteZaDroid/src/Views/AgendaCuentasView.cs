@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Views.Recyclers.RecyclerAdapters;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Views;

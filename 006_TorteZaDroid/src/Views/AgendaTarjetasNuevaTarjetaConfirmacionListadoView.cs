@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
 using Microsoft.Maui.ApplicationModel;
-using Microsoft.Maui.Graphics;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

@@ -4,7 +4,6 @@ using Android.Views;
 using AndroidX.AppCompat.Widget;
 using Google.Android.Material.FloatingActionButton;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Resources;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

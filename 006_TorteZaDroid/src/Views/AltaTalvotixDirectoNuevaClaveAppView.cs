@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utilities;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;
 namespace TorteZa.Droid.Views

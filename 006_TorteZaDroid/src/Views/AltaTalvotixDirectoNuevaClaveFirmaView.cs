@@ -7,7 +7,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utilities;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;

@@ -8,7 +8,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utilities;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;
 namespace TorteZa.Droid.Views

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.CustomViews;
-using TorteZa.Droid.Utilities;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

@@ -6,7 +6,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utilities;
 using Java.Util;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 

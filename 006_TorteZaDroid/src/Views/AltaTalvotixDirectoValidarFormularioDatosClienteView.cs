@@ -6,7 +6,6 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.Fragment.App;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Facade;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;
 using System;

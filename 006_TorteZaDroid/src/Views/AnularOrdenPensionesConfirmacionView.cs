@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using AndroidX.AppCompat.Widget;
-using TorteZa.Core.Resources;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using TorteZa.Droid.Helpers;

@@ -2,7 +2,6 @@ using Android.App;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using TorteZa.Core.Resources;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using TorteZa.Droid.Helpers;

@@ -5,7 +5,6 @@ using Android.Widget;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.ConstraintLayout.Widget;
-using TorteZa.Core.Contracts;
 using TorteZa.Core.Helpers;
 using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;

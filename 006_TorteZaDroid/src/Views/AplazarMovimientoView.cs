@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Base.Product;
 using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.ViewModels;

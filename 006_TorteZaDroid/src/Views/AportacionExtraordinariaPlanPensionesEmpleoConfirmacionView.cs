@@ -5,7 +5,6 @@ using Android.Widget;
 using CrossUIKit.Utilities;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
-using TorteZa.Core.Utilities;
 using Java.Text;
 using Java.Util;
 using MvvmCross.Binding.BindingContext;

@@ -22,7 +22,6 @@ using AndroidX.DrawerLayout.Widget;
 using Android.Runtime;
 using Android.Graphics;
 using TorteZa.Core;
-using TorteZa.Droid.Views.Main.Share;
 
 namespace TorteZa.Droid.Views
 {    

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
 using Microsoft.Maui.ApplicationModel;
-using Microsoft.Maui.Graphics;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using System;
 

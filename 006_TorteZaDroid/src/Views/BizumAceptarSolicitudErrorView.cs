@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
-using Microsoft.Maui.Graphics;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 
 namespace TorteZa.Droid.Views

@@ -9,7 +9,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utilities;
 using Com.Airbnb.Lottie;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AppCompatActivity = AndroidX.AppCompat.App.AppCompatActivity;

@@ -3,8 +3,6 @@ using Android.Views.InputMethods;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using TorteZa.Core.Constants;
-using TorteZa.Core.Extensions;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Core;
 using MvvmCross.Navigation;

@@ -4,7 +4,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using TorteZa.Core.Models.ProductosBancarios;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;

@@ -15,7 +15,6 @@ using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Navigation;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using static TorteZa.Core.Helpers.ConstantsHelper;
 
 namespace TorteZa.Droid.Views
 {

@@ -2,7 +2,6 @@ using Android.OS;
 using Android.Views;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Views;
-using TorteZa.Droid.Views.Touch;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

@@ -26,7 +26,6 @@ using Com.Skydoves.Balloon;
 using AndroidX.AppCompat.Widget;
 using TorteZa.Droid.CustomViews;
 using Com.Telerik.Widget.List;
-using TorteZa.Core.ViewModels.Logic.Coberturas;
 
 namespace TorteZa.Droid.Views
 {

@@ -3,7 +3,6 @@ using Android.Net;
 using Android.Views;
 using Android.Widget;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid.Utils;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using AndroidX.AppCompat.Widget;

@@ -7,7 +7,7 @@ namespace Android.App
 		public string Label { get; set; }
 		public string Name { get; set; }
 		public int Icon { get; set; }
-		public int Theme { get; set; }
+		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public bool NoHistory { get; set; }
 		public bool Exported { get; set; }
