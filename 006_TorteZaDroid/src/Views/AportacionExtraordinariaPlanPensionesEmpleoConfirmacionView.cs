@@ -2,7 +2,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using CrossUIKit.Utilities;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
 using Java.Text;

@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using TorteZa.Core.ViewModels;
+using MvvmCross.Binding.BindingContext;
 using MvvmCross.Core;
 using MvvmCross.Navigation;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
