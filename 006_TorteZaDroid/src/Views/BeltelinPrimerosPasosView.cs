@@ -32,7 +32,7 @@ namespace TorteZa.Droid.Views
             // status bar.
             if ((int)Android.OS.Build.VERSION.SdkInt >= 23)
             {
-                var flags = Window.DecorView.SystemUiVisibility;
+                var flags = (Android.Views.SystemUiFlags)Window.DecorView.SystemUiVisibility;
                 flags |= Android.Views.SystemUiFlags.LightStatusBar;
                 Window.DecorView.SystemUiVisibility = (Android.Views.StatusBarVisibility)flags;
                 Window.SetStatusBarColor(Resources.GetColor(Resource.Color.color_text_secondary));
