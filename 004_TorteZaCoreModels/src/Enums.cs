@@ -45,16 +45,7 @@ namespace TorteZa.Core.Models {
         FondoInversion,
         PlanPensiones,
         PlanAhorro,
-        // Names the product icons of TorteZa.Droid read, the same products as the members above
-        Cuenta = CUENTA,
-        Tarjeta = TARJETA,
-        Prestamo = PRESTAMO,
-        Inversion = FONDODEINVERSION,
-        Pensiones = PLANDEPENSIONES,
-        Plazo = DEPOSITO,
-        Valores = VALORES,
-        Seguros = SEGURO,
-        Inversion_PIAS = PlanAhorro + 1,
+        Inversion_PIAS,
         Bolsa,
         Facturas
     }

@@ -40,31 +40,31 @@ namespace TorteZa.Droid
 			// TipoProducto overload, so the two name lookups differ for insurance.
 			switch (tipoProducto)
 			{
-				case TipoProducto.Cuenta:
+				case TipoProducto.CUENTA:
 					drawableName = "icon_account";
 					break;
-				case TipoProducto.Plazo:
+				case TipoProducto.DEPOSITO:
 					drawableName = "icon_deposit_inverse";
 					break;
-				case TipoProducto.Inversion:
+				case TipoProducto.FONDODEINVERSION:
 				case TipoProducto.Inversion_PIAS:
 					drawableName = "icon_investment_inverse";
 					break;
-				case TipoProducto.Pensiones:
+				case TipoProducto.PLANDEPENSIONES:
 					drawableName = "icon_saving_inverse";
 					break;
-				case TipoProducto.Prestamo:
+				case TipoProducto.PRESTAMO:
 					drawableName = "icon_loan_inverse";
 					break;
-				case TipoProducto.Seguros:
+				case TipoProducto.SEGURO:
 					drawableName = "icon_saving_inverse";
 					break;
-				case TipoProducto.Valores:
+				case TipoProducto.VALORES:
 					drawableName = "icon_stock_inverse";
 					break;
 				// Card icon starts as the generic debit card and is replaced only when the product
 				// reports Mastercard or Visa; any other or null issuer keeps the generic icon.
-				case TipoProducto.Tarjeta:
+				case TipoProducto.TARJETA:
 					drawableName = "icon_debitcard_inverse";
 
 					var emisorTarjeta = item.Product?.EmisorTarjeta;
@@ -97,29 +97,29 @@ namespace TorteZa.Droid
 
 			switch (tipo)
 			{
-				case TipoProducto.Cuenta:
+				case TipoProducto.CUENTA:
 					drawableName = "icon_account";
 					break;
-				case TipoProducto.Plazo:
+				case TipoProducto.DEPOSITO:
 					drawableName = "icon_deposit_inverse";
 					break;
-				case TipoProducto.Inversion:
+				case TipoProducto.FONDODEINVERSION:
 				case TipoProducto.Inversion_PIAS:
 					drawableName = "icon_investment_inverse";
 					break;
-				case TipoProducto.Pensiones:
+				case TipoProducto.PLANDEPENSIONES:
 					drawableName = "icon_saving_inverse";
 					break;
-				case TipoProducto.Prestamo:
+				case TipoProducto.PRESTAMO:
 					drawableName = "icon_loan_inverse";
 					break;
-				case TipoProducto.Seguros:
+				case TipoProducto.SEGURO:
 					drawableName = "icon_contratacion_seguros";
 					break;
-				case TipoProducto.Valores:
+				case TipoProducto.VALORES:
 					drawableName = "icon_stock_inverse";
 					break;
-				case TipoProducto.Tarjeta:
+				case TipoProducto.TARJETA:
 					drawableName = "icon_debitcard_inverse";
 					break;
 				case TipoProducto.Bolsa:
@@ -158,29 +158,29 @@ namespace TorteZa.Droid
 			// as the name overloads.
 			switch (tipoProducto)
 			{
-				case TipoProducto.Cuenta:
+				case TipoProducto.CUENTA:
 					drawableResourceId = Resource.Drawable.icon_account;
 					break;
-				case TipoProducto.Plazo:
+				case TipoProducto.DEPOSITO:
 					drawableResourceId = Resource.Drawable.icon_deposit_inverse;
 					break;
-				case TipoProducto.Inversion:
+				case TipoProducto.FONDODEINVERSION:
 				case TipoProducto.Inversion_PIAS:
 					drawableResourceId = Resource.Drawable.icon_investment_inverse;
 					break;
-				case TipoProducto.Pensiones:
+				case TipoProducto.PLANDEPENSIONES:
 					drawableResourceId = Resource.Drawable.icon_saving_inverse;
 					break;
-				case TipoProducto.Prestamo:
+				case TipoProducto.PRESTAMO:
 					drawableResourceId = Resource.Drawable.icon_loan_inverse;
 					break;
-				case TipoProducto.Seguros:
+				case TipoProducto.SEGURO:
 					drawableResourceId = Resource.Drawable.icon_saving_inverse;
 					break;
-				case TipoProducto.Valores:
+				case TipoProducto.VALORES:
 					drawableResourceId = Resource.Drawable.icon_stock_inverse;
 					break;
-				case TipoProducto.Tarjeta:
+				case TipoProducto.TARJETA:
 					drawableResourceId = Resource.Drawable.icon_debitcard_inverse;
 
 					var emisorTarjeta = item.Product?.EmisorTarjeta;
@@ -212,29 +212,29 @@ namespace TorteZa.Droid
 				var drawableResourceId = Resource.Drawable.icon_invoice_inverse;
 				switch (tipoProducto)
 				{
-					case TipoProducto.Cuenta:
+					case TipoProducto.CUENTA:
 						drawableResourceId = Resource.Drawable.icon_account;
 						break;
-					case TipoProducto.Plazo:
+					case TipoProducto.DEPOSITO:
 						drawableResourceId = Resource.Drawable.icon_deposit_inverse;
 						break;
-					case TipoProducto.Inversion:
+					case TipoProducto.FONDODEINVERSION:
 					case TipoProducto.Inversion_PIAS:
 						drawableResourceId = Resource.Drawable.icon_investment_inverse;
 						break;
-					case TipoProducto.Pensiones:
+					case TipoProducto.PLANDEPENSIONES:
 						drawableResourceId = Resource.Drawable.icon_saving_inverse;
 						break;
-					case TipoProducto.Prestamo:
+					case TipoProducto.PRESTAMO:
 						drawableResourceId = Resource.Drawable.icon_loan_inverse;
 						break;
-					case TipoProducto.Seguros:
+					case TipoProducto.SEGURO:
 						drawableResourceId = Resource.Drawable.icon_saving_inverse;
 						break;
-					case TipoProducto.Valores:
+					case TipoProducto.VALORES:
 						drawableResourceId = Resource.Drawable.icon_stock_inverse;
 						break;
-					case TipoProducto.Tarjeta:
+					case TipoProducto.TARJETA:
 						drawableResourceId = Resource.Drawable.icon_debitcard_inverse;
 						break;
 					case TipoProducto.Bolsa:
