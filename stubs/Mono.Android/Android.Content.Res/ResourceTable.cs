@@ -3,7 +3,8 @@
 // Resource or, in an app, in the ResourceConstant class that its Resource derives from);
 // values and layouts from the Android resource folder, res/ beside the app (TORTEZA_RES_DIR, else
 // Resources under the app's base directory): values/*.xml for strings, colors, dimensions, integers,
-// booleans and arrays, layout/NAME.xml for layouts, as an Android build would package them.
+// booleans and arrays, layout/NAME.xml for layouts, as an Android build would package them. The
+// platform's own layouts that the app names (Android.Resource.Layout) are the phone's plain ones.
 using System.Reflection;
 using System.Xml.Linq;
 
@@ -110,6 +111,14 @@ namespace Android.Content.Res
 				return values.TryGetValue ((kind, name), out var value) ? value : null;
 			}
 		}
+
+		/// <summary>The platform's layout of this Android.Resource.Layout name, as XML: a line of text
+		/// (android:id/text1), as the list and spinner item layouts are; null for another name.</summary>
+		public static string FrameworkLayout (string name) => name switch {
+			"SimpleListItem1" or "SimpleSpinnerItem" or "SimpleSpinnerDropDownItem" =>
+				"<TextView xmlns:android=\"http://schemas.android.com/apk/res/android\" android:id=\"@android:id/text1\" android:layout_width=\"match_parent\" android:layout_height=\"wrap_content\" android:singleLine=\"true\" />",
+			_ => null,
+		};
 
 		/// <summary>The path of res/FOLDER/NAME.* for a file resource (layout, drawable, raw, ...).</summary>
 		public static string File (string kind, string name)

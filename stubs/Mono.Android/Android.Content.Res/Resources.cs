@@ -136,10 +136,12 @@ namespace Android.Content.Res
 			return new Drawable { ResourceId = id, Name = name };
 		}
 
-		/// <summary>The XML of a layout resource (res/layout/NAME.xml).</summary>
+		/// <summary>The XML of a layout resource (res/layout/NAME.xml, or the platform's own).</summary>
 		public XmlReader GetLayout (int id)
 		{
 			var (kind, name) = Entry (id);
+			if (id >> 24 == 0x01 && ResourceTable.FrameworkLayout (name) is string framework)
+				return XmlReader.Create (new StringReader (framework));
 			var path = ResourceTable.File ("layout", name) ?? throw new NotFoundException ($"Layout resource ID #0x{id:x} ({name}): no file {name}.xml in {ResourceTable.Folder}/layout");
 			return XmlReader.Create (path);
 		}

@@ -1,5 +1,6 @@
 // Part of the Android.Util stand-in (Mono.Android): the attributes of one element of a layout XML,
-// a reference such as @id/name or @string/name resolved through the app's resource table.
+// a reference such as @id/name or @string/name resolved through the app's resource table (@android:id/name
+// through the platform's, Android.Resource).
 using System.Xml.Linq;
 using Android.Content;
 using Android.Runtime;
@@ -40,12 +41,17 @@ namespace Android.Util
 			if (value == null || !value.StartsWith ("@"))
 				return defaultValue;
 			var reference = value.TrimStart ('@').Replace ("+", "");
-			if (reference.StartsWith ("android:"))
+			var platform = reference.StartsWith ("android:");
+			if (platform)
 				reference = reference.Substring (8);
 			var slash = reference.IndexOf ('/');
 			if (slash < 0)
 				return defaultValue;
-			var id = context.Resources.GetIdentifier (reference.Substring (slash + 1), reference.Substring (0, slash), null);
+			var name = reference.Substring (slash + 1);
+			// the platform's names stand in Android.Resource as they are written there: text1 as Text1
+			if (platform)
+				name = string.Concat (name.Split ('_').Select (part => part.Length == 0 ? part : char.ToUpperInvariant (part [0]) + part.Substring (1)));
+			var id = context.Resources.GetIdentifier (name, reference.Substring (0, slash), null);
 			return id == 0 ? defaultValue : id;
 		}
 
