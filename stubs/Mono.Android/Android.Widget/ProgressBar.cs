@@ -1,4 +1,5 @@
-// Stand-in for Android.Widget.ProgressBar (Mono.Android): keeps its progress within 0..Max.
+// Stand-in for Android.Widget.ProgressBar (Mono.Android): keeps its progress within 0..Max; its
+// indeterminate drawable is the platform's default one until another is set.
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Runtime;
@@ -47,7 +48,7 @@ namespace Android.Widget
 
 		public Drawable ProgressDrawable { get; set; }
 
-		public Drawable IndeterminateDrawable { get; set; }
+		public Drawable IndeterminateDrawable { get; set; } = new Drawable ();
 
 		public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
 	}
