@@ -79,13 +79,15 @@ namespace Android.Content
 
 		public virtual Looper MainLooper => Looper.MainLooper;
 
-		/// <summary>A system service by name: the inflater, window manager and the services that the host registered.</summary>
+		/// <summary>A system service by name: the inflater, window manager, soft keyboard and the services that the host registered.</summary>
 		public virtual Java.Lang.Object GetSystemService (string name)
 		{
 			if (name == LayoutInflaterService)
 				return new Android.Views.LayoutInflater (this) { PrivateFactory = this as Android.Views.LayoutInflater.IFactory2 };
 			if (name == WindowService)
 				return Android.Views.WindowManager.Instance;
+			if (name == InputMethodService)
+				return Android.Views.InputMethods.InputMethodManager.Instance;
 			lock (services)
 				return services.TryGetValue (name, out var service) ? service : null;
 		}

@@ -10,6 +10,9 @@ namespace Android.Views.InputMethods
 	{
 		internal InputMethodManager () { }
 
+		/// <summary>The phone's one soft keyboard, which every context's InputMethodService gives.</summary>
+		internal static InputMethodManager Instance { get; } = new InputMethodManager ();
+
 		public bool IsActive => ServedView != null;
 
 		public View ServedView { get; private set; }
