@@ -124,7 +124,7 @@ namespace TorteZa.Core.ViewModels
                     || estado == EstadoConsultasOperaciones.Rechazado
                     || estado == EstadoConsultasOperaciones.ANL
                     || estado == EstadoConsultasOperaciones.Error
-                    || estado == EstadoConsultasOperaciones.CAN
+                    || estado == EstadoConsultasOperaciones.Cancelado
                     || estado == EstadoConsultasOperaciones.Denegado
                     || estado == EstadoConsultasOperaciones.RJC_NLN;
                 TextoAzul = estado == EstadoConsultasOperaciones.COM;

@@ -8,14 +8,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Adobe
     public enum LinkType : short
     {
         None = -1,
+        VIEW_PAGINA = None,
 
         DownloadLink = 1,
 
         ExitLink = 2,
 
         CustomLink = 3,
-        VIEW_PAGINA,
-        CLICK_BOTON
+        CLICK_BOTON = CustomLink
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AgendaMovil
     public enum EstadoFirmaAgendaMovil
     {
         Finalizada = 0,
+        Aceptada = Finalizada,
 
         PendienteFirma = 1,
 
@@ -17,7 +18,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.AgendaMovil
 
         ErrorAutorizacion = 5,
 
-        ErrorLimites = 6,
-        Aceptada
+        ErrorLimites = 6
     }
 }

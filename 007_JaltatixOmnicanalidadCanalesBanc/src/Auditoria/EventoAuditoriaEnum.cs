@@ -74,6 +74,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         /// </summary>
         BuzonIconoSobre = 54,
         BuzonAbrirDocumentoDesdeConsultaMov = 55,
+        CuentasDescargaDocumento = BuzonAbrirDocumentoDesdeConsultaMov,
         BuzonVisualizacionDocumento = 56,
         BuzonMarcarComoLeidoNoLeido = 57,
         BuzonSolicitarDuplicado = 58,
@@ -494,6 +495,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         /// </summary>
         [Description("Buzón Multifirma - Más información")]
         BM03 = 837,
+        VerMasDetalleFirmaPendiente = BM03,
         BM06 = 840,
 
         [Description("Tarjeta - Consulta cvv")]
@@ -512,6 +514,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         /// </summary>
         [Description("Bizum - Acceso")]
         WIAC = 856,
+        CargarHomeBizum = WIAC,
         [Description("Bizum - Modificación")]
         WIMO = 857,
         [Description("Bizum - Alta servicio")]
@@ -540,6 +543,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         WINO = 869,
         [Description("Bizum - Perfil")]
         WIPE = 870,
+        BizumGestionarPerfilViewModel = WIPE,
 
         [Description("Encuesta Give Me Five - Preguntar mas tarde")]
         GIVP = 875,
@@ -554,7 +558,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         [Description("Verificacion de destinatario de transferencia")]
         VERD = 879,
         CrearPinTarjeta,
-        VerMasDetalleFirmaPendiente,
         BizumNotificacionMovimientoV2,
         LOGOUT_OK,
         PRIMERO_INICIO_BELTELIN,
@@ -647,10 +650,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Auditoria
         InformacionMovimientos,
         ERROR_ACCESO_BIZUM,
         ErrorLogin,
-        BizumGestionarPerfilViewModel,
-        CargarHomeBizum,
         DocumentoDescargado,
-        CuentasDescargaDocumento,
         ModificarMisFinanzas
     }
 }

@@ -9,11 +9,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Cuando el origen de la operación es una solicitud de pago y la contraparte acepta la solicitud de pago.
         /// </summary>
         AceptarSolicitud = 1,
+        Aceptar = AceptarSolicitud,
 
         /// <summary>
         /// Cuando la contraparte de la operación rechaza la operación de pago iniciada por el titular del contrato y pendiente de aceptación
         /// </summary>
         Rechazar = 2,
+        CancelarPago = Rechazar,
 
         /// <summary>
         /// Se usa en los siguientes casos: 
@@ -23,6 +25,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// - Se utiliza cuando el titular de la cuenta anula una DEVP o DEVE ya que su estado es REGP
         /// </summary>
         Anular = 3,
+        AnularPago = Anular,
 
         /// <summary>
         /// Values 4 to 6 repeat or return an earlier operation. They are numbered after Anular = 3.
@@ -34,9 +37,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         DevolverEnvio = 6,
         Notificar,
         ConfirmarRecibo,
-        Aceptar,
-        Cobrar,
-        CancelarPago,
-        AnularPago
+        Cobrar
     }
 }

@@ -10,6 +10,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <para>Authorisation succeeded</para>
         /// </container>
         ACCP,
+        SolicitudAceptada = ACCP,
+        COM = ACCP,
+        OK = ACCP,
 
         /// <container>
         /// <para>Annulled becausecంఠplying with attempts:Mobile Top Up still occurred</para>
@@ -30,6 +33,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// <para>Expired Payment Order:Recived Mobile Top Up</para>
         /// </container>
         CADP,
+        CAD = CADP,
 
         /// <container>
         /// <para>Above max amount allowed</para>
@@ -145,16 +149,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// SOLI takes the next implicit value, 27.
         /// </summary>
         SOLI,
-        SolicitudAceptada,
         AceptadaAnulable,
-        COM,
         RJC_BENEF,
         RJC_EXT,
         RJC_PSEUDO,
         ANL,
         CD,
-        CAD,
         CAN,
+        Cancelado = CAN,
         DEV_FALTA_DE_FONDOS,
         DEV_INCIDENCIAS,
         DEV_NO_SOLVENCIA_ORDENANTE,
@@ -185,9 +187,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         ErrorEnvioAlOrdenante,
         Boceto,
         Solicitada,
-        OK,
         Normal,
-        Cancelado,
         RechazadoTotalmente,
         Vencido,
         ImpagadoTotalmente,

@@ -17,11 +17,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Aceptada criptograficamente
         /// </summary>
         Aceptada = 3,
+        Firmado = Aceptada,
+        Correcta = Aceptada,
         /// <summary>
         /// Error
         /// </summary>
-        Error = 4,
-        Firmado,
-        Correcta
+        Error = 4
     }
 }

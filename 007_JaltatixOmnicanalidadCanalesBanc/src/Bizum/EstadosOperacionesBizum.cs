@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Pendiente de primera firma
         /// </summary>
         Pendient1f,
+        OperacionIniciada = Pendient1f,
 
         /// <summary>
         /// Autenticado
@@ -19,6 +20,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Aceptada
         /// </summary>
         Aceptada,
+        OperacionAceptada = Aceptada,
 
         /// <summary>
         /// Error autenticacion
@@ -29,8 +31,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Cancelada
         /// </summary>
         Cancelada,
-        OperacionIniciada,
-        OperacionAceptada,
         CobroPagoEnviado,
         CobroPagoPendienteEnviar
     }

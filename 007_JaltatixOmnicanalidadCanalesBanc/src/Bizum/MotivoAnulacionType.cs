@@ -34,13 +34,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Rejected - Order
         /// </summary>
         RJCO,
+        SolicitudNoAceptada = RJCO,
+        userRejection = RJCO,
 
         /// <summary>
         /// Rejected - System
         /// </summary>
         RJCS,
-        ReEmisionSolicitud,
-        SolicitudNoAceptada,
-        userRejection
+        ReEmisionSolicitud
     }    
 }

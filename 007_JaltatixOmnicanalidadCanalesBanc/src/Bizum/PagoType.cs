@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Open Money Credit Payment
         /// </summary>
         P2P,
+        Normal = P2P,
 
         /// <summary>
         /// Pending to Finish Identication Payment
@@ -24,6 +25,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Credit Electronic Money, send money to my accountरकan
         /// </summary>
         C2ER,
+        COMERCIO = C2ER,
 
         /// <summary>
         /// Credit a Group Payment
@@ -34,13 +36,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Charge to a Group Payment
         /// </summary>
         G2C,
-        Normal,
         LOCALIZACION,
         GENERAL,
         MERCHANT,
         BONOLOTOS,
         APUESTAS,
-        COMERCIO,
         BizumEnvioPagoInmediatoVentaPos,
         BizumEnvioPagoInmediatoVentaPosReceptor
     }

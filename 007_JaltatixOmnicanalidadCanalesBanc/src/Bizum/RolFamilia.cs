@@ -14,12 +14,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Vinculado de mayor edad
         /// </summary>
         VinculadoMayorEdad = 2,
+        Adulto = VinculadoMayorEdad,
 
         /// <summary>
         /// Vinculado de menor edad
         /// </summary>
         VinculadoMenorEdad = 3,
-        Adulto,
-        Menor
+        Menor = VinculadoMenorEdad
     }
 }

@@ -9,11 +9,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// movil: Teléfono móvil español
         /// </summary>
         MOVL,
+        Movil = MOVL,
 
         /// <summary>
         /// MAIL: Direccion de correo electrónico
         /// </summary>
-        MAIL,
-        Movil
+        MAIL
     }
 }

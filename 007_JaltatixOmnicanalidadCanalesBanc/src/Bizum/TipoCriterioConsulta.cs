@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
     public enum TipoCriterioConsulta
     {
         STAT = 9,
+        FILTROESTADOGLOBAL = STAT,
         RFOP = 10,
-        RFPL = 14,
-        FILTROESTADOGLOBAL
+        RFPL = 14
     }
 }

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// The AH = 1 position is the first account kind, and 0 matches no member.
         /// </summary>
         AH = 1, //Cuenta corriente
+        Ahorro = AH,
 
         CC = 2,
 
@@ -40,7 +41,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
 
         FE = 24, // Cuenta Ferecha percha
 
-        LB = 26,  //  Cuenta Letras Bonificadas
-        Ahorro
+        LB = 26  //  Cuenta Letras Bonificadas
     }
 }

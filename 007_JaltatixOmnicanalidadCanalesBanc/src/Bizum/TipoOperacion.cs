@@ -14,11 +14,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// Pago (P2P)
         /// </summary>
         Pago,
+        C2C = Pago,
 
         /// <summary>
         /// SolicitudPago (IDOrdenante=0 and IDBeneficiario>0)
         /// </summary>
         SolicitudPago,
+        SP2P = SolicitudPago,
 
         /// <summary>
         /// Devolucion (TipoPago=DEVP/DEVB)
@@ -30,9 +32,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// </summary>
         Anulacion,
         C2ER,
-        SP2P,
         SP2ER,
-        C2C,
         Emision
     }    
 }

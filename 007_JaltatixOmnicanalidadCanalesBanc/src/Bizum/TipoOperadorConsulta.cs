@@ -6,12 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
     public enum TipoOperadorConsulta
     {
         EQ = 0,
+        IGUAL = EQ,
         MT = 1,
         LT = 2,
         ME = 3,
         LE = 4,
         NE = 5,
-        IN = 6,
-        IGUAL
+        IN = 6
     }
 }

@@ -41,12 +41,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ChequesPagares
         /// Error de validación de operación
         /// </summary>
         ErrorValidacion,
+        ValidaciónNoOk = ErrorValidacion,
         /// <summary>
         /// Caducada
         /// </summary>
         Caducada,
         ACEPTADA,
-        ValidaciónNoOk,
         FinErroneoConexion,
         Denegada
     }

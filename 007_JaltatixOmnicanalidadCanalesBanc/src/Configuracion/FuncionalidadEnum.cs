@@ -6,12 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     public enum FuncionalidadEnum
     {
         PromocionesOnboarding = 0,
+        CuentaNomina = PromocionesOnboarding,
+        PromocionNomina = PromocionesOnboarding,
         HabilitarActiveDefenseWelremex = 1,
+        WELREMEX = HabilitarActiveDefenseWelremex,
         NotificacionesEnPruebas = 2,
-        Generica,
-        WELREMEX,
-        CuentaNomina,
-        GestionSelectivaNotificaciones,
-        PromocionNomina
+        GestionSelectivaNotificaciones = NotificacionesEnPruebas,
+        Generica
     }
 }

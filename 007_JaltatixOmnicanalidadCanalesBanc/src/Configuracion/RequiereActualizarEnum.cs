@@ -7,10 +7,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     public enum RequiereActualizarEnum
     {
         NoNecesario = 0,
+        OK = NoNecesario,
         Recomendable = 1,
+        Recomendada = Recomendable,
         Obligatorio = 2,
-        OK,
-        Obligatoria,
-        Recomendada
+        Obligatoria = Obligatorio
     }
 }

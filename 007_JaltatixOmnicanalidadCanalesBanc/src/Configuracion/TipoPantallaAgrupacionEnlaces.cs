@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Configuracion
     public enum TipoPantallaAgrupacionEnlaces
     {
         AccesosDirectos = 0,
+        Enlaces = AccesosDirectos,
         Contactos = 1,
-        Enlaces,
-        Telefonos
+        Telefonos = Contactos
     }
 }

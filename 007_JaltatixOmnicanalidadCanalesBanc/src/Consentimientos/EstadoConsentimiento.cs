@@ -6,9 +6,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos
     public enum EstadoConsentimiento
     {
         Aceptado = 0,
+        Firmado = Aceptado,
         Rechazado = 1,
         Sin_Responder = 2,
-        Firmado,
-        PendienteVigente
+        PendienteVigente = Sin_Responder
     }
 }

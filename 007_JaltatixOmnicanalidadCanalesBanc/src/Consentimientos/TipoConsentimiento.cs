@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Consentimientos
     public enum TipoConsentimiento
     {
         TGSS = 0,
+        Normal = TGSS,
         TalvotixVida = 1,
-        Normal,
-        SegundaConsulta
+        SegundaConsulta = TalvotixVida
     }
 }

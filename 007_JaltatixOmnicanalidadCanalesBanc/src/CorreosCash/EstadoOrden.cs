@@ -8,26 +8,26 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
         /// </summary>
         NO_INFORMADO = 0,
         EN_ADMISION = 1,
+        Pendiente = EN_ADMISION,
         EN_PROCESO = 2,
         EN_REPARTO = 3,
         COMPLETADA = 4,
+        Recogida = COMPLETADA,
+        Finalizado = COMPLETADA,
         DEVUELTO_POR_OTRAS_CAUSAS = 5,
         CANCELADA = 6,
         CADUCADA = 7,
+        Caducado = CADUCADA,
         AVISADO = 8,
+        Disponible = AVISADO,
         NO_VISIBLE = 9,
         ERROR = 10,
         DEVUELTO_POR_CANCELACION = 11,
         DEVUELTO_POR_CADUCIDAD = 12,
         Aceptada,
-        Pendiente,
-        Recogida,
         CanceladaOperador,
-        Disponible,
         Modelo,
         Eliminado,
-        Caducado,
-        EnModificacion,
-        Finalizado
+        EnModificacion
     }
 }

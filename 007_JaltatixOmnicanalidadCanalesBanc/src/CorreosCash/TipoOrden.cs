@@ -6,12 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash
     public enum TipoOrden
     {
         NoInformado = 0,
+        NoDefinido = NoInformado,
         EnvioCorreos = 1,
+        EnviarOficinaEfectivoCorreosCash = EnvioCorreos,
         EnvioDomicilio = 2,
+        EnviarDomicilioEfectivoCorreosCash = EnvioDomicilio,
         Ingreso = 3,
-        DepositarSucursal,
-        NoDefinido,
-        EnviarDomicilioEfectivoCorreosCash,
-        EnviarOficinaEfectivoCorreosCash
+        DepositarSucursal = Ingreso
     }
 }

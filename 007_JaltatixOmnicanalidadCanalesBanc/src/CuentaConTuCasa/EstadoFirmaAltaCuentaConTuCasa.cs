@@ -8,7 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaConTuCasa
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Aceptada = 3,
-        Error = 4,
-        Firmado
+        Firmado = Aceptada,
+        Error = 4
     }
 }

@@ -6,13 +6,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
     public enum EstadoFirmaCertificadoCuenta
     {
         Finalizada = 0,
+        Ok = Finalizada,
+        CorrectaCompleta = Finalizada,
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Error = 3,
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
-        ErrorLimites = 6,
-        Ok,
-        CorrectaCompleta
+        ErrorLimites = 6
     }
 }

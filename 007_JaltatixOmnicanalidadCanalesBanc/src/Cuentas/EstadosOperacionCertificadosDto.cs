@@ -12,10 +12,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         Procesando = 3,
         FirmaCancelada = 4,
         Finalizada = 5,
+        Correcta = Finalizada,
         Error = 6,
         Eliminada = 7,
         Caducada = 8,
-        Correcta,
         FinErroneoConexion,
         Revocada
     }

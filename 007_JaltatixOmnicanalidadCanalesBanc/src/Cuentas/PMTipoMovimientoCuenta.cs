@@ -5,7 +5,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         TODOS = 0,
         ABONO = 1,
         CARGO = 2,
-        ADEUDO,
+        ADEUDO = CARGO,
         Financiero
     }
 }

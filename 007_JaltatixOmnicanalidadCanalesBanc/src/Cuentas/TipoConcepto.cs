@@ -21,9 +21,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         EFECTOCOMERCIAL = 9,
         DEVOLUCIONDOCUMENTO = 10,
         OPERACIONPRESTAMOCREDITOAVAL = 11,
+        CuentasPrestamoCreditoAval = OPERACIONPRESTAMOCREDITOAVAL,
         OPERACIONVALORES = 12,
         TRANSFERENCIAINTERNA = 13,
+        CuentasBancaMovil = TRANSFERENCIAINTERNA,
         TRANSFERENCIAOTRAENTIDAD = 14,
+        CuentasBancaTelf = TRANSFERENCIAOTRAENTIDAD,
         INTERESES = 15,
         DIVIDENDOSYCUPONES = 16,
         NOMINA = 17,
@@ -107,9 +110,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
         /// <summary>
         /// This value jumps to 99, leaving 92 to 98 unused.
         /// </summary>
-        IPFINTERESESENESPECIE = 99,
-        CuentasBancaMovil,
-        CuentasBancaTelf,
-        CuentasPrestamoCreditoAval
+        IPFINTERESESENESPECIE = 99
     }
 }

@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
     public enum EstadoFirmaDocumento
     {
         Firmado = 0,
+        Completada = Firmado,
         FirmadoFirmasPendientes = 1,
-        PendienteFirma = 2,
-        Completada
+        PendienteFirma = 2
     }
 }

@@ -13,16 +13,16 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Documentos
         FirmadaEdni = 5,
         FirmadaPapel = 6,
         Negada = 7,
+        RECHAZADO = Negada,
         SinFirma = 8,
+        SFIRMADO_FIN = SinFirma,
         Aceptado,
         Pendiente,
         FIRMADO,
         CERRADO,
         CREADO,
         ABIERTO,
-        RECHAZADO,
         PENDIENTE_EJECUTAR,
-        PENDIENTE_FIRMAR,
-        SFIRMADO_FIN
+        PENDIENTE_FIRMAR
     }
 }

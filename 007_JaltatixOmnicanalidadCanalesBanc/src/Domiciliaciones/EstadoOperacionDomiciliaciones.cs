@@ -10,16 +10,16 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         FirmaCancelada = 2,
         FirmaPendiente = 3,
         Aceptada = 4,
+        Firmada = Aceptada,
+        FIRMADA = Aceptada,
         Procesando = 5,
         Finalizada = 6,
         Error = 7,
         Eliminada = 8,
         ErrorValidacion = 9,
+        ValidaciónNoOk = ErrorValidacion,
         NoAutorizada = 10,
-        Firmada,
         EnModificacion,
-        FIRMADA,
-        ValidaciónNoOk,
         Denegada
     }
 }

@@ -9,8 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
         Autorizar = 0,
         Rechazar = 1,
         AnularAutorizacion = 2,
+        AnularAutorizar = AnularAutorizacion,
         AnularRechazo = 3,
-        AnularAutorizar,
-        Anular
+        Anular = AnularRechazo
     }
 }

@@ -8,8 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
     {
         Generica = 1,
         Concreta = 2,
+        Especifica = Concreta,
         SinAutorizar = 3,
-        Vacio = 4,
-        Especifica
+        Vacio = 4
     }
 }

@@ -6,13 +6,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
     public enum TipoDomiciliacion
     {
         Core = 1,
+        SEPA_CORE = Core,
         N19 = 2,
         B2B = 3,
         Vacio = 4,
         Pago,
         Vigente,
         Vencimiento,
-        Emisiva,
-        SEPA_CORE
+        Emisiva
     }
 }

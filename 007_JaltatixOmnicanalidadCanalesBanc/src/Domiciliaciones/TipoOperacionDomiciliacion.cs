@@ -7,17 +7,17 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones
     {
         CambioCuentaCargo = 1,
         CancelarDomiciliacion = 2,
+        Cancelar = CancelarDomiciliacion,
         ConfigurarAutorizacionesMandatoB2B = 3,
         DevolverRecibo = 4,
+        DevolucionReciboDomiciliado = DevolverRecibo,
         AutorizarReciboB2B = 5,
+        Autorizacion = AutorizarReciboB2B,
         RechazarReciboB2B = 6,
+        Rechazo = RechazarReciboB2B,
         AnularAutorizacionReciboB2B = 7,
+        AnulacionAutorizacion = AnularAutorizacionReciboB2B,
         AnularRechazoReciboB2B = 8,
-        Cancelar,
-        Autorizacion,
-        AnulacionAutorizacion,
-        Rechazo,
-        AnulacionRechazo,
-        DevolucionReciboDomiciliado
+        AnulacionRechazo = AnularRechazoReciboB2B
     }
 }

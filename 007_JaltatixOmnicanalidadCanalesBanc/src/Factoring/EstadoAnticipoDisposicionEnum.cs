@@ -11,8 +11,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         Caducada = 3,
         Eliminada = 4,
         Finalizada = 5,
+        Completada = Finalizada,
         Rechazada = 6,
-        Completada,
         Cancelada
     }
 }

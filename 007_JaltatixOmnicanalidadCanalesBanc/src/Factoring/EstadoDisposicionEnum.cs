@@ -10,13 +10,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Factoring
         NoAutorizada = 1,
         FirmaPendiente = 2,
         Procesando = 3,
+        EnCurso = Procesando,
         FirmaCancelada = 4,
         Finalizada = 5,
         Error = 6,
         Eliminada = 7,
         Caducada = 8,
         Aceptada = 9,
-        EnCurso,
         Cancelada
     }
 }

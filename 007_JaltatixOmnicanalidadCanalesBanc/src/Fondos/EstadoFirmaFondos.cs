@@ -6,12 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     public enum EstadoFirmaFondos
     {
         Finalizada = 0,
+        Aceptada = Finalizada,
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Error = 3,
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
-        ErrorLimites = 6,
-        Aceptada
+        ErrorLimites = 6
     }
 }

@@ -7,6 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
     {
         NoOperativa = 1,
         Operativa = 0,
-        AltaCuentaFondoRealizada
+        AltaCuentaFondoRealizada = Operativa
     }
 }

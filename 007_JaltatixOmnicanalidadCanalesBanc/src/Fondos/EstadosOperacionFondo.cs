@@ -8,13 +8,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Iniciada = 0,
         NoAutorizada = 1,
         FirmaPendiente = 2,
+        PendienteFirmar = FirmaPendiente,
         Procesando = 3,
         FirmaCancelada = 4,
         Finalizada = 5,
+        Procesada = Finalizada,
         Error = 6,
         Caducada = 7,
-        Procesada,
-        PendienteFirmar,
         Denegada
     }
 }

@@ -6,11 +6,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Alta is 0 and is the default action.
         /// </summary>
         Alta = 0,
+        Normal = Alta,
         Anulacion = 1,
+        Revocación = Anulacion,
         Suspension = 2,
         Modificacion = 3,
-        AnularModificacion = 4,
-        Normal,
-        Revocación
+        AnularModificacion = 4
     }
 }

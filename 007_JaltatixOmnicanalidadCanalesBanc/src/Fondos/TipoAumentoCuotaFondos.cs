@@ -7,8 +7,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// </summary>
         Porcentual = 0,
         Fijo = 1,
-        Constante = 2,
-        Euros,
-        PorImporteFijo
+        Euros = Fijo,
+        PorImporteFijo = Fijo,
+        Constante = 2
     }
 }

@@ -10,7 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         RechazadaEnOrigenXX = 3,
         AceptadaYPdteLiquidar = 4,
         AceptadaYLiquidada = 5,
-        AceptadaEnOrigenYDevuelta = 6,
-        Contabilizada
+        Contabilizada = AceptadaYLiquidada,
+        AceptadaEnOrigenYDevuelta = 6
     }
 }

@@ -6,15 +6,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// Compra is 0, so an unset value reads as a purchase.
         /// </summary>
         Compra = 0,
+        Suscripción = Compra,
         Venta = 1,
+        Reembolso = Venta,
         Traspaso = 2,
         AportacionSistematica = 3,
         ReembolsoSistematico = 4,
         Reedicion = 5,
         AltaCuenta = 6,
         TraspasoExterno = 7,
-        Reembolso,
-        Traspaso_Entre_Siefores,
-        Suscripción
+        Traspaso_Entre_Siefores
     }
 }

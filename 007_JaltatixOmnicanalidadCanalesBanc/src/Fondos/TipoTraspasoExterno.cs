@@ -7,6 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// </summary>
         Parcial = 0,
         Total = 1,
-        Completo
+        Completo = Total
     }
 }

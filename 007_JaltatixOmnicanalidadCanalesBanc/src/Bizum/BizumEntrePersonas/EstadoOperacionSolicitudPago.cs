@@ -8,6 +8,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePer
     {
         Indefinido = -1,
         ACCP = 0,
+        Correcto = ACCP,
+        OK = ACCP,
         RJCT,
         PART,
         AINV,
@@ -31,8 +33,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumEntrePer
         LMNR,
         LMNS,
         NSLD,
-        Correcto,
-        OK,
         Pendiente
     }
 }

@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
     public enum EstadoConexionType
     {
         OK,
+        Activo = OK,
         PEND,
-        KO,
-        Activo
+        KO
     }
 }

@@ -4,13 +4,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
     {
         Pendiente = 0,
         Aceptado = 1,
+        Activo = Aceptado,
         Rechazado = 2,
         Cancelado = 3,
         Caducado = 4,
         PendienteRegistro = 5,
         PendienteLogin = 6,
         Todos = 7,
-        Activo,
         AUTO_REVOCADO_AUTENTURA_DESACTIVADA,
         EXPIRADO_AUTENTURA_CADUCADA
     }

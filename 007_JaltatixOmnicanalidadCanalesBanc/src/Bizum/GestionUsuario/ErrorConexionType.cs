@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuari
         INDEFINIDO = -1, //Campo para cuando desde bancaMovil no han metido error con la llamada a bizumAPI...
 
         ACCP, // Accepted
+        Correcto = ACCP,
         
         RJVL, // Rejected by Validation
 
@@ -21,7 +22,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuari
 
         ERRS, // Cannot send the message to the source entity
 
-        NSVC, // Nickname does not exist in Bizum
-        Correcto
+        NSVC // Nickname does not exist in Bizum
     }
 }

@@ -10,6 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// y similar al del banco emisor.
         /// </summary>
         Confirmado = 0, 
+        CONFIRMAR = Confirmado,
         /// <summary>
         /// El banco puede añadir su confirmación: Cuando el banco avisador consulta con el banco emisor, y acuerdan la puesta en circulación de un crédito no confirmado, con el añadido de que el banco emisor
         /// da la posibilidad al banco avisador de añadir su confirmación. Es el caso más habitual en un CDI.
@@ -19,7 +20,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// Sin confirmación. Cuando un banco no confirma, en su comunicación al beneficiario, el crédito documentario no confirmado es un contrato frágil, debido a que en caso de que existan problemas,
         /// el beneficiario ha de afrontarlos solo, con la única salvaguarda de que sea avisado cada vez que realice una presentación a pago.
         /// </summary>
-        SinConfirmacion,
-        CONFIRMAR
+        SinConfirmacion
     }
 }

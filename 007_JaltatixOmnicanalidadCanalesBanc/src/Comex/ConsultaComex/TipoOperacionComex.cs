@@ -13,15 +13,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// Contrato de solicitud de apertura CDI
         /// </summary>
         SolicitudAperturaCDI = 1,
+        IMPORTACION = SolicitudAperturaCDI,
         /// <summary>
         /// Contrato de solicitud de modificación CDI
         /// </summary>
         SolicitudModificacionCDI = 2,
+        MODIFICACION = SolicitudModificacionCDI,
         /// <summary>
         /// AltaRemesaElectronica
         /// </summary>
-        AltaRemesaElectronica = 3,
-        MODIFICACION,
-        IMPORTACION
+        AltaRemesaElectronica = 3
     }
 }

@@ -6,8 +6,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Consult
     public enum EstadoMetodoDeAhorroConsulta
     {
         Activo = 1,
+        Activa = Activo,
         Pausado = 2,
-        Eliminado = 3,
-        Activa
+        Eliminado = 3
     }
 }

@@ -6,9 +6,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
     public enum EstadoMetodoAhorro
     {
         Activo = 1,
+        Activa = Activo,
         Pausado = 2,
-        Eliminado = 3,
-        Activa,
-        Pausada
+        Pausada = Pausado,
+        Eliminado = 3
     }
 }

@@ -7,15 +7,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
     {
         TransferenciaPeriodica = 1,
         RedondeoTarjeta = 2,
+        Redondeo = RedondeoTarjeta,
         AportacionExtraordinaria = 3,
+        AportacionExtra = AportacionExtraordinaria,
         RetiradaExtraordinaria = 4,
+        RetiradaExtra = RetiradaExtraordinaria,
         TraspasoEntreMetas = 5,
+        TraspasoAhorro = TraspasoEntreMetas,
         AhorroPorcentualIngreso = 6,
         Asignado = 7,
-        TraspasoAhorro,
-        AportacionExtra,
-        RetiradaExtra,
-        Redondeo,
         RetornoPlanAhorro
     }
 }

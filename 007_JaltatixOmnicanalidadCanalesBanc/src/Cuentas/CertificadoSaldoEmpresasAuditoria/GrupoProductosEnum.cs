@@ -4,6 +4,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
     {
         Todos = 0,
         CuentasAhorro = 1,
+        Cuenta = CuentasAhorro,
         Comex = 2,
         CarteraConfirming = 3,
         Factoring = 4,
@@ -12,7 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas.Certificado
         PrestamosDeFinancieras = 7,
         PrestamosCreditosAvales = 8,
         Seguros = 9,
-        ValoresIntermediacion = 10,
-        Cuenta
+        ValoresIntermediacion = 10
     }
 }

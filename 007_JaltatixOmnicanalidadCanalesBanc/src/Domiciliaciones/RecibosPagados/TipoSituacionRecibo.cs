@@ -11,9 +11,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Domiciliaciones.Rec
         NoAutorizado = 4,
         Vacio = 5,
         Cobrado = 6,
+        CargadoCuenta = Cobrado,
         Devuelto = 7,
         SinAutorizar = 8,
-        PdteAutorizacion,
-        CargadoCuenta
+        PdteAutorizacion = SinAutorizar
     }
 }
