@@ -109,7 +109,7 @@ namespace TorteZa.Droid.Views
                 || currentFragmentType == typeof(OnBoardingDocumentacionPrecontractualView)
                 || currentFragmentType == typeof(OnBoardingDocumentacionDeclaracionDatosView)
                 || currentFragmentType == typeof(OnBoardingDocumentacionConsultaView)
-                || currentFragmentType == typeof(OnBoardingClavesFirmaSmsViewModel)
+                || currentFragmentType == typeof(OnBoardingClavesFirmaSmsView)
                 || currentFragmentType == typeof(OnBoardingClavesNuevaClaveAppView)
                 || currentFragmentType == typeof(OnBoardingAvisoView)
                 || currentFragmentType == typeof(OnBoardingFinalizadoView)
