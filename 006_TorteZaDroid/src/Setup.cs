@@ -34,6 +34,7 @@ namespace TorteZa.Droid
             iocProvider.LazyConstructAndRegisterSingleton<ILocalizationService, LocalizationService>();
             iocProvider.LazyConstructAndRegisterSingleton<IDialogService, DialogService>();
             iocProvider.LazyConstructAndRegisterSingleton<IDeepLinkService, DeepLinkService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IDeviceSecurityCheckService, DeviceSecurityCheckService>();
             iocProvider.LazyConstructAndRegisterSingleton<ISecureStorageService, SecureStorageService>();
             iocProvider.LazyConstructAndRegisterSingleton<ITouchIdService, TouchIdService>();
             iocProvider.LazyConstructAndRegisterSingleton<IBiometriaDispositivoService, BiometriaDispositivoService>();

@@ -19,7 +19,7 @@ namespace TorteZa.Droid.Views
     /// </summary>
     [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
     [Register("torteza.droid.views.GestionDispositivosEliminarFirmaSMSView")]
-    public class GestionDispositivosEliminarFirmaSMSView : BaseFragment<TorteZa.Core.ViewModels.GestionDispositivosEliminarFirmaSMSViewModel>
+    public class GestionDispositivosEliminarFirmaSMSView : BaseFragment<TorteZa.Core.ViewModels.GestionDispositivosEliminarViewModel>
     {
         private View view;
         CustomEditText etPassword;

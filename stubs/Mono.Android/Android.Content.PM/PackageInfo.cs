@@ -15,5 +15,7 @@ namespace Android.Content.PM
 		public long LongVersionCode => VersionCode;
 
 		public long FirstInstallTime { get; set; }
+
+		public Signature [] Signatures { get; set; }
 	}
 }

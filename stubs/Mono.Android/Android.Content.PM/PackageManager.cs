@@ -19,7 +19,9 @@ namespace Android.Content.PM
 			if (packageName != Android.App.Application.Context.PackageName)
 				throw new NameNotFoundException (packageName);
 			var version = System.Reflection.Assembly.GetEntryAssembly ()?.GetName ().Version ?? new Version (1, 0);
-			return new PackageInfo { PackageName = packageName, VersionName = version.ToString (3), VersionCode = version.Major * 10000 + version.Minor * 100 + Math.Max (0, version.Build) };
+			// The app here is built unsigned: asked for its signatures, it has none.
+			return new PackageInfo { PackageName = packageName, VersionName = version.ToString (3), VersionCode = version.Major * 10000 + version.Minor * 100 + Math.Max (0, version.Build),
+				Signatures = flags.HasFlag (PackageInfoFlags.Signatures) ? new Signature [0] : null };
 		}
 
 		public PackageInfo GetPackageInfo (string packageName, int flags) => GetPackageInfo (packageName, (PackageInfoFlags) flags);

@@ -24,6 +24,8 @@ namespace Android.OS
 
 		public static string Id => "UE1A";
 
+		public static string Tags => "release-keys";
+
 		[Register ("android/os/Build$VERSION", DoNotGenerateAcw = true)]
 		public class VERSION : Java.Lang.Object
 		{
