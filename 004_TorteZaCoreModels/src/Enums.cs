@@ -42,12 +42,12 @@ namespace TorteZa.Core.Models {
         CARTERASFONDOS,
         PLANDEEMPLEO,
         LEASINGRENTING,
-        FondoInversion,
-        PlanPensiones,
-        PlanAhorro,
         Inversion_PIAS,
         Bolsa,
-        Facturas
+        Facturas,
+        FondoInversion = FONDODEINVERSION,
+        PlanPensiones = PLANDEPENSIONES,
+        PlanAhorro = PLANESAHORRO
     }
 
     public enum TipoEstadoProducto
@@ -96,7 +96,7 @@ namespace TorteZa.Core.Models {
         Entradas = 6,
 
         EuronetCadtronics = 13,
-        Sucursales,
+        Sucursales = Talvotix,
 
         Sabadell2 = 15,
 
@@ -328,15 +328,15 @@ namespace TorteZa.Core.Models {
         Accepted,
         Refused,
         NotAnswered,
-        NotConfigured,
-        Activated,
-        TouchIdEnabled,
-        NotMigration,
-        NotEnabled,
-        Touchidfiles,
-        Failed,
-        Disabled,
-        unsopported
+        unsopported,
+        NotConfigured = NotAnswered,
+        Activated = Accepted,
+        TouchIdEnabled = Accepted,
+        NotMigration = Legacy,
+        NotEnabled = NotAnswered,
+        Touchidfiles = Accepted,
+        Failed = Refused,
+        Disabled = NotAnswered
     }
 
     /// <summary>
@@ -373,10 +373,10 @@ namespace TorteZa.Core.Models {
         DENTAL,
         VIDA,
         ROTURA_MOVILES,
-        Comunitarios,
-        Constante
+        Constante,
+        Comunitarios = DENTAL
     }
 
     public enum TipoTerminos { Finanzas,
-        Positiva }
+        Positiva = Finanzas }
 }

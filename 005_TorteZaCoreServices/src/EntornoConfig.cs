@@ -83,17 +83,23 @@ namespace TorteZa.Core.Services
 
     public enum EntornoApp
     {
-        Pruebas,
-        PrePru,
-        PreProd,
-        PruProd,
-        Produccion,
-        Custom,
-        // The environment menu names the same environments by these names.
-        Pre = PrePru,
-        Preproduccion = PreProd,
-        PreproduccionProduccion = PruProd,
-        Local = Custom
+        PRUEBAS,
+        PREPRU,
+        PREPROD,
+        PRUPROD,
+        PRODUCCION,
+        CUSTOM,
+        // The environment manager and menu name the same environments by these names.
+        Pruebas = PRUEBAS,
+        PrePru = PREPRU,
+        PreProd = PREPROD,
+        PruProd = PRUPROD,
+        Produccion = PRODUCCION,
+        Custom = CUSTOM,
+        Pre = PREPRU,
+        Preproduccion = PREPROD,
+        PreproduccionProduccion = PRUPROD,
+        Local = CUSTOM
     }
 
     public enum EntornosBackend

@@ -10,12 +10,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         FirmaCancelada,
         Aceptada,
         Error,
-        Firmado,
-        ACEPTADO,
-        Completada,
-        Firmada,
-        Aceptado,
-        OK,
-        SUPERADA
+        Firmado = Aceptada,
+        ACEPTADO = Aceptada,
+        Completada = Aceptada,
+        Firmada = Aceptada,
+        Aceptado = Aceptada,
+        OK = Aceptada,
+        SUPERADA = Aceptada
     }
 }

@@ -10,6 +10,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         Rejected,
 
         Error,
-        ok
+        ok = Completed
     }
 }

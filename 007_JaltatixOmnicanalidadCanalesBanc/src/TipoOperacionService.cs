@@ -28,10 +28,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         PagoTransferenciaExtranjero,
         PagoCajaVerde,
         PagoBoleta,
-        TraspasoEntreCuentas,
         TraspasoDesdeCuenta,
         Recarga_Tarjetas,
-        TransferenciasSimples
+        TraspasoEntreCuentas = Traspaso,
+        TransferenciasSimples = Transferencia
     }
 
     /// <summary>

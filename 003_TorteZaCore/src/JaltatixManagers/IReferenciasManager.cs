@@ -94,7 +94,7 @@ namespace TorteZa.Core.JaltatixManagers
         /// </summary>
         Atras,
         RedireccionNecesaria,
-        ErrorAccederIdentidad
+        ErrorAccederIdentidad = Error
 
     }
 

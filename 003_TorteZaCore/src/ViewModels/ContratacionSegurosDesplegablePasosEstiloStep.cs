@@ -9,6 +9,6 @@ namespace TorteZa.Core.ViewModels
         Actual,
         Completado,
         Introduccion,
-        Pendiente
+        Pendiente = Futuro
     }
 }

@@ -11,10 +11,10 @@ namespace TorteZa.Core.ViewModels
 
         public Producto Product { get; set; }
 
-        /// <summary>An investment fund, under either of the names TipoProducto gives funds.</summary>
-        public bool IsFondoInversion => Tipo == TipoProducto.FONDODEINVERSION || Tipo == TipoProducto.FondoInversion;
+        /// <summary>An investment fund.</summary>
+        public bool IsFondoInversion => Tipo == TipoProducto.FONDODEINVERSION;
 
-        /// <summary>A pension plan, under either of the names TipoProducto gives pension plans.</summary>
-        public bool IsPlanPension => Tipo == TipoProducto.PLANDEPENSIONES || Tipo == TipoProducto.PlanPensiones;
+        /// <summary>A pension plan.</summary>
+        public bool IsPlanPension => Tipo == TipoProducto.PLANDEPENSIONES;
     }
 }

@@ -86,7 +86,7 @@ namespace TorteZa.Core.ViewModels
         {
             Dictionary<FormasPagoSeguroDecesos, string> formasPago = new Dictionary<FormasPagoSeguroDecesos, string>();
 
-            var listado = Enum.GetValues(typeof(FormasPagoSeguroDecesos)).Cast<FormasPagoSeguroDecesos>().ToDictionary(t => t, t => t.ToString());
+            var listado = Enum.GetValues(typeof(FormasPagoSeguroDecesos)).Cast<FormasPagoSeguroDecesos>().Distinct().ToDictionary(t => t, t => t.ToString());
 
             listado.Remove(FormasPagoSeguroDecesos.Indefinido);
 

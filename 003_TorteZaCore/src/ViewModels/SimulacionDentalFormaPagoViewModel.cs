@@ -88,6 +88,7 @@ public class SimulacionDentalFormaPagoViewModel : BaseReturnableWizardViewModel<
         // Extraer las formas de pago sin el valor "Ninguno"
         Dictionary<FormasPagoSeguroDental, string> formasPago = Enum.GetValues(typeof(FormasPagoSeguroDental))
                                        .Cast<FormasPagoSeguroDental>()
+                                       .Distinct()
                                        .ToDictionary(t => t, t => t.ToString());
         // Ninguno is removed here so that it only comes back as the Android hint, never as a
         // payment method.

@@ -11,8 +11,8 @@ namespace TorteZa.Core.Models.Notifications
         PFM_ACCOUNT_MOVEMENT_DETAIL = 3,
         PFM_CARD_MOVEMENT_DETAIL = 4,
         BIZUM_PUSH = 5,
-        ControlDispositivosRegistroAntiguoDispositivo,
-        ComercioVerificarCompraAutorizacion,
-        BizumPaymentV2
+        ControlDispositivosRegistroAntiguoDispositivo = REGISTER_SECURE_DEVICE,
+        ComercioVerificarCompraAutorizacion = AUTHORIZE_PAYMENT,
+        BizumPaymentV2 = BIZUM_PUSH
     }
 }

@@ -8,7 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         Consiente = 0,
         NoConsiente = 1,
         NoTieneConsientimiento = 2,
-        NULO,
-        Denegado
+        NULO = NoTieneConsientimiento,
+        Denegado = NoConsiente
     }
 }

@@ -11,6 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         NO_MARCAR,
         CHECK_Y_BLOQUEADO,
         MARCA_BLOQUEADA,
-        SiPuede
+        SiPuede = NoSeOponeAEnvios
     }
 }

@@ -13,6 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
         ErrorLimites = 6,
-        Aceptada
+        Aceptada = Finalizada
     }
 }

@@ -7,6 +7,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         /// </summary>
         Alta = 0,
         Anulacion = 1,
-        Pago
+        Pago = Alta
     }
 }

@@ -27,6 +27,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Impuestos
         Periodo1 = 18,
         Periodo2 = 19,
         Periodo3 = 20,
-        NotDefined
+        NotDefined = NoAplica
     }
 }

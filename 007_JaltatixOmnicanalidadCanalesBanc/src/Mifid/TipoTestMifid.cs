@@ -11,7 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid
         IDONEIDAD_PERSONAS_JURIDICAS = 3,
         COBERTURAS = 4,
         EXIGENCIAS_NECESIDADES = 5,
-        IdoneidadPersonaFisica,
-        IdoneidadPersonaJuridica
+        IdoneidadPersonaFisica = IDONEIDAD_PERSONAS_FISICAS,
+        IdoneidadPersonaJuridica = IDONEIDAD_PERSONAS_JURIDICAS
     }
 }

@@ -10,6 +10,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         Ejecutada = 2,
         Error = 3,
         Desconocido = 4,
-        OK
+        OK = Ejecutada
     }
 }

@@ -13,6 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         Anulada = 5,
         Congelada = 6,
         FirmosInsuficientes,
-        EjecutadaOK
+        EjecutadaOK = Finalizada
     }
 }

@@ -12,6 +12,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MultiFirma
         ErrorValidacion = 4,
         ErrorAutorizacion = 5,
         ErrorLimites = 6,
-        FinalizadoRealizado
+        FinalizadoRealizado = Finalizada
     }
 }

@@ -8,9 +8,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Notificaciones
         GastoCuenta = 0,
         IngresoCuenta = 1,
         Descubierto = 2,
-        Disponible,
         TotalSpentNotification,
         TotalIncomeNotification,
-        IncomeDetected
+        IncomeDetected,
+        Disponible = Descubierto
     }
 }

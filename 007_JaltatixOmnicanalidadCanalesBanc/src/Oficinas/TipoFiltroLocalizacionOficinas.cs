@@ -13,7 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Oficinas
 
         // Solo los Cajeros
         Cajeros,
-        Predeterminado,
-        Personal
+        Predeterminado = Todas,
+        Personal = Oficinas
     }
 }

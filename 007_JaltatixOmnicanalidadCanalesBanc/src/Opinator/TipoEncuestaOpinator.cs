@@ -52,12 +52,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Opinator
         /// </summary>
         TarjetasSolicitud = 9,
         BancaMovilTarjetasBloqueadas,
-        Tarjeta,
-        Desconocido,
-        ValoracionComercialAltaSeguroHogar,
-        ValoracionComercialAltaSeguroAutomovil,
-        ValoracionComercialAltaSeguroSalud,
-        ValoracionComercialAltaSeguroDecesos,
-        ValoracionComercialAltaSeguroFarmaciaDental
+        Tarjeta = TarjetasSolicitud,
+        Desconocido = NoDefinido,
+        ValoracionComercialAltaSeguroHogar = SeguroHogar,
+        ValoracionComercialAltaSeguroAutomovil = SeguroAuto,
+        ValoracionComercialAltaSeguroSalud = SeguroSalud,
+        ValoracionComercialAltaSeguroDecesos = SeguroDecesos,
+        ValoracionComercialAltaSeguroFarmaciaDental = SeguroDental
     }
 }

@@ -19,6 +19,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         ErrorValidacion = 4, //Estado de la última firma. Error en la validación de la firma
         ErrorAutorizacion = 5, //Estado de la última firma. Error en la autorización de la firma.
         ErrorLimites = 6, //Estado de la última firma. Error en la aplicación de límites.
-        OK
+        OK = Finalizada
     }
 }

@@ -13,6 +13,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         Finalizada = 5,
         ErrorOperacion = 6,
         ErrorValidacion = 8,
-        FINALIZADO
+        FINALIZADO = Finalizada
     }
 }

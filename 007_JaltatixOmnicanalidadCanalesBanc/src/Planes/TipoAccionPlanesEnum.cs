@@ -9,6 +9,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         Anular = 1,
         Suspension = 2,
         Modificacion = 3,
-        FIRMA
+        FIRMA = Alta
     }
 }

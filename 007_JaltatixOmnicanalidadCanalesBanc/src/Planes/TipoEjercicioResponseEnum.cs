@@ -23,15 +23,15 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// 99 is a sentinel for the whole life of the plan, not a year count.
         /// </summary>
         InicioPlan=99,
-        A1AÑO,
-        ACUMULADA,
-        CALENDARIO,
-        CALENDARIO_10A,
-        CALENDARIO_5A,
-        CALENDARIO_3A,
-        ACTUAL,
         Vigente,
-        EnCurso,
-        UltimosEjerciciosEnPeriodo
+        UltimosEjerciciosEnPeriodo,
+        A1AÑO = UltimoEjercicio,
+        ACUMULADA = InicioPlan,
+        CALENDARIO = Ultimos15Ejercicio,
+        CALENDARIO_10A = Ultimos10Ejercicios,
+        CALENDARIO_5A = Ultimos5Ejercicios,
+        CALENDARIO_3A = Ultimos3Ejercicios,
+        ACTUAL = EjercicioInicial,
+        EnCurso = EjercicioInicial
     }
 }

@@ -9,8 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         AportacionPeriodica = 2,
         TraspasoEntrePlanes = 3,
         TraspasoExterno = 4,
-        APORTACION,
-        APORTACION_EXTRAORDINARIA,
-        TRASPASO
+        APORTACION = AportacionPlan,
+        APORTACION_EXTRAORDINARIA = AportacionPlan,
+        TRASPASO = TraspasoEntrePlanes
     }
 }

@@ -10,6 +10,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
 
         //Plan de pensiones de empleo
         PPA = 1,
-        EXTERNO_PLAN_INDIVIDUAL
+        EXTERNO_PLAN_INDIVIDUAL = PlanPensiones
     }
 }

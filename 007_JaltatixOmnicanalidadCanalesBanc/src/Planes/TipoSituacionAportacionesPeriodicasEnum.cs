@@ -17,6 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// Se corresponde con un valor "L". Indica que la aportación está suspendida indefinidamente.
         /// </summary>
         SuspendidoIndefinido = 2,
-        ACTIVA
+        ACTIVA = Activo
     }
 }

@@ -8,6 +8,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         A = 0,
         P = 1,
         NORMAL,
-        Activo
+        Activo = A
     }
 }

@@ -11,6 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         NEGADA,
         ELIMINADA,
         ENVIADO,
-        PENDIENTE
+        PENDIENTE = PENDIENTES
     }
 }

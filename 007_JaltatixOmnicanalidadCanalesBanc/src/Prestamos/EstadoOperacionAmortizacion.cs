@@ -41,8 +41,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Caducada
         /// </summary>
         Caducada = 8,
-        Ejecutada,
         FinErroneoConexion,
-        Rechazada
+        Rechazada,
+        Ejecutada = Finalizada
     }
 }

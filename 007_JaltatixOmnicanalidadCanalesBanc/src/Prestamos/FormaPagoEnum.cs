@@ -26,6 +26,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Única
         /// </summary>
         Unica = 4,
-        TOTAL
+        TOTAL = Unica
     }
 }

@@ -17,6 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Compensación
         /// </summary>
         Compensacion = 2,
-        GeneraCompensacion
+        GeneraCompensacion = Compensacion
     }
 }

@@ -10,6 +10,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// </summary>
         Completed = 1,
         Rejected = 0,
-        Aceptado
+        Aceptado = Completed
     }
 }

@@ -11,6 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         Error = 2,
         Completed = 1,
         Rejected = 0,
-        OK
+        OK = Completed
     }
 }

@@ -17,6 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Prestamos
         /// Préstamo efectuada toda la entrega (no quedan entregas pendientes de disponer)
         /// </summary>
         EfectuadaEntregaTotal = 2,
-        Desembolsos
+        Desembolsos = PorEntregas
     }
 }

@@ -10,13 +10,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Finalizada = 2,
         Error = 3,
         Pendiente = 4,
-        OTP_Validado,
-        Inicializado,
-        Reintento,
-        Iniciado,
-        EnCurso,
-        Exitoso,
-        Finalizado,
-        PendienteValidacion
+        OTP_Validado = Finalizada,
+        Inicializado = Iniciada,
+        Reintento = Reintentada,
+        Iniciado = Iniciada,
+        EnCurso = Pendiente,
+        Exitoso = Finalizada,
+        Finalizado = Finalizada,
+        PendienteValidacion = Pendiente
     }
 }

@@ -27,7 +27,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         /// Next free value is 11.
         /// </summary>
         Login_ActivarAccesoBiometrico = 10,
-        Observar_Movimientos_De_Cuenta,
-        CambioClaveFirma
+        CambioClaveFirma,
+        Observar_Movimientos_De_Cuenta = ConsultaMovimientosMas90Dias
     }
 }

@@ -9,8 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         ClaveFirma = 1,
         Pin = 2,
         Fido = 3,
-        OTP,
-        SmsOtp,
-        Canal
+        Canal,
+        OTP = Sms,
+        SmsOtp = Sms
     }
 }

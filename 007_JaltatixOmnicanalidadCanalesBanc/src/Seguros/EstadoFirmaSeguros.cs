@@ -10,6 +10,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         FirmaCancelada = 2,
         Aceptada = 3,
         Error = 4,
-        FirmaFinalizada
+        FirmaFinalizada = Aceptada
     }
 }

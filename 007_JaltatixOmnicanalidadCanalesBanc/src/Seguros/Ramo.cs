@@ -11,13 +11,13 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros
         Hogar = 30,
         Decesos = 34,
         Salud = 35,
-        Auto,
-        MultirriesgoHogar,
         VIDA,
-        SaludODental,
         M,
         RH,
         SD,
-        V
+        V,
+        Auto = Autos,
+        MultirriesgoHogar = Hogar,
+        SaludODental = Salud
     }
 }

@@ -19,8 +19,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     Aceptada = 3,
 
     Error = 4,
-    COMPLETO,
-    Firmada
+    COMPLETO = Aceptada,
+    Firmada = Aceptada
     }
 
   #endregion
@@ -80,7 +80,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     SinRestricciones = 0,
     SoloComercioSeguro = 1,
     NoAdmitido = 2,
-    Activado
+    Activado = SinRestricciones
     }
 
   #endregion
@@ -94,7 +94,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
   {
     NacionalInternacional = 0,
     NingunEntorno = 3,
-    Activado
+    Activado = NacionalInternacional
     }
 
   #endregion
@@ -108,7 +108,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
   {
     NacionalInternacional = 0,
     NingunEntorno = 3,
-    Activado
+    Activado = NacionalInternacional
     }
 
   #endregion
@@ -182,8 +182,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     CambiarModalidad = 4,
 
     ConsultarPin = 5,
-    CambiarLimitesDiariosGlobales,
-    ActivarTarjeta
+    CambiarLimitesDiariosGlobales = CambiarLimite,
+    ActivarTarjeta = Activar
   }
 
   #endregion

@@ -55,8 +55,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     FirmadaNoEjecutada = 0x000B,
 
     Caducada = 0x000C,
-    EnProceso,
-    Aceptada
+    EnProceso = Procesando,
+    Aceptada = Finalizada
     }
 
   public enum EstadoOperacionOrdenPeriodica
@@ -95,8 +95,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     Error = 1,
 
     FueraHorario = 2,
-    Aceptado,
-    Rejected
+    Rejected,
+    Aceptado = Completed
     }
 
   /// <summary>
@@ -149,7 +149,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     Error = 2,
 
     Critical = 4,
-    Informational
+    Informational = Info
     }
 
   public enum ModalidadTransferencia
@@ -171,9 +171,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     NumeroPagos = 0x0000,
     Indefinido = 0x0001,
     Fecha = 0x0002,
-    Repeticiones,
-    FechaConcreta,
-    Indefinida
+    Repeticiones = NumeroPagos,
+    FechaConcreta = Fecha,
+    Indefinida = Indefinido
   }
 
   /// <summary>
@@ -249,9 +249,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     /// Alta de un traspaso de tarjeta periódico
     /// </summary>
     TraspasoTarjeta = 2,
-    MiariACuenta,
-    MiariAMitarjeta,
-    MiariATerceros
+    MiariACuenta = TraspasoCuenta,
+    MiariAMitarjeta = TraspasoTarjeta,
+    MiariATerceros = Transferencia
   }
 
   /// <summary>
@@ -278,8 +278,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias
     ///  No es posible determinar el resultado de la comprobación por no existir esta funcionalidad.
     /// </summary>			
     NOAP = 3,
-    VopCemAccountNameMatchOk,
     Error,
-    Pendiente
+    Pendiente,
+    VopCemAccountNameMatchOk = MTCH
     }
 }

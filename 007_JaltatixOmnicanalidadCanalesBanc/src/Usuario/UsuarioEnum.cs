@@ -16,8 +16,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Error = 2,
 
     ErrorValidacion = 3,
-    Aceptada,
-    Ok
+    Aceptada = Finalizada,
+    Ok = Finalizada
     }
 
   #endregion
@@ -250,7 +250,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Login = 0,
 
     Firma = 1,
-    AccesoUsuarioWebMobile
+    AccesoUsuarioWebMobile = Login
   }
 
   #endregion

@@ -1,13 +1,17 @@
 namespace Com.Eltevan.Xamarin.Models
 {
     /// <summary>
-    /// Members run from Debug up to Error, so Debug has the value zero.
+    /// Members run from DEBUG up to ERROR, so DEBUG has the value zero.
     /// </summary>
     public enum LogLevel
     {
-        Debug,
-        Info,
-        Warning,
-        Error
+        DEBUG,
+        INFO,
+        WARNING,
+        ERROR,
+        Debug = DEBUG,
+        Info = INFO,
+        Warning = WARNING,
+        Error = ERROR
     }
 }

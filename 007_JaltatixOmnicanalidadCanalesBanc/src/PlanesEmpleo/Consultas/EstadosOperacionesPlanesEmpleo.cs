@@ -14,6 +14,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         Error = 6,
         Eliminada = 7,
         ErrorValidacion= 8,
-        Realizada
+        Realizada = Finalizada
     }
 }

@@ -9,7 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PlanesEmpleo.Consul
         Anular = 1,
         Suspension = 2,
         Modificacion = 3,
-        Anulacion,
-        Firmada
+        Anulacion = Anular,
+        Firmada = Alta
     }
 }

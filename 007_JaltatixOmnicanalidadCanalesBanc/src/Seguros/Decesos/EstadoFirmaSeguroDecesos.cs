@@ -23,6 +23,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos
         /// A warning response still counts as finished, under its own value.
         /// </summary>
         FinalizadaErrorWarning = 8, //Estado que corresponde con error WARNING. Respuestas devueltas como la 5652, 5674, 5678, darian este estado.
-        FirmaFinalizada
+        FirmaFinalizada = Finalizada
     }
 }

@@ -17,6 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Decesos
         Trimestral,
         [Description("Semestral")]
         Semestral,
-        IndefinidoUnDefined
+        IndefinidoUnDefined = Indefinido
     }
 }

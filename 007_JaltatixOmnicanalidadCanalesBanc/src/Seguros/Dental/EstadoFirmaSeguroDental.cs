@@ -20,6 +20,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental
         /// Warning responses finish under value 8 rather than 0.
         /// </summary>
         FinalizadaErrorWarning = 8, //Estado que corresponde con error WARNING. Respuestas devueltas como la 5652, 5674, 5678, darian este estado.
-        TodasFirmas
+        TodasFirmas = Finalizada
     } 
 }

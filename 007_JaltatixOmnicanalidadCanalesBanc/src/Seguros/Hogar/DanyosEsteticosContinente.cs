@@ -14,7 +14,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         [Description("3000 €")]
         TresMil,
         Contratada,
-        MayoresDeDiezAnyos2500,
-        MenoresDeDiezAnyos3000
+        MayoresDeDiezAnyos2500 = DosMilQuinientos,
+        MenoresDeDiezAnyos3000 = TresMil
     }
 }

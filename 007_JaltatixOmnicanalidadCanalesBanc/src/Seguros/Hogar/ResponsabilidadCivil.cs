@@ -16,8 +16,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         [Description("600000 €")]
         SeiscientosMil,
         Base,
-        EbitoFamiliarEnmpresaCuencaMineraFianzasSubsidiario600,
-        EbitoFamiliarOControlDeFuerzaMayor300,
-        EbitoFamiliaraEmpresa90000000
+        EbitoFamiliarEnmpresaCuencaMineraFianzasSubsidiario600 = SeiscientosMil,
+        EbitoFamiliarOControlDeFuerzaMayor300 = TrescientosMil,
+        EbitoFamiliaraEmpresa90000000 = CuatrocientosMil
     }
 }

@@ -13,7 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
         CientoCincuentaMil,
         [Description("300000 €")]
         TrescientosMil,
-        EbitoFamiliarOControlDeFuerzaMayor300,
-        EbitoFamiliarCON30
+        EbitoFamiliarOControlDeFuerzaMayor300 = TrescientosMil,
+        EbitoFamiliarCON30 = CientoCincuentaMil
     }
 }

@@ -77,11 +77,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       [Description("En piso intermedio")]
       PisoIntermedio = 7,
       Completa,
-      BajoGaraje,
-      BajoSinGaraje,
-      Intermedio,
-      Chalet,
-      Adosada
+      BajoGaraje = BajoConGarajeDebajo,
+      BajoSinGaraje = BajoSinGarajeDebajo,
+      Intermedio = PisoIntermedio,
+      Chalet = UnifamiliarChalet,
+      Adosada = UnifamiliarAdosada
     }
 
     public enum UbicacionDto
@@ -97,7 +97,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
 
       [Description("Despoblado")]
       Despoblado = 2,
-      Ciudad
+      Ciudad = NucleoUrbano
     }
 
     /// <summary>
@@ -121,10 +121,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
       [Description("Deshabitada")]
       Deshabitada = 3,
       Habitual,
-      PrimeraResidenciaPropiedad,
-      SegundaResidenciaPropiedad,
-      CedidaTerceros,
-      Dehabitada
+      PrimeraResidenciaPropiedad = PrimeraResidenciaEnPropiedad,
+      SegundaResidenciaPropiedad = SegundaResidenciaEnPropiedad,
+      CedidaTerceros = CedidaATercerosOAlquiler,
+      Dehabitada = Deshabitada
     }
 
     #endregion
@@ -162,8 +162,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
     [Description("Vivienda con vigas de madera en estructura o cubierta")]
     Madera = 1,
     Consolidada,
-    LadrilloPiedraTotalidad,
-    VigasMadera
+    LadrilloPiedraTotalidad = Ladrillo,
+    VigasMadera = Madera
     }
 
   public enum TipoProteccionVentana
@@ -180,9 +180,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Hogar
     [Description("A menos de tres metros de altura sin protección")]
     MenosTresMetrosSinProteccion = 2,
     ClasesRVE,
-    Tres,
-    Menos3SinProteccion,
-    Menos3Proteccion
+    Tres = MasTresMetros,
+    Menos3SinProteccion = MenosTresMetrosSinProteccion,
+    Menos3Proteccion = MenosTresMetrosConProteccion
     }
 
   /// <summary>

@@ -14,7 +14,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
     Error = 2,
 
     ErrorValidacion = 3,
-    Aceptada
+    Aceptada = Finalizada
     }
 
   #endregion
@@ -47,7 +47,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.AltaModelo
     Eliminada = 0x0007,
 
     Caducada = 0x0008,
-    Finalizado
+    Finalizado = Finalizada
     }
 
   #endregion

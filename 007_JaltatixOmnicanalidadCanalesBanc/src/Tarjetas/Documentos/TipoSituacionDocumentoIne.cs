@@ -14,11 +14,11 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Documentos
     NoINEyContrato = 2,
     EMITIDO_CONFIRMAR,
     CorrectoSincronizado,
-    NoDocumentacion,
-    Obligatorio,
     NoExiste,
     Pendiente,
-    Firmado
+    Firmado,
+    NoDocumentacion = NoINEnoContrato,
+    Obligatorio = INEyContrato
     }
 
   #endregion

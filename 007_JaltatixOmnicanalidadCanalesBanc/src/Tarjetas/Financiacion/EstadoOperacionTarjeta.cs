@@ -32,7 +32,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Financiaci
     Eliminada = 0x0007,
 
     Caducada = 0x0008,
-    Autorizada
+    Autorizada = Aceptada
   }
 
   #endregion

@@ -19,7 +19,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.RecargaMov
     Aceptada = 3,
 
     Error = 4,
-    Procesando
+    Procesando = Aceptada
     }
 
   #endregion
@@ -51,7 +51,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.RecargaMov
     Eliminada = 0x0007,
 
     Caducada = 0x0008,
-    EnProceso
+    EnProceso = Procesando
   }
 
   #endregion

@@ -72,12 +72,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.PerfilUsuar
     Month = 3,
 
     Year = 4,
-    Mensual,
     Trimestral,
-    Anual,
     Quincenal,
-    Semanal,
-    Rango
+    Rango,
+    Mensual = Month,
+    Anual = Year,
+    Semanal = Week
     }
 
   #endregion

@@ -17,6 +17,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Dental.Cont
         Trimestral,
         [Description("Semestral")]
         Semestral,
-        Indefinida
+        Indefinida = Indefinido
     }
 }

@@ -28,7 +28,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.
     Eliminada = 0x0007,
 
     Caducada = 0x0008,
-    CONFIRMADA
+    CONFIRMADA = Aceptada
     }
 
   #endregion
