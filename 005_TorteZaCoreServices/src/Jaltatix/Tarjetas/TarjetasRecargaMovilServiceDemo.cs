@@ -63,9 +63,8 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
 
         public async System.Threading.Tasks.Task<FinalizarOperacionRecargaMovilResponse> FinalizarOperacionRecargaMovilTarjeta([global::Refit.Body] global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request)
         {
-            // Besides the fixed title and message, EstadoFirma comes back as Procesando rather
-            // than a final state, so a caller that waits on the signature state will see it still
-            // in progress.
+            // Besides the fixed title and message, EstadoFirma comes back as Procesando, which
+            // RecargaMovilEnum makes another name of Aceptada.
             FinalizarOperacionRecargaMovilResponse response = new FinalizarOperacionRecargaMovilResponse()
             {
                 Rejected = false,
