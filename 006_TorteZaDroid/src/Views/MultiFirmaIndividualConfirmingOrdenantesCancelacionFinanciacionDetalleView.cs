@@ -1,0 +1,17 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using TorteZa.Core.ViewModels.Multifirma.Individual.Detalles;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The details of a payer confirming: cancellation of a financing to sign on its own, before its signature.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.MultiFirmaIndividualConfirmingOrdenantesCancelacionFinanciacionDetalleView")]
+    public class MultiFirmaIndividualConfirmingOrdenantesCancelacionFinanciacionDetalleView : BaseFragment<MultiFirmaIndividualConfirmingOrdenantesCancelacionFinanciacionDetalleViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.MultiFirmaIndividualConfirmingOrdenantesCancelacionFinanciacionDetalleView;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The details of a card transfer that waits for (or has) several signatures, opened from the operation's "more info".
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.MultiFirmaTraspasosTarjetasInfoView")]
+    public class MultiFirmaTraspasosTarjetasInfoView : BaseFragment<MultiFirmaTraspasosTarjetasInfoViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.MultiFirmaTraspasosTarjetasInfoView;
+    }
+}
