@@ -1,27 +1,33 @@
 using Android.App;
-using MvvmCross;
-using MvvmCross.Platforms.Android.Core;
-using MvvmCross.ViewModels;
+using TorteZa.Core;
 using TorteZa.Core.ViewModels;
-using TorteZa.Droid;
+using TorteZa.Droid.Views;
 
 namespace TorteZa.Tests;
 
 public class AppStartTests
 {
-    // The Android app starts its setup, which registers the platform services and runs the core
-    // App's Initialize through to its app start: the public home, whose view model the loader can
-    // then make with everything it resolves.
+    // The launcher that the manifest names runs the setup and the app start, which opens the public
+    // home; the launcher keeps no place in the back stack.
     [Fact]
     public void StartsAtThePublicHome()
     {
-        Environment.SetEnvironmentVariable("TORTEZA_APP_DIR", Directory.CreateTempSubdirectory("torteza-start").FullName);
+        var home = DemoApp.Start();
 
-        var app = Application.Start<MainApplication>("torteza.droid");
-        MvxAndroidSetupSingleton.EnsureSingletonAvailable(app).EnsureInitialized();
+        var view = Assert.IsType<HomePublicV2View>(Assert.Single(ActivityThread.Activities));
+        Assert.Same(home, view.ViewModel);
+    }
 
-        Assert.IsType<MvxAppStart<HomePublicV2ViewModel>>(Mvx.IoCProvider.Resolve<IMvxAppStart>());
-        var home = Mvx.IoCProvider.Resolve<IMvxViewModelLoader>().LoadViewModel(typeof(HomePublicV2ViewModel));
-        Assert.IsType<HomePublicV2ViewModel>(home);
+    // The public home's demo entry asks first; OK signs the demo user in and the main screen comes up
+    // whole: its menu and the home summary.
+    [Fact]
+    public void EntersTheDemoFromThePublicHome()
+    {
+        DemoApp.StartDemo();
+
+        Assert.IsType<MainView>(DemoApp.Top);
+        Assert.Contains(DemoApp.Fragments, f => f is MenuView);
+        Assert.Contains(DemoApp.Fragments, f => f is HomeResumenView);
+        Assert.Equal("Demo Demo", App.Usuario.NombreCompleto);
     }
 }

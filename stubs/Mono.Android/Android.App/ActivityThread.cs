@@ -1,7 +1,10 @@
 // Stand-in for the platform's activity manager (android.app.ActivityThread): keeps the back stack of
 // activities. Starting an activity through an intent creates it and takes it through OnCreate,
-// OnStart and OnResume, pausing and stopping the one below; finishing one destroys it, hands its
-// result to the one that asked for it and resumes the one below.
+// OnStart and OnResume, pausing and stopping the one below (a NoHistory one finishes then); an
+// activity started while another comes up comes up after it, as the platform queues it. Finishing
+// one destroys it, hands its result to the one that asked for it and resumes the one below. It also
+// keeps the windows shown over the activities: the dialogs showing, from bottom to top.
+using System.Reflection;
 using Android.Content;
 using Android.OS;
 
@@ -11,6 +14,8 @@ namespace Android.App
 	{
 		static readonly List<Activity> stack = new ();
 		static readonly Dictionary<Type, Service> services = new ();
+		static readonly List<Dialog> dialogs = new ();
+		[ThreadStatic] static Queue<(Context from, Intent intent, int requestCode, Bundle options)> launching;
 
 		internal static List<Application.IActivityLifecycleCallbacks> LifecycleCallbacks { get; } = new ();
 
@@ -30,7 +35,43 @@ namespace Android.App
 			}
 		}
 
+		/// <summary>The dialogs showing over the activities, from bottom to top.</summary>
+		public static IReadOnlyList<Dialog> Dialogs {
+			get {
+				lock (dialogs)
+					return dialogs.ToArray ();
+			}
+		}
+
+		internal static void Shown (Dialog dialog)
+		{
+			lock (dialogs)
+				dialogs.Add (dialog);
+		}
+
+		internal static void Dismissed (Dialog dialog)
+		{
+			lock (dialogs)
+				dialogs.Remove (dialog);
+		}
+
 		internal static void StartActivity (Context from, Intent intent, int requestCode, Bundle options)
+		{
+			if (launching != null) {
+				launching.Enqueue ((from, intent, requestCode, options));
+				return;
+			}
+			launching = new ();
+			try {
+				Launch (from, intent, requestCode, options);
+				while (launching.TryDequeue (out var next))
+					Launch (next.from, next.intent, next.requestCode, next.options);
+			} finally {
+				launching = null;
+			}
+		}
+
+		static void Launch (Context from, Intent intent, int requestCode, Bundle options)
 		{
 			var type = intent.Component?.Type ?? throw new ActivityNotFoundException ($"No Activity found to handle {intent}");
 			var top = Current;
@@ -87,6 +128,8 @@ namespace Android.App
 				top.PerformStop ();
 				top.State = ActivityState.Stopped;
 				Notify (c => c.OnActivityStopped (top));
+				if ((top.Intent?.Flags & ActivityFlags.NoHistory) != 0 || top.GetType ().GetCustomAttribute<ActivityAttribute> ()?.NoHistory == true)
+					Finish (top);
 			}
 		}
 
@@ -164,6 +207,8 @@ namespace Android.App
 				activity.State = ActivityState.Destroyed;
 				activity.IsDestroyed = true;
 				activity.Window.Detach ();
+				lock (dialogs)
+					dialogs.RemoveAll (d => d.Context == activity);
 				Notify (c => c.OnActivityDestroyed (activity));
 			}
 			lock (stack)

@@ -1,5 +1,6 @@
 // Stand-in for Android.App.Dialog (Mono.Android): a small window over an activity, with its own content
-// view. It keeps whether it is showing; cancelling or dismissing it tells its listeners.
+// view. It keeps whether it is showing (the activity thread keeps the dialogs showing); cancelling or
+// dismissing it tells its listeners.
 using Android.Content;
 using Android.Runtime;
 using Android.Views;
@@ -87,6 +88,7 @@ namespace Android.App
 			IsShowing = true;
 			OnStart ();
 			Window.Attach ();
+			ActivityThread.Shown (this);
 			ShowEvent?.Invoke (this, EventArgs.Empty);
 		}
 
@@ -98,6 +100,7 @@ namespace Android.App
 				return;
 			IsShowing = false;
 			Window.Detach ();
+			ActivityThread.Dismissed (this);
 			OnStop ();
 			dismissListener?.OnDismiss (this);
 			DismissEvent?.Invoke (this, EventArgs.Empty);

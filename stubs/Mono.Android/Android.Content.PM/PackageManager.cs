@@ -1,5 +1,7 @@
 // Stand-in for Android.Content.PM.PackageManager (Mono.Android): what is installed on the stand-in
-// device: the app alone, with every feature that a phone has and no other app.
+// device: the app alone, with every feature that a phone has and no other app. The app's manifest is
+// AndroidManifest.xml beside it.
+using System.Xml.Linq;
 using Android.Runtime;
 
 namespace Android.Content.PM
@@ -30,7 +32,24 @@ namespace Android.Content.PM
 
 		public bool HasSystemFeature (string name) => true;
 
-		public Intent GetLaunchIntentForPackage (string packageName) => null;
+		/// <summary>The intent that starts the app: its manifest's activity of the main action and the
+		/// launcher category. No other app is installed.</summary>
+		public Intent GetLaunchIntentForPackage (string packageName)
+		{
+			var manifest = Path.Combine (AppContext.BaseDirectory, "AndroidManifest.xml");
+			if (packageName != Android.App.Application.Context.PackageName || !File.Exists (manifest))
+				return null;
+			XNamespace android = "http://schemas.android.com/apk/res/android";
+			var launcher = XDocument.Load (manifest).Descendants ("activity").FirstOrDefault (activity => activity.Elements ("intent-filter").Any (filter =>
+				filter.Elements ("action").Any (action => (string) action.Attribute (android + "name") == Intent.ActionMain)
+				&& filter.Elements ("category").Any (category => (string) category.Attribute (android + "name") == Intent.CategoryLauncher)));
+			var name = (string) launcher?.Attribute (android + "name");
+			if (name == null)
+				return null;
+			if (name.StartsWith ('.'))
+				name = packageName + name;
+			return new Intent (Intent.ActionMain).AddCategory (Intent.CategoryLauncher).SetComponent (new ComponentName (packageName, name)).AddFlags (ActivityFlags.NewTask);
+		}
 
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags) => new List<ResolveInfo> ();
 

@@ -1,4 +1,6 @@
-// Stand-in for Android.Content.ComponentName (Mono.Android): the class an intent names.
+// Stand-in for Android.Content.ComponentName (Mono.Android): the class an intent names, by its type's
+// name or by the Java name it is registered under.
+using System.Reflection;
 using Android.Runtime;
 
 namespace Android.Content
@@ -17,7 +19,17 @@ namespace Android.Content
 		{
 			PackageName = pkg;
 			ClassName = cls;
-			Type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (cls)).FirstOrDefault (t => t != null);
+			Type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (cls)).FirstOrDefault (t => t != null)
+				?? AppDomain.CurrentDomain.GetAssemblies ().SelectMany (TypesOf).FirstOrDefault (t => t.GetCustomAttribute<RegisterAttribute> (false)?.Name.Replace ('/', '.') == cls);
+		}
+
+		static IEnumerable<Type> TypesOf (Assembly assembly)
+		{
+			try {
+				return assembly.GetTypes ();
+			} catch (ReflectionTypeLoadException e) {
+				return e.Types.Where (t => t != null);
+			}
 		}
 
 		public string PackageName { get; }

@@ -1,11 +1,13 @@
 // Stand-in for MvvmCross's MvxAndroidSetupSingleton: runs the app's Android setup once. The setup is
 // the type registered with RegisterSetupType, else the one MvxAndroidSetup subclass of the loaded
-// assemblies that can be created.
+// assemblies that can be created. MvxSingleton.ClearAllSingletons drops it, so that the app can be
+// set up anew.
 using Android.Content;
+using MvvmCross.Base;
 
 namespace MvvmCross.Platforms.Android.Core
 {
-    public class MvxAndroidSetupSingleton
+    public class MvxAndroidSetupSingleton : MvxSingleton
     {
         static readonly object gate = new();
         static MvxAndroidSetupSingleton instance;
@@ -18,6 +20,13 @@ namespace MvvmCross.Platforms.Android.Core
         }
 
         public MvxAndroidSetup Setup { get; }
+
+        protected override void Dispose(bool isDisposing)
+        {
+            lock (gate)
+                if (instance == this)
+                    instance = null;
+        }
 
         public static void RegisterSetupType<TSetup>() where TSetup : MvxAndroidSetup, new() => setupType = typeof(TSetup);
 

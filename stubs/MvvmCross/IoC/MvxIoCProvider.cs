@@ -2,21 +2,38 @@
 // constructors, resolving each constructor parameter from the container (constructor injection).
 // A registration is a factory: per resolve (RegisterType), one instance (RegisterSingleton), or
 // one instance built on the first resolve (LazyConstructAndRegisterSingleton). An open generic
-// registration (ILogger<> to Logger<>) serves every closed form.
+// registration (ILogger<> to Logger<>) serves every closed form. The instance is made on first use,
+// and anew after MvxSingleton.ClearAllSingletons.
 using System.Reflection;
+using MvvmCross.Base;
 using MvvmCross.Exceptions;
 
 namespace MvvmCross.IoC
 {
-    public class MvxIoCProvider : IMvxIoCProvider
+    public class MvxIoCProvider : MvxSingleton, IMvxIoCProvider
     {
-        private static readonly Lazy<MvxIoCProvider> _instance = new Lazy<MvxIoCProvider>(() => new MvxIoCProvider());
+        private static readonly object _instanceLock = new object();
+        private static MvxIoCProvider _instance;
 
         private readonly Dictionary<Type, Func<object>> _factories = new Dictionary<Type, Func<object>>();
         private readonly Dictionary<Type, Type> _openGenerics = new Dictionary<Type, Type>();
         private readonly object _lock = new object();
 
-        public static MvxIoCProvider Instance => _instance.Value;
+        public static MvxIoCProvider Instance
+        {
+            get
+            {
+                lock (_instanceLock)
+                    return _instance ??= new MvxIoCProvider();
+            }
+        }
+
+        protected override void Dispose(bool isDisposing)
+        {
+            lock (_instanceLock)
+                if (_instance == this)
+                    _instance = null;
+        }
 
         public T Resolve<T>() where T : class => (T)Resolve(typeof(T));
 

@@ -2,7 +2,8 @@
 // files (one per type key, each a flat object of name to text) under a root folder; loading reads
 // each file and then, for a localization, the file of the same name in the localization's
 // subfolder, whose texts replace the defaults. Files are read below the app's base directory; a
-// missing file adds nothing.
+// missing file adds nothing. A text that no file gives is answered with its name, as the plugin
+// does when it masks missing texts.
 using System.Text.Json;
 using MvvmCross.Localization;
 
@@ -58,7 +59,7 @@ namespace MvvmCross.Plugin.JsonLocalization
     {
         private readonly Dictionary<string, string> _texts = new Dictionary<string, string>();
 
-        /// <summary>Throws KeyNotFoundException for a text no file gave.</summary>
+        /// <summary>A text no file gave is answered with its name.</summary>
         public string GetText(string namespaceKey, string typeKey, string name)
         {
             lock (_texts)
@@ -66,7 +67,7 @@ namespace MvvmCross.Plugin.JsonLocalization
                 if (_texts.TryGetValue(Key(namespaceKey, typeKey, name), out var text))
                     return text;
             }
-            throw new KeyNotFoundException($"No text {namespaceKey}.{typeKey}.{name}");
+            return name;
         }
 
         internal void Add(string namespaceKey, string typeKey, string name, string text)
