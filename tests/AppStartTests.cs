@@ -30,4 +30,19 @@ public class AppStartTests
         Assert.Contains(DemoApp.Fragments, f => f is HomeResumenView);
         Assert.Equal("Demo Demo", App.Usuario.NombreCompleto);
     }
+
+    // Log out from the menu asks first; OK hands the app's presenter the log-out hint, which closes the
+    // main screen and brings back the public home.
+    [Fact]
+    public void LogsOutFromTheMenuToThePublicHome()
+    {
+        DemoApp.StartDemo();
+        var menu = DemoApp.Screen<MenuViewModel>();
+
+        var logOut = menu.CloseSesionCommand.ExecuteAsync();
+        DemoApp.Answer();
+        DemoApp.Until(() => logOut.IsCompleted, "end of the log out");
+
+        Assert.IsType<HomePublicV2View>(Assert.Single(ActivityThread.Activities));
+    }
 }

@@ -25,7 +25,8 @@ public static class DemoApp
     /// <summary>
     /// Starts the app afresh as the phone's launcher does (the activities of an earlier start
     /// finish, MvvmCross's singletons go, the app gets a new folder, and the activity that the
-    /// manifest names as the launcher starts) and returns the public home's view model once it shows.
+    /// manifest names as the launcher starts) and returns the public home's view model once it has
+    /// loaded.
     /// </summary>
     public static HomePublicV2ViewModel Start()
     {
@@ -34,18 +35,22 @@ public static class DemoApp
         Environment.SetEnvironmentVariable("TORTEZA_APP_DIR", Directory.CreateTempSubdirectory("torteza").FullName);
         var app = Application.Start<MainApplication>("torteza.droid");
         app.StartActivity(app.PackageManager.GetLaunchIntentForPackage(app.PackageName));
-        return Screen<HomePublicV2ViewModel>();
+        var home = Screen<HomePublicV2ViewModel>();
+        Until(() => home.InitializeTask.Task.IsCompleted, "public home loaded");
+        return home;
     }
 
     /// <summary>
     /// Starts the app and enters the demo from the public home (its demo command, then OK on its
-    /// dialog); returns the main screen's view model once the home summary shows in it.
+    /// dialog); returns the main screen's view model once the entry is over and the home summary
+    /// shows in it.
     /// </summary>
     public static MainViewModel StartDemo()
     {
         var home = Start();
-        _ = home.AccederDemoCommand.ExecuteAsync();
+        var entry = home.AccederDemoCommand.ExecuteAsync();
         Answer();
+        Until(() => entry.IsCompleted, "end of the demo entry");
         Screen<HomeResumenViewModel>();
         return Screen<MainViewModel>();
     }
@@ -71,11 +76,14 @@ public static class DemoApp
         return viewModel;
     }
 
-    /// <summary>Presses a button (OK unless another is given) of the dialog on top, once one shows, and returns that dialog.</summary>
+    /// <summary>
+    /// Presses a button (OK unless another is given) of the alert dialog showing (the latest), once
+    /// one shows, and returns that dialog.
+    /// </summary>
     public static AlertDialog Answer(int button = AlertDialog.ButtonPositive)
     {
         AlertDialog dialog = null;
-        Until(() => (dialog = Dialog as AlertDialog) != null, "a dialog");
+        Until(() => (dialog = ActivityThread.Dialogs.OfType<AlertDialog>().LastOrDefault()) != null, "alert dialog");
         dialog.PerformButtonClick(button);
         return dialog;
     }

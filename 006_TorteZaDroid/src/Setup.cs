@@ -1,22 +1,33 @@
 using Mobile.Platform.Media;
+using MvvmCross;
 using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Core;
+using MvvmCross.Presenters;
 using TorteZa.Core;
+using TorteZa.Core.Presenters;
 using TorteZa.Core.Services;
 using TorteZa.Core.Services.PostNotificationPermissionService;
 using TorteZa.Core.Services.QRCode;
 using TorteZa.Core.Services.Contacto;
 using TorteZa.Core.JaltatixManagers;
+using TorteZa.Droid.Presenters;
 using TorteZa.Droid.Services;
 
 namespace TorteZa.Droid
 {
     /// <summary>
-    /// MvvmCross setup of the Android app: creates the core App and registers the platform services
-    /// it and its view models resolve, before App.Initialize runs.
+    /// MvvmCross setup of the Android app: creates the core App, hands MvvmCross the app's presenter
+    /// and registers the platform services it and its view models resolve, before App.Initialize runs.
     /// </summary>
     public class Setup : MvxAppCompatSetup<App>
     {
+        protected override IMvxViewPresenter CreateViewPresenter()
+        {
+            var presenter = new TalvotixAndroidViewPresenter(AndroidViewAssemblies);
+            Mvx.IoCProvider.RegisterSingleton<ICurrentViewModelPresenter>(presenter);
+            return presenter;
+        }
+
         protected override void InitializeFirstChance(IMvxIoCProvider iocProvider)
         {
             iocProvider.LazyConstructAndRegisterSingleton<INotificationDeviceInfoService, NotificationDeviceInfoService>();

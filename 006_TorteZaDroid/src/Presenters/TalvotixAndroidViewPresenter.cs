@@ -16,6 +16,7 @@ using MvvmCross;
 using MvvmCross.Platforms.Android.Views.Fragments;
 using MvvmCross.Exceptions;
 using TorteZa.Droid.Views;
+using TorteZa.Droid.ViewModels;
 using Android.Content;
 using System;
 
