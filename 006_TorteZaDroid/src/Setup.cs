@@ -1,3 +1,4 @@
+using Fido2Xamarin;
 using Mobile.Platform.Media;
 using MvvmCross;
 using MvvmCross.IoC;
@@ -49,6 +50,7 @@ namespace TorteZa.Droid
             iocProvider.LazyConstructAndRegisterSingleton<ISecureStorageService, SecureStorageService>();
             iocProvider.LazyConstructAndRegisterSingleton<ITouchIdService, TouchIdService>();
             iocProvider.LazyConstructAndRegisterSingleton<IBiometriaDispositivoService, BiometriaDispositivoService>();
+            iocProvider.LazyConstructAndRegisterSingleton<IFidoLibrary, FidoLibrary>();
             iocProvider.LazyConstructAndRegisterSingleton<IImageService, ImageService>();
             iocProvider.LazyConstructAndRegisterSingleton<IImageDownloadService, ImageDownloadService>();
             iocProvider.LazyConstructAndRegisterSingleton<IMediaStorageService, MediaStorageService>();
