@@ -47,6 +47,7 @@ namespace TorteZa.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IDialogService, DialogService>();
             iocProvider.LazyConstructAndRegisterSingleton<IDeepLinkService, DeepLinkService>();
             iocProvider.LazyConstructAndRegisterSingleton<IDeviceSecurityCheckService, DeviceSecurityCheckService>();
+            iocProvider.LazyConstructAndRegisterSingleton<ITalvotixPayAppService, TalvotixPayAppService>();
             iocProvider.LazyConstructAndRegisterSingleton<ISecureStorageService, SecureStorageService>();
             iocProvider.LazyConstructAndRegisterSingleton<ITouchIdService, TouchIdService>();
             iocProvider.LazyConstructAndRegisterSingleton<IBiometriaDispositivoService, BiometriaDispositivoService>();
