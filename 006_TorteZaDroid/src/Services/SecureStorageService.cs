@@ -1,5 +1,6 @@
 using System;
 using Android.App;
+using Android.OS;
 using AndroidX.Core.Hardware.Fingerprint;
 using TorteZa.Core.Services;
 
@@ -16,6 +17,14 @@ namespace TorteZa.Droid.Services
         public SecureStorageService(ISharedPreferencesManager sharedPreferencesManager)
         {
             _sharedPreferencesManager = sharedPreferencesManager;
+        }
+
+        /// <summary>
+        /// Fingerprint readers are reachable from Android 6.0 (API 23).
+        /// </summary>
+        public static bool CurrentAndroidVersionSupportFingerprintAuth()
+        {
+            return Build.VERSION.SdkInt >= BuildVersionCodes.M;
         }
 
         public event EventHandler OnFingerprintConfirmation;

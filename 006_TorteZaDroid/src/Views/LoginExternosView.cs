@@ -90,7 +90,7 @@ namespace TorteZa.Droid.Views
         }
         private void ViewModel_MostrarHuellaRequested(object sender, EventArgs e)
         {
-            keyName = RememberUser.UserName;
+            keyName = TorteZa.Core.App.RememberUser.UserName;
 
             if (ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.UseFingerprint) != Permission.Granted)
             {

@@ -120,6 +120,14 @@ namespace Android.Content.Res
 			_ => null,
 		};
 
+		/// <summary>The platform's value of this Android.Resource name, as a phone gives it (the short
+		/// and medium animation times, in ms); null for another name.</summary>
+		public static XElement FrameworkValue (string kind, string name) => (kind, name) switch {
+			("integer", "ConfigShortAnimTime") => new XElement ("integer", 200),
+			("integer", "ConfigMediumAnimTime") => new XElement ("integer", 400),
+			_ => null,
+		};
+
 		/// <summary>The path of res/FOLDER/NAME.* for a file resource (layout, drawable, raw, ...).</summary>
 		public static string File (string kind, string name)
 		{

@@ -53,7 +53,7 @@ namespace Android.Content.Res
 		XElement Value (int id, string kind)
 		{
 			var entry = Entry (id);
-			return ResourceTable.Value (kind ?? entry.kind, entry.name) ?? throw new NotFoundException ($"{kind ?? entry.kind} resource ID #0x{id:x} ({entry.name})");
+			return ResourceTable.Value (kind ?? entry.kind, entry.name) ?? (id >> 24 == 0x01 ? ResourceTable.FrameworkValue (kind ?? entry.kind, entry.name) : null) ?? throw new NotFoundException ($"{kind ?? entry.kind} resource ID #0x{id:x} ({entry.name})");
 		}
 
 		/// <summary>A value, following a reference such as @string/other to its end.</summary>
