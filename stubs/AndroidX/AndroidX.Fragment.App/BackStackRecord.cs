@@ -34,7 +34,7 @@ namespace AndroidX.Fragment.App
 					break;
 				case Op.Replace:
 					foreach (var old in manager.Fragments.Where (f => f.Id == containerId && f != fragment).ToArray ()) {
-						manager.RemoveFragment (old);
+						manager.RemoveFragment (old, AddToBackStackRequested);
 						done.Add ((Op.Remove, old));
 					}
 					manager.AddFragment (fragment, containerId, tag);
@@ -43,7 +43,7 @@ namespace AndroidX.Fragment.App
 				case Op.Remove:
 				case Op.Detach:
 					if (manager.Fragments.Contains (fragment)) {
-						manager.RemoveFragment (fragment);
+						manager.RemoveFragment (fragment, AddToBackStackRequested);
 						done.Add ((Op.Remove, fragment));
 					}
 					break;

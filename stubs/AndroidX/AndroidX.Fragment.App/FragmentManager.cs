@@ -1,7 +1,7 @@
 // Stand-in for AndroidX.Fragment.App.FragmentManager (AndroidX): the fragments of an activity (or of a
 // fragment, for its children). A transaction commits at once: added fragments are brought up to the
-// host's state, removed ones taken down; a transaction added to the back stack is undone by
-// PopBackStack.
+// host's state, removed ones taken down (to Created only, when the transaction goes on the back
+// stack); a transaction added to the back stack is undone by PopBackStack.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -143,12 +143,18 @@ namespace AndroidX.Fragment.App
 			MoveToState (fragment, HostState);
 		}
 
-		internal void RemoveFragment (Fragment fragment)
+		/// <summary>
+		/// A fragment that a transaction on the back stack removes is kept, as the phone keeps it: only
+		/// its view goes (down to Created), until a pop adds it again or its host goes.
+		/// </summary>
+		internal void RemoveFragment (Fragment fragment, bool toBackStack = false)
 		{
 			if (!added.Remove (fragment))
 				return;
 			fragment.IsRemoving = true;
-			MoveToState (fragment, FragmentState.Initializing);
+			MoveToState (fragment, toBackStack ? FragmentState.Created : FragmentState.Initializing);
+			if (toBackStack)
+				return;
 			fragment.Manager = null;
 			fragment.IsRemoving = false;
 		}
@@ -168,6 +174,9 @@ namespace AndroidX.Fragment.App
 		{
 			foreach (var fragment in added.ToArray ())
 				MoveToState (fragment, state);
+			if (state < FragmentState.Created)
+				foreach (var fragment in backStack.SelectMany (r => r.Removed).Where (f => !added.Contains (f)).Distinct ().ToArray ())
+					MoveToState (fragment, state);
 		}
 
 		internal void DispatchConfigurationChanged (Android.Content.Res.Configuration newConfig)
