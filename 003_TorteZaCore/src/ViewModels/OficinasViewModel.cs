@@ -355,7 +355,7 @@ namespace TorteZa.Core.ViewModels
         /// Reloads offices around a position. The loader is shown only when requested, but IsBusy
         /// and ExecutingAction are always cleared afterwards.
         /// </summary>
-        public async Task GetOffices(MapaPosicion currentPosition, bool includeLoadingScreenAnimation)
+        public async Task GetOffices(MapaPosicion currentPosition, bool includeLoadingScreenAnimation = false)
         {
             try
             {

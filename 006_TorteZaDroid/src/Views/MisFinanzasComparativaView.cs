@@ -153,12 +153,12 @@ namespace TorteZa.Droid.Views
 
         private void FilaIngresosClicked(object sender, EventArgs e)
         {
-            ViewModel.SeleccionarIngresosGastosCommand.Execute(TipoInformeEnum.Ingresos);
+            ViewModel.SeleccionarIngresosGastosCommand.Execute(MisFinanzasTipoSerieEnum.Ingresos);
         }
 
         private void FilaGastosClicked(object sender, EventArgs e)
         {
-            ViewModel.SeleccionarIngresosGastosCommand.Execute(TipoInformeEnum.Gastos);
+            ViewModel.SeleccionarIngresosGastosCommand.Execute(MisFinanzasTipoSerieEnum.Gastos);
         }
 
         private void SetFilasStyle()

@@ -26,6 +26,7 @@ using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Helpers;
 using MvvmCross;
+using MvvmCross.Binding.BindingContext;
 using SearchView = AndroidX.AppCompat.Widget.SearchView;
 
 namespace TorteZa.Droid.Views

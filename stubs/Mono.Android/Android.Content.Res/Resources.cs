@@ -88,7 +88,14 @@ namespace Android.Content.Res
 			return Java.Lang.String.Format (Unescape (Resolve (item.Value, "string")), formatArgs);
 		}
 
-		public int GetInteger (int id) => int.Parse (Resolve (Value (id, "integer").Value, "integer"), CultureInfo.InvariantCulture);
+		// the platform's own integers that the app reads (Android's res/values/config.xml)
+		static readonly Dictionary<int, int> platformIntegers = new () {
+			[Android.Resource.Integer.ConfigShortAnimTime] = 200,
+			[Android.Resource.Integer.ConfigMediumAnimTime] = 400,
+			[Android.Resource.Integer.ConfigLongAnimTime] = 500,
+		};
+
+		public int GetInteger (int id) => platformIntegers.TryGetValue (id, out var value) ? value : int.Parse (Resolve (Value (id, "integer").Value, "integer"), CultureInfo.InvariantCulture);
 
 		public bool GetBoolean (int id) => bool.Parse (Resolve (Value (id, "bool").Value, "bool"));
 

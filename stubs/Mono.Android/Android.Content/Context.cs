@@ -47,6 +47,8 @@ namespace Android.Content
 
 		public virtual Resources Resources => Resources.System;
 
+		public Android.Graphics.Drawables.Drawable GetDrawable (int id) => Resources.GetDrawable (id, Theme);
+
 		public virtual Context ApplicationContext => Android.App.Application.Context;
 
 		public virtual string PackageName => Android.App.Application.Context?.PackageName;

@@ -17,7 +17,7 @@ namespace TorteZa.Core
 {
     public class PermissionsService : IPermissionsService
     {
-        public static readonly int RequestLocationId = 123;
+        public const int RequestLocationId = 123;
         public static readonly int WriteLocationId = 124;
         public static readonly int CameraId = 125;
         public static readonly int SmsId = 126;
