@@ -64,7 +64,7 @@ namespace TorteZa.Core.ViewModels
                 Title = GetLocalizedText("Title");
 
                 List<SelectableItemViewModel<CorreosCashEstadoLocalizado>> estados = new List<SelectableItemViewModel<CorreosCashEstadoLocalizado>>();
-                foreach (EstadoOrden item in Enum.GetValues(typeof(EstadoOrden)))
+                foreach (EstadoOrden item in Enum.GetValues(typeof(EstadoOrden)).Cast<EstadoOrden>().Distinct())
                 {
                     // Modelo is never offered as a status to filter by.
                     if (item == EstadoOrden.Modelo) continue;
