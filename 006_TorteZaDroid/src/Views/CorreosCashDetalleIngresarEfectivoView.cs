@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The details of a cash deposit order, opened from the operations list.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.CorreosCashDetalleIngresarEfectivoView")]
+    public class CorreosCashDetalleIngresarEfectivoView : BaseFragment<CorreosCashDetalleIngresarEfectivoViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_correos_cash_detalle_ingresar_efectivo;
+    }
+}
