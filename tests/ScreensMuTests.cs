@@ -1,0 +1,63 @@
+using TorteZa.Core.ViewModels;
+
+namespace TorteZa.Tests;
+
+/// <summary>The multi-signature jobs, from the home summary's pending signatures in demo mode.</summary>
+public class ScreensMuTests
+{
+    static MultiFirmaOperacionesPendientesFirmaViewModel OpenPendingList()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().ConsultarOperacionesPendientesFirmaCommand.ExecuteAsync();
+        return Loaded(DemoApp.Screen<MultiFirmaOperacionesPendientesFirmaViewModel>());
+    }
+
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // The first operation waiting for signatures, signed on its own: its details, the signing key,
+    // the confirmation.
+    [Fact]
+    public void SignsAPendingOperationOnItsOwn()
+    {
+        var list = OpenPendingList();
+        Assert.NotEmpty(list.OperacionesPendientesFirma);
+
+        _ = list.FirmarIndividualCommand.ExecuteAsync(list.OperacionesPendientesFirma[0]);
+        var detail = Loaded(DemoApp.Screen<MultiFirmaIndividualCuentasTraspasoACuentaDetalleViewModel>());
+        _ = detail.FirmarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<MultiFirmaIndividualFirmaViewModel>());
+        Assert.True(signing.Firma.RequiereClaveFirma);
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<MultiFirmaIndividualConfirmacionViewModel>();
+    }
+
+    // The filter's product picker hands its pick back to the filter, which is still waited for by
+    // the list: the list shows the product's tag and only its operations.
+    [Fact]
+    public void FiltersThePendingOperationsByProduct()
+    {
+        var list = OpenPendingList();
+        var filtering = list.FiltrarCommand.ExecuteAsync();
+        var filter = Loaded(DemoApp.Screen<MultiFirmaFiltroViewModel>());
+        _ = filter.SeleccionarProductosCommand.ExecuteAsync();
+        var products = Loaded(DemoApp.Screen<MultiFirmaFiltroProductoViewModel>());
+        var product = products.Productos[0];
+        products.SeleccionarProductoCommand.ExecuteAsync(product).Wait();
+        _ = products.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => filter.ProductosSeleccionados?.SequenceEqual(new[] { product.Opcion }) == true, "product picked");
+
+        _ = filter.FiltrarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => filtering.IsCompleted, "filter applied to the list");
+        Assert.True(list.FiltroPendientesFirmaActivo);
+        Assert.Equal(product.Opcion, Assert.Single(list.FiltrosAplicadosPendientesFirma).Value);
+        Assert.All(list.OperacionesPendientesFirma, o => Assert.Equal(product.Opcion, o.Titulo));
+        Assert.Same(list, DemoApp.Screen<MultiFirmaOperacionesPendientesFirmaViewModel>());
+    }
+}
