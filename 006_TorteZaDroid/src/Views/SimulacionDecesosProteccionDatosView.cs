@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The funeral insurance simulation's data protection consent step.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true, isCacheableFragment: false)]
+    [Register("torteza.droid.views.SimulacionDecesosProteccionDatosView")]
+    public class SimulacionDecesosProteccionDatosView : BaseFragment<SimulacionDecesosProteccionDatosViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_simulacion_decesos_proteccion_datos;
+    }
+}

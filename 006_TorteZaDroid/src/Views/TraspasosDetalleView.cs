@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The review step of a transfer between the customer's own accounts, before signing or leaving it pending.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.TraspasosDetalleView")]
+    public class TraspasosDetalleView : BaseFragment<TraspasosDetalleViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.TraspasosDetalleView;
+    }
+}
