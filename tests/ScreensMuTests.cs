@@ -37,6 +37,27 @@ public class ScreensMuTests
         DemoApp.Screen<MultiFirmaIndividualConfirmacionViewModel>();
     }
 
+    // Every pending operation picked for multiple signing, reviewed and signed together with the
+    // signing key.
+    [Fact]
+    public void SignsThePendingOperationsTogether()
+    {
+        var list = OpenPendingList();
+        _ = list.FirmarMultipleCommand.ExecuteAsync();
+        var multiple = Loaded(DemoApp.Screen<MultiFirmaMultipleViewModel>());
+        multiple.SeleccionarTodosCommand.ExecuteAsync().Wait();
+        Assert.Equal(list.OperacionesPendientesFirma.Count, multiple.OperacionesPendientesSeleccionadas.Count);
+
+        _ = multiple.ContinuarCommand.ExecuteAsync();
+        var detail = Loaded(DemoApp.Screen<MultiFirmaMultipleDetalleViewModel>());
+        _ = detail.FirmarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<MultiFirmaMultipleFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<MultiFirmaIndividualConfirmacionViewModel>();
+    }
+
     // The filter's product picker hands its pick back to the filter, which is still waited for by
     // the list: the list shows the product's tag and only its operations.
     [Fact]
