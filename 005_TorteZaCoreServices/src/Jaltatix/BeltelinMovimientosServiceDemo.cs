@@ -251,11 +251,13 @@ namespace TorteZa.Core.Services.Jaltatix
         public async Task<PMGetBeltelinTarjetaMovimientosResponse> GetBeltelinTarjetaMovimientos([AliasAs("pan")] string pan, [Body] PMGetBeltelinTarjetaMovimientosRequest request)
         {
             // Matching uses request.Tarjeta and never the pan argument, so the route value has no
-            // effect on which statement comes back. A masked number that matches none of the
-            // sample cards yields null rather than an empty statement, and callers must handle
-            // that. If two entries ever shared a Tarjeta value, only the first in list order would
-            // be returned.
-            var reply = _lsMovimientosTarjeta.Where(x => x.Tarjeta == request.Tarjeta).FirstOrDefault();
+            // effect on which statement comes back. The card is matched by its masked number, as the
+            // statements hold it (the first six and last four digits), so a full number and its
+            // masked form find the same statement. A number that matches none of the sample cards
+            // yields null rather than an empty statement, and callers must handle that. If two
+            // entries ever shared a Tarjeta value, only the first in list order would be returned.
+            var tarjeta = request.Tarjeta?.Length >= 16 ? request.Tarjeta.Substring(0, 6) + "******" + request.Tarjeta.Substring(request.Tarjeta.Length - 4) : request.Tarjeta;
+            var reply = _lsMovimientosTarjeta.Where(x => x.Tarjeta == tarjeta).FirstOrDefault();
             // PreExecute runs after the lookup and before the result is returned, so whatever it
             // does, such as simulated latency, happens on every call, including calls that find no
             // card.

@@ -69,7 +69,7 @@ namespace TorteZa.Droid.Views
         {
             if (rv != null)
             {
-            rv.ItemsSource = GetFlattenedList(ViewModel.Movimientos.ToList());
+            rv.ItemsSource = GetFlattenedList(ViewModel.Movimientos?.ToList());
             }
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for AndroidX.AppCompat.Widget.SearchView (AndroidX): a search box. Typing (SetQuery) raises
-// QueryTextChange, submitting raises QueryTextSubmit; picking a suggestion raises SuggestionClick.
+// QueryTextChange, submitting raises QueryTextSubmit; picking a suggestion raises SuggestionClick. It
+// holds its text box (search_src_text) and close button (search_close_btn), as the platform's does.
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -14,9 +15,14 @@ namespace AndroidX.AppCompat.Widget
 
 		protected SearchView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public SearchView (Context context) : base (context) { }
+		public SearchView (Context context) : this (context, null) { }
 
-		public SearchView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public SearchView (Context context, IAttributeSet attrs) : base (context, attrs)
+		{
+			// its own text box and close button, as the platform's search view layout holds them
+			AddView (new SearchAutoComplete (context) { Id = context.Resources.GetIdentifier ("search_src_text", "id", context.PackageName) });
+			AddView (new Android.Widget.ImageView (context) { Id = context.Resources.GetIdentifier ("search_close_btn", "id", context.PackageName) });
+		}
 
 		public string Query => query;
 

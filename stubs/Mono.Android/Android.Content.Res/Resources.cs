@@ -131,7 +131,7 @@ namespace Android.Content.Res
 			return TypedValue.ApplyDimension (type, number, DisplayMetrics);
 		}
 
-		/// <summary>A drawable resource: a color value gives a ColorDrawable, a drawable file a Drawable of that resource.</summary>
+		/// <summary>A drawable resource: a color value gives a ColorDrawable, an image file a BitmapDrawable of its bitmap, any other drawable file a Drawable of that resource.</summary>
 		[Obsolete]
 		public Drawable GetDrawable (int id) => GetDrawable (id, null);
 
@@ -140,6 +140,8 @@ namespace Android.Content.Res
 			var (kind, name) = Entry (id);
 			if (kind == "color")
 				return new ColorDrawable (GetColor (id, theme));
+			if (ResourceTable.File (kind, name) is string path && !path.EndsWith (".xml"))
+				return new BitmapDrawable (this, BitmapFactory.DecodeFile (path)) { ResourceId = id, Name = name };
 			return new Drawable { ResourceId = id, Name = name };
 		}
 

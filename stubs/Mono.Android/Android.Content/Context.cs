@@ -44,6 +44,7 @@ namespace Android.Content
 		public const string SearchService = "search";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new ();
+		static Android.Locations.LocationManager locationManager;
 
 		public virtual Resources Resources => Resources.System;
 
@@ -90,6 +91,8 @@ namespace Android.Content
 				return Android.Views.WindowManager.Instance;
 			if (name == InputMethodService)
 				return Android.Views.InputMethods.InputMethodManager.Instance;
+			if (name == LocationService)
+				return locationManager ??= new Android.Locations.LocationManager ();
 			lock (services)
 				return services.TryGetValue (name, out var service) ? service : null;
 		}

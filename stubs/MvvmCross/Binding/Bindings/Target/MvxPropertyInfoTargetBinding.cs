@@ -27,8 +27,6 @@ namespace MvvmCross.Binding.Bindings.Target
                 return;
             if (value == null && property.PropertyType.IsValueType && Nullable.GetUnderlyingType(property.PropertyType) == null)
                 value = Activator.CreateInstance(property.PropertyType);
-            if (Equals(property.GetValue(target), value))
-                return;
             property.SetValue(target, value);
         }
 

@@ -32,7 +32,7 @@ namespace TorteZa.Droid.Views.Main.MisProductos.Listeners
             if (this.initialPosition != this.finalPosition)
             {
                 // The title identifies which product group was reordered.
-                var tituloProducto = this.ParentView.FindViewById<CustomTextView>(Resource.Id.tvHomeProductoTitulo).Text;
+                var tituloProducto = this.ParentView.FindViewById<CustomTextView>(Resource.Id.tvCategoriaNombre).Text;
 
                 // The returned task is not awaited, so a failure in the move is not seen here.
                 MoveMethod(tituloProducto, this.initialPosition, this.finalPosition);
