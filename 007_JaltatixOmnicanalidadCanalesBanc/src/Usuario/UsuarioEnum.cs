@@ -79,7 +79,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     TALVOTIX_DIRECTO,
     Tarjeta,
     PosicionGlobal,
-    Titular,
     Jv,
     Jc,
     Usuario,
@@ -115,7 +114,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
     Certificado,
     Operaciones,
     Colectivos,
-    PasswordSMS
+    PasswordSMS,
+    Titular = Particular
   }
 
   #endregion
