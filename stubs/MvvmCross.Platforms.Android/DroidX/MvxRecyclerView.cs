@@ -29,7 +29,7 @@ namespace MvvmCross.DroidX.RecyclerView
                 return;
             SetLayoutManager(new AndroidX.RecyclerView.Widget.LinearLayoutManager(context));
             var itemTemplateId = MvxAttributeHelpers.ReadListItemTemplateId(context, attrs);
-            adapter.ItemTemplateSelector = new MvxDefaultTemplateSelector(itemTemplateId);
+            adapter.ItemTemplateSelector = MvxAttributeHelpers.ReadTemplateSelector(context, attrs) ?? new MvxDefaultTemplateSelector(itemTemplateId);
             Adapter = adapter;
         }
 

@@ -1,7 +1,9 @@
 // Stand-in for MvvmCross's MvxAttributeHelpers: reads the MvxItemTemplate, MvxDropDownItemTemplate
-// and MvxTemplate attributes of a layout element (a layout reference such as @layout/name).
+// and MvxTemplate attributes of a layout element (a layout reference such as @layout/name), and the
+// template selector that MvxTemplateSelector names.
 using Android.Content;
 using Android.Util;
+using MvvmCross.DroidX.RecyclerView.ItemTemplates;
 
 namespace MvvmCross.Platforms.Android.Binding.Views
 {
@@ -22,6 +24,15 @@ namespace MvvmCross.Platforms.Android.Binding.Views
         public static int ReadDropDownListItemTemplateId(Context context, IAttributeSet attrs) => ReadLayout(context, attrs, "MvxDropDownItemTemplate");
 
         public static int ReadTemplateId(Context context, IAttributeSet attrs) => ReadLayout(context, attrs, "MvxTemplate");
+
+        /// <summary>The template selector that the MvxTemplateSelector attribute names by its type ("Namespace.Type,Assembly"), if any.</summary>
+        public static IMvxTemplateSelector ReadTemplateSelector(Context context, IAttributeSet attrs)
+        {
+            for (int i = 0; i < (attrs?.AttributeCount ?? 0); i++)
+                if (attrs.GetAttributeName(i) == "MvxTemplateSelector")
+                    return (IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(attrs.GetAttributeValue(i), true));
+            return null;
+        }
 
         public static string ReadBindingText(Context context, IAttributeSet attrs)
         {
