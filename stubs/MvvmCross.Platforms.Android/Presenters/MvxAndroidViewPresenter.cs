@@ -1,9 +1,10 @@
 // Stand-in for MvvmCross's MvxAndroidViewPresenter: shows the view of a view model as its presentation
 // attribute says. The views are the activities and fragments of the view assemblies, each standing
 // for the view model type of its ViewModel property; an activity without an attribute is shown as
-// an activity. An activity starts through an intent; a fragment replaces the content of its
-// container in the host activity (started first where another is on top), tagged with its type's
-// name, which is also its back stack entry's name; a dialog fragment shows over the top activity.
+// an activity, a dialog fragment without one as a dialog. An activity starts through an intent; a
+// fragment replaces the content of its container in the host activity (started first where another
+// is on top), tagged with its type's name, which is also its back stack entry's name; a dialog
+// fragment shows over the top activity.
 // Closing a view model finishes its activity, pops (or removes) its fragment or dismisses its dialog.
 using System.Reflection;
 using Android.App;
@@ -49,7 +50,8 @@ namespace MvvmCross.Platforms.Android.Presenters
                     if (viewModelType == null)
                         continue;
                     var attribute = type.GetCustomAttributes<MvxBasePresentationAttribute>(false).FirstOrDefault()
-                        ?? (isActivity ? new MvxActivityPresentationAttribute() : null);
+                        ?? (isActivity ? new MvxActivityPresentationAttribute()
+                            : typeof(DialogFragment).IsAssignableFrom(type) ? new MvxDialogFragmentPresentationAttribute() : null);
                     if (attribute == null)
                         continue;
                     attribute.ViewType = type;

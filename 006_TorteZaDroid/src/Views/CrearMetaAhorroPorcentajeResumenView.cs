@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The summary of a savings goal created to save a percentage of the income, opened from its confirmation.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.menu_navigation, true)]
+    [Register("torteza.droid.views.CrearMetaAhorroPorcentajeResumenView")]
+    public class CrearMetaAhorroPorcentajeResumenView : BaseFragment<CrearMetaAhorroPorcentajeResumenViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_crear_meta_ahorro_porcentaje_resumen;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The review of a new savings goal that saves the rounding of card payments, after its steps and before it is signed.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.menu_navigation, true)]
+    [Register("torteza.droid.views.CrearMetaAhorroRedondeoDetalleView")]
+    public class CrearMetaAhorroRedondeoDetalleView : BaseFragment<CrearMetaAhorroRedondeoDetalleViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_crear_meta_ahorro_redondeo_detalle;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The signing of the removal of a goal's periodic saving, opened from the goal's dashboard.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.EliminarMetodoAhorroPeriodicoFirmaView")]
+    public class EliminarMetodoAhorroPeriodicoFirmaView : BaseFragment<EliminarMetodoAhorroPeriodicoFirmaViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.eliminarmetodoahorroperiodico_firma_fragment;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The confirmation of the changed data-processing purposes.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.main_content_frame, true)]
+    [Register("torteza.droid.views.GdprConfirmacionFinalidadesView")]
+    public class GdprConfirmacionFinalidadesView : BaseFragment<GdprConfirmacionFinalidadesViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.view_gdpr_confirmacion_finalidades;
+    }
+}
