@@ -54,7 +54,8 @@ namespace TorteZa.Core.JaltatixManagers
 
         /// <summary>
         /// Sends an event only when consent is explicitly true. With data, the given keys must all
-        /// be present or the indexer throws; without data, a default data layer is sent as a page
+        /// be present or the indexer throws, but the event, which the data layer leaves out when it
+        /// has none; without data, a default data layer is sent as a page
         /// view.
         /// </summary>
         public void TrackAction(string action, Dictionary<string, string>? data)
@@ -76,7 +77,7 @@ namespace TorteZa.Core.JaltatixManagers
                             PageUrl = _currentState.PreviousPageName,
                             Referrer = _currentState.PreviousPageName,
                             Channel = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGEDIGITALCHANNEL],
-                            Events = data[AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT],
+                            Events = data.GetValueOrDefault(AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT),
                             PageName = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGENAME],
                             PageType = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGECONTENTTYPE],
                             VisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, ""),
@@ -109,7 +110,7 @@ namespace TorteZa.Core.JaltatixManagers
                         {                            
                             Referrer = _currentState.PreviousPageName,
                             Channel = datosDefecto[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGEDIGITALCHANNEL],
-                            Events = datosDefecto[AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT],
+                            Events = datosDefecto.GetValueOrDefault(AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT),
                             PageName = datosDefecto[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGENAME],
                             PageType = datosDefecto[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGECONTENTTYPE],
                             VisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, ""),
@@ -148,7 +149,7 @@ namespace TorteZa.Core.JaltatixManagers
                     {                       
                         Referrer = _currentState.PreviousPageName,
                         Channel = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGEDIGITALCHANNEL],
-                        Events = data[AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT],
+                        Events = data.GetValueOrDefault(AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT),
                         PageName = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGENAME],
                         PageType = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGECONTENTTYPE],
                         VisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, ""),

@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.Fragment.App.DialogFragment (AndroidX): a fragment shown in a dialog. Show adds
-// it to a manager with no container; its view becomes the dialog's content, the dialog shows while
-// the fragment is started, and Dismiss removes it.
+// it to a manager with no container; the dialog is made before its view, which becomes the dialog's
+// content; the dialog shows while the fragment is started, and Dismiss removes it.
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -51,12 +51,20 @@ namespace AndroidX.Fragment.App
 
 		public virtual void DismissAllowingStateLoss () => Dismiss ();
 
+		/// <summary>The dialog is made here, before the view, so that OnCreateView finds it.</summary>
+		public override LayoutInflater OnGetLayoutInflater (Bundle savedInstanceState)
+		{
+			if (ShowsDialog && Dialog == null)
+				Dialog = OnCreateDialog (savedInstanceState);
+			return base.OnGetLayoutInflater (savedInstanceState);
+		}
+
 		public override void OnActivityCreated (Bundle savedInstanceState)
 		{
 			base.OnActivityCreated (savedInstanceState);
 			if (!ShowsDialog)
 				return;
-			Dialog = OnCreateDialog (savedInstanceState);
+			Dialog ??= OnCreateDialog (savedInstanceState);
 			if (View != null)
 				Dialog.SetContentView (View);
 			Dialog.SetCancelable (Cancelable);

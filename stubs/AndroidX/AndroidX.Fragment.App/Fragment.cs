@@ -88,6 +88,9 @@ namespace AndroidX.Fragment.App
 			}
 		}
 
+		/// <summary>The inflater the manager makes the fragment's view with, asked for just before OnCreateView.</summary>
+		public virtual LayoutInflater OnGetLayoutInflater (Bundle savedInstanceState) => LayoutInflater;
+
 		internal ViewGroup LayoutContainer { get; set; }
 
 		public global::AndroidX.Lifecycle.Lifecycle Lifecycle => lifecycle ??= new LifecycleRegistry (this);

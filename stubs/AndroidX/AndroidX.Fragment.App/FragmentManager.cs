@@ -270,7 +270,7 @@ namespace AndroidX.Fragment.App
 				if (container == null)
 					throw new Java.Lang.IllegalArgumentException ($"No view found for id 0x{f.Id:x} for fragment {f}");
 			}
-			var view = f.OnCreateView (f.LayoutInflater, container, null);
+			var view = f.OnCreateView (f.OnGetLayoutInflater (null), container, null);
 			f.View = view;
 			if (view != null) {
 				if (container != null)

@@ -1,7 +1,8 @@
 // Part of the MvvmCross stand-in: one live binding. The source end follows a property path of the
 // data context (A.B[0].C), listening to each object's PropertyChanged (and a collection's
 // CollectionChanged) along it; a change is converted and set on the target. Two-way bindings
-// set the target's own changes back on the source through the converter's ConvertBack.
+// set the target's own changes back on the source through the converter's ConvertBack. A binding
+// with no target object binds nothing, as in MvvmCross.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -10,6 +11,8 @@ using System.Reflection;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Bindings.Target;
 using MvvmCross.Binding.Bindings.Target.Construction;
+using MvvmCross.Logging;
+using Microsoft.Extensions.Logging;
 
 namespace MvvmCross.Binding
 {
@@ -38,6 +41,12 @@ namespace MvvmCross.Binding
         /// <summary>Makes the binding that a description names on a target and registers it with the context.</summary>
         public static IMvxUpdateableBinding Bind(IMvxBindingContext context, object targetObject, MvxBindingDescription description)
         {
+            // As in MvvmCross, a binding whose target object is null is warned of and binds nothing.
+            if (targetObject == null)
+            {
+                MvxLogHost.Default?.LogWarning("No target object for the binding of {Target} to {Source}", description.TargetName, description.SourcePath);
+                return null;
+            }
             if (!MvxTargetBindingFactoryRegistry.Instance.TryCreateBinding(targetObject, description.TargetName, out var target))
                 throw new InvalidOperationException($"No binding target '{description.TargetName}' on {targetObject?.GetType().Name}");
             if (target is MvxEventCommandTargetBinding command)
