@@ -1,0 +1,17 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The signing step of changing the Bizum key.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.frame_container, addToBackStack: true,
+                             popBackStackImmediateFlag: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.Inclusive)]
+    [Register("torteza.droid.views.BizumGestionarClaveBizumFirmaView")]
+    public class BizumGestionarClaveBizumFirmaView : BaseFragment<BizumGestionarClaveBizumFirmaViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_bizum_gestionar_clave_bizum_firma;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The summary of a sent Bizum request, opened from its confirmation.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.main_content, addToBackStack: true)]
+    [Register("torteza.droid.views.BizumSolicitarResumenView")]
+    public class BizumSolicitarResumenView : BaseFragment<BizumSolicitarResumenViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.view_bizumsolicitarresumen;
+    }
+}
