@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The signing of a saved card's removal.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.AgendaTarjetasEliminarFirmaView")]
+    public class AgendaTarjetasEliminarFirmaView : BaseFragment<AgendaTarjetasEliminarFirmaViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_agenda_tarjetas_eliminar_firma;
+    }
+}

@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The summary of a new saved card.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.AgendaTarjetasNuevaTarjetaResumenView")]
+    public class AgendaTarjetasNuevaTarjetaResumenView : BaseFragment<AgendaTarjetasNuevaTarjetaResumenViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_agenda_tarjetas_nueva_tarjeta_resumen;
+    }
+}

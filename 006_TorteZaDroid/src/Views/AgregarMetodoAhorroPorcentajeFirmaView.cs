@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The signing of a savings goal's percentage-of-income saving method.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.AgregarMetodoAhorroPorcentajeFirmaView")]
+    public class AgregarMetodoAhorroPorcentajeFirmaView : BaseFragment<AgregarMetodoAhorroPorcentajeFirmaViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.view_agregar_metodo_ahorro_porcentaje_firma;
+    }
+}
