@@ -59,6 +59,7 @@ namespace TorteZa.Droid.Presenters
             // Pops earlier back stack entries of the same fragment type before the new one is
             // shown.
             PopViewsEqualsToTarget(view);
+            CurrentViewModel = request.ViewModelInstance;
 
             return base.ShowFragment(view, attribute, request);
         }

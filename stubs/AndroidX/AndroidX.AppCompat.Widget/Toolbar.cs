@@ -1,6 +1,6 @@
 // Stand-in for AndroidX.AppCompat.Widget.Toolbar (AndroidX): the bar at the top of a screen; it keeps
-// its title, navigation icon and menu; a tap on the navigation icon (PerformNavigationClick)
-// raises NavigationClick.
+// its title, navigation icon (set, or app:navigationIcon in its layout) and menu; a tap on the
+// navigation icon (PerformNavigationClick) raises NavigationClick.
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Runtime;
@@ -19,6 +19,9 @@ namespace AndroidX.AppCompat.Widget
 		public Toolbar (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 			Title = attrs?.GetAttributeValue (null, "title");
+			var icon = attrs?.GetAttributeResourceValue (null, "navigationIcon", 0) ?? 0;
+			if (icon != 0)
+				NavigationIcon = context.Resources.GetDrawable (icon, null);
 		}
 
 		public Toolbar (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }

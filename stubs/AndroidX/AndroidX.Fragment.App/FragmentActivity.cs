@@ -52,10 +52,24 @@ namespace AndroidX.Fragment.App
 			MoveFragments (FragmentState.Started);
 		}
 
+		/// <summary>
+		/// True from the resume until its end (OnPostResume): transactions committed meanwhile wait and
+		/// then run together, as the phone runs them once the main thread is free.
+		/// </summary>
+		internal bool Resuming { get; private set; }
+
 		protected override void OnResume ()
 		{
 			base.OnResume ();
 			MoveFragments (FragmentState.Resumed);
+			Resuming = true;
+		}
+
+		protected override void OnPostResume ()
+		{
+			base.OnPostResume ();
+			Resuming = false;
+			fragments?.ExecutePendingTransactions ();
 		}
 
 		protected override void OnPause ()

@@ -1,7 +1,8 @@
 // Stand-in for AndroidX.Fragment.App.FragmentManager (AndroidX): the fragments of an activity (or of a
-// fragment, for its children). A transaction commits at once: added fragments are brought up to the
-// host's state, removed ones taken down (to Created only, when the transaction goes on the back
-// stack); a transaction added to the back stack is undone by PopBackStack.
+// fragment, for its children). A transaction commits at once (while the host activity resumes, it
+// waits for the resume's end): added fragments are brought up to the host's state, removed ones
+// taken down (to Created only, when the transaction goes on the back stack); a transaction added to
+// the back stack is undone by PopBackStack.
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -15,6 +16,8 @@ namespace AndroidX.Fragment.App
 		readonly List<Fragment> added = new ();
 		readonly List<BackStackRecord> backStack = new ();
 		readonly List<IOnBackStackChangedListener> backStackListeners = new ();
+		readonly List<BackStackRecord> pending = new ();
+		bool batching;
 
 		internal FragmentManager (FragmentActivity host)
 		{
@@ -53,7 +56,29 @@ namespace AndroidX.Fragment.App
 
 		public IBackStackEntry GetBackStackEntryAt (int index) => backStack [index];
 
-		public bool ExecutePendingTransactions () => false;
+		/// <summary>
+		/// Runs the transactions committed while the host was resuming, in order and as one batch: a
+		/// fragment that a later one removes again never comes up; the others are brought up together.
+		/// </summary>
+		public bool ExecutePendingTransactions ()
+		{
+			BackStackRecord [] records;
+			lock (pending) {
+				records = pending.ToArray ();
+				pending.Clear ();
+			}
+			if (records.Length == 0)
+				return false;
+			batching = true;
+			try {
+				foreach (var record in records)
+					Execute (record);
+			} finally {
+				batching = false;
+			}
+			DispatchState (HostState);
+			return true;
+		}
 
 		public void AddOnBackStackChangedListener (IOnBackStackChangedListener listener) => backStackListeners.Add (listener);
 
@@ -67,6 +92,7 @@ namespace AndroidX.Fragment.App
 
 		public bool PopBackStackImmediate ()
 		{
+			ExecutePendingTransactions ();
 			if (backStack.Count == 0)
 				return false;
 			Pop ();
@@ -85,6 +111,7 @@ namespace AndroidX.Fragment.App
 
 		bool PopTo (int index, int flags)
 		{
+			ExecutePendingTransactions ();
 			if (index < 0 && flags != PopBackStackInclusive) {
 				if (backStack.Count == 0)
 					return false;
@@ -120,6 +147,16 @@ namespace AndroidX.Fragment.App
 
 		internal void Commit (BackStackRecord record)
 		{
+			lock (pending)
+				if (HostActivity?.Resuming == true) {
+					pending.Add (record);
+					return;
+				}
+			Execute (record);
+		}
+
+		void Execute (BackStackRecord record)
+		{
 			record.Run ();
 			if (record.AddToBackStackRequested) {
 				record.Id = backStack.Count;
@@ -140,7 +177,8 @@ namespace AndroidX.Fragment.App
 				fragment.Tag = tag;
 			fragment.IsRemoving = false;
 			added.Add (fragment);
-			MoveToState (fragment, HostState);
+			if (!batching)
+				MoveToState (fragment, HostState);
 		}
 
 		/// <summary>

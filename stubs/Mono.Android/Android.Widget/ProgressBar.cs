@@ -1,5 +1,6 @@
 // Stand-in for Android.Widget.ProgressBar (Mono.Android): keeps its progress within 0..Max; its
-// indeterminate drawable is the platform's default one until another is set.
+// indeterminate drawable is the platform's default one until another is set, and a horizontal
+// style's bar has the platform's progress drawable.
 using Android.Content;
 using Android.Graphics.Drawables;
 using Android.Runtime;
@@ -20,6 +21,9 @@ namespace Android.Widget
 		{
 			Max = attrs?.GetAttributeIntValue (Util.AttributeSet.AndroidNs, "max", 100) ?? 100;
 			progress = attrs?.GetAttributeIntValue (Util.AttributeSet.AndroidNs, "progress", 0) ?? 0;
+			// a horizontal style (?android:attr/progressBarStyleHorizontal, Widget.ProgressBar.Horizontal...) draws its progress
+			if (attrs?.GetAttributeValue (null, "style")?.Contains ("Horizontal") == true)
+				ProgressDrawable = new Drawable ();
 		}
 
 		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }

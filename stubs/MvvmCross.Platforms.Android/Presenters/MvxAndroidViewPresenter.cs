@@ -2,9 +2,10 @@
 // attribute says. The views are the activities and fragments of the view assemblies, each standing
 // for the view model type of its ViewModel property; an activity without an attribute is shown as
 // an activity, a dialog fragment without one as a dialog. An activity starts through an intent; a
-// fragment replaces the content of its container in the host activity (started first where another
-// is on top), tagged with its type's name, which is also its back stack entry's name; a dialog
-// fragment shows over the top activity.
+// fragment replaces the content of its container in the host activity, tagged with its type's name,
+// which is also its back stack entry's name (where another activity is on top, the host starts
+// first and the fragment shows once the host has resumed); a dialog fragment shows over the top
+// activity.
 // Closing a view model finishes its activity, pops (or removes) its fragment or dismisses its dialog.
 using System.Reflection;
 using Android.App;
@@ -26,6 +27,7 @@ namespace MvvmCross.Platforms.Android.Presenters
     {
         readonly Dictionary<Type, (Type view, MvxBasePresentationAttribute attribute)> views = new();
         readonly List<(IMvxViewModel viewModel, DialogFragment dialog)> dialogs = new();
+        MvxViewModelRequest pendingRequest;
 
         public MvxAndroidViewPresenter(IEnumerable<Assembly> androidViewAssemblies)
         {
@@ -99,13 +101,24 @@ namespace MvvmCross.Platforms.Android.Presenters
 
         Task<bool> ShowFragmentInHost(Type view, MvxFragmentPresentationAttribute attribute, MvxViewModelRequest request)
         {
-            if (attribute.ActivityHostViewModelType != null)
+            if (attribute.ActivityHostViewModelType != null && CurrentActivity?.GetType() != ViewFor(attribute.ActivityHostViewModelType).view)
             {
-                var host = ViewFor(attribute.ActivityHostViewModelType).view;
-                if (CurrentActivity?.GetType() != host)
-                    ShowHostActivity(attribute);
+                pendingRequest = request;
+                ShowHostActivity(attribute);
+                return Task.FromResult(true);
             }
             return ShowFragment(view, attribute, request);
+        }
+
+        /// <summary>
+        /// An activity has resumed (MvvmCross hears it from the activity's lifetime): the fragment
+        /// request that waited for its host is shown now.
+        /// </summary>
+        public virtual void OnActivityResumed(Activity activity)
+        {
+            var request = Interlocked.Exchange(ref pendingRequest, null);
+            if (request != null)
+                Show(request);
         }
 
         /// <summary>Starts the activity of the attribute's host view model, with a view model of its own.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for MvvmCross's MvxSetup: the start-up the host runs once. It registers logging, the
-// view dispatcher over the host's view presenter, the view model loader and the navigation
+// host's view presenter, the view dispatcher over it, the view model loader and the navigation
 // service, gives the host a chance to register its own services, loads the app's plugins and
 // initializes the app; IMvxAppStart then opens the first view model.
 using Microsoft.Extensions.Logging;
@@ -22,7 +22,9 @@ namespace MvvmCross.Core
             ioc.RegisterSingleton(CreateLoggerFactory());
             ioc.RegisterType(typeof(ILogger<>), typeof(Logger<>));
 
-            var dispatcher = new MvxViewDispatcher(CreateViewPresenter());
+            var presenter = CreateViewPresenter();
+            ioc.RegisterSingleton(presenter);
+            var dispatcher = new MvxViewDispatcher(presenter);
             ioc.RegisterSingleton<IMvxViewDispatcher>(dispatcher);
             ioc.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(dispatcher);
 

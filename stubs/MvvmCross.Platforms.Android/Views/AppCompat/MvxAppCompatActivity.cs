@@ -1,9 +1,11 @@
 // Stand-in for MvvmCross's MvxAppCompatActivity: an AppCompat activity bound to its view model, as
-// MvxActivity is.
+// MvxActivity is; its resume tells the presenter (a fragment may be waiting for this host).
 using Android.OS;
 using Android.Runtime;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using MvvmCross.Platforms.Android.Presenters;
+using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 
 namespace MvvmCross.Platforms.Android.Views.AppCompat
@@ -54,6 +56,8 @@ namespace MvvmCross.Platforms.Android.Views.AppCompat
         {
             base.OnResume();
             ViewModel?.ViewAppeared();
+            if (Mvx.IoCProvider.CanResolve(typeof(IMvxViewPresenter)))
+                (Mvx.IoCProvider.Resolve<IMvxViewPresenter>() as MvxAndroidViewPresenter)?.OnActivityResumed(this);
         }
 
         protected override void OnPause()
