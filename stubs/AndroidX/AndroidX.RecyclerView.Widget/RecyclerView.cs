@@ -130,28 +130,35 @@ namespace AndroidX.RecyclerView.Widget
 
 		public virtual int ComputeVerticalScrollExtent () => Height;
 
-		/// <summary>Makes and binds a holder for every item of the adapter.</summary>
+		/// <summary>
+		/// Makes and binds a holder for every item of the adapter, then puts their views in the list in
+		/// place of the old ones; one change at a time, as the phone's main thread takes them.
+		/// </summary>
 		void Populate ()
 		{
-			foreach (var holder in holders)
-				adapter?.OnViewRecycled (holder);
-			holders.Clear ();
-			RemoveAllViews ();
-			if (adapter == null)
-				return;
-			for (int i = 0; i < adapter.ItemCount; i++) {
-				var type = adapter.GetItemViewType (i);
-				var holder = adapter.OnCreateViewHolder (this, type);
-				holder.ItemViewType = type;
-				holder.owner = this;
-				holder.position = i;
-				holder.ItemId = adapter.HasStableIds ? adapter.GetItemId (i) : NoPosition;
-				adapter.OnBindViewHolder (holder, i, new List<Java.Lang.Object> ());
-				holders.Add (holder);
-				if (holder.ItemView.Parent is ViewGroup old)
-					old.RemoveView (holder.ItemView);
-				AddView (holder.ItemView);
-				adapter.OnViewAttachedToWindow (holder);
+			lock (holders) {
+				var made = new List<ViewHolder> ();
+				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
+					var type = adapter.GetItemViewType (i);
+					var holder = adapter.OnCreateViewHolder (this, type);
+					holder.ItemViewType = type;
+					holder.owner = this;
+					holder.position = i;
+					holder.ItemId = adapter.HasStableIds ? adapter.GetItemId (i) : NoPosition;
+					adapter.OnBindViewHolder (holder, i, new List<Java.Lang.Object> ());
+					made.Add (holder);
+				}
+				foreach (var holder in holders)
+					adapter?.OnViewRecycled (holder);
+				holders.Clear ();
+				RemoveAllViews ();
+				foreach (var holder in made) {
+					holders.Add (holder);
+					if (holder.ItemView.Parent is ViewGroup old)
+						old.RemoveView (holder.ItemView);
+					AddView (holder.ItemView);
+					adapter.OnViewAttachedToWindow (holder);
+				}
 			}
 		}
 
