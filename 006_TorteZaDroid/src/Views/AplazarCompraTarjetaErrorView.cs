@@ -1,0 +1,16 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The error screen of a card purchase's deferral.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
+    [Register("torteza.droid.views.AplazarCompraTarjetaErrorView")]
+    public class AplazarCompraTarjetaErrorView : BaseFragment<AplazarCompraTarjetaErrorViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.aplazar_compra_tarjeta_error_view;
+    }
+}
