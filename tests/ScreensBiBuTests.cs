@@ -1,0 +1,85 @@
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+using TorteZa.Droid.Views;
+
+namespace TorteZa.Tests;
+
+/// <summary>The Bizum jobs of the Bi..Bu screens, from the Bizum link of the accounts and the featured operations (app:BizumHome) in demo mode.</summary>
+public class ScreensBiBuTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    static BizumHomeViewModel OpenBizum()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("BizumHome", TipoAccion.InternalPage, "app:BizumHome");
+        return Loaded(DemoApp.Screen<BizumHomeViewModel>());
+    }
+
+    // Sending money: a recipient typed by hand, an amount and a concept, the review, the signing
+    // key, then the confirmation.
+    [Fact]
+    public void SendsMoneyToAPhoneTypedByHand()
+    {
+        var home = OpenBizum();
+        _ = home.EnviarDineroCommand.ExecuteAsync();
+        var form = Loaded(DemoApp.Screen<BizumEnviarViewModel>());
+        var typing = form.SeleccionarManualmenteCommand.ExecuteAsync();
+        var manual = Loaded(DemoApp.Screen<BizumContactoManualViewModel>());
+        manual.TelefonoDestinatario = "612345678";
+        _ = manual.AgregarDestinatarioCommand.ExecuteAsync();
+        DemoApp.Until(() => typing.IsCompleted, "recipient handed back");
+        Assert.Single(form.DestinatariosSeleccionados);
+        // The amount field's binding sets the amount through its private setter, as MvvmCross does.
+        typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "10");
+        form.Concepto = "Cena";
+        _ = form.ContinuarCommand.ExecuteAsync();
+
+        var detail = Loaded(DemoApp.Screen<BizumEnviarDetalleViewModel>());
+        _ = detail.ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumEnviarFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumEnviarConfirmacionViewModel>());
+        Assert.IsType<BizumEnviarConfirmacionView>(DemoApp.Fragments[^1]);
+    }
+
+    // The QR code to be paid: the code asked for, then drawn on its screen.
+    [Fact]
+    public void ShowsTheQrCodeToBePaid()
+    {
+        var home = OpenBizum();
+        _ = home.QRBizumCommand.ExecuteAsync();
+        var start = Loaded(DemoApp.Screen<BizumQRGenerarCodigoViewModel>());
+        _ = start.GenerarCodigoCommand.ExecuteAsync();
+
+        var code = Loaded(DemoApp.Screen<BizumQRCodigoViewModel>());
+        Assert.False(string.IsNullOrEmpty(code.InputParameter.Codigo));
+        Assert.NotNull(code.CodigoQR);
+        Assert.IsType<BizumQRCodigoView>(DemoApp.Fragments[^1]);
+    }
+
+    // Leaving Bizum from its settings: the leaving screen, the signing key, then the confirmation,
+    // each in the main screen's nav host.
+    [Fact]
+    public void LeavesBizumFromItsSettings()
+    {
+        var home = OpenBizum();
+        _ = home.ConfigurarCommand.ExecuteAsync();
+        var settings = Loaded(DemoApp.Screen<BizumConfiguracionViewModel>());
+        settings.BajaBizumCommand.Execute();
+        var leaving = Loaded(DemoApp.Screen<BizumBajaViewModel>());
+        _ = leaving.ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumBajaFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumBajaConfirmacionViewModel>());
+        Assert.IsType<BizumBajaConfirmacionView>(DemoApp.Fragments[^1]);
+    }
+}
