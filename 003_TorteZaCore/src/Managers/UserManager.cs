@@ -118,8 +118,8 @@ public class UserManager : IUserManager
                             string tokenIdentidad = string.Copy(App.Usuario.TokenIdentity);
                             string authBearer = $"Bearer {tokenIdentidad}";
                             string tokenSesion = string.Copy(App.Usuario.SessionToken);
-                            string cookies = string.Copy(App.Usuario.CookiesIdentity);
-                            string jwt = string.Copy(App.Usuario.JwtIdentity);
+                            string cookies = App.Usuario.CookiesIdentity;
+                            string jwt = App.Usuario.JwtIdentity;
                             // Not awaited, so LogOut returns without waiting for the remote
                             // logouts; every exception inside is swallowed.
                             Task.Run(async () =>
