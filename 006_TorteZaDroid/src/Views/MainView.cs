@@ -384,7 +384,7 @@ namespace TorteZa.Droid.Views
 
         private AndroidX.Fragment.App.Fragment GetCurrentFragment()
         {
-            return SupportFragmentManager.FindFragmentById(Resource.Id.fcvMainContent);
+            return SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
         }
 
         private System.Type GetCurrentFragmentType()

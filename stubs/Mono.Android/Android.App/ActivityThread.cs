@@ -1,6 +1,7 @@
 // Stand-in for the platform's activity manager (android.app.ActivityThread): keeps the back stack of
 // activities. Starting an activity through an intent creates it and takes it through OnCreate,
-// OnStart and OnResume, pausing and stopping the one below (a NoHistory one finishes then); an
+// OnStart and OnResume, pausing and stopping the one below (a NoHistory one finishes then); one
+// whose launch mode is single task comes back instead, the activities above it finishing; an
 // activity started while another comes up comes up after it, as the platform queues it. Finishing
 // one destroys it, hands its result to the one that asked for it and resumes the one below. It also
 // keeps the windows shown over the activities: the dialogs showing, from bottom to top.
@@ -75,7 +76,8 @@ namespace Android.App
 		{
 			var type = intent.Component?.Type ?? throw new ActivityNotFoundException ($"No Activity found to handle {intent}");
 			var top = Current;
-			if (top != null && top.GetType () == type && (intent.Flags & (ActivityFlags.SingleTop | ActivityFlags.ClearTop)) != 0) {
+			var launchMode = type.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode ?? Android.Content.PM.LaunchMode.Multiple;
+			if (top != null && top.GetType () == type && ((intent.Flags & (ActivityFlags.SingleTop | ActivityFlags.ClearTop)) != 0 || launchMode != Android.Content.PM.LaunchMode.Multiple)) {
 				top.Intent = intent;
 				top.PerformNewIntent (intent);
 				return;
@@ -83,7 +85,7 @@ namespace Android.App
 			if ((intent.Flags & ActivityFlags.ClearTask) != 0) {
 				foreach (var old in Activities.Reverse ())
 					Destroy (old);
-			} else if ((intent.Flags & ActivityFlags.ClearTop) != 0) {
+			} else if ((intent.Flags & ActivityFlags.ClearTop) != 0 || launchMode >= Android.Content.PM.LaunchMode.SingleTask) {
 				var existing = Activities.LastOrDefault (a => a.GetType () == type);
 				if (existing != null) {
 					foreach (var above in Activities.Reverse ().TakeWhile (a => a != existing))

@@ -1,0 +1,155 @@
+using MvvmCross;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+using TorteZa.Droid;
+using TorteZa.Droid.Views;
+using TorteZa.Droid.Views.Simuladores.WebViewHelpers;
+
+namespace TorteZa.Tests;
+
+/// <summary>The home summary's and the accounts' jobs, run from the demo's home.</summary>
+public class JobsHomeCuentasTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // The home's first favourite account (the one with movements in the demo) opens the accounts
+    // screen on it.
+    static CuentasViewModel OpenFirstAccount()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        DemoApp.Until(() => home.CuentasFavoritas?.FirstOrDefault()?.ProductoFavorito != null, "favourite accounts");
+        _ = home.NavegarACarruselProductoFavoritoCuentaSeleccionadoCommand.ExecuteAsync(home.CuentasFavoritas.First().ProductoFavorito);
+        return Loaded(DemoApp.Screen<CuentasViewModel>());
+    }
+
+    // A web welcome page's script tells the app to go on, as its start button does.
+    static void PressStartOnThePage(int webViewId) =>
+        ((SimuladoresWebMessageJSInterface)DemoApp.Top.FindViewById<Android.Webkit.WebView>(webViewId).JavascriptInterfaces["BancaMovilInterface"]).receiveMessage("{}");
+
+    // After sign-in the home summary fills its favourite accounts and cards with the user's
+    // consultable products and its mailbox card with the important notices; the card opens the
+    // mailbox.
+    [Fact]
+    public void TheHomeSummaryShowsTheFavouriteProductsAndOpensTheMailbox()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        DemoApp.Until(() => home.CargaCuentasOTarjetasCompletado && home.TarjetasFavoritas?.FirstOrDefault()?.ProductoFavorito != null && home.BuzonCargado, "home modules loaded");
+
+        var cuentas = Mvx.IoCProvider.Resolve<ICuentasManager>().GetMisCuentas().Result.Where(c => c.EsConsultable);
+        Assert.Equal(cuentas.Select(c => c.Numero), home.CuentasFavoritas.Select(c => c.Numero));
+        Assert.All(home.TarjetasFavoritas, t => Assert.False(t.ErrorCargaModulo));
+        Assert.True(home.TarjetaBuzon.MensajesSinLeer > 0);
+
+        _ = home.NavegarABuzonCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BuzonIntroViewModel>());
+    }
+
+    // Renaming a product from the reorder screen lists it under its new name; hiding one from the
+    // product settings saves it hidden in the user's profile and closes the settings.
+    [Fact]
+    public void RenamesAndHidesProducts()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        home.Navigate("RenombrarProductos", TipoAccion.InternalPage, "app:ReordenarProductos");
+        var reordenar = Loaded(DemoApp.Screen<ReordenarProductosViewModel>());
+        var renombrado = reordenar.EditarAliasCommand.ExecuteAsync(reordenar.Categorias[0].Productos[0]);
+        var alias = Loaded(DemoApp.Screen<EditarAliasProductoViewModel>());
+        alias.Alias = "Mi ahorro";
+        _ = alias.GuardarAliasCommand.ExecuteAsync();
+        DemoApp.Until(() => renombrado.IsCompleted, "back on the reorder screen");
+        Assert.Equal("Mi ahorro", reordenar.Categorias[0].Productos[0].Nombre);
+
+        home.Navigate("OcultarProductos", TipoAccion.InternalPage, "app:ConfiguracionGeneralOcultarProductos");
+        var ocultar = Loaded(DemoApp.Screen<ConfiguracionGeneralOcultarProductosViewModel>());
+        DemoApp.Until(() => ocultar.ListadoProductos != null, "products listed");
+        var producto = ocultar.ListadoProductos[0].Productos[1];
+        Assert.False(ocultar.OcultarCommand.CanExecute());
+        producto.ActualizarItemCommand.ExecuteAsync(producto).Wait();
+        _ = ocultar.OcultarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => !DemoApp.Fragments.OfType<ConfiguracionGeneralOcultarProductosView>().Any(), "settings closed");
+        Assert.True(Mvx.IoCProvider.Resolve<IPerfiladoManager>().GetPerfiladoProductos().Result.Single(p => p.Numero == producto.Numero).Oculto);
+    }
+
+    // An account picked on the home opens the accounts screen on it; its detail shows that account,
+    // and the held amount opens the account's holds.
+    [Fact]
+    public void OpensAPickedAccountsDetailAndItsHolds()
+    {
+        var cuentas = OpenFirstAccount();
+        var cuenta = cuentas.SelectedAccount;
+        _ = cuentas.NavigateToSelectedCuentaCommand.ExecuteAsync(cuenta);
+        var detalle = Loaded(DemoApp.Screen<CuentaDetailViewModel>());
+        Assert.Equal(cuenta.IbanFormateado, detalle.IBAN);
+        Assert.Equal(cuenta.Alias, detalle.NombreCuenta);
+
+        _ = detalle.NavigateToRetencionesDetalleCommand.ExecuteAsync();
+
+        var retenciones = Loaded(DemoApp.Screen<RetencionesCuentaDetalleViewModel>());
+        Assert.Equal(cuenta.Iban, retenciones.NumeroCuenta);
+        Assert.NotEmpty(retenciones.Movimientos.SelectMany(g => g));
+    }
+
+    // Filtering the account's movements by charges over the last 90 days asks for strong
+    // authentication first; then only charges are listed. A movement's detail opens its document.
+    [Fact]
+    public void FiltersTheMovementsAndOpensAMovementsDocument()
+    {
+        var cuentas = OpenFirstAccount();
+        var filtrado = cuentas.OpenFiltersCommand.ExecuteAsync();
+        var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
+        filtros.CargoSelectedCommand.Execute();
+        _ = filtros.ApplyFiltrosCommand.ExecuteAsync();
+        var sca = Loaded(DemoApp.Screen<SCAValidacionViewModel>());
+        sca.ClaveSMS = "123456";
+        sca.ClaveFirma = "1234";
+        _ = sca.AceptarCommand.ExecuteAsync();
+        DemoApp.Until(() => filtrado.IsCompleted, "movements filtered");
+        Assert.NotEmpty(cuentas.AppliedFilters);
+        Assert.All(cuentas.Movimientos.SelectMany(g => g), m => Assert.True(m.Amount.Amount < 0));
+
+        cuentas.SelectedMovimientoCommand.Execute(cuentas.Movimientos.SelectMany(g => g).First());
+        var detalle = Loaded(DemoApp.Screen<CuentasDetalleMovimientoViewModel>());
+        detalle.DocumentSelectedCommand.Execute(detalle.Duplicados[0]);
+        DemoApp.Until(() => DemoApp.Top is EmbedPdfWebView, "the document");
+        DemoApp.Top.OnBackPressed();
+
+        Assert.IsType<CuentasDetalleMovimientoView>(DemoApp.Fragments.Last());
+    }
+
+    // A current account is opened from its welcome page: the pre-contract and annex read, the
+    // conditions accepted, signed with the signing key, and its summary.
+    [Fact]
+    public void OpensACurrentAccount()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Cuenta corriente", TipoAccion.InternalPage, "app:ContratacionCuentaCorrienteWelcome");
+        Loaded(DemoApp.Screen<ContratacionCuentaCorrienteWelcomeViewModel>());
+        PressStartOnThePage(Resource.Id.contratacioncuentacorriente_welcome_webview);
+
+        var detalle = Loaded(DemoApp.Screen<ContratacionCuentaCorrienteDetalleViewModel>());
+        Assert.False(detalle.AceptarPrecontratoCommand.CanExecute());
+        detalle.LeerDocumentoPrecontractualCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        detalle.LeerDocumentoAnexoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        detalle.AceptarPrecontratoCommand.ExecuteAsync().Wait();
+        _ = detalle.SiguienteCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<ContratacionCuentaCorrienteFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        var confirmacion = Loaded(DemoApp.Screen<ContratacionCuentaCorrienteConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<ContratacionCuentaCorrienteResumenViewModel>());
+    }
+}
