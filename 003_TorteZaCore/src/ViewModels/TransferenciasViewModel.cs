@@ -1456,8 +1456,9 @@ namespace TorteZa.Core.ViewModels
                     operacionTransferencia.TipoOperacion = IsTransferenciaInternacional ? "Transferencia internacional" : "Transferencia OMF";
                     operacionTransferencia.MonedaOperacion = CuentaSeleccionada.SimboloMoneda;
                     // This uses the fee from the earlier Simulacion. For international transfers
-                    // it is read before the new simulation below replaces Simulacion.
-                    operacionTransferencia.Comision = IsTransferenciaInternacional ? Simulacion.ImporteComisionInternacional : Simulacion.ComisionUrgente;
+                    // it is read before the new simulation below replaces Simulacion; the amount
+                    // step simulates no international transfer, so there may be none yet (no fee).
+                    operacionTransferencia.Comision = IsTransferenciaInternacional ? Simulacion?.ImporteComisionInternacional ?? 0 : Simulacion.ComisionUrgente;
 
                     if (IsTransferenciaInternacional)
                     {

@@ -79,7 +79,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 registro.FechaUltimaModificacion = DateTime.Now;
             }
             await PreExecute();
-            return new IniciarOperacionResponse { Error = false, Mensaje = "", UrlFirma = "https://www.dummy.com/dummyurl" };
+            return new IniciarOperacionResponse { Error = false, Mensaje = "", IdOperacion = Guid.NewGuid().ToString(), UrlFirma = "https://www.dummy.com/dummyurl" };
         }
 
         public async Task<FinalizarOperacionModificarTarjetaPrepagoResponse> FinalizarOperacionModificarTarjetaPrepago([Body] FinalizarOperacionRequest request)
@@ -98,7 +98,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             listaTarjetasPrepago.RemoveAll(x => x.Id == request.IdRegistroAgendaTarjetaPrepago);
             await PreExecute();
-            return new IniciarOperacionResponse { Error = false, Mensaje = "", UrlFirma = "https://www.dummy.com/dummyurl" };
+            return new IniciarOperacionResponse { Error = false, Mensaje = "", IdOperacion = Guid.NewGuid().ToString(), UrlFirma = "https://www.dummy.com/dummyurl" };
         }
 
         public async Task<FinalizarOperacionBajaTarjetaPrepagoResponse> FinalizarOperacionBajaTarjetaPrepago([Body] FinalizarOperacionRequest request)

@@ -84,9 +84,14 @@ namespace TorteZa.Droid.Services
             File.Delete(Path.Combine(isPrivate ? PrivateFolder : PublicFolder, filename));
         }
 
+        /// <summary>
+        /// Deletes the private files one by one, so a file that another thread (a cache write)
+        /// saves meanwhile stays instead of failing the deletion of the folder.
+        /// </summary>
         public void DeletePrivateData()
         {
-            Directory.Delete(PrivateFolder, true);
+            foreach (var file in Directory.GetFiles(PrivateFolder, "*", SearchOption.AllDirectories))
+                File.Delete(file);
         }
 
         public void DeletePublicData()
