@@ -86,6 +86,26 @@ public class JobsTransferenciasTests
         Assert.False(string.IsNullOrEmpty(detalle.Beneficiario));
     }
 
+    // A sent transfer cancelled, from the operations' link: the account, the transfer picked in
+    // its list, the cancellation's details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void CancelsATransfer()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Anular transferencia", TipoAccion.InternalPage, "app:AnularTransferenciaListado", "AnularTransferenciaListado");
+        var listado = Loaded(DemoApp.Screen<AnularTransferenciaListadoViewModel>());
+        listado.SeleccionarCuentaCommand.ExecuteAsync(listado.Cuentas[0]).Wait();
+        listado.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        DemoApp.Until(() => listado.Movimientos?.SelectMany(g => g).Any() == true, "transfers to cancel");
+        _ = listado.SeleccionarMovimientoCommand.ExecuteAsync(listado.Movimientos.SelectMany(g => g).OfType<ConsultaTransferenciasMovimientoViewModel>().First());
+        _ = Loaded(DemoApp.Screen<AnularTransferenciaViewModel>()).AnularTransferenciaCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<AnularTransferenciaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        _ = Loaded(DemoApp.Screen<AnularTransferenciaConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AnularTransferenciaResumenViewModel>();
+        Assert.IsType<AnularTransferenciaResumenView>(DemoApp.Fragments.Last());
+    }
+
     // A standing transfer between own accounts: origin, destination, amount and concept, first
     // date, monthly with no end; its details. Their Continue waits for the fee document, which the
     // demo fetches from the bank's web site: the job stops there.
