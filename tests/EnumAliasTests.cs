@@ -5,6 +5,7 @@ using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services;
+using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Tests;
 
@@ -35,5 +36,28 @@ public class EnumAliasTests
         Mvx.IoCProvider.Resolve<IUserManager>().GetUser();
 
         Assert.Equal(TouchIdSelectedAccess.Touchidfiles, App.RememberUser.TouchIdStatus);
+    }
+
+    // The demo's health policies (line Salud) are the health and dental cover that the insurance
+    // manager reads (SaludODental): the medical and dental directories open from all operations
+    // and load, instead of closing on the "no active insurance" notice.
+    [Fact]
+    public void TheMedicalAndDentalDirectoriesFindTheDemoHealthPolicy()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        var seguros = operativas.GroupedItems.Single(g => g.Key == "Seguros");
+
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(seguros.Single(e => e.Titulo == "Cuadro médico"));
+        var medico = DemoApp.Screen<CuadroMedicoWelcomeViewModel>();
+        DemoApp.Until(() => medico.InitializeTask?.Task.IsCompleted == true, "medical directory loaded");
+        Assert.True(medico.TieneAsistenciaSanitaria && medico.TieneAsistenciaDental);
+
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(seguros.Single(e => e.Titulo == "Asistencia dental"));
+        var dental = DemoApp.Screen<CuadroDentalWelcomeViewModel>();
+        DemoApp.Until(() => dental.InitializeTask?.Task.IsCompleted == true, "dental directory loaded");
+        Assert.False(dental.IsBusy);
     }
 }
