@@ -1,6 +1,13 @@
+using System.Text;
 using Android.App;
+using MvvmCross;
+using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
+using Newtonsoft.Json;
 using TorteZa.Core;
+using TorteZa.Core.Models;
+using TorteZa.Core.Models.Notifications;
+using TorteZa.Core.Services.Permissions;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid.Views;
 
@@ -65,5 +72,73 @@ public class JobsAccesoTests
 
         DemoApp.Until(() => cuentas.AppliedFilters?.Any() == true, "filters applied");
         Assert.Same(cuentas, DemoApp.Screen<CuentasViewModel>());
+    }
+
+    // The terms to accept at the first sign-in (which the demo's answers never ask for), opened as
+    // the sign-in opens them: the accept button waits for the tick; accepting is one of the
+    // operations the demo does not take, so its notice shows and the terms stay.
+    [Fact]
+    public void AcceptsTheTermsOfTheFirstSignIn()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<AceptarCondicionesPrimerAccesoViewModel, AceptarCondicionesPrimerAccesoViewModelArgs>(new() { PrimeraVezAceptacion = true });
+
+        var condiciones = Loaded(DemoApp.Screen<AceptarCondicionesPrimerAccesoViewModel>());
+        Assert.False(condiciones.AceptarCommand.CanExecute(null));
+        condiciones.IsTerminosAceptados = true;
+        condiciones.AceptarCommand.Execute(null);
+
+        Assert.Contains("modo Demo", DemoApp.Answer().Message);
+        Assert.IsType<AceptarCondicionesPrimerAccesoView>(DemoApp.Top);
+    }
+
+    // The public home at the start: its splash, sign-in open, no permission to ask for on this
+    // phone, no update to offer. Its notice of the app unavailable (which the demo never gives)
+    // and its permissions page, opened as its checks open them, each go back with their answer.
+    [Fact]
+    public void PublicHomeStartsWithItsChecks()
+    {
+        var home = DemoApp.Start();
+        Assert.NotEmpty(home.SplashScreen);
+        Assert.False(home.BloqueoLogin);
+        Assert.Empty(ActivityThread.Dialogs);
+        var navigation = Mvx.IoCProvider.Resolve<IMvxNavigationService>();
+
+        var cerrado = navigation.Navigate<HomePublicAvisoViewModel, HomePublicAvisoViewModelArgs, BoolViewModelResult>(new() { Titulo = "Servicio no disponible", Mensaje = "Volvemos enseguida", IsError = true });
+        var aviso = Loaded(DemoApp.Screen<HomePublicAvisoViewModel>());
+        Assert.Equal("Volvemos enseguida", aviso.Mensaje);
+        _ = aviso.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => cerrado.IsCompleted, "the notice closed");
+        Assert.True(cerrado.Result.Result);
+
+        var pedidos = navigation.Navigate<PermisosDetalleInformacionViewModel, PermisosDetalleInformacionViewModelArgs, BoolViewModelResult>(new() { ListPermissionsNotGranted = [TipoPermiso.NOTIFICACIONES] });
+        _ = Loaded(DemoApp.Screen<PermisosDetalleInformacionViewModel>()).ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => pedidos.IsCompleted, "the permissions page closed");
+        Assert.True(pedidos.Result.Result);
+        Assert.Same(home, DemoApp.Screen<HomePublicV2ViewModel>());
+    }
+
+    // A purchase to verify, pushed by the bank: the notification's link and data open its
+    // authorization with the merchant, the amount and the card.
+    [Fact]
+    public void OpensAPurchaseToVerifyFromItsNotification()
+    {
+        DemoApp.StartDemo();
+        var payload = JsonConvert.SerializeObject(new AutorizarOperacionComercioFidoMetadata
+        {
+            Action = NotificationAction.ComercioVerificarCompraAutorizacion,
+            Metadata = Convert.ToBase64String(Encoding.UTF8.GetBytes("{}")),
+            Comercio = "Tienda",
+            Importe = "25,50",
+            Tarjeta = "4000123412341234",
+            NombreTarjeta = "Visa"
+        });
+        var deeplink = (NotificationsDeeplinkViewModel)Mvx.IoCProvider.Resolve<IMvxViewModelLoader>().LoadViewModel(typeof(NotificationsDeeplinkViewModel));
+        _ = deeplink.ProcessDeepLinkData(new Uri("talvotix.bancamovil.pruebas://notification/verificarcompraautorizacion?params="), payload);
+
+        var compra = Loaded(DemoApp.Screen<VerificarCompraAutorizacionViewModel>()).Compra;
+        Assert.Equal("Tienda", compra.Origen);
+        Assert.Equal(25.5, compra.Importe.Amount);
+        Assert.Equal("Visa *1234", compra.ImporteTarjeta);
     }
 }
