@@ -1,0 +1,72 @@
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+
+namespace TorteZa.Tests;
+
+/// <summary>The Cr..Ho screens' flows, from the home summary in demo mode.</summary>
+public class ScreensCrHoTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // A favourite account of the home opens the accounts screen on it; its filter, set to charges
+    // only, goes back to the accounts screen, which lists the filtered movements.
+    [Fact]
+    public void FiltersAnAccountsMovements()
+    {
+        DemoApp.StartDemo();
+        var home = Loaded(DemoApp.Screen<HomeResumenViewModel>());
+        DemoApp.Until(() => home.CuentasFavoritas?.Any() == true, "favourite accounts");
+        _ = home.NavegarACarruselProductoFavoritoCuentaSeleccionadoCommand.ExecuteAsync(home.CuentasFavoritas.First().ProductoFavorito);
+        var cuentas = Loaded(DemoApp.Screen<CuentasViewModel>());
+
+        var filtering = cuentas.OpenFiltersCommand.ExecuteAsync();
+        var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
+        filtros.CurrentMonthSelectedCommand.Execute(null);
+        filtros.CargoSelectedCommand.Execute(null);
+        _ = filtros.ApplyFiltrosCommand.ExecuteAsync();
+
+        DemoApp.Until(() => filtering.IsCompleted, "filter applied to the accounts");
+        Assert.Same(cuentas, DemoApp.Screen<CuentasViewModel>());
+        Assert.Contains(cuentas.AppliedFilters, f => f.Tipo == TipoFiltroCuentas.Cargo);
+        Assert.NotEmpty(cuentas.Movimientos);
+        Assert.All(cuentas.Movimientos.SelectMany(g => g), m => Assert.True(m.Amount.AmountValue < 0));
+    }
+
+    // The data-protection entry of the profile (a link by name) lists the purposes, a row each
+    // with its link; once the basic information is read and checked, the purposes answered (the
+    // first accepted) are signed with the signing key and confirmed.
+    [Fact]
+    public void ChangesADataProcessingPurpose()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GdprModificacionFinalidades", TipoAccion.InternalPage, "app:GdprModificacionFinalidades");
+        var finalidades = Loaded(DemoApp.Screen<GdprModificacionFinalidadesViewModel>());
+        // The basic information's PDF can't be downloaded here: its error is answered.
+        var reading = finalidades.VerInformacionBasicaCommand.ExecuteAsync();
+        DemoApp.Answer();
+        DemoApp.Until(() => reading.IsCompleted, "basic information read");
+        finalidades.CheckInformacionBasicaCommand.ExecuteAsync().Wait();
+        foreach (var finalidad in finalidades.Finalidades)
+            finalidad.Aceptado = finalidad.Key == "P1";
+        _ = finalidades.AceptarCommand.ExecuteAsync();
+
+        var firma = Loaded(DemoApp.Screen<GdprModificacionFinalidadesFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<GdprConfirmacionFinalidadesViewModel>();
+    }
+
+    // The trusted devices entry of the profile, a link by the list's view model name, opens the list.
+    [Fact]
+    public void OpensTheTrustedDevicesFromTheProfilesLink()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionDispositivosListado", TipoAccion.InternalPage, "app:GestionDispositivosListadoViewModel");
+        Loaded(DemoApp.Screen<GestionDispositivosListadoViewModel>());
+    }
+}
