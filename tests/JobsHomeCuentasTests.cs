@@ -52,13 +52,20 @@ public class JobsHomeCuentasTests
         Loaded(DemoApp.Screen<BuzonIntroViewModel>());
     }
 
-    // Renaming a product from the reorder screen lists it under its new name; hiding one from the
-    // product settings saves it hidden in the user's profile and closes the settings.
+    // The global position lists the user's products by kind and opens a picked account; renaming a
+    // product from the reorder screen lists it under its new name; hiding one from the product
+    // settings saves it hidden in the user's profile and closes the settings.
     [Fact]
-    public void RenamesAndHidesProducts()
+    public void OpensTheGlobalPositionAndRenamesAndHidesProducts()
     {
         DemoApp.StartDemo();
         var home = DemoApp.Screen<HomeResumenViewModel>();
+        _ = home.NavegarAMisProductosCommand.ExecuteAsync();
+        var productos = Loaded(DemoApp.Screen<MisProductosViewModel>());
+        var cuenta = productos.Productos.First(g => g.Key.StartsWith("Cuentas")).First();
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(cuenta);
+        Assert.Equal(cuenta.NumeroProducto, Loaded(DemoApp.Screen<CuentasViewModel>()).SelectedAccount.Numero);
+
         home.Navigate("RenombrarProductos", TipoAccion.InternalPage, "app:ReordenarProductos");
         var reordenar = Loaded(DemoApp.Screen<ReordenarProductosViewModel>());
         var renombrado = reordenar.EditarAliasCommand.ExecuteAsync(reordenar.Categorias[0].Productos[0]);
@@ -80,8 +87,8 @@ public class JobsHomeCuentasTests
         Assert.True(Mvx.IoCProvider.Resolve<IPerfiladoManager>().GetPerfiladoProductos().Result.Single(p => p.Numero == producto.Numero).Oculto);
     }
 
-    // An account picked on the home opens the accounts screen on it; its detail shows that account,
-    // and the held amount opens the account's holds.
+    // An account picked on the home opens the accounts screen on it; its detail shows that account
+    // and its operations, of which "Retenciones en cuenta" opens the account's holds.
     [Fact]
     public void OpensAPickedAccountsDetailAndItsHolds()
     {
@@ -92,7 +99,8 @@ public class JobsHomeCuentasTests
         Assert.Equal(cuenta.IbanFormateado, detalle.IBAN);
         Assert.Equal(cuenta.Alias, detalle.NombreCuenta);
 
-        _ = detalle.NavigateToRetencionesDetalleCommand.ExecuteAsync();
+        DemoApp.Until(() => detalle.Operations != null, "account operations");
+        detalle.OperartionItemClickedCommand.Execute(detalle.Operations.Single(o => o.Titulo == "Retenciones en cuenta"));
 
         var retenciones = Loaded(DemoApp.Screen<RetencionesCuentaDetalleViewModel>());
         Assert.Equal(cuenta.Iban, retenciones.NumeroCuenta);
@@ -126,13 +134,14 @@ public class JobsHomeCuentasTests
         Assert.IsType<CuentasDetalleMovimientoView>(DemoApp.Fragments.Last());
     }
 
-    // A current account is opened from its welcome page: the pre-contract and annex read, the
-    // conditions accepted, signed with the signing key, and its summary.
+    // A current and a youth account are opened from their welcome pages: the pre-contract and annex
+    // read, the conditions accepted, signed with the signing key, and their summaries.
     [Fact]
-    public void OpensACurrentAccount()
+    public void OpensACurrentAndAYouthAccount()
     {
         DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().Navigate("Cuenta corriente", TipoAccion.InternalPage, "app:ContratacionCuentaCorrienteWelcome");
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        home.Navigate("Cuenta corriente", TipoAccion.InternalPage, "app:ContratacionCuentaCorrienteWelcome");
         Loaded(DemoApp.Screen<ContratacionCuentaCorrienteWelcomeViewModel>());
         PressStartOnThePage(Resource.Id.contratacioncuentacorriente_welcome_webview);
 
@@ -151,5 +160,51 @@ public class JobsHomeCuentasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
 
         Loaded(DemoApp.Screen<ContratacionCuentaCorrienteResumenViewModel>());
+
+        home.Navigate("Cuenta joven", TipoAccion.InternalPage, "app:ContratacionCuentaJovenWelcome");
+        Loaded(DemoApp.Screen<ContratacionCuentaJovenWelcomeViewModel>());
+        PressStartOnThePage(Resource.Id.contratacioncuentacorriente_welcome_webview);
+        var joven = Loaded(DemoApp.Screen<ContratacionCuentaJovenDetalleViewModel>());
+        joven.LeerDocumentoPrecontractualCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        joven.LeerDocumentoAnexoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        joven.AceptarPrecontratoCommand.ExecuteAsync().Wait();
+        _ = joven.SiguienteCommand.ExecuteAsync();
+        var firmaJoven = Loaded(DemoApp.Screen<ContratacionCuentaJovenFirmaViewModel>());
+        firmaJoven.Firma.ClaveFirma = "1234";
+        _ = firmaJoven.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<ContratacionCuentaJovenConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<ContratacionCuentaJovenResumenViewModel>());
+    }
+
+    // The "Con tu casa" account is opened from its welcome page, for one holder: the documents read
+    // and accepted, signed with the signing key, and its summary.
+    [Fact]
+    public void OpensAConTuCasaAccount()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Cuenta con tu casa", TipoAccion.InternalPage, "app:ContratarCuentaConTuCasaWelcome");
+        Loaded(DemoApp.Screen<ContratarCuentaConTuCasaWelcomeViewModel>());
+        PressStartOnThePage(Resource.Id.webView);
+
+        var titulares = Loaded(DemoApp.Screen<ContratarCuentaConTuCasaNumeroTitularesViewModel>());
+        Assert.False(titulares.ContinuarCommand.CanExecute());
+        titulares.SeleccionarUnititularCommand.Execute();
+        _ = titulares.ContinuarCommand.ExecuteAsync();
+        var documentacion = Loaded(DemoApp.Screen<ContratarCuentaConTuCasaDocumentacionViewModel>());
+        documentacion.LeerPrecontratoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        documentacion.LeerAnexoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        documentacion.AceptarCondicionesCommand.Execute();
+        _ = documentacion.ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<ContratarCuentaConTuCasaFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<ContratarCuentaConTuCasaConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<ContratarCuentaConTuCasaResumenViewModel>());
     }
 }
