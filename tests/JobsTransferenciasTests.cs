@@ -154,6 +154,9 @@ public class JobsTransferenciasTests
         DemoApp.Until(() => consulta.TransferenciasPeriodicas?.Any() == true, "standing transfers");
         _ = consulta.EditarCommand.ExecuteAsync(consulta.TransferenciasPeriodicas[0]);
         var editar = Loaded(DemoApp.Screen<TransferenciasPeriodicasEditarViewModel>());
+        Type(editar, nameof(editar.Importe), "0,50");
+        Assert.False(editar.SiguienteCommand.CanExecute());
+        Assert.False(string.IsNullOrEmpty(editar.ImporteError));
         Type(editar, nameof(editar.Importe), "33");
         editar.SiguienteCommand.Execute();
         Assert.True(editar.ContinuarCommand.CanExecute());
@@ -203,6 +206,10 @@ public class JobsTransferenciasTests
         nueva.SeleccionarCuentaCommand.Execute();
         nueva.SiguienteTipoCuentaCommand.ExecuteAsync().Wait();
         nueva.NombreBeneficiario = "Ana Pérez";
+        nueva.IBAN = agenda.EntradasAgenda[0].NumeroCuenta;
+        nueva.ValidarCommand.ExecuteAsync().Wait();
+        Assert.False(nueva.AceptarCommand.CanExecute());
+        Assert.False(string.IsNullOrEmpty(nueva.ErrorValidarIBAN));
         nueva.IBAN = "ES9121000418450200051332";
         nueva.ValidarCommand.ExecuteAsync().Wait();
         _ = nueva.AceptarCommand.ExecuteAsync();
@@ -257,6 +264,10 @@ public class JobsTransferenciasTests
         _ = agenda.NuevaTarjetaCommand.ExecuteAsync();
         var nueva = Loaded(DemoApp.Screen<AgendaTarjetasNuevaTarjetaViewModel>());
         nueva.Titular = "Luis Gómez";
+        nueva.NumTarjeta = "400012341234";
+        nueva.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        Assert.False(nueva.NuevaTarjetaCommand.CanExecute());
+        Assert.False(string.IsNullOrEmpty(nueva.ErrorNumTarjetaStr));
         nueva.NumTarjeta = "4000123412341234";
         nueva.SiguienteTarjetaCommand.ExecuteAsync().Wait();
         Assert.True(nueva.NuevaTarjetaCommand.CanExecute());
