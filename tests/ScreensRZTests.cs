@@ -124,4 +124,39 @@ public class ScreensRZTests
         DemoApp.Screen<TransferenciasResumenViewModel>();
         Assert.IsType<TransferenciasResumenView>(DemoApp.Fragments.Last());
     }
+
+    // The withholdings, from the operations' link (a screen opened by name): the account picked
+    // in its list, its detail with that account's withholdings.
+    [Fact]
+    public void ShowsTheWithholdingsOfAnAccount()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Retenciones en cuenta", TipoAccion.InternalPage, "app:RetencionesCuenta", "RetencionesCuenta");
+        var retenciones = Loaded(DemoApp.Screen<RetencionesCuentaViewModel>());
+        Assert.IsType<RetencionesCuentaView>(DemoApp.Fragments.Last());
+        var cuenta = retenciones.Cuentas[0];
+        retenciones.SeleccionarCuentaCommand.ExecuteAsync(cuenta).Wait();
+        _ = retenciones.NavegarADetalleRetencionDetalleCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<RetencionesCuentaDetalleViewModel>());
+        Assert.Equal(cuenta.Iban, detalle.NumeroCuenta);
+        Assert.IsType<RetencionesCuentaDetalleView>(DemoApp.Fragments.Last());
+    }
+
+    // The medical emergencies, from the health insurance's operations (a screen opened by name):
+    // the insurer's phones, one of them dialled without its spaces.
+    [Fact]
+    public void CallsAMedicalEmergencyPhone()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("UrgenciasMedicas", TipoAccion.InternalPage, "app:UrgenciasMedicas");
+        var urgencias = Loaded(DemoApp.Screen<UrgenciasMedicasViewModel>());
+        Assert.IsType<UrgenciasMedicasView>(DemoApp.Fragments.Last());
+        Assert.NotEmpty(urgencias.Telefonos);
+        Assert.True(urgencias.LlamarCommand.CanExecute(urgencias.Telefonos[0]));
+        urgencias.LlamarCommand.Execute(urgencias.Telefonos[0]);
+
+        var log = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log"));
+        Assert.Contains("PhoneDialer.Open\t" + urgencias.Telefonos[0].Telefono.Replace(" ", ""), log);
+    }
 }
