@@ -1,5 +1,7 @@
 // Stand-in for MvvmCross's view dispatcher: hands requests and hints to the view presenter. A
-// plain host has no UI thread of its own, so main-thread work runs at once.
+// plain host has no UI thread of its own, so main-thread work runs at once; the presenter's work
+// runs one request at a time, as on the UI thread, so that a view model closing itself from its
+// own thread waits until its view has come up.
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 
@@ -7,6 +9,8 @@ namespace MvvmCross.Views
 {
     public class MvxViewDispatcher : IMvxViewDispatcher
     {
+        readonly object uiThread = new();
+
         public MvxViewDispatcher(IMvxViewPresenter presenter)
         {
             Presenter = presenter;
@@ -14,9 +18,17 @@ namespace MvvmCross.Views
 
         public IMvxViewPresenter Presenter { get; }
 
-        public virtual Task<bool> ShowViewModel(MvxViewModelRequest request) => Presenter.Show(request);
+        public virtual Task<bool> ShowViewModel(MvxViewModelRequest request)
+        {
+            lock (uiThread)
+                return Presenter.Show(request);
+        }
 
-        public virtual Task<bool> ChangePresentation(MvxPresentationHint hint) => Presenter.ChangePresentation(hint);
+        public virtual Task<bool> ChangePresentation(MvxPresentationHint hint)
+        {
+            lock (uiThread)
+                return Presenter.ChangePresentation(hint);
+        }
 
         public virtual Task ExecuteOnMainThreadAsync(Func<Task> action) => action();
     }
