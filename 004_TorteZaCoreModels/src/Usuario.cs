@@ -40,7 +40,8 @@ namespace TorteZa.Core.Models
 
         public PerfilUsuario Perfil { get; set; }
         public DatosUsuarioBizum PerfilBizum { get; set; }
-        public bool PfmLogado { get; set; }
+        /// <summary>Signed in to the finance service: its login left its session (PfmInfo), which a failed login clears.</summary>
+        public bool PfmLogado => PfmInfo != null;
 
         public string JwtIdentity { get; set; }
         public string RefreshTokenIdentity { get; set; }
