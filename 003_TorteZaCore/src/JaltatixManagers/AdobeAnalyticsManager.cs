@@ -154,7 +154,7 @@ namespace TorteZa.Core.JaltatixManagers
                         PageType = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGECONTENTTYPE],
                         VisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, ""),
                         DatosEvento = data,                        
-                        LinkType = LinkType.None,
+                        LinkType = LinkType.NONE,
                         MarketingCloudVisitorId = Preferences.Get(AdobeAnalyticsService.Constants.Datalayer.ID_VISITANTE_KEY, "")
                     };
 

@@ -51,7 +51,7 @@ public override async Task Initialize()
 			IdOperacion = InputParameter.IdOperacionFirma,
 			Cuenta = InputParameter.Fondo.NumeroCuenta,
 			TipoOperacion = InputParameter.Fondo.TipoOperacion,
-			Accion = TipoAccionFondo.Anulacion,
+			Accion = TipoAccionFondo.ANULACION,
 		};
 
 		// The receipt is fetched and saved as soon as the screen opens. Any failure is routed to

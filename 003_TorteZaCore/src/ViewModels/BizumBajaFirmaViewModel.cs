@@ -150,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             var gestionUserBizumManager = Mvx.IoCProvider.Resolve<IGestionUsuarioManager>();
             var request = new IniciarGestionUsuarioCecaRequest
             {
-                TipoOperacionCeca = TipoOperacionCeca.BAJA,
+                TipoOperacionCeca = TipoOperacionCeca.Baja,
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId
             };
 
@@ -226,11 +226,11 @@ namespace TorteZa.Core.ViewModels
                         // A missing or rejected lookup, or an exception, marks the local profile
                         // as removed, since the signature already succeeded.
                         if (datosResponse == null || datosResponse.Rejected)
-                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.BAJA;
+                            App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Baja;
                     }
                     catch (Exception ex)
                     {
-                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.BAJA;
+                        App.Usuario.PerfilBizum.EstadoUsuario = Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.ConsultaDatosUsuario.EstadoConsultaUsuarios.Baja;
                     }
 
                     this.RegistrarFirmaFlat();                   

@@ -127,7 +127,7 @@ public class BizumGestionarPerfilFirmaViewModel : BaseReturnableWizardViewModel<
         var gestionUserBizumManager = Mvx.IoCProvider.Resolve<IGestionUsuarioManager>();
         var request = new IniciarGestionUsuarioCecaRequest
         {
-            TipoOperacionCeca = TipoOperacionCeca.ALTA,
+            TipoOperacionCeca = TipoOperacionCeca.Alta,
             Movil = App.Usuario.PerfilBizum.Movil,
             AliasUsuario = new List<AliasUsuarioDto>
             {

@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                 MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
+                TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
                 Pagina = 1,
                 Elementos = 15,
                 FechaFin = DateTime.Now,
@@ -168,7 +168,7 @@ namespace TorteZa.Core.ViewModels
                     string fecha = $"{consentimiento.Estado} el {consentimiento.FechaAlta.ToString("dd MMM yyyy").Replace(".", "")}";
                     // Revoked and expired consents show the date of their last change instead of
                     // the registration date.
-                    if (consentimiento.Estado == EstadoConsentimientoBizumID.Cancelado || consentimiento.Estado == EstadoConsentimientoBizumID.Caducado)
+                    if (consentimiento.Estado == EstadoConsentimientoBizumID.Cancelado || consentimiento.Estado == EstadoConsentimientoBizumID.CADUCADO)
                     {
                         fecha = $"{consentimiento.Estado} el {consentimiento.FechaUltimaModificacion.ToString("dd MMM yyyy").Replace(".", "")}";
                     }
@@ -359,7 +359,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
@@ -447,7 +447,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
@@ -532,7 +532,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
                     Pagina = 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,
@@ -657,7 +657,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     SessionId = App.Usuario.PerfilBizum.CecaSesionId,
                     MovilUsuario = App.Usuario.PerfilBizum.Movil,
-                    TipoOrdenacion = TipoOrdenacionBizumID.FechaAlta,
+                    TipoOrdenacion = TipoOrdenacionBizumID.FECHA_ALTA,
                     Pagina = pagina + 1,
                     Elementos = 15,
                     FechaFin = DateTime.Now,

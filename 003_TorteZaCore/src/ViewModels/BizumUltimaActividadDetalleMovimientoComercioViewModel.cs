@@ -433,7 +433,7 @@ namespace TorteZa.Core.ViewModels
                 // First guess at red text from a fixed list of states; it is overwritten below
                 // when the pending list is available.
                 TextoRojo = iEstado == EstadoConsultasOperaciones.PendienteAceptarCliente ||
-                    iEstado == EstadoConsultasOperaciones.Rechazado ||
+                    iEstado == EstadoConsultasOperaciones.Rechazada ||
                     iEstado == EstadoConsultasOperaciones.Error ||
                     iEstado == EstadoConsultasOperaciones.PendienteEnviardecliente||
                     iEstado == EstadoConsultasOperaciones.PendienteParaRechazar||

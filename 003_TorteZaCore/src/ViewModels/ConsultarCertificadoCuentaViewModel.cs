@@ -266,7 +266,7 @@ namespace TorteZa.Core.ViewModels
                         EstadoStr = GetDescripcionEstado(certificado.Estado),
                         IdCertificado = certificado.IdCertificado,
                         TipoCertificado = certificado.TipoCertificado,                        
-                        DescargarVisible = certificado.Estado == EstadosOperacionCertificadosDto.Finalizada,
+                        DescargarVisible = certificado.Estado == EstadosOperacionCertificadosDto.Finalizado,
                         DescargarCommand = DescargarCommand,
 						DescargarTitle = GetLocalizedText("Descargar"),
 						VerDetalleCommand = VerDetalleCommand,
@@ -287,13 +287,13 @@ namespace TorteZa.Core.ViewModels
             string descripcion = string.Empty;
             switch (estado)
             {
-				case EstadosOperacionCertificadosDto.Eliminada:
+				case EstadosOperacionCertificadosDto.Eliminado:
                     descripcion = "Eliminada";
                     break;
                 case EstadosOperacionCertificadosDto.Error:
                     descripcion = "Error";
                     break;
-                case EstadosOperacionCertificadosDto.Finalizada:
+                case EstadosOperacionCertificadosDto.Finalizado:
                     descripcion = "Finalizada";
                     break;
                 case EstadosOperacionCertificadosDto.FirmaCancelada:
@@ -302,10 +302,10 @@ namespace TorteZa.Core.ViewModels
                 case EstadosOperacionCertificadosDto.FirmaPendiente:
                     descripcion = "Firma Pendiente";
                     break;
-                case EstadosOperacionCertificadosDto.Iniciada:
+                case EstadosOperacionCertificadosDto.Iniciado:
                     descripcion = "Iniciada";
                     break;
-                case EstadosOperacionCertificadosDto.NoAutorizada:
+                case EstadosOperacionCertificadosDto.NoAutorizado:
                     descripcion = "No Autorizada";
                     break;
                 case EstadosOperacionCertificadosDto.Procesando:

@@ -99,14 +99,14 @@ namespace TorteZa.Core.ViewModels
 
         private string GetDescripcionEstado(EstadoOrden estado) => estado switch
         {
-            EstadoOrden.EN_ADMISION => GetLocalizedText("DescripcionEnAdmision"),
-            EstadoOrden.COMPLETADA => GetLocalizedText("DescripcionCompletada"),
-            EstadoOrden.CADUCADA => GetLocalizedText("DescripcionCaducada"),
-            EstadoOrden.CANCELADA => GetLocalizedText("DescripcionCancelada"),
+            EstadoOrden.EnAdmision => GetLocalizedText("DescripcionEnAdmision"),
+            EstadoOrden.Completada => GetLocalizedText("DescripcionCompletada"),
+            EstadoOrden.Caducada => GetLocalizedText("DescripcionCaducada"),
+            EstadoOrden.Cancelada => GetLocalizedText("DescripcionCancelada"),
             EstadoOrden.DEVUELTO_POR_CANCELACION => GetLocalizedText("DescripcionDevueltaCancelacion"),
             EstadoOrden.DEVUELTO_POR_CADUCIDAD => GetLocalizedText("DescripcionDevueltaCaducidad"),
-            EstadoOrden.EN_REPARTO => GetLocalizedText("DescripcionEnReparto"),
-            EstadoOrden.AVISADO => GetLocalizedText("DescripcionAvisado"),
+            EstadoOrden.EnReparto => GetLocalizedText("DescripcionEnReparto"),
+            EstadoOrden.Avisado => GetLocalizedText("DescripcionAvisado"),
             _ => string.Empty
         };
 
@@ -271,7 +271,7 @@ namespace TorteZa.Core.ViewModels
         private bool CanExecuteCancelarOperacionCommand()
         {
             // Cancelling is allowed only while the order is Avisado or EnAdmision.
-            return EstadoActual == EstadoOrden.AVISADO || EstadoActual == EstadoOrden.EN_ADMISION;
+            return EstadoActual == EstadoOrden.Avisado || EstadoActual == EstadoOrden.EnAdmision;
         }
         #endregion
 

@@ -71,7 +71,7 @@ namespace TorteZa.Core.ViewModels
             // The amount comes from the order passed in, not from the detail, and is shown only
             // once the order is completed. In any other state Importe is null, so the view must
             // tolerate a missing amount.
-            Importe = InputParameter.Operacion.Estado == EstadoOrden.COMPLETADA
+            Importe = InputParameter.Operacion.Estado == EstadoOrden.Completada
                 ? new AmountViewModel(Convert.ToDouble(InputParameter.Operacion.Importe), "€")
                 : null;
             // One entry per history record. A record is marked current when its state equals the
@@ -91,7 +91,7 @@ namespace TorteZa.Core.ViewModels
             if (estadoActual is not null)
             {
                 // The locator panel is shown only while the order is in admission.
-                MostrarPanelLocalizador = estadoActual.Estado == EstadoOrden.EN_ADMISION;
+                MostrarPanelLocalizador = estadoActual.Estado == EstadoOrden.EnAdmision;
             }            
         }
 
@@ -100,9 +100,9 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private string GetDescripcionEstado(EstadoOrden estado) => estado switch
         {
-            EstadoOrden.EN_ADMISION => GetLocalizedText("DescripcionEnAdmision"),
-            EstadoOrden.COMPLETADA => GetLocalizedText("DescripcionCompletada"),
-            EstadoOrden.CADUCADA => GetLocalizedText("DescripcionCaducada"),
+            EstadoOrden.EnAdmision => GetLocalizedText("DescripcionEnAdmision"),
+            EstadoOrden.Completada => GetLocalizedText("DescripcionCompletada"),
+            EstadoOrden.Caducada => GetLocalizedText("DescripcionCaducada"),
             _ => string.Empty
         };
 

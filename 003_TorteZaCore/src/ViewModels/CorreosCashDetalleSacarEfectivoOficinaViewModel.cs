@@ -115,13 +115,13 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
     {
         switch (estado)
         {
-            case EstadoOrden.EN_ADMISION:
+            case EstadoOrden.EnAdmision:
                 return GetLocalizedText("DescripcionEnAdmision");
-            case EstadoOrden.COMPLETADA:
+            case EstadoOrden.Completada:
                 return GetLocalizedText("DescripcionCompletada");
-            case EstadoOrden.CADUCADA:
+            case EstadoOrden.Caducada:
                 return GetLocalizedText("DescripcionCaducada");
-            case EstadoOrden.CANCELADA:
+            case EstadoOrden.Cancelada:
                 return GetLocalizedText("DescripcionCancelada");
             case EstadoOrden.DEVUELTO_POR_CANCELACION:
                 return GetLocalizedText("DescripcionDevueltaCancelacion");
@@ -308,7 +308,7 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
     bool CanExecuteCancelarOperacionCommand()
     {
         return EstadoActual == EstadoOrden.Disponible ||
-               EstadoActual == EstadoOrden.EN_ADMISION;
+               EstadoActual == EstadoOrden.EnAdmision;
     }
 
 

@@ -35,7 +35,7 @@ namespace TorteZa.Core.ViewModels
                 // null Amount instead of 0, so no zero figure is shown.
                 case TipoOrden.EnviarOficinaEfectivoCorreosCash:
                     Titulo = op.NombreCompleto;
-                    if (op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CANCELADA || op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CanceladaOperador)
+                    if (op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.Cancelada || op.Estado == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CorreosCash.EstadoOrden.CanceladaOperador)
                     {
                         if (op.Importe == 0)
                             Importe = new AmountViewModel { Amount = null, Currency = "€" };

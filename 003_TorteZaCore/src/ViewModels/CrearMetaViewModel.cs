@@ -122,7 +122,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     item.SeleccionarCategoriaCommand = SeleccionarCategoriaCommand;
                     // The "Otra" category is preselected so the form starts with a valid category.
-                    if (item.Categoria == CategoriaEnum.Otros)
+                    if (item.Categoria == CategoriaEnum.Otra)
                     {
                         item.Seleccionada = true;
                         CategoriaSeleccionada = item;

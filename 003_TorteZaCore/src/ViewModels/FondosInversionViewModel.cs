@@ -113,7 +113,7 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
                 Importe = new AmountViewModel(Convert.ToDouble(orden.Importe), orden.SimboloMoneda),
                 NumOperacion = orden.IdOperacion.ToString(),
                 IsOpReembolso = orden.Tipo == TipoOperacionFondos.Reembolso,
-                IsOpSuscripcion = orden.Tipo == TipoOperacionFondos.Suscripción,
+                IsOpSuscripcion = orden.Tipo == TipoOperacionFondos.Suscripcion,
                 IsOpTraspaso = orden.Tipo == TipoOperacionFondos.Traspaso || orden.Tipo == TipoOperacionFondos.TraspasoExterno,
                 MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                 MovimientoPositivo = orden.Importe > 0,

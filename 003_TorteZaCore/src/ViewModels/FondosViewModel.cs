@@ -225,7 +225,7 @@ namespace TorteZa.Core.ViewModels
                     Importe = new AmountViewModel(Convert.ToDouble(ordenFondo.Importe), ordenFondo.SimboloMoneda) ,
                     NumOperacion = ordenFondo.IdOperacion.ToString(),
                     IsOpReembolso = ordenFondo.Tipo == TipoOperacionFondos.Reembolso,
-                    IsOpSuscripcion = ordenFondo.Tipo == TipoOperacionFondos.Suscripción,
+                    IsOpSuscripcion = ordenFondo.Tipo == TipoOperacionFondos.Suscripcion,
                     IsOpTraspaso = ordenFondo.Tipo == TipoOperacionFondos.Traspaso || ordenFondo.Tipo == TipoOperacionFondos.TraspasoExterno,
                     MostrarMenuOrdenesCommand = MostrarMenuOrdenesCommand,
                     MovimientoPositivo = ordenFondo.Importe > 0

@@ -211,7 +211,7 @@ namespace TorteZa.Core.ViewModels
                 var response = await _operativassMetasManager.FinalizarOperacionDenegacionPagoSuscripcion(request);
                 // Only the Firmada state counts as success. Every other state leads to the error
                 // screen with the server message.
-                if (response.EstadoFirma == EstadoFirmaOperacionesBizum.Firmado)
+                if (response.EstadoFirma == EstadoFirmaOperacionesBizum.Firmada)
                 {
                     var _fileService = Mvx.IoCProvider.Resolve<IFileService>();
                     // Private data is deleted only after a confirmed signature, before moving to

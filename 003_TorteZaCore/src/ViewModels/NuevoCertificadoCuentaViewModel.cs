@@ -936,7 +936,7 @@ namespace TorteZa.Core.ViewModels
                         Divisa = CuentaSeleccionada?.CodigoMoneda,
                         IdiomaCodigo = IdiomaSeleccionado?.Codigo,
                         IdiomaDescripcion = IdiomaSeleccionado?.Descripcion,
-                        TipoCertificado = TipoCertificadoSeleccionado?.Codigo == 2 ? TipoCertificadoEnum.Saldo : TipoCertificadoEnum.Titularidad,
+                        TipoCertificado = TipoCertificadoSeleccionado?.Codigo == 2 ? TipoCertificadoEnum.Saldos : TipoCertificadoEnum.Titularidad,
                         FechaConsultaSaldo = FechaSaldo,
                         Titulares = MappingTitulares(titularesTitulares).Concat(MappingTitulares(titularesRepresentadas)).Concat(MappingTitulares(titularesFirmantes)).Concat(MappingTitulares(titularesDocumentalistas))
                     };

@@ -60,7 +60,7 @@ namespace TorteZa.Core.ViewModels
                 SetProperty(ref tipo, value);
 
                 // Every type other than REDONDEO falls through to the periodic-saving text.
-                if (value == TipoMetodoAhorro.Redondeo)
+                if (value == TipoMetodoAhorro.REDONDEO)
                     Descripcion = "Redondeo de tarjeta";
                 else
                     Descripcion = "Ahorro periódico";

@@ -78,7 +78,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     Moneda = "EUR",
                     DatosDetalleImporte = new DatosDetalleImporteSolicitudAperturaCDI
                     {
-                        TipoDetalleImporte = TipoDetalleImporteSolicitudAperturaCDI.Tolerancia,
+                        TipoDetalleImporte = TipoDetalleImporteSolicitudAperturaCDI.TOLERANCIA,
                         ToleranciaMin = 0,
                         ToleranciaMax = 1,
                     },
@@ -97,19 +97,19 @@ namespace TorteZa.Core.Services.Jaltatix
                     },
                     DatosFormaPago = new DatosFormaPagoSolicitudAperturaCDI
                     {
-                        TipoFormaPago = TipoPagoSolicitudAperturaCDI.PagoDiferido,
+                        TipoFormaPago = TipoPagoSolicitudAperturaCDI.PAGO_DIFERIDO,
                         DetallePagoMixto = "",
                         DetallePagoDiferido = ""
                     },
-                    TipoEmbarquesParciales = TipoEmbarquesParcialesSolicitudAperturaCDI.Permitidos,
-                    TipoTransbordos = TipoTransbordosSolicitudAperturaCDI.Permitidos,
+                    TipoEmbarquesParciales = TipoEmbarquesParcialesSolicitudAperturaCDI.PERMITIDOS,
+                    TipoTransbordos = TipoTransbordosSolicitudAperturaCDI.PERMITIDOS,
                     EmbarqueDesde = "MADRID",
                     Destino = "VALENCIA",
                     FechaLimiteEmbarque = DateTime.Now.AddDays(30),
                     PeriodoEmbarque= "",
                     DatosComisionesGastosFuera = new DatosComisionesGastosFueraSolicitudAperturaCDI
                     {
-                        TipoPorCuentaDe=TipoPorCuentaDeSolicitudAperturaCDI.Ordenante,
+                        TipoPorCuentaDe=TipoPorCuentaDeSolicitudAperturaCDI.ORDENANTE,
                         PorCuentaDeTexto = "A CUENTA DE ORDENANTE",
                     },
                     DiasPeriodoPresentacion = 9,

@@ -52,7 +52,7 @@ namespace TorteZa.Core.Services.Jaltatix
             new Orden
             {
                 Importe = 500,
-                Estado = EstadoOrden.CADUCADA,
+                Estado = EstadoOrden.Caducada,
                 NombreCompleto = "Nombre destinatario demo",
                 DireccionEnvio = "Direccion envio demo",
                 NumeroCuenta = "ES9811111111110111111111",
@@ -97,7 +97,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 FechaCreacion = DateTime.Now,
                 Importe = 0,
                 Localizador = "123457",
-                Estado = EstadoOrden.CANCELADA,
+                Estado = EstadoOrden.Cancelada,
                 NumeroCuenta = "ES5333333333333333333333",
                 TipoOrden = TipoOrden.DepositarSucursal,
                 IdOperacion = "891"

@@ -53,7 +53,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // the order of the two steps matters.
             if (request.Tipo != null)
             {
-                if (request.Tipo == PMTipoMovimientoCuenta.ABONO)
+                if (request.Tipo == PMTipoMovimientoCuenta.Abono)
                 {
 	                movFiltrado.AddRange(lsMovimiento.Where(x => x.Importe > 0).ToList());
                 }

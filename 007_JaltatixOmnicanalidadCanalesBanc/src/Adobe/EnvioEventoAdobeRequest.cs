@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Adobe
     {
         None = -1,
         VIEW_PAGINA = None,
+        NONE = None,
 
         DownloadLink = 1,
 

@@ -177,6 +177,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         RJC_NLN,
         PAGO_REGISTRADO_LOTERIAS,
         Rechazado,
+        Rechazada = Rechazado,
         Error,
         Denegado,
         PendienteConfirmacion,

@@ -18,6 +18,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum
         /// </summary>
         Aceptada = 3,
         Firmado = Aceptada,
+        Firmada = Firmado,
         Correcta = Aceptada,
         /// <summary>
         /// Error

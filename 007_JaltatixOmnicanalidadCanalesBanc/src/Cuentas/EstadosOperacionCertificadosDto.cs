@@ -7,14 +7,18 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
     public enum EstadosOperacionCertificadosDto
     {
         Iniciada = 0,
+        Iniciado = Iniciada,
         NoAutorizada = 1,
+        NoAutorizado = NoAutorizada,
         FirmaPendiente = 2,
         Procesando = 3,
         FirmaCancelada = 4,
         Finalizada = 5,
         Correcta = Finalizada,
+        Finalizado = Finalizada,
         Error = 6,
         Eliminada = 7,
+        Eliminado = Eliminada,
         Caducada = 8,
         FinErroneoConexion,
         Revocada

@@ -4,6 +4,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
     {
         TODOS = 0,
         ABONO = 1,
+        Abono = ABONO,
         CARGO = 2,
         ADEUDO = CARGO,
         Financiero

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Cuentas
     {
         Titularidad = 1,
         Saldo = 2,
+        Saldos = Saldo,
         F2058
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Financiacion
     public enum TipoPeriodoFinanciacion
     {
         Mensual = 0,
+        MENSUAL = Mensual,
         Trimestral = 1,
         Semestral = 2,
         Anual = 3,

@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Financiacion
         /// </summary>
         [Description("Leasing")]
         Leasing = 0,
+        LEASING = Leasing,
         [Description("Renting")]
         Renting = 1
     }

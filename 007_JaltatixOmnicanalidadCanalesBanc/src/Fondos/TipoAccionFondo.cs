@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         Normal = Alta,
         Anulacion = 1,
         Revocación = Anulacion,
+        ANULACION = Anulacion,
         Suspension = 2,
         Modificacion = 3,
         AnularModificacion = 4

@@ -7,6 +7,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos
         /// </summary>
         Compra = 0,
         Suscripción = Compra,
+        Suscripcion = Suscripción,
         Venta = 1,
         Reembolso = Venta,
         Traspaso = 2,

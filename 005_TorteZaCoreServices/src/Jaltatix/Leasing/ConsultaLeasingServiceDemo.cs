@@ -32,7 +32,7 @@ namespace TorteZa.Core.Services.Jaltatix.Leasing
 					Cuota = 298.99m,
 					FechaActualizacionInfo = System.DateTime.Now.AddDays(-50),
 					ImporteCuotasDevueltas = default(decimal),
-					PeriodicidadAmortizacion = TipoPeriodoFinanciacion.Mensual,
+					PeriodicidadAmortizacion = TipoPeriodoFinanciacion.MENSUAL,
 					PorcentajeInteres = 2.95m,
 					ValorResidual = 298.99m,
 					CuotasDevueltas = 0
@@ -42,7 +42,7 @@ namespace TorteZa.Core.Services.Jaltatix.Leasing
 					LimiteInicial = 10588m,
 					SaldoActual = 6112.15m
 				},
-				TipoProductoFinanciacion = TipoProductoFinanciacion.Leasing,
+				TipoProductoFinanciacion = TipoProductoFinanciacion.LEASING,
 				Rejected = false,
 				RejectedMessage = string.Empty
 			};

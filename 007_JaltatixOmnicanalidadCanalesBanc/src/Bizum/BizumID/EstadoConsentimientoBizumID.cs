@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         Rechazado = 2,
         Cancelado = 3,
         Caducado = 4,
+        CADUCADO = Caducado,
         PendienteRegistro = 5,
         PendienteLogin = 6,
         Todos = 7,

@@ -15,7 +15,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.BizumID
         /// Descendente: Ordena descendentemente los usuarios por nombre.
         /// </summary>
         Descendente,
-        FechaAlta
+        FechaAlta,
+        FECHA_ALTA = FechaAlta,
     }
 
 }

@@ -7,12 +7,14 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.GestionUsuari
     {
         //Alta
         ALTA,
+        Alta = ALTA,
 
         //Modificación
         MODIFICACION,
 
         //Baja
         BAJA,
+        Baja = BAJA,
         Manual,
         BizumUsuarioRecuperarEcheckout
     }

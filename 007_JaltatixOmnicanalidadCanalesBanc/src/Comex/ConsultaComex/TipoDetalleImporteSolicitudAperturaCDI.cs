@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Comex.ConsultaComex
         /// <summary>
         /// Tolerancia: Tolerancia expresada en + o - X. No puede indicarse un importe exacto.
         /// </summary>
-        Tolerancia
+        Tolerancia,
+        TOLERANCIA = Tolerancia,
     }
 }

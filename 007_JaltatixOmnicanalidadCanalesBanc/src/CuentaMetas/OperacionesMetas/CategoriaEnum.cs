@@ -29,6 +29,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         C_VEHICULO = Vehiculo,
         Otros = 11,
         COTROS = Otros,
+        Otra = Otros,
         Hogar
     }
 }

@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CuentaMetas.Operaci
         TransferenciaPeriodica = 1,
         RedondeoTarjeta = 2,
         Redondeo = RedondeoTarjeta,
+        REDONDEO = Redondeo,
         AportacionExtraordinaria = 3,
         AportacionExtra = AportacionExtraordinaria,
         RetiradaExtraordinaria = 4,

@@ -11,6 +11,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum.Models.Consul
 
         BLOQ = 2,
 
-        BAJA = 3
+        BAJA = 3,
+        Baja = BAJA,
     }
 }
