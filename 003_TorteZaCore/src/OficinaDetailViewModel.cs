@@ -73,7 +73,7 @@ namespace TorteZa.Core
                 // or incomplete; the catch handles that, leaving the page partly filled.
                 var oficina = JsonConvert.DeserializeObject<Oficina>(InputParameter.SerializedOficina);
                 Oficina = oficina;
-                IsTalvotix = Oficina.Categoria == TipoMapaCategoria.Talvotix;
+                IsTalvotix = Oficina.Categoria == TipoMapaCategoria.TALVOTIX;
                 // Checks for null at each step so a branch without details or phones only hides
                 // the phone section.
                 OficinaHasTelefonos = Oficina.Detalle != null && Oficina.Detalle.Telefonos != null && Oficina.Detalle.Telefonos.Count > 0;
@@ -114,7 +114,7 @@ namespace TorteZa.Core
         /// </summary>
         private string GetServicios(Oficina oficina)
         {
-            if (oficina.Categoria != TipoMapaCategoria.Talvotix)
+            if (oficina.Categoria != TipoMapaCategoria.TALVOTIX)
             {
                 return "--";
             }

@@ -33,21 +33,21 @@ namespace TorteZa.Core.Models {
         TARJETA,
         PRESTAMO,
         FONDODEINVERSION,
+        FondoInversion = FONDODEINVERSION,
         PLANDEPENSIONES,
+        PlanPensiones = PLANDEPENSIONES,
         DEPOSITO,
         VALORES,
         SEGURO,
         PLANESAHORRO,
+        PlanAhorro = PLANESAHORRO,
         CREDITOS,
         CARTERASFONDOS,
         PLANDEEMPLEO,
         LEASINGRENTING,
         Inversion_PIAS,
         Bolsa,
-        Facturas,
-        FondoInversion = FONDODEINVERSION,
-        PlanPensiones = PLANDEPENSIONES,
-        PlanAhorro = PLANESAHORRO
+        Facturas
     }
 
     public enum TipoEstadoProducto
@@ -68,6 +68,7 @@ namespace TorteZa.Core.Models {
         None = 0,
 
         Talvotix = 1,
+        TALVOTIX = Talvotix,
 
         Euro6000 = 2,
 
@@ -283,7 +284,9 @@ namespace TorteZa.Core.Models {
     public enum TipoPeriodicidad
     {
         RangoFechas = 0,
+        RANGO_FECHAS = RangoFechas,
         Diario = 1,
+        Diaria = Diario,
         Semanal = 2,
         Mensual = 3,
         Anual = 4,
@@ -367,11 +370,17 @@ namespace TorteZa.Core.Models {
     {
         OTROS,
         HOGAR,
+        Hogar = HOGAR,
         AUTO,
+        Auto = AUTO,
         SALUD,
+        Salud = SALUD,
         DECESOS,
+        Decesos = DECESOS,
         DENTAL,
+        Dental = DENTAL,
         VIDA,
+        Vida = VIDA,
         ROTURA_MOVILES,
         Constante,
         Comunitarios = DENTAL

@@ -6,7 +6,12 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
     public enum TipoOperacionService
     {
         Transferencia = 1,
+        TRANSFERENCIA = Transferencia,
+        Transferencias = Transferencia,
+        TransferenciasSimples = Transferencia,
         Traspaso = 2,
+        Traspasos = Traspaso,
+        TraspasoEntreCuentas = Traspaso,
         TraspasoCuentaTarjeta = 3,
         TraspasoTarjetaACuenta = 4,
         TraspasoTarjetaATarjeta = 5,
@@ -29,9 +34,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract
         PagoCajaVerde,
         PagoBoleta,
         TraspasoDesdeCuenta,
-        Recarga_Tarjetas,
-        TraspasoEntreCuentas = Traspaso,
-        TransferenciasSimples = Transferencia
+        Recarga_Tarjetas
     }
 
     /// <summary>

@@ -41,9 +41,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionAutoWelcomeViewModel),
-                    LogoNombre = TipoSeguro.AUTO.ToString(),
+                    LogoNombre = TipoSeguro.Auto.ToString(),
                     Nombre = "Seguro de Auto",
-                    TipoSeguro = TipoSeguro.AUTO
+                    TipoSeguro = TipoSeguro.Auto
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroHogar))
@@ -51,9 +51,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionHogarWelcomeViewModel),
-                    LogoNombre = TipoSeguro.HOGAR.ToString(),
+                    LogoNombre = TipoSeguro.Hogar.ToString(),
                     Nombre = "Seguro de Hogar",
-                    TipoSeguro = TipoSeguro.HOGAR
+                    TipoSeguro = TipoSeguro.Hogar
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroDental))
@@ -61,9 +61,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionDentalWelcomeViewModel),
-                    LogoNombre = TipoSeguro.DENTAL.ToString(),
+                    LogoNombre = TipoSeguro.Dental.ToString(),
                     Nombre = "Seguro Dental",
-                    TipoSeguro = TipoSeguro.DENTAL
+                    TipoSeguro = TipoSeguro.Dental
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroDecesos))
@@ -71,9 +71,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionDecesosWelcomeViewModel),
-                    LogoNombre = TipoSeguro.DECESOS.ToString(),
+                    LogoNombre = TipoSeguro.Decesos.ToString(),
                     Nombre = "Seguro Decesos",
-                    TipoSeguro = TipoSeguro.DECESOS
+                    TipoSeguro = TipoSeguro.Decesos
                 });
             }
             if (acceso.ReglaPermitada(TipoOperativa.SeguroSalud))
@@ -81,9 +81,9 @@ namespace TorteZa.Core.Managers
                 listado.Add(new SeguroTipoSeleccionMenuViewModel
                 {
                     TargetViewModel = typeof(SimulacionSaludWelcomeViewModel),
-                    LogoNombre = TipoSeguro.SALUD.ToString(),
+                    LogoNombre = TipoSeguro.Salud.ToString(),
                     Nombre = "Seguro de Salud",
-                    TipoSeguro = TipoSeguro.SALUD
+                    TipoSeguro = TipoSeguro.Salud
                 });
             }
             // Life insurance needs two things: the operation rule must allow it and the user's
@@ -153,19 +153,19 @@ namespace TorteZa.Core.Managers
             // are still passed on to the survey lookup.
             switch (tipoSeguro)
             {
-                case TipoSeguro.HOGAR:
+                case TipoSeguro.Hogar:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroHogar;
                     break;
-                case TipoSeguro.AUTO:
+                case TipoSeguro.Auto:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroAutomovil;
                     break;
-                case TipoSeguro.SALUD:
+                case TipoSeguro.Salud:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroSalud;
                     break;
-                case TipoSeguro.DECESOS:
+                case TipoSeguro.Decesos:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroDecesos;
                     break;
-                case TipoSeguro.DENTAL:
+                case TipoSeguro.Dental:
                     tipoEncuesta = TipoEncuestaOpinator.ValoracionComercialAltaSeguroFarmaciaDental;
                     break;
             }
@@ -186,11 +186,11 @@ namespace TorteZa.Core.Managers
             switch (tipoSeguro.Ramo)
             {
                 case Ramo.Auto:
-                    return TipoSeguro.AUTO;
+                    return TipoSeguro.Auto;
                 case Ramo.Decesos:
-                    return TipoSeguro.DECESOS;
+                    return TipoSeguro.Decesos;
                 case Ramo.Hogar:
-                    return TipoSeguro.HOGAR;
+                    return TipoSeguro.Hogar;
                 case Ramo.SaludODental:
                     // Within the combined health-or-dental branch, Moda codes "61", "62" and "69"
                     // mark a dental product and every other code counts as health. Moda is
@@ -198,11 +198,11 @@ namespace TorteZa.Core.Managers
                     // Salud.
                     if (tipoSeguro.Moda.Equals("61") || tipoSeguro.Moda.Equals("62") || tipoSeguro.Moda.Equals("69"))
                     {
-                        return TipoSeguro.DENTAL;
+                        return TipoSeguro.Dental;
                     }
                     else
                     {
-                        return TipoSeguro.SALUD;
+                        return TipoSeguro.Salud;
                     }
                 default:
                     // Any branch not listed maps to NoDefinido instead of throwing, so an

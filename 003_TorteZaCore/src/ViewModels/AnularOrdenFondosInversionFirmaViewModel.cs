@@ -304,7 +304,7 @@ namespace TorteZa.Core.ViewModels
                 }
                 // Success means the status is OK for whichever response was filled; any other
                 // status or a missing response counts as a failure.
-                if ((response != null && response.EstadoFirma == EstadoFirmaSPA.Ok)
+                if ((response != null && response.EstadoFirma == EstadoFirmaSPA.OK)
                     || (responseExterno != null && responseExterno.EstadoFirma == EstadoFirmaFondos.Aceptada))
                 {
                     RegistrarFirmaOkFlat();

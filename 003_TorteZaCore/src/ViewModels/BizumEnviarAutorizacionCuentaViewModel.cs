@@ -238,7 +238,7 @@ public class BizumEnviarAutorizacionCuentaViewModel : BaseReturnableWizardViewMo
             {
                 validacionesSca.Add(new ValidacionSca
                 {
-                    Tipo = TipoCampoSca.Sms,
+                    Tipo = TipoCampoSca.SMS,
                     Valor = Sms,
                 });
             }
@@ -389,7 +389,7 @@ public class BizumEnviarAutorizacionCuentaViewModel : BaseReturnableWizardViewMo
             idProcesoSca = scaProceso.IdProcesoSca;
             // Setting these flags re-evaluates Continuar, so it becomes available once the
             // required fields are filled.
-            RequiereSMS = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.Sms);
+            RequiereSMS = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.SMS);
             RequiereClaveFirma = scaProceso.CamposRequeridos.Any(c => c == TipoCampoSca.ClaveFirma);
         }
         catch (Exception e)

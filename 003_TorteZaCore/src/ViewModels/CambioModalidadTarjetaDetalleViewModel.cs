@@ -128,12 +128,12 @@ namespace TorteZa.Core.ViewModels
                 NumeroTarjeta = InputParameter?.ModalidadTarjeta?.Numero;
                 // InputParameter and ModalidadTarjeta are dereferenced with "!" here, so a missing
                 // card throws and goes to the catch; the lines above only read them through "?.".
-                EsFraccionada = InputParameter!.ModalidadTarjeta!.TipoModalidad == ModificarModalidadEnum.Fraccionado;
+                EsFraccionada = InputParameter!.ModalidadTarjeta!.TipoModalidad == ModificarModalidadEnum.Fraccionada;
                 Modalidad = InputParameter?.ModalidadTarjeta?.TarjetaSeleccionada?.DatosAmpliados?.TipoModalidad.ToString();
                 // The current mode comes from the selected card's extended data, while the new
                 // mode comes from the list item; with no extended data it counts as not
                 // Fraccionada.
-                EraFraccionada = InputParameter!.ModalidadTarjeta!.TarjetaSeleccionada?.DatosAmpliados?.TipoModalidad == ModificarModalidadEnum.Fraccionado;
+                EraFraccionada = InputParameter!.ModalidadTarjeta!.TarjetaSeleccionada?.DatosAmpliados?.TipoModalidad == ModificarModalidadEnum.Fraccionada;
                 NuevaModalidad = InputParameter?.ModalidadTarjeta?.TipoModalidad.ToString();
                 // Percentage and minimum amount only apply to Fraccionada, so for other modes the
                 // "new" fields stay null.

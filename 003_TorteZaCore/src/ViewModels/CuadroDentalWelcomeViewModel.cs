@@ -57,7 +57,7 @@ namespace TorteZa.Core.ViewModels
                 var segurosRiesgoCyvelin = await _segurosManager.GetSegurosRiesgoCyvelin();
                 // At least one insurance of type Dental is required. An empty list counts as no
                 // cover.
-                haySeguroDental = segurosRiesgoCyvelin.Any(s => s.TipoSeguro == Models.TipoSeguro.DENTAL);
+                haySeguroDental = segurosRiesgoCyvelin.Any(s => s.TipoSeguro == Models.TipoSeguro.Dental);
                 if (!haySeguroDental)
                 {
                     // The alert is awaited before closing, so the message is seen first. The

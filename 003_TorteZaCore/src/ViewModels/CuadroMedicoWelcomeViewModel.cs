@@ -47,7 +47,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only insurance of type Salud counts. Other active policies still lead to the
                 // alert and close.
-                haySeguroSalud = segurosVigentes.Any(s => s.TipoSeguro == TipoSeguro.SALUD);
+                haySeguroSalud = segurosVigentes.Any(s => s.TipoSeguro == TipoSeguro.Salud);
 
                 if (!haySeguroSalud)
                 {

@@ -1387,7 +1387,7 @@ namespace TorteZa.Core.ViewModels
                 // The account must carry the Transferencias permission and the client rule must
                 // allow complementary transfers. A missing permission key yields a default pair
                 // whose Value is false.
-                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Transferencia).FirstOrDefault().Value == true)
+                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Transferencias).FirstOrDefault().Value == true)
                 {
                     return _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Cuentas_Transferencias);
                 }
@@ -1453,7 +1453,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Same two-step check as transfers, using the Traspasos permission and the
                 // Traspasos rule.
-                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Traspaso).FirstOrDefault().Value == true)
+                if (SelectedAccount != null && SelectedAccount?.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Traspasos).FirstOrDefault().Value == true)
                 {
                     return _operativasManager.ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.Traspasos);
                 }

@@ -59,7 +59,7 @@ namespace TorteZa.Core.ViewModels
                     PeriodicidadMensualSeleccionado = true;
 
                 }
-                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.RangoFechas)
+                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.RANGO_FECHAS)
                 {
                     PeriodicidadRangoFechasSeleccionada = true;
                     PeriodicidadRangoFechasSeleccionado = true;
@@ -307,7 +307,7 @@ namespace TorteZa.Core.ViewModels
                     PeriodicidadAnualSeleccionado = false;
                     FechaDesde = null;
                     FechaHasta = null;
-                    PeriodicidadSeleccionada = TipoPeriodicidad.RangoFechas;
+                    PeriodicidadSeleccionada = TipoPeriodicidad.RANGO_FECHAS;
                 }
             }
             catch (Exception e)
@@ -394,7 +394,7 @@ namespace TorteZa.Core.ViewModels
         {
             if (FechaDesde != null && FechaHasta != null)
             {
-                PeriodicidadSeleccionada = TipoPeriodicidad.RangoFechas;
+                PeriodicidadSeleccionada = TipoPeriodicidad.RANGO_FECHAS;
                 RangoFechaInicio = (DateTime)FechaDesde;
                 RangoFechaFin = (DateTime)FechaHasta;
                 PeriodicidadRangoFechasSeleccionada = true;

@@ -315,7 +315,7 @@ namespace TorteZa.Core.ViewModels
             var elementos = pfmProductosCuentasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta
             }).ToList();
@@ -357,7 +357,7 @@ namespace TorteZa.Core.ViewModels
             var elementos = pfmProductosTarjetasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta
             }).ToList();
@@ -404,7 +404,7 @@ namespace TorteZa.Core.ViewModels
             List<NotificacionesConfigurarCanalItemViewModel> elementos = pfmProductosCuentasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta,
             }).ToList();
@@ -462,7 +462,7 @@ namespace TorteZa.Core.ViewModels
             List<NotificacionesConfigurarCanalItemViewModel> elementos = pfmProductosTarjetasViewModel.Select(c => new NotificacionesConfigurarCanalItemViewModel()
             {
                 Id = c.PfmProducto.IdProductoPFM,
-                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.CUENTA : TipoProductoPfm.TARJETA,
+                TipoProductoPfm = tipoProducto == TipoProducto.CUENTA ? TipoProductoPfm.Cuenta : TipoProductoPfm.Tarjeta,
                 Nombre = c.NombreProducto,
                 Numero = c.NumeroCuenta,
             }).ToList();

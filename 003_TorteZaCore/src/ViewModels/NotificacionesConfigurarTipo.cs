@@ -7,6 +7,7 @@ public enum NotificacionesConfigurarTipo
 {
     Cargo = 0,
     Ingreso = 1,
+    Ingresos = Ingreso,
     Descubierto = 2,
     SaldoCuenta = 3
 }

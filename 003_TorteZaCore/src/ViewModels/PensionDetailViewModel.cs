@@ -215,7 +215,7 @@ namespace TorteZa.Core.ViewModels
 
 						RentabilidadUltimos10Ejercicios = $"{rentabilidad.Rentabilidad} %";
 						break;
-					case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
+					case TipoEjercicioResponseEnum.Ultimos15Ejercicios:
 
 						FechaUltimos15Ejercicio = rentabilidad.FechaInicioEjercicio + " - " + rentabilidad.FechaFinEjercicio;
 

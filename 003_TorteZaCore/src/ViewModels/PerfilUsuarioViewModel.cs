@@ -540,10 +540,10 @@ namespace TorteZa.Core.ViewModels
                 GdprObtenerEstadoResponse estadoActual = await _gdprManager.ObtenerFormulario();
 
                 algunaFinalidadAceptada = (
-                    estadoActual.Consentimientos.RecibirPublicidadTalvotix != GdprEstadoConsentimiento.Denegado ||
-                    estadoActual.Consentimientos.CesionDatosTalvotix != GdprEstadoConsentimiento.Denegado ||
-                    estadoActual.Consentimientos.RecibirPublicidadOtrasEmpresas != GdprEstadoConsentimiento.Denegado ||
-                    estadoActual.Consentimientos.CesionDatosOtrasEmpresas != GdprEstadoConsentimiento.Denegado);
+                    estadoActual.Consentimientos.RecibirPublicidadTalvotix != GdprEstadoConsentimiento.DENEGADO ||
+                    estadoActual.Consentimientos.CesionDatosTalvotix != GdprEstadoConsentimiento.DENEGADO ||
+                    estadoActual.Consentimientos.RecibirPublicidadOtrasEmpresas != GdprEstadoConsentimiento.DENEGADO ||
+                    estadoActual.Consentimientos.CesionDatosOtrasEmpresas != GdprEstadoConsentimiento.DENEGADO);
             }
             catch (Exception)
             {

@@ -155,7 +155,7 @@ namespace TorteZa.Core.ViewModels
                                              );
                                 plan.Ultimos10EjerciciosRen = rentabilidadPlanesPensionesResponse.Rentabilidad == 0 ? string.Empty : $"{rentabilidadPlanesPensionesResponse.Rentabilidad} %";
                                 break;
-                            case TipoEjercicioResponseEnum.Ultimos15Ejercicio:
+                            case TipoEjercicioResponseEnum.Ultimos15Ejercicios:
                                 plan.Ultimos15EjerciciosStr = string.Format(GetLocalizedText("Ultimos15EjerciciosStr"),
                                                rentabilidadPlanesPensionesResponse.FechaInicioEjercicio,
                                                rentabilidadPlanesPensionesResponse.FechaFinEjercicio

@@ -994,7 +994,7 @@ namespace TorteZa.Core.ViewModels
                 TraspasoExternoPensionesItemViewModel inputParameter = new TraspasoExternoPensionesItemViewModel()
                 {
                     CuentasPlanPensionesSeleccionada = this.CuentasPlanPensionesSeleccionada,
-                    TipoPlanOrigen = TabPPASeleccionado ? TipoPlanOrigenEnum.PPA : TipoPlanOrigenEnum.PlanPensiones,
+                    TipoPlanOrigen = TabPPASeleccionado ? TipoPlanOrigenEnum.Ppa : TipoPlanOrigenEnum.PlanPensiones,
                     PlanPensionesOrigen = this.PlanPensionesOrigenSeleccionado,
                     PlanPensionesDestino = this.PlanPensionesDestinoSeleccionado,
                     Importe = (!TotalSeleccionado) ? Importe : "0",

@@ -302,7 +302,7 @@ namespace TorteZa.Core.ViewModels
                     IsBusy = true;
                     var segurosManager = Mvx.IoCProvider.Resolve<ISegurosManager>();
 
-                    var opinatorUrl = await segurosManager.GetOpinator(Models.TipoSeguro.HOGAR);
+                    var opinatorUrl = await segurosManager.GetOpinator(Models.TipoSeguro.Hogar);
 
                     if (!string.IsNullOrEmpty(opinatorUrl))
                     {

@@ -262,7 +262,7 @@ namespace TorteZa.Core.ViewModels
                     IsLoadingGeneral = true;
                     TabMovimientosSeleccionado = true;
                     PrestamoCarruselSeleccionado = prestamo;
-                    EsPrestamoIts = prestamo.TipoPrestamo == TipoPrestamo.Its;
+                    EsPrestamoIts = prestamo.TipoPrestamo == TipoPrestamo.ITS;
                     // Filters belong to one loan, so they and the loaded lists are cleared before
                     // the new loan's data arrives.
                     FiltrosAplicados = null;

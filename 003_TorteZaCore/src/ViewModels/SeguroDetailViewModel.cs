@@ -129,13 +129,13 @@ public class SeguroDetailViewModel : BaseViewModel<SeguroDetailViewModelArgs>
     {
         switch (SeguroSeleccionado.TipoSeguro)
         {
-            case TipoSeguro.HOGAR:
+            case TipoSeguro.Hogar:
                 return Ramo.RH.ToString();
-            case TipoSeguro.DECESOS:
+            case TipoSeguro.Decesos:
                 return Ramo.SD.ToString();
-            case TipoSeguro.AUTO:
+            case TipoSeguro.Auto:
                 return Ramo.M.ToString();
-            case TipoSeguro.VIDA:
+            case TipoSeguro.Vida:
                 return Ramo.V.ToString();
             default:
                 return TipoSeguro.OTROS.ToString();

@@ -171,7 +171,7 @@ namespace TorteZa.Core.ViewModels
                 InputParameter.DatosSeguroAuto.Simulacion.PolizaVigor = new PolizaVigor
                 {
                     CodigoAseguradora = AseguradoraSeleccionada.HasValue ? AseguradoraSeleccionada.Value.Key : "",
-                    TipoAseguradora = EsSeguroCyvelin.HasValue && (bool)EsSeguroCyvelin ? TipoAseguradora.Cyvelin : TipoAseguradora.Otra,
+                    TipoAseguradora = EsSeguroCyvelin.HasValue && (bool)EsSeguroCyvelin ? TipoAseguradora.Cyvelin : TipoAseguradora.Otras,
                     FechaVencimiento = FechaVencimiento,
                     UltimosDigitos = DigitosPoliza
                 };

@@ -432,7 +432,7 @@ public class SimulacionAutoPresupuestoViewModel : BaseReturnableWizardViewModel<
             {
                 IsBusy = true;
 
-                var mantenimientos = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.AUTO);
+                var mantenimientos = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.Auto);
                 if (!string.IsNullOrEmpty(mantenimientos))
                 {
                     var args = new ContratacionesSeguroOpinatorViewModelArgs()

@@ -334,7 +334,7 @@ namespace TorteZa.Core.ViewModels
                     var segurosManager = Mvx.IoCProvider.Resolve<ISegurosManager>();
                     // An empty or null survey URL means there is no survey, so the wizard closes
                     // directly.
-                    var result = await segurosManager.GetOpinator(TorteZa.Core.Models.TipoSeguro.DENTAL);
+                    var result = await segurosManager.GetOpinator(TorteZa.Core.Models.TipoSeguro.Dental);
                     if (!string.IsNullOrEmpty(result))
                     {
                         var args = new ContratacionesSeguroOpinatorViewModelArgs()

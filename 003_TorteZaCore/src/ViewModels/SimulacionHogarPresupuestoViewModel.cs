@@ -320,7 +320,7 @@ namespace TorteZa.Core.ViewModels
                 try
                 {
                     IsBusy = true;
-                    string url = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.HOGAR);
+                    string url = await Mvx.IoCProvider.Resolve<ISegurosManager>().GetOpinator(TipoSeguro.Hogar);
                     if (!string.IsNullOrEmpty(url))
                     {
                         ContratacionesSeguroOpinatorViewModelArgs viewModelArgs = new ContratacionesSeguroOpinatorViewModelArgs()

@@ -142,7 +142,7 @@ namespace TorteZa.Core.ViewModels
             // Source accounts must be operable, queryable and carry a TRANSFERENCIA permission set
             // to true. If that key is absent, FirstOrDefault yields a default pair whose Value
             // does not equal true, so the account is excluded.
-            _allAccounts = cuentas?.Where(c => c.EsOperable && c.EsConsultable && c.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.Transferencia).FirstOrDefault().Value == true).ToList();
+            _allAccounts = cuentas?.Where(c => c.EsOperable && c.EsConsultable && c.PermisosOperaciones?.Where(p => p.Key == TipoOperacionService.TRANSFERENCIA).FirstOrDefault().Value == true).ToList();
             // Destination candidates only need to be operable and queryable; the transfer
             // permission applies only to the account being debited.
             _allAccountsCompletas = cuentas?.Where(c => c.EsOperable && c.EsConsultable)?.ToList();

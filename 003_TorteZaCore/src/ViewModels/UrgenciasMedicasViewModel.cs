@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                 var segurosRiesgo = await _segurosManager.GetSegurosRiesgoCyvelin();
                 // Only policies of type Salud count; any other risk policy still leads to the
                 // alert and close.
-                haySeguroSalud = segurosRiesgo.Any(s => s.TipoSeguro == TipoSeguro.SALUD);
+                haySeguroSalud = segurosRiesgo.Any(s => s.TipoSeguro == TipoSeguro.Salud);
 
                 if (haySeguroSalud)
                 {

@@ -107,7 +107,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             var response = new FinalizarFirmaDocumentosMifidResponse()
             {
-                EstadoFirma = EstadoFirmaMifid.Aceptada,
+                EstadoFirma = EstadoFirmaMifid.Aceptado,
                 Mensaje = "¡Hecho! Ha firmado operacion documentos mifid",
                 Rejected = false,
                 RejectedMessage = string.Empty,
@@ -239,7 +239,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     new TipoTests()
                     {
                         TipoTest = "TS01",
-                        TipoTestMifid = TipoTestMifid.CONVENIENCIA,
+                        TipoTestMifid = TipoTestMifid.Conveniencia,
                         DescripcionTipoTest = "Test de Conveniencia",
                     },
                     new TipoTests()
@@ -257,13 +257,13 @@ namespace TorteZa.Core.Services.Jaltatix
                     new TipoTests()
                     {
                         TipoTest = "TS05",
-                        TipoTestMifid = TipoTestMifid.COBERTURAS,
+                        TipoTestMifid = TipoTestMifid.Coberturas,
                         DescripcionTipoTest = "Test de Coberturas",
                     },
                     new TipoTests()
                     {
                         TipoTest = "TS25",
-                        TipoTestMifid = TipoTestMifid.EXIGENCIAS_NECESIDADES,
+                        TipoTestMifid = TipoTestMifid.ExigenciasNecesidades,
                         DescripcionTipoTest = "Test de Exigencias y Necesidades",
                     },
 

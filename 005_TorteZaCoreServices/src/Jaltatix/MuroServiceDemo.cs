@@ -66,7 +66,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 Nombre="Gestor Demo A",
                 Remoto="F",
                 Telefono="111111111",
-                EstadoGestor= (int)global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.TipoDisponibilidadEnum.NoDisponible,
+                EstadoGestor= (int)global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.TipoDisponibilidadEnum.No_disponible,
                 FijoOficina="96666666",
                 Foto = Convert.FromBase64String("/9j/4AAQSkZJRgABAQEAYABgAAD/2wBDAAMCAgMCAgMDAwMEAwMEBQgFBQQEBQoHBwYIDAoMDAsKCwsNDhIQDQ4RDgsLEBYQERMUFRUVDA8XGBYUGBIUFRT/2wBDAQMEBAUEBQkFBQkUDQsNFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBQUFBT/wAARCABAAEADASIAAhEBAxEB/8QAHwAAAQUBAQEBAQEAAAAAAAAAAAECAwQFBgcICQoL/8QAtRAAAgEDAwIEAwUFBAQAAAF9AQIDAAQRBRIhMUEGE1FhByJxFDKBkaEII0KxwRVS0fAkM2JyggkKFhcYGRolJicoKSo0NTY3ODk6Q0RFRkdISUpTVFVWV1hZWmNkZWZnaGlqc3R1dnd4eXqDhIWGh4iJipKTlJWWl5iZmqKjpKWmp6ipqrKztLW2t7i5usLDxMXGx8jJytLT1NXW19jZ2uHi4+Tl5ufo6erx8vP09fb3+Pn6/8QAHwEAAwEBAQEBAQEBAQAAAAAAAAECAwQFBgcICQoL/8QAtREAAgECBAQDBAcFBAQAAQJ3AAECAxEEBSExBhJBUQdhcRMiMoEIFEKRobHBCSMzUvAVYnLRChYkNOEl8RcYGRomJygpKjU2Nzg5OkNERUZHSElKU1RVVldYWVpjZGVmZ2hpanN0dXZ3eHl6goOEhYaHiImKkpOUlZaXmJmaoqOkpaanqKmqsrO0tba3uLm6wsPExcbHyMnK0tPU1dbX2Nna4uPk5ebn6Onq8vP09fb3+Pn6/9oADAMBAAIRAxEAPwDkfgR8AvEvxO16XUolj0fw7a70l1jU12Rbm/gT/nq3+7X0dZ/Dr4XeANLl/tOL/hMNQlf793L9lRf7/leU/wD4+9cF+1L4w8WXN4mm+GvK0Hw1p1r9isdJsZdjv/3x8qr/AL9fH/gbxPrj+PreC5vPtMTS+VK6SskW/wD23/8Ai68qNOJ6UpH3JJ42+Deg2d1bav4A1KzDsu29sbx7r73yps/8drI8c/CObRLjT9Q0d11Lw1qjf6Dewqj7P+mT/wB1kryL4qfFHRfA3laY1nHMif6RPb3cqOk+359iOuz5d/zv8n8CfPXrH7GHxLvL/S9Q1PxDPFc6Y7bLO0lZES6+f/vn5Pup/eoqUI8pFOXvHtd/o9j8JfhlD5Xl/bXi3s7xJ9+vny526lpd7qe5UuPNd2i2o/3k/wDQa+kPH3xa8DaiiWviHw7ayKjb1im3fcX77q6NXOaP4G+GHiR03f2lo9xefdht7xXRFb/eSvNqYaX2TrqT5z5kezZ/l2r/AN809PA2uXjbotIuXT5dzpa/d3fcr2r4nQ+AfgV4cu/Eun6r/wAJDd2+37LDfW3+jr/t/L96oNE/aQ8SpollLK2ra3FKm5XtImtYlT+P/eb767Nm1dn362pYaU/iOSR5P8bNS1e80jUG8j7H9qXeyRfO/wDwN/uxLXknwQ8DS2enS6vc6RPNE25IHSXykdl/j/vMv+3X1nregy/FfwHd6nBY6TeRWU+xptMb/RLp/wC+6fw7HrhPD3gbxZo/h+4tr5dlxcSu8TzNs3f3P93/AHK74yjAiUZfZPlDwp8KdZ+N37RF9oN673Gi2G291HdH8jbW2Kn/AH0+yv1E0H4J6Z4A8LvpErR+b5CIsSMqJuXZ8+z7u6vLfgb4Y0/4G6Re6v4htLKHxBq915tr529Ed/uRI7/P/tNvevULb7T4ht9Q1rU76PSrFF3q93OiRW8rf33b/gFbc3OEY8h0D+EtKvNJt2/s9U83cjb1/wBUteP+M/B9n9luJVuWRLWJnZETY6t9xPu/98fxfcra1XVdTtk/e3zX9uv+kQTQ/wDLx/ubflrktV+JGn69pt3pi3zJqCfeiRX/ANvf/n/fWszbmPh/9oTxhq9zBfaLPO1no90yvFd/f82WJ/ub/wDdq94X+PfjO/8Ah9FY6DAusXErKksVu3lI8Wz5/k/vV1v7VXgfUdZs0sbN7bynT5flVkiZdjfL/wB9/wDAa6D9mnwfF4b8ORRarpVtc/aP9fsXzZnX++ifeX/gFbxj7px1Je8Y3/BOP9p+0+H2oS6Bq+59PvmZbmBP9UVx99lr761T4X6P8Q7201Twf4gTUdHgl3y6RJLyrfe/delfmV4d/Z9j+H/i+8ltppPs9zJus5m/hi/55f79fV3wT8N+KtEl/tDTLmX7Jbt5t1b7vn/368+o6VVaHdRU6UuU6n9pu98MeL9W0DRdS0q/1KXw/qFvfxWlkzL5rbUX97/eX/Z/2a4743/Evw8/jd7bWoI9Yis2fyNPu2T7PFL/ABv5X3Wbf/f+7Xca94k/sH4kWXjq8s1vJbXTpbqC0vv3SSy7Pkd/+BIlfk98RNe8W3nji+1jWrp59R1SeW982FtySbnbft/4FXbSjGRz1ZSR9s2fja+8KxXdjp88dtol/KstrY/8+DN8r7P9l/8A4uqWla34htviNpWkaHZ/b9Hv133niGKKJ/KX59+/5P8AgP8ADXKfsteEovGfw08Qah4zvJIbLz1t97t+9+X508r/AL7qx4JS58N+I7rSLG8gh0+Jt8Vwiunnp/B/wLf96rkYxkeza9pX9saTewTxQfa7f72xvu3C7E3/AO667KqfBnwfLpVvLcy3Mjy2t0l1LbvL/wAu/wDfT/x+tC21Xf8AaF3K8UTfLsi2b/8AP/sleOaP8YF0r4pahrFnfSvoSxf2b9nRf9bEv3H+b5fvb/8AeqP8IR/vnUfGP4kaZ4A07TVlgW5lup1lZP8AnhEv33r274G/Eizh/s+8trn7TZS7N2xvkfdXyT8Rf7M8VeGdT8S3P2uzS4/dQWm1n2bflT738NT/AAo0PxP8MPAXh/UZjO1pe7rh4XX/AI9Vb/VL/wB815EeXk5T2KkZQlGqfph8Tfh9p/xE8B3V7pqQLdxfvbaJ/wDlqrfK6P8A79fn38b/AAT4V8T69/auq6N/YniCziSK/R4tjuy/L5vy/wB+vqDw38dV8K/C271CdfOeKBfIS4bYjS7Pk3/7NfA/xs/aH8X+N9ZvrbU7uytvNZlimSxSLd/f2104aM+XlOXESjzcwyz1Wzm8S6LPovmaPonh9W+yp9z7UzfffZ/8XW9Z+JLnUtW89pWhiln+SW3/ALv9yvAX0rxU90n+mSPsb76baemj6m8rpeanc7G+T52/gru9lM4eY9r8f/HWKzt7jSNFn86+dfsrXELfJB/C/wDvNXn+iI1/Aiy3Wx0iX9y7fJ/wBP8AgFYk2m21hEkUSy20u7fsf5Hb/wCyqwl5BsTbFLvVd/yVfLyEH//Z"),
                 IsBancaPrivada = false,
@@ -312,7 +312,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-3),
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.Leido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.leido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     },
@@ -350,7 +350,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-2),
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now.AddMinutes(-10),
                         FechaModificacion=DateTime.Now
                     }
@@ -374,7 +374,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-7),
                         MensajeEnviado=true,
                         Texto="Suspendisse viverra nisi quis dolor suscipit convallis",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now.AddMinutes(-20),
                         FechaModificacion=DateTime.Now
                     },
@@ -394,7 +394,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-6),
                         MensajeEnviado=true,
                         Texto="Sed ultricies, massa nec euismod laoreet, nulla ligula rhoncus neque, a viverra sem elit nec justo",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now.AddMinutes(-20),
                         FechaModificacion=DateTime.Now
                     }
@@ -427,7 +427,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
                         Texto="Aliquam aliquet convallis ante, nec posuere mauris lobortis a",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.Leido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.leido,
                         Fecha=DateTime.Now.AddMonths(-2).AddHours(-1),
                         FechaEdicion=DateTime.Now.AddMinutes(-20),
                         FechaModificacion=DateTime.Now
@@ -438,7 +438,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         MensajeEnviado=true,
                         Texto="Integer turpis tortor, lacinia in feugiat vitae, tempor nec nisl",
                         Fecha=DateTime.Now.AddMonths(-2).AddHours(-2),
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.Leido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.leido,
                         FechaEdicion=DateTime.Now.AddMinutes(-20),
                         FechaModificacion=DateTime.Now
                     }
@@ -470,7 +470,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-3),
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.Leido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.leido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     },
@@ -480,7 +480,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-3),
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     },
@@ -490,7 +490,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now,
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido
                     },
                     new Mensaje()
                     {
@@ -498,7 +498,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-2),
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     }
@@ -522,7 +522,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-7),
                         MensajeEnviado=true,
                         Texto="Suspendisse viverra nisi quis dolor suscipit convallis",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     },
@@ -532,7 +532,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-7),
                         MensajeEnviado=true,
                         Texto="Aliquam aliquet convallis ante, nec posuere mauris lobortis a",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     },
@@ -542,7 +542,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         Fecha=DateTime.Now.AddDays(-6),
                         MensajeEnviado=true,
                         Texto="Sed ultricies, massa nec euismod laoreet, nulla ligula rhoncus neque, a viverra sem elit nec justo",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     }
@@ -572,7 +572,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         IdMensaje=System.Guid.NewGuid(),
                         MensajeEnviado=true,
                         Texto="Aliquam aliquet convallis ante, nec posuere mauris lobortis a",
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.Leido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.leido,
                         Fecha=DateTime.Now.AddMonths(-2).AddHours(-1),
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
@@ -583,7 +583,7 @@ namespace TorteZa.Core.Services.Jaltatix
                         MensajeEnviado=true,
                         Texto="Integer turpis tortor, lacinia in feugiat vitae, tempor nec nisl",
                         Fecha=DateTime.Now.AddMonths(-2).AddHours(-2),
-                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.NoLeido,
+                        EstadoMensaje= global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones.EstadoMensaje.noLeido,
                         FechaEdicion=DateTime.Now,
                         FechaModificacion=DateTime.Now
                     }
@@ -1232,7 +1232,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 {
                     IdGestor = idGestor,
                     EmailGestor = "idGestor@demo.com",
-                    Disponibilidad = TipoDisponibilidadEnum.NoDisponible,
+                    Disponibilidad = TipoDisponibilidadEnum.No_disponible,
                     Mensaje = "Recuerda que esta sesión es DEMO y los datos que ves son ficticios"
                 }
             });

@@ -255,7 +255,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // these cases must match the Spanish member names.
             switch (request.Options.TimeResolution) {
                 case "Diario":
-                    tipoPeriodicidad = TipoPeriodicidad.Diario;
+                    tipoPeriodicidad = TipoPeriodicidad.Diaria;
                     resolutionTime = "Day";
                     break;
                 case "Semanal":
@@ -353,7 +353,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     // date moves back to the Sunday of its week. Wednesday (3) gives -3.
                     int diferencia = DayOfWeekNumber(DayOfWeek.Sunday) - DayOfWeekNumber(fecha.DayOfWeek);
                     return fecha.AddDays(diferencia);
-                case TipoPeriodicidad.Diario:
+                case TipoPeriodicidad.Diaria:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day);
                 default:
                     return new DateTime(fecha.Year, fecha.Month, fecha.Day);
@@ -369,7 +369,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             switch (periodicidad)
             {
-                case TipoPeriodicidad.Diario:
+                case TipoPeriodicidad.Diaria:
                     return fecha.AddDays(cantidad);
                 case TipoPeriodicidad.Semanal:
                     return fecha.AddDays(7 * cantidad);

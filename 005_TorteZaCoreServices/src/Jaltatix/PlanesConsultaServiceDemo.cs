@@ -118,7 +118,7 @@ namespace TorteZa.Core.Services.Jaltatix
 					DatosCuenta = new DatosCuentaDto
 					{
 						AportacionMaximaAnual = 1000,
-						ContingenciaCubierta = TipoContingenciaCubiertaEnum.Fallecimiento,
+						ContingenciaCubierta = TipoContingenciaCubiertaEnum.FALLECIMIENTO,
 						Cuenta = "0360000111",
 						CuentaAsociada = "0360000111",
 						SaldoCuenta = 1000,
@@ -597,7 +597,7 @@ namespace TorteZa.Core.Services.Jaltatix
 						NombrePlan = "Plan Talvotix de Pensiones I Renta Fija",
 						PermiteAnulacion = true,
 						TipoAccion = TipoAccionPlanesEnum.FIRMA,
-						TipoAportacion = TipoOperacionPlanesEnum.TraspasoExterno
+						TipoAportacion = TipoOperacionPlanesEnum.TRASPASO_EXTERNO
 					}
 				}
 			};
@@ -659,7 +659,7 @@ namespace TorteZa.Core.Services.Jaltatix
 				IdOperacion = "ac380f01-d473-4589-bc02-e570e68312b2",
 				Importe = 150,
 				NombreOrdenante = "Usuario Demo",
-				Operacion = TipoOperacionPlanesEnum.TraspasoExterno,
+				Operacion = TipoOperacionPlanesEnum.TRASPASO_EXTERNO,
 				EsNuevoPlan = false,
 				ContratoPlan = "1234567",
 				DgsPlanOrigen = "",

@@ -69,7 +69,7 @@ namespace TorteZa.Core.Services.Jaltatix
                 EstadoOperacion = EstadoOperacionCambioModalidadPagoTarjeta.Finalizada,
                 FechaCreacion = DateTime.Now,
                 FechaEjecucion = DateTime.Now,
-                ModalidadPago = TipoModalidadPagoTarjeta.Fraccionado,
+                ModalidadPago = TipoModalidadPagoTarjeta.FRACCIONADO,
                 ImporteMinimo = 0,
                 NiciCreador = "123456",
                 NombreCreador = "Usuario test",

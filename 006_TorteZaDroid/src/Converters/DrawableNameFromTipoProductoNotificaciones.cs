@@ -26,7 +26,7 @@ namespace TorteZa.Droid.Converters
                 case NotificacionesConfigurarTipo.Cargo:
                     imageName = "laf_icon_cargos";
                     break;
-                case NotificacionesConfigurarTipo.Ingreso:
+                case NotificacionesConfigurarTipo.Ingresos:
                     imageName = "laf_icon_ingresos";
                     break;                
                 case NotificacionesConfigurarTipo.SaldoCuenta:							

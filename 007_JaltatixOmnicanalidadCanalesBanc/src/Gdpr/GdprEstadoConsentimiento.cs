@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         NoConsiente = 1,
         NoTieneConsientimiento = 2,
         NULO = NoTieneConsientimiento,
-        Denegado = NoConsiente
+        Denegado = NoConsiente,
+        DENEGADO = Denegado,
     }
 }

@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Mifid
         PendienteFirma = 1,
         FirmadaNoEjecutada = 2,
         Aceptada = 3,
+        Aceptado = Aceptada,
         Error = 4
     }
 }

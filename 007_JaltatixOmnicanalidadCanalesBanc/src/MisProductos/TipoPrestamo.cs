@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.MisProductos
         Otros = 0,
         Automovil = 1,
         Its = 2,
+        ITS = Its,
         Comun,
         Personal
     }

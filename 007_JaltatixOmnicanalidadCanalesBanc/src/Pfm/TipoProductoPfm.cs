@@ -9,6 +9,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Pfm
         /// These have implicit values, so CUENTA is 0 and the default.
         /// </summary>
         CUENTA,
+        Cuenta = CUENTA,
         TARJETA,
+        Tarjeta = TARJETA,
     }
 }

@@ -8,6 +8,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         Todos = 1,
         JubilacionFallecimiento = 2,
         Fallecimiento = 3,
+        FALLECIMIENTO = Fallecimiento,
         Jubilacion
     }
 }

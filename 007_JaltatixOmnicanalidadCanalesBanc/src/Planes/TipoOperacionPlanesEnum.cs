@@ -9,6 +9,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         AportacionPeriodica = 2,
         TraspasoEntrePlanes = 3,
         TraspasoExterno = 4,
+        TRASPASO_EXTERNO = TraspasoExterno,
         APORTACION = AportacionPlan,
         APORTACION_EXTRAORDINARIA = AportacionPlan,
         TRASPASO = TraspasoEntrePlanes

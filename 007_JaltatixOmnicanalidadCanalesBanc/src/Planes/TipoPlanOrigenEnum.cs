@@ -10,6 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
 
         //Plan de pensiones de empleo
         PPA = 1,
+        Ppa = PPA,
         EXTERNO_PLAN_INDIVIDUAL = PlanPensiones
     }
 }

@@ -6,6 +6,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         /// Sms is 0 and therefore the default field type.
         /// </summary>
         Sms = 0,
+        SMS = Sms,
         ClaveFirma = 1,
         Pin = 2,
         Fido = 3,

@@ -124,7 +124,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
 
     Diferido = 1,
 
-    Fraccionado = 2
+    Fraccionado = 2,
+    Fraccionada = Fraccionado,
   }
 
   #endregion
@@ -151,7 +152,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
 
     Diferido = 1,
 
-    Fraccionado = 2
+    Fraccionado = 2,
+    FRACCIONADO = Fraccionado,
     }
 
   #endregion

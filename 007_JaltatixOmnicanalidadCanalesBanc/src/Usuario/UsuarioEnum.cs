@@ -17,7 +17,8 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario
 
     ErrorValidacion = 3,
     Aceptada = Finalizada,
-    Ok = Finalizada
+    Ok = Finalizada,
+    OK = Ok,
     }
 
   #endregion

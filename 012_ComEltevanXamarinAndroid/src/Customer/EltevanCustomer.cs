@@ -47,10 +47,10 @@ namespace Com.Eltevan.Xamarin.Android.Customer
                 Com.Eltevan.Android.Commons.Models.Channel ch = Com.Eltevan.Android.Commons.Models.Channel.Push;
                 switch(channel)
                 {
-                    case Channel.inapp:
+                    case Channel.Inapp:
                         ch = Com.Eltevan.Android.Commons.Models.Channel.Inapp;
                         break;
-                    case Channel.chat:
+                    case Channel.Chat:
                         ch = Com.Eltevan.Android.Commons.Models.Channel.Chat;
                         break;
                 }
@@ -76,10 +76,10 @@ namespace Com.Eltevan.Xamarin.Android.Customer
                 Com.Eltevan.Android.Commons.Models.Channel ch = Com.Eltevan.Android.Commons.Models.Channel.Push;
                 switch (channel)
                 {
-                    case Channel.inapp:
+                    case Channel.Inapp:
                         ch = Com.Eltevan.Android.Commons.Models.Channel.Inapp;
                         break;
-                    case Channel.chat:
+                    case Channel.Chat:
                         ch = Com.Eltevan.Android.Commons.Models.Channel.Chat;
                         break;
                 }

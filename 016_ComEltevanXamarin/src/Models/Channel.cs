@@ -7,6 +7,8 @@ namespace Com.Eltevan.Xamarin.Models
     {
         push,
         inapp,
-        chat
+        Inapp = inapp,
+        chat,
+        Chat = chat,
     }
 }

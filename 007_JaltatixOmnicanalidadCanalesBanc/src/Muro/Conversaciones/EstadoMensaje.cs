@@ -7,7 +7,9 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Muro.Conversaciones
         /// </summary>
         Desconocido = 0,
         Leido = 1,
+        leido = Leido,
         NoLeido = 2,
+        noLeido = NoLeido,
         Eliminado = 3,
         recibido
     }

@@ -13,6 +13,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Auto.Contra
         Cyvelin = 1,
         [Description("Sí, en otra compañía")]
         Otra = 2,
+        Otras = Otra,
         SiCyvelin = Cyvelin,
         SiOtroGrupo = Otra
     }
