@@ -53,8 +53,8 @@ public class JobsHomeCuentasTests
     }
 
     // The global position lists the user's products by kind and opens a picked account; renaming a
-    // product from the reorder screen lists it under its new name; hiding one from the product
-    // settings saves it hidden in the user's profile and closes the settings.
+    // product from the reorder screen (a blank name can't be saved) lists it under its new name;
+    // hiding one from the product settings saves it hidden in the user's profile and closes them.
     [Fact]
     public void OpensTheGlobalPositionAndRenamesAndHidesProducts()
     {
@@ -70,6 +70,8 @@ public class JobsHomeCuentasTests
         var reordenar = Loaded(DemoApp.Screen<ReordenarProductosViewModel>());
         var renombrado = reordenar.EditarAliasCommand.ExecuteAsync(reordenar.Categorias[0].Productos[0]);
         var alias = Loaded(DemoApp.Screen<EditarAliasProductoViewModel>());
+        alias.Alias = " ";
+        Assert.False(alias.GuardarAliasCommand.CanExecute());
         alias.Alias = "Mi ahorro";
         _ = alias.GuardarAliasCommand.ExecuteAsync();
         DemoApp.Until(() => renombrado.IsCompleted, "back on the reorder screen");
@@ -107,8 +109,53 @@ public class JobsHomeCuentasTests
         Assert.NotEmpty(retenciones.Movimientos.SelectMany(g => g));
     }
 
-    // Filtering the account's movements by charges over the last 90 days asks for strong
-    // authentication first; then only charges are listed. A movement's detail opens its document.
+    // From a picked account's detail, "Nuevo certificado" asks for a holdership certificate of an
+    // account the user may certify: the account, type, language (none picked, it can't go on) and
+    // charge account chosen, and its details shown.
+    static NuevoCertificadoCuentaDetalleViewModel RequestACertificate()
+    {
+        var cuentas = OpenFirstAccount();
+        _ = cuentas.NavigateToSelectedCuentaCommand.ExecuteAsync(cuentas.SelectedAccount);
+        var detalle = Loaded(DemoApp.Screen<CuentaDetailViewModel>());
+        DemoApp.Until(() => detalle.Operations != null, "account operations");
+        detalle.OperartionItemClickedCommand.Execute(detalle.Operations.Single(o => o.Titulo == "Nuevo certificado"));
+        var certificado = Loaded(DemoApp.Screen<NuevoCertificadoCuentaViewModel>());
+        certificado.SeleccionarCuentaCommand.ExecuteAsync(certificado.Cuentas[0]).Wait();
+        certificado.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        certificado.SeleccionarTipoCertificadoCommand.ExecuteAsync(certificado.TiposCertificados.First(t => t.Codigo != 2)).Wait();
+        certificado.SiguienteCertificadoCommand.ExecuteAsync().Wait();
+        Assert.False(certificado.SiguienteDatosCommand.CanExecute());
+        certificado.SeleccionarIdiomaCommand.ExecuteAsync(certificado.Idiomas.First(i => i.Codigo != "-1")).Wait();
+        certificado.SiguienteDatosCommand.ExecuteAsync().Wait();
+        certificado.SeleccionarCuentaCargoCommand.ExecuteAsync(certificado.CuentasCargo[0]).Wait();
+        certificado.SiguienteCuentaCargoCommand.ExecuteAsync().Wait();
+        _ = certificado.ContinuarCommand.ExecuteAsync();
+        return Loaded(DemoApp.Screen<NuevoCertificadoCuentaDetalleViewModel>());
+    }
+
+    // The certificate asked for is signed with the signing key and confirmed.
+    [Fact]
+    public void RequestsAndSignsAnAccountCertificate()
+    {
+        _ = RequestACertificate().ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<NuevoCertificadoCuentaFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<NuevoCertificadoCuentaConfirmacionViewModel>());
+    }
+
+    // The certificate asked for is left pending for signing, which its confirmation tells.
+    [Fact]
+    public void LeavesAnAccountCertificatePending()
+    {
+        _ = RequestACertificate().DejarPendienteCommand.ExecuteAsync();
+
+        Assert.False(Loaded(DemoApp.Screen<DejarPendienteCertificadoConfirmacionViewModel>()).HasError);
+    }
+
+    // Filtering the account's movements by charges over the last 90 days (a description under five
+    // letters can't be applied) asks for strong authentication first; then only charges are listed. A movement's detail opens its document.
     [Fact]
     public void FiltersTheMovementsAndOpensAMovementsDocument()
     {
@@ -116,6 +163,9 @@ public class JobsHomeCuentasTests
         var filtrado = cuentas.OpenFiltersCommand.ExecuteAsync();
         var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
         filtros.CargoSelectedCommand.Execute();
+        filtros.Descripcion = "Tran";
+        Assert.False(filtros.ApplyFiltrosCommand.CanExecute());
+        filtros.Descripcion = null;
         _ = filtros.ApplyFiltrosCommand.ExecuteAsync();
         var sca = Loaded(DemoApp.Screen<SCAValidacionViewModel>());
         sca.ClaveSMS = "123456";
