@@ -1,6 +1,7 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
+using TorteZa.Core.ViewModels.Bizum.GestionSuscripcionCobrosDirectos;
 using TorteZa.Droid.Views;
 
 namespace TorteZa.Tests;
@@ -78,7 +79,7 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumAnularOperacionMovimientoConfirmacionViewModel>());
     }
 
-    // A donation: an NGO picked from the list, an amount and a concept, the info, review, signing and confirmation.
+    // A donation: an NGO picked from the list, an amount and a concept, then signed.
     [Fact]
     public void DonatesToAnNgo()
     {
@@ -94,7 +95,99 @@ public class JobsBizumTests
         form.Concepto = "Donativo";
         _ = form.ContinuarCommand.ExecuteAsync();
 
+        SignDonation();
+    }
+
+    // The donation signed: the NGO's info, the review, the signing key, then the confirmation.
+    static void SignDonation()
+    {
         var info = Loaded(DemoApp.Screen<BizumEnviarOngInfoViewModel>());
-        Assert.NotNull(info);
+        info.ContinuarCommand.Execute();
+        var detail = Loaded(DemoApp.Screen<BizumEnviarOngDetalleViewModel>());
+        _ = detail.ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumEnviarOngFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<BizumEnviarOngConfirmacionViewModel>());
+    }
+
+    // The Bizum profile's account changed from the settings: another account picked, the signing key, the confirmation.
+    [Fact]
+    public void ChangesTheProfileFromTheSettings()
+    {
+        var home = OpenBizum();
+        _ = home.ConfigurarCommand.ExecuteAsync();
+        var settings = Loaded(DemoApp.Screen<BizumConfiguracionViewModel>());
+        settings.GestionarPerfilBizumCommand.Execute();
+        var profile = Loaded(DemoApp.Screen<BizumGestionarPerfilViewModel>());
+        var picking = profile.MostrarCuentasBizumCommand.ExecuteAsync();
+        var accounts = Loaded(DemoApp.Screen<BizumAltaSeleccionarCuentaViewModel>());
+        _ = accounts.SeleccionarCuentaCommand.ExecuteAsync(accounts.Cuentas.First(c => c.Iban != profile.CuentaOrigen.Iban));
+        _ = accounts.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => picking.IsCompleted, "account handed back");
+        _ = profile.ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumGestionarPerfilFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumGestionarPerfilConfirmacionViewModel>());
+    }
+
+    // A direct-payment subscription cancelled from the settings: picked in the list, its detail, the signing key, the confirmation.
+    [Fact]
+    public void CancelsASubscriptionFromTheSettings()
+    {
+        var home = OpenBizum();
+        _ = home.ConfigurarCommand.ExecuteAsync();
+        var settings = Loaded(DemoApp.Screen<BizumConfiguracionViewModel>());
+        _ = settings.SuscripcionesCobrosDirectosCommand.ExecuteAsync();
+        var list = Loaded(DemoApp.Screen<GestionSuscripcionPagoViewModel>());
+        _ = list.SeleccionarSuscripcionCommand.ExecuteAsync(list.Suscripciones.First());
+        var detail = Loaded(DemoApp.Screen<GestionSuscripcionCancelarPagoDetalleViewModel>());
+        _ = detail.CancelarSuscripcionCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<GestionSuscripcionCancelarPagoFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<GestionSuscripcionCancelarPagoConfirmacionViewModel>());
+    }
+
+    // A merchant's Bizum ID consent withdrawn from the settings: the merchant's detail, the question, the confirmation.
+    [Fact]
+    public void WithdrawsAMerchantsConsentFromTheSettings()
+    {
+        var home = OpenBizum();
+        _ = home.ConfigurarCommand.ExecuteAsync();
+        var settings = Loaded(DemoApp.Screen<BizumConfiguracionViewModel>());
+        _ = settings.PermisosConexionComerciosCommand.ExecuteAsync();
+        var merchants = Loaded(DemoApp.Screen<BizumIDComerciosBizumViewModel>());
+        _ = merchants.NavegarDetalleComercioCommand.ExecuteAsync(merchants.Comercios.First());
+        var detail = Loaded(DemoApp.Screen<BizumIDDetalleComercioBizumViewModel>());
+        _ = detail.EliminarConsentimientoCommand.ExecuteAsync();
+        Assert.True(detail.PopUpVisible);
+        _ = detail.EliminarConsentimientoPopUpCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumIDEliminarComercioBizumConfirmacionViewModel>());
+    }
+
+    // A shop's request to pay accepted from the activity's detail (the demo lists no shop purchase,
+    // so a movement of the activity is opened as a shop's): pay, accept, the signing key, the confirmation.
+    [Fact]
+    public void PaysAShopsRequestFromTheActivity()
+    {
+        var home = OpenBizum();
+        _ = home.UltimaActividadCommand.ExecuteAsync();
+        var activity = Loaded(DemoApp.Screen<BizumUltimaActividadViewModel>());
+        var shop = new BizumMovimientoViewModel(activity.EnviosSolicitudes.SelectMany(g => g).First()) { IsC2ER = true, Estado = EstadoConsultasOperaciones.PEN_MOV_ORDENANTE };
+        _ = activity.MovimientosSelectedCommand.ExecuteAsync(shop);
+        var detail = Loaded(DemoApp.Screen<BizumUltimaActividadDetalleMovimientoComercioViewModel>());
+        _ = detail.PagarCommand.ExecuteAsync();
+        DemoApp.Until(() => detail.PopUpVisible, "payment question");
+        _ = detail.AceptarPagoCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumAceptarPagoComerciosFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumAceptarPagoComerciosConfirmacionViewModel>());
     }
 }
