@@ -1,5 +1,9 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Bizum;
+using MvvmCross;
+using Newtonsoft.Json;
+using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
+using TorteZa.Core.Models.Notifications;
 using TorteZa.Core.ViewModels;
 using TorteZa.Core.ViewModels.Bizum.GestionSuscripcionCobrosDirectos;
 using TorteZa.Droid.Views;
@@ -189,5 +193,45 @@ public class JobsBizumTests
         _ = signing.FirmarCommand.ExecuteAsync();
 
         Loaded(DemoApp.Screen<BizumAceptarPagoComerciosConfirmacionViewModel>());
+    }
+
+    // A Bizum push opened from its notification: the app hands its link and payload to the deep-link
+    // manager, which opens the Bizum home with the push's pop-up.
+    static BizumHomeViewModel OpenBizumPush(string tipoAccionPago, string idTransaccion = null, string idConsentimiento = null)
+    {
+        DemoApp.StartDemo();
+        var links = Mvx.IoCProvider.Resolve<INotificationsDeepLinkManager>();
+        var metadata = JsonConvert.SerializeObject(new BizumPushMetadata { TipoAccionPago = tipoAccionPago, IdTransaccion = idTransaccion, IdConexion = "1", IdConsentimiento = idConsentimiento });
+        links.CrearTransaccionDeeplink(new Uri("talvotix.bancamovil.prod://notification/BizumHome"), JsonConvert.SerializeObject(new BaseNotificationMetadata { Action = NotificationAction.BizumPaymentV2, Metadata = metadata })).Wait();
+        _ = links.ProcesaDeeplinkPendiente();
+        return Loaded(DemoApp.Screen<BizumHomeViewModel>());
+    }
+
+    // A merchant's Bizum ID sign-in, asked by push: the pop-up accepted, the signing key, the confirmation.
+    [Fact]
+    public void AcceptsAMerchantsBizumIdSignIn()
+    {
+        var home = OpenBizumPush("BIZUMIDLOGIN", idConsentimiento: "13935356546301152921445707708528933");
+        Assert.True(home.PopUpBizumIdLoginVisible);
+        _ = home.AceptarInicioSesionCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumIDInicioSesionFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumIDInicioSesionConfirmacionViewModel>());
+    }
+
+    // A subscription's direct payment, asked by push: the pop-up accepted, the signing key, the confirmation.
+    [Fact]
+    public void AcceptsASubscriptionsPaymentAskedByPush()
+    {
+        var home = OpenBizumPush("MIT_OP_PENDIENTE", idTransaccion: "471579030344559");
+        Assert.True(home.PopUpComercioSuscripcionVisible);
+        _ = home.AceptarPagoCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<GestionSuscripcionAceptarPagoFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<GestionSuscripcionAceptarPagoConfirmacionViewModel>());
     }
 }
