@@ -137,6 +137,29 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumGestionarPerfilConfirmacionViewModel>());
     }
 
+    // Paying shops with Bizum switched on from the settings: the welcome, a key typed twice (two that
+    // differ don't go on), the signing key, the confirmation.
+    [Fact]
+    public void SetsTheBizumKeyFromTheSettings()
+    {
+        var home = OpenBizum();
+        _ = home.ConfigurarCommand.ExecuteAsync();
+        var settings = Loaded(DemoApp.Screen<BizumConfiguracionViewModel>());
+        _ = settings.GestionarPagoComerciosBizumCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<BizumAltaClaveBizumWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        var key = Loaded(DemoApp.Screen<BizumAltaClaveBizumViewModel>());
+        key.Pin = "1234";
+        key.ConfirmarPin = "1243";
+        Assert.False(key.ContinuarCommand.CanExecute());
+        key.ConfirmarPin = "1234";
+        _ = key.ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumAltaClaveBizumFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<BizumAltaClaveBizumConfirmacionViewModel>());
+    }
+
     // A direct-payment subscription cancelled from the settings: picked in the list, its detail, the signing key, the confirmation.
     [Fact]
     public void CancelsASubscriptionFromTheSettings()
