@@ -82,4 +82,24 @@ public class ScreensBiBuTests
         Loaded(DemoApp.Screen<BizumBajaConfirmacionViewModel>());
         Assert.IsType<BizumBajaConfirmacionView>(DemoApp.Fragments[^1]);
     }
+
+    // The plan finder of the operate menu lists the demo's plans with their returns by period (the
+    // current year's is one the list leaves out), and a plan's general data opens on it.
+    [Fact]
+    public void FindsAPensionPlanAndOpensItsGeneralData()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.SelectMany(g => g).First(e => e.Accion.Valor == "app:BuscadorPlanes"));
+
+        var buscador = Loaded(DemoApp.Screen<BuscadorPlanesViewModel>());
+        Assert.NotEmpty(buscador.ListadoPlanes);
+        Assert.All(buscador.ListadoPlanes, p => Assert.NotNull(p.CincoUltimos));
+        _ = buscador.DatosGeneralesPlanCommand.ExecuteAsync(buscador.ListadoPlanes[0]);
+
+        var datos = Loaded(DemoApp.Screen<BuscadorPlanesDatosGeneralesViewModel>());
+        Assert.Equal(buscador.ListadoPlanes[0].CodigoPlan, datos.CodigoPlan);
+    }
 }

@@ -11,7 +11,6 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         /// Códigos de valores disposición total Disposición en forma de capital
         /// </summary>
         EjercicioInicial= 0,
-        ACTUAL = EjercicioInicial,
         EnCurso = EjercicioInicial,
         UltimoEjercicio=1,
         A1AÑO = UltimoEjercicio,
@@ -33,6 +32,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes
         InicioPlan=99,
         ACUMULADA = InicioPlan,
         Vigente,
-        UltimosEjerciciosEnPeriodo
+        UltimosEjerciciosEnPeriodo,
+        ACTUAL
     }
 }
