@@ -1,0 +1,37 @@
+using MvvmCross;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.ViewModels;
+
+namespace TorteZa.Tests;
+
+/// <summary>The jobs of the user's own area, run from the start in demo mode: mailbox, manager, profile, keys, settings, consents.</summary>
+public class JobsPerfilTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // The menu offers "my manager" once the home has loaded the user's managers; its conversations
+    // open a chat, where a message written is sent and listed.
+    [Fact]
+    public void SendsAMessageToTheManager()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        DemoApp.Until(() => home.BuzonCargado, "home mailbox loaded");
+        var menu = DemoApp.Screen<MenuViewModel>();
+        DemoApp.Until(() => menu.MenuItems?.Any(i => i.Tipo == MenuItemEnum.MiGestor) == true, "my manager in the menu");
+        menu.MenuItemSelectedCommand.Execute(menu.MenuItems.First(i => i.Tipo == MenuItemEnum.MiGestor));
+        var conversaciones = Loaded(DemoApp.Screen<MiGestorConversacionesViewModel>());
+        DemoApp.Until(() => conversaciones.Conversaciones?.Count > 0, "conversations");
+        _ = conversaciones.SeleccionarConversacionCommand.ExecuteAsync(conversaciones.Conversaciones[0]);
+        var chat = Loaded(DemoApp.Screen<MiGestorConversacionesChatViewModel>());
+        var antes = chat.Mensajes.SelectMany(g => g).Count();
+        chat.PanelEnvioMensaje.Texto = "Hola";
+        chat.EnviarMensajeCommand.ExecuteAsync().Wait();
+
+        Assert.Equal(antes + 1, chat.Mensajes.SelectMany(g => g).Count());
+    }
+}
