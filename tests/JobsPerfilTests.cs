@@ -34,4 +34,25 @@ public class JobsPerfilTests
 
         Assert.Equal(antes + 1, chat.Mensajes.SelectMany(g => g).Count());
     }
+
+    // The profile's "change access key" link opens the key change: the current key and the new
+    // one twice, then the SMS code signs it and the change is confirmed.
+    [Fact]
+    public void ChangesTheAccessKeyFromTheProfile()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAPerfilUsuarioCommand.ExecuteAsync();
+        var perfil = Loaded(DemoApp.Screen<PerfilUsuarioViewModel>());
+        perfil.EnlaceSeleccionSelectedCommand.Execute(perfil.GroupedItems.SelectMany(g => g).Single(e => e.Accion.Valor == "app:CambiarClaveAcceso"));
+        var clave = Loaded(DemoApp.Screen<CambiarClaveAccesoViewModel>());
+        clave.ClaveActualText = "111111";
+        clave.NuevaClaveText = clave.RepetirClaveText = "482915";
+        Assert.True(clave.AceptarCommand.CanExecute());
+        _ = clave.AceptarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<CambiarClaveAccesoFirmaViewModel>());
+        firma.ClaveSMS = "123456";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<CambiarClaveAccesoConfirmacionViewModel>();
+    }
 }
