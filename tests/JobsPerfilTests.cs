@@ -55,4 +55,22 @@ public class JobsPerfilTests
 
         DemoApp.Screen<CambiarClaveAccesoConfirmacionViewModel>();
     }
+
+    // The profile's discreet mode link opens the setting; switching it on saves it in the user's
+    // profile.
+    [Fact]
+    public void SwitchesOnTheDiscreetModeFromTheProfile()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAPerfilUsuarioCommand.ExecuteAsync();
+        var perfil = Loaded(DemoApp.Screen<PerfilUsuarioViewModel>());
+        perfil.EnlaceSeleccionSelectedCommand.Execute(perfil.GroupedItems.SelectMany(g => g).Single(e => e.Accion.Valor == "app:ConfiguracionGeneralModoDiscreto"));
+        var modo = Loaded(DemoApp.Screen<ConfiguracionGeneralModoDiscretoViewModel>());
+        Assert.False(modo.ActivarModoDiscretoPermanenteCommand.CanExecute());
+
+        modo.ActivarModoDiscretoCommand.ExecuteAsync().Wait();
+
+        Assert.True(modo.ModoDiscretoSeleccionado);
+        Assert.True(TorteZa.Core.App.Usuario.Perfil.Configuracion.ModoDiscretoActivo);
+    }
 }
