@@ -73,4 +73,14 @@ public class JobsPerfilTests
         Assert.True(modo.ModoDiscretoSeleccionado);
         Assert.True(TorteZa.Core.App.Usuario.Perfil.Configuracion.ModoDiscretoActivo);
     }
+
+    // The side menu's activity log lists the user's latest accesses to the digital bank.
+    [Fact]
+    public void ListsTheActivityLogFromTheMenu()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<MenuViewModel>().VerRegistroActividadCommand.ExecuteAsync();
+
+        Assert.NotEmpty(Loaded(DemoApp.Screen<RegistroActividadViewModel>()).Accesos);
+    }
 }
