@@ -72,6 +72,8 @@ public class JobsPerfilTests
 
         Assert.True(modo.ModoDiscretoSeleccionado);
         Assert.True(TorteZa.Core.App.Usuario.Perfil.Configuracion.ModoDiscretoActivo);
+        // The demo keeps its profile for the whole run: switched off again for the other tests.
+        modo.ActivarModoDiscretoCommand.ExecuteAsync().Wait();
     }
 
     // The side menu's activity log lists the user's latest accesses to the digital bank.
