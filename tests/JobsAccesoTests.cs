@@ -44,8 +44,7 @@ public class JobsAccesoTests
         DemoApp.StartDemo();
         DemoApp.Screen<HomeResumenViewModel>().CerrarSesionUsuarioCommand.Execute();
 
-        DemoApp.Until(() => ActivityThread.Activities.Count == 1 && DemoApp.Top is HomePublicV2View, "public home alone");
-        Assert.Null(App.Usuario);
+        DemoApp.Until(() => ActivityThread.Activities.Count == 1 && DemoApp.Top is HomePublicV2View && App.Usuario == null, "public home alone, the user gone");
     }
 
     // Movements older than 90 days, asked for in the account's filter, need strong authentication:
