@@ -20,7 +20,9 @@ namespace TorteZa.Tests;
 /// </summary>
 public static class DemoApp
 {
-    static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+    // Long enough for the checks that ask the bank's hosts before the demo: a busy resolver may take
+    // many seconds to answer that no such host exists.
+    static readonly TimeSpan Timeout = TimeSpan.FromSeconds(90);
 
     /// <summary>
     /// Starts the app afresh as the phone's launcher does (the activities of an earlier start
@@ -88,7 +90,7 @@ public static class DemoApp
         return dialog;
     }
 
-    /// <summary>Waits until the condition holds (the app's work runs on other threads); throws, naming what did not come, after 30 s.</summary>
+    /// <summary>Waits until the condition holds (the app's work runs on other threads); throws, naming what did not come, after 90 s.</summary>
     public static void Until(Func<bool> condition, string what)
     {
         var until = DateTime.UtcNow + Timeout;
