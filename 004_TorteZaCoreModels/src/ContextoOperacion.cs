@@ -22,7 +22,8 @@ namespace TorteZa.Core.Models
         Prestamos,
         Seguros,
         Impuestos,
-        TarjetasExpandidas,
-        Consulta
+        Consulta,
+        // The card screen's operations: those of the cards' section.
+        TarjetasExpandidas = Tarjetas
     }
 }

@@ -48,7 +48,7 @@ namespace TorteZa.Core.Services.Jaltatix
             response.OperatoriaInternet = EnumOperatoriaInternetServiceResponse.Activado;
             response.ReferenciaPropuestaContractual = "Referencia propuesta contractual Demo";
             response.Situacion = "Activa Demo";
-            response.SituacionSimplificada = "Activa Demo";
+            response.SituacionSimplificada = "Activa";
         }
 
         /// <summary>
