@@ -1,5 +1,7 @@
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
+using TorteZa.Droid;
+using TorteZa.Droid.Views;
 
 namespace TorteZa.Tests;
 
@@ -68,5 +70,29 @@ public class ScreensCrHoTests
         DemoApp.StartDemo();
         DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionDispositivosListado", TipoAccion.InternalPage, "app:GestionDispositivosListadoViewModel");
         Loaded(DemoApp.Screen<GestionDispositivosListadoViewModel>());
+    }
+
+    // The operate menu's featured operations editor lists the featured ones, a reorderable row
+    // each; an operation of another section added, a featured row's remove icon takes that one
+    // out, and saving goes on to review the change.
+    [Fact]
+    public void ChangesTheFeaturedOperations()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        _ = DemoApp.Screen<OperativasViewModel>().EditarOperacionesDestacadasCommand.ExecuteAsync();
+        var editor = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
+        var destacadas = editor.GroupedItems[0];
+        var primera = destacadas[0];
+        _ = editor.AñadirEliminarEnlaceCommand.ExecuteAsync(editor.GroupedItems[1].First(e => !e.Destacado));
+        TorteZa.Droid.Views.NonScrollableRadListView filas = null;
+        DemoApp.Until(() => (filas = DemoApp.Fragments.OfType<EditarOperacionesDestacadasView>().Last().View
+            .FindViewById<TorteZa.Droid.Views.NonScrollableRadListView>(Resource.Id.rvSimpleOperativas))?.ChildCount == 3, "featured rows");
+
+        filas.GetChildAt(0).FindViewById<CustomImageView>(Resource.Id.ivEliminar).PerformClick();
+
+        DemoApp.Until(() => destacadas.Count == 2 && !destacadas.Contains(primera), "featured operation removed");
+        _ = editor.GuardarOperacionesDestacadasCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<EditarOperacionesDestacadasDetalleViewModel>());
     }
 }
