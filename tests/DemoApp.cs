@@ -1,8 +1,10 @@
 using Android.App;
 using AndroidX.Fragment.App;
+using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
+using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
@@ -33,6 +35,9 @@ public static class DemoApp
     public static HomePublicV2ViewModel Start()
     {
         ActivityThread.Current?.FinishAffinity();
+        // The earlier start's session goes with its process: its idle timer fires into no later start.
+        if (Mvx.IoCProvider.CanResolve(typeof(ISessionService)))
+            Mvx.IoCProvider.Resolve<ISessionService>().StopTimerInactividadUsuario();
         MvxSingleton.ClearAllSingletons();
         Environment.SetEnvironmentVariable("TORTEZA_APP_DIR", Directory.CreateTempSubdirectory("torteza").FullName);
         var app = Application.Start<MainApplication>("torteza.droid");
