@@ -48,6 +48,54 @@ public class JobsSegurosTests
         Assert.Equal(TipoSeguro.SALUD, detalle.SeguroSeleccionado.TipoSeguro);
     }
 
+    // Simulate / take out insurance from all operations offers the six insurances; the dental one
+    // is quoted for the user as insured (with a payment frequency picked, not the hint) and taken
+    // out: the legal information accepted, the card's address and the charge account given, to the
+    // contract's detail, whose pre-contract document opens. The job stops there: the information
+    // and the conditions still to be read are PDFs on the insurer's web site, which can't be
+    // fetched here, so signing stays off.
+    [Fact]
+    public void QuotesAndTakesOutDentalInsurance()
+    {
+        var (operativas, contratar) = Operation("Simular / contratar seguro");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(contratar);
+        var seguros = Loaded(DemoApp.Screen<ContratacionesSegurosViewModel>());
+        Assert.Equal(new[] { typeof(SimulacionAutoWelcomeViewModel), typeof(SimulacionHogarWelcomeViewModel), typeof(SimulacionDentalWelcomeViewModel),
+            typeof(SimulacionDecesosWelcomeViewModel), typeof(SimulacionSaludWelcomeViewModel), typeof(ContratacionSegurosVidaAppWelcomeViewModel) },
+            seguros.SegurosDisponibles.Select(s => s.TargetViewModel));
+        _ = seguros.SeleccionarSeguroCommand.ExecuteAsync(seguros.SegurosDisponibles.ElementAt(2));
+        _ = Loaded(DemoApp.Screen<SimulacionDentalWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        var asegurados = Loaded(DemoApp.Screen<SimulacionDentalAseguradosViewModel>());
+        asegurados.SeleccionarIncluirteComoAseguradoCommand.Execute(true);
+        _ = asegurados.ContinuarCommand.ExecuteAsync();
+        var pago = Loaded(DemoApp.Screen<SimulacionDentalFormaPagoViewModel>());
+        Assert.False(pago.SeleccionarFormaPagoCommand.CanExecute(pago.FormasPago.First()));
+        pago.SeleccionarFormaPagoCommand.Execute(pago.FormasPago.Last());
+        pago.FechaEfecto = DateTime.Today.AddDays(1);
+        _ = pago.ContinuarCommand.ExecuteAsync();
+        var proteccion = Loaded(DemoApp.Screen<SimulacionDentalProteccionDatosViewModel>());
+        proteccion.AceptarCommand.ExecuteAsync().Wait();
+        _ = proteccion.ContinuarCommand.ExecuteAsync();
+        var presupuesto = Loaded(DemoApp.Screen<SimulacionDentalPresupuestoViewModel>());
+        Assert.NotNull(presupuesto.PrimerRecibo);
+
+        _ = presupuesto.ContratarCommand.ExecuteAsync();
+        var informacion = Loaded(DemoApp.Screen<ContratacionDentalInformacionRelevanteViewModel>());
+        informacion.AceptarCondicionesLegalesCommand.ExecuteAsync().Wait();
+        _ = informacion.ContinuarCommand.ExecuteAsync();
+        var contratacion = Loaded(DemoApp.Screen<ContratacionDentalViewModel>());
+        contratacion.NumeroPiso = "1";
+        contratacion.SiguienteDireccionEntregaTarjetaCommand.ExecuteAsync().Wait();
+        contratacion.SeleccionarCuentaCommand.ExecuteAsync(contratacion.Cuentas[0]).Wait();
+        _ = contratacion.ContinuarCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<ContratacionDentalDetalleViewModel>());
+        detalle.LeerDocumentoPreContractualCommand.ExecuteAsync().Wait();
+
+        Assert.True(detalle.PrecontractualLeido);
+        Loaded(DemoApp.Screen<EmbedPdfWebViewModel>());
+        Assert.False(detalle.FirmarCommand.CanExecute());
+    }
+
     // The medical directory from all operations: medical staff and centres searched by speciality
     // and postal code (four digits can't be searched), the centres on the map listed and one
     // picked, its detail. The garages' search by windscreen workshop opens the locate-me map,
