@@ -85,4 +85,40 @@ public class JobsPerfilTests
 
         Assert.NotEmpty(Loaded(DemoApp.Screen<RegistroActividadViewModel>()).Accesos);
     }
+
+    // The home's mailbox card opens the mailbox, whose entries open the letters (listed by month),
+    // the documents to sign and those signed. A document to sign can't be signed before it is read
+    // and accepted; then the signing key signs it and it is confirmed.
+    [Fact]
+    public void SignsAPendingDocumentFromTheMailbox()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarABuzonCommand.ExecuteAsync();
+        var buzon = Loaded(DemoApp.Screen<BuzonIntroViewModel>());
+        BuzonIntroItemViewModel Entrada<T>() => buzon.Grupos.SelectMany(g => g).Single(e => e.ViewModelType == typeof(T));
+        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<CorrespondenciaViewModel>());
+        Assert.NotEmpty(Loaded(DemoApp.Screen<CorrespondenciaViewModel>()).Correspondencia.SelectMany(g => g));
+        DemoApp.Top.OnBackPressed();
+        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<BuzonDocumentosFirmadosViewModel>());
+        var firmados = Loaded(DemoApp.Screen<BuzonDocumentosFirmadosViewModel>());
+        _ = firmados.VerDetalleCommand.ExecuteAsync(firmados.DocumentosFirmados[0][0]);
+        Loaded(DemoApp.Screen<BuzonDocumentosFirmadosDetalleViewModel>());
+        DemoApp.Top.OnBackPressed();
+        DemoApp.Top.OnBackPressed();
+
+        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<BuzonAsuntosPendientesViewModel>());
+        var pendientes = Loaded(DemoApp.Screen<BuzonAsuntosPendientesViewModel>());
+        _ = pendientes.SeleccionarAsuntoPendienteCommand.ExecuteAsync(pendientes.CorrespondenciaPendiente[0][0]);
+        var detalle = Loaded(DemoApp.Screen<BuzonAsuntosPendientesDetalleViewModel>());
+        Assert.False(detalle.SeleccionarNotasAceptadasCommand.CanExecute());
+        detalle.VerDocumentoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        detalle.SeleccionarNotasAceptadasCommand.Execute();
+        _ = detalle.FirmarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<BuzonAsuntosPendientesFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<BuzonAsuntosPendientesConfirmacionViewModel>();
+    }
 }

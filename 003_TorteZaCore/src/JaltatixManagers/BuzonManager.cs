@@ -12,7 +12,7 @@ namespace TorteZa.Core.JaltatixManagers
     /// documents to sign and unread messages from the manager. They are loaded with the inbox's
     /// intro and cleared when the session ends.
     /// </summary>
-    public class BuzonManager : IBuzonManager
+    public class BuzonManager : BaseLocalizableManager, IBuzonManager
     {
         public bool ContadoresInicializados { get; set; }
         public int TotalNuevos { get; set; }
@@ -24,8 +24,8 @@ namespace TorteZa.Core.JaltatixManagers
         public int TotalInbox => TotalNuevos + TotalAsuntospendientes + MensajesSinLeerGestor;
 
         /// <summary>
-        /// Loads the counters from the bank; the intro lists no entries of its own, so no groups
-        /// come back.
+        /// Loads the counters from the bank and gives the intro's entries: the letters, the
+        /// documents to sign and those signed.
         /// </summary>
         public async Task<IEnumerable<ItemGroup<BuzonIntroItemViewModel>>> LoadBuzonIntro()
         {
@@ -33,8 +33,17 @@ namespace TorteZa.Core.JaltatixManagers
             TotalNuevos = contadores.TotalNoLeidos;
             TotalDestacados = contadores.DestacadosNoLeidos;
             TotalAsuntospendientes = contadores.DocumentosAFirmar;
-            return Enumerable.Empty<ItemGroup<BuzonIntroItemViewModel>>();
+            var entradas = new List<BuzonIntroItemViewModel>
+            {
+                Entrada("Correspondencia", typeof(CorrespondenciaViewModel)),
+                Entrada("AsuntosPendientes", typeof(BuzonAsuntosPendientesViewModel)),
+                Entrada("DocumentosFirmados", typeof(BuzonDocumentosFirmadosViewModel))
+            };
+            return new[] { new ItemGroup<BuzonIntroItemViewModel>(0, GetLocalizedText(typeof(BuzonIntroViewModel), "Documentos"), entradas) };
         }
+
+        private BuzonIntroItemViewModel Entrada(string clave, Type viewModelType) =>
+            new BuzonIntroItemViewModel { Title = GetLocalizedText(typeof(BuzonIntroViewModel), clave), ViewModelType = viewModelType };
 
         public void DisposeBuzon()
         {
