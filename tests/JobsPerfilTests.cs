@@ -1,5 +1,9 @@
 using MvvmCross;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using MvvmCross.Navigation;
 using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Models;
+using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.ViewModels;
 
 namespace TorteZa.Tests;
@@ -120,5 +124,137 @@ public class JobsPerfilTests
         _ = firma.FirmarCommand.ExecuteAsync();
 
         DemoApp.Screen<BuzonAsuntosPendientesConfirmacionViewModel>();
+    }
+
+    static PerfilUsuarioViewModel OpenFromTheProfile(string enlace)
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAPerfilUsuarioCommand.ExecuteAsync();
+        var perfil = Loaded(DemoApp.Screen<PerfilUsuarioViewModel>());
+        perfil.EnlaceSeleccionSelectedCommand.Execute(perfil.GroupedItems.SelectMany(g => g).Single(e => e.Accion.Valor == enlace));
+        return perfil;
+    }
+
+    // The profile's "change signing key" link: the current key and the new one twice (a current
+    // key under five digits can't go on), then the SMS code signs it and the change is confirmed.
+    [Fact]
+    public void ChangesTheSigningKeyFromTheProfile()
+    {
+        OpenFromTheProfile("app:CambiarClaveFirma");
+        var clave = Loaded(DemoApp.Screen<CambiarClaveFirmaViewModel>());
+        clave.ClaveActualText = "1234";
+        clave.NuevaClaveText = clave.RepetirClaveText = "48291";
+        Assert.False(clave.AceptarCommand.CanExecute());
+        clave.ClaveActualText = "12345";
+        _ = clave.AceptarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<CambiarClaveFirmaFirmaViewModel>());
+        firma.ClaveSMS = "123456";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<CambiarClaveFirmaConfirmacionViewModel>();
+    }
+
+    // The profile's "forgotten signing key" link: a new key typed twice, then the SMS code
+    // validates it and the new key is confirmed.
+    [Fact]
+    public void ReplacesAForgottenSigningKeyFromTheProfile()
+    {
+        OpenFromTheProfile("app:OlvidaClaveFirma");
+        var olvido = Loaded(DemoApp.Screen<OlvidaClaveFirmaViewModel>());
+        olvido.NuevaClaveFirma1 = olvido.NuevaClaveFirma2 = "48291";
+        olvido.SolicitarCommand.Execute();
+        var validacion = Loaded(DemoApp.Screen<OlvidaClaveFirmaValidacionViewModel>());
+        validacion.ClaveSms = "123456";
+        validacion.ConfirmarCommand.Execute();
+
+        DemoApp.Screen<OlvidaClaveFirmaConfirmacionViewModel>();
+    }
+
+    // The profile's limits and channels: nothing changed can't be saved; a new daily transfer
+    // limit is signed with the signing key and confirmed.
+    [Fact]
+    public void ChangesTheTransferLimitFromTheProfile()
+    {
+        OpenFromTheProfile("app:ConfiguracionGeneralLimitesYCanales");
+        var limites = Loaded(DemoApp.Screen<ConfiguracionGeneralLimitesYCanalesViewModel>());
+        var perfilado = Mvx.IoCProvider.Resolve<IPerfiladoManager>();
+        var antes = perfilado.GetLimites().Result.LimiteTransferencia;
+        Assert.False(limites.GuardarCommand.CanExecute());
+        limites.LimiteTransferenciasStr = "1500";
+        _ = limites.GuardarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<ConfiguracionGeneralLimitesYCanalesFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<ConfiguracionGeneralLimitesYCanalesConfirmacionViewModel>();
+        Assert.Equal(1500, perfilado.GetLimites().Result.LimiteTransferencia.Limite);
+        // The demo keeps its limits for the whole run: put back for the other tests.
+        perfilado.IniciarModificarLimites(new() { ModificarTransferencias = true, LimiteTransferencias = antes.Limite, SinLimitesTransferencias = antes.SinLimites }).Wait();
+    }
+
+    // The profile's contracts list the user's documents; among the other documents, one picked
+    // opens its detail, where it is read.
+    [Fact]
+    public void ReadsAContractDocumentFromTheProfile()
+    {
+        OpenFromTheProfile("app:ContratosUsuario");
+        var contratos = Loaded(DemoApp.Screen<ContratosUsuarioViewModel>());
+        Assert.NotNull(contratos.DocumentoTalvotixDirecto);
+        _ = contratos.NavegarOtrosDocumentosCommand.ExecuteAsync();
+        var otros = Loaded(DemoApp.Screen<ContratosUsuarioOtrosDocumentosViewModel>());
+        _ = otros.SeleccionarDocumentoCommand.ExecuteAsync(otros.Documentos[0][0]);
+        var detalle = Loaded(DemoApp.Screen<ContratosUsuarioOtrosDocumentosDetalleViewModel>());
+
+        detalle.VerDocumentoCommand.ExecuteAsync().Wait();
+
+        Assert.True(detalle.DocumentoLeido);
+    }
+
+    // The personal data screen lets no e-mail be added in the demo (the change needs the
+    // advertising consent that the demo's data-protection answers never give), so the new address
+    // opens as the screen's "add e-mail" opens it: an address already there can't go on; a new one
+    // is signed with the signing key, confirmed and listed.
+    [Fact]
+    public void AddsAnEmailAddress()
+    {
+        OpenFromTheProfile("app:MisDatos");
+        var misDatos = Loaded(DemoApp.Screen<MisDatosViewModel>());
+        Assert.False(misDatos.InsertarNuevoEmailCommand.CanExecute());
+        var args = new MisDatosNuevoEmailViewModelArgs { EmailsActuales = misDatos.Emails.Select(e => e.Email).ToList() };
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<MisDatosNuevoEmailViewModel, MisDatosNuevoEmailViewModelArgs, BoolViewModelResult>(args);
+        var nuevo = Loaded(DemoApp.Screen<MisDatosNuevoEmailViewModel>());
+        nuevo.Email = args.EmailsActuales[0].ToUpper();
+        nuevo.AceptarCommand.ExecuteAsync().Wait();
+        Assert.Equal(nuevo.GetLocalizedText("EmailRepetido"), nuevo.EmailError);
+        nuevo.Email = "nuevo@example.com";
+        _ = nuevo.AceptarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<MisDatosNuevoEmailFirmarViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<ConfirmationViewModel>();
+        // The demo answers with the list it keeps for the whole run: the address goes again.
+        var emails = (List<DatosEmailDto>)Mvx.IoCProvider.Resolve<IUsuarioService>().GetEmailsContacto().Result.DatosEmails;
+        Assert.Equal(1, emails.RemoveAll(e => e.Email == "nuevo@example.com"));
+    }
+
+    // The demo's rules leave the TGSS consent's link out of the profile: opened by name, as the
+    // link does, the demo's TGSS consent shows authorised; the same answer can't be signed again,
+    // a refusal is signed with the signing key and confirmed.
+    [Fact]
+    public void RefusesTheTgssConsent()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("ConsentimientosTGSS", TipoAccion.InternalPage, "app:ConsentimientosTGSS");
+        var tgss = Loaded(DemoApp.Screen<ConsentimientosTGSSViewModel>());
+        Assert.True(tgss.AutorizacionSeleccionado);
+        Assert.False(tgss.FirmarCommand.CanExecute());
+        tgss.SeleccionarAutorizacionCommand.Execute(false);
+        _ = tgss.FirmarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<ConsentimientosTGSSFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Screen<ConsentimientosTGSSConfirmacionViewModel>();
     }
 }
