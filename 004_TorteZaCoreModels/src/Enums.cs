@@ -122,13 +122,20 @@ namespace TorteZa.Core.Models {
     {
         NINGUNO,
         DEBITO,
+        Debito = DEBITO,
+        debito = DEBITO,
         CREDITO,
+        Credito = CREDITO,
+        credito = CREDITO,
         PREPAGO,
+        PrePago = PREPAGO,
+        Prepago = PREPAGO,
         OTRAS,
         DebitoCredito,
         AHORRO,
         SORT,
         PROPIA,
+        Propia = PROPIA,
         DebitoVirtual,
         Obret
     }
@@ -144,6 +151,7 @@ namespace TorteZa.Core.Models {
         NINGUNO,
         PARTICULAR,
         EMPRESA,
+        Empresas = EMPRESA,
         UsuarioNoVerificado
     }
 
@@ -289,7 +297,9 @@ namespace TorteZa.Core.Models {
         Diaria = Diario,
         Semanal = 2,
         Mensual = 3,
+        MENSUAL = Mensual,
         Anual = 4,
+        ANUAL = Anual,
         Quincenal,
         Trimestral,
         Global,

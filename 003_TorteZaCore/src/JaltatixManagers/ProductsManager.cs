@@ -109,12 +109,12 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:traspasostarjetasdesdecuenta"
-                        && tarjeta.Tipo == TipoTarjeta.DEBITO)
+                        && tarjeta.Tipo == TipoTarjeta.debito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:traspasostarjetasdesdetarjeta"
-                    && tarjeta.Tipo == TipoTarjeta.DEBITO)
+                    && tarjeta.Tipo == TipoTarjeta.debito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
@@ -137,7 +137,7 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:aplazarcompratarjeta"
-                    && tarjeta.Tipo != TipoTarjeta.CREDITO)
+                    && tarjeta.Tipo != TipoTarjeta.credito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
@@ -166,22 +166,22 @@ namespace TorteZa.Core.JaltatixManagers
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurarapplepay"
-                        && tarjeta.Tipo != TipoTarjeta.CREDITO
-                        && tarjeta.Tipo != TipoTarjeta.DEBITO
+                        && tarjeta.Tipo != TipoTarjeta.credito
+                        && tarjeta.Tipo != TipoTarjeta.debito
                         && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurarsamsungpay"
-                        && tarjeta.Tipo != TipoTarjeta.CREDITO 
-                        && tarjeta.Tipo != TipoTarjeta.DEBITO 
+                        && tarjeta.Tipo != TipoTarjeta.credito 
+                        && tarjeta.Tipo != TipoTarjeta.debito 
                         && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
                     }
                     if (operacion.Accion.Valor.ToLower() == "app:configurargooglepay"
-                        && tarjeta.Tipo != TipoTarjeta.CREDITO
-                        && tarjeta.Tipo != TipoTarjeta.DEBITO
+                        && tarjeta.Tipo != TipoTarjeta.credito
+                        && tarjeta.Tipo != TipoTarjeta.debito
                         && tarjeta.Tipo != TipoTarjeta.DebitoCredito)
                     {
                         operacionesTarjeta.Remove(operacion);
@@ -198,7 +198,7 @@ namespace TorteZa.Core.JaltatixManagers
             }
             else
             {
-                if (tarjeta.Tipo != TipoTarjeta.DEBITO)
+                if (tarjeta.Tipo != TipoTarjeta.debito)
                 {
                     operacionesTarjeta.Add(new Enlace(0, "Traspaso a tarjeta", string.Empty, "icon_transfer_a_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeCuenta", "app:traspasostarjetasdesdecuenta")));
                     operacionesTarjeta.Add(new Enlace(1, "Traspaso desde tarjeta", string.Empty, "icon_transfer_desde_tarjeta_inverse", new Accion(TipoAccion.InternalPage, "TraspasosTarjetasDesdeTarjeta", "app:traspasostarjetasdesdetarjeta")));

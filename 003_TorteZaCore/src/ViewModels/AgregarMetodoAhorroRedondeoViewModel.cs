@@ -113,7 +113,7 @@ namespace TorteZa.Core.ViewModels
                     .Where(t => !t.Oculto &&
                         t.EsOperable &&
                         t.InformacionGeneral.Activa &&
-                        (t.Tipo == TipoTarjeta.CREDITO || t.Tipo == TipoTarjeta.DEBITO))
+                        (t.Tipo == TipoTarjeta.Credito || t.Tipo == TipoTarjeta.Debito))
                     .Select(t => new TarjetasItemViewModel(t))
                     .ToList();
 

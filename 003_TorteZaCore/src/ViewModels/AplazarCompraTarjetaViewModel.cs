@@ -65,7 +65,7 @@ namespace TorteZa.Core.ViewModels
             var tarjetas = await _tarjetasManager.GetMisTarjetas(true);
             if (tarjetas != null && tarjetas.Any())
             {
-                var tarjetaItems = await _tarjetasManager.MappingTarjetas(tarjetas.Where(x => x.Tipo == TipoTarjeta.CREDITO).ToList());
+                var tarjetaItems = await _tarjetasManager.MappingTarjetas(tarjetas.Where(x => x.Tipo == TipoTarjeta.Credito).ToList());
                 if (tarjetaItems != null && tarjetaItems.Any())
                 {
                     Tarjetas = tarjetaItems;

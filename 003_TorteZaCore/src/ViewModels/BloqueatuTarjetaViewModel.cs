@@ -212,7 +212,7 @@ namespace TorteZa.Core.ViewModels
 
 			// Exactly one of IsCredito, IsPrepago or IsOther ends up true. Only credit and prepaid
 			// cards get labels; any other type leaves DisponibleStr and LimiteStr null.
-			if (tarjeta.Tipo == TipoTarjeta.CREDITO)
+			if (tarjeta.Tipo == TipoTarjeta.Credito)
 			{
 				IsCredito = true;
 				// The labels change with the type, but the amounts bound beside them are always
@@ -220,7 +220,7 @@ namespace TorteZa.Core.ViewModels
 				DisponibleStr = "Gastado: ";
 				LimiteStr = "Límite: ";
 			}
-			else if (tarjeta.Tipo == TipoTarjeta.PREPAGO)
+			else if (tarjeta.Tipo == TipoTarjeta.Prepago)
 			{
 				IsPrepago = true;
 				DisponibleStr = "Saldo disponible: ";

@@ -132,7 +132,7 @@ namespace TorteZa.Core.ViewModels
             var listadotarjetasResponse = await _tarjetasManager.GetMisTarjetas(true);
             if (listadotarjetasResponse != null && listadotarjetasResponse.Any())
             {
-                var listadoTarjetasResponseCreditoDebito = listadotarjetasResponse?.Where(t => t.Tipo == TipoTarjeta.CREDITO).ToList();
+                var listadoTarjetasResponseCreditoDebito = listadotarjetasResponse?.Where(t => t.Tipo == TipoTarjeta.Credito).ToList();
                 var listadoTarjetas = await _tarjetasManager.MappingTarjetas(listadoTarjetasResponseCreditoDebito);
                 var tarjetasPermiteCambioModalidad = listadoTarjetas?.Where(t => t.InformacionGeneral.PermiteCambioModalidad);
                 if (tarjetasPermiteCambioModalidad != null && tarjetasPermiteCambioModalidad.Any())

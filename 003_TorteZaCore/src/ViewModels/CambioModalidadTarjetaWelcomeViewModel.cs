@@ -107,7 +107,7 @@ namespace TorteZa.Core.ViewModels
                     var tarjetas = await Mvx.IoCProvider.Resolve<ITarjetaManager>()
                                                        .GetMisTarjetas(false);
 
-                    if (tarjetas != null && tarjetas.Any(t => t.Tipo == TipoTarjeta.CREDITO))
+                    if (tarjetas != null && tarjetas.Any(t => t.Tipo == TipoTarjeta.Credito))
                     {
                         var args = new CambioModalidadTarjetaViewModelArgs
                         {

@@ -50,11 +50,11 @@ namespace TorteZa.Core.ViewModels
                 await _delegado.LoadConfiguracionCuentas();
                 await _delegado.LoadConfiguracionTarjetas();
 
-                if (this.PeriodicidadSeleccionada == TipoPeriodicidad.Anual)
+                if (this.PeriodicidadSeleccionada == TipoPeriodicidad.ANUAL)
                 {
                     PeriodicidadAnualSeleccionado = true;
                 }
-                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.Mensual)
+                else if (this.PeriodicidadSeleccionada == TipoPeriodicidad.MENSUAL)
                 {
                     PeriodicidadMensualSeleccionado = true;
 
@@ -240,7 +240,7 @@ namespace TorteZa.Core.ViewModels
                 PeriodicidadRangoFechasSeleccionado = false;
                 FechaDesde = null;
                 FechaHasta = null;
-                PeriodicidadSeleccionada = TipoPeriodicidad.Mensual;
+                PeriodicidadSeleccionada = TipoPeriodicidad.MENSUAL;
             }
         }
         #endregion
@@ -272,7 +272,7 @@ namespace TorteZa.Core.ViewModels
                 PeriodicidadRangoFechasSeleccionado = false;
                 FechaDesde = null;
                 FechaHasta = null;
-                PeriodicidadSeleccionada = TipoPeriodicidad.Anual;
+                PeriodicidadSeleccionada = TipoPeriodicidad.ANUAL;
             }
         }
         #endregion

@@ -42,7 +42,7 @@ namespace TorteZa.Core.ViewModels
                 ContadorComprasDiarias = 2;
                 // Only credit cards show the monthly credit limit, and that row also shifts the
                 // other two counters up by one.
-                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.CREDITO;
+                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.Credito;
 
                 // Both the card type and a present credit limit are required; a credit card with
                 // no limit data keeps counters 2 and 3.

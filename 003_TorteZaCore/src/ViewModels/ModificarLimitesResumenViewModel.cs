@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                 Tarjeta = InputParameter?.TarjetaSeleccionada?.Nombre  + "\n" + StringToShortOfuscadoTarjetaConverter.OfuscarNumero(InputParameter?.TarjetaSeleccionada?.Numero);
                 // The monthly credit limit is shown only for credit cards, even if the data is
                 // present.
-                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.CREDITO;
+                MostrarLimiteCredito = InputParameter?.TarjetaSeleccionada?.Tipo == TipoTarjeta.Credito;
 
                 if (InputParameter?.LimiteMensualCredito != null && MostrarLimiteCredito)
                 {

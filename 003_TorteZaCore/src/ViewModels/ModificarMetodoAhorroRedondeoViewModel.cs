@@ -84,7 +84,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Only active cards of type debit or credit take part. Other card types and
                 // inactive cards are never listed.
-                var tarjetas = response.Where(t => t.InformacionGeneral.Activa && (t.Tipo == TipoTarjeta.DEBITO || t.Tipo == TipoTarjeta.CREDITO)).Select(t => new TarjetasItemViewModel(t)).ToList();
+                var tarjetas = response.Where(t => t.InformacionGeneral.Activa && (t.Tipo == TipoTarjeta.Debito || t.Tipo == TipoTarjeta.Credito)).Select(t => new TarjetasItemViewModel(t)).ToList();
 
                 if (tarjetas != null && tarjetas.Any())
                 {

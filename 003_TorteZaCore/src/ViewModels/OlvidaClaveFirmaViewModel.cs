@@ -83,7 +83,7 @@ namespace TorteZa.Core.ViewModels
             // Empresas customers get the second configured number and everyone else the first. The
             // first four characters of the trimmed description are dropped before it is appended
             // to the message.
-            string telefonoContacto = tipoUsuario == Models.TipoUsuario.EMPRESA ? telefonos[0].Elementos[1].Descripcion.Trim().Substring(4) : telefonos[0].Elementos[0].Descripcion.Trim().Substring(4);
+            string telefonoContacto = tipoUsuario == Models.TipoUsuario.Empresas ? telefonos[0].Elementos[1].Descripcion.Trim().Substring(4) : telefonos[0].Elementos[0].Descripcion.Trim().Substring(4);
             string mensajeError = !tieneTelefono ? GetLocalizedText("ErrorSinTelefono") + telefonoContacto : GetLocalizedText("ErrorClaveBloqueada") + telefonoContacto;
             await _navigationService.ShowAlertDialogAsync(mensajeError, GetLocalizedSharedText("Error"));
         }

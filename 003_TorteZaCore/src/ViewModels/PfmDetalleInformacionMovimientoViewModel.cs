@@ -251,7 +251,7 @@ namespace TorteZa.Core.ViewModels
                     // Credit cards show their limit as the available amount instead of a balance.
                     Saldo = new AmountViewModel { Amount = tarjeta.Limite, Currency = tarjeta.Moneda };
                     break;
-                case TipoTarjeta.PREPAGO:
+                case TipoTarjeta.Prepago:
                     TextSaldo = GetLocalizedText("Saldodisponible");
                     Saldo = new AmountViewModel { Amount = tarjeta.Saldo, Currency = tarjeta.Moneda };
                     break;

@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
             // remaining balance. Any other type leaves Saldo and TextSaldo unset.
             switch (InputParameter?.Tarjeta?.TipoTarjeta)
             {
-                case TipoTarjeta.CREDITO:
+                case TipoTarjeta.Credito:
                     TextSaldo = GetLocalizedText("Limitedisponible");
                     Saldo = new AmountViewModel()
                     {
@@ -125,8 +125,8 @@ namespace TorteZa.Core.ViewModels
                         Currency = InputParameter?.Tarjeta?.Moneda
                     };
                     break;
-                case TipoTarjeta.PREPAGO:
-                case TipoTarjeta.DEBITO:
+                case TipoTarjeta.Prepago:
+                case TipoTarjeta.Debito:
                 case TipoTarjeta.DebitoVirtual:
                     TextSaldo = GetLocalizedText("SaldoRestante");
                     Saldo = new AmountViewModel()

@@ -141,7 +141,7 @@ namespace TorteZa.Core.ViewModels
         /// This is derived from the backing field. The TipoTarjetaSelected setter raises its
         /// change.
         /// </summary>
-        public bool IsTarjetaSelectedCredito => _TipoTarjetaSelected == TipoTarjeta.CREDITO;
+        public bool IsTarjetaSelectedCredito => _TipoTarjetaSelected == TipoTarjeta.Credito;
 
 
         // comandos
@@ -613,7 +613,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Only credit cards have an amount due. For any other type, the info line is
                 // hidden and no call is made.
-                if (pro?.Tipo != TipoTarjeta.CREDITO)
+                if (pro?.Tipo != TipoTarjeta.Credito)
                 {
                     InfoVisible = false;
                     return; //Debito No da info en la llamada
@@ -896,13 +896,13 @@ namespace TorteZa.Core.ViewModels
         private TipoTarjeta GetTipoTarjeta(TarjetaManagerModel tarjetaManagerModel)
         {
             if (tarjetaManagerModel.IsCreditCard)
-                return TipoTarjeta.CREDITO;
+                return TipoTarjeta.Credito;
 
             if (tarjetaManagerModel.IsDebitCard)
-                return TipoTarjeta.DEBITO;
+                return TipoTarjeta.Debito;
 
             if (tarjetaManagerModel.IsPrepaidCard)
-                return TipoTarjeta.PREPAGO;
+                return TipoTarjeta.PrePago;
 
             return TipoTarjeta.NINGUNO;
         }

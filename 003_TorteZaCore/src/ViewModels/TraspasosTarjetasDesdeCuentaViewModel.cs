@@ -474,7 +474,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         Numero = NumeroOtraTarjeta,
                         Nombre = GetLocalizedText("OtraTarjeta"),
-                        Tipo = TipoTarjeta.PREPAGO,
+                        Tipo = TipoTarjeta.Prepago,
                         EsPrepagoPropia = false
                     };
                     TarjetaSeleccionada = tarjeta;
@@ -488,7 +488,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         Numero = TarjetaAgendaSeleccionada.NumeroTarjeta,
                         Nombre = TarjetaAgendaSeleccionada.Nombre,
-                        Tipo = TipoTarjeta.PREPAGO,
+                        Tipo = TipoTarjeta.Prepago,
                         EsPrepagoPropia = false
                     };
                     TarjetaSeleccionada = tarjeta;
@@ -1067,7 +1067,7 @@ namespace TorteZa.Core.ViewModels
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
 
                 Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.SimularOperacionCuentaToTarjetaCreditoResponse? simulacion = null;
-                if (TarjetaSeleccionada.Tipo == TipoTarjeta.CREDITO)
+                if (TarjetaSeleccionada.Tipo == TipoTarjeta.Credito)
                 {
                     var request = new Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.Traspasos.SimularOperacionCuentaToTarjetaCreditoRequest()
                     {

@@ -110,7 +110,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             // again in InicializarOperacion, OnFinalizarFirmarOk and OnCancelRequested, and all
             // four copies must stay in step. The final else catches every pair not matched above,
             // not only prepaid to credit card.
-            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -126,7 +126,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 // factor and token come from the exception.
                 await Firma.OnFinalizarFirmarError(() => _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToCuenta(request), Title);
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -139,7 +139,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 };
                 await Firma.OnFinalizarFirmarError(() => _tarjetasTraspasosManager.FinalizarTraspasoTarjetaCreditoToTarjetaPrepago(request), Title);
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -194,7 +194,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
     {
         var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
         var operacion = new OperacionFirmaIniciar();
-        if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+        if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaCreditoToCuenta(
                 new IniciarOperacionTarjetaCreditoToCuentaRequest
@@ -209,7 +209,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             // then uses it to cancel any operation the backend did start.
             idOperacion = response.IdOperacion;
         }
-        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
+        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaCreditoToTarjetaPrepago(
                 new IniciarOperacionTarjetaCreditoToTarjetaPrepagoRequest
@@ -226,7 +226,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             operacion.UrlFirma = response.UrlFirma;
             idOperacion = response.IdOperacion;
         }
-        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+        else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
         {
             var response = await _tarjetasTraspasosManager.IniciarTraspasoTarjetaPrepagoToCuenta(
                 new IniciarOperacionTraspasoTarjetaPrepagoToCuentaRequest
@@ -293,7 +293,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
             string textoMensaje = "";
             string tituloMensaje = "";
 
-            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+            if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -309,7 +309,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -325,7 +325,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 textoMensaje = valido ? "" : response?.Mensaje;
                 tituloMensaje = valido ? "" : response?.Titulo;
             }
-            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+            else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
             {
                 var _tarjetasTraspasosManager = Mvx.IoCProvider.Resolve<ITarjetasTraspasosManager>();
                 var request = new FinalizarOperacionRequest
@@ -374,7 +374,7 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                 };
                 // The commission is carried to confirmation only for credit card to account
                 // transfers that came with an operation id.
-                if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO)
+                if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito)
                 {
                     if (InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
@@ -575,15 +575,15 @@ public class TraspasosTarjetasDesdeTarjetaFirmaViewModel : BaseReturnableWizardV
                     // Cancellation calls the service directly with the manual-cancel error code
                     // and no token or second factor.
                     var _tarjetasTraspasosService = Mvx.IoCProvider.Resolve<ITarjetasTraspasosService>();
-                    if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+                    if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaCreditoToCuenta(request);
                     }
-                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.CREDITO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
+                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Credito && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.TARJETA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaCreditoToTarjetaPrepago(request);
                     }
-                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.PREPAGO && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
+                    else if (InputParameter?.ProductoOrigen.Tipo == TipoTarjeta.Prepago && InputParameter?.ProductoDestino?.TipoProducto == TipoProducto.CUENTA)
                     {
                         await _tarjetasTraspasosService.FinalizarTraspasoTarjetaPrepagoToCuenta(request);
                     }

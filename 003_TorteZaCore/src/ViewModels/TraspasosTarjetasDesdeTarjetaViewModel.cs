@@ -358,7 +358,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Only a credit-card source may send to other people's saved cards. The "no cards"
                 // message is shown only when that option is hidden and no own card qualifies.
-                OtrasTarjetasVisible = TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.CREDITO;
+                OtrasTarjetasVisible = TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.Credito;
                 // A null message hides the empty-state text.
                 NoDataTarjetasStr = !OtrasTarjetasVisible && (TarjetasDestino == null || !TarjetasDestino.Any()) ? "No tiene tarjetas disponibles" : null;
 
@@ -1162,7 +1162,7 @@ namespace TorteZa.Core.ViewModels
                 // Fees are simulated only for a credit card going to an own account. Every other
                 // source and destination pair continues with no simulation, so IdOperacion and
                 // Comision stay null.
-                if (TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.CREDITO && CuentaDestinoSeleccionada != null)
+                if (TarjetaOrigenSeleccionada.Tipo == TipoTarjeta.Credito && CuentaDestinoSeleccionada != null)
                 {
                     var simulacionBody = new SimularOperacionTarjetaCreditoToCuentaRequest()
                     {

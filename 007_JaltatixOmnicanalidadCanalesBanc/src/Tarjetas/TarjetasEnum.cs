@@ -223,16 +223,19 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas
     /// Débito
     /// </summary>
     [Description("D")] DEBITO = 1,
+    Debito = DEBITO,
 
     /// <summary>
     /// Crédito
     /// </summary>
     [Description("C")] CREDITO = 2,
+    Credito = CREDITO,
 
     /// <summary>
     /// Prepago
     /// </summary>
     [Description("P")] PREPAGO = 3,
+    Prepago = PREPAGO,
 
     /// <summary>
     /// Otras

@@ -92,10 +92,10 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
         {
             return tipoTarjeta switch
             {
-                TipoTarjeta.CREDITO => Models.TipoTarjeta.CREDITO,
-                TipoTarjeta.DEBITO => Models.TipoTarjeta.DEBITO,
-                TipoTarjeta.PREPAGO => Models.TipoTarjeta.PREPAGO,
-                TipoTarjeta.PROPIA => Models.TipoTarjeta.PROPIA,
+                TipoTarjeta.CREDITO => Models.TipoTarjeta.Credito,
+                TipoTarjeta.DEBITO => Models.TipoTarjeta.Debito,
+                TipoTarjeta.PREPAGO => Models.TipoTarjeta.Prepago,
+                TipoTarjeta.PROPIA => Models.TipoTarjeta.Propia,
                 _ => Models.TipoTarjeta.NINGUNO,
             };
         }
@@ -226,7 +226,7 @@ namespace TorteZa.Core.JaltatixManagers.Tarjetas
             // EsPrepagoPropia.
             List<TarjetasItemViewModel>? tarjetasTemp = tarjetaManagerModels?.Where(t => t.EsOperable &&
                                                                                    t.InformacionGeneral.Activa &&
-                                                                                   (t.Tipo == Models.TipoTarjeta.CREDITO || t.Tipo == Models.TipoTarjeta.PREPAGO))
+                                                                                   (t.Tipo == Models.TipoTarjeta.Credito || t.Tipo == Models.TipoTarjeta.Prepago))
                                                                       .Select(t =>
                                                                         new TarjetasItemViewModel(t)).ToList();
             if (tarjetasTemp != null && tarjetasTemp.Any())
