@@ -1,0 +1,203 @@
+using Android.Webkit;
+using MvvmCross;
+using MvvmCross.Navigation;
+using TorteZa.Core;
+using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+using TorteZa.Core.ViewModels.Depositos;
+using TorteZa.Droid;
+using TorteZa.Droid.Views.Simuladores.WebViewHelpers;
+using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
+
+namespace TorteZa.Tests;
+
+/// <summary>
+/// The jobs of simulators, becoming a client, branches and help phones, tutorials, the Beltelin
+/// mode, featured operations and deposits, run from the start.
+/// </summary>
+public class JobsVariosTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    static void Menu(MenuItemEnum tipo)
+    {
+        var menu = DemoApp.Screen<MenuViewModel>();
+        DemoApp.Until(() => menu.MenuItems?.Any(i => i.Tipo == tipo) == true, tipo + " in the menu");
+        menu.MenuItemSelectedCommand.Execute(menu.MenuItems.First(i => i.Tipo == tipo));
+    }
+
+    // The menu's "do your numbers" lists the savings simulators; the pension plan's page is posted
+    // to the demo's process address, and the page's choice of a manager, for a user who holds
+    // plans, opens an extra contribution to that manager's plan.
+    [Fact]
+    public void APensionSimulationOpensAnExtraContribution()
+    {
+        DemoApp.StartDemo();
+        Menu(MenuItemEnum.HazTusNumetos);
+        var simuladores = Loaded(DemoApp.Screen<SimularTusNumerosViewModel>());
+        _ = simuladores.NavegarWebViewCommand.ExecuteAsync(simuladores.SimuladoresAhorro.Single(s => s.TipoSimulador == SimularTusNumerosItemViewModel.TipoSimuladorEnum.PlanPensiones));
+        var simulador = Loaded(DemoApp.Screen<SimuladorContratacionPlanPensionesViewModel>());
+        var web = DemoApp.Top.FindViewById<WebView>(Resource.Id.wv_embeded);
+        Assert.Equal(simulador.Url, web.Url);
+
+        ((SimuladoresWebMessageJSInterface)web.JavascriptInterfaces["BancaMovilInterface"]).receiveMessage("{\"simulador\":\"planes-pensiones\",\"aliasGestora\":\"PIP2\"}");
+
+        var aportacion = DemoApp.Screen<AportacionExtraordinariaPensionesViewModel>();
+        DemoApp.Until(() => aportacion.PlanPensionesSeleccionado != null, "the plan chosen");
+        Assert.Equal("0360000249", aportacion.PlanPensionesSeleccionado.CodigoPlan);
+    }
+
+    // A new client from the public home (with the demo's services on, which answer the onboarding;
+    // leaving the demo brings the bank's back): the pending process starts afresh, the offer's
+    // benefits are read, the client's data are signed with the SMS code, and the identity check,
+    // which the demo passes, leads to the "about me" step.
+    [Fact]
+    public void ANewClientSignsTheirDataAndPassesTheIdentityCheck()
+    {
+        var home = DemoApp.Start();
+        App.InitServiciosEntornoDemo();
+        _ = home.AccederNuevoClienteCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeContinuarProcesoViewModel>()).ContinuarProcesoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeNuevoClienteInicioViewModel>()).EmpezarCommand.ExecuteAsync();
+        var oferta = Loaded(DemoApp.Screen<OnBoardingWelcomeOfertaComercialViewModel>());
+        Assert.False(oferta.ContinuarCommand.CanExecute());
+        _ = oferta.VerInformacionVentajasCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<EmbedWebViewModel>());
+        DemoApp.Top.OnBackPressed();
+        DemoApp.Until(() => oferta.ContinuarCommand.CanExecute(), "the offer read");
+        oferta.ContinuarCommand.ExecuteAsync().Wait();
+        _ = oferta.ContinuarCommand.ExecuteAsync();
+        var requisitos = Loaded(DemoApp.Screen<OnBoardingTusDatosWelcomeViewModel>());
+        DemoApp.Answer();
+        _ = requisitos.ContinuarCommand.ExecuteAsync();
+        var datos = Loaded(DemoApp.Screen<OnBoardingTusDatosEntradaViewModel>());
+        datos.Nombre = "Macario";
+        datos.Telefono = "123412341";
+        datos.Email = "usuario@correo.es";
+        datos.NumeroDocumento = "23123412V";
+        datos.CondicionesAceptadas = true;
+        _ = datos.ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<OnBoardingTusDatosFirmaSmsViewModel>());
+        firma.ClaveSms = "123456";
+        _ = firma.AceptarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingTusDatosConfirmacionViewModel>()).ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingReconocimientoWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+
+        DemoApp.Screen<OnBoardingSobreMiWelcomeViewModel>();
+    }
+
+    // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,
+    // the branches map's list shows the demo branches, and a branch tapped opens its detail.
+    [Fact]
+    public void HelpPhonesDialAndTheBranchesListOpensABranch()
+    {
+        _ = DemoApp.Start().AccederAyudaCommand.ExecuteAsync();
+        var telefonos = Loaded(DemoApp.Screen<TelefonosViewModel>());
+        var telefono = telefonos.Telefonos.SelectMany(g => g).First(e => e.Accion.Tipo == TipoAccion.Phone);
+        telefonos.TelefonoSelectedCommand.Execute(telefono);
+        DemoApp.Until(() => File.Exists(Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log")), "the call");
+        Assert.Contains("PhoneDialer.Open\t" + telefono.Accion.Valor, File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log")));
+
+        DemoApp.StartDemo();
+        Menu(MenuItemEnum.OficinasCajeros);
+        var oficinas = DemoApp.Screen<OficinasViewModel>();
+        DemoApp.Until(() => oficinas.OfficeLocations?.Count > 0, "branches");
+        oficinas.GoToListadoOficinasCommand.Execute();
+        var listado = Loaded(DemoApp.Screen<ListadoOficinasViewModel>());
+        Assert.NotEmpty(listado.Oficinas);
+        listado.OficinaSelectedCommand.Execute(listado.Oficinas[0]);
+
+        Assert.Equal(listado.Oficinas[0].Id, DemoApp.Screen<OficinaDetailViewModel>().Oficina.Id);
+    }
+
+    // The profile's "so easy" link lists the tutorial videos, and one is added to the favourites;
+    // the what's-new tutorial, which the home offers outside the demo, pages the demo's news and
+    // closes.
+    [Fact]
+    public void AVideoIsAddedToTheFavouritesAndTheTutorialCloses()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        _ = home.NavegarAPerfilUsuarioCommand.ExecuteAsync();
+        var perfil = Loaded(DemoApp.Screen<PerfilUsuarioViewModel>());
+        perfil.EnlaceSeleccionSelectedCommand.Execute(perfil.GroupedItems.SelectMany(g => g).Single(e => e.Accion.Valor == "app:AsiDeFacil"));
+        var videos = Loaded(DemoApp.Screen<AsiDeFacilViewModel>());
+        _ = videos.SelecionarFavoritoCommand.ExecuteAsync(videos.ListadoVideos.First(v => !v.Favorito));
+        var agregar = Loaded(DemoApp.Screen<AsiDeFacilAgregarFavoritoViewModel>());
+        _ = agregar.AñadirVideoFavorito.ExecuteAsync();
+        Loaded(DemoApp.Screen<AsiDeFacilConfirmacionViewModel>());
+
+        // As the home's "learn more" does once its carousel of news is loaded (that command is off in the demo).
+        var novedades = Mvx.IoCProvider.Resolve<ICarruselNovedadeManager>().GetCarruselNovedades().Result;
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<TutorialViewModel, TutorialViewModelArgs>(
+            new TutorialViewModelArgs { Type = "HomeResumen", Tutorial = home.MappingTutorialSection(novedades), Version = novedades.Version });
+        var tutorial = Loaded(DemoApp.Screen<TutorialViewModel>());
+        Assert.Equal(novedades.Novedades.Count(), tutorial.TotalPages);
+        tutorial.CloseTutorialCommand.Execute();
+        DemoApp.Until(() => DemoApp.Top is TorteZa.Droid.Views.MainView, "the tutorial closed");
+    }
+
+    // The Beltelin home, opened as the public home does for a Beltelin user, shows the user's
+    // correspondence, and its help offers the trusted contact.
+    [Fact]
+    public void BeltelinShowsTheCorrespondenceAndTheHelp()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<BeltelinMainViewModel>();
+        var home = Loaded(DemoApp.Screen<BeltelinHomeResumenViewModel>());
+        _ = home.VerCorrespondenciaCommand.ExecuteAsync();
+        var correspondencia = Loaded(DemoApp.Screen<BeltelinBuzonCorrespondenciaViewModel>());
+        Assert.NotEmpty(correspondencia.Correspondencia.SelectMany(g => g));
+
+        _ = home.VerAyudaCommand.ExecuteAsync();
+        var ayuda = Loaded(DemoApp.Screen<BeltelinAyudaViewModel>());
+        _ = ayuda.EditarContactoPersonalCommand.ExecuteAsync();
+        DemoApp.Screen<BeltelinContactoConfianzaViewModel>();
+    }
+
+    // From all operations, an operation of another section is added to the featured ones; the
+    // review lists it and saving confirms it.
+    [Fact]
+    public void AnOperationIsAddedToTheFeaturedOnes()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.EditarOperacionesDestacadasCommand.ExecuteAsync();
+        var editar = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
+        var enlace = editar.GroupedItems[1].First(e => !e.Destacado);
+        editar.AñadirEliminarEnlaceCommand.ExecuteAsync(enlace).Wait();
+        _ = editar.GuardarOperacionesDestacadasCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<EditarOperacionesDestacadasDetalleViewModel>());
+        Assert.Equal(enlace.Titulo, Assert.Single(detalle.OperacionesAñadidas).Titulo);
+        _ = detalle.GuardarOperacionesDestacadasCommand.ExecuteAsync();
+
+        DemoApp.Screen<EditarOperacionesDestacadasConfirmacionViewModel>();
+    }
+
+    // A deposit opened from the products lists its deposits; cancelling it, past the reminder,
+    // opens the cancellation.
+    [Fact]
+    public void ADepositOpensItsCancellation()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        var productos = Loaded(DemoApp.Screen<MisProductosViewModel>());
+        var producto = productos.Productos.SelectMany(g => g).First(p => p.TipoProducto == "Ahorro_DEPOSITOS");
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(producto);
+        var depositos = Loaded(DemoApp.Screen<DepositosViewModel>());
+        Assert.Equal(producto.NumeroProducto, depositos.DepositosCarruselSeleccionado.Numero);
+        DemoApp.Until(() => depositos.ListadoDepositos?.Any() == true, "deposits listed");
+        depositos.OperartionItemClickedCommand.Execute(depositos.Operations.Single(o => o.Titulo == "Cancelacion total"));
+        DemoApp.Until(() => DemoApp.Dialog is AlertDialog, "the reminder");
+        DemoApp.Answer(AlertDialog.ButtonNegative);
+
+        DemoApp.Screen<DepositosCancelacionViewModel>();
+    }
+}
