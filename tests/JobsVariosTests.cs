@@ -54,10 +54,11 @@ public class JobsVariosTests
 
     // A new client from the public home (with the demo's services on, which answer the onboarding;
     // leaving the demo brings the bank's back): the pending process starts afresh, the offer's
-    // benefits are read, the client's data are signed with the SMS code, and the identity check,
-    // which the demo passes, leads to the "about me" step.
+    // benefits are read, the client's data are signed with the SMS code, the identity check
+    // passes (as the demo does), the personal data, address and branch are confirmed, and the
+    // work data are saved, with the month the job began.
     [Fact]
-    public void ANewClientSignsTheirDataAndPassesTheIdentityCheck()
+    public void ANewClientGivesTheirDataAddressBranchAndWork()
     {
         var home = DemoApp.Start();
         App.InitServiciosEntornoDemo();
@@ -87,8 +88,41 @@ public class JobsVariosTests
         _ = firma.AceptarCommand.ExecuteAsync();
         _ = Loaded(DemoApp.Screen<OnBoardingTusDatosConfirmacionViewModel>()).ContinuarCommand.ExecuteAsync();
         _ = Loaded(DemoApp.Screen<OnBoardingReconocimientoWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingSobreMiWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        var personales = DemoApp.Screen<OnBoardingSobreMiDatosPersonalesViewModel>();
+        DemoApp.Answer();
+        _ = Loaded(personales).ConfirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingSobreMiDomicilioViewModel>()).ConfirmarCommand.ExecuteAsync();
+        var domicilio = Loaded(DemoApp.Screen<OnBoardingSobreMiEsDomicilioActualViewModel>());
+        domicilio.SeleccionarSiEsViviendaHabitualCommand.Execute();
+        _ = domicilio.SeleccionarFechaInicioCommand.ExecuteAsync();
+        DemoApp.Until(() => DemoApp.Dialog is Android.App.DatePickerDialog, "the date picker");
+        ((Android.App.DatePickerDialog)DemoApp.Dialog).OnDateSet(2020, 0, 15);
+        DemoApp.Until(() => domicilio.ConfirmarFechaInicioCommand.CanExecute(), "the date");
+        _ = domicilio.ConfirmarFechaInicioCommand.ExecuteAsync();
+        var oficina = Loaded(DemoApp.Screen<OnBoardingSobreMiOficinaViewModel>());
+        DemoApp.Until(() => oficina.ConfirmarCommand.CanExecute(), "the nearest branch");
+        _ = oficina.ConfirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingConfirmationViewModel>()).GoToFinishCommand.ExecuteAsync();
+        var laboral = Loaded(DemoApp.Screen<OnBoardingSobreMiInfoLaboralViewModel>());
+        laboral.SeleccionarTipoActividadCommand.ExecuteAsync(laboral.ListadoEstadosLaborales.First(k => k.Key == 1)).Wait();
+        _ = laboral.SeleccionarInicioActividadProfesionalCommand.ExecuteAsync();
+        DemoApp.Until(() => DemoApp.Dialog is Android.App.DatePickerDialog, "the date picker");
+        ((Android.App.DatePickerDialog)DemoApp.Dialog).OnDateSet(2016, 8, 1);
+        laboral.SeleccionarSectorActividadCommand.ExecuteAsync(laboral.ListadoSectorActividad.First(k => k.Key > 0)).Wait();
+        DemoApp.Until(() => laboral.ListadoSubSectorActividad?.Any(k => k.Key != "0") == true, "subsectors");
+        laboral.SeleccionarSubSectorActividadCommand.ExecuteAsync(laboral.ListadoSubSectorActividad.First(k => k.Key != "0")).Wait();
+        laboral.SeleccionarActividadProfesionalCommand.ExecuteAsync(laboral.ListadoActividadProfesional.First(k => k.Key > 0)).Wait();
+        laboral.SeleccionarIngresoAnualCommand.ExecuteAsync(laboral.ListadoIngresosAnuales.First(k => k.Key > 0)).Wait();
+        laboral.SeleccionarActividadGeneradoraCommand.ExecuteAsync(laboral.ListadoActividadGeneradoraIngresos.First(k => k.Key > 0)).Wait();
+        laboral.SeleccionarProcedenciaFondosCommand.ExecuteAsync(laboral.ListadoProcedenciaFondosTalvotix.First(k => k.Key > 0)).Wait();
+        laboral.NombreEmpresa = "Empresa, s.l.";
+        _ = laboral.ContinuarCommand.ExecuteAsync();
 
-        DemoApp.Screen<OnBoardingSobreMiWelcomeViewModel>();
+        DemoApp.Screen<OnBoardingSobreMiConsentimientoTGSSViewModel>();
+        var laborales = Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado().Result.SobreMiInformacionLaboral;
+        Assert.Equal("Empresa, s.l.", laborales.NombreEmpresa);
+        Assert.Equal(2016, laborales.InicioActividadProfesional?.Year);
     }
 
     // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,

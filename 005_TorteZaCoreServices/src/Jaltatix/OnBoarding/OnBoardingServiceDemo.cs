@@ -122,7 +122,7 @@ public class OnBoardingServiceDemo : BaseServiceDemo, IOnBoardingService
         response.InfoEstado.ActividadGeneraIngresos = request.ActividadGeneradoraIngresosId.ToString();
         response.InfoEstado.ActividadProfesional = request.ActividadProfesionalId.ToString();
         response.InfoEstado.IngresosAnuales = request.IngresosAnualesId.ToString();
-        response.InfoEstado.InicioActividadProfesional = request.InicioActividadProfesional.ToString();
+        response.InfoEstado.InicioActividadProfesional = request.InicioActividadProfesional.ToString("MMyyyy");
         response.InfoEstado.NominaDomiciliar = request.NominaDomiciliar;
         response.InfoEstado.ProcedenciaFondosTalvotix = request.ProcedenciaFondosId.ToString();
         response.InfoEstado.SectorActividad = request.SectorActividadId.ToString();
