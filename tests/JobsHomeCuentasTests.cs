@@ -1,6 +1,11 @@
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr;
 using MvvmCross;
+using TorteZa.Core;
+using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
+using TorteZa.Core.JaltatixManagers.Gdpr;
 using TorteZa.Core.Models;
+using TorteZa.Core.Services;
 using TorteZa.Core.ViewModels;
 using TorteZa.Droid;
 using TorteZa.Droid.Views;
@@ -256,5 +261,51 @@ public class JobsHomeCuentasTests
         _ = Loaded(DemoApp.Screen<ContratarCuentaConTuCasaConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
 
         Loaded(DemoApp.Screen<ContratarCuentaConTuCasaResumenViewModel>());
+    }
+
+    // Consulting the certificates from a picked account's detail: the lookup keeps the accounts of
+    // which the user is a holder, and none of the demo's holders is the demo user, so it tells that
+    // no account serves and closes, back on the account's detail (the demo goes no further).
+    [Fact]
+    public void ConsultsTheAccountCertificatesAsFarAsTheDemoGoes()
+    {
+        var cuentas = OpenFirstAccount();
+        _ = cuentas.NavigateToSelectedCuentaCommand.ExecuteAsync(cuentas.SelectedAccount);
+        var detalle = Loaded(DemoApp.Screen<CuentaDetailViewModel>());
+        DemoApp.Until(() => detalle.Operations != null, "account operations");
+        detalle.OperartionItemClickedCommand.Execute(detalle.Operations.Single(o => o.Titulo == "Consultar certificados"));
+
+        Assert.Equal("No dispone de cuentas para esta operación", DemoApp.Answer().Message);
+        DemoApp.Until(() => !DemoApp.Fragments.OfType<ConsultarCertificadoCuentaView>().Any(), "the lookup closed");
+        Assert.Contains(DemoApp.Fragments, f => f is CuentaDetailView);
+    }
+
+    // A charge of the account is deferred from its movement's detail for a customer who refused
+    // advertising (the loans' consent rule; every demo consent is unanswered, so the server's
+    // answer for such a customer is kept in the app's cache): the term confirmed, the pre-contract
+    // read and accepted, signed with the signing key, and its summary.
+    [Fact]
+    public void DefersAChargeOfTheAccount()
+    {
+        var cuentas = OpenFirstAccount();
+        var gdpr = Mvx.IoCProvider.Resolve<IGdprManager>().ObtenerFormulario().Result;
+        gdpr.Consentimientos.RecibirPublicidadTalvotix = GdprEstadoConsentimiento.Denegado;
+        Mvx.IoCProvider.Resolve<ICacheService>().SaveDataToCache(gdpr, "finalidades_gdpr.txt", Constants.CACHE_SHORT, App.Usuario.CodigoUsuario).Wait();
+        cuentas.SelectedMovimientoCommand.Execute(cuentas.Movimientos.SelectMany(g => g).First(m => m.Amount.Amount <= -150));
+        var movimiento = Loaded(DemoApp.Screen<CuentasDetalleMovimientoViewModel>());
+        Assert.NotNull(movimiento.TarjetaAplazamiento);
+
+        _ = movimiento.TarjetaAplazamiento.AplazarTransferenciaCommand.ExecuteAsync();
+        var aplazar = Loaded(DemoApp.Screen<AplazarMovimientoViewModel>());
+        _ = aplazar.ConfirmarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<FirmarAplazarMovimientoViewModel>());
+        Assert.False(firma.FirmarCommand.CanExecute());
+        firma.AbrirPrecontratoCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        firma.PrecontratoAceptado = true;
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<ResumenAplazarMovimientoViewModel>());
     }
 }
