@@ -222,10 +222,9 @@ namespace TorteZa.Core.ViewModels
                     return;
                 }
 
-                // Only FIRMA_PENDIENTE counts as success here. Private data is deleted and the
-                // confirmation screen shown only in that state, and any other state goes to the
-                // error screen.
-                if (finalizarAnularOrdenResponse.EstadoFirma == EstadoFirmaPlanEnum.PendienteFirma)
+                // Only OK counts as success here. Private data is deleted and the confirmation
+                // screen shown only in that state, and any other state goes to the error screen.
+                if (finalizarAnularOrdenResponse.EstadoFirma == EstadoFirmaPlanEnum.OK)
                 {
                     //Borrar datos cifrados de local storage
                     Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();
@@ -237,7 +236,7 @@ namespace TorteZa.Core.ViewModels
                         Flat = InputParameter?.Flat
                     };
                     // The OK analytics event is sent only after navigation to the confirmation
-                    // screen finishes, and only in the pending-signature state.
+                    // screen finishes, and only in the OK state.
                     await _navigationService.Navigate<AnularOrdenPensionesConfirmacionViewModel, AnularOrdenPensionesConfirmacionViewModelArgs>(args);
                     RegistrarFirmaOKFlat();
                 }

@@ -1,0 +1,158 @@
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+using TorteZa.Droid.Views;
+using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
+
+namespace TorteZa.Tests;
+
+/// <summary>
+/// The loan, fund, securities and pension plan jobs (issue 43), run from the demo's home, its
+/// operations list and its products as the app opens them.
+/// </summary>
+public class JobsInversionTests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // Runs a command bound to a button and waits for it to end.
+    static void Run(Task command) => DemoApp.Until(() => command.IsCompleted, "end of the command");
+
+    // Opens the entry of that section and title of the operate menu's "all operations".
+    static void Operacion(string seccion, string titulo)
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == seccion).Single(e => e.Titulo == titulo));
+    }
+
+    // Job 53: a fund order picked in an account's orders, its detail, signed, to its confirmation
+    // and summary.
+    [Fact]
+    public void CancelsAPendingFundOrder()
+    {
+        Operacion("Fondos de inversion", "Anular Orden");
+        var anular = Loaded(DemoApp.Screen<AnularOrdenFondosInversionViewModel>());
+        if (!anular.OrdenesEnabled)
+        {
+            Run(anular.SeleccionarCuentaCommand.ExecuteAsync(anular.Cuentas[0]));
+            Run(anular.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        Run(anular.SeleccionarOrdenCommand.ExecuteAsync(anular.OrdenesSuscripcion[0]));
+        Run(anular.SiguienteOrdenCommand.ExecuteAsync());
+        _ = anular.AnularOrdenCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AnularOrdenFondosInversionDetalleViewModel>()).AnularOrdenCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AnularOrdenFondosInversionFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AnularOrdenFondosInversionConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AnularOrdenFondosInversionResumenViewModel>();
+        Assert.IsType<AnularOrdenFondosInversionResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 53: a pension plan order picked in the plan account's orders, its detail, signed (the
+    // demo accepts the cancellation), to its confirmation and summary.
+    [Fact]
+    public void CancelsAPendingPensionPlanOrder()
+    {
+        Operacion("Planes de Pensiones", "Anular Orden");
+        var anular = Loaded(DemoApp.Screen<AnularOrdenPensionesViewModel>());
+        if (anular.Ordenes == null)
+        {
+            Run(anular.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(anular.CuentasPlanPensiones[0]));
+            Run(anular.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        Run(anular.SeleccionarOrdenCommand.ExecuteAsync(anular.Ordenes[0][0]));
+        _ = anular.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AnularOrdenPensionesDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AnularOrdenPensionesFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AnularOrdenPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AnularOrdenPensionesResumenViewModel>();
+        Assert.IsType<AnularOrdenPensionesResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 55: the broker, from the securities' entry, answers in demo mode that it is not
+    // available.
+    [Fact]
+    public void TheBrokerIsNotAvailableInDemo()
+    {
+        Operacion("Valores", "BIB/Broker Talvotix Banco");
+        DemoApp.Screen<IBBrokerViewModel>();
+        Assert.Contains("no disponible actualmente en modo Demo", DemoApp.Answer().Message);
+    }
+
+    // Job 47: the operations list's partial repayment finds no loan of the demo that can be
+    // partly repaid; the loans screen's operation opens it for the loan shown, which is repaid
+    // from an account keeping the instalment, signed, to its confirmation and summary.
+    [Fact]
+    public void RepaysPartOfALoanFromTheLoansScreen()
+    {
+        Operacion("Préstamos", "Amortización parcial");
+        DemoApp.Screen<AmortizacionPrestamoParcialViewModel>();
+        Assert.Equal("SinPrestamos", DemoApp.Answer().Message);
+        DemoApp.Screen<HomeResumenViewModel>();
+
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        var productos = Loaded(DemoApp.Screen<MisProductosViewModel>());
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(productos.Productos.SelectMany(g => g).First(p => p.TipoProducto == "Financiacion_PRESTAMOS"));
+        var prestamos = Loaded(DemoApp.Screen<PrestamosViewModel>());
+        prestamos.OperartionItemClickedCommand.Execute(prestamos.Operations.Single(o => o.Titulo == "Amortización parcial"));
+        var amortizacion = DemoApp.Screen<AmortizacionPrestamoParcialViewModel>();
+        DemoApp.Answer();
+        Loaded(amortizacion);
+        Run(amortizacion.SeleccionarCuentaCommand.ExecuteAsync(amortizacion.Cuentas[0]));
+        Run(amortizacion.SiguienteCuentaCargoCommand.ExecuteAsync());
+        amortizacion.ImporteStr = "10";
+        Assert.False(amortizacion.SiguienteImporteCommand.CanExecute());
+        amortizacion.ImporteStr = "100";
+        Run(amortizacion.SiguienteImporteCommand.ExecuteAsync());
+        if (amortizacion.MantenerCuotaCommand.CanExecute())
+        {
+            var cuota = amortizacion.MantenerCuotaCommand.ExecuteAsync();
+            DemoApp.Answer();
+            Run(cuota);
+        }
+        _ = amortizacion.AmortizarPrestamoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AmortizacionPrestamoParcialDetalleViewModel>()).IrAFirmaCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AmortizacionPrestamoParcialFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AmortizacionPrestamoParcialConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AmortizacionPrestamoParcialResumenViewModel>();
+        Assert.IsType<AmortizacionPrestamoParcialResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 47: the total repayment of a loan picked among the demo's two, charged to an account,
+    // its detail, signed, to its confirmation and summary.
+    [Fact]
+    public void CancelsALoan()
+    {
+        Operacion("Préstamos", "Cancelar préstamo");
+        var cancelar = DemoApp.Screen<CancelarPrestamoViewModel>();
+        DemoApp.Answer();
+        Loaded(cancelar);
+        Assert.Equal(2, cancelar.Prestamos.Count);
+        Run(cancelar.SeleccionarPrestamoCommand.ExecuteAsync(cancelar.Prestamos.MinBy(p => p.Pendiente.AmountValue)));
+        Run(cancelar.SiguientePrestamoCommand.ExecuteAsync());
+        Run(cancelar.SeleccionarCuentaCommand.ExecuteAsync(cancelar.Cuentas.MaxBy(c => c.SaldoCapital.AmountValue)));
+        Run(cancelar.SiguienteCuentaCargoCommand.ExecuteAsync());
+        _ = cancelar.CancelarPrestamoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<CancelarPrestamoDetalleViewModel>()).CancelarPrestamoCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<CancelarPrestamoFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<CancelarPrestamoConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<CancelarPrestamoResumenViewModel>();
+        Assert.IsType<CancelarPrestamoResumenView>(DemoApp.Fragments[^1]);
+    }
+}
