@@ -155,4 +155,87 @@ public class JobsInversionTests
         DemoApp.Screen<CancelarPrestamoResumenViewModel>();
         Assert.IsType<CancelarPrestamoResumenView>(DemoApp.Fragments[^1]);
     }
+
+    // Opens a product of that kind from the home summary's "my products".
+    static MisProductosViewModel Producto(string tipo)
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        var productos = Loaded(DemoApp.Screen<MisProductosViewModel>());
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(productos.Productos.SelectMany(g => g).First(p => p.TipoProducto == tipo));
+        return productos;
+    }
+
+    // Job 46: my products' loan lists its movements and its instalments (its detail:
+    // ScreensLiPTests); a leasing of my products shows its conditions.
+    [Fact]
+    public void ALoanListsItsMovementsAndInstalmentsAndALeasingItsConditions()
+    {
+        var productos = Producto("Financiacion_PRESTAMOS");
+        var prestamos = Loaded(DemoApp.Screen<PrestamosViewModel>());
+        Run(prestamos.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.NotEmpty(prestamos.Movimientos.SelectMany(g => g));
+        Run(prestamos.SeleccionarTabAmortizacionesCommand.ExecuteAsync());
+        Assert.NotEmpty(prestamos.Amortizaciones);
+
+        DemoApp.Top.OnBackPressed();
+        Assert.Same(productos, DemoApp.Screen<MisProductosViewModel>());
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(productos.Productos.SelectMany(g => g).First(p => p.TipoProducto == "Financiacion_LEASING"));
+        var leasing = Loaded(DemoApp.Screen<LeasingRentingViewModel>());
+        Assert.NotEmpty(leasing.LeasingRentingCarrusel);
+        Assert.NotNull(leasing.SaldoActual);
+    }
+
+    // Job 49: my products' fund account lists its funds, orders and movements; the account's
+    // detail; a fund of it, and that fund's detail.
+    [Fact]
+    public void AFundAccountListsItsFundsOrdersAndMovements()
+    {
+        Producto("Inversion_FONDOS");
+        var fondos = Loaded(DemoApp.Screen<FondosViewModel>());
+        Assert.NotEmpty(fondos.Fondos);
+        Run(fondos.SeleccionarTabOrdenesCommand.ExecuteAsync());
+        Assert.NotEmpty(fondos.Ordenes.SelectMany(g => g));
+        Run(fondos.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.NotEmpty(fondos.Movimientos.SelectMany(g => g));
+        _ = fondos.VerDetalleProductoCommand.ExecuteAsync(fondos.CuentaFondoSeleccionada);
+        Loaded(DemoApp.Screen<CuentaFondoDetailViewModel>());
+
+        DemoApp.Top.OnBackPressed();
+        Assert.Same(fondos, DemoApp.Screen<FondosViewModel>());
+        Run(fondos.SeleccionarTabFondosInversionCommand.ExecuteAsync());
+        _ = fondos.SeleccionarFondoCommand.ExecuteAsync(fondos.Fondos[0]);
+        var fondo = Loaded(DemoApp.Screen<FondosInversionViewModel>());
+        _ = fondo.VerDetalleFondoCommand.ExecuteAsync(fondo.Fondos[0]);
+        Loaded(DemoApp.Screen<FondoInversionDetailViewModel>());
+    }
+
+    // Job 57: my products' pension plan account, one of its plans with its orders and
+    // movements, and the plan's detail.
+    [Fact]
+    public void APensionPlanAccountOpensItsPlanAndThePlansDetail()
+    {
+        Producto("Inversion_PLANES_PENSION");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPensionesViewModel>());
+        _ = cuentas.SeleccionarPlanPensionesCommand.ExecuteAsync(cuentas.PlanesPensiones[0]);
+        var planes = Loaded(DemoApp.Screen<PlanesPensionesViewModel>());
+        Run(planes.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.NotEmpty(planes.Movimientos.SelectMany(g => g));
+        _ = planes.VerDetallePlanPensionesCommand.ExecuteAsync(planes.PlanesPensiones[0]);
+        Loaded(DemoApp.Screen<PensionDetailViewModel>());
+    }
+
+    // Job 58: my products' employment pension plan account opens one of its plans with its
+    // movements (the plan's detail stops on the demo's answer, which lacks the situation texts
+    // that it reads).
+    [Fact]
+    public void AnEmploymentPensionPlanAccountOpensItsPlanWithItsMovements()
+    {
+        Producto("Inversion_PLANES_EMPLEO");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPlanPensionesEmpleoViewModel>());
+        _ = cuentas.SeleccionarPlanPensionesEmpleoCommand.ExecuteAsync(cuentas.PlanesPensionesEmpleo[0]);
+        var planes = Loaded(DemoApp.Screen<PlanesPensionesEmpleoViewModel>());
+        Run(planes.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.NotEmpty(planes.Movimientos.SelectMany(g => g));
+    }
 }
