@@ -238,4 +238,65 @@ public class JobsInversionTests
         Run(planes.SeleccionarTabMovimientosCommand.ExecuteAsync());
         Assert.NotEmpty(planes.Movimientos.SelectMany(g => g));
     }
+
+    // Job 48: taking out a loan from the operations list asks first for the authorisation to use
+    // the personal data, as the demo's data-protection consents are not given.
+    [Fact]
+    public void TakingOutALoanAsksForTheDataAuthorisation()
+    {
+        Operacion("Préstamos", "Contratar préstamo");
+        DemoApp.Screen<ContratarPrestamoViewModel>();
+        Assert.StartsWith("Antes de continuar necesitamos tu autorización", DemoApp.Answer().Message);
+    }
+
+    // Job 51: a fund of an account sold in part: an amount above the fund's balance can't go
+    // on; the sale is simulated and shows its detail.
+    [Fact]
+    public void SellsPartOfAFund()
+    {
+        Operacion("Fondos de inversion", "Vender fondo");
+        var venta = Loaded(DemoApp.Screen<VenderFondoInversionViewModel>());
+        if (venta.Fondos == null)
+        {
+            Run(venta.SeleccionarCuentaCommand.ExecuteAsync(venta.Cuentas[0]));
+            Run(venta.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        Run(venta.SeleccionarFondoCommand.ExecuteAsync(venta.Fondos[0]));
+        Run(venta.SiguienteFondosCommand.ExecuteAsync());
+        Run(venta.SeleccionarTabParcialCommand.ExecuteAsync());
+        venta.Importe = "100000000";
+        Assert.False(venta.VenderFondoCommand.CanExecute());
+        venta.Importe = ((int)venta.FondoSeleccionado.SaldoPatrimonial.AmountValue / 2).ToString();
+        _ = venta.VenderFondoCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<VenderFondoInversionDetalleViewModel>());
+        Assert.Equal(venta.FondoSeleccionado.Nombre, detalle.InputParameter.VentaFondo.NombreFondo);
+    }
+
+    // Job 54: a fund account opened from the operations list: the charge account, its contract
+    // and annex read and accepted, signed, to its confirmation and summary.
+    [Fact]
+    public void OpensAFundAccount()
+    {
+        Operacion("Fondos de inversion", "Alta cuenta de fondos");
+        var alta = Loaded(DemoApp.Screen<AltaCuentaFondosViewModel>());
+        Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[0]));
+        Run(alta.SiguienteCuentaCargoCommand.ExecuteAsync());
+        foreach (var documento in new[] { alta.DescargarContratoCommand, alta.DescargarAnexoCommand })
+        {
+            var leido = documento.ExecuteAsync();
+            DemoApp.Screen<EmbedPdfWebViewModel>();
+            DemoApp.Top.OnBackPressed();
+            Run(leido);
+        }
+        Run(alta.AceptarCondicionesCommand.ExecuteAsync());
+        Run(alta.SiguienteAceptacionCommand.ExecuteAsync());
+        _ = alta.AltaCuentaCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AltaCuentaFondosFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AltaCuentaFondosConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AltaCuentaFondosResumenViewModel>();
+        Assert.IsType<AltaCuentaFondosResumenView>(DemoApp.Fragments[^1]);
+    }
 }
