@@ -299,4 +299,60 @@ public class JobsInversionTests
         DemoApp.Screen<AltaCuentaFondosResumenViewModel>();
         Assert.IsType<AltaCuentaFondosResumenView>(DemoApp.Fragments[^1]);
     }
+
+    // Job 54: a securities account opened from the operations list: the charge account, its
+    // contract and annex read and accepted, signed, to its confirmation and summary.
+    [Fact]
+    public void OpensASecuritiesAccount()
+    {
+        Operacion("Valores", "Alta cuenta de valores");
+        var alta = Loaded(DemoApp.Screen<AltaCuentaValoresViewModel>());
+        Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[0]));
+        Run(alta.SiguienteCuentaCargoCommand.ExecuteAsync());
+        foreach (var documento in new[] { alta.DescargarContratoCommand, alta.DescargarAnexoCommand })
+        {
+            var leido = documento.ExecuteAsync();
+            DemoApp.Screen<EmbedPdfWebViewModel>();
+            DemoApp.Top.OnBackPressed();
+            Run(leido);
+        }
+        Run(alta.AceptarCondicionesCommand.ExecuteAsync());
+        Run(alta.SiguienteAceptacionCommand.ExecuteAsync());
+        _ = alta.AltaCuentaCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AltaCuentaValoresFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AltaCuentaValoresConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AltaCuentaValoresResumenViewModel>();
+        Assert.IsType<AltaCuentaValoresResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 57: the whole of a pension plan moved to another plan of the account from the
+    // operations list, its detail, signed, to its confirmation and summary.
+    [Fact]
+    public void MovesAPensionPlanToAnotherPlan()
+    {
+        Operacion("Planes de Pensiones", "Traspaso de planes");
+        var traspaso = Loaded(DemoApp.Screen<TraspasoInternoPensionesViewModel>());
+        if (traspaso.PlanesPensionesOrigen == null)
+        {
+            Run(traspaso.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(traspaso.CuentasPlanPensiones[0]));
+            Run(traspaso.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        Run(traspaso.SeleccionarPlanPensionesOrigenCommand.ExecuteAsync(traspaso.PlanesPensionesOrigen[0]));
+        Run(traspaso.SiguientePlanPensionesOrigenCommand.ExecuteAsync());
+        Run(traspaso.SeleccionarPlanPensionesDestinoCommand.ExecuteAsync(traspaso.PlanesPensionesDestino[0]));
+        Run(traspaso.SiguientePlanPensionesDestinoCommand.ExecuteAsync());
+        Run(traspaso.SeleccionarTabTotalCommand.ExecuteAsync());
+        _ = traspaso.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<TraspasoInternoPensionesDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<TraspasoInternoPensionesFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<TraspasoInternoPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<TraspasoInternoPensionesResumenViewModel>();
+        Assert.IsType<TraspasoInternoPensionesResumenView>(DemoApp.Fragments[^1]);
+    }
 }
