@@ -80,13 +80,37 @@ public class JobsInversionTests
     }
 
     // Job 55: the broker, from the securities' entry, answers in demo mode that it is not
-    // available.
+    // available; my products' managed portfolio can't be viewed in the app, and says so.
     [Fact]
-    public void TheBrokerIsNotAvailableInDemo()
+    public void TheBrokerIsNotAvailableInDemoNorThePortfolioInTheApp()
     {
         Operacion("Valores", "BIB/Broker Talvotix Banco");
         DemoApp.Screen<IBBrokerViewModel>();
         Assert.Contains("no disponible actualmente en modo Demo", DemoApp.Answer().Message);
+
+        var productos = Producto("Inversion_ACUERDO_GESTION_CARTERA");
+        Assert.Equal("TituloProductoNoDisponible", DemoApp.Answer().Title);
+        Assert.Same(productos, DemoApp.Screen<MisProductosViewModel>());
+    }
+
+    // Job 56: the profile's investment products: the demo starts no MiFID test (its web page)
+    // and says there is none; the framework contract, not yet signed, is reviewed, and can't be
+    // accepted before its documents are read (the demo's are on the bank's web host).
+    [Fact]
+    public void TheInvestmentProductsOpenTheMifidTestAndTheFrameworkContract()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAPerfilUsuarioCommand.ExecuteAsync();
+        var perfil = Loaded(DemoApp.Screen<PerfilUsuarioViewModel>());
+        perfil.EnlaceSeleccionSelectedCommand.Execute(perfil.GroupedItems.SelectMany(g => g).Single(e => e.Accion.Valor == "app:ProductosMIFID"));
+        var mifid = Loaded(DemoApp.Screen<ProductosMIFIDViewModel>());
+        _ = mifid.ConsultarTestCommand.ExecuteAsync();
+        Assert.StartsWith("NoDisponeDocumentoMifid", DemoApp.Answer().Message);
+
+        _ = mifid.ContratoMarcoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<ContratosUsuarioMiFIDWelcomeViewModel>()).RevisarContratoCommand.ExecuteAsync();
+        var contrato = Loaded(DemoApp.Screen<ContratosUsuarioMiFIDDetalleViewModel>());
+        Assert.False(contrato.AceptarCondicionesCommand.CanExecute());
     }
 
     // Job 47: the operations list's partial repayment finds no loan of the demo that can be
