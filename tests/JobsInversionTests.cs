@@ -20,6 +20,14 @@ public class JobsInversionTests
     // Runs a command bound to a button and waits for it to end.
     static void Run(Task command) => DemoApp.Until(() => command.IsCompleted, "end of the command");
 
+    // Reads a document that the command opens in the PDF viewer, and goes back.
+    static void Leer(Task lectura)
+    {
+        DemoApp.Screen<EmbedPdfWebViewModel>();
+        DemoApp.Top.OnBackPressed();
+        Run(lectura);
+    }
+
     // Opens the entry of that section and title of the operate menu's "all operations".
     static void Operacion(string seccion, string titulo)
     {
@@ -305,13 +313,8 @@ public class JobsInversionTests
         var alta = Loaded(DemoApp.Screen<AltaCuentaFondosViewModel>());
         Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[0]));
         Run(alta.SiguienteCuentaCargoCommand.ExecuteAsync());
-        foreach (var documento in new[] { alta.DescargarContratoCommand, alta.DescargarAnexoCommand })
-        {
-            var leido = documento.ExecuteAsync();
-            DemoApp.Screen<EmbedPdfWebViewModel>();
-            DemoApp.Top.OnBackPressed();
-            Run(leido);
-        }
+        Leer(alta.DescargarContratoCommand.ExecuteAsync());
+        Leer(alta.DescargarAnexoCommand.ExecuteAsync());
         Run(alta.AceptarCondicionesCommand.ExecuteAsync());
         Run(alta.SiguienteAceptacionCommand.ExecuteAsync());
         _ = alta.AltaCuentaCommand.ExecuteAsync();
@@ -333,13 +336,8 @@ public class JobsInversionTests
         var alta = Loaded(DemoApp.Screen<AltaCuentaValoresViewModel>());
         Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[0]));
         Run(alta.SiguienteCuentaCargoCommand.ExecuteAsync());
-        foreach (var documento in new[] { alta.DescargarContratoCommand, alta.DescargarAnexoCommand })
-        {
-            var leido = documento.ExecuteAsync();
-            DemoApp.Screen<EmbedPdfWebViewModel>();
-            DemoApp.Top.OnBackPressed();
-            Run(leido);
-        }
+        Leer(alta.DescargarContratoCommand.ExecuteAsync());
+        Leer(alta.DescargarAnexoCommand.ExecuteAsync());
         Run(alta.AceptarCondicionesCommand.ExecuteAsync());
         Run(alta.SiguienteAceptacionCommand.ExecuteAsync());
         _ = alta.AltaCuentaCommand.ExecuteAsync();
@@ -378,5 +376,36 @@ public class JobsInversionTests
         _ = Loaded(DemoApp.Screen<TraspasoInternoPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<TraspasoInternoPensionesResumenViewModel>();
         Assert.IsType<TraspasoInternoPensionesResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 52: the whole of a fund moved to another fund picked in the fund finder, from the
+    // operations list: its detail accepted, to its pre-contract, which can't be accepted before
+    // its documents are read (the demo's are on the fund houses' web hosts).
+    [Fact]
+    public void MovesAFundToAnotherFundUpToItsPreContract()
+    {
+        Operacion("Fondos de inversion", "Traspasar fondo");
+        var traspaso = Loaded(DemoApp.Screen<TraspasarFondoInversionViewModel>());
+        if (traspaso.Fondos == null)
+        {
+            Run(traspaso.SeleccionarCuentaCommand.ExecuteAsync(traspaso.Cuentas[0]));
+            Run(traspaso.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        Run(traspaso.SeleccionarFondoCommand.ExecuteAsync(traspaso.Fondos[0]));
+        Run(traspaso.SiguienteFondosCommand.ExecuteAsync());
+        var eligiendo = traspaso.VerFondosCommand.ExecuteAsync(traspaso.Familias[0]);
+        var buscador = Loaded(DemoApp.Screen<CompraFondoInversionBuscadorViewModel>());
+        Run(buscador.SeleccionarFondoCommand.ExecuteAsync(buscador.Fondos.First(f => f.Nombre != traspaso.FondoSeleccionado.Nombre)));
+        _ = buscador.ContinuarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Run(traspaso.SiguienteFondosDestinoCommand.ExecuteAsync());
+        Run(traspaso.SeleccionarTabTotalCommand.ExecuteAsync());
+        _ = traspaso.TraspasarFondoCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<TraspasarFondoInversionDetalleViewModel>());
+        Run(detalle.AceptarCommand.ExecuteAsync());
+        _ = detalle.TraspasarFondoCommand.ExecuteAsync();
+        var precontrato = Loaded(DemoApp.Screen<TraspasarFondoInversionPrecontratoViewModel>());
+        Assert.NotEmpty(precontrato.DocumentosFondosRequeridos);
+        Assert.False(precontrato.AceptarCommand.CanExecute());
     }
 }
