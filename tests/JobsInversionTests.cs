@@ -408,4 +408,40 @@ public class JobsInversionTests
         Assert.NotEmpty(precontrato.DocumentosFondosRequeridos);
         Assert.False(precontrato.AceptarCommand.CanExecute());
     }
+
+    // Job 57: a periodic contribution to a pension plan from the operations list: a fixed
+    // quarterly amount with a yearly increase; an amount of letters can't go on; its detail,
+    // signed, to its confirmation and summary.
+    [Fact]
+    public void SetsUpAPeriodicContributionToAPensionPlan()
+    {
+        Operacion("Planes de Pensiones", "Aportación Periódica");
+        var aportacion = Loaded(DemoApp.Screen<AportacionPeriodicaPensionesViewModel>());
+        if (aportacion.PlanesPensiones == null)
+        {
+            Run(aportacion.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(aportacion.CuentasPlanPensiones[0]));
+            Run(aportacion.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        if (aportacion.PlanPensionesSeleccionado == null)
+        {
+            Run(aportacion.SeleccionarPlanPensionesCommand.ExecuteAsync(aportacion.PlanesPensiones[0]));
+            Run(aportacion.SiguientePlanPensionesCommand.ExecuteAsync());
+        }
+        Run(aportacion.SeleccionarAportacionCommand.ExecuteAsync(aportacion.TiposAportacion.First(t => t.TipoAportacion != Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoAumentoCuotaPlanesEnum.Porcentual)));
+        Run(aportacion.SiguienteTipoAportacionCommand.ExecuteAsync());
+        Run(aportacion.SeleccionarPeriodicidadCommand.ExecuteAsync(aportacion.Periodicidades.First(p => p.Key != -1)));
+        aportacion.ImporteIncremental = "10";
+        aportacion.Importe = "cien";
+        Assert.False(aportacion.ContinuarCommand.CanExecute());
+        aportacion.Importe = "300";
+        _ = aportacion.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionPeriodicaPensionesDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AportacionPeriodicaPensionesFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionPeriodicaPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AportacionPeriodicaPensionesResumenViewModel>();
+        Assert.IsType<AportacionPeriodicaPensionesResumenView>(DemoApp.Fragments[^1]);
+    }
 }
