@@ -94,7 +94,8 @@ public class JobsInversionTests
     {
         Operacion("Valores", "BIB/Broker Talvotix Banco");
         DemoApp.Screen<IBBrokerViewModel>();
-        Assert.Contains("no disponible actualmente en modo Demo", DemoApp.Answer().Message);
+        var respuesta = DemoApp.Answer();
+        Assert.True(respuesta.Message.Contains("no disponible actualmente en modo Demo"), respuesta.Title + ": " + respuesta.Message);
 
         var productos = Producto("Inversion_ACUERDO_GESTION_CARTERA");
         Assert.Equal("TituloProductoNoDisponible", DemoApp.Answer().Title);
