@@ -243,8 +243,8 @@ public class JobsInversionTests
         Loaded(DemoApp.Screen<FondoInversionDetailViewModel>());
     }
 
-    // Job 57: my products' pension plan account, one of its plans with its orders and
-    // movements, and the plan's detail.
+    // Job 57: my products' pension plan account, one of its plans with its movements,
+    // and the plan's detail.
     [Fact]
     public void APensionPlanAccountOpensItsPlanAndThePlansDetail()
     {
