@@ -26,8 +26,39 @@ public class JobsTarjetasTests
         return tarjetas;
     }
 
+    // Signs with the signing key, once the signing screen has started the operation.
+    static void Firmar(MvvmCross.ViewModels.MvxViewModel firma, Func<FirmaIdentidadViewModel> control, MvvmCross.Commands.IMvxAsyncCommand firmar)
+    {
+        Loaded(firma);
+        DemoApp.Until(() => control() != null, "signing control");
+        control().ClaveFirma = "1234";
+        _ = firmar.ExecuteAsync();
+    }
+
     static void Operacion(TarjetasViewModel tarjetas, string titulo)
         => tarjetas.OperartionItemClickedCommand.Execute(tarjetas.Operations.First(o => o.Titulo == titulo));
+
+    // Job 34: the card's "switch off/on" operation; the ATM use switched off, its details, the
+    // signing key, the confirmation and its summary.
+    [Fact]
+    public void SwitchesOffTheCardsAtmUse()
+    {
+        Operacion(Tarjetas(), "Apagar/Encender tarjeta");
+        var apagar = Loaded(DemoApp.Screen<ApagarEncenderTarjetaViewModel>());
+        Assert.NotNull(apagar.TarjetaSeleccionada);
+        Assert.False(apagar.ContinuarCommand.CanExecute());
+        apagar.SeleccionarOperacionesCajeroCommand.ExecuteAsync().Wait();
+        Assert.True(apagar.ContinuarCommand.CanExecute());
+        _ = apagar.ContinuarCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<ApagarEncenderTarjetaDetalleViewModel>());
+        _ = detalle.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<ApagarEncenderTarjetaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<ApagarEncenderTarjetaConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<ApagarEncenderTarjetaResumenViewModel>();
+    }
 
     // Job 35: the card's "cancel" operation, reported lost; its details and the confirmation.
     [Fact]
@@ -45,5 +76,161 @@ public class JobsTarjetasTests
         var detalle = Loaded(DemoApp.Screen<AnularTarjetaDetalleViewModel>());
         _ = detalle.ContinuarCommand.ExecuteAsync();
         DemoApp.Screen<AnularTarjetaConfirmacionViewModel>();
+    }
+
+    // Job 36: the card pending activation, picked in the cards; "activate" asks first, then the
+    // CVV, the documents, the signing key and the confirmation.
+    [Fact]
+    public void ActivatesTheCardPendingActivation()
+    {
+        var tarjetas = Tarjetas();
+        var pendiente = tarjetas.Tarjetas.First(t => t.ProductoFavorito.InformacionGeneral.Situacion == "pdte.activar");
+        tarjetas.SelectedCardChangedCommand.ExecuteAsync(pendiente).Wait();
+        DemoApp.Until(() => tarjetas.Operations?.Any(o => o.Titulo == "Activar tarjeta") == true, "activate operation");
+        Operacion(tarjetas, "Activar tarjeta");
+        DemoApp.Answer();
+
+        var cvv = Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
+        cvv.CVV = "123";
+        _ = cvv.ContinuarCommand.ExecuteAsync();
+        var precontrato = Loaded(DemoApp.Screen<ActivarTarjetaPrecontractualViewModel>());
+        if (precontrato.DescargarINEVisible)
+            precontrato.DescargarINECommand.ExecuteAsync().Wait();
+        precontrato.DescargarPreContractualCommand.ExecuteAsync().Wait();
+        precontrato.AceptarCommand.ExecuteAsync().Wait();
+        _ = precontrato.ContinuarCommand.ExecuteAsync();
+        var activar = Loaded(DemoApp.Screen<ActivarTarjetaViewModel>());
+        _ = activar.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<ActivarTarjetaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<ActivarTarjetaConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<ActivarTarjetaResumenViewModel>();
+    }
+
+    // Job 38: the card's "change limits" operation; a lower ATM limit confirmed, its details,
+    // the signing key, the confirmation and its summary.
+    [Fact]
+    public void LowersTheCardsAtmLimit()
+    {
+        Operacion(Tarjetas(), "Modificar limites tarjeta");
+        var limites = Loaded(DemoApp.Screen<ModificarLimitesViewModel>());
+        Assert.NotNull(limites.TarjetaSeleccionada);
+        Assert.False(limites.ModificarCommand.CanExecute());
+        limites.MenosCajerosCommand.ExecuteAsync().Wait();
+        limites.SiguienteCajerosCommand.ExecuteAsync().Wait();
+        Assert.True(limites.ModificarCommand.CanExecute());
+        limites.ModificarCommand.Execute();
+
+        var detalle = Loaded(DemoApp.Screen<ModificarLimitesDetalleViewModel>());
+        _ = detalle.ModificarLimitesCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<ModificarLimitesFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<ModificarLimitesConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<ModificarLimitesResumenViewModel>();
+    }
+
+    // Job 41: the credit card's "move money to the card" operation; the account charged, the
+    // amount, its details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void MovesMoneyFromAnAccountToTheCard()
+    {
+        Operacion(Tarjetas(), "Traspaso a tarjeta");
+        var traspaso = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeCuentaViewModel>());
+        Assert.NotNull(traspaso.TarjetaSeleccionada);
+        traspaso.SeleccionarCuentaCommand.ExecuteAsync(traspaso.Cuentas[0]).Wait();
+        traspaso.SiguienteCuentaCargoCommand.ExecuteAsync().Wait();
+        traspaso.Importe = "10";
+        traspaso.SiguienteImporteCommand.ExecuteAsync().Wait();
+        Assert.True(traspaso.ContinuarCommand.CanExecute(), traspaso.ImporteError);
+        _ = traspaso.ContinuarCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeCuentaDetalleViewModel>());
+        _ = detalle.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<TraspasosTarjetasDesdeCuentaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeCuentaConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<TraspasosTarjetasDesdeCuentaResumenViewModel>();
+    }
+
+    // Job 39: the credit card's "payment mode" operation; its welcome, another mode picked,
+    // its details, up to its signing.
+    [Fact]
+    public void ChangesTheCardsPaymentMode()
+    {
+        Operacion(Tarjetas(), "Modalidad pago");
+        var welcome = Loaded(DemoApp.Screen<CambioModalidadTarjetaWelcomeViewModel>());
+        _ = welcome.IniciarCambioModalidadPagoCommand.ExecuteAsync();
+        var modalidad = Loaded(DemoApp.Screen<CambioModalidadTarjetaViewModel>());
+        Assert.NotNull(modalidad.TarjetaSeleccionada);
+        modalidad.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        var otra = modalidad.Modalidades.First(m => m.TipoModalidad != ModificarModalidadEnum.Fraccionado && m.TipoModalidad != modalidad.TarjetaSeleccionada.DatosAmpliados.TipoModalidad);
+        modalidad.SeleccionarModalidadCommand.ExecuteAsync(otra).Wait();
+        modalidad.SiguienteModalidadCommand.ExecuteAsync().Wait();
+        Assert.True(modalidad.CambiarModalidadPagoCommand.CanExecute());
+        _ = modalidad.CambiarModalidadPagoCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<CambioModalidadTarjetaDetalleViewModel>());
+        _ = detalle.ContinuarCommand.ExecuteAsync();
+        DemoApp.Screen<CambioModalidadTarjetaFirmaViewModel>();
+    }
+
+    // The operations menu of the demo's home, and one of its operations picked.
+    static void Operativa(string titulo)
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.SelectMany(g => g).First(e => e.Titulo == titulo));
+    }
+
+    // Job 44: Correos Cash from the operations menu; cash paid in to an account, its details,
+    // the signing key and the confirmation.
+    [Fact]
+    public void PaysCashInThroughCorreosCash()
+    {
+        Operativa("Correos Cash");
+        var welcome = Loaded(DemoApp.Screen<CorreosCashWelcomeViewModel>());
+        _ = welcome.IngresarEfectivoCommand.ExecuteAsync();
+        var ingreso = Loaded(DemoApp.Screen<CorreosCashIngresarEfectivoViewModel>());
+        Assert.False(ingreso.ContinuarCommand.CanExecute());
+        ingreso.SeleccionarCuentaCommand.ExecuteAsync(ingreso.Cuentas[0]).Wait();
+        _ = ingreso.ContinuarCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<CorreosCashIngresarEfectivoDetalleViewModel>());
+        _ = detalle.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<CorreosCashIngresarEfectivoFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        DemoApp.Screen<CorreosCashIngresarEfectivoConfirmacionViewModel>();
+    }
+
+    // Job 40: the credit card's "defer a purchase" operation; a purchase of the card picked, the
+    // months, its details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void DefersACardPurchase()
+    {
+        Operacion(Tarjetas(), "Aplazar compra");
+        var aplazar = Loaded(DemoApp.Screen<AplazarCompraTarjetaViewModel>());
+        if (aplazar.TarjetaSeleccionada == null)
+            aplazar.SeleccionarTarjetaCommand.ExecuteAsync(aplazar.Tarjetas[0]).Wait();
+        aplazar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        DemoApp.Until(() => aplazar.Movimientos?.SelectMany(g => g).Any() == true, "deferrable purchases");
+        aplazar.SeleccionarComprasCommand.ExecuteAsync(aplazar.Movimientos.SelectMany(g => g).First()).Wait();
+        aplazar.SiguienteComprasCommand.ExecuteAsync().Wait();
+        aplazar.IncrementarMesesCommand.Execute();
+        aplazar.SiguienteAplazamientoCommand.ExecuteAsync().Wait();
+        Assert.True(aplazar.AplazarCompraCommand.CanExecute());
+        _ = aplazar.AplazarCompraCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<AplazarCompraTarjetaDetalleViewModel>());
+        detalle.AplazarComprasCommand.Execute();
+        var firma = DemoApp.Screen<AplazarCompraTarjetaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<AplazarCompraTarjetaConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AplazarCompraTarjetaResumenViewModel>();
     }
 }

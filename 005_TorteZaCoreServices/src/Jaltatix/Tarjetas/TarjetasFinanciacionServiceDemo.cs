@@ -15,8 +15,8 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
 
         private static readonly List<TarjetasMovimientoFinanciable> movimientos = new List<TarjetasMovimientoFinanciable>
         {
-            new TarjetasMovimientoFinanciable { NumeroMovimiento = "1", FechaOperacion = DateTime.Now.AddDays(-3), FechaContable = DateTime.Now.AddDays(-2), Establecimiento = "COMERCIO DEMO", Concepto = "Compra en comercio", TipoOperacion = "Compra", Importe = 320.50m, DescripcionMoneda = "EUR" },
-            new TarjetasMovimientoFinanciable { NumeroMovimiento = "2", FechaOperacion = DateTime.Now.AddDays(-8), FechaContable = DateTime.Now.AddDays(-7), Establecimiento = "VIAJES DEMO", Concepto = "Reserva de viaje", TipoOperacion = "Compra", Importe = 890.00m, DescripcionMoneda = "EUR" }
+            new TarjetasMovimientoFinanciable { NumeroMovimiento = "1", FechaOperacion = DateTime.Now.AddDays(-3), FechaContable = DateTime.Now.AddDays(-2), Establecimiento = "COMERCIO DEMO", Concepto = "Compra en comercio", TipoOperacion = "Compra", Importe = 320.50m, DescripcionMoneda = "EUR", Aplazamiento = new[] { "3", "6", "9", "12" } },
+            new TarjetasMovimientoFinanciable { NumeroMovimiento = "2", FechaOperacion = DateTime.Now.AddDays(-8), FechaContable = DateTime.Now.AddDays(-7), Establecimiento = "VIAJES DEMO", Concepto = "Reserva de viaje", TipoOperacion = "Compra", Importe = 890.00m, DescripcionMoneda = "EUR", Aplazamiento = new[] { "3", "6", "9", "12" } }
         };
 
         private static DetalleFinanciacion ultimaFinanciacion;
@@ -59,6 +59,7 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
                 IdOperacion = ultimaFinanciacion.IdOperacion,
                 Interes = interes,
                 TipoInteres = TipoInteresAnual,
+                TasaAnualEquivalente = Math.Round((decimal)Math.Pow(1 + (double)TipoInteresAnual / 12, 12) - 1, 4),
                 Comision = 0,
                 ComisionTotal = 0,
                 Plazos = plazos
