@@ -233,4 +233,66 @@ public class JobsTarjetasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<AplazarCompraTarjetaResumenViewModel>();
     }
+    // Job 32: the cards, the picked card's detail with its limits.
+    [Fact]
+    public void OpensTheCardsDetailWithItsLimits()
+    {
+        var tarjetas = Tarjetas();
+        _ = tarjetas.NavigateToSelectedTarjetaCommand.ExecuteAsync(tarjetas.SelectedCard);
+        var detalle = Loaded(DemoApp.Screen<TarjetaDetailViewModel>());
+        Assert.NotEmpty(detalle.Limites);
+    }
+
+    // Job 33: the card's movements; the filters of the current year applied, and the movements
+    // listed again.
+    [Fact]
+    public void FiltersTheCardsMovements()
+    {
+        var tarjetas = Tarjetas();
+        DemoApp.Until(() => tarjetas.Movimientos?.SelectMany(g => g).Any() == true, "card movements");
+        tarjetas.OpenFiltersCommand.Execute();
+        var filtros = Loaded(DemoApp.Screen<TarjetasFiltrosViewModel>());
+        filtros.SeleccionarAnioActualCommand.Execute();
+        _ = filtros.FiltrarCommand.ExecuteAsync();
+        DemoApp.Until(() => tarjetas.FiltrosAplicados?.Count == 1 && !tarjetas.IsBusy, "filters applied");
+        Assert.NotNull(tarjetas.Movimientos);
+    }
+
+    // Job 37: the card's "see data" operation; its details, the signing key and the card's data.
+    [Fact]
+    public void ShowsTheCardsDataOnceSigned()
+    {
+        Operacion(Tarjetas(), "Consultar datos");
+        var detalle = Loaded(DemoApp.Screen<ConsultarDatosDetalleViewModel>());
+        _ = detalle.FirmarConsultaDatosCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<ConsultarDatosFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var datos = Loaded(DemoApp.Screen<ConsultarDatosDatosTarjetaViewModel>());
+        Assert.False(string.IsNullOrEmpty(datos.Cvv));
+    }
+
+    // Job 41: the credit card's "move money from the card" operation; an own account, the amount
+    // and concept, its details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void MovesMoneyFromTheCardToAnAccount()
+    {
+        Operacion(Tarjetas(), "Traspaso desde tarjeta");
+        var traspaso = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeTarjetaViewModel>());
+        traspaso.SeleccionarTabCuentasCommand.ExecuteAsync().Wait();
+        traspaso.SeleccionarCuentaDestinoCommand.ExecuteAsync(traspaso.CuentasDestino[0]).Wait();
+        traspaso.SiguienteDestinoCommand.ExecuteAsync().Wait();
+        traspaso.Importe = "10";
+        traspaso.Concepto = "Pago";
+        traspaso.SiguienteImporteCommand.ExecuteAsync().Wait();
+        Assert.True(traspaso.ContinuarCommand.CanExecute());
+        _ = traspaso.ContinuarCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeTarjetaDetalleViewModel>());
+        _ = detalle.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<TraspasosTarjetasDesdeTarjetaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeTarjetaConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<TraspasosTarjetasDesdeTarjetaResumenViewModel>();
+    }
 }
