@@ -1,7 +1,10 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas;
 using TorteZa.Core.Models;
 using TorteZa.Core.ViewModels;
+using TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar;
+using TorteZa.Droid;
 using TorteZa.Droid.Views;
+using TorteZa.Droid.Views.Simuladores.WebViewHelpers;
 
 namespace TorteZa.Tests;
 
@@ -294,5 +297,91 @@ public class JobsTarjetasTests
         var confirmacion = Loaded(DemoApp.Screen<TraspasosTarjetasDesdeTarjetaConfirmacionViewModel>());
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<TraspasosTarjetasDesdeTarjetaResumenViewModel>();
+    }
+    // Job 43: the card simulator from the operations menu; the card its page picks ordered to an
+    // account, sent to the branch, its pre-contract read and accepted, the signing key and the
+    // confirmation.
+    [Fact]
+    public void OrdersTheCardPickedInTheSimulator()
+    {
+        Operativa("Contratar tarjeta");
+        var simulador = Loaded(DemoApp.Screen<SimuladorContratarTarjetaViewModel>());
+        Assert.False(string.IsNullOrEmpty(simulador.Url));
+        ((SimuladoresWebMessageJSInterface)DemoApp.Top.FindViewById<Android.Webkit.WebView>(Resource.Id.simulador).JavascriptInterfaces["BancaMovilInterface"])
+            .receiveMessage("{\"simulador\":\"tarjetas\",\"nombreTarjeta\":\"Joven\",\"tipoTarjeta\":\"Débito\",\"bin\":\"4000\",\"convenio\":\"JOVE\"}");
+        var contratar = Loaded(DemoApp.Screen<ContratarTarjetaViewModel>());
+        contratar.SeleccionarCuentaCommand.ExecuteAsync(contratar.Cuentas[0]).Wait();
+        contratar.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        Assert.False(contratar.ContratarTarjetaCommand.CanExecute());
+        contratar.SeleccionarEnviarAOficinaCommand.ExecuteAsync().Wait();
+        Assert.True(contratar.ContratarTarjetaCommand.CanExecute());
+        _ = contratar.ContratarTarjetaCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<ContratarTarjetaDetalleViewModel>());
+        detalle.DescargarPrecontratoCommand.ExecuteAsync().Wait();
+        detalle.AceptarCommand.ExecuteAsync().Wait();
+        if (detalle.ContratoINEVisible)
+        {
+            detalle.DescargarInformacionINECommand.ExecuteAsync().Wait();
+            detalle.DescargarAnexoCommand.ExecuteAsync().Wait();
+        }
+        _ = detalle.ContratarTarjetaCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<ContratarTarjetaFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        Loaded(DemoApp.Screen<ContratarTarjetaConfirmacionViewModel>());
+    }
+
+    // Job 43: the card's "replace" operation; a damaged card replaced with one sent to the branch,
+    // its pre-contract read and accepted, the signing key, the confirmation and its summary.
+    [Fact]
+    public void ReplacesADamagedCard()
+    {
+        Operacion(Tarjetas(), "Reemplazar tarjeta");
+        var reemplazar = Loaded(DemoApp.Screen<AltaTarjetaConModeloReemplazarViewModel>());
+        DemoApp.Until(() => reemplazar.MotivoSolicitudEnabled, "card picked");
+        reemplazar.SeleccionarDeterioroCommand.Execute();
+        reemplazar.SiguienteMotivoSolicitudCommand.ExecuteAsync().Wait();
+        reemplazar.SeleccionarEnviarAOficinaCommand.ExecuteAsync().Wait();
+        reemplazar.SiguienteDireccionCommand.ExecuteAsync().Wait();
+        Assert.True(reemplazar.ContratarTarjetaCommand.CanExecute());
+        _ = reemplazar.ContratarTarjetaCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<AltaTarjetaConModeloReemplazarDetalleViewModel>());
+        detalle.DescargarPrecontratoCommand.ExecuteAsync().Wait();
+        detalle.AceptarCommand.ExecuteAsync().Wait();
+        if (detalle.ContratoINEVisible)
+            detalle.DescargarInformacionINECommand.ExecuteAsync().Wait();
+        _ = detalle.ContratarTarjetaCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<AltaTarjetaConModeloReemplazarFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<AltaTarjetaConModeloReemplazarConfirmacionViewModel>());
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AltaTarjetaConModeloReemplazarResumenViewModel>();
+    }
+    // Job 45: EURO 6000 Plus, opened by its menus' link (the demo's rules don't allow it, so no
+    // menu lists it); the registered user (as the demo's is) changes the product linked to it for
+    // an account, signs, and opens the service's page from the confirmation.
+    [Fact]
+    public void ChangesTheEuro6000PlusLinkedProduct()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("EURO 6000 Plus", TipoAccion.InternalPage, "app:Euro6000Welcome", "Euro6000Welcome");
+        var welcome = Loaded(DemoApp.Screen<Euro6000WelcomeViewModel>());
+        Assert.True(welcome.EstaRegistrado);
+        Assert.False(welcome.AltaCommand.CanExecute());
+        _ = welcome.ModificarProductoAsociadoCommand.ExecuteAsync();
+
+        var euro6000 = Loaded(DemoApp.Screen<Euro6000ViewModel>());
+        euro6000.SeleccionarProductoCuentaCommand.ExecuteAsync().Wait();
+        euro6000.SiguienteProductoCommand.ExecuteAsync().Wait();
+        euro6000.SeleccionarCuentaCommand.ExecuteAsync(euro6000.Cuentas[0]).Wait();
+        euro6000.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        Assert.True(euro6000.ContinuarCommand.CanExecute());
+        _ = euro6000.ContinuarCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<Euro6000FirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        var confirmacion = Loaded(DemoApp.Screen<Euro6000ConfirmacionViewModel>());
+        _ = confirmacion.IrAEuro6000Command.ExecuteAsync();
+        DemoApp.Screen<Euro6000WebViewModel>();
     }
 }
