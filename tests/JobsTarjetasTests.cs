@@ -275,7 +275,8 @@ public class JobsTarjetasTests
     }
 
     // Job 41: the credit card's "move money from the card" operation; an own account, the amount
-    // and concept, its details, the signing key, the confirmation and its summary.
+    // (not a number is refused) and concept, its details, the signing key, the confirmation and
+    // its summary.
     [Fact]
     public void MovesMoneyFromTheCardToAnAccount()
     {
@@ -284,8 +285,10 @@ public class JobsTarjetasTests
         traspaso.SeleccionarTabCuentasCommand.ExecuteAsync().Wait();
         traspaso.SeleccionarCuentaDestinoCommand.ExecuteAsync(traspaso.CuentasDestino[0]).Wait();
         traspaso.SiguienteDestinoCommand.ExecuteAsync().Wait();
-        traspaso.Importe = "10";
         traspaso.Concepto = "Pago";
+        traspaso.Importe = "diez";
+        Assert.False(traspaso.SiguienteImporteCommand.CanExecute());
+        traspaso.Importe = "10";
         traspaso.SiguienteImporteCommand.ExecuteAsync().Wait();
         Assert.True(traspaso.ContinuarCommand.CanExecute());
         _ = traspaso.ContinuarCommand.ExecuteAsync();
