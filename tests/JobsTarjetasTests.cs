@@ -372,7 +372,8 @@ public class JobsTarjetasTests
         var welcome = Loaded(DemoApp.Screen<Euro6000WelcomeViewModel>());
         Assert.True(welcome.EstaRegistrado);
         Assert.False(welcome.AltaCommand.CanExecute());
-        _ = welcome.ModificarProductoAsociadoCommand.ExecuteAsync();
+        var botones = DemoApp.Fragments.OfType<Euro6000WelcomeView>().Last().View;
+        botones.FindViewById<Android.Widget.Button>(Resource.Id.btnModificarProductoEuro6000).PerformClick();
 
         var euro6000 = Loaded(DemoApp.Screen<Euro6000ViewModel>());
         euro6000.SeleccionarProductoCuentaCommand.ExecuteAsync().Wait();
