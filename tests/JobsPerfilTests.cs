@@ -1,10 +1,13 @@
 using MvvmCross;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario;
+using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Navigation;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Models;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.ViewModels;
+using TorteZa.Droid;
+using TorteZa.Droid.Views;
 
 namespace TorteZa.Tests;
 
@@ -99,18 +102,24 @@ public class JobsPerfilTests
         DemoApp.StartDemo();
         _ = DemoApp.Screen<HomeResumenViewModel>().NavegarABuzonCommand.ExecuteAsync();
         var buzon = Loaded(DemoApp.Screen<BuzonIntroViewModel>());
-        BuzonIntroItemViewModel Entrada<T>() => buzon.Grupos.SelectMany(g => g).Single(e => e.ViewModelType == typeof(T));
-        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<CorrespondenciaViewModel>());
+        // The mailbox's one group: its name's row, then its entries' rows.
+        void Abrir<T>()
+        {
+            MvxRecyclerView lista = null;
+            DemoApp.Until(() => (lista = DemoApp.Fragments.OfType<BuzonIntroView>().LastOrDefault()?.View?.FindViewById<MvxRecyclerView>(Resource.Id.rvBuzon))?.ChildCount > 3, "mailbox rows");
+            lista.GetChildAt(1 + buzon.Grupos.Single().FindIndex(e => e.ViewModelType == typeof(T))).PerformClick();
+        }
+        Abrir<CorrespondenciaViewModel>();
         Assert.NotEmpty(Loaded(DemoApp.Screen<CorrespondenciaViewModel>()).Correspondencia.SelectMany(g => g));
         DemoApp.Top.OnBackPressed();
-        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<BuzonDocumentosFirmadosViewModel>());
+        Abrir<BuzonDocumentosFirmadosViewModel>();
         var firmados = Loaded(DemoApp.Screen<BuzonDocumentosFirmadosViewModel>());
         _ = firmados.VerDetalleCommand.ExecuteAsync(firmados.DocumentosFirmados[0][0]);
         Loaded(DemoApp.Screen<BuzonDocumentosFirmadosDetalleViewModel>());
         DemoApp.Top.OnBackPressed();
         DemoApp.Top.OnBackPressed();
 
-        _ = buzon.SeleccionarEntradaCommand.ExecuteAsync(Entrada<BuzonAsuntosPendientesViewModel>());
+        Abrir<BuzonAsuntosPendientesViewModel>();
         var pendientes = Loaded(DemoApp.Screen<BuzonAsuntosPendientesViewModel>());
         _ = pendientes.SeleccionarAsuntoPendienteCommand.ExecuteAsync(pendientes.CorrespondenciaPendiente[0][0]);
         var detalle = Loaded(DemoApp.Screen<BuzonAsuntosPendientesDetalleViewModel>());
