@@ -1,0 +1,123 @@
+using TorteZa.Core.Models;
+using TorteZa.Core.ViewModels;
+using TorteZa.Droid.Views;
+using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
+
+namespace TorteZa.Tests;
+
+/// <summary>
+/// More of the loan, fund, securities and pension plan jobs (issue 43): buying, finding and
+/// comparing funds, external switches and transfers, employment plan contributions and the loan
+/// simulation, run from the demo's operations list and its products as the app opens them.
+/// </summary>
+public class JobsInversion2Tests
+{
+    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
+    // Runs a command bound to a button and waits for it to end.
+    static void Run(Task command) => DemoApp.Until(() => command.IsCompleted, "end of the command");
+
+    // Opens the entry of that section and title of the operate menu's "all operations".
+    static void Operacion(string seccion, string titulo)
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == seccion).Single(e => e.Titulo == titulo));
+    }
+
+    // Job 50: a fund bought from the operations list: the fund picked in the finder, an amount,
+    // its detail accepted, to its pre-contract, read, whose fund document is on the fund house's
+    // web host.
+    [Fact]
+    public void BuysAFundUpToItsPreContract()
+    {
+        Operacion("Fondos de inversion", "Comprar fondo");
+        var compra = Loaded(DemoApp.Screen<CompraFondoInversionViewModel>());
+        if (compra.Familias == null)
+        {
+            Run(compra.SeleccionarCuentaCommand.ExecuteAsync(compra.Cuentas[0]));
+            Run(compra.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        var eligiendo = compra.VerFondosCommand.ExecuteAsync(compra.Familias[0]);
+        var buscador = Loaded(DemoApp.Screen<CompraFondoInversionBuscadorViewModel>());
+        Run(buscador.SeleccionarFondoCommand.ExecuteAsync(buscador.Fondos[0]));
+        _ = buscador.ContinuarCommand.ExecuteAsync();
+        Run(eligiendo);
+        compra.Importe = "0";
+        Assert.False(compra.ComprarFondoCommand.CanExecute());
+        compra.Importe = "1500";
+        _ = compra.ComprarFondoCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<CompraFondoInversionDetalleViewModel>());
+        Run(detalle.AceptarCommand.ExecuteAsync());
+        _ = detalle.ComprarFondoCommand.ExecuteAsync();
+        var precontrato = Loaded(DemoApp.Screen<CompraFondoInversionPrecontratoViewModel>());
+        var lectura = precontrato.LeerDocumentoCommand.ExecuteAsync();
+        DemoApp.Screen<EmbedPdfWebViewModel>();
+        DemoApp.Top.OnBackPressed();
+        Run(lectura);
+        Assert.True(precontrato.DocumentoLeido);
+        var documento = precontrato.SeleccionarDocumentoCommand.ExecuteAsync(precontrato.DocumentosFondosRequeridos[0]);
+        Assert.Equal("ErrorDownloadFile", DemoApp.Answer().Message);
+        Run(documento);
+        Assert.False(precontrato.AceptarCommand.CanExecute());
+    }
+
+    // Job 50: the fund finder of the operations list filters its funds by risk level; two of
+    // them compared in the comparer, and a third added there from its fund picker.
+    [Fact]
+    public void FindsFundsByRiskAndComparesThem()
+    {
+        Operacion("Fondos de inversion", "Buscador de fondos");
+        var buscador = Loaded(DemoApp.Screen<BuscadorFondosViewModel>());
+        Assert.False(buscador.AplicarFiltroCommand.CanExecute());
+        var nivel = buscador.ListadoFondos.SelectMany(f => f.FondoValores).GroupBy(f => f.NivelRiesgo).MaxBy(g => g.Count()).Key;
+        buscador.SeleccionarNivelRiesgoCommand.Execute(buscador.ListadoNivelesRiesgo.Single(n => n.Key.ToString() == nivel));
+        Run(buscador.AplicarFiltroCommand.ExecuteAsync());
+        var fondos = buscador.ListadoFondos.SelectMany(f => f.FondoValores).ToList();
+        Assert.All(fondos, f => Assert.Equal(nivel, f.NivelRiesgo));
+        buscador.SeleccionarFondoCommand.Execute(fondos[0]);
+        Assert.False(buscador.CompararFondosCommand.CanExecute());
+        buscador.SeleccionarFondoCommand.Execute(fondos[1]);
+        buscador.CompararFondosCommand.Execute();
+        var comparador = Loaded(DemoApp.Screen<ComparadorFondosViewModel>());
+        Run(comparador.CompararCommand.ExecuteAsync());
+        Assert.Equal(7, comparador.ResultadosComparacion.Count);
+        Assert.Equal(new[] { fondos[0].CodigoISIN, fondos[1].CodigoISIN }, comparador.ResultadosComparacion[0].Data.Select(d => d.Descripcion));
+
+        var anadiendo = comparador.SeleccionarFondosTresCommand.ExecuteAsync();
+        var selector = Loaded(DemoApp.Screen<ComparadorFondoSeleccionarViewModel>());
+        Run(selector.SeleccionarFondoCommand.ExecuteAsync(selector.ListadoFondos.First(f => !f.Seleccionado)));
+        _ = selector.CompararCommand.ExecuteAsync();
+        Run(anadiendo);
+        Assert.Equal(3, comparador.ResultadosComparacion[0].Data.Count);
+        Assert.IsType<ComparadorFondosView>(DemoApp.Fragments[^1]);
+    }
+
+    // Opens a product of that kind from the home summary's "my products".
+    static MisProductosViewModel Producto(string tipo)
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        var productos = Loaded(DemoApp.Screen<MisProductosViewModel>());
+        _ = productos.SeleccionarProductoCommand.ExecuteAsync(productos.Productos.SelectMany(g => g).First(p => p.TipoProducto == tipo));
+        return productos;
+    }
+
+    // Job 46: my products' renting opens the leasing and renting screen on that renting, with its
+    // conditions.
+    [Fact]
+    public void ARentingShowsItsConditions()
+    {
+        Producto("Financiacion_RENTING");
+        var renting = Loaded(DemoApp.Screen<LeasingRentingViewModel>());
+        Assert.Equal("renting", renting.LeasingRentingCarruselSeleccionado.ClaseCuenta);
+        Assert.False(renting.NoData);
+        Assert.Equal("Renting", renting.TipoOperacion);
+    }
+}
