@@ -120,4 +120,61 @@ public class JobsInversion2Tests
         Assert.False(renting.NoData);
         Assert.Equal("Renting", renting.TipoOperacion);
     }
+
+    // Job 52: the whole of a fund of another house, found by name, moved into a fund of the
+    // account from the operations list: the demo's destination fund has share classes, one is
+    // picked, and the switch comes back to its detail, which can't be accepted before its fund
+    // document is read (on the fund house's web host).
+    [Fact]
+    public void MovesAnExternalFundInUpToItsDetail()
+    {
+        Operacion("Fondos de inversion", "Traspaso externo de fondos");
+        var traspaso = Loaded(DemoApp.Screen<TraspasarFondoExternoInversionViewModel>());
+        if (traspaso.CuentaSeleccionada == null)
+        {
+            Run(traspaso.SeleccionarCuentaCommand.ExecuteAsync(traspaso.Cuentas[0]));
+            Run(traspaso.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        var eligiendo = traspaso.VerFondosOrigenCommand.ExecuteAsync();
+        var buscador = Loaded(DemoApp.Screen<TraspasarFondoExternoInversionBuscadorViewModel>());
+        buscador.NombreISIN = "DE";
+        Assert.False(buscador.BuscarCommand.CanExecute());
+        buscador.NombreISIN = "DEMO";
+        Run(buscador.BuscarCommand.ExecuteAsync());
+        var origen = buscador.Fondos.First();
+        Run(buscador.SeleccionarFondoCommand.ExecuteAsync(origen));
+        _ = buscador.ContinuarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Assert.Equal(origen.Nombre, traspaso.FondoOrigenSeleccionado.Nombre);
+        Assert.False(traspaso.SiguienteFondosOrigenCommand.CanExecute());
+        traspaso.CodigoCuentaParticipe = "123456";
+        if (traspaso.RequiereNIFComercializadora)
+            traspaso.ComercializadoraNIF = "A12345678";
+        Run(traspaso.SiguienteFondosOrigenCommand.ExecuteAsync());
+        eligiendo = traspaso.VerFondosDestinoCommand.ExecuteAsync(traspaso.Familias[0]);
+        var destino = Loaded(DemoApp.Screen<TraspasarFondoExternoInversionBuscadorDestinoViewModel>());
+        Run(destino.SeleccionarFondoCommand.ExecuteAsync(destino.Fondos.First()));
+        _ = destino.ContinuarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Run(traspaso.SiguienteFondosDestinoCommand.ExecuteAsync());
+        Run(traspaso.SeleccionarTabTotalCommand.ExecuteAsync());
+        _ = traspaso.TraspasarFondoCommand.ExecuteAsync();
+        var subclase = Loaded(DemoApp.Screen<TraspasarFondoExternoInversionSubClaseViewModel>());
+        Run(subclase.SeleccionarSubClaseCommand.ExecuteAsync(subclase.SubClases[^1]));
+        _ = subclase.TraspasoExternoCommand.ExecuteAsync();
+        var vuelta = DemoApp.Screen<TraspasarFondoExternoInversionViewModel>();
+        Assert.NotSame(traspaso, vuelta);
+        Loaded(vuelta);
+        _ = vuelta.TraspasarFondoCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<TraspasarFondoExternoInversionDetalleViewModel>());
+        Assert.Equal(origen.Nombre, detalle.FondoOrigenNombre);
+        var lectura = detalle.DescargarPreContratoCommand.ExecuteAsync();
+        DemoApp.Screen<EmbedPdfWebViewModel>();
+        DemoApp.Top.OnBackPressed();
+        Run(lectura);
+        var documento = detalle.SeleccionarDocumentoCommand.ExecuteAsync(detalle.DocumentosFondosRequeridos[0]);
+        Assert.Equal("ErrorDownloadFile", DemoApp.Answer().Message);
+        Run(documento);
+        Assert.False(detalle.AceptarCommand.CanExecute());
+    }
 }
