@@ -11,7 +11,7 @@ namespace TorteZa.Tests;
 /// <summary>The jobs of the user's own area, run from the start in demo mode: mailbox, manager, profile, keys, settings, consents.</summary>
 public class JobsPerfilTests
 {
-    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    internal static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
     {
         DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
         return viewModel;
@@ -126,7 +126,7 @@ public class JobsPerfilTests
         DemoApp.Screen<BuzonAsuntosPendientesConfirmacionViewModel>();
     }
 
-    static PerfilUsuarioViewModel OpenFromTheProfile(string enlace)
+    internal static PerfilUsuarioViewModel OpenFromTheProfile(string enlace)
     {
         DemoApp.StartDemo();
         _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAPerfilUsuarioCommand.ExecuteAsync();
