@@ -177,4 +177,47 @@ public class JobsInversion2Tests
         Run(documento);
         Assert.False(detalle.AceptarCommand.CanExecute());
     }
+
+    // Job 57: the whole of another house's pension plan, found by name, moved into a plan of the
+    // account from the operations list, to its detail, which can't go on before the plan's
+    // documents are read (on the pension house's web host).
+    [Fact]
+    public void MovesAnExternalPensionPlanInUpToItsDetail()
+    {
+        Operacion("Planes de Pensiones", "Traspaso externo de planes");
+        var traspaso = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoViewModel>());
+        if (traspaso.CuentasPlanPensionesSeleccionada == null)
+        {
+            Run(traspaso.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(traspaso.CuentasPlanPensiones[0]));
+            Run(traspaso.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        var eligiendo = traspaso.SeleccionarPlanPensionesOrigenCommand.ExecuteAsync();
+        var origenes = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoOrigenViewModel>());
+        var nombre = origenes.PlanesPensiones.Last().Nombre;
+        origenes.TextoBusqueda = nombre.Substring(0, 5);
+        Assert.All(origenes.PlanesPensiones, p => Assert.Contains(nombre.Substring(0, 5).ToLower(), p.Nombre.ToLower()));
+        var origen = origenes.PlanesPensiones.First();
+        origenes.SeleccionarPlanPensionesOrigenCommand.Execute(origen);
+        _ = origenes.AceptarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Assert.Same(origen, traspaso.PlanPensionesOrigenSeleccionado);
+        Run(traspaso.SiguientePlanOrigenCommand.ExecuteAsync());
+        eligiendo = traspaso.SeleccionarPlanPensionesDestinoCommand.ExecuteAsync();
+        var destinos = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoDestinoViewModel>());
+        destinos.SeleccionarPlanCommand.Execute(destinos.PlanesPensiones.First());
+        _ = destinos.AceptarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Run(traspaso.SiguientePlanDestinoCommand.ExecuteAsync());
+        Assert.False(traspaso.ContinuarCommand.CanExecute());
+        Run(traspaso.SeleccionarTabTotalCommand.ExecuteAsync());
+        _ = traspaso.ContinuarCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoDetalleViewModel>());
+        Assert.Equal(traspaso.PlanPensionesDestinoSeleccionado.Nombre, detalle.NombrePlanPensionDestino);
+        Assert.NotEmpty(detalle.Documentos);
+        var documento = detalle.DescargarDocumentoCommand.ExecuteAsync(detalle.Documentos[0]);
+        Assert.Equal("ErrorDownloadFile", DemoApp.Answer().Message);
+        Run(documento);
+        Assert.False(detalle.AceptarDocumentacionCommand.CanExecute());
+        Assert.False(detalle.ContinuarCommand.CanExecute());
+    }
 }
