@@ -220,4 +220,43 @@ public class JobsInversion2Tests
         Assert.False(detalle.AceptarDocumentacionCommand.CanExecute());
         Assert.False(detalle.ContinuarCommand.CanExecute());
     }
+
+    // Job 58: an extra contribution to an employment pension plan from the operations list (which
+    // offers it once my products have shown the plans: the demo's short product list names none):
+    // the plan account and plan, the charge account, an amount above its balance can't go on; its
+    // detail, signed, to its confirmation and summary.
+    [Fact]
+    public void MakesAnExtraContributionToAnEmploymentPensionPlan()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<MisProductosViewModel>());
+        DemoApp.Top.OnBackPressed();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == "Planes de empleo").Single(e => e.Titulo == "Aportación Extraordinaria"));
+        var aportacion = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoViewModel>());
+        Run(aportacion.SeleccionarCuentaPlanPensionesEmpleoCommand.ExecuteAsync(aportacion.CuentasPlanPensionesEmpleo[0]));
+        Run(aportacion.SiguienteCuentasPlanPensionesEmpleoCommand.ExecuteAsync());
+        Run(aportacion.SeleccionarPlanPensionesEmpleoCommand.ExecuteAsync(aportacion.PlanesPensionesEmpleo[0]));
+        Run(aportacion.SiguientePlanPensionesEmpleoCommand.ExecuteAsync());
+        var cuenta = aportacion.Cuentas.MaxBy(c => c.SaldoCapital.AmountValue);
+        Run(aportacion.SeleccionarCuentaCommand.ExecuteAsync(cuenta));
+        Run(aportacion.SiguienteCuentaCommand.ExecuteAsync());
+        aportacion.Importe = ((int)cuenta.SaldoCapital.AmountValue + 1).ToString();
+        Run(aportacion.SiguienteImporteCommand.ExecuteAsync());
+        Assert.False(aportacion.ContinuarCommand.CanExecute());
+        aportacion.Importe = "100";
+        Run(aportacion.SiguienteImporteCommand.ExecuteAsync());
+        _ = aportacion.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoResumenViewModel>();
+        Assert.IsType<AportacionExtraordinariaPlanPensionesEmpleoResumenView>(DemoApp.Fragments[^1]);
+    }
 }
