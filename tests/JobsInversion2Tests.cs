@@ -177,4 +177,86 @@ public class JobsInversion2Tests
         Run(documento);
         Assert.False(detalle.AceptarCommand.CanExecute());
     }
+
+    // Job 57: the whole of another house's pension plan, found by name, moved into a plan of the
+    // account from the operations list, to its detail, which can't go on before the plan's
+    // documents are read (on the pension house's web host).
+    [Fact]
+    public void MovesAnExternalPensionPlanInUpToItsDetail()
+    {
+        Operacion("Planes de Pensiones", "Traspaso externo de planes");
+        var traspaso = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoViewModel>());
+        if (traspaso.CuentasPlanPensionesSeleccionada == null)
+        {
+            Run(traspaso.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(traspaso.CuentasPlanPensiones[0]));
+            Run(traspaso.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        var eligiendo = traspaso.SeleccionarPlanPensionesOrigenCommand.ExecuteAsync();
+        var origenes = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoOrigenViewModel>());
+        var nombre = origenes.PlanesPensiones.Last().Nombre;
+        origenes.TextoBusqueda = nombre.Substring(0, 5);
+        Assert.All(origenes.PlanesPensiones, p => Assert.Contains(nombre.Substring(0, 5).ToLower(), p.Nombre.ToLower()));
+        var origen = origenes.PlanesPensiones.First();
+        origenes.SeleccionarPlanPensionesOrigenCommand.Execute(origen);
+        _ = origenes.AceptarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Assert.Same(origen, traspaso.PlanPensionesOrigenSeleccionado);
+        Run(traspaso.SiguientePlanOrigenCommand.ExecuteAsync());
+        eligiendo = traspaso.SeleccionarPlanPensionesDestinoCommand.ExecuteAsync();
+        var destinos = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoDestinoViewModel>());
+        destinos.SeleccionarPlanCommand.Execute(destinos.PlanesPensiones.First());
+        _ = destinos.AceptarCommand.ExecuteAsync();
+        Run(eligiendo);
+        Run(traspaso.SiguientePlanDestinoCommand.ExecuteAsync());
+        Assert.False(traspaso.ContinuarCommand.CanExecute());
+        Run(traspaso.SeleccionarTabTotalCommand.ExecuteAsync());
+        _ = traspaso.ContinuarCommand.ExecuteAsync();
+        var detalle = Loaded(DemoApp.Screen<PlanesPensionesTraspasoExternoDetalleViewModel>());
+        Assert.Equal(traspaso.PlanPensionesDestinoSeleccionado.Nombre, detalle.NombrePlanPensionDestino);
+        Assert.NotEmpty(detalle.Documentos);
+        var documento = detalle.DescargarDocumentoCommand.ExecuteAsync(detalle.Documentos[0]);
+        Assert.Equal("ErrorDownloadFile", DemoApp.Answer().Message);
+        Run(documento);
+        Assert.False(detalle.AceptarDocumentacionCommand.CanExecute());
+        Assert.False(detalle.ContinuarCommand.CanExecute());
+    }
+
+    // Job 58: an extra contribution to an employment pension plan from the operations list (which
+    // offers it once my products have shown the plans: the demo's short product list names none):
+    // the plan account and plan, the charge account, an amount above its balance can't go on; its
+    // detail, signed, to its confirmation and summary.
+    [Fact]
+    public void MakesAnExtraContributionToAnEmploymentPensionPlan()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().NavegarAMisProductosCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<MisProductosViewModel>());
+        DemoApp.Top.OnBackPressed();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == "Planes de empleo").Single(e => e.Titulo == "Aportación Extraordinaria"));
+        var aportacion = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoViewModel>());
+        Run(aportacion.SeleccionarCuentaPlanPensionesEmpleoCommand.ExecuteAsync(aportacion.CuentasPlanPensionesEmpleo[0]));
+        Run(aportacion.SiguienteCuentasPlanPensionesEmpleoCommand.ExecuteAsync());
+        Run(aportacion.SeleccionarPlanPensionesEmpleoCommand.ExecuteAsync(aportacion.PlanesPensionesEmpleo[0]));
+        Run(aportacion.SiguientePlanPensionesEmpleoCommand.ExecuteAsync());
+        var cuenta = aportacion.Cuentas.MaxBy(c => c.SaldoCapital.AmountValue);
+        Run(aportacion.SeleccionarCuentaCommand.ExecuteAsync(cuenta));
+        Run(aportacion.SiguienteCuentaCommand.ExecuteAsync());
+        aportacion.Importe = ((int)cuenta.SaldoCapital.AmountValue + 1).ToString();
+        Run(aportacion.SiguienteImporteCommand.ExecuteAsync());
+        Assert.False(aportacion.ContinuarCommand.CanExecute());
+        aportacion.Importe = "100";
+        Run(aportacion.SiguienteImporteCommand.ExecuteAsync());
+        _ = aportacion.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoResumenViewModel>();
+        Assert.IsType<AportacionExtraordinariaPlanPensionesEmpleoResumenView>(DemoApp.Fragments[^1]);
+    }
 }
