@@ -18,13 +18,13 @@ namespace TorteZa.Tests;
 /// </summary>
 public class JobsVariosTests
 {
-    static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
+    internal static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel
     {
         DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
         return viewModel;
     }
 
-    static void Menu(MenuItemEnum tipo)
+    internal static void Menu(MenuItemEnum tipo)
     {
         var menu = DemoApp.Screen<MenuViewModel>();
         DemoApp.Until(() => menu.MenuItems?.Any(i => i.Tipo == tipo) == true, tipo + " in the menu");
@@ -55,10 +55,12 @@ public class JobsVariosTests
     // A new client from the public home (with the demo's services on, which answer the onboarding;
     // leaving the demo brings the bank's back): the pending process starts afresh, the offer's
     // benefits are read, the client's data are signed with the SMS code, the identity check
-    // passes (as the demo does), the personal data, address and branch are confirmed, and the
-    // work data are saved, with the month the job began.
+    // passes (as the demo does), the personal data, address and branch are confirmed, the work
+    // data are saved, with the month the job began, and the social security consent given; with
+    // no promotion code, the declaration and every pre-contract document read (not before) are
+    // signed, the access and signing keys chosen and signed, and the end leads to the public home.
     [Fact]
-    public void ANewClientGivesTheirDataAddressBranchAndWork()
+    public void ANewClientGivesTheirDataSignsTheContractsAndChoosesTheirKeys()
     {
         var home = DemoApp.Start();
         App.InitServiciosEntornoDemo();
@@ -119,10 +121,47 @@ public class JobsVariosTests
         laboral.NombreEmpresa = "Empresa, s.l.";
         _ = laboral.ContinuarCommand.ExecuteAsync();
 
-        DemoApp.Screen<OnBoardingSobreMiConsentimientoTGSSViewModel>();
+        var tgss = Loaded(DemoApp.Screen<OnBoardingSobreMiConsentimientoTGSSViewModel>());
         var laborales = Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado().Result.SobreMiInformacionLaboral;
         Assert.Equal("Empresa, s.l.", laborales.NombreEmpresa);
         Assert.Equal(2016, laborales.InicioActividadProfesional?.Year);
+        tgss.SeleccionarAutorizarTGSSCommand.Execute(true);
+        _ = tgss.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingSobreMiPromocionPreguntaViewModel>()).RespuestaNoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingDocumentacionWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        DemoApp.Answer();
+        var declaracion = Loaded(DemoApp.Screen<OnBoardingDocumentacionDeclaracionDatosViewModel>());
+        declaracion.AbrirDocumentoDatosClienteCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        _ = declaracion.ConfirmarCommand.ExecuteAsync();
+        var precontractual = Loaded(DemoApp.Screen<OnBoardingDocumentacionPrecontractualViewModel>());
+        Assert.False(precontractual.ConfirmarCommand.CanExecute());
+        foreach (var documento in precontractual.ListadoDocumentos)
+        {
+            precontractual.SeleccionarDocumentoCommand.ExecuteAsync(documento).Wait();
+            DemoApp.Top.OnBackPressed();
+        }
+        _ = precontractual.ConfirmarCommand.ExecuteAsync();
+        var firmaDocumentos = Loaded(DemoApp.Screen<OnBoardingDocumentacionFirmaSmsViewModel>());
+        firmaDocumentos.ClaveSms = "123456";
+        _ = firmaDocumentos.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingDocumentacionConfirmadoViewModel>()).NavegarAEscogeTusClavesCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingClavesWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        var claveApp = Loaded(DemoApp.Screen<OnBoardingClavesNuevaClaveAppViewModel>());
+        claveApp.Password = claveApp.PasswordRepetir = "135790";
+        _ = claveApp.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingClavesGenialViewModel>()).ContinuarCommand.ExecuteAsync();
+        var claveFirma = Loaded(DemoApp.Screen<OnBoardingClavesNuevaClaveFirmaViewModel>());
+        claveFirma.Password = claveFirma.PasswordRepetir = "24680ab";
+        _ = claveFirma.ContinuarCommand.ExecuteAsync();
+        var firmaClaves = Loaded(DemoApp.Screen<OnBoardingClavesFirmaSmsViewModel>());
+        firmaClaves.ClaveSms = "123456";
+        _ = firmaClaves.AceptarCommand.ExecuteAsync();
+        var finalizado = Loaded(DemoApp.Screen<OnBoardingFinalizadoViewModel>());
+        Assert.EndsWith("790", finalizado.ClaveAcceso);
+        _ = finalizado.EntrarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingAvisoViewModel>()).FinalizarCommand.ExecuteAsync();
+        DemoApp.Screen<HomePublicV2ViewModel>();
     }
 
     // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,

@@ -102,7 +102,7 @@ namespace TorteZa.Core.JaltatixManagers
             String cacheKey = string.Format("cache_urls_talvotix_key_{0}.txt", keyRecurso);
 
             return await cacheService.GetDataCacheJaltatix(cacheKey, Constants.CACHE_2_HOURS, () =>
-                _configuracionService.ObtenerRecurso(keyRecurso));
+                _configuracionService.ObtenerRecurso(keyRecurso), false);
         }
 
         public void SetEntornoOficinaPublica(bool publico)

@@ -22,8 +22,8 @@ namespace TorteZa.Core.Services.Jaltatix
         }
 
         /// <summary>
-        /// Only the update flag is set. The map filters, screen links, features and master data are
-        /// null, so callers must handle null collections here.
+        /// The update flag, and the app's default screen links and features. The map filters and
+        /// master data are null, so callers must handle null collections here.
         /// </summary>
         public async Task<ConfiguracionResponse> GetConfiguracion()
         {
@@ -31,8 +31,8 @@ namespace TorteZa.Core.Services.Jaltatix
             {
                 RequiereActualizarApp = RequiereActualizarEnum.OK,
                 FiltrosMapa = null,
-                PantallasEnlaces = null,
-                Funcionalidades = null,
+                PantallasEnlaces = ConfiguracionResponse.GetConfiguracionPorDefecto().PantallasEnlaces,
+                Funcionalidades = ConfiguracionResponse.GetConfiguracionPorDefecto().Funcionalidades,
                 DatosMaestros = null
             };
 
