@@ -160,8 +160,9 @@ public class JobsVariosTests
         var finalizado = Loaded(DemoApp.Screen<OnBoardingFinalizadoViewModel>());
         Assert.EndsWith("790", finalizado.ClaveAcceso);
         _ = finalizado.EntrarCommand.ExecuteAsync();
-        _ = Loaded(DemoApp.Screen<OnBoardingAvisoViewModel>()).FinalizarCommand.ExecuteAsync();
-        DemoApp.Screen<HomePublicV2ViewModel>();
+        var fin = Loaded(DemoApp.Screen<OnBoardingAvisoViewModel>()).FinalizarCommand.ExecuteAsync();
+        DemoApp.Until(() => fin.IsCompleted, "the end of the onboarding");
+        Loaded(DemoApp.Screen<HomePublicV2ViewModel>());
     }
 
     // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,
