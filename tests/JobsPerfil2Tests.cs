@@ -84,4 +84,70 @@ public class JobsPerfil2Tests
         perfilado.EsOperable = true;
         perfil.IniciarModificarOperatividad(new IniciarModificarOperatividadRequest { ModificarOperatividad = new[] { perfilado } }).Wait();
     }
+
+    static MiGestorConversacionesViewModel OpenMyManager()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Until(() => DemoApp.Screen<HomeResumenViewModel>().BuzonCargado, "home mailbox loaded");
+        var menu = DemoApp.Screen<MenuViewModel>();
+        DemoApp.Until(() => menu.MenuItems?.Any(i => i.Tipo == MenuItemEnum.MiGestor) == true, "my manager in the menu");
+        menu.MenuItemSelectedCommand.Execute(menu.MenuItems.First(i => i.Tipo == MenuItemEnum.MiGestor));
+        return Loaded(DemoApp.Screen<MiGestorConversacionesViewModel>());
+    }
+
+    // My manager's "new appointment": a topic, a subject, by phone, a day picked on the calendar
+    // and one of its free hours (none picked, it can't be asked for); the demo books it and the
+    // request is confirmed.
+    [Fact]
+    public void RequestsAnAppointmentWithTheManager()
+    {
+        _ = OpenMyManager().NuevaCitaPrincipalCommand.ExecuteAsync();
+        var cita = Loaded(DemoApp.Screen<MiGestorCitasCrearViewModel>());
+        cita.SeleccionarTemaCommand.ExecuteAsync(cita.Temas.First(t => t.Key != "0")).Wait();
+        cita.Asunto = "Revisar mi hipoteca";
+        cita.Telefonica = true;
+        var dia = DateTime.Today.AddDays(1);
+        var fecha = cita.SeleccionarFechaCommand.ExecuteAsync();
+        DemoApp.Until(() => DemoApp.Dialog is Android.App.DatePickerDialog, "date picker");
+        ((Android.App.DatePickerDialog)DemoApp.Dialog).OnDateSet(dia.Year, dia.Month - 1, dia.Day);
+        DemoApp.Until(() => fecha.IsCompleted, "the day's free hours");
+        Assert.False(cita.SolicitarCitaCommand.CanExecute());
+        cita.SeleccionarHoraCommand.Execute(cita.HorasDisponibles.First(h => h.Key != "0"));
+        _ = cita.SolicitarCitaCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<MiGestorCitasConfirmacionViewModel>());
+    }
+
+    // My manager's shared documents: a document picked (the demo's have no extension, so not a
+    // PDF) is downloaded, saved and handed to the phone's apps to open.
+    [Fact]
+    public void OpensADocumentSharedWithTheManager()
+    {
+        _ = OpenMyManager().IrADocumentosCommand.ExecuteAsync();
+        var documentos = Loaded(DemoApp.Screen<MiGestorDocumentosCompartidosViewModel>());
+        DemoApp.Until(() => documentos.Documentos?.Count > 0, "documents listed");
+        var documento = documentos.Documentos[0];
+        documento.DescargarCommand.Execute(documento);
+
+        var log = Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log");
+        DemoApp.Until(() => File.Exists(log), "the document handed on");
+        Assert.Contains("Launcher.OpenFile\t" + documento.Nombre, File.ReadAllText(log));
+    }
+
+    // The data-protection welcome (the home opens it for a user who never answered; the demo's
+    // user has) goes on to the purposes to answer, which can't be accepted before the basic
+    // information is read (their signing runs in ChangesADataProcessingPurpose).
+    [Fact]
+    public void GoesOnFromTheDataProtectionWelcomeToThePurposes()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<GdprWelcomeViewModel>();
+        _ = Loaded(DemoApp.Screen<GdprWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
+        var finalidades = Loaded(DemoApp.Screen<GdprModificacionFinalidadesViewModel>());
+
+        Assert.NotEmpty(finalidades.Finalidades);
+        foreach (var finalidad in finalidades.Finalidades)
+            finalidad.Aceptado = false;
+        Assert.False(finalidades.AceptarCommand.CanExecute());
+    }
 }

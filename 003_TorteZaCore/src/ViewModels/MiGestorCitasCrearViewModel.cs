@@ -55,6 +55,7 @@ namespace TorteZa.Core.ViewModels
 
                 Title = GetLocalizedText("Title");
 
+                await _miGestorManager.DatosMaestros();
                 // The topic list gets a "choose one" placeholder row (key "0") on platforms other
                 // than iOS.
                 Temas = GenerarListadoConValorPorDefecto(_miGestorManager.Temas(), GetLocalizedText("EligeUna"));
