@@ -67,4 +67,19 @@ public class JobsVarios2Tests
         videos.EliminarFiltroCommand.ExecuteAsync(videos.FiltrosAplicados.Single()).Wait();
         Assert.Equal(todos, videos.ListadoVideos);
     }
+
+    // Becoming an online banking client, opened as the menu does for an online user (the demo's
+    // user is not one): the demo's user already holds the contract, so saying yes leads to the
+    // existing user's screen, which tells how to recover the keys.
+    [Fact]
+    public void AUserWhoHoldsTheContractIsToldToRecoverTheKeys()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<AltaTalvotixDirectoWelcomeViewModel, BaseViewModelArgs>(new BaseViewModelArgs { Flat = new PropiedadesFlat() });
+        _ = Loaded(DemoApp.Screen<AltaTalvotixDirectoWelcomeViewModel>()).ResponderSiCommand.ExecuteAsync();
+        var existente = Loaded(DemoApp.Screen<AltaTalvotixDirectoUsuarioExistenteViewModel>());
+        _ = existente.RecordarDatosCommand.ExecuteAsync();
+
+        Assert.Equal(existente.GetLocalizedSharedText("RecuperaTusClaves"), DemoApp.Answer().Message);
+    }
 }
