@@ -213,7 +213,7 @@ namespace AndroidX.Fragment.App
 			foreach (var fragment in added.ToArray ())
 				MoveToState (fragment, state);
 			if (state < FragmentState.Created)
-				foreach (var fragment in backStack.SelectMany (r => r.Removed).Where (f => !added.Contains (f)).Distinct ().ToArray ())
+				foreach (var fragment in backStack.ToArray ().SelectMany (r => r.Removed).Where (f => !added.Contains (f)).Distinct ().ToArray ())
 					MoveToState (fragment, state);
 		}
 
