@@ -193,7 +193,7 @@ namespace Android.App
 
 		public virtual void Finish () => ActivityThread.Finish (this);
 
-		public void FinishAffinity () => ActivityThread.FinishAll (this);
+		public void FinishAffinity () => ActivityThread.FinishAffinity (this);
 
 		public void FinishAndRemoveTask () => Finish ();
 

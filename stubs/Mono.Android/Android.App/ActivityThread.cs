@@ -161,9 +161,10 @@ namespace Android.App
 				Resume (below);
 		}
 
-		internal static void FinishAll (Activity activity)
+		/// <summary>The activity and those below it finish; those started above it stay.</summary>
+		internal static void FinishAffinity (Activity activity)
 		{
-			foreach (var a in Activities.Reverse ()) {
+			foreach (var a in Activities.Reverse ().SkipWhile (a => a != activity)) {
 				a.IsFinishing = true;
 				Destroy (a);
 			}

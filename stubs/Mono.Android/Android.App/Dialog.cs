@@ -19,9 +19,10 @@ namespace Android.App
 
 		public Dialog (Context context) : this (context, 0) { }
 
+		/// <summary>As on the platform, a dialog needs a context: without one it throws.</summary>
 		public Dialog (Context context, int themeResId)
 		{
-			Context = context;
+			Context = context ?? throw new Java.Lang.NullPointerException ("Attempt to read the theme of a null Context");
 			ThemeResId = themeResId;
 		}
 

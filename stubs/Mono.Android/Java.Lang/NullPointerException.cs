@@ -1,0 +1,15 @@
+// Stand-in for Java.Lang.NullPointerException (Mono.Android).
+using Android.Runtime;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+	public class NullPointerException : RuntimeException
+	{
+		public NullPointerException () { }
+
+		public NullPointerException (string message) : base (message) { }
+
+		public NullPointerException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
