@@ -23,13 +23,14 @@ namespace TorteZa.Droid
         }
 
         /// <summary>
-        /// Starts the app again: the activity and those below it finish and the app start opens
-        /// its first screen.
+        /// Starts the app again: the app start opens its first screen while the activity is still
+        /// on top (the first screen's loading reads the activity on top), then the activity and
+        /// those below it finish.
         /// </summary>
         public static void NavigateToAppStart(Activity activity)
         {
-            activity.FinishAffinity();
             Mvx.IoCProvider.Resolve<IMvxAppStart>().StartAsync();
+            activity.FinishAffinity();
         }
     }
 }
