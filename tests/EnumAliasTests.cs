@@ -33,9 +33,17 @@ public class EnumAliasTests
         DemoApp.Start();
         Mvx.IoCProvider.Resolve<IFileService>().WriteTextFile("user_recordado.txt", new RememberUserModel { UserName = "123456", TouchID = true });
 
-        Mvx.IoCProvider.Resolve<IUserManager>().GetUser();
+        try
+        {
+            Mvx.IoCProvider.Resolve<IUserManager>().GetUser();
 
-        Assert.Equal(TouchIdSelectedAccess.Touchidfiles, App.RememberUser.TouchIdStatus);
+            Assert.Equal(TouchIdSelectedAccess.Touchidfiles, App.RememberUser.TouchIdStatus);
+        }
+        finally
+        {
+            // The remembered user goes with this start's folder: the next start finds none.
+            App.RememberUser = null;
+        }
     }
 
     // The demo's health policies (line Salud) are the health and dental cover that the insurance
