@@ -91,7 +91,11 @@ public class JobsHomeCuentasTests
         _ = ocultar.OcultarCommand.ExecuteAsync();
 
         DemoApp.Until(() => !DemoApp.Fragments.OfType<ConfiguracionGeneralOcultarProductosView>().Any(), "settings closed");
-        Assert.True(Mvx.IoCProvider.Resolve<IPerfiladoManager>().GetPerfiladoProductos().Result.Single(p => p.Numero == producto.Numero).Oculto);
+        var oculto = Mvx.IoCProvider.Resolve<IPerfiladoManager>().GetPerfiladoProductos().Result.Single(p => p.Numero == producto.Numero);
+        Assert.True(oculto.Oculto);
+        // The demo keeps its products for the whole run: shown again for the other tests.
+        oculto.Oculto = false;
+        Mvx.IoCProvider.Resolve<TorteZa.Core.Services.Jaltatix.IPerfilService>().UpdatePerfiladoProductos(new() { Cambios = [oculto] }).Wait();
     }
 
     // An account picked on the home opens the accounts screen on it; its detail shows that account

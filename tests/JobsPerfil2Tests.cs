@@ -80,8 +80,9 @@ public class JobsPerfil2Tests
         var perfil = Mvx.IoCProvider.Resolve<IPerfilService>();
         var perfilado = perfil.GetPerfiladoProductos().Result.PerfiladoProductos.Single(p => p.Numero == cuenta.Numero);
         Assert.False(perfilado.EsOperable);
-        // The demo keeps its products for the whole run: operable again for the other tests.
-        perfilado.EsOperable = true;
+        // The demo keeps its products for the whole run: consultable and operable again for the
+        // other tests (the first account is the home's first favourite, the one with movements).
+        perfilado.EsConsultable = perfilado.EsOperable = true;
         perfil.IniciarModificarOperatividad(new IniciarModificarOperatividadRequest { ModificarOperatividad = new[] { perfilado } }).Wait();
     }
 
