@@ -25,8 +25,16 @@ public class ReordenarProductosScreensTests
         var lista = bloques.GetChildAt(0).FindViewById<NonScrollableRadListView>(Resource.Id.nonScrollProductos);
         Assert.Equal(categoria.Productos.Count, lista.ChildCount);
 
-        lista.Behaviors.OfType<Com.Telerik.Widget.List.ItemReorderBehavior>().Single().Reorder(1, 0);
+        var primero = categoria.Productos[0];
+        var reorden = lista.Behaviors.OfType<Com.Telerik.Widget.List.ItemReorderBehavior>().Single();
+        reorden.Reorder(1, 0);
 
         DemoApp.Until(() => reordenar.Categorias[0].Productos[0].Producto == segundo.Producto, "the product moved up");
+        // The demo keeps its products' order for the whole run: back down for the other tests,
+        // whose first favourite account is the first of the category.
+        reorden.Reorder(1, 0);
+        var perfil = MvvmCross.Mvx.IoCProvider.Resolve<TorteZa.Core.Services.Jaltatix.IPerfilService>();
+        DemoApp.Until(() => reordenar.Categorias[0].Productos[0].Producto == primero.Producto
+            && perfil.GetPerfiladoProductos().Result.PerfiladoProductos.FirstOrDefault(p => p.Numero == primero.Producto.NumeroSinOfuscar)?.Orden is null or 0, "the product moved back down");
     }
 }
