@@ -144,7 +144,7 @@ namespace TorteZa.Core.Services.Jaltatix
         public async Task<MovimientoDetalleResponse> GetDetalleMovimiento([Query] MovimientoDetalleRequest request)
         {
             await PreExecute();
-            var transacciones = lsTransacciones.Where(x => x.Id == request.IdTransaccion).ToList();
+            var transacciones = lsTransacciones.Where(x => x.IdMovimientoPFM == request.IdMovimiento).ToList();
             var numCuenta = transacciones.FirstOrDefault()?.NumCuenta;
             return new MovimientoDetalleResponse
             {
@@ -154,7 +154,8 @@ namespace TorteZa.Core.Services.Jaltatix
         }
 
         /// <summary>
-        /// The merchants are the sample movements' descriptions, ranked by the amount spent.
+        /// The merchants are the sample movements' descriptions, ranked by the amount spent; each
+        /// one's id is its place in the ranking.
         /// </summary>
         public async Task<ComerciosTopResponse> ComerciosTop([Body] ComerciosTopRequest request)
         {
@@ -165,6 +166,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     .GroupBy(x => x.Descripcion)
                     .Select(g => new PfmComercioFinanzas { Nombre = g.Key, Cantidad = g.Sum(x => Math.Abs(x.Cantidad)) })
                     .OrderByDescending(c => c.Cantidad)
+                    .Select((c, i) => { c.Id = i + 1; return c; })
                     .ToList()
             };
         }
