@@ -206,6 +206,25 @@ public class JobsMetasFinanzasTests
         Firmar<AsignarIngresoMetaFirmaViewModel, AsignarIngresoMetaConfirmacionViewModel>(f => f.Firma, f => f.FirmarCommand);
     }
 
+    // A goal's periodic transfer opens filled in; a new amount is reviewed, signed, confirmed and
+    // summed up.
+    [Fact]
+    public void AGoalsPeriodicSavingIsChanged()
+    {
+        var dashboard = Dashboard(0);
+        _ = dashboard.EditarMetodoAhorroCommand.ExecuteAsync(dashboard.MetodosDeAhorros.Single(m => m.Tipo == TipoMetodoAhorro.TransferenciaPeriodica));
+        var modificar = Loaded(DemoApp.Screen<ModificarMetodoAhorroPeriodicoViewModel>());
+        Assert.False(modificar.ActualizarCommand.CanExecute());
+        modificar.Importe = "75";
+        _ = modificar.ActualizarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<ModificarMetodoAhorroPeriodicoDetalleViewModel>()).ConfirmarCommand.ExecuteAsync();
+
+        var confirmacion = Firmar<ModificarMetodoAhorroPeriodicoFirmaViewModel, ModificarMetodoAhorroPeriodicoConfirmacionViewModel>(f => f.Firma, f => f.FirmarCommand);
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
+
+        Loaded(DemoApp.Screen<ModificarMetodoAhorroPeriodicoResumenViewModel>());
+    }
+
     // A goal with three saving methods lets each be deleted: its periodic transfer, accepted on
     // the notice, is signed and confirmed.
     [Fact]
@@ -337,5 +356,22 @@ public class JobsMetasFinanzasTests
         categorizar.SeleccionarCommand.Execute(categoria);
         categorizar.ConfirmarCommand.Execute();
         Assert.Equal(categoria.Id, Guardado().Movimiento.PFMTransaccionPrincipal.IdCategoria);
+    }
+    // My finances' income and spending compared between two months picked (both needed).
+    [Fact]
+    public void MyFinancesComparesTwoMonths()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(new MisFinanzasViewModelArgs());
+        var finanzas = Loaded(DemoApp.Screen<MisFinanzasViewModel>());
+        finanzas.CompararIngresosGastosCommand.Execute();
+        var selector = Loaded(DemoApp.Screen<MisFinanzasComparativaSelectorViewModel>()).SelectorMensual;
+        selector.SeleccionarPrimerPeriodoYearCommand.Execute(selector.PrimerPeriodoYearsCollection.Last());
+        selector.SeleccionarPrimerPeriodoMonthCommand.Execute(selector.PrimerPeriodoMonthsCollection.First());
+        selector.SeleccionarSegundoPeriodoYearCommand.Execute(selector.SegundoPeriodoYearsCollection.Last());
+        Assert.False(DemoApp.Screen<MisFinanzasComparativaSelectorViewModel>().ContinuarCommand.CanExecute());
+        selector.SeleccionarSegundoPeriodoMonthCommand.Execute(selector.SegundoPeriodoMonthsCollection.Skip(1).First());
+        DemoApp.Screen<MisFinanzasComparativaSelectorViewModel>().ContinuarCommand.Execute();
+        Loaded(DemoApp.Screen<MisFinanzasComparativaViewModel>());
     }
 }
