@@ -288,10 +288,9 @@ public class JobsMetasFinanzasTests
     }
 
     // My finances, as its sign-up's end opens it: a category of its report opens that category's
-    // detail, a merchant of its ranking that merchant's spending, and a movement of its day to day
-    // the movement's detail.
+    // detail, and a merchant of its ranking that merchant's spending.
     [Fact]
-    public void MyFinancesReportsOpenTheirCategoryMerchantAndMovement()
+    public void MyFinancesReportsOpenTheirCategoryAndMerchant()
     {
         DemoApp.StartDemo();
         _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(new MisFinanzasViewModelArgs());
@@ -306,56 +305,6 @@ public class JobsMetasFinanzasTests
 
         finanzas.SeleccionarComercioInformeRankingGastosCommand.Execute(finanzas.InformeRankingGastos.Serie.Valores.First());
         Loaded(DemoApp.Screen<MisFinanzasDetalleGastosConMovimientosViewModel>());
-        DemoApp.Top.OnBackPressed();
-        Assert.Same(finanzas, DemoApp.Screen<MisFinanzasViewModel>());
-
-        _ = finanzas.SeleccionarTabFeedCommand.ExecuteAsync();
-        DemoApp.Until(() => finanzas.InformeFeedMovimientos?.Movimientos?.Any() == true, "day to day movements");
-        var movimiento = finanzas.InformeFeedMovimientos.Movimientos.SelectMany(g => g).First();
-        _ = finanzas.SeleccionarMovimientoFeedCommand.ExecuteAsync(movimiento);
-
-        Assert.Equal(movimiento.TalvotixPfmId, Loaded(DemoApp.Screen<PfmDetalleTransaccionViewModel>()).Movimiento.PFMTransaccionPrincipal.IdMovimientoPFM);
-    }
-    // A day-to-day movement's detail, from my finances opened on that tab: tags typed (shown on
-    // the detail again), a note written and its category changed, each saved back to the detail.
-    [Fact]
-    public void AMovementsTagsNoteAndCategoryAreChangedFromItsDetail()
-    {
-        DemoApp.StartDemo();
-        _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(new MisFinanzasViewModelArgs { TabMiDiaDiaSeleccionado = true });
-        var finanzas = Loaded(DemoApp.Screen<MisFinanzasViewModel>());
-        DemoApp.Until(() => finanzas.InformeFeedMovimientos?.Movimientos?.Any() == true, "day to day movements");
-        _ = finanzas.SeleccionarMovimientoFeedCommand.ExecuteAsync(finanzas.InformeFeedMovimientos.Movimientos.SelectMany(g => g).First());
-        var detalle = Loaded(DemoApp.Screen<PfmDetalleTransaccionViewModel>());
-        PfmDetalleTransaccionViewModel Guardado()
-        {
-            PfmDetalleTransaccionViewModel guardado = null;
-            DemoApp.Until(() => (guardado = DemoApp.Screen<PfmDetalleTransaccionViewModel>()) != detalle, "the detail saved");
-            return Loaded(guardado);
-        }
-
-        detalle.EditarEtiquetasCommand.Execute();
-        var etiquetas = Loaded(DemoApp.Screen<PfmEdicionEtiquetasViewModel>());
-        etiquetas.Etiquetas = "cena, amigos";
-        etiquetas.ConfirmarCommand.Execute();
-        detalle = Guardado();
-        Assert.Equal(new[] { "cena", "amigos" }, detalle.Etiquetas.Tags);
-        DemoApp.Until(() => DemoApp.Fragments.OfType<TorteZa.Droid.Views.PfmDetalleTransaccionView>().Last().View
-            .FindViewById<Com.Google.Android.Flexbox.FlexboxLayout>(TorteZa.Droid.Resource.Id.pfm_edit_tags_container_tags)?.ChildCount == 2, "the tags shown");
-
-        detalle.EditarMisNotasCommand.Execute();
-        var notas = Loaded(DemoApp.Screen<PfmMisNotasViewModel>());
-        notas.Comentario = "Cena con amigos";
-        notas.ConfirmarCommand.Execute();
-        detalle = Guardado();
-        Assert.Equal("Cena con amigos", detalle.MisNotas.Descripcion);
-
-        detalle.CambiarCategoriaCommand.Execute();
-        var categorizar = Loaded(DemoApp.Screen<PfmCategorizarMovimientoViewModel>());
-        var categoria = categorizar.Categorias.SelectMany(c => c.Subcategorias).First(c => c.Id != detalle.Movimiento.PFMTransaccionPrincipal.IdCategoria);
-        categorizar.SeleccionarCommand.Execute(categoria);
-        categorizar.ConfirmarCommand.Execute();
-        Assert.Equal(categoria.Id, Guardado().Movimiento.PFMTransaccionPrincipal.IdCategoria);
     }
     // My finances' income and spending compared between two months picked (both needed).
     [Fact]

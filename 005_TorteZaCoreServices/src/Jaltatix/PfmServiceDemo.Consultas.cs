@@ -144,7 +144,7 @@ namespace TorteZa.Core.Services.Jaltatix
         public async Task<MovimientoDetalleResponse> GetDetalleMovimiento([Query] MovimientoDetalleRequest request)
         {
             await PreExecute();
-            var transacciones = lsTransacciones.Where(x => x.IdMovimientoPFM == request.IdMovimiento).ToList();
+            var transacciones = lsTransacciones.Where(x => x.Id == request.IdTransaccion).ToList();
             var numCuenta = transacciones.FirstOrDefault()?.NumCuenta;
             return new MovimientoDetalleResponse
             {
