@@ -288,7 +288,7 @@ public class JobsMetasFinanzasTests
     }
 
     // My finances, as its sign-up's end opens it: a category of its report opens that category's
-    // detail, and a merchant of its ranking that merchant's spending.
+    // detail, and a merchant of its ranking that merchant's spending, its movements listed.
     [Fact]
     public void MyFinancesReportsOpenTheirCategoryAndMerchant()
     {
@@ -304,7 +304,13 @@ public class JobsMetasFinanzasTests
         Assert.Same(finanzas, DemoApp.Screen<MisFinanzasViewModel>());
 
         finanzas.SeleccionarComercioInformeRankingGastosCommand.Execute(finanzas.InformeRankingGastos.Serie.Valores.First());
-        Loaded(DemoApp.Screen<MisFinanzasDetalleGastosConMovimientosViewModel>());
+        var comercio = Loaded(DemoApp.Screen<MisFinanzasDetalleGastosConMovimientosViewModel>());
+        DemoApp.Until(() => comercio.Transacciones != null || DemoApp.Dialog is AndroidX.AppCompat.App.AlertDialog, "the merchant's movements");
+        // An error is answered, so that the screen's loading, which waits for it, ends with the test.
+        var error = (DemoApp.Dialog as AndroidX.AppCompat.App.AlertDialog)?.Message;
+        if (error != null)
+            DemoApp.Answer();
+        Assert.Null(error);
     }
     // My finances' income and spending compared between two months picked (both needed).
     [Fact]
