@@ -259,4 +259,22 @@ public class JobsInversion2Tests
         DemoApp.Screen<AportacionExtraordinariaPlanPensionesEmpleoResumenViewModel>();
         Assert.IsType<AportacionExtraordinariaPlanPensionesEmpleoResumenView>(DemoApp.Fragments[^1]);
     }
+
+    // Job 58: my products' employment pension plan account lists its orders; a pending extra
+    // contribution cancelled from there, signed, to its confirmation.
+    [Fact]
+    public void CancelsAnExtraContributionToAnEmploymentPensionPlan()
+    {
+        Producto("Inversion_PLANES_EMPLEO");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPlanPensionesEmpleoViewModel>());
+        Run(cuentas.SeleccionarTabConsultasCommand.ExecuteAsync());
+        var orden = cuentas.Ordenes.SelectMany(g => g).First(o => o.AnularCommand != null);
+        _ = orden.AnularCommand.ExecuteAsync(orden);
+        var firma = Loaded(DemoApp.Screen<AnularAportacionExtraordinariaPlanPensionesEmpleoFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<AnularAportacionExtraordinariaPlanPensionesEmpleoConfirmacionViewModel>());
+        Assert.IsType<AnularAportacionExtraordinariaPlanPensionesEmpleoConfirmacionView>(DemoApp.Fragments[^1]);
+    }
 }
