@@ -312,6 +312,21 @@ public class JobsMetasFinanzasTests
             DemoApp.Answer();
         Assert.Null(error);
     }
+    // Without a finance session (a failed finance sign-in leaves none), my finances opened as my
+    // products opens it shows each report with the finance access error instead of data.
+    [Fact]
+    public void MyFinancesWithoutAFinanceSessionTellsEachReportsError()
+    {
+        DemoApp.StartDemo();
+        TorteZa.Core.App.Usuario.PfmInfo = null;
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(new MisFinanzasViewModelArgs());
+        var finanzas = Loaded(DemoApp.Screen<MisFinanzasViewModel>());
+        DemoApp.Until(() => finanzas.InformeRankingGastos != null, "reports");
+
+        Assert.All(new InformeFinanzasBaseViewModel[] { finanzas.InformeIngresosGastos, finanzas.InformeFinanzasPorCategoria, finanzas.InformeFinanzasPorDistribucion, finanzas.InformeRankingGastos },
+            informe => Assert.True(informe.HasErrors, informe.GetType().Name));
+    }
+
     // My finances' income and spending compared between two months picked (both needed).
     [Fact]
     public void MyFinancesComparesTwoMonths()
