@@ -376,12 +376,14 @@ public class JobsTarjetasTests
         botones.FindViewById<Android.Widget.Button>(Resource.Id.btnModificarProductoEuro6000).PerformClick();
 
         var euro6000 = Loaded(DemoApp.Screen<Euro6000ViewModel>());
-        euro6000.SeleccionarProductoCuentaCommand.ExecuteAsync().Wait();
-        euro6000.SiguienteProductoCommand.ExecuteAsync().Wait();
-        euro6000.SeleccionarCuentaCommand.ExecuteAsync(euro6000.Cuentas[0]).Wait();
-        euro6000.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        var producto = DemoApp.Fragments.OfType<Euro6000View>().Last().View;
+        void Pulsar(int id) => producto.FindViewById<Android.Views.View>(id).PerformClick();
+        Pulsar(Resource.Id.btnCuentaEuro6000);
+        Pulsar(Resource.Id.btnSiguienteProductoEuro6000);
+        producto.FindViewById<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.rvCuentasEuro6000).GetChildAt(0).PerformClick();
+        Pulsar(Resource.Id.btnSiguienteCuentaEuro6000);
         Assert.True(euro6000.ContinuarCommand.CanExecute());
-        _ = euro6000.ContinuarCommand.ExecuteAsync();
+        Pulsar(Resource.Id.btnContinuarEuro6000);
         var firma = DemoApp.Screen<Euro6000FirmaViewModel>();
         Firmar(firma, () => firma.Firma, firma.FirmarCommand);
         var confirmacion = Loaded(DemoApp.Screen<Euro6000ConfirmacionViewModel>());
