@@ -20,7 +20,8 @@ public class JobsPerfil2Tests
         OpenFromTheProfile("app:ConfiguracionGeneralMisFinanzas");
         var finanzas = Loaded(DemoApp.Screen<ConfiguracionGeneralMisFinanzasViewModel>());
         Assert.True(finanzas.Activado);
-        finanzas.CambiarActivadoCommand.Execute();
+        DemoApp.Fragments.OfType<TorteZa.Droid.Views.ConfiguracionGeneralMisFinanzasView>().Last().View
+            .FindViewById<Android.Widget.Switch>(TorteZa.Droid.Resource.Id.swActivadoMisFinanzas).PerformClick();
         var aviso = DemoApp.Answer();
         DemoApp.Until(() => DemoApp.Dialog is { } d && d != aviso, "deactivation question");
         DemoApp.Answer();
