@@ -6,10 +6,6 @@ namespace Java.Lang
 	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
 	public class NullPointerException : RuntimeException
 	{
-		public NullPointerException () { }
-
 		public NullPointerException (string message) : base (message) { }
-
-		public NullPointerException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 }
