@@ -160,8 +160,7 @@ public class JobsSegurosTests
 
     // A refundable receipt of an account returned (a receipt that isn't refundable goes to the
     // error screen instead), signed with the key; a tax payment cancelled from the tax operations'
-    // list, signed; the tax payment screen opened from its link, where that job stops: nothing in
-    // the app goes on from it to the payment's detail.
+    // list, signed.
     [Fact]
     public void ReturnsAReceiptAndCancelsATaxPayment()
     {
@@ -186,9 +185,34 @@ public class JobsSegurosTests
         firma.Firma.ClaveFirma = "1234";
         _ = firma.FirmarCommand.ExecuteAsync();
         Loaded(DemoApp.Screen<GestionAnulacionImpuestosConfirmacionViewModel>());
+    }
 
+    // Job 64: a tax paid from its link (the demo's rules leave out the operations' entry): the
+    // account picked, the tax's data entered (no amount, no going on), its detail, signed with
+    // the key, to its confirmation and its summary with the account and the amount entered.
+    [Fact]
+    public void PaysATaxFromItsLink()
+    {
+        DemoApp.StartDemo();
         DemoApp.Screen<HomeResumenViewModel>().Navigate("PagoImpuestos", TipoAccion.InternalPage, "app:PagoImpuestos");
-        DemoApp.Screen<PagoImpuestosViewModel>();
+        var pago = Loaded(DemoApp.Screen<PagoImpuestosViewModel>());
+        pago.SeleccionarCuentaCommand.ExecuteAsync(pago.Cuentas[0]).Wait();
+        pago.Emisora = "123456";
+        pago.Referencia = "123456789012";
+        pago.IdentificacionJustificante = "123456789";
+        pago.FechaDevengo = "05032024";
+        Assert.False(pago.ContinuarCommand.CanExecute());
+        pago.Importe = "30,35";
+        _ = pago.ContinuarCommand.ExecuteAsync();
+
+        _ = Loaded(DemoApp.Screen<PagoImpuestosDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<PagoImpuestosFirmaViewModel>());
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<PagoImpuestosConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+
+        var resumen = Loaded(DemoApp.Screen<PagoImpuestosResumenViewModel>());
+        Assert.Equal((pago.Cuentas[0].Iban, 30.35), (resumen.IbanCuenta, resumen.Importe.Amount));
     }
 
     // A transfer waiting for signatures, opened for more information from the pending list and
