@@ -45,6 +45,52 @@ public class PhoneTests
         Assert.False(dispositivos.AnadirDispositivoCommand.CanExecute(null));
     }
 
+    // Job 5: adding this phone as a trusted device from its welcome (the home offers it only to a
+    // remembered user with room for another device, which a phone without an authenticator never
+    // has; opened by its link): the information read, step 2 goes on to the question whether this
+    // phone is the one, whose yes tells that no user is remembered, as the demo remembers none.
+    [Fact]
+    public void AddingThisPhoneGoesOnToItsQuestion()
+    {
+        var welcome = AddDeviceWelcome();
+        Assert.False(welcome.ContinuarCommand.CanExecute());
+        welcome.SeleccionarAceptacionCommand.ExecuteAsync().Wait();
+        DemoApp.Top.OnBackPressed();
+        _ = welcome.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<GestionDispositivosAgregarDispositivoContinuarViewModel>()).ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<GestionDispositivosAgregarDispositivoViewModel>()).ResponderSiCommand.ExecuteAsync();
+
+        Assert.StartsWith("No hay ningún usuario recordado", DemoApp.Answer().Message);
+    }
+
+    // The add-device welcome closed asks whether the user is sure: no goes back to the welcome, yes
+    // leaves the steps.
+    [Fact]
+    public void ClosingTheAddDeviceWelcomeAsksFirst()
+    {
+        var welcome = AddDeviceWelcome();
+        _ = welcome.CerrarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<GestionDispositivosAgregarDispositivoEstasSeguroViewModel>()).ResponderNoCommand.ExecuteAsync();
+        DemoApp.Until(() => DemoApp.Fragments.Last() is GestionDispositivosAgregarDispositivoWelcomeView, "the welcome again");
+
+        _ = welcome.CerrarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<GestionDispositivosAgregarDispositivoEstasSeguroViewModel>()).ResponderSiCommand.ExecuteAsync();
+        DemoApp.Until(() => !DemoApp.Fragments.OfType<GestionDispositivosAgregarDispositivoWelcomeView>().Any(), "the steps left");
+    }
+
+    static GestionDispositivosAgregarDispositivoWelcomeViewModel AddDeviceWelcome()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("AgregarDispositivo", TipoAccion.InternalPage, "app:GestionDispositivosAgregarDispositivoWelcome");
+        return Loaded(DemoApp.Screen<GestionDispositivosAgregarDispositivoWelcomeViewModel>());
+    }
+
+    static T Loaded<T>(T viewModel) where T : MvxViewModel
+    {
+        DemoApp.Until(() => viewModel.InitializeTask?.Task.IsCompleted == true, typeof(T).Name + " loaded");
+        return viewModel;
+    }
+
     // The TalvotixPay entry, on a phone without the payment app: no sign-in there, so the user
     // stays signed in here, on the main screen.
     [Fact]
