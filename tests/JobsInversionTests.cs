@@ -258,6 +258,19 @@ public class JobsInversionTests
         Loaded(DemoApp.Screen<PensionDetailViewModel>());
     }
 
+    // My products' pension plan account shows its detail: the account passed, its opening date
+    // and conditions from the service.
+    [Fact]
+    public void APensionPlanAccountShowsItsDetail()
+    {
+        Producto("Inversion_PLANES_PENSION");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPensionesViewModel>());
+        _ = cuentas.VerDetalleCuentaPlanPensionesCommand.ExecuteAsync(cuentas.CuentaCarruselSeleccionada);
+        var detalle = Loaded(DemoApp.Screen<CuentaPensionDetailViewModel>());
+        Assert.Equal((cuentas.CuentaCarruselSeleccionada.Numero, "Sin condiciones"), (detalle.NumeroCuenta, detalle.Condiciones));
+        Assert.NotNull(detalle.FechaApertura);
+    }
+
     // Job 58: my products' employment pension plan account opens one of its plans with its
     // movements (the plan's detail stops on the demo's answer, which lacks the situation texts
     // that it reads).
