@@ -208,7 +208,7 @@ namespace TorteZa.Core.ViewModels
         {
             var validacionFirma = new ValidacionSca
             {
-                Tipo = TipoCampoSca.ClaveFirma,
+                Tipo = TipoCampoSca.FirmaOtp,
                 Valor = Firma
             };
 

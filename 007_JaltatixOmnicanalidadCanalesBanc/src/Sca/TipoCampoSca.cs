@@ -12,6 +12,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Sca
         Fido = 3,
         Canal,
         OTP = Sms,
-        SmsOtp = Sms
+        SmsOtp = Sms,
+        FirmaOtp = Sms
     }
 }
