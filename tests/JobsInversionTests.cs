@@ -295,10 +295,13 @@ public class JobsInversionTests
         Assert.StartsWith("Antes de continuar necesitamos tu autorización", DemoApp.Answer().Message);
     }
 
-    // Job 51: a fund of an account sold in part: an amount above the fund's balance can't go
-    // on; the sale is simulated and shows its detail.
-    [Fact]
-    public void SellsPartOfAFund()
+    // Job 51: a fund of an account sold in part (an amount above the fund's balance can't go on)
+    // or whole: the sale simulated, its detail, signed, to its confirmation and summary with the
+    // fund and the amount sold.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void SellsAFund(bool parcial)
     {
         Operacion("Fondos de inversion", "Vender fondo");
         var venta = Loaded(DemoApp.Screen<VenderFondoInversionViewModel>());
@@ -309,13 +312,30 @@ public class JobsInversionTests
         }
         Run(venta.SeleccionarFondoCommand.ExecuteAsync(venta.Fondos[0]));
         Run(venta.SiguienteFondosCommand.ExecuteAsync());
-        Run(venta.SeleccionarTabParcialCommand.ExecuteAsync());
-        venta.Importe = "100000000";
-        Assert.False(venta.VenderFondoCommand.CanExecute());
-        venta.Importe = ((int)venta.FondoSeleccionado.SaldoPatrimonial.AmountValue / 2).ToString();
+        double importe = venta.FondoSeleccionado.SaldoPatrimonial.AmountValue;
+        if (parcial)
+        {
+            Run(venta.SeleccionarTabParcialCommand.ExecuteAsync());
+            venta.Importe = "100000000";
+            Assert.False(venta.VenderFondoCommand.CanExecute());
+            importe = (int)importe / 2;
+            venta.Importe = importe.ToString();
+        }
+        else
+        {
+            Run(venta.SeleccionarTabTotalCommand.ExecuteAsync());
+        }
         _ = venta.VenderFondoCommand.ExecuteAsync();
-        var detalle = Loaded(DemoApp.Screen<VenderFondoInversionDetalleViewModel>());
-        Assert.Equal(venta.FondoSeleccionado.Nombre, detalle.InputParameter.VentaFondo.NombreFondo);
+        _ = Loaded(DemoApp.Screen<VenderFondoInversionDetalleViewModel>()).VenderFondoCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<VenderFondoInversionFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<VenderFondoInversionConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        var resumen = Loaded(DemoApp.Screen<VenderFondoInversionResumenViewModel>());
+        Assert.IsType<VenderFondoInversionResumenView>(DemoApp.Fragments[^1]);
+        Assert.Equal(venta.FondoSeleccionado.Nombre, resumen.Fondo);
+        Assert.Equal(importe, resumen.Importe.AmountValue);
     }
 
     // Job 54: a fund account opened from the operations list: the charge account, its contract

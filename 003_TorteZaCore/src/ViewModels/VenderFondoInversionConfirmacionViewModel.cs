@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Fondos;
 using MvvmCross;
+using MvvmCross.Commands;
 using TorteZa.Core.JaltatixManagers;
 using TorteZa.Core.Managers;
 
@@ -9,7 +10,7 @@ namespace TorteZa.Core.ViewModels
 {
     /// <summary>
     /// Shown after the fund sale: it fetches the sale's receipt and saves it as a file, whose path
-    /// the screen shares. It takes the operation and the sale that the summary after it shows.
+    /// the screen shares, and opens the summary with the operation and the sale it was given.
     /// </summary>
     public class VenderFondoInversionConfirmacionViewModel : BaseReturnableWizardViewModel<VenderFondoInversionResumenViewModelArgs>
     {
@@ -41,6 +42,21 @@ namespace TorteZa.Core.ViewModels
             finally
             {
                 IsBusy = false;
+            }
+        }
+
+        private IMvxAsyncCommand _verResumenCommand;
+        public IMvxAsyncCommand VerResumenCommand => _verResumenCommand ??= new MvxAsyncCommand(async () => await ExecuteVerResumenCommand());
+
+        private async Task ExecuteVerResumenCommand()
+        {
+            try
+            {
+                await _navigationService.Navigate<VenderFondoInversionResumenViewModel, VenderFondoInversionResumenViewModelArgs>(InputParameter);
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex);
             }
         }
 

@@ -3,7 +3,7 @@ using System;
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
-    /// Navigation payload for the sale detail: the simulated operation and the sale it shows.
+    /// Navigation payload for the sale detail and its signing: the simulated operation and the sale.
     /// </summary>
     public class VenderFondoInversionDetalleViewModelArgs
     {
