@@ -443,6 +443,45 @@ public class JobsInversionTests
         Assert.False(precontrato.AceptarCommand.CanExecute());
     }
 
+    // Job 57: a one-off contribution to a pension plan from the plan account's operations (the
+    // demo's products don't make the user one with plans, so all operations doesn't list it),
+    // without the help to choose a plan: an amount below the minimum can't go on; its detail,
+    // signed, to its confirmation and summary with the plan and the amount.
+    [Fact]
+    public void MakesAOneOffContributionToAPensionPlan()
+    {
+        Producto("Inversion_PLANES_PENSION");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPensionesViewModel>());
+        DemoApp.Until(() => cuentas.Operations != null, "the account's operations");
+        cuentas.OperartionItemClickedCommand.Execute(cuentas.Operations.Single(o => o.Titulo == "Aportación Extraordinaria"));
+        DemoApp.Answer(AlertDialog.ButtonNegative);
+        var aportacion = Loaded(DemoApp.Screen<AportacionExtraordinariaPensionesViewModel>());
+        if (aportacion.CuentasPlanPensionesSeleccionada == null)
+        {
+            Run(aportacion.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(aportacion.CuentasPlanPensiones[0]));
+            Run(aportacion.SiguienteCuentasPlanPensionesCommand.ExecuteAsync());
+        }
+        if (aportacion.PlanPensionesSeleccionado == null)
+        {
+            Run(aportacion.SeleccionarPlanPensionesCommand.ExecuteAsync(aportacion.PlanesPensiones[0]));
+            Run(aportacion.SiguientePlanPensionesCommand.ExecuteAsync());
+        }
+        aportacion.Importe = "4";
+        Assert.False(aportacion.ContinuarCommand.CanExecute());
+        aportacion.Importe = "600";
+        _ = aportacion.ContinuarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPensionesDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<AportacionExtraordinariaPensionesFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "the signing key's control");
+        firma.Firma.ClaveFirma = "1234";
+        _ = firma.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<AportacionExtraordinariaPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        var resumen = Loaded(DemoApp.Screen<AportacionExtraordinariaPensionesResumenViewModel>());
+        Assert.IsType<AportacionExtraordinariaPensionesResumenView>(DemoApp.Fragments[^1]);
+        Assert.Equal(aportacion.PlanPensionesSeleccionado.Nombre, resumen.NombrePlanPension);
+        Assert.Equal(600, resumen.Importe.AmountValue);
+    }
+
     // Job 57: a periodic contribution to a pension plan from the operations list: a fixed
     // quarterly amount with a yearly increase; an amount of letters can't go on; its detail,
     // signed, to its confirmation and summary.

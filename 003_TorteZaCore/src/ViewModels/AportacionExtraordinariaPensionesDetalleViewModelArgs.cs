@@ -3,7 +3,7 @@ using System;
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
-    /// Arguments of the detail step: the simulated contribution and the operation id it was given.
+    /// Arguments of the detail and signing steps: the simulated contribution and the operation id it was given.
     /// </summary>
     public class AportacionExtraordinariaPensionesDetalleViewModelArgs : BaseViewModelArgs
     {

@@ -1,11 +1,41 @@
+using System;
+using System.Threading.Tasks;
+using TorteZa.Core.Presenters;
+
 namespace TorteZa.Core.ViewModels
 {
     /// <summary>
-    /// The one-off pension plan contribution's error step, reached when the simulation or the signing fails. No code of this screen
-    /// came with the project; it holds what its callers use.
+    /// The one-off pension plan contribution's error step, reached when the simulation, the start or
+    /// the signing is refused. Leaving it goes back to the root view, not into the signing.
     /// </summary>
     public class AportacionExtraordinariaPensionesErrorViewModel : BaseReturnableWizardViewModel
     {
         protected override bool IsNonReturnableCheckpoint => true;
+
+        public override bool UsarAspaParaCancelar => true;
+
+        public override async Task Initialize()
+        {
+            await base.Initialize();
+            try
+            {
+                IsBusy = true;
+                Title = GetLocalizedText("Title");
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex);
+            }
+            finally
+            {
+                IsBusy = false;
+            }
+        }
+
+        public override async Task<bool> OnCancelRequested()
+        {
+            await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+            return true;
+        }
     }
 }

@@ -1,0 +1,17 @@
+using Android.Runtime;
+using TorteZa.Core.ViewModels;
+using MvvmCross.Platforms.Android.Presenters.Attributes;
+
+namespace TorteZa.Droid.Views
+{
+    /// <summary>
+    /// The signing step of a one-off contribution to a pension plan.
+    /// </summary>
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true,
+        popBackStackImmediateFlag: MvxPopBackStack.Inclusive)]
+    [Register("torteza.droid.views.AportacionExtraordinariaPensionesFirmaView")]
+    public class AportacionExtraordinariaPensionesFirmaView : BaseFragment<AportacionExtraordinariaPensionesFirmaViewModel>
+    {
+        protected override int FragmentId => Resource.Layout.fragment_aportacion_extraordinaria_pension_firma;
+    }
+}
