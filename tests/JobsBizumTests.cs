@@ -26,6 +26,35 @@ public class JobsBizumTests
         return Loaded(DemoApp.Screen<BizumHomeViewModel>());
     }
 
+    // Job 23: sending money from the side menu's Bizum entry: a frequent contact picked, an
+    // amount with cents and a concept, the review, the signing key, the confirmation and the
+    // summary with that amount.
+    [Fact]
+    public void SendsMoneyWithCentsFromTheMenu()
+    {
+        DemoApp.StartDemo();
+        JobsVariosTests.Menu(MenuItemEnum.Bizum);
+        _ = Loaded(DemoApp.Screen<BizumHomeViewModel>()).EnviarDineroCommand.ExecuteAsync();
+        var form = Loaded(DemoApp.Screen<BizumEnviarViewModel>());
+        var picking = form.SeleccionarAgendaCommand.ExecuteAsync();
+        var contacts = Loaded(DemoApp.Screen<BizumAgendaViewModel>());
+        contacts.SeleccionarContactosFrecuentesCommand.Execute();
+        _ = contacts.SeleccionarContactoCommand.ExecuteAsync(contacts.Contactos.SelectMany(g => g).First());
+        _ = contacts.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => picking.IsCompleted, "contact handed back");
+        typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "12,50");
+        form.Concepto = "Cena";
+        Assert.True(form.ContinuarCommand.CanExecute());
+        _ = form.ContinuarCommand.ExecuteAsync();
+
+        _ = Loaded(DemoApp.Screen<BizumEnviarDetalleViewModel>()).ContinuarCommand.ExecuteAsync();
+        var signing = Loaded(DemoApp.Screen<BizumEnviarFirmaViewModel>());
+        signing.Firma.ClaveFirma = "1234";
+        _ = signing.FirmarCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<BizumEnviarConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        Assert.Equal(12.50, Loaded(DemoApp.Screen<BizumEnviarResumenViewModel>()).Importe.Amount);
+    }
+
     // Requesting money: a phone typed by hand, an amount and a concept, the review, then the confirmation.
     [Fact]
     public void RequestsMoneyFromAPhoneTypedByHand()

@@ -49,7 +49,7 @@ public class JobsTransferenciasTests
         transferencia.ImporteStr = "1000000000";
         Assert.False(transferencia.SiguienteImporteCommand.CanExecute());
         Assert.False(string.IsNullOrEmpty(transferencia.ImporteValidacionErrorMessage));
-        transferencia.ImporteStr = "10";
+        transferencia.ImporteStr = "12,40";
         Assert.True(transferencia.SiguienteImporteCommand.CanExecute());
         transferencia.SiguienteImporteCommand.ExecuteAsync().Wait();
         transferencia.SeleccionarTitularCommand.Execute(transferencia.TitularesCuenta.Last());
@@ -65,8 +65,9 @@ public class JobsTransferenciasTests
         firma.Firma.ClaveFirma = "1234";
         _ = firma.FirmarCommand.ExecuteAsync();
         _ = Loaded(DemoApp.Screen<TransferenciasConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
-        DemoApp.Screen<TransferenciasInternacionalResumenViewModel>();
+        var resumen = DemoApp.Screen<TransferenciasInternacionalResumenViewModel>();
         Assert.IsType<TransferenciasInternacionalResumenView>(DemoApp.Fragments.Last());
+        Assert.Equal(12.40, Loaded(resumen).Importe.Amount);
     }
 
     // The sent transfers of an account, and a transfer's detail.

@@ -42,14 +42,14 @@ namespace TorteZa.Core.Helpers
         }
 
         /// <summary>
-        /// True for an amount with at most two decimals, written with the separators of the
-        /// app's language, e.g. "1.234,56" or "1234,5".
+        /// True for an amount with at most two decimals, written as the app reads amounts
+        /// (ToDouble, ToDecimal), e.g. "1.234,56" or "1234,5".
         /// </summary>
         public static bool ValidarImporte(this ILocalizationService localizationService, string importe)
         {
             if (string.IsNullOrEmpty(importe))
                 return false;
-            var formato = new CultureInfo(localizationService.GetCurrentCulture()).NumberFormat;
+            var formato = Cultura.NumberFormat;
             var grupo = Regex.Escape(formato.NumberGroupSeparator);
             var decimales = Regex.Escape(formato.NumberDecimalSeparator);
             return Regex.IsMatch(importe.Trim(), @"^(\d{1,3}(" + grupo + @"\d{3})+|\d+)(" + decimales + @"\d{1,2})?$");
