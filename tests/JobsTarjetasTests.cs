@@ -229,6 +229,7 @@ public class JobsTarjetasTests
         _ = aplazar.AplazarCompraCommand.ExecuteAsync();
 
         var detalle = Loaded(DemoApp.Screen<AplazarCompraTarjetaDetalleViewModel>());
+        Assert.Equal("28.07 %", detalle.TAEStr);
         detalle.AplazarComprasCommand.Execute();
         var firma = DemoApp.Screen<AplazarCompraTarjetaFirmaViewModel>();
         Firmar(firma, () => firma.Firma, firma.FirmarCommand);

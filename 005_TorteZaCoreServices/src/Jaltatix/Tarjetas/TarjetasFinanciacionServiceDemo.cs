@@ -11,7 +11,10 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
     /// </summary>
     public class TarjetasFinanciacionServiceDemo : BaseServiceDemo, ITarjetasFinanciacionService
     {
-        private const decimal TipoInteresAnual = 0.25m;
+        // In percent, as the deferral's screens show them: a nominal rate of 25 % a year, which
+        // they show by the month ("Nominal mes", 2.08), and its APR.
+        private const decimal TipoInteresAnual = 25m;
+        private static readonly decimal TipoInteresMensual = Math.Round(TipoInteresAnual / 12, 2);
 
         private static readonly List<TarjetasMovimientoFinanciable> movimientos = new List<TarjetasMovimientoFinanciable>
         {
@@ -26,7 +29,7 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
             await PreExecute();
             int meses = Math.Max(1, request.MesesFinanciacion);
             decimal importe = request.Movimiento?.Importe ?? 0;
-            decimal interes = Math.Round(importe * TipoInteresAnual / 12 * meses, 2);
+            decimal interes = Math.Round(importe * TipoInteresAnual / 1200 * meses, 2);
             decimal cuota = Math.Round((importe + interes) / meses, 2);
             var plazos = Enumerable.Range(1, meses).Select(i => new PlazoFinanciacion
             {
@@ -46,7 +49,7 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
                 FechaOperacion = request.Movimiento?.FechaOperacion ?? DateTime.Today,
                 Concepto = request.Movimiento?.Concepto,
                 Importe = importe,
-                TipoInteres = TipoInteresAnual,
+                TipoInteres = TipoInteresMensual,
                 Interes = interes,
                 NumeroMeses = meses,
                 Movimiento = request.Movimiento,
@@ -58,8 +61,8 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
             {
                 IdOperacion = ultimaFinanciacion.IdOperacion,
                 Interes = interes,
-                TipoInteres = TipoInteresAnual,
-                TasaAnualEquivalente = Math.Round((decimal)Math.Pow(1 + (double)TipoInteresAnual / 12, 12) - 1, 4),
+                TipoInteres = TipoInteresMensual,
+                TasaAnualEquivalente = Math.Round(((decimal)Math.Pow(1 + (double)TipoInteresAnual / 1200, 12) - 1) * 100, 2),
                 Comision = 0,
                 ComisionTotal = 0,
                 Plazos = plazos
