@@ -302,6 +302,35 @@ public class JobsTarjetasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<TraspasosTarjetasDesdeTarjetaResumenViewModel>();
     }
+
+    // Job 42: the phone top-up from the operations menu; a card, an operator, a contact of the
+    // phone book and an amount, its details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void TopsUpAPhoneFromTheOperations()
+    {
+        Operativa("Recarga de teléfono");
+        var recarga = Loaded(DemoApp.Screen<RecargarTelefonoViewModel>());
+        recarga.SeleccionarTarjetaCommand.ExecuteAsync(recarga.Tarjetas[0]).Wait();
+        recarga.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        recarga.SeleccionarOperadoraCommand.Execute(recarga.Operadoras.First(o => o.Key != "-1"));
+        recarga.SeleccionarTabAgendaCommand.ExecuteAsync().Wait();
+        recarga.SeleccionarContactoAgendaCommand.ExecuteAsync(recarga.ContactosAgenda[0]).Wait();
+        recarga.SiguienteTelefonoCommand.ExecuteAsync().Wait();
+        recarga.Importe = "4";
+        Assert.False(recarga.ContinuarCommand.CanExecute());
+        recarga.Importe = "20";
+        Assert.True(recarga.ContinuarCommand.CanExecute());
+        _ = recarga.ContinuarCommand.ExecuteAsync();
+
+        _ = Loaded(DemoApp.Screen<RecargarTelefonoDetalleViewModel>()).RecargarTelefonoCommand.ExecuteAsync();
+        var firma = DemoApp.Screen<RecargarTelefonoFirmaViewModel>();
+        Firmar(firma, () => firma.Firma, firma.FirmarCommand);
+        _ = Loaded(DemoApp.Screen<RecargarTelefonoConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        var resumen = Loaded(DemoApp.Screen<RecargarTelefonoResumenViewModel>());
+        Assert.EndsWith(recarga.ContactosAgenda[0].Numero, resumen.Telefono);
+        Assert.Equal(20, resumen.Importe.Amount);
+    }
+
     // Job 43: the card simulator from the operations menu; the card its page picks ordered to an
     // account, sent to the branch, its pre-contract read and accepted, the signing key and the
     // confirmation.

@@ -55,34 +55,6 @@ public class ScreensRZTests
         Assert.IsType<TarjetasDetalleMovimientoView>(DemoApp.Fragments.Last());
     }
 
-    // A mobile top-up, from the operations' link: the card, the operator, a contact of the
-    // agenda, the amount; its details, the signing key, the confirmation and its summary.
-    [Fact]
-    public void TopsUpAPhoneFromTheAgenda()
-    {
-        DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().Navigate("Recargar móvil", TipoAccion.InternalPage, "app:RecargarTelefono", "RecargarTelefono");
-        var recarga = Loaded(DemoApp.Screen<RecargarTelefonoViewModel>());
-        recarga.SeleccionarTarjetaCommand.ExecuteAsync(recarga.Tarjetas[0]).Wait();
-        recarga.SeleccionarTabAgendaCommand.ExecuteAsync().Wait();
-        recarga.SeleccionarOperadoraCommand.Execute(recarga.Operadoras.First(o => o.Key != "-1"));
-        recarga.SeleccionarContactoAgendaCommand.ExecuteAsync(recarga.ContactosAgenda[0]).Wait();
-        recarga.SiguienteTelefonoCommand.ExecuteAsync().Wait();
-        recarga.Importe = "10";
-        Assert.True(recarga.ContinuarCommand.CanExecute());
-        _ = recarga.ContinuarCommand.ExecuteAsync();
-
-        var detalle = Loaded(DemoApp.Screen<RecargarTelefonoDetalleViewModel>());
-        _ = detalle.RecargarTelefonoCommand.ExecuteAsync();
-        var firma = Loaded(DemoApp.Screen<RecargarTelefonoFirmaViewModel>());
-        firma.Firma.ClaveFirma = "1234";
-        _ = firma.FirmarCommand.ExecuteAsync();
-        var confirmacion = Loaded(DemoApp.Screen<RecargarTelefonoConfirmacionViewModel>());
-        _ = confirmacion.VerResumenCommand.ExecuteAsync();
-
-        DemoApp.Screen<RecargarTelefonoResumenViewModel>();
-        Assert.IsType<RecargarTelefonoResumenView>(DemoApp.Fragments.Last());
-    }
     // A transfer to a payee of the agenda, from the operations' link: the account, the payee
     // picked in the agenda and handed back, amount and concept (the demo finds a like transfer,
     // the user goes on), a standard transfer; the payee's check, the details, the signing key,
