@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using TorteZa.Core.Helpers;
 using TorteZa.Core.JaltatixManagers;
 using MvvmCross;
 using MvvmCross.Commands;
@@ -117,7 +117,7 @@ namespace TorteZa.Core.ViewModels
         private string _importe;
 
         /// <summary>
-        /// The amount as typed, with a comma or a point for the decimals, e.g. "30,35".
+        /// The amount as typed, read as the app reads amounts ("1.234,56"), e.g. "30,35".
         /// </summary>
         public string Importe
         {
@@ -129,7 +129,7 @@ namespace TorteZa.Core.ViewModels
             }
         }
 
-        private double ImporteValor => double.TryParse(Importe?.Replace(".", ","), NumberStyles.AllowDecimalPoint, CultureInfo.GetCultureInfo("es-ES"), out var importe) ? importe : 0;
+        private double ImporteValor => Importe.ToDouble();
 
         public IMvxAsyncCommand<CuentaItemViewModel> SeleccionarCuentaCommand => _seleccionarCuentaCommand ??= new MvxAsyncCommand<CuentaItemViewModel>(ExecuteSeleccionarCuentaCommand, cuenta => cuenta != null);
 
