@@ -18,19 +18,7 @@ namespace TorteZa.Core.ViewModels
         public override async Task Initialize()
         {
             await base.Initialize();
-            try
-            {
-                IsBusy = true;
-                Title = GetLocalizedText("Title");
-            }
-            catch (Exception ex)
-            {
-                await HandleTalvotixError(ex);
-            }
-            finally
-            {
-                IsBusy = false;
-            }
+            Title = GetLocalizedText("Title");
         }
 
         private IMvxAsyncCommand _verResumenCommand;

@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using TorteZa.Core.Presenters;
 
@@ -17,19 +16,7 @@ namespace TorteZa.Core.ViewModels
         public override async Task Initialize()
         {
             await base.Initialize();
-            try
-            {
-                IsBusy = true;
-                Title = GetLocalizedText("Title");
-            }
-            catch (Exception ex)
-            {
-                await HandleTalvotixError(ex);
-            }
-            finally
-            {
-                IsBusy = false;
-            }
+            Title = GetLocalizedText("Title");
         }
 
         public override async Task<bool> OnCancelRequested()
