@@ -30,15 +30,15 @@ public class PhoneTests
         DemoApp.Until(() => ajustes.ListadoTiposProductos?.Count > 0 && spinner.ChildCount == ajustes.ListadoTiposProductos.Count, "product types in the spinner");
     }
 
-    // The devices screen (the profile's entry, which the demo's rules leave out), on a phone with no
+    // The devices screen (the profile's entry, a link by the list's view model name), on a phone with no
     // FIDO authenticator: no device is listed and none can be added.
     [Fact]
     public void DevicesScreenListsNoDeviceWithoutAnAuthenticator()
     {
         DemoApp.StartDemo();
 
-        var dispositivos = (GestionDispositivosListadoViewModel)Mvx.IoCProvider.Resolve<IMvxViewModelLoader>().LoadViewModel(typeof(GestionDispositivosListadoViewModel));
-        DemoApp.Until(() => dispositivos.InitializeTask.Task.IsCompleted, "devices");
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionDispositivosListado", TipoAccion.InternalPage, "app:GestionDispositivosListadoViewModel");
+        var dispositivos = Loaded(DemoApp.Screen<GestionDispositivosListadoViewModel>());
 
         Assert.Empty(dispositivos.Dispositivos);
         Assert.False(dispositivos.HayDispositivos);

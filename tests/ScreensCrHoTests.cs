@@ -63,15 +63,6 @@ public class ScreensCrHoTests
         DemoApp.Screen<GdprConfirmacionFinalidadesViewModel>();
     }
 
-    // The trusted devices entry of the profile, a link by the list's view model name, opens the list.
-    [Fact]
-    public void OpensTheTrustedDevicesFromTheProfilesLink()
-    {
-        DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionDispositivosListado", TipoAccion.InternalPage, "app:GestionDispositivosListadoViewModel");
-        Loaded(DemoApp.Screen<GestionDispositivosListadoViewModel>());
-    }
-
     // The operate menu's featured operations editor lists the featured ones, a reorderable row
     // each; an operation of another section added, a featured row's remove icon takes that one
     // out, and saving goes on to review the change.
