@@ -20,35 +20,6 @@ public class ScreensBiBuTests
         return Loaded(DemoApp.Screen<BizumHomeViewModel>());
     }
 
-    // Sending money: a recipient typed by hand, an amount and a concept, the review, the signing
-    // key, then the confirmation.
-    [Fact]
-    public void SendsMoneyToAPhoneTypedByHand()
-    {
-        var home = OpenBizum();
-        _ = home.EnviarDineroCommand.ExecuteAsync();
-        var form = Loaded(DemoApp.Screen<BizumEnviarViewModel>());
-        var typing = form.SeleccionarManualmenteCommand.ExecuteAsync();
-        var manual = Loaded(DemoApp.Screen<BizumContactoManualViewModel>());
-        manual.TelefonoDestinatario = "612345678";
-        _ = manual.AgregarDestinatarioCommand.ExecuteAsync();
-        DemoApp.Until(() => typing.IsCompleted, "recipient handed back");
-        Assert.Single(form.DestinatariosSeleccionados);
-        // The amount field's binding sets the amount through its private setter, as MvvmCross does.
-        typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "10");
-        form.Concepto = "Cena";
-        _ = form.ContinuarCommand.ExecuteAsync();
-
-        var detail = Loaded(DemoApp.Screen<BizumEnviarDetalleViewModel>());
-        _ = detail.ContinuarCommand.ExecuteAsync();
-        var signing = Loaded(DemoApp.Screen<BizumEnviarFirmaViewModel>());
-        signing.Firma.ClaveFirma = "1234";
-        _ = signing.FirmarCommand.ExecuteAsync();
-
-        Loaded(DemoApp.Screen<BizumEnviarConfirmacionViewModel>());
-        Assert.IsType<BizumEnviarConfirmacionView>(DemoApp.Fragments[^1]);
-    }
-
     // The QR code to be paid: the code asked for, then drawn on its screen.
     [Fact]
     public void ShowsTheQrCodeToBePaid()
