@@ -1,4 +1,5 @@
 using Android.Webkit;
+using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.CarruselNovedades;
 using MvvmCross;
 using MvvmCross.Navigation;
 using TorteZa.Core;
@@ -206,8 +207,10 @@ public class JobsVariosTests
         _ = agregar.AñadirVideoFavorito.ExecuteAsync();
         Loaded(DemoApp.Screen<AsiDeFacilConfirmacionViewModel>());
 
-        // As the home's "learn more" does once its carousel of news is loaded (that command is off in the demo).
-        var novedades = Mvx.IoCProvider.Resolve<ICarruselNovedadeManager>().GetCarruselNovedades().Result;
+        // As the home's "learn more" does once its carousel of news is loaded (that command is off in the demo);
+        // until the home has written the news to its cache, reading them may fail.
+        GetCarruselNovedadesResponse novedades = null;
+        DemoApp.Until(() => (novedades = Mvx.IoCProvider.Resolve<ICarruselNovedadeManager>().GetCarruselNovedades().ContinueWith(t => t.IsFaulted ? null : t.Result).Result) != null, "the news loaded");
         _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<TutorialViewModel, TutorialViewModelArgs>(
             new TutorialViewModelArgs { Type = "HomeResumen", Tutorial = home.MappingTutorialSection(novedades), Version = novedades.Version });
         var tutorial = Loaded(DemoApp.Screen<TutorialViewModel>());
