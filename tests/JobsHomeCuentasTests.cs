@@ -190,7 +190,7 @@ public class JobsHomeCuentasTests
         DemoApp.Until(() => DemoApp.Top is EmbedPdfWebView, "the document");
         DemoApp.Top.OnBackPressed();
 
-        Assert.IsType<CuentasDetalleMovimientoView>(DemoApp.Fragments.Last());
+        DemoApp.Until(() => DemoApp.Fragments.LastOrDefault() is CuentasDetalleMovimientoView, "back on the movement's detail");
     }
 
     // A current and a youth account are opened from their welcome pages: the pre-contract and annex
