@@ -5,24 +5,8 @@ namespace Microsoft.Maui;
 
 internal static class AppFolder
 {
-    /// <summary>
-    /// TORTEZA_APP_DIR when set, else a TorteZa folder under the user's local application data
-    /// (the temp folder where the user has none).
-    /// </summary>
-    internal static string Root
-    {
-        get
-        {
-            var dir = Environment.GetEnvironmentVariable("TORTEZA_APP_DIR");
-            if (string.IsNullOrEmpty(dir))
-            {
-                var local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-                dir = Path.Combine(string.IsNullOrEmpty(local) ? Path.GetTempPath() : local, "TorteZa");
-            }
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-    }
+    /// <summary>The data folder of the Android app that the calling work belongs to.</summary>
+    internal static string Root => Android.App.Application.Context.DataDir.AbsolutePath;
 
     internal static string Sub(string name)
     {

@@ -46,6 +46,8 @@ namespace Android.App
 
 		internal static void Shown (Dialog dialog)
 		{
+			if (!Application.IsRunning (dialog.Context))
+				return;
 			lock (dialogs)
 				dialogs.Add (dialog);
 		}
@@ -58,6 +60,8 @@ namespace Android.App
 
 		internal static void StartActivity (Context from, Intent intent, int requestCode, Bundle options)
 		{
+			if (!Application.IsRunning (from))
+				return;
 			if (launching != null) {
 				launching.Enqueue ((from, intent, requestCode, options));
 				return;

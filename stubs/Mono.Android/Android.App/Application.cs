@@ -1,5 +1,8 @@
 // Stand-in for Android.App.Application (Mono.Android): the app itself. The host creates it once
-// (Application.Start), which makes it the app context and calls OnCreate.
+// (Application.Start), which makes it the app context and calls OnCreate. Its files lie under the
+// folder that TORTEZA_APP_DIR names when it is created. Work (tasks, timers, threads) keeps the app
+// in whose run it began, as a thread keeps its process: once an app is started afresh, the work of
+// the one before still reads that app's files, and what it starts or shows doesn't come up.
 using Android.Content;
 using Android.Runtime;
 
@@ -9,13 +12,21 @@ namespace Android.App
 	public class Application : ContextWrapper
 	{
 		static Application current;
+		static readonly AsyncLocal<Application> process = new ();
+		readonly string folder = System.Environment.GetEnvironmentVariable ("TORTEZA_APP_DIR");
 
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Application () : base (null) { }
 
 		/// <summary>The app context (android.app.Application.getApplicationContext): the running app.</summary>
-		public static Context Context => current ??= new Application ();
+		public static Context Context => process.Value ?? (current ??= new Application ());
+
+		/// <summary>The folder of the app that the calling work belongs to.</summary>
+		internal static string Folder => ((Application) Context).folder;
+
+		/// <summary>Whether the context belongs to the app that runs now, not to one whose process is gone.</summary>
+		internal static bool IsRunning (Context context) => (context?.ApplicationContext ?? Context) == current;
 
 		public override Context ApplicationContext => this;
 
@@ -39,7 +50,7 @@ namespace Android.App
 		public static T Start<T> (string packageName) where T : Application, new ()
 		{
 			var app = new T { packageName = packageName };
-			current = app;
+			current = process.Value = app;
 			app.OnCreate ();
 			return app;
 		}
@@ -48,7 +59,7 @@ namespace Android.App
 		{
 			var app = (Application) Activator.CreateInstance (type, true);
 			app.packageName = packageName;
-			current = app;
+			current = process.Value = app;
 			app.OnCreate ();
 			return app;
 		}

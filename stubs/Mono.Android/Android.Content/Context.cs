@@ -70,11 +70,15 @@ namespace Android.Content
 
 		public virtual Java.IO.File GetDir (string name, FileCreationMode mode) => AppDir ("app_" + name);
 
+		public virtual Java.IO.File DataDir => AppDir ("");
+
 		static Java.IO.File AppDir (string name)
 		{
-			var root = System.Environment.GetEnvironmentVariable ("TORTEZA_APP_DIR");
-			if (string.IsNullOrEmpty (root))
-				root = Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), "TorteZa");
+			var root = Android.App.Application.Folder;
+			if (string.IsNullOrEmpty (root)) {
+				var local = System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData);
+				root = Path.Combine (string.IsNullOrEmpty (local) ? Path.GetTempPath () : local, "TorteZa");
+			}
 			var dir = Path.Combine (root, name);
 			Directory.CreateDirectory (dir);
 			return new Java.IO.File (dir);

@@ -2,9 +2,10 @@
 // constructors, resolving each constructor parameter from the container (constructor injection).
 // A registration is a factory: per resolve (RegisterType), one instance (RegisterSingleton), or
 // one instance built on the first resolve (LazyConstructAndRegisterSingleton). An open generic
-// registration (ILogger<> to Logger<>) serves every closed form. The instance is made on first use,
-// and anew after MvxSingleton.ClearAllSingletons.
+// registration (ILogger<> to Logger<>) serves every closed form. There is one container for each
+// run of the app (see MvxSingleton), made on its first use.
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using MvvmCross.Base;
 using MvvmCross.Exceptions;
 
@@ -12,28 +13,13 @@ namespace MvvmCross.IoC
 {
     public class MvxIoCProvider : MvxSingleton, IMvxIoCProvider
     {
-        private static readonly object _instanceLock = new object();
-        private static MvxIoCProvider _instance;
+        private static readonly ConditionalWeakTable<object, MvxIoCProvider> Instances = new ConditionalWeakTable<object, MvxIoCProvider>();
 
         private readonly Dictionary<Type, Func<object>> _factories = new Dictionary<Type, Func<object>>();
         private readonly Dictionary<Type, Type> _openGenerics = new Dictionary<Type, Type>();
         private readonly object _lock = new object();
 
-        public static MvxIoCProvider Instance
-        {
-            get
-            {
-                lock (_instanceLock)
-                    return _instance ??= new MvxIoCProvider();
-            }
-        }
-
-        protected override void Dispose(bool isDisposing)
-        {
-            lock (_instanceLock)
-                if (_instance == this)
-                    _instance = null;
-        }
+        public static MvxIoCProvider Instance => Instances.GetValue(Run, _ => new MvxIoCProvider());
 
         public T Resolve<T>() where T : class => (T)Resolve(typeof(T));
 
