@@ -73,6 +73,54 @@ public class JobsAccesoTests
         Assert.Same(cuentas, DemoApp.Screen<CuentasViewModel>());
     }
 
+    // Closing the strong authentication that the account's filter past 90 days asks for leaves the
+    // filter open and unapplied.
+    [Fact]
+    public void ClosingTheStrongAuthenticationKeepsTheFilterUnapplied()
+    {
+        DemoApp.StartDemo();
+        var home = DemoApp.Screen<HomeResumenViewModel>();
+        DemoApp.Until(() => home.CuentasFavoritas?.FirstOrDefault()?.ProductoFavorito != null, "favourite accounts");
+        _ = home.NavegarACarruselProductoFavoritoCuentaSeleccionadoCommand.ExecuteAsync(home.CuentasFavoritas.First().ProductoFavorito);
+        var cuentas = Loaded(DemoApp.Screen<CuentasViewModel>());
+        _ = cuentas.OpenFiltersCommand.ExecuteAsync();
+        var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
+        filtros.FechaDesde = DateTime.Today.AddDays(-120);
+        filtros.FechaHasta = DateTime.Today;
+        var aplicar = filtros.ApplyFiltrosCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<SCAValidacionViewModel>()).CerrarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => aplicar.IsCompleted, "the filter's apply over");
+        Assert.IsType<CuentasFiltrosView>(DemoApp.Fragments.Last());
+        Assert.False(cuentas.AppliedFilters?.Any() == true);
+    }
+
+    // The fingerprint sign-in on the public home needs a remembered user, which a fresh start has
+    // not: its notice tells so and nobody signs in.
+    [Fact]
+    public void FingerprintSignInAsksForARememberedUser()
+    {
+        var home = DemoApp.Start();
+        _ = home.AccederLoginUsuarioIdentidadConBiometriaCommand.ExecuteAsync();
+
+        Assert.Equal("MensajeRecordarUsuarioRequeridoParaAccesoConHuella", DemoApp.Answer().Message);
+        Assert.IsType<HomePublicV2View>(Assert.Single(ActivityThread.Activities));
+    }
+
+    // Log out from the menu answered No keeps the user signed in on the main screen.
+    [Fact]
+    public void LogOutAnsweredNoKeepsTheUser()
+    {
+        var main = DemoApp.StartDemo();
+        var logOut = DemoApp.Screen<MenuViewModel>().CloseSesionCommand.ExecuteAsync();
+        DemoApp.Answer(AndroidX.AppCompat.App.AlertDialog.ButtonNegative);
+        DemoApp.Until(() => logOut.IsCompleted, "end of the log out");
+
+        Assert.NotNull(App.Usuario);
+        Assert.IsType<MainView>(DemoApp.Top);
+        Assert.Same(main, DemoApp.Screen<MainViewModel>());
+    }
+
     // The terms to accept at the first sign-in (which the demo's answers never ask for), opened as
     // the sign-in opens them: the accept button waits for the tick; accepting is one of the
     // operations the demo does not take, so its notice shows and the terms stay.
