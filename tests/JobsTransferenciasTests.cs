@@ -107,6 +107,58 @@ public class JobsTransferenciasTests
         Assert.IsType<AnularTransferenciaResumenView>(DemoApp.Fragments.Last());
     }
 
+    // The sent transfers' filter, from the operations' link: an amount that isn't one (three
+    // decimals) can't be applied; a whole amount can.
+    [Fact]
+    public void SentTransfersFilterRefusesAMalformedAmount()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Transferencias emitidas", TipoAccion.InternalPage, "app:ConsultaTransferencias", "ConsultaTransferencias");
+        var consulta = Loaded(DemoApp.Screen<ConsultaTransferenciasViewModel>());
+        consulta.SeleccionarCuentaCommand.ExecuteAsync(consulta.Cuentas[0]).Wait();
+        consulta.SiguienteCuentaCargoCommand.ExecuteAsync().Wait();
+        _ = consulta.AñadirFiltrosCommand.ExecuteAsync();
+        var filtros = Loaded(DemoApp.Screen<ConsultaTransferenciasFiltrosViewModel>());
+
+        filtros.ImporteDesde = "12,345";
+        Assert.False(filtros.FiltrarCommand.CanExecute());
+        filtros.ImporteDesde = "12";
+        Assert.True(filtros.FiltrarCommand.CanExecute());
+    }
+
+    // Cancelling a sent transfer, from the operations' link, goes on only once an account is picked.
+    [Fact]
+    public void CancellingATransferWaitsForAnAccount()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Anular transferencia", TipoAccion.InternalPage, "app:AnularTransferenciaListado", "AnularTransferenciaListado");
+        var listado = Loaded(DemoApp.Screen<AnularTransferenciaListadoViewModel>());
+
+        Assert.False(listado.SiguienteCuentaCommand.CanExecute());
+        listado.SeleccionarCuentaCommand.ExecuteAsync(listado.Cuentas[0]).Wait();
+        Assert.True(listado.SiguienteCuentaCommand.CanExecute());
+    }
+
+    // A transfer between own accounts, from the operations' link, refuses an amount of zero, one
+    // above the origin's available balance and one with three decimals, each with its message.
+    [Theory]
+    [InlineData("0", "ImporteDebeSerMayor")]
+    [InlineData("1000000000", "ImporteMayorQueDisponibleError")]
+    [InlineData("12,345", "ImporteMalFormadoError")]
+    public void TransferBetweenOwnAccountsRefusesAnAmount(string importe, string error)
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("Traspasos", TipoAccion.InternalPage, "app:Traspasos", "Traspasos");
+        var traspaso = Loaded(DemoApp.Screen<TraspasosViewModel>());
+        traspaso.SeleccionarCuentaCommand.ExecuteAsync(traspaso.Cuentas[0]).Wait();
+        traspaso.SeleccionarDestinoCommand.Execute(traspaso.DestinoProductos[0]);
+        traspaso.Concepto = "Ahorro";
+        traspaso.ImporteStr = importe;
+
+        Assert.False(traspaso.SiguienteConfirmacionCommand.CanExecute());
+        Assert.Equal(error, traspaso.ImporteValidacionErrorMessage);
+    }
+
     // A standing transfer between own accounts: origin, destination, amount and concept, first
     // date, monthly with no end; its details. Their Continue waits for the fee document, which the
     // demo fetches from the bank's web site: the job stops there.
