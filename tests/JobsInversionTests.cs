@@ -63,6 +63,24 @@ public class JobsInversionTests
         Assert.IsType<AnularOrdenFondosInversionResumenView>(DemoApp.Fragments[^1]);
     }
 
+    // Job 53: no fund order can be cancelled, nor the orders' step left, before one of the
+    // account's orders is picked.
+    [Fact]
+    public void AFundOrderIsCancelledOnlyOnceOneIsPicked()
+    {
+        Operacion("Fondos de inversion", "Anular Orden");
+        var anular = Loaded(DemoApp.Screen<AnularOrdenFondosInversionViewModel>());
+        if (!anular.OrdenesEnabled)
+        {
+            Run(anular.SeleccionarCuentaCommand.ExecuteAsync(anular.Cuentas[0]));
+            Run(anular.SiguienteCuentaCommand.ExecuteAsync());
+        }
+        Assert.False(anular.SiguienteOrdenCommand.CanExecute());
+        Assert.False(anular.AnularOrdenCommand.CanExecute());
+        Run(anular.SeleccionarOrdenCommand.ExecuteAsync(anular.OrdenesSuscripcion[0]));
+        Assert.True(anular.AnularOrdenCommand.CanExecute());
+    }
+
     // Job 53: a pension plan order picked in the plan account's orders, its detail, signed (the
     // demo accepts the cancellation), to its confirmation and summary.
     [Fact]
@@ -219,6 +237,26 @@ public class JobsInversionTests
         Assert.NotNull(leasing.SaldoActual);
     }
 
+    // Job 46: a loan's movements are filtered by a period that must be chosen first; last
+    // month's leaves out the demo's movement of today, and the screen says there is none.
+    [Fact]
+    public void ALoansMovementsAreFilteredByAChosenPeriod()
+    {
+        Producto("Financiacion_PRESTAMOS");
+        var prestamos = Loaded(DemoApp.Screen<PrestamosViewModel>());
+        Run(prestamos.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.NotEmpty(prestamos.Movimientos.SelectMany(g => g));
+        var filtrando = prestamos.FiltrarCommand.ExecuteAsync();
+        var filtro = Loaded(DemoApp.Screen<PrestamosFiltroViewModel>());
+        Assert.False(filtro.FiltrarCommand.CanExecute());
+        filtro.SeleccionarMesAnteriorCommand.Execute();
+        _ = filtro.FiltrarCommand.ExecuteAsync();
+        Run(filtrando);
+        Assert.Equal("Mes Anterior", Assert.Single(prestamos.FiltrosAplicados).Value);
+        Assert.Empty(prestamos.Movimientos);
+        Assert.Equal("Actualmente no dispones de ningún movimiento", prestamos.NoDataStr);
+    }
+
     // Job 49: my products' fund account lists its funds, orders and movements; the account's
     // detail; a fund of it, and that fund's detail.
     [Fact]
@@ -241,6 +279,24 @@ public class JobsInversionTests
         var fondo = Loaded(DemoApp.Screen<FondosInversionViewModel>());
         _ = fondo.VerDetalleFondoCommand.ExecuteAsync(fondo.Fondos[0]);
         Loaded(DemoApp.Screen<FondoInversionDetailViewModel>());
+    }
+
+    // Job 49: a fund of the account lists only its own movements: the account's (the demo's are
+    // all of a fund that the account doesn't hold) are left out, and the fund says it has none.
+    [Fact]
+    public void AFundListsOnlyItsOwnMovements()
+    {
+        Producto("Inversion_FONDOS");
+        var fondos = Loaded(DemoApp.Screen<FondosViewModel>());
+        Run(fondos.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        var isins = fondos.Movimientos.SelectMany(g => g).Select(m => m.ISIN).ToList();
+        Assert.NotEmpty(isins);
+        Run(fondos.SeleccionarTabFondosInversionCommand.ExecuteAsync());
+        _ = fondos.SeleccionarFondoCommand.ExecuteAsync(fondos.Fondos.First(f => !isins.Contains(f.CodigoISIN)));
+        var fondo = Loaded(DemoApp.Screen<FondosInversionViewModel>());
+        Run(fondo.SeleccionarTabMovimientosCommand.ExecuteAsync());
+        Assert.Null(fondo.Movimientos);
+        Assert.Equal((true, "NoMovimientos"), (fondo.NoData, fondo.NoDataStr));
     }
 
     // Job 57: my products' pension plan account, one of its plans with its movements,
@@ -359,6 +415,27 @@ public class JobsInversionTests
         _ = Loaded(DemoApp.Screen<AltaCuentaFondosConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<AltaCuentaFondosResumenViewModel>();
         Assert.IsType<AltaCuentaFondosResumenView>(DemoApp.Fragments[^1]);
+    }
+
+    // Job 54: a fund account's conditions can't be accepted before its contract and annex are
+    // both read, nor its opening go on before they are accepted; another charge account picked
+    // asks for them again.
+    [Fact]
+    public void AFundAccountsConditionsAreAcceptedOnceBothDocumentsAreRead()
+    {
+        Operacion("Fondos de inversion", "Alta cuenta de fondos");
+        var alta = Loaded(DemoApp.Screen<AltaCuentaFondosViewModel>());
+        Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[0]));
+        Run(alta.SiguienteCuentaCargoCommand.ExecuteAsync());
+        Leer(alta.DescargarContratoCommand.ExecuteAsync());
+        Assert.False(alta.AceptarCondicionesCommand.CanExecute());
+        Leer(alta.DescargarAnexoCommand.ExecuteAsync());
+        Assert.False(alta.SiguienteAceptacionCommand.CanExecute());
+        Run(alta.AceptarCondicionesCommand.ExecuteAsync());
+        Assert.True(alta.SiguienteAceptacionCommand.CanExecute());
+        Run(alta.SeleccionarCuentaCommand.ExecuteAsync(alta.Cuentas[1]));
+        Assert.False(alta.AceptarCondicionesCommand.CanExecute());
+        Assert.False(alta.AltaCuentaCommand.CanExecute());
     }
 
     // Job 54: a securities account opened from the operations list: the charge account, its
