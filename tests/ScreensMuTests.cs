@@ -58,6 +58,25 @@ public class ScreensMuTests
         DemoApp.Screen<MultiFirmaIndividualConfirmacionViewModel>();
     }
 
+    // Multiple signing can't go on with no operation picked: nothing picked at first, and an
+    // operation picked and then unpicked leaves it off again, saying none is picked.
+    [Fact]
+    public void MultipleSigningNeedsAnOperationPicked()
+    {
+        var list = OpenPendingList();
+        _ = list.FirmarMultipleCommand.ExecuteAsync();
+        var multiple = Loaded(DemoApp.Screen<MultiFirmaMultipleViewModel>());
+        Assert.False(multiple.ContinuarCommand.CanExecute());
+        var operacion = multiple.OperacionesPendientesFirma[0];
+        multiple.SeleccionarOperacionPendienteCommand.ExecuteAsync(operacion).Wait();
+        Assert.True(multiple.ContinuarCommand.CanExecute());
+
+        multiple.SeleccionarOperacionPendienteCommand.ExecuteAsync(operacion).Wait();
+
+        Assert.False(multiple.ContinuarCommand.CanExecute());
+        Assert.Equal(multiple.GetLocalizedText("SinOperacionesSeleccionadas"), multiple.OperacionesPendientesSeleccionadasStr);
+    }
+
     // The filter's product picker hands its pick back to the filter, which is still waited for by
     // the list: the list shows the product's tag and only its operations.
     [Fact]
