@@ -42,6 +42,27 @@ public class JobsVarios2Tests
         Assert.False(string.IsNullOrEmpty(Loaded(DemoApp.Screen<BeltelinTarjetaDetailViewModel>()).NombreTitular));
     }
 
+    // The Beltelin help's trusted contact (Beltelin opened as the public home does for a Beltelin
+    // user): a phone that is not a phone number (too short) is refused with the phone's error
+    // and not saved.
+    [Fact]
+    public void BeltelinRefusesATrustedContactsWrongPhone()
+    {
+        DemoApp.StartDemo();
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<BeltelinMainViewModel>();
+        _ = Loaded(DemoApp.Screen<BeltelinHomeResumenViewModel>()).VerAyudaCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<BeltelinAyudaViewModel>()).EditarContactoPersonalCommand.ExecuteAsync();
+        var contacto = Loaded(DemoApp.Screen<BeltelinContactoConfianzaViewModel>());
+        var antes = TorteZa.Core.App.Usuario.Perfil.Configuracion.Beltelin.Telefono;
+        contacto.Telefono = "12345";
+
+        contacto.GuardarCommand.ExecuteAsync().Wait();
+
+        Assert.Equal(contacto.GetLocalizedText("TelefonoError"), contacto.TelefonoError);
+        Assert.Equal(antes, TorteZa.Core.App.Usuario.Perfil.Configuracion.Beltelin.Telefono);
+        Assert.Same(contacto, DemoApp.Screen<BeltelinContactoConfianzaViewModel>());
+    }
+
     // The profile's "so easy" videos: one plays; filtered by the favourites, the list holds only
     // favourites, and the filter removed gives back every video.
     [Fact]

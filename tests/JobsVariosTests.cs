@@ -53,6 +53,24 @@ public class JobsVariosTests
         Assert.Equal("0360000249", aportacion.PlanPensionesSeleccionado.CodigoPlan);
     }
 
+    // The pension plan simulator's page hands its document over in base64: a document that isn't
+    // gets the generic error, and the simulator stays on screen.
+    [Fact]
+    public void APensionSimulationsUnreadableDocumentIsAnError()
+    {
+        DemoApp.StartDemo();
+        Menu(MenuItemEnum.HazTusNumetos);
+        var simuladores = Loaded(DemoApp.Screen<SimularTusNumerosViewModel>());
+        _ = simuladores.NavegarWebViewCommand.ExecuteAsync(simuladores.SimuladoresAhorro.Single(s => s.TipoSimulador == SimularTusNumerosItemViewModel.TipoSimuladorEnum.PlanPensiones));
+        var simulador = Loaded(DemoApp.Screen<SimuladorContratacionPlanPensionesViewModel>());
+        var web = DemoApp.Top.FindViewById<WebView>(Resource.Id.wv_embeded);
+
+        ((SimuladoresWebMessageJSInterface)web.JavascriptInterfaces["BancaMovilInterface"]).receiveMessage("{\"simulador\":\"planes-pensiones\",\"pdf\":\"no-es-base64\"}");
+
+        Assert.Equal(simulador.GetLocalizedSharedText("ErrorGenericMessage"), DemoApp.Answer().Message);
+        Assert.Same(simulador, DemoApp.Screen<SimuladorContratacionPlanPensionesViewModel>());
+    }
+
     // A new client from the public home (with the demo's services on, which answer the onboarding;
     // leaving the demo brings the bank's back): the pending process starts afresh, the offer's
     // benefits are read, the client's data are signed with the SMS code, the identity check
@@ -190,6 +208,24 @@ public class JobsVariosTests
         Assert.Equal(listado.Oficinas[0].Id, DemoApp.Screen<OficinaDetailViewModel>().Oficina.Id);
     }
 
+    // The branches map's filters: with every kind of place switched off they can't be applied;
+    // the defaults put back, they can.
+    [Fact]
+    public void TheBranchesFiltersNeedAKindOfPlace()
+    {
+        DemoApp.StartDemo();
+        Menu(MenuItemEnum.OficinasCajeros);
+        DemoApp.Screen<OficinasViewModel>().ShowFiltrosCommand.Execute();
+        var filtros = Loaded(DemoApp.Screen<FiltrosOficinaViewModel>());
+        foreach (var filtro in filtros.Filtros)
+            filtro.Seleccionado = false;
+        Assert.False(filtros.ApplyFiltrosCommand.CanExecute());
+
+        filtros.SetDefaultFiltersCommand.Execute();
+
+        Assert.True(filtros.ApplyFiltrosCommand.CanExecute());
+    }
+
     // The profile's "so easy" link lists the tutorial videos, and one is added to the favourites;
     // the what's-new tutorial, which the home offers outside the demo, pages the demo's news and
     // closes.
@@ -256,6 +292,31 @@ public class JobsVariosTests
         _ = detalle.GuardarOperacionesDestacadasCommand.ExecuteAsync();
 
         DemoApp.Screen<EditarOperacionesDestacadasConfirmacionViewModel>();
+    }
+
+    // The featured operations hold from 2 to 11: one more added past 11, or one more removed at
+    // 2, is refused with the editor's notice and the featured ones stay as they were.
+    [Theory]
+    [InlineData(true, 11, "MaximoOperaciones")]
+    [InlineData(false, 2, "MinimoAgregarOperaciones")]
+    public void TheFeaturedOperationsStayBetweenTwoAndEleven(bool añadir, int limite, string aviso)
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
+        var operativas = DemoApp.Screen<OperativasViewModel>();
+        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
+        _ = operativas.EditarOperacionesDestacadasCommand.ExecuteAsync();
+        var editar = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
+        var destacadas = editar.GroupedItems[0];
+        EnlaceOperacionDestacada Siguiente() => añadir ? editar.GroupedItems.Skip(1).SelectMany(g => g).First(e => !e.Destacado) : destacadas.Last();
+        while (destacadas.Count() != limite)
+            editar.AñadirEliminarEnlaceCommand.ExecuteAsync(Siguiente()).Wait();
+
+        var cambio = editar.AñadirEliminarEnlaceCommand.ExecuteAsync(Siguiente());
+
+        Assert.Equal(editar.GetLocalizedText(aviso), DemoApp.Answer().Message);
+        DemoApp.Until(() => cambio.IsCompleted, "the notice answered");
+        Assert.Equal(limite, destacadas.Count());
     }
 
     // A deposit opened from the products lists its deposits; cancelling it, past the reminder,
