@@ -55,6 +55,30 @@ public class JobsBizumTests
         Assert.Equal(12.50, Loaded(DemoApp.Screen<BizumEnviarResumenViewModel>()).Importe.Amount);
     }
 
+    // Job 23: an amount out of the send's limits (under the minimum, over the maximum) is refused
+    // with the limits' error, and the send can't go on.
+    [Theory]
+    [InlineData("0,10")]
+    [InlineData("600")]
+    public void RefusesToSendAnAmountOutOfTheLimits(string importe)
+    {
+        DemoApp.StartDemo();
+        JobsVariosTests.Menu(MenuItemEnum.Bizum);
+        _ = Loaded(DemoApp.Screen<BizumHomeViewModel>()).EnviarDineroCommand.ExecuteAsync();
+        var form = Loaded(DemoApp.Screen<BizumEnviarViewModel>());
+        var picking = form.SeleccionarAgendaCommand.ExecuteAsync();
+        var contacts = Loaded(DemoApp.Screen<BizumAgendaViewModel>());
+        contacts.SeleccionarContactosFrecuentesCommand.Execute();
+        _ = contacts.SeleccionarContactoCommand.ExecuteAsync(contacts.Contactos.SelectMany(g => g).First());
+        _ = contacts.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => picking.IsCompleted, "contact handed back");
+        form.Concepto = "Cena";
+        typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, importe);
+
+        Assert.Equal(string.Format(form.GetLocalizedText("ImporteError"), form.ImporteMinimo, form.ImporteMaximo), form.ImporteError);
+        Assert.False(form.ContinuarCommand.CanExecute());
+    }
+
     // Requesting money: a phone typed by hand, an amount and a concept, the review, then the confirmation.
     [Fact]
     public void RequestsMoneyFromAPhoneTypedByHand()
@@ -74,6 +98,25 @@ public class JobsBizumTests
         var detail = Loaded(DemoApp.Screen<BizumSolicitarDetalleViewModel>());
         _ = detail.ContinuarCommand.ExecuteAsync();
         Loaded(DemoApp.Screen<BizumSolicitarConfirmacionViewModel>());
+    }
+
+    // Job 24: a request to a phone typed by hand that is not a mobile's (a landline, a number too
+    // short) is refused with the phone's error, and the typing stays open.
+    [Theory]
+    [InlineData("912345678")]
+    [InlineData("61234567")]
+    public void RefusesToRequestFromAPhoneThatIsNotAMobile(string telefono)
+    {
+        var home = OpenBizum();
+        _ = home.SolicitarDineroCommand.ExecuteAsync();
+        var form = Loaded(DemoApp.Screen<BizumSolicitarViewModel>());
+        var typing = form.SeleccionarManualmenteCommand.ExecuteAsync();
+        var manual = Loaded(DemoApp.Screen<BizumContactoManualViewModel>());
+        manual.TelefonoDestinatario = telefono;
+        manual.AgregarDestinatarioCommand.ExecuteAsync().Wait();
+
+        Assert.Equal(manual.GetLocalizedText("TelefonoError"), manual.TelefonoDestinatarioError);
+        Assert.False(typing.IsCompleted);
     }
 
     // A request received accepted from the activity (the demo has none pending): its detail, the
@@ -112,6 +155,25 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumAnularOperacionMovimientoConfirmacionViewModel>());
     }
 
+    // Job 26: annulling asks first; answered "Cancelar", nothing is annulled and the movement's
+    // detail stays on top.
+    [Fact]
+    public void KeepsARequestWhoseAnnulmentIsNotConfirmed()
+    {
+        var home = OpenBizum();
+        _ = home.UltimaActividadCommand.ExecuteAsync();
+        var activity = Loaded(DemoApp.Screen<BizumUltimaActividadViewModel>());
+        var payment = activity.EnviosSolicitudes.SelectMany(g => g).First(m => m.Acciones.Contains(AccionOperacion.Anular));
+        _ = activity.MovimientosSelectedCommand.ExecuteAsync(payment);
+        var detail = Loaded(DemoApp.Screen<BizumUltimaActividadDetalleMovimientoBizumViewModel>());
+        detail.FirstActionCommand.Execute();
+        var question = DemoApp.Answer(AndroidX.AppCompat.App.AlertDialog.ButtonNegative);
+
+        Assert.Equal(detail.GetLocalizedText("ConfirmacionAnulacionSolicitudBizum"), question.Message);
+        Thread.Sleep(500);
+        Assert.True(DemoApp.Fragments[^1] is BizumUltimaActividadDetalleMovimientoBizumView, "the detail left");
+    }
+
     // A donation: an NGO picked from the list, an amount and a concept, then signed.
     [Fact]
     public void DonatesToAnNgo()
@@ -129,6 +191,25 @@ public class JobsBizumTests
         _ = form.ContinuarCommand.ExecuteAsync();
 
         SignDonation();
+    }
+
+    // Job 25: a donation over the maximum is refused with the limits' error, and it can't go on.
+    [Fact]
+    public void RefusesToDonateOverTheMaximum()
+    {
+        var home = OpenBizum();
+        _ = home.EnviarDonativoCommand.ExecuteAsync();
+        var form = Loaded(DemoApp.Screen<BizumEnviarOngViewModel>());
+        var picking = form.SeleccionarAgendaCommand.ExecuteAsync();
+        var ngos = Loaded(DemoApp.Screen<BizumOngAgendaViewModel>());
+        _ = ngos.SeleccionarOngCommand.ExecuteAsync(ngos.Contactos.SelectMany(g => g).First());
+        _ = ngos.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => picking.IsCompleted, "NGO handed back");
+        form.Concepto = "Donativo";
+        typeof(BizumEnviarOngViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "600");
+
+        Assert.Equal(string.Format(form.GetLocalizedText("ImporteError"), form.ImporteMinimo, form.ImporteMaximo), form.ImporteError);
+        Assert.False(form.ContinuarCommand.CanExecute());
     }
 
     // The donation signed: the NGO's info, the review, the signing key, then the confirmation.
