@@ -111,6 +111,24 @@ public class JobsTarjetasTests
         DemoApp.Screen<ActivarTarjetaResumenViewModel>();
     }
 
+    // Job 36: activating a card asks its CVV: a blank one doesn't go on.
+    [Fact]
+    public void WontActivateACardWithABlankCvv()
+    {
+        var tarjetas = Tarjetas();
+        var pendiente = tarjetas.Tarjetas.First(t => t.ProductoFavorito.InformacionGeneral.Situacion == "pdte.activar");
+        tarjetas.SelectedCardChangedCommand.ExecuteAsync(pendiente).Wait();
+        DemoApp.Until(() => tarjetas.Operations?.Any(o => o.Titulo == "Activar tarjeta") == true, "activate operation");
+        Operacion(tarjetas, "Activar tarjeta");
+        DemoApp.Answer();
+
+        var cvv = Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
+        cvv.CVV = "   ";
+        Assert.False(cvv.ContinuarCommand.CanExecute());
+        cvv.CVV = "123";
+        Assert.True(cvv.ContinuarCommand.CanExecute());
+    }
+
     // Job 38: the card's "change limits" operation; a lower ATM limit confirmed, its details,
     // the signing key, the confirmation and its summary.
     [Fact]
@@ -180,6 +198,27 @@ public class JobsTarjetasTests
         DemoApp.Screen<CambioModalidadTarjetaFirmaViewModel>();
     }
 
+    // Job 39: paying the card in instalments asks a minimum amount of at least 30 euros (and a
+    // whole number): under it, or with cents, the change can't be asked.
+    [Theory]
+    [InlineData("25", false)]
+    [InlineData("30,5", false)]
+    [InlineData("30", true)]
+    public void ChangesToInstalmentsOnlyWithTheMinimumAmount(string importe, bool admitido)
+    {
+        Operacion(Tarjetas(), "Modalidad pago");
+        _ = Loaded(DemoApp.Screen<CambioModalidadTarjetaWelcomeViewModel>()).IniciarCambioModalidadPagoCommand.ExecuteAsync();
+        var modalidad = Loaded(DemoApp.Screen<CambioModalidadTarjetaViewModel>());
+        modalidad.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        modalidad.SeleccionarModalidadCommand.ExecuteAsync(modalidad.Modalidades.First(m => m.TipoModalidad == ModificarModalidadEnum.Fraccionado)).Wait();
+        modalidad.SiguienteModalidadCommand.ExecuteAsync().Wait();
+        modalidad.SiguientePorcentajeCommand.ExecuteAsync().Wait();
+        modalidad.ImporteMinimo = importe;
+        modalidad.SiguienteImporteCommand.ExecuteAsync().Wait();
+
+        Assert.Equal(admitido, modalidad.CambiarModalidadPagoCommand.CanExecute());
+    }
+
     // The operations menu of the demo's home, and one of its operations picked.
     static void Operativa(string titulo)
     {
@@ -237,6 +276,28 @@ public class JobsTarjetasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<AplazarCompraTarjetaResumenViewModel>();
     }
+    // Job 40: a purchase is deferred only by the months its terms offer: fewer than the first
+    // can't be picked, and stepping up stops at the last.
+    [Fact]
+    public void DefersAPurchaseOnlyWithinItsMonths()
+    {
+        Operacion(Tarjetas(), "Aplazar compra");
+        var aplazar = Loaded(DemoApp.Screen<AplazarCompraTarjetaViewModel>());
+        if (aplazar.TarjetaSeleccionada == null)
+            aplazar.SeleccionarTarjetaCommand.ExecuteAsync(aplazar.Tarjetas[0]).Wait();
+        aplazar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        DemoApp.Until(() => aplazar.Movimientos?.SelectMany(g => g).Any() == true, "deferrable purchases");
+        var compra = aplazar.Movimientos.SelectMany(g => g).First();
+        aplazar.SeleccionarComprasCommand.ExecuteAsync(compra).Wait();
+        aplazar.SiguienteComprasCommand.ExecuteAsync().Wait();
+
+        Assert.Equal(double.Parse(compra.Aplazamiento[0]), aplazar.MesesValue);
+        Assert.False(aplazar.RestarMesesCommand.CanExecute());
+        for (var i = 0; i < 100 && aplazar.IncrementarMesesCommand.CanExecute(); i++)
+            aplazar.IncrementarMesesCommand.Execute();
+        Assert.Equal(double.Parse(compra.Aplazamiento[^1]), aplazar.MesesValue);
+    }
+
     // Job 32: the cards, the picked card's detail with its limits.
     [Fact]
     public void OpensTheCardsDetailWithItsLimits()
@@ -262,6 +323,28 @@ public class JobsTarjetasTests
         Assert.NotNull(tarjetas.Movimientos);
     }
 
+    // Job 33: the movements' filters refuse an amount range whose lower end is above its upper
+    // one: the upper end tells the least it may be, and the filters stay open until the range
+    // is set right.
+    [Fact]
+    public void RefusesAnAmountRangeTheWrongWayRound()
+    {
+        var tarjetas = Tarjetas();
+        DemoApp.Until(() => tarjetas.Movimientos?.SelectMany(g => g).Any() == true, "card movements");
+        tarjetas.OpenFiltersCommand.Execute();
+        var filtros = Loaded(DemoApp.Screen<TarjetasFiltrosViewModel>());
+        filtros.ImporteDesde = "50";
+        filtros.ImporteHasta = "20";
+        _ = filtros.FiltrarCommand.ExecuteAsync();
+        DemoApp.Until(() => !string.IsNullOrEmpty(filtros.ImporteHastaError), "amount error");
+
+        Assert.Equal("Debe ser mayor o igual a " + 50.0.ToString("N2") + " €", filtros.ImporteHastaError);
+        Assert.True(DemoApp.Fragments.OfType<TarjetasFiltrosView>().Any(), "the filters closed");
+        filtros.ImporteHasta = "60";
+        _ = filtros.FiltrarCommand.ExecuteAsync();
+        DemoApp.Until(() => tarjetas.FiltrosAplicados?.Any(f => f.Key == "ImporteDesdeHasta") == true, "amount range applied");
+    }
+
     // Job 37: the card's "see data" operation; its details, the signing key and the card's data.
     [Fact]
     public void ShowsTheCardsDataOnceSigned()
@@ -273,6 +356,21 @@ public class JobsTarjetasTests
         Firmar(firma, () => firma.Firma, firma.FirmarCommand);
         var datos = Loaded(DemoApp.Screen<ConsultarDatosDatosTarjetaViewModel>());
         Assert.False(string.IsNullOrEmpty(datos.Cvv));
+    }
+
+    // Job 37: the card's data are shown only once signed: with no signing key typed, it can't sign.
+    [Fact]
+    public void WontShowTheCardsDataWithoutTheSigningKey()
+    {
+        Operacion(Tarjetas(), "Consultar datos");
+        _ = Loaded(DemoApp.Screen<ConsultarDatosDetalleViewModel>()).FirmarConsultaDatosCommand.ExecuteAsync();
+        var firma = Loaded(DemoApp.Screen<ConsultarDatosFirmaViewModel>());
+        DemoApp.Until(() => firma.Firma != null, "signing control");
+
+        Assert.True(firma.Firma.RequiereClaveFirma);
+        Assert.False(firma.FirmarCommand.CanExecute());
+        firma.Firma.ClaveFirma = "1234";
+        Assert.True(firma.FirmarCommand.CanExecute());
     }
 
     // Job 41: the credit card's "move money from the card" operation; an own account, the amount
