@@ -38,7 +38,12 @@ namespace AndroidX.Fragment.App
 		/// <summary>The state that fragments of this manager follow: the host activity's, or the parent fragment's.</summary>
 		internal FragmentState HostState => HostActivity?.FragmentHostState ?? Parent?.State ?? FragmentState.Initializing;
 
-		public IList<Fragment> Fragments => added.ToList ();
+		public IList<Fragment> Fragments {
+			get {
+				lock (added)
+					return added.ToList ();
+			}
+		}
 
 		public int BackStackEntryCount => backStack.Count;
 
@@ -176,7 +181,8 @@ namespace AndroidX.Fragment.App
 			if (tag != null)
 				fragment.Tag = tag;
 			fragment.IsRemoving = false;
-			added.Add (fragment);
+			lock (added)
+				added.Add (fragment);
 			if (!batching)
 				MoveToState (fragment, HostState);
 		}
@@ -187,8 +193,9 @@ namespace AndroidX.Fragment.App
 		/// </summary>
 		internal void RemoveFragment (Fragment fragment, bool toBackStack = false)
 		{
-			if (!added.Remove (fragment))
-				return;
+			lock (added)
+				if (!added.Remove (fragment))
+					return;
 			fragment.IsRemoving = true;
 			MoveToState (fragment, toBackStack ? FragmentState.Created : FragmentState.Initializing);
 			if (toBackStack)

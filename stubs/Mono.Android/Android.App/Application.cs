@@ -25,8 +25,11 @@ namespace Android.App
 		/// <summary>The folder of the app that the calling work belongs to.</summary>
 		internal static string Folder => ((Application) Context).folder;
 
-		/// <summary>Whether the context belongs to the app that runs now, not to one whose process is gone.</summary>
-		internal static bool IsRunning (Context context) => (context?.ApplicationContext ?? Context) == current;
+		/// <summary>
+		/// Whether the context, and the work that calls, belong to the app that runs now, not to one whose
+		/// process is gone (work of an earlier start may hold a context of the new one, such as its top activity).
+		/// </summary>
+		internal static bool IsRunning (Context context) => (context?.ApplicationContext ?? Context) == current && Context == current;
 
 		public override Context ApplicationContext => this;
 
