@@ -52,16 +52,7 @@ public class JobsAccesoTests
     [Fact]
     public void FilterPastNinetyDaysAsksForStrongAuthentication()
     {
-        DemoApp.StartDemo();
-        var home = DemoApp.Screen<HomeResumenViewModel>();
-        DemoApp.Until(() => home.CuentasFavoritas?.FirstOrDefault()?.ProductoFavorito != null, "favourite accounts");
-        _ = home.NavegarACarruselProductoFavoritoCuentaSeleccionadoCommand.ExecuteAsync(home.CuentasFavoritas.First().ProductoFavorito);
-        var cuentas = Loaded(DemoApp.Screen<CuentasViewModel>());
-        _ = cuentas.OpenFiltersCommand.ExecuteAsync();
-        var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
-        filtros.FechaDesde = DateTime.Today.AddDays(-120);
-        filtros.FechaHasta = DateTime.Today;
-        _ = filtros.ApplyFiltrosCommand.ExecuteAsync();
+        var (cuentas, _) = ApplyFilterPastNinetyDays();
 
         var sca = Loaded(DemoApp.Screen<SCAValidacionViewModel>());
         Assert.True(sca.RequiereSMS);
@@ -73,10 +64,8 @@ public class JobsAccesoTests
         Assert.Same(cuentas, DemoApp.Screen<CuentasViewModel>());
     }
 
-    // Closing the strong authentication that the account's filter past 90 days asks for leaves the
-    // filter open and unapplied.
-    [Fact]
-    public void ClosingTheStrongAuthenticationKeepsTheFilterUnapplied()
+    // A home account's filter set to go back 120 days, applied: the account and the apply.
+    static (CuentasViewModel, Task) ApplyFilterPastNinetyDays()
     {
         DemoApp.StartDemo();
         var home = DemoApp.Screen<HomeResumenViewModel>();
@@ -87,7 +76,15 @@ public class JobsAccesoTests
         var filtros = Loaded(DemoApp.Screen<CuentasFiltrosViewModel>());
         filtros.FechaDesde = DateTime.Today.AddDays(-120);
         filtros.FechaHasta = DateTime.Today;
-        var aplicar = filtros.ApplyFiltrosCommand.ExecuteAsync();
+        return (cuentas, filtros.ApplyFiltrosCommand.ExecuteAsync());
+    }
+
+    // Closing the strong authentication that the account's filter past 90 days asks for leaves the
+    // filter open and unapplied.
+    [Fact]
+    public void ClosingTheStrongAuthenticationKeepsTheFilterUnapplied()
+    {
+        var (cuentas, aplicar) = ApplyFilterPastNinetyDays();
         _ = Loaded(DemoApp.Screen<SCAValidacionViewModel>()).CerrarCommand.ExecuteAsync();
 
         DemoApp.Until(() => aplicar.IsCompleted, "the filter's apply over");

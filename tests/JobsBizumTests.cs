@@ -174,9 +174,8 @@ public class JobsBizumTests
         Assert.True(DemoApp.Fragments[^1] is BizumUltimaActividadDetalleMovimientoBizumView, "the detail left");
     }
 
-    // A donation: an NGO picked from the list, an amount and a concept, then signed.
-    [Fact]
-    public void DonatesToAnNgo()
+    // The donation form from the Bizum home, with an NGO picked from its list.
+    static BizumEnviarOngViewModel DonationToAnNgo()
     {
         var home = OpenBizum();
         _ = home.EnviarDonativoCommand.ExecuteAsync();
@@ -186,6 +185,14 @@ public class JobsBizumTests
         _ = ngos.SeleccionarOngCommand.ExecuteAsync(ngos.Contactos.SelectMany(g => g).First());
         _ = ngos.ContinuarCommand.ExecuteAsync();
         DemoApp.Until(() => picking.IsCompleted, "NGO handed back");
+        return form;
+    }
+
+    // A donation: an NGO picked from the list, an amount and a concept, then signed.
+    [Fact]
+    public void DonatesToAnNgo()
+    {
+        var form = DonationToAnNgo();
         typeof(BizumEnviarOngViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "5");
         form.Concepto = "Donativo";
         _ = form.ContinuarCommand.ExecuteAsync();
@@ -197,14 +204,7 @@ public class JobsBizumTests
     [Fact]
     public void RefusesToDonateOverTheMaximum()
     {
-        var home = OpenBizum();
-        _ = home.EnviarDonativoCommand.ExecuteAsync();
-        var form = Loaded(DemoApp.Screen<BizumEnviarOngViewModel>());
-        var picking = form.SeleccionarAgendaCommand.ExecuteAsync();
-        var ngos = Loaded(DemoApp.Screen<BizumOngAgendaViewModel>());
-        _ = ngos.SeleccionarOngCommand.ExecuteAsync(ngos.Contactos.SelectMany(g => g).First());
-        _ = ngos.ContinuarCommand.ExecuteAsync();
-        DemoApp.Until(() => picking.IsCompleted, "NGO handed back");
+        var form = DonationToAnNgo();
         form.Concepto = "Donativo";
         typeof(BizumEnviarOngViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "600");
 
