@@ -26,11 +26,8 @@ public class JobsBizumTests
         return Loaded(DemoApp.Screen<BizumHomeViewModel>());
     }
 
-    // Job 23: sending money from the side menu's Bizum entry: a frequent contact picked, an
-    // amount with cents and a concept, the review, the signing key, the confirmation and the
-    // summary with that amount.
-    [Fact]
-    public void SendsMoneyWithCentsFromTheMenu()
+    // The send form, from the side menu's Bizum entry, with a frequent contact picked.
+    static BizumEnviarViewModel SendFormToAFrequentContact()
     {
         DemoApp.StartDemo();
         JobsVariosTests.Menu(MenuItemEnum.Bizum);
@@ -42,6 +39,16 @@ public class JobsBizumTests
         _ = contacts.SeleccionarContactoCommand.ExecuteAsync(contacts.Contactos.SelectMany(g => g).First());
         _ = contacts.ContinuarCommand.ExecuteAsync();
         DemoApp.Until(() => picking.IsCompleted, "contact handed back");
+        return form;
+    }
+
+    // Job 23: sending money from the side menu's Bizum entry: a frequent contact picked, an
+    // amount with cents and a concept, the review, the signing key, the confirmation and the
+    // summary with that amount.
+    [Fact]
+    public void SendsMoneyWithCentsFromTheMenu()
+    {
+        var form = SendFormToAFrequentContact();
         typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, "12,50");
         form.Concepto = "Cena";
         Assert.True(form.ContinuarCommand.CanExecute());
@@ -62,16 +69,7 @@ public class JobsBizumTests
     [InlineData("600")]
     public void RefusesToSendAnAmountOutOfTheLimits(string importe)
     {
-        DemoApp.StartDemo();
-        JobsVariosTests.Menu(MenuItemEnum.Bizum);
-        _ = Loaded(DemoApp.Screen<BizumHomeViewModel>()).EnviarDineroCommand.ExecuteAsync();
-        var form = Loaded(DemoApp.Screen<BizumEnviarViewModel>());
-        var picking = form.SeleccionarAgendaCommand.ExecuteAsync();
-        var contacts = Loaded(DemoApp.Screen<BizumAgendaViewModel>());
-        contacts.SeleccionarContactosFrecuentesCommand.Execute();
-        _ = contacts.SeleccionarContactoCommand.ExecuteAsync(contacts.Contactos.SelectMany(g => g).First());
-        _ = contacts.ContinuarCommand.ExecuteAsync();
-        DemoApp.Until(() => picking.IsCompleted, "contact handed back");
+        var form = SendFormToAFrequentContact();
         form.Concepto = "Cena";
         typeof(BizumEnviarViewModel).GetProperty(nameof(form.Importe)).SetValue(form, importe);
 

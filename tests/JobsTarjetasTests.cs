@@ -81,10 +81,8 @@ public class JobsTarjetasTests
         DemoApp.Screen<AnularTarjetaConfirmacionViewModel>();
     }
 
-    // Job 36: the card pending activation, picked in the cards; "activate" asks first, then the
-    // CVV, the documents, the signing key and the confirmation.
-    [Fact]
-    public void ActivatesTheCardPendingActivation()
+    // The CVV step of the activation of the card pending it, picked in the cards ("activate" answered).
+    static ActivarTarjetaCVVViewModel ActivationsCvv()
     {
         var tarjetas = Tarjetas();
         var pendiente = tarjetas.Tarjetas.First(t => t.ProductoFavorito.InformacionGeneral.Situacion == "pdte.activar");
@@ -94,6 +92,15 @@ public class JobsTarjetasTests
         DemoApp.Answer();
 
         var cvv = Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
+        return cvv;
+    }
+
+    // Job 36: the card pending activation, picked in the cards; "activate" asks first, then the
+    // CVV, the documents, the signing key and the confirmation.
+    [Fact]
+    public void ActivatesTheCardPendingActivation()
+    {
+        var cvv = ActivationsCvv();
         cvv.CVV = "123";
         _ = cvv.ContinuarCommand.ExecuteAsync();
         var precontrato = Loaded(DemoApp.Screen<ActivarTarjetaPrecontractualViewModel>());
@@ -115,14 +122,7 @@ public class JobsTarjetasTests
     [Fact]
     public void WontActivateACardWithABlankCvv()
     {
-        var tarjetas = Tarjetas();
-        var pendiente = tarjetas.Tarjetas.First(t => t.ProductoFavorito.InformacionGeneral.Situacion == "pdte.activar");
-        tarjetas.SelectedCardChangedCommand.ExecuteAsync(pendiente).Wait();
-        DemoApp.Until(() => tarjetas.Operations?.Any(o => o.Titulo == "Activar tarjeta") == true, "activate operation");
-        Operacion(tarjetas, "Activar tarjeta");
-        DemoApp.Answer();
-
-        var cvv = Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
+        var cvv = ActivationsCvv();
         cvv.CVV = "   ";
         Assert.False(cvv.ContinuarCommand.CanExecute());
         cvv.CVV = "123";

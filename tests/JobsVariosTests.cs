@@ -32,11 +32,8 @@ public class JobsVariosTests
         menu.MenuItemSelectedCommand.Execute(menu.MenuItems.First(i => i.Tipo == tipo));
     }
 
-    // The menu's "do your numbers" lists the savings simulators; the pension plan's page is posted
-    // to the demo's process address, and the page's choice of a manager, for a user who holds
-    // plans, opens an extra contribution to that manager's plan.
-    [Fact]
-    public void APensionSimulationOpensAnExtraContribution()
+    // The pension plan's simulator, from the menu's "do your numbers", and its page.
+    static (SimuladorContratacionPlanPensionesViewModel, WebView) PensionSimulator()
     {
         DemoApp.StartDemo();
         Menu(MenuItemEnum.HazTusNumetos);
@@ -44,6 +41,16 @@ public class JobsVariosTests
         _ = simuladores.NavegarWebViewCommand.ExecuteAsync(simuladores.SimuladoresAhorro.Single(s => s.TipoSimulador == SimularTusNumerosItemViewModel.TipoSimuladorEnum.PlanPensiones));
         var simulador = Loaded(DemoApp.Screen<SimuladorContratacionPlanPensionesViewModel>());
         var web = DemoApp.Top.FindViewById<WebView>(Resource.Id.wv_embeded);
+        return (simulador, web);
+    }
+
+    // The menu's "do your numbers" lists the savings simulators; the pension plan's page is posted
+    // to the demo's process address, and the page's choice of a manager, for a user who holds
+    // plans, opens an extra contribution to that manager's plan.
+    [Fact]
+    public void APensionSimulationOpensAnExtraContribution()
+    {
+        var (simulador, web) = PensionSimulator();
         Assert.Equal(simulador.Url, web.Url);
 
         ((SimuladoresWebMessageJSInterface)web.JavascriptInterfaces["BancaMovilInterface"]).receiveMessage("{\"simulador\":\"planes-pensiones\",\"aliasGestora\":\"PIP2\"}");
@@ -58,12 +65,7 @@ public class JobsVariosTests
     [Fact]
     public void APensionSimulationsUnreadableDocumentIsAnError()
     {
-        DemoApp.StartDemo();
-        Menu(MenuItemEnum.HazTusNumetos);
-        var simuladores = Loaded(DemoApp.Screen<SimularTusNumerosViewModel>());
-        _ = simuladores.NavegarWebViewCommand.ExecuteAsync(simuladores.SimuladoresAhorro.Single(s => s.TipoSimulador == SimularTusNumerosItemViewModel.TipoSimuladorEnum.PlanPensiones));
-        var simulador = Loaded(DemoApp.Screen<SimuladorContratacionPlanPensionesViewModel>());
-        var web = DemoApp.Top.FindViewById<WebView>(Resource.Id.wv_embeded);
+        var (simulador, web) = PensionSimulator();
 
         ((SimuladoresWebMessageJSInterface)web.JavascriptInterfaces["BancaMovilInterface"]).receiveMessage("{\"simulador\":\"planes-pensiones\",\"pdf\":\"no-es-base64\"}");
 
