@@ -137,9 +137,8 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumAceptarSolicitudConfirmacionViewModel>());
     }
 
-    // A request sent, annulled from the activity: its detail, the question answered, the confirmation.
-    [Fact]
-    public void AnnulsARequestFromTheActivity()
+    // The detail of a request of the activity that offers annulling, its annulment asked.
+    static BizumUltimaActividadDetalleMovimientoBizumViewModel AnnulmentAsked()
     {
         var home = OpenBizum();
         _ = home.UltimaActividadCommand.ExecuteAsync();
@@ -148,6 +147,14 @@ public class JobsBizumTests
         _ = activity.MovimientosSelectedCommand.ExecuteAsync(payment);
         var detail = Loaded(DemoApp.Screen<BizumUltimaActividadDetalleMovimientoBizumViewModel>());
         detail.FirstActionCommand.Execute();
+        return detail;
+    }
+
+    // A request sent, annulled from the activity: its detail, the question answered, the confirmation.
+    [Fact]
+    public void AnnulsARequestFromTheActivity()
+    {
+        var detail = AnnulmentAsked();
         DemoApp.Answer();
 
         Loaded(DemoApp.Screen<BizumAnularOperacionMovimientoConfirmacionViewModel>());
@@ -158,13 +165,7 @@ public class JobsBizumTests
     [Fact]
     public void KeepsARequestWhoseAnnulmentIsNotConfirmed()
     {
-        var home = OpenBizum();
-        _ = home.UltimaActividadCommand.ExecuteAsync();
-        var activity = Loaded(DemoApp.Screen<BizumUltimaActividadViewModel>());
-        var payment = activity.EnviosSolicitudes.SelectMany(g => g).First(m => m.Acciones.Contains(AccionOperacion.Anular));
-        _ = activity.MovimientosSelectedCommand.ExecuteAsync(payment);
-        var detail = Loaded(DemoApp.Screen<BizumUltimaActividadDetalleMovimientoBizumViewModel>());
-        detail.FirstActionCommand.Execute();
+        var detail = AnnulmentAsked();
         var question = DemoApp.Answer(AndroidX.AppCompat.App.AlertDialog.ButtonNegative);
 
         Assert.Equal(detail.GetLocalizedText("ConfirmacionAnulacionSolicitudBizum"), question.Message);

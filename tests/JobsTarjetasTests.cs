@@ -249,10 +249,8 @@ public class JobsTarjetasTests
         DemoApp.Screen<CorreosCashIngresarEfectivoConfirmacionViewModel>();
     }
 
-    // Job 40: the credit card's "defer a purchase" operation; a purchase of the card picked, the
-    // months, its details, the signing key, the confirmation and its summary.
-    [Fact]
-    public void DefersACardPurchase()
+    // The card's "defer a purchase" operation, a purchase of the card picked and taken on to its months.
+    static (AplazarCompraTarjetaViewModel, TorteZa.Core.ViewModels.Tarjetas.AplazarCompra.Parcial.MovimientoAplazadoItemViewModel) PurchaseToDefer()
     {
         Operacion(Tarjetas(), "Aplazar compra");
         var aplazar = Loaded(DemoApp.Screen<AplazarCompraTarjetaViewModel>());
@@ -260,8 +258,18 @@ public class JobsTarjetasTests
             aplazar.SeleccionarTarjetaCommand.ExecuteAsync(aplazar.Tarjetas[0]).Wait();
         aplazar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
         DemoApp.Until(() => aplazar.Movimientos?.SelectMany(g => g).Any() == true, "deferrable purchases");
-        aplazar.SeleccionarComprasCommand.ExecuteAsync(aplazar.Movimientos.SelectMany(g => g).First()).Wait();
+        var compra = aplazar.Movimientos.SelectMany(g => g).First();
+        aplazar.SeleccionarComprasCommand.ExecuteAsync(compra).Wait();
         aplazar.SiguienteComprasCommand.ExecuteAsync().Wait();
+        return (aplazar, compra);
+    }
+
+    // Job 40: the credit card's "defer a purchase" operation; a purchase of the card picked, the
+    // months, its details, the signing key, the confirmation and its summary.
+    [Fact]
+    public void DefersACardPurchase()
+    {
+        var (aplazar, _) = PurchaseToDefer();
         aplazar.IncrementarMesesCommand.Execute();
         aplazar.SiguienteAplazamientoCommand.ExecuteAsync().Wait();
         Assert.True(aplazar.AplazarCompraCommand.CanExecute());
@@ -281,15 +289,7 @@ public class JobsTarjetasTests
     [Fact]
     public void DefersAPurchaseOnlyWithinItsMonths()
     {
-        Operacion(Tarjetas(), "Aplazar compra");
-        var aplazar = Loaded(DemoApp.Screen<AplazarCompraTarjetaViewModel>());
-        if (aplazar.TarjetaSeleccionada == null)
-            aplazar.SeleccionarTarjetaCommand.ExecuteAsync(aplazar.Tarjetas[0]).Wait();
-        aplazar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
-        DemoApp.Until(() => aplazar.Movimientos?.SelectMany(g => g).Any() == true, "deferrable purchases");
-        var compra = aplazar.Movimientos.SelectMany(g => g).First();
-        aplazar.SeleccionarComprasCommand.ExecuteAsync(compra).Wait();
-        aplazar.SiguienteComprasCommand.ExecuteAsync().Wait();
+        var (aplazar, compra) = PurchaseToDefer();
 
         Assert.Equal(double.Parse(compra.Aplazamiento[0]), aplazar.MesesValue);
         Assert.False(aplazar.RestarMesesCommand.CanExecute());

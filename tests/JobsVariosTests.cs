@@ -275,10 +275,8 @@ public class JobsVariosTests
         DemoApp.Screen<BeltelinContactoConfianzaViewModel>();
     }
 
-    // From all operations, an operation of another section is added to the featured ones; the
-    // review lists it and saving confirms it.
-    [Fact]
-    public void AnOperationIsAddedToTheFeaturedOnes()
+    // The featured operations' editor, from all operations.
+    static EditarOperacionesDestacadasViewModel FeaturedOperationsEditor()
     {
         DemoApp.StartDemo();
         DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
@@ -286,6 +284,15 @@ public class JobsVariosTests
         DemoApp.Until(() => operativas.GroupedItems != null, "operations");
         _ = operativas.EditarOperacionesDestacadasCommand.ExecuteAsync();
         var editar = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
+        return editar;
+    }
+
+    // From all operations, an operation of another section is added to the featured ones; the
+    // review lists it and saving confirms it.
+    [Fact]
+    public void AnOperationIsAddedToTheFeaturedOnes()
+    {
+        var editar = FeaturedOperationsEditor();
         var enlace = editar.GroupedItems[1].First(e => !e.Destacado);
         editar.AñadirEliminarEnlaceCommand.ExecuteAsync(enlace).Wait();
         _ = editar.GuardarOperacionesDestacadasCommand.ExecuteAsync();
@@ -303,12 +310,7 @@ public class JobsVariosTests
     [InlineData(false, 2, "MinimoAgregarOperaciones")]
     public void TheFeaturedOperationsStayBetweenTwoAndEleven(bool añadir, int limite, string aviso)
     {
-        DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().GoToOperationsViewCommand.Execute();
-        var operativas = DemoApp.Screen<OperativasViewModel>();
-        DemoApp.Until(() => operativas.GroupedItems != null, "operations");
-        _ = operativas.EditarOperacionesDestacadasCommand.ExecuteAsync();
-        var editar = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
+        var editar = FeaturedOperationsEditor();
         var destacadas = editar.GroupedItems[0];
         EnlaceOperacionDestacada Siguiente() => añadir ? editar.GroupedItems.Skip(1).SelectMany(g => g).First(e => !e.Destacado) : destacadas.Last();
         while (destacadas.Count() != limite)
