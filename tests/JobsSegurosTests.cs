@@ -188,7 +188,7 @@ public class JobsSegurosTests
     }
 
     // Job 64: a tax paid from its link (the demo's rules leave out the operations' entry): the
-    // account picked, the tax's data entered (no amount, no going on), its detail, signed with
+    // account picked, the tax's data entered (no amount, or one written with a point, no going on), its detail, signed with
     // the key, to its confirmation and its summary with the account and the amount entered.
     [Fact]
     public void PaysATaxFromItsLink()
@@ -201,6 +201,8 @@ public class JobsSegurosTests
         pago.Referencia = "123456789012";
         pago.IdentificacionJustificante = "123456789";
         pago.FechaDevengo = "05032024";
+        Assert.False(pago.ContinuarCommand.CanExecute());
+        pago.Importe = "30.35";
         Assert.False(pago.ContinuarCommand.CanExecute());
         pago.Importe = "30,35";
         _ = pago.ContinuarCommand.ExecuteAsync();

@@ -150,7 +150,7 @@ namespace TorteZa.Core.ViewModels
             }
         }
 
-        public IMvxAsyncCommand ContinuarCommand => _continuarCommand ??= new MvxAsyncCommand(ExecuteContinuarCommand, () => CuentaSeleccionada != null && ImporteValor > 0);
+        public IMvxAsyncCommand ContinuarCommand => _continuarCommand ??= new MvxAsyncCommand(ExecuteContinuarCommand, () => CuentaSeleccionada != null && Helpers.Extensions.ValidarImporte(Mvx.IoCProvider.Resolve<Services.ILocalizationService>(), Importe) && ImporteValor > 0);
 
         private async Task ExecuteContinuarCommand()
         {
