@@ -34,7 +34,7 @@ namespace TorteZa.Core.Converters
             if (parameter != null)
             {
                 // Unparsable text gives DateTime.MinValue.
-                return DateTime.TryParseExact(text, new string[1] { System.Convert.ToString(parameter) }, CultureInfo.InvariantCulture, DateTimeStyles.None, out result) ? result : default(DateTime);
+                return DateTime.TryParseExact(text, new string[1] { System.Convert.ToString(parameter) }, CultureInfo.CurrentCulture, DateTimeStyles.None, out result) ? result : default(DateTime);
             }
 
             return DateTime.TryParse(text, out result) ? result : default(DateTime);
