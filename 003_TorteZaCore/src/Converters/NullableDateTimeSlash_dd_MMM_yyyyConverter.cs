@@ -24,8 +24,9 @@ namespace TorteZa.Core.Converters
             if (string.IsNullOrEmpty(value))
                 return null;
 
-            // A failed parse gives DateTime.MinValue's date, not null.
-            DateTime.TryParseExact(value, new[] { "dd/MMM/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var result);
+            // A failed parse gives null.
+            if (!DateTime.TryParseExact(value, new[] { "dd/MMM/yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var result))
+                return null;
             return new DateTime(result.Year, result.Month, result.Day);
         }
     }
