@@ -74,7 +74,7 @@ namespace TorteZa.Core.JaltatixManagers
                     {
                         EnvioEventoAdobeRequest request = new EnvioEventoAdobeRequest
                         {
-                            PageUrl = _currentState.PreviousPageName,
+                            PageUrl = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGENAME],
                             Referrer = _currentState.PreviousPageName,
                             Channel = data[AdobeAnalyticsService.Constants.Datalayer.KEY_PAGEDIGITALCHANNEL],
                             Events = data.GetValueOrDefault(AdobeAnalyticsService.Constants.Datalayer.KEY_EVENT),
