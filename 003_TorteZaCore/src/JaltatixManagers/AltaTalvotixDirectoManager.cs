@@ -98,11 +98,12 @@ namespace TorteZa.Core.JaltatixManagers
 
         public async Task CrearProceso(string? pinTarjeta = null)
         {
-            // NIP is sent as this empty string even when a card PIN is supplied. The PIN is only
+            // NIP is sent as an empty string unless a card PIN is supplied. The PIN is also
             // placed in the UsuarioLoginRequest, which is built here but not sent.
             string pin = string.Empty;
             if (!string.IsNullOrEmpty(pinTarjeta))
             {
+                pin = pinTarjeta;
                 var userManager = Mvx.IoCProvider.Resolve<IUserManager>();
                 var usuario = new UsuarioLoginRequest
                 {
