@@ -51,10 +51,9 @@ namespace TorteZa.Core.JaltatixManagers
             var preferences = MvvmCross.Mvx.IoCProvider.Resolve<IAppPreferences>();
             var mesActual = DateTime.Now.Month;
 
-            // The month is rewritten but the counter is not cleared here, so incrementing before
-            // any read in a new month carries last month's count forward.
-            preferences.SetInt(GetKeyMesUltimoLogin(userId), mesActual);
-            var contador = preferences.GetInt(GetKeyContadorLogins(userId), 0);
+            // Reading through GetContadorLoginsMes stamps the month and clears the counter when a
+            // new month starts, so last month's count is not carried forward.
+            var contador = GetContadorLoginsMes(userId);
             preferences.SetInt(GetKeyContadorLogins(userId), contador + 1);
         }
 
