@@ -28,8 +28,9 @@ public class CyvelinSesionManager : ICyvelinSesionManager
             tokenResponse = await _cacheService.GetDataNoCacheJaltatix(() => Mvx.IoCProvider.Resolve<ISegurosIberService>().GetToken());
             // The timer starts before the tokens are stored; Expires_in is passed as received.
             sessionService.StartTimerRefreshTokenCyvelin(tokenResponse.Expires_in);
-            App.Usuario.SessionToken = tokenResponse.Access_token;
-            // The same access token is written to both the session token and the Cyvelin token.
+            if (string.IsNullOrEmpty(App.Usuario.SessionToken))
+                App.Usuario.SessionToken = tokenResponse.Access_token;
+            // The access token is written to the Cyvelin token, and to the session token only when none is held.
             App.Usuario.TokenCyvelin = tokenResponse.Access_token;
 
         }
