@@ -56,10 +56,10 @@ public class EntornoManager : IEntornoManager
 				entornoSeleccionado = ApiSettings.Entorno != EntornoConfig.Produccion.Entorno;
 				SetCurrentEntornoProduccion();
 				break;
-			// Custom is compared against Pruebas, not "LOCAL", so switching from one custom setup
-			// to another counts as a change unless the current environment is Pruebas.
+			// Custom always counts as a change, because its URLs may differ from the current
+			// ones whatever the current environment is.
 			case EntornoApp.Custom:
-				entornoSeleccionado = ApiSettings.Entorno != EntornoConfig.Pruebas.Entorno;
+				entornoSeleccionado = true;
 				// customApiPort is not passed on, so the port given to ConfigurarEntorno has no
 				// effect here.
 				SetCurrentEntornoCustom(customApiBaseUrl, customMicroApiUrl);
@@ -154,8 +154,8 @@ public class EntornoManager : IEntornoManager
 		ApiSettings.PlayBackMode = EntornosBackend.CUSTOM;
 		ApiSettings.Entorno = "LOCAL";
 		ApiSettings.EntornoToShow = "LOCAL";
-		// JaltatixIdentidadBaseUrl is not set here, so it keeps whatever the previous
-		// environment left in it.
+		// JaltatixIdentidadBaseUrl uses the Pruebas value, like the other non-custom endpoints.
+		ApiSettings.JaltatixIdentidadBaseUrl = EntornoConfig.Pruebas.JaltatixIdentidadBaseUrl;
 		ApiSettings.JaltatixAPIBaseUrl = string.IsNullOrEmpty(customMicroApiUrl) ? EntornoConfig.Pruebas.JaltatixAPIBaseUrl : customMicroApiUrl;
 		ApiSettings.JaltatixAPIDomain = EntornoConfig.Pruebas.JaltatixAPIDomain;
 		ApiSettings.JaltatixMUROHubUrl = EntornoConfig.Pruebas.JaltatixMUROHubUrl;
