@@ -338,9 +338,6 @@ namespace TorteZa.Core.JaltatixManagers
             var taskDatosUsuario = usuarioManager.GetDatosUsuario();
             var taskUltimosAccesos = usuarioManager.GetUltimosAccesosUsuario();
             var taskFoto = suManager.ObtenerPerfil();
-            // This is fire-and-forget and starts before EsMenorFamilia is calculated below. For
-            // Familia users, ComprobarGdpr may therefore read the value from before this login.
-            _ = ComprobarGdpr();
             var taskLogPfm = LogInPfm();
             // The PFM login is included but never throws (see LogInPfm). Any other failed task
             // fails the whole login.
@@ -364,6 +361,9 @@ namespace TorteZa.Core.JaltatixManagers
             {
                 App.Usuario.EsMenorFamilia = await contratoFamiliaManager.EsMenorFamilia();
             }
+
+            // ComprobarGdpr runs once EsMenorFamilia is known.
+            await ComprobarGdpr();
         }
 
         private async Task ComprobarGdpr()
