@@ -179,12 +179,12 @@ namespace TorteZa.Core.JaltatixManagers
             if (response.Gestores != null && response.Gestores.Any() && _currentState.GestorActivo == null)
             {
                 Gestorv2 gestor;
-                // For ClientePrivado only advisers with EsTecnico set are matched against the
+                // For ClientePrivado only advisers with EsTecnico false are matched against the
                 // user's NICI. If none matches, the first adviser in the list is used whatever its
                 // EsTecnico value.
                 if (App.Usuario.TipoUsuario == TipoDeLogin.ClientePrivado)
                 {
-                    gestor = response.Gestores.Where(x => x.EsTecnico).FirstOrDefault(x => x.NiciTitular == App.Usuario.NICI.ToString());
+                    gestor = response.Gestores.Where(x => !x.EsTecnico).FirstOrDefault(x => x.NiciTitular == App.Usuario.NICI.ToString());
                 }
                 else
                 {
@@ -245,8 +245,8 @@ namespace TorteZa.Core.JaltatixManagers
             {
                 Gestorv2 gestor;
                 // ClientePrivado users here are matched only against advisers with EsTecnico
-                // false. The fallback also skips EsTecnico advisers and can be null if every
-                // adviser has EsTecnico set, in which case CargarTiposCitaGestor receives null.
+                // false. The fallback also skips EsTecnico advisers, and uses the first adviser
+                // in the list if every adviser has EsTecnico set.
                 if (App.Usuario.TipoUsuario == TipoDeLogin.ClientePrivado)
                 {
                     gestor = response.Gestores.Where(x => !x.EsTecnico).FirstOrDefault(x => x.NiciTitular == App.Usuario.NICI.ToString());
@@ -262,7 +262,7 @@ namespace TorteZa.Core.JaltatixManagers
                 }
                 else if (App.Usuario.TipoUsuario == TipoDeLogin.ClientePrivado)
                 {
-                    _currentState.GestorActivo = response.Gestores.FirstOrDefault(x => !x.EsTecnico);
+                    _currentState.GestorActivo = response.Gestores.FirstOrDefault(x => !x.EsTecnico) ?? response.Gestores.First();
                 }
                 else
                 {
