@@ -66,11 +66,11 @@ namespace TorteZa.Core.JaltatixManagers
                 // One request is made per card, and all of them run concurrently. Task.WhenAll
                 // returns the results in the order the tasks were added, which is the order of the
                 // card list, so with three cards the list below holds three responses in that same
-                // order. If any request throws, WhenAll rethrows and this whole method fails,
-                // because this step has no catch of its own.
+                // order. A request that throws leaves a null in its place, so the card simply gets
+                // no artwork and the rest of the listing still loads.
                 foreach (TarjetaManagerModel tarjeta in _tarjetasJaltatix)
                 {
-                    getPlasticosTask.Add(_tarjetasJaltatixManager.GetPlasticoTarjeta(tarjeta.Numero));
+                    getPlasticosTask.Add(LoadPlasticoTarjeta(tarjeta));
                 }
 
                 plasticosTarjetas = (await Task.WhenAll(getPlasticosTask)).ToList();
@@ -160,6 +160,21 @@ namespace TorteZa.Core.JaltatixManagers
             catch (Exception)
             {
                 return new List<TarjetaManagerModel>();
+            }
+        }
+
+        /// <summary>
+        /// Requests the artwork for one card. Any exception gives null, so the card gets no image.
+        /// </summary>
+        private async Task<GetInformacionImpresionTarjetaResponse> LoadPlasticoTarjeta(TarjetaManagerModel tarjeta)
+        {
+            try
+            {
+                return await _tarjetasJaltatixManager.GetPlasticoTarjeta(tarjeta.Numero);
+            }
+            catch (Exception)
+            {
+                return null;
             }
         }
 
@@ -322,7 +337,7 @@ namespace TorteZa.Core.JaltatixManagers
         {
             // StartsWith is called on t.Pan and reads p.Bin, and Plastico is dereferenced when a
             // match exists. Pan, Bin and Plastico are not null-checked here.
-            string plasticoTarjetaBase64 = plasticosTarjetas.FirstOrDefault(p => t.Pan.StartsWith(p.Bin))?.Plastico.Imagen;
+            string plasticoTarjetaBase64 = plasticosTarjetas.FirstOrDefault(p => p != null && t.Pan.StartsWith(p.Bin))?.Plastico.Imagen;
             if (string.IsNullOrEmpty(plasticoTarjetaBase64))
             {
                 // Positional fallback: it walks the index range of the card list and keeps
@@ -332,7 +347,7 @@ namespace TorteZa.Core.JaltatixManagers
                 {
                     if (plasticosTarjetas.Any() && plasticosTarjetas.Count() >= i)
                     {
-                        plasticoTarjetaBase64 = plasticosTarjetas.ElementAt(i).Plastico.Imagen;
+                        plasticoTarjetaBase64 = plasticosTarjetas.ElementAt(i)?.Plastico.Imagen;
                     }
                 }
             }
