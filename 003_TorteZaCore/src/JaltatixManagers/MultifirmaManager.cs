@@ -1696,6 +1696,10 @@ namespace TorteZa.Core.JaltatixManagers
 
             DateTime hoy = DateTime.Today;
             DateTime? fechaCaducidad = _fechaCaducidad?.Date;
+            if (!fechaCaducidad.HasValue)
+            {
+                return _segmentoRojoFecha;
+            }
             DateTime dia = hoy.Date;
             // Both operands are plain dates, so the difference is a whole number of days and Days
             // holds no hidden hours.
