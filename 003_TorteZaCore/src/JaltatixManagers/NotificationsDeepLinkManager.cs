@@ -368,6 +368,7 @@ namespace TorteZa.Core.JaltatixManagers
                 if (!await Mvx.IoCProvider.Resolve<IGestionUsuarioManager>().TryInicioSesionBizum() || App.Usuario.PerfilBizum == null)
                 {
                     await _navigationService.Navigate<HomeResumenViewModel>();
+                    return;
                 }
 
                 var baseMetadata = JsonConvert.DeserializeObject<BaseNotificationMetadata>(PendingTransaction.Payload);
