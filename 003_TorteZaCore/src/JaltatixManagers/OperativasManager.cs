@@ -1344,13 +1344,13 @@ public class OperativasManager : IOperativasManager
             }
 
             // .Value requires TienePensiones to be known. The alternate entry, which points to
-            // "app:AltaCuentaPlanesPensiones", is used only when the regular contribution rule is
-            // absent. Both branches require the customer to have pensions.
+            // "app:AltaCuentaPlanesPensiones", is used when the customer has no pensions or the
+            // regular contribution rule is absent. Only the regular branch requires pensions.
             if (App.Usuario.TienePensiones.Value && ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinaria))
             {
                 operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AportacionExtraordinariaPensiones"), TipoOperativa.PensionesAportacionExtraordinaria));
             }
-            else if (App.Usuario.TienePensiones.Value && ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta))
+            else if (ReglaPermitada(TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta))
             {
                 operacionesPensiones.Add(new Enlace(1, "Aportación Extraordinaria", string.Empty, "icon_buy_inverse", new Accion(TipoAccion.InternalPage, "Pensiones", "app:AltaCuentaPlanesPensiones"), TipoOperativa.PensionesAportacionExtraordinariaAltaCuenta));
             }
