@@ -50,7 +50,7 @@ namespace TorteZa.Core.JaltatixManagers
 					respModel = response.PerfiladoProductos.ToList();
 					// TryAdd keeps whichever list arrived first if two fetches for the same
 					// contract overlap.
-					_cachedProductos.TryAdd(App.Usuario?.ContratoEnCurso, respModel);
+					_cachedProductos.TryAdd(contrato ?? string.Empty, respModel);
 				}
 				catch (Exception)
 				{
@@ -85,7 +85,7 @@ namespace TorteZa.Core.JaltatixManagers
 
 		private void SetPerfiladoProductos(IList<PerfiladoProducto> perfiladoProductos)
 		{
-			_cachedProductos[App.Usuario.ContratoEnCurso] = perfiladoProductos;
+			_cachedProductos[App.Usuario.ContratoEnCurso ?? string.Empty] = perfiladoProductos;
 		}
 
 		public async Task CambiarAliasProducto(CambiarAliasProductoRequest request)
@@ -115,6 +115,10 @@ namespace TorteZa.Core.JaltatixManagers
 			// product was not yet cached, an entry with default visibility and operability is
 			// added.
 			var perfiladoProductos = await GetPerfiladoProductos();
+			if (!_cachedProductos.ContainsKey(App.Usuario?.ContratoEnCurso ?? string.Empty))
+			{
+				return;
+			}
 			var registrosModificar = perfiladoProductos.Where(p => p.ClaseCuenta == reqService.ClaseCuenta && p.Numero == reqService.Numero).ToList();
 			
 			if (registrosModificar.Any())
@@ -165,6 +169,10 @@ namespace TorteZa.Core.JaltatixManagers
 			var response = await _cacheService.GetDataNoCacheJaltatix(() => Mvx.IoCProvider.Resolve<IPerfilService>().EditarOrdenesProductos(reqService));
 
 			var perfiladoProductos = await GetPerfiladoProductos();
+			if (!_cachedProductos.ContainsKey(App.Usuario?.ContratoEnCurso ?? string.Empty))
+			{
+				return;
+			}
 			// Every product in every category is applied to the cache; products not yet cached get
 			// an entry with an empty alias.
 			foreach (var cambio in reqService.OrdenProductos)
