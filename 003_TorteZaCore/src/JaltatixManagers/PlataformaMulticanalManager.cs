@@ -59,7 +59,7 @@ namespace TorteZa.Core.JaltatixManagers
 
             // This is reached only after one of the mapping methods has stored the ticket, so the
             // refresh timer never runs without a session.
-            Mvx.IoCProvider.Resolve<ISessionService>().StartTimerRefreshToken(new TimeSpan(3600));
+            Mvx.IoCProvider.Resolve<ISessionService>().StartTimerRefreshToken(TimeSpan.FromSeconds(3600));
             return true;
         }
 
