@@ -164,11 +164,11 @@ public class PosicionGlobalManager : IPosicionGlobalManager
 
 
         // Convertir a ProductoSimplificado
-        return productos.Productos.Select(p => new ProductoSimplificado
+        return productos?.Productos.Select(p => new ProductoSimplificado
         {
             ClaseProducto = p.ClaseProducto,
             Numero = p.Numero
-        });
+        }) ?? Enumerable.Empty<ProductoSimplificado>();
     }
     
 
