@@ -479,10 +479,12 @@ namespace TorteZa.Core.JaltatixManagers.Prestamos
         /// </summary>
         private bool ValidarPrimerPlazoImporteCuota(int plazo, double tipoInteres, double importe, double cuotaDisponible)
         {
-            // With tipoInteres 0 the monthly rate is 0, so the next line computes 0/0. In double
-            // arithmetic that gives NaN, and the comparison then returns false.
+            // With tipoInteres 0 the monthly rate is 0, so the payment is the amount split evenly
+            // over the term.
             var interesMensual = tipoInteres / 1200;
-            var cuotaTeorica = importe / ((1 - Math.Pow(1 + interesMensual, plazo * -1)) / interesMensual);
+            var cuotaTeorica = interesMensual == 0
+                ? importe / plazo
+                : importe / ((1 - Math.Pow(1 + interesMensual, plazo * -1)) / interesMensual);
             return cuotaTeorica <= cuotaDisponible;
         }
 
