@@ -377,8 +377,8 @@ namespace TorteZa.Core.JaltatixManagers
                 producto.Tipo == "Cuentas_CUENTAS" &&
                 RequiereSCA(producto.Numero))
             {
-                // These adjusted dates stay in local variables and are never written back to the
-                // request, so the service call below still sends the dates the caller set.
+                // These adjusted dates are written back to the request, so the service call below
+                // sends the clipped start date.
                 if (fechaHasta.HasValue || fechaDesde.HasValue)
                 {
                     if (!fechaHasta.HasValue || !fechaDesde.HasValue)
@@ -407,6 +407,8 @@ namespace TorteZa.Core.JaltatixManagers
                     // and no end date is sent.
                     fechaDesde = DateTime.Now.AddDays(-SCA_DAYS_LIMIT);
                 }
+                movimientosCuentaRequest.FechaInicio = fechaDesde;
+                movimientosCuentaRequest.FechaFin = fechaHasta;
             }
 
             // Filtered searches, later pages and a disabled extended cache always go to the
@@ -440,14 +442,17 @@ namespace TorteZa.Core.JaltatixManagers
                 response.Movimientos = response.Movimientos.OrderByDescending(x => x.FechaOperacion).ToList();
             }
 
-            // Response and its Movimientos list are dereferenced here without a null check, so a
-            // null response or list throws at this point.
+            // A null response is passed on as null; a missing movement list becomes an empty one.
+            if (response == null)
+            {
+                return null;
+            }
             return new MovimientosResult()
             {
                 Divisa = response.Divisa,
                 Moneda = response.Moneda,
                 MostrarSaldo = response.MostrarSaldo,
-                Movimientos = response.Movimientos.Select(m => new Movimiento()
+                Movimientos = response.Movimientos?.Select(m => new Movimiento()
                 {
                     Aplazable = m.Aplazable,
                     CodigoConcepto = m.CodigoConcepto,
@@ -465,7 +470,7 @@ namespace TorteZa.Core.JaltatixManagers
                     TextoLinea2 = m.TextoLinea2,
                     TieneDocumento = m.TieneDocumento,
                     Referencia1 = m.Referencia1
-                }).ToList(),
+                }).ToList() ?? new List<Movimiento>(),
                 NumeroMovimientos = response.NumeroMovimientos,
                 Paginacion = response.Paginacion,
                 SaldoInicial = response.SaldoInicial
