@@ -50,14 +50,14 @@ namespace TorteZa.Core.JaltatixManagers
                 // For card logins the payer is the main holder of the charge account. If several
                 // holders are marked as main, the first by name is taken. The same holder supplies
                 // NICI, creator name and payer name.
-                var titular = cuentaTitulares?.Titulares.OrderBy(t => t.Nombre).Where(t => t.EsTitularPrincipal == true).FirstOrDefault();
+                var titular = cuentaTitulares?.Titulares?.OrderBy(t => t.Nombre).Where(t => t.EsTitularPrincipal == true).FirstOrDefault();
                 ordenante = new OrdenantePeriodica()
                 {
                     NumeroCuentaCcc = args.CuentaCargo.NumCuenta,
                     Iban = args.CuentaCargo.Iban,
-                    NiciOrdenante = titular.Nici,
-                    NombreCreador = titular.Nombre,
-                    NombreOrdenante = titular.Nombre
+                    NiciOrdenante = titular?.Nici,
+                    NombreCreador = titular?.Nombre,
+                    NombreOrdenante = titular?.Nombre
                 };
             }
             else
