@@ -287,6 +287,55 @@ public class JobsMetasFinanzasTests
         }
     }
 
+    // My finances' sign-up with a range of dates as its period: the range and its two days picked
+    // in the reports' settings, the terms opened as the sign-up above opens them, and my finances
+    // shows that range with the days picked.
+    [Fact]
+    public void MyFinancesSignUpKeepsItsRangeOfDates()
+    {
+        DemoApp.StartDemo();
+        var pfm = TorteZa.Core.App.Usuario.Perfil.Configuracion.Pfm.Finanzas;
+        var (version, fecha) = (pfm.CondicionesAceptadasVersion, pfm.CondicionesAceptadasFecha);
+        var (periodicidad, inicio, fin) = (pfm.Filtro.Periodicidad, pfm.Filtro.FechaInicio, pfm.Filtro.FechaFin);
+        try
+        {
+            var menu = DemoApp.Screen<MenuViewModel>();
+            menu.MenuItemSelectedCommand.Execute(menu.MenuItems.Single(i => i.Tipo == MenuItemEnum.MisFinanzas));
+            Loaded(DemoApp.Screen<MisFinanzasBienvenidoViewModel>()).EmpezarCommand.Execute();
+            var informes = Loaded(DemoApp.Screen<MisFinanzasConfiguracionInformesOnboardingViewModel>());
+            var (desde, hasta) = (DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-5));
+            informes.SeleccionarPeriodicidadRangoFechasCommand.Execute();
+            _ = informes.SeleccionarFechaDesdeCommand.ExecuteAsync();
+            PickDate(desde);
+            DemoApp.Until(() => informes.FechaDesde == desde, "start of the range");
+            _ = informes.SeleccionarFechaHastaCommand.ExecuteAsync();
+            PickDate(hasta);
+            DemoApp.Until(() => informes.FechaHasta == hasta, "end of the range");
+            Assert.False(informes.ConfirmarCommand.CanExecute());
+
+            _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasCondicionesUsoViewModel, MisFinanzasCondicionesUsoViewModelArgs>(new MisFinanzasCondicionesUsoViewModelArgs
+            {
+                CuentasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
+                TarjetasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
+                PeriodicidadFinanzas = new TorteZa.Core.Models.PeriodicidadFinanzas(informes.PeriodicidadSeleccionada, informes.RangoFechaInicio, informes.RangoFechaFin)
+            });
+            var condiciones = Loaded(DemoApp.Screen<MisFinanzasCondicionesUsoViewModel>());
+            condiciones.AceptarCondicionesCommand.Execute();
+            condiciones.AceptarCommand.Execute();
+            Loaded(DemoApp.Screen<MisFinanzasConfirmacionOnboardingViewModel>()).ConfirmarCommand.Execute();
+
+            var finanzas = Loaded(DemoApp.Screen<MisFinanzasViewModel>());
+            DemoApp.Until(() => finanzas.Periodicidad == TorteZa.Core.Models.TipoPeriodicidad.RangoFechas, "range of dates as period");
+            Assert.Equal((desde, hasta), (finanzas.PeriodicidadFechaInicio.Date, finanzas.PeriodicidadFechaFin.Date));
+        }
+        finally
+        {
+            // The demo keeps its profile for the whole run: its terms and period as they were for the other tests.
+            (pfm.CondicionesAceptadasVersion, pfm.CondicionesAceptadasFecha) = (version, fecha);
+            (pfm.Filtro.Periodicidad, pfm.Filtro.FechaInicio, pfm.Filtro.FechaFin) = (periodicidad, inicio, fin);
+        }
+    }
+
     // My finances, as its sign-up's end opens it: a category of its report opens that category's
     // detail, and a merchant of its ranking that merchant's spending, its movements listed.
     [Fact]

@@ -176,9 +176,9 @@ namespace TorteZa.Core.JaltatixManagers.Usuario
             App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Visible = true;
             App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Activado = true;
             App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Filtro.Periodicidad = MapTipoPeriodicidadAJaltatix(periodicidadFinanzas.TipoPeriodicidad);
-            // Dates are stored only for Anual. For other periods, any earlier FechaInicio and
+            // Dates are stored only for RangoFechas. For other periods, any earlier FechaInicio and
             // FechaFin stay in the filter unchanged.
-            if (periodicidadFinanzas.TipoPeriodicidad == Core.Models.TipoPeriodicidad.Anual)
+            if (periodicidadFinanzas.TipoPeriodicidad == Core.Models.TipoPeriodicidad.RangoFechas)
             {
                 App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Filtro.FechaInicio = periodicidadFinanzas.FechaInicio;
                 App.Usuario.Perfil.Configuracion.Pfm.Finanzas.Filtro.FechaFin = periodicidadFinanzas.FechaFin;
