@@ -204,8 +204,8 @@ namespace TorteZa.Core.Managers
 
             // Writes the sent flag back to the profile only when a Feed object exists and the
             // value differs.
-            if (request.ExcluirCatExcluded != App.Usuario.Perfil.Configuracion.Pfm?.Feed?.Excluido
-                && App.Usuario.Perfil.Configuracion.Pfm?.Feed != null)
+            if (request.ExcluirCatExcluded != App.Usuario.Perfil?.Configuracion?.Pfm?.Feed?.Excluido
+                && App.Usuario.Perfil?.Configuracion?.Pfm?.Feed != null)
             {
                 App.Usuario.Perfil.Configuracion.Pfm.Feed.Excluido = request.ExcluirCatExcluded;
             }
