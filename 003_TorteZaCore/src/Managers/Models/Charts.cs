@@ -97,13 +97,13 @@ namespace TorteZa.Core.Managers.Models
         public IngresosGastosCategoriasResponse IngresosGastosCategoriasResponse { get; set; }
 
         /// <summary>
-        /// Unlike the other composites this does not create the children; both must already be set
-        /// or it throws.
+        /// Unlike the other composites this keeps children that are already set and creates only
+        /// the missing ones.
         /// </summary>
         public override void CreateEmpty()
         {
-            this.IngresosGastosResponse.CreateEmpty();
-            this.IngresosGastosCategoriasResponse.CreateEmpty();
+            (this.IngresosGastosResponse ?? (this.IngresosGastosResponse = new IngresosGastosResponse())).CreateEmpty();
+            (this.IngresosGastosCategoriasResponse ?? (this.IngresosGastosCategoriasResponse = new IngresosGastosCategoriasResponse())).CreateEmpty();
         }
 
         /// <summary>
@@ -112,8 +112,8 @@ namespace TorteZa.Core.Managers.Models
         /// </summary>
         public override void CreateEmptyWithError(string errorString)
         {
-            this.IngresosGastosResponse.CreateEmptyWithError(errorString);
-            this.IngresosGastosCategoriasResponse.CreateEmptyWithError(errorString);
+            (this.IngresosGastosResponse ?? (this.IngresosGastosResponse = new IngresosGastosResponse())).CreateEmptyWithError(errorString);
+            (this.IngresosGastosCategoriasResponse ?? (this.IngresosGastosCategoriasResponse = new IngresosGastosCategoriasResponse())).CreateEmptyWithError(errorString);
             HasErrors = true;
             ErrorString = errorString;
         }

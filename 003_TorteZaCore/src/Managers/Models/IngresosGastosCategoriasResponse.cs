@@ -152,6 +152,9 @@ namespace TorteZa.Core.Managers.Models
             // Crear una nueva respuesta
             IngresosGastosCategoriasResponse selected = new()
             {
+                // An error response stays one, so the report built from the copy shows the error
+                HasErrors = HasErrors,
+                ErrorString = ErrorString,
                 // Cojo los CategoriasIngresos de esta lista
                 CategoriasIngresos = CategoriasIngresos.Select(c => new CategoriaFinanzas
                 {
