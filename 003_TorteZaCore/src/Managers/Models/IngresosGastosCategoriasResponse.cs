@@ -164,9 +164,9 @@ namespace TorteZa.Core.Managers.Models
                         // Coger solo los datos de la fecha seleccionada
                         Agrupaciones = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date),
                         // Guardar el neto de la fecha seleccionada en el campo de media
-                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Guardar el neto de la fecha seleccionada en el campo de neto también :P
-                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Como se lee mucho, dejar las transacciones vacias
                         Transacciones = new List<PFMTransaccion>()
                     }
@@ -180,9 +180,9 @@ namespace TorteZa.Core.Managers.Models
                         // Coger solo los datos de la fecha seleccionada
                         Agrupaciones = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date),
                         // Guardar el neto de la fecha seleccionada en el campo de media
-                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Guardar el neto de la fecha seleccionada en el campo de neto también :P
-                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Como se lee mucho, dejar las transacciones vacias
                         Transacciones = new List<PFMTransaccion>()
                     }
@@ -195,9 +195,9 @@ namespace TorteZa.Core.Managers.Models
                         // Coger solo los datos de la fecha seleccionada
                         Agrupaciones = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date),
                         // Guardar el neto de la fecha seleccionada en el campo de media
-                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Media = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Guardar el neto de la fecha seleccionada en el campo de neto también :P
-                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault().Neto,
+                        Neto = c.Serie.Agrupaciones.Where(a => a.Fecha.Date == fechaSeleccionada.Date).FirstOrDefault()?.Neto ?? 0,
                         // Como se lee mucho, dejar las transacciones vacias
                         Transacciones = new List<PFMTransaccion>()
                     }
@@ -205,7 +205,7 @@ namespace TorteZa.Core.Managers.Models
             };
             
             // No modificar los datos de este objeto, si que se que no hago uso de el pero no vaya a ser por algo
-            selected.CategoriaExcluida = new CategoriaFinanzas
+            selected.CategoriaExcluida = CategoriaExcluida == null ? null : new CategoriaFinanzas
             {
                 IdCategoria = CategoriaExcluida.IdCategoria,
                 Serie = new OldSerie
