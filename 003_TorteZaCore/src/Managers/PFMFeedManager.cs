@@ -88,7 +88,7 @@ namespace TorteZa.Core.Managers
             var informeMovimientos = await cacheService.GetPfmDataNoCache(() => Mvx.IoCProvider.Resolve<IPfmService>().GetMovimientosFeed(request));
 
             //Actualizamos el valor en el perfil
-            if (request.ExcluirCatExcluded != App.Usuario.Perfil.Configuracion.Pfm?.Feed?.Excluido)
+            if (App.Usuario.Perfil.Configuracion.Pfm?.Feed != null && request.ExcluirCatExcluded != App.Usuario.Perfil.Configuracion.Pfm.Feed.Excluido)
             {
                 // Only the in-memory profile changes here. GuardarConfiguracionPerfilFeed persists
                 // it.
@@ -117,7 +117,7 @@ namespace TorteZa.Core.Managers
 
             var response = new FeedMovimientosInformeResponse
             {
-                Movimientos = informeMovimientos.Movimientos.Select(m => new PFMTransaccion(m)),
+                Movimientos = informeMovimientos.Movimientos?.Select(m => new PFMTransaccion(m)) ?? Enumerable.Empty<PFMTransaccion>(),
                 HayMasMovimientos = informeMovimientos.MasDatos
             };
             return response;
