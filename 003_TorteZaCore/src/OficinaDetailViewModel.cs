@@ -69,8 +69,8 @@ namespace TorteZa.Core
             await base.Initialize();
             try
             {
-                // Deserialization, or the Detalle access below, throws when the input is missing
-                // or incomplete; the catch handles that, leaving the page partly filled.
+                // Deserialization throws when the input is missing or incomplete; the catch
+                // handles that, leaving the page partly filled.
                 var oficina = JsonConvert.DeserializeObject<Oficina>(InputParameter.SerializedOficina);
                 Oficina = oficina;
                 IsTalvotix = Oficina.Categoria == TipoMapaCategoria.TALVOTIX;
@@ -83,7 +83,7 @@ namespace TorteZa.Core
                     Title = Oficina.Nombre,
 
                     Description1Title = GetLocalizedText("Direccion"),
-                    Description1Line1 = Oficina.Detalle.Direccion,
+                    Description1Line1 = Oficina.Detalle?.Direccion,
 
                     Description2Title = GetLocalizedText("Servicios"),
                     Description2 = GetServicios(Oficina),
