@@ -47,10 +47,10 @@ namespace TorteZa.Core.Services
 
         public Task<TData> GetData<TData>(string fileKey, double timeoutInSeconds, Func<Task<TData>> actionExecution, Func<Task<TData>> jaltatixActionExecution, string password = "")
         {
-            // The key is the delegate's text plus its captured closure serialized to JSON; two
-            // calls with the same method and equal captured values share one task. A static lambda
-            // with a null target still gets a key.
-            var key = $"{actionExecution}{JsonConvert.SerializeObject(actionExecution.Target)}";
+            // The key is the delegate's declaring type and method plus its captured closure serialized
+            // to JSON; two calls with the same method and equal captured values share one task. A
+            // static lambda with a null target still gets a key.
+            var key = $"{actionExecution.Method.DeclaringType}.{actionExecution.Method}{JsonConvert.SerializeObject(actionExecution.Target)}";
 
             return GetDataConcurrency(key, () => GetDataCache(fileKey, timeoutInSeconds, actionExecution, jaltatixActionExecution, password));
         }
@@ -213,14 +213,14 @@ namespace TorteZa.Core.Services
 
         public Task<TData> GetDataNoCache<TData>(Func<Task<TData>> actionExecution, Func<Task<TData>> jaltatixActionExecution = default)
         {
-            var key = $"{actionExecution}{JsonConvert.SerializeObject(actionExecution.Target)}";
+            var key = $"{actionExecution.Method.DeclaringType}.{actionExecution.Method}{JsonConvert.SerializeObject(actionExecution.Target)}";
 
             return GetDataConcurrency(key, () => GetDataNoCache(actionExecution, jaltatixActionExecution, true));
         }
 
         public Task<TData> GetPfmDataNoCache<TData>(Func<Task<TData>> actionExecution, Func<Task<TData>> jaltatixActionExecution = default)
         {
-            var key = $"{actionExecution}{JsonConvert.SerializeObject(actionExecution.Target)}";
+            var key = $"{actionExecution.Method.DeclaringType}.{actionExecution.Method}{JsonConvert.SerializeObject(actionExecution.Target)}";
 
             return GetDataConcurrency(key, () => GetDataNoCache(actionExecution, jaltatixActionExecution, false));
         }
@@ -306,14 +306,14 @@ namespace TorteZa.Core.Services
 
         public Task<TData> GetDataNoCacheJaltatix<TData>(Func<Task<TData>> actionExecution)
         {
-            var key = $"{actionExecution}{JsonConvert.SerializeObject(actionExecution.Target)}";
+            var key = $"{actionExecution.Method.DeclaringType}.{actionExecution.Method}{JsonConvert.SerializeObject(actionExecution.Target)}";
 
             return GetDataConcurrency(key, () => GetDataFromJaltatixNoCache(actionExecution));
         }
 
         public Task<TData> GetDataCacheJaltatix<TData>(string fileKey, double timeoutInSeconds, Func<Task<TData>> actionExecution, bool encryptedCache = true)
         {
-            var key = $"{actionExecution}{JsonConvert.SerializeObject(actionExecution.Target)}";
+            var key = $"{actionExecution.Method.DeclaringType}.{actionExecution.Method}{JsonConvert.SerializeObject(actionExecution.Target)}";
 
             return GetDataConcurrency(key, () => GetDataFromJaltatixCache(fileKey, timeoutInSeconds, actionExecution, encryptedCache));
         }
@@ -458,6 +458,11 @@ namespace TorteZa.Core.Services
 
             // establecemos la fecha
             Cache<object> cacheData = await ReadCache<object>(filename, password);
+
+            if (cacheData == null)
+            {
+                return;
+            }
 
             cacheData.TimeoutInSeconds = extendExpirationInSeconds;
             cacheData.DateTimeSaved = DateTime.Now;
