@@ -13,7 +13,8 @@ namespace TorteZa.Core.Services.OIDC
 				IdentityToken = loginResult.IdentityToken,
 				RefreshToken = loginResult.RefreshToken,
 				AccessTokenExpiration = loginResult.AccessTokenExpiration,
-				User = loginResult.User
+				User = loginResult.User,
+				Error = loginResult.Error
 			};
 		}
 
@@ -29,6 +30,7 @@ namespace TorteZa.Core.Services.OIDC
 				IdentityToken = refreshTokenResult.IdentityToken,
 				RefreshToken = refreshTokenResult.RefreshToken,
 				AccessTokenExpiration = refreshTokenResult.AccessTokenExpiration,
+				Error = refreshTokenResult.Error,
 			};
 		}
 	}
