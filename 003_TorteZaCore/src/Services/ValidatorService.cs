@@ -19,9 +19,9 @@ namespace TorteZa.Core.Services
 
         public bool ValidarClaveFirmaNueva(string clave)
         {
-            // Only the first five characters are checked. Input shorter than five characters makes
-            // Substring throw.
-            return IsDigit(clave.Substring(0, 5).ToCharArray());
+            // Only the first five characters are checked. Input shorter than five characters is
+            // rejected.
+            return clave.Length >= 5 && IsDigit(clave.Substring(0, 5).ToCharArray());
         }
 
         public bool ValidarClaveAccesoNueva(string clave)
@@ -92,9 +92,12 @@ namespace TorteZa.Core.Services
                 else
                 {
                     // Every other number must contain a dash with at least one character after it,
-                    // or indexing throws. Only numbers starting with 6 or 7 and having 9 digits
+                    // or it is rejected. Only numbers starting with 6 or 7 and having 9 digits
                     // pass.
-                    var numero = telefonoMovil.Split("-")[1];
+                    var partes = telefonoMovil.Split("-");
+                    if (partes.Length < 2 || partes[1].Length == 0)
+                        return false;
+                    var numero = partes[1];
 
                     char primerNumero = telefonoMovil.Split("-")[1][0];
 
