@@ -119,15 +119,16 @@ namespace TorteZa.Core.ViewModels
                 GetInfoDocumentoIneTarjetaResponse response = await Mvx.IoCProvider.Resolve<ITarjetasDocumentosManager>().GetInfoDocumentoIne(InputParameter.TarjetaProduct.Numero);
                 ITarjetasOperatoriaManager _tarjetasOperatoriaManager = Mvx.IoCProvider.Resolve< ITarjetasOperatoriaManager>();
               
-                // INEActivacion.Value throws if the status is null, so the null check further down
-                // is only reached once a status is known.
+                // The document indicator is only filled when a status is known; a null status
+                // leads to direct activation further down.
                 Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Tarjetas.SimularActivacionTarjetaV2Request request = new()
                 {
-                    IndicadorDocumentoINE = response.INEActivacion.Value,
                     NombreCreador = App.Usuario.NombreCompleto,
                     Cvv = CVV,
                     NumeroTarjeta = InputParameter.TarjetaProduct.Numero,
                 };
+                if (response.INEActivacion.HasValue)
+                    request.IndicadorDocumentoINE = response.INEActivacion.Value;
                 // The operation id returned here is carried to the next step, which uses it to
                 // start the signed activation.
                 var responseSimularActivarTarjeta = await _tarjetasOperatoriaManager.SimularActivacionTarjetaV2(request.NumeroTarjeta, request);
