@@ -204,9 +204,8 @@ namespace TorteZa.Core.ViewModels
                 // missing.
                 string tarjeta = InputParameter?.TarjetaProduct?.Numero;
                 OperacionErrorTarjetaFlat(fex);
-                // The retry callback calls FinalizarCambioModalidadPagoV2, not
-                // FinalizarActivacionTarjetaV2 as the success path does.
-                await Firma.OnFinalizarFirmarError(async () => await _tarjetaOperatoriaManager.FinalizarCambioModalidadPagoV2(tarjeta, fex.OperacionFirmaFinalizar.ToServiceRequest()), Title);
+                // The retry callback calls FinalizarActivacionTarjetaV2, as the success path does.
+                await Firma.OnFinalizarFirmarError(async () => await _tarjetaOperatoriaManager.FinalizarActivacionTarjetaV2(tarjeta, fex.OperacionFirmaFinalizar.ToServiceRequest()), Title);
 
                 return;
             }
