@@ -179,13 +179,17 @@ namespace TorteZa.Core.ViewModels
 
         bool _DescargarPreContractualVisible;
         /// <summary>
-        /// Unlike DescargarINEVisible, this setter does not raise CanExecuteChanged, so the
-        /// command's enabled state is only re-read when something else asks.
+        /// Like DescargarINEVisible, this setter raises CanExecuteChanged, so the
+        /// command's enabled state follows visibility.
         /// </summary>
         public bool DescargarPreContractualVisible
         {
             get => _DescargarPreContractualVisible;
-            set => SetProperty(ref _DescargarPreContractualVisible, value);
+            set
+            {
+                SetProperty(ref _DescargarPreContractualVisible, value);
+                DescargarPreContractualCommand.RaiseCanExecuteChanged();
+            }
         }
         #endregion
 
