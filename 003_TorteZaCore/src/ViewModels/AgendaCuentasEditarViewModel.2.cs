@@ -171,7 +171,7 @@ namespace TorteZa.Core.ViewModels
             get
             {
                 // With no country picked, the localized "Seleccionar" prompt is shown.
-                if (PaisSeleccionado.HasValue) return PaisSeleccionado.Value.Value.Trim();
+                if (PaisSeleccionado.HasValue && PaisSeleccionado.Value.Value != null) return PaisSeleccionado.Value.Value.Trim();
                 else return GetLocalizedText("Seleccionar");
             }
         }
