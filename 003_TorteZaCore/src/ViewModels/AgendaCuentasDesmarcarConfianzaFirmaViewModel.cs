@@ -140,12 +140,13 @@ public class AgendaCuentasDesmarcarConfianzaFirmaViewModel : BaseReturnableWizar
         };
         var responseIniciarModificacion =
                   await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().IniciarOperacionModificacionBeneficiario(request);
-        // After navigating to the error screen, execution continues and the signature control is
-        // still built with the error flag set.
+        // After navigating to the error screen the method returns; the signature control is only
+        // built from a successful response.
         if (responseIniciarModificacion.Error)
         {
             //Se llama al vm de error
             await _navigationService.Navigate<AgendaCuentasDesmarcarConfianzaErrorViewModel>();
+            return;
         }
          
         var operacionFirmaIniciar = new OperacionFirmaIniciar()

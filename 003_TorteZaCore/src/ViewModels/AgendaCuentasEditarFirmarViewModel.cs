@@ -196,11 +196,12 @@ namespace TorteZa.Core.ViewModels
 
             var responseIniciarEditar = await agendaTransfManager.IniciarOperacionModificacionBeneficiario(requestIniciarEditar);
 
-            // Navigation to the error screen does not return; the signature is still built from
-            // the failed response below.
+            // After navigating to the error screen the method returns; the signature is only
+            // built from a successful response.
             if (responseIniciarEditar.Error)
             {
                 await _navigationService.Navigate<AgendaCuentasEditarErrorViewModel>();
+                return;
             }
 
             var operacionFirmaIniciar = new OperacionFirmaIniciar()

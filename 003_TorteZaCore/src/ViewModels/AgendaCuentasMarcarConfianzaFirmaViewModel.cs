@@ -144,11 +144,12 @@ namespace TorteZa.Core.ViewModels
 
             Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.IniciarOperacionResponse responseIniciarModificacion = await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().IniciarOperacionModificacionBeneficiario(request);
 
-            // Navigation on error does not return, so the signature widget is still built below
-            // with Error set on it.
+            // After navigating to the error screen the method returns; the signature widget is
+            // only built from a successful response.
             if(responseIniciarModificacion.Error)
             {
                 await _navigationService.Navigate<AgendaCuentasMarcarConfianzaErrorViewModel>();
+                return;
             }
 
             var requestFirmaResponse = new OperacionFirmaIniciar

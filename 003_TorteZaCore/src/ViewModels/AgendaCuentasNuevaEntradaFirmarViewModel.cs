@@ -134,8 +134,8 @@ namespace TorteZa.Core.ViewModels
             };
             
             IniciarOperacionResponse response = await agendaTransfManager.IniciarOperacionAltaBeneficiario(request);
-            // After navigating to the error screen the method does not return; the signing control
-            // is still built from the failed response.
+            // After navigating to the error screen the method returns; the signing control is only
+            // built from a successful response.
             if (response.Error)            
             {
 	            AgendaCuentasNuevaEntradaErrorViewModelArgs args = new()
@@ -143,6 +143,7 @@ namespace TorteZa.Core.ViewModels
 		            EsCuentaConfianza = InputParameter.EsCuentaConfianza
 	            };
 	            await _navigationService.Navigate<AgendaCuentasNuevaEntradaErrorViewModel, AgendaCuentasNuevaEntradaErrorViewModelArgs>(args);                
+	            return;
                 
             }                
 
