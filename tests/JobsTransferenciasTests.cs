@@ -333,7 +333,10 @@ public class JobsTransferenciasTests
         _ = DemoApp.Screen<AgendaTarjetasViewModel>().VerDetalleCommand.ExecuteAsync(tarjeta);
         _ = Loaded(DemoApp.Screen<AgendaTarjetasDetalleViewModel>()).EditarTarjetaCommand.ExecuteAsync();
         var editar = Loaded(DemoApp.Screen<AgendaTarjetasEditarViewModel>());
+        editar.Alias = "Lu";
+        editar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
         editar.Alias = "Luis";
+        Assert.False(editar.GuardarCambiosCommand.CanExecute());
         editar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
         _ = editar.GuardarCambiosCommand.ExecuteAsync();
         var cambio = DemoApp.Screen<AgendaTarjetasEditarFirmaViewModel>();

@@ -126,6 +126,8 @@ namespace TorteZa.Core.ViewModels
                 // was typed, so an empty alias never raises an alias error.
                 if (!string.IsNullOrEmpty(Alias))
                     ValidarAlias();
+                else
+                    ErrorAliasStr = string.Empty;
 
                 // Only with no holder or alias error is the validated copy built and the card
                 // section collapsed; otherwise the previous TarjetaValidada stays as it was.
@@ -201,9 +203,9 @@ namespace TorteZa.Core.ViewModels
         {
             if (TarjetaValidada == null) return false;
             // Save also needs a prior validation: a null TarjetaValidada keeps it disabled even
-            // when the fields changed. The change test uses the current fields, not the validated
-            // copy, so editing after validation can still leave save enabled with the older copy.
-            return !string.IsNullOrEmpty(TarjetaValidada.Nombre) && (InputParameter.AgendaTarjeta.Nombre != Titular || InputParameter.AgendaTarjeta.Alias != Alias);
+            // when the fields changed. The validated copy must also match the current fields, so
+            // editing after validation disables save until the user validates again.
+            return !string.IsNullOrEmpty(TarjetaValidada.Nombre) && TarjetaValidada.Nombre == Titular && TarjetaValidada.Alias == Alias && (InputParameter.AgendaTarjeta.Nombre != Titular || InputParameter.AgendaTarjeta.Alias != Alias);
         }
 
         public IMvxAsyncCommand CancelarCommand => _cancelarCommand ?? (_cancelarCommand = new MvxAsyncCommand(async () => await ExecuteCancelarCommand(), () => CanExecuteCancelarCommand()));
