@@ -322,6 +322,11 @@ public class JobsTransferenciasTests
         Assert.False(nueva.NuevaTarjetaCommand.CanExecute());
         Assert.False(string.IsNullOrEmpty(nueva.ErrorNumTarjetaStr));
         nueva.NumTarjeta = "4000123412341234";
+        nueva.Alias = "Luis#";
+        nueva.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        Assert.False(nueva.NuevaTarjetaCommand.CanExecute());
+        Assert.False(string.IsNullOrEmpty(nueva.ErrorAliasStr));
+        nueva.Alias = string.Empty;
         nueva.SiguienteTarjetaCommand.ExecuteAsync().Wait();
         Assert.True(nueva.NuevaTarjetaCommand.CanExecute());
         _ = nueva.NuevaTarjetaCommand.ExecuteAsync();

@@ -160,8 +160,8 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// A non-empty error collapses the card section into its disabled state. Clearing the error
-        /// does not re-enable it.
+        /// A non-empty error collapses the card section into its disabled state. Once all errors
+        /// are empty the section is enabled again.
         /// </summary>
         public string ErrorTitularStr
         {
@@ -170,10 +170,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SetProperty(ref _errorTitularStr, value);
 
-                if (value != null && value != "")
-                {
-                    TarjetaEnabled = false;
-                }
+                TarjetaEnabled = string.IsNullOrEmpty(_errorTitularStr) && string.IsNullOrEmpty(_errorAliasStr) && string.IsNullOrEmpty(_errorNumTarjetaStr);
             }
         }
 
@@ -195,10 +192,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SetProperty(ref _errorAliasStr, value);
 
-                if (value != null && value != "")
-                {
-                    TarjetaEnabled = false;
-                }
+                TarjetaEnabled = string.IsNullOrEmpty(_errorTitularStr) && string.IsNullOrEmpty(_errorAliasStr) && string.IsNullOrEmpty(_errorNumTarjetaStr);
             }
         }
 
@@ -220,10 +214,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SetProperty(ref _errorNumTarjetaStr, value);
 
-                if (value != null && value != "")
-                {
-                    TarjetaEnabled = false;
-                }
+                TarjetaEnabled = string.IsNullOrEmpty(_errorTitularStr) && string.IsNullOrEmpty(_errorAliasStr) && string.IsNullOrEmpty(_errorNumTarjetaStr);
             }
         }
 
@@ -269,6 +260,10 @@ namespace TorteZa.Core.ViewModels
                 {
                     this.ValidarAlias();
                 }
+                else
+                {
+                    ErrorAliasStr = string.Empty;
+                }
 
                 if (string.IsNullOrEmpty(ErrorNumTarjetaStr) && string.IsNullOrEmpty(ErrorTitularStr) && string.IsNullOrEmpty(ErrorAliasStr))
                 {
@@ -288,7 +283,7 @@ namespace TorteZa.Core.ViewModels
                             NumeroTarjeta = NumTarjeta
                         };
                         // The errors are cleared after TarjetaValidada is assigned. The setters
-                        // never re-enable the section; they only disable it on a non-empty value.
+                        // enable the section only when all three errors are empty.
                         ErrorNumTarjetaStr = string.Empty;
                         ErrorTitularStr = string.Empty;
                         ErrorAliasStr = string.Empty;
