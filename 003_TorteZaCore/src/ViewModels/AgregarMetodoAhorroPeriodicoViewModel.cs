@@ -476,6 +476,7 @@ namespace TorteZa.Core.ViewModels
             {
                 SetProperty(ref fechaInicioStr, value);
                 SiguientePaso3Command.RaiseCanExecuteChanged();
+                ConfigurarCommand.RaiseCanExecuteChanged();
             }
         }
 

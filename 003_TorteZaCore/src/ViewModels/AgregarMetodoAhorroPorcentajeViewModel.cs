@@ -526,9 +526,8 @@ namespace TorteZa.Core.ViewModels
         public string FechaInicioStr
         {
             get { return fechaInicioStr; }
-            // Only step 3 is refreshed here. ConfigurarCommand is refreshed by the FechaInicio
-            // setter, which is always set together with this property.
-            set { SetProperty(ref fechaInicioStr, value); SiguientePaso3Command.RaiseCanExecuteChanged(); }
+            // Step 3 and ConfigurarCommand are both refreshed here, since both depend on this text.
+            set { SetProperty(ref fechaInicioStr, value); SiguientePaso3Command.RaiseCanExecuteChanged(); ConfigurarCommand.RaiseCanExecuteChanged(); }
         }
 
         public string CuentaMeta

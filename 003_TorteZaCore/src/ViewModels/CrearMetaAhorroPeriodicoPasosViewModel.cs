@@ -397,6 +397,7 @@ namespace TorteZa.Core.ViewModels
 			{
 				SetProperty(ref fechaInicioStr, value);
 				SiguientePaso3Command.RaiseCanExecuteChanged();
+				ConfigurarCommand.RaiseCanExecuteChanged();
 			}
 		}
 

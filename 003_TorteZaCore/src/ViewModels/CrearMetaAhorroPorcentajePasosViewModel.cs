@@ -478,9 +478,9 @@ public class CrearMetaAhorroPorcentajePasosViewModel : BaseWizardViewModel<Crear
         set
         {
             SetProperty(ref fechaInicioStr, value);
-            // Only step 3 is refreshed here. ConfigurarCommand relies on the FechaInicio setter,
-            // which is always assigned alongside this property.
+            // Step 3 and ConfigurarCommand are both refreshed here, since both depend on this text.
             SiguientePaso3Command.RaiseCanExecuteChanged();
+            ConfigurarCommand.RaiseCanExecuteChanged();
         }
     }
 
