@@ -225,9 +225,12 @@ namespace TorteZa.Core.ViewModels
                     fileService.DeletePrivateData();
                 }
 
-                // The goal's round-up list is replaced by the new one even when hasError is true,
-                // so the goal passed on always shows the requested round-ups.
-                this.InputParameter.Meta.MetodosAhorroAsociados.RedondeosTarjeta = InputParameter?.NuevoAhorrosRedondeo;
+                // The goal's round-up list is replaced by the new one only when the signature was
+                // accepted, so the goal passed on shows only round-ups that were created.
+                if (!hasError)
+                {
+                    this.InputParameter.Meta.MetodosAhorroAsociados.RedondeosTarjeta = InputParameter?.NuevoAhorrosRedondeo;
+                }
 
                 await _navigationService.Navigate<AgregarMetodoAhorroRedondeoConfirmacionViewModel, AgregarMetodoAhorroRedondeoConfirmacionViewModelArgs>(new AgregarMetodoAhorroRedondeoConfirmacionViewModelArgs()
                 {
