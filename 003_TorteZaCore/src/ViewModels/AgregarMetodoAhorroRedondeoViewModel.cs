@@ -537,6 +537,7 @@ namespace TorteZa.Core.ViewModels
                 SetProperty(ref fechaInicioStr, value);
 
                 (SiguientePaso3Command as MvxAsyncCommand).RaiseCanExecuteChanged();
+                (ConfigurarCommand as MvxAsyncCommand).RaiseCanExecuteChanged();
             }
         }
 
