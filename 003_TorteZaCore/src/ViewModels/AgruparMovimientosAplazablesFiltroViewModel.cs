@@ -28,6 +28,7 @@ namespace TorteZa.Core.ViewModels
             _localizationService = MvvmCross.Mvx.IoCProvider.Resolve<ILocalizationService>();
         }
         private AgruparMovimientosAplazablesFiltros filtrosIniciales = default!;
+        private AgruparMovimientosAplazablesFiltros filtrosOriginales = default!;
         public override async Task Initialize()
         {
             await base.Initialize();
@@ -39,6 +40,7 @@ namespace TorteZa.Core.ViewModels
 
 
                 LoadFilters(filtrosIniciales);
+                filtrosOriginales = filtrosIniciales;
             }
             catch (Exception ex)
             {
@@ -116,7 +118,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Closing returns the filters the screen received, not the edited fields.
-                await _navigationService.Close(this, filtrosIniciales);
+                await _navigationService.Close(this, filtrosOriginales);
             }
             catch (Exception ex)
             {
@@ -365,7 +367,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Setting this to null makes the filter step return null and makes
+                // Setting this to null makes applying start from an empty filter and makes
                 // CanExecuteFiltrarCommand treat any state as a change.
                 filtrosIniciales = null;
                 Ultimos90DiasSeleccionado = false;
@@ -399,8 +401,12 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                // When filtrosIniciales was cleared by LimpiarFiltrosCommand it stays null here,
-                // so the caller receives null instead of an empty filter.
+                // When filtrosIniciales was cleared by LimpiarFiltrosCommand a new empty filter
+                // is created here, so the caller receives the current selections.
+                if (filtrosIniciales == null)
+                {
+                    filtrosIniciales = new AgruparMovimientosAplazablesFiltros();
+                }
                 if (filtrosIniciales != null)
                 {
                     filtrosIniciales.Ultimos90DiasSeleccionado = Ultimos90DiasSeleccionado;
@@ -492,12 +498,12 @@ namespace TorteZa.Core.ViewModels
 
         public override Task<bool> OnCancelRequested()
         {
-            return _navigationService.Close(this, filtrosIniciales);
+            return _navigationService.Close(this, filtrosOriginales);
         }
 
         public override Task OnBackNavigation()
         {
-            return _navigationService.Close(this, filtrosIniciales);
+            return _navigationService.Close(this, filtrosOriginales);
         }
     }
 }
