@@ -179,9 +179,6 @@ namespace TorteZa.Core.ViewModels
                             var path = Path.Combine(FileSystem.CacheDirectory, documentoPdf.Nombre);
                             File.WriteAllBytes(path, documentoPdf.Documento);
                             paths.Add(path);
-                            var path2 = Path.Combine(FileSystem.CacheDirectory, "test" + documentoPdf.Nombre);
-                            File.WriteAllBytes(path2, documentoPdf.Documento);
-                            paths.Add(path2);
                         }
                         // The share sheet is raised on the main thread because this block runs on
                         // a pool thread.
