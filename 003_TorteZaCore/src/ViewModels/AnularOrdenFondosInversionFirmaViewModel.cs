@@ -119,13 +119,13 @@ namespace TorteZa.Core.ViewModels
 
                     var _fondosManager = IoCProvider.Resolve<IFondosManager>();
 
-                    // This request uses the id from the input parameters, unlike the success path,
-                    // which uses the id returned when the cancellation was started.
+                    // Like the success path, this request uses the id returned when the
+                    // cancellation was started.
                     var request = new FinalizarOperacionRequest
                     {
                         ErrorCode = fex.OperacionFirmaFinalizar.ErrorCode,
                         ErrorText = fex.OperacionFirmaFinalizar.ErrorText,
-                        OperacionId = InputParameter.IdOperacion.ToString(),
+                        OperacionId = responseIniciar.IdOperacion.ToString(),
                         SegundoFactor = fex.OperacionFirmaFinalizar.SegundoFactor,
                         Token = fex.OperacionFirmaFinalizar.FirmaToken
                     };
