@@ -319,6 +319,8 @@ namespace TorteZa.Core.ViewModels
                 }
                 else
                 {
+                    Ordenes = new List<OrdenFondosItemViewModel>();
+                    EstablecerOrdenes(Ordenes);
                     NoDataOrdenes = true;
                     NoDataStr = GetLocalizedText("NoDataStr");
                 }
