@@ -436,10 +436,11 @@ namespace TorteZa.Core.ViewModels
                 IsBusyCargarMas = true;
                 GetMovimientosAnulablesRequest request = new GetMovimientosAnulablesRequest
                 {
-                    CuentasOrigen = new[] { CuentaSeleccionada.DisplayNumber.Trim().Replace(" ", "") },
-                    Pagina = ++this.countPages
+                    CuentasOrigen = new[] { CuentaSeleccionada.IBAN.Trim().Replace(" ", "") },
+                    Pagina = this.countPages + 1
                 };
                 this.getMovimientosResponse = await _transferenciasManager.GetMovimientosAnulables(request);
+                this.countPages++;
 
                 // New rows are appended to the earlier pages. The whole buffer is then re-sorted
                 // newest first and regrouped by date, so a date split across pages ends up in one
@@ -477,7 +478,11 @@ namespace TorteZa.Core.ViewModels
         public bool PermitirPaginacion
         {
             get => _permitirPaginacion;
-            set => SetProperty(ref _permitirPaginacion, value);
+            set
+            {
+                SetProperty(ref _permitirPaginacion, value);
+                CargarMasMovimientosCommand.RaiseCanExecuteChanged();
+            }
         }
 
         private string _processOrigin = string.Empty;
