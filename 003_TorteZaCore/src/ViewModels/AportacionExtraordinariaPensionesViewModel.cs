@@ -398,7 +398,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     // The raw input text, not the parsed number, is stored as the process
                     // quantity.
-                    InputParameter.Flat.ProcessQuantity = Importe;
+                    _flat.ProcessQuantity = Importe;
 
                     SimularAportacionPlanRequest requestSimularAportacionPlan = new()
                     {
