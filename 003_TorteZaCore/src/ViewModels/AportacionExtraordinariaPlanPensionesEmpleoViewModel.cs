@@ -426,6 +426,10 @@ namespace TorteZa.Core.ViewModels
                 }
 
                 cuenta.IsSelected = true;
+                if (CuentaSeleccionada != cuenta)
+                {
+                    _ImporteSeleccionado = 0;
+                }
                 CuentaSeleccionada = cuenta;
             }
             catch (Exception ex)
@@ -471,10 +475,14 @@ namespace TorteZa.Core.ViewModels
 
             set
             {
-                SetProperty(ref _Importe, value);
+                if (SetProperty(ref _Importe, value))
+                {
+                    _ImporteSeleccionado = 0;
+                    ContinuarCommand.RaiseCanExecuteChanged();
+                }
 
-                // Emptying the text clears the error message but leaves the stored amount
-                // untouched. The empty-text check in CanExecuteContinuarCommand still blocks
+                // Emptying the text clears the error message. The empty-text check in
+                // CanExecuteContinuarCommand still blocks
                 // Continue.
                 if (String.IsNullOrEmpty(value))
                 {
