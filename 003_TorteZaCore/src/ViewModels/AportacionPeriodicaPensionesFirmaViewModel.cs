@@ -138,7 +138,7 @@ namespace TorteZa.Core.ViewModels
             // CanExecuteFirmarCommand stays false.
             if (iniciarOperacionResponse.Error)
             {
-                await _navigationService.Navigate<AportacionExtraordinariaPensionesErrorViewModel>();
+                await _navigationService.Navigate<AportacionPeriodicaPensionesErrorViewModel>();
             }
             else
             {
