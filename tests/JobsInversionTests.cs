@@ -560,8 +560,9 @@ public class JobsInversionTests
     }
 
     // Job 57: a periodic contribution to a pension plan from the operations list: a fixed
-    // quarterly amount with a yearly increase; an amount of letters can't go on; its detail,
-    // signed, to its confirmation and summary.
+    // quarterly amount with a yearly increase; an amount of letters can't go on, nor an amount
+    // below the minimum of a periodicity picked after it; its detail, signed, to its
+    // confirmation and summary.
     [Fact]
     public void SetsUpAPeriodicContributionToAPensionPlan()
     {
@@ -582,6 +583,9 @@ public class JobsInversionTests
         Run(aportacion.SeleccionarPeriodicidadCommand.ExecuteAsync(aportacion.Periodicidades.First(p => p.Key != -1)));
         aportacion.ImporteIncremental = "10";
         aportacion.Importe = "cien";
+        Assert.False(aportacion.ContinuarCommand.CanExecute());
+        aportacion.Importe = "100";
+        Run(aportacion.SeleccionarPeriodicidadCommand.ExecuteAsync(aportacion.Periodicidades.First(p => p.Value == "Anual")));
         Assert.False(aportacion.ContinuarCommand.CanExecute());
         aportacion.Importe = "300";
         _ = aportacion.ContinuarCommand.ExecuteAsync();

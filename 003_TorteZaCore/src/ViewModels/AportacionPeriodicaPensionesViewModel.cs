@@ -340,10 +340,10 @@ namespace TorteZa.Core.ViewModels
                     // from another account stays selected.
                     PlanPensionesSeleccionado = null;
                     CuentasPlanPensionesSeleccionada = cuenta;
-                    // The plan load can show the non-operable alert and clear this account again
-                    // before the resets below run.
-                    await LoadPlanesPensiones(cuenta.Numero);
+                    // The resets run first, so the plan load can still show the non-operable alert
+                    // and clear this account again, or preselect a single eligible plan.
                     ResetPlanesTiposImportesYPeriodicidad();
+                    await LoadPlanesPensiones(cuenta.Numero);
                     SeleccionarCuentaPlanesPensionesAdobe();
                 }
             }
@@ -638,6 +638,7 @@ namespace TorteZa.Core.ViewModels
                 {
                    PeriodicidadSeleccionada = seleccion;
                    ActualizarCampoAyudaImporte();
+                   ImporteValidado = ValidarImporte(Importe, importeAportacion: true) ? new AmountViewModel(Importe.ToDouble(), "€") : null;
                 }                                                    
             }
             catch (Exception ex)
@@ -747,7 +748,7 @@ namespace TorteZa.Core.ViewModels
                         // it only needs to be well-formed.
                         if (PeriodicidadSeleccionada.HasValue && PeriodicidadSeleccionada.Value.Key != -1 && ImporteValidado != null && ValidarImporte(ImporteIncremental))
                         {
-                            CabeceraPeriodicidad = $"{PeriodicidadSeleccionada.Value.Value} - {ImporteValidado} - {new AmountViewModel(Convert.ToDouble(ImporteIncremental),"€")}";
+                            CabeceraPeriodicidad = $"{PeriodicidadSeleccionada.Value.Value} - {ImporteValidado} - {new AmountViewModel(ImporteIncremental.Replace(".", ",").ToDouble(),"€")}";
                         }
                         else
                         {
@@ -933,7 +934,7 @@ namespace TorteZa.Core.ViewModels
                     TipoAportacion = TipoAportacionSeleccionada,
                     Importe = ImporteValidado,
                     PorcentajeSobreCuota = PorcentajeSobreCuota,
-                    ImporteIncremental = new AmountViewModel(Convert.ToDouble(ImporteIncremental), "€")
+                    ImporteIncremental = new AmountViewModel(ImporteIncremental.Replace(".", ",").ToDouble(), "€")
                 };
 
                 // This is the value sent as the quota increase. For example, Porcentual with "3"
@@ -941,7 +942,7 @@ namespace TorteZa.Core.ViewModels
                 var aumentoCuota = TipoAportacionSeleccionada.TipoAportacion switch
                 {
                     TipoAumentoCuotaPlanesEnum.Porcentual => PorcentajeSobreCuota.ToDouble(),
-                    TipoAumentoCuotaPlanesEnum.Fijo => ImporteIncremental.ToDouble(),
+                    TipoAumentoCuotaPlanesEnum.Fijo => ImporteIncremental.Replace(".", ",").ToDouble(),
                     TipoAumentoCuotaPlanesEnum.Constante => 0,
                     _ => throw new ArgumentOutOfRangeException(nameof(TipoAportacionSeleccionada)),
                 };
