@@ -196,7 +196,7 @@ namespace TorteZa.Core.ViewModels
             {
 
 
-                // Incremented before the request; on failure it is reset to 1 below, while
+                // Incremented before the request; on failure it is stepped back below, while
                 // messages already in the list are kept.
                 countPage++;
 
@@ -231,7 +231,7 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                countPage = 1;
+                countPage--;
                 await HandleTalvotixError(ex);
             }
             finally
