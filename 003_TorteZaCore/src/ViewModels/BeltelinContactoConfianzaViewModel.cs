@@ -118,8 +118,8 @@ public class BeltelinContactoConfianzaViewModel : BaseViewModel
 
 			TelefonoError = string.Empty;
 
-			// Writes into the existing Beltelin object; if it is null, the exception is handled
-			// and nothing is saved.
+			// Writes into the Beltelin object, creating it first when none is configured yet.
+			App.Usuario.Perfil.Configuracion.Beltelin ??= new();
 			App.Usuario.Perfil.Configuracion.Beltelin.Nombre = Nombre;
 			App.Usuario.Perfil.Configuracion.Beltelin.Telefono = Telefono;
 			await Mvx.IoCProvider.Resolve<IPerfilUsuarioManager>().GuardarPerfilConfiguracion();
