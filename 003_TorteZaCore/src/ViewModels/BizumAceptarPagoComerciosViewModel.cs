@@ -125,15 +125,14 @@ namespace TorteZa.Core.ViewModels
             try
             {
 
-                // The source IBAN comes from the user's Bizum profile, not from
-                // InputParameter.CuentaIban. So the signing step can get a different account from
-                // the one shown in CuentaOrigen, or null when the profile has no account.
+                // The source IBAN comes from InputParameter.CuentaIban, the same account shown in
+                // CuentaOrigen for review.
                 BizumAceptarPagoComerciosFirmaViewModelArgs request = new BizumAceptarPagoComerciosFirmaViewModelArgs()
                 {
                     Importe = InputParameter.Importe,
                     Concepto = InputParameter.Concepto,
                     NombreOrdenante = InputParameter.NombreOrdenante,
-                    CuentaIban = App.Usuario.PerfilBizum.CuentaUsuario?.Iban,
+                    CuentaIban = InputParameter.CuentaIban,
                     IdReferencia = InputParameter.IdReferencia,
                     IdTransaccionExtremoAExtremo = InputParameter.IdTransaccionExtremoAExtremo,
                 };
