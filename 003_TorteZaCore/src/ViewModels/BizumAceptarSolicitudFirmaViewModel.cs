@@ -84,14 +84,15 @@ public class BizumAceptarSolicitudFirmaViewModel : BaseReturnableWizardViewModel
         var responseIniciar = await _bizumEntrePersonasManager.IniciarOperacionPagoBizum(request);
         this.responseIniciar = responseIniciar;
 
-        // Navigation to the error screen does not end this method. The signing component is still
-        // built below from the failed response.
+        // Navigation to the error screen ends this method. The signing component is only built
+        // from a successful response.
         if (responseIniciar.Error)
         {
             await _navigationService.Navigate<BizumAceptarSolicitudErrorViewModel, BizumAceptarSolicitudErrorViewModelArgs>(new BizumAceptarSolicitudErrorViewModelArgs
             {
                 MensajeError = GetLocalizedText("MensajeError")
             });
+            return;
         }
 
         OperacionFirmaIniciar operacionFirma = new OperacionFirmaIniciar

@@ -170,13 +170,14 @@ namespace TorteZa.Core.ViewModels
 
             responseIniciar = await _bizumManager.IniciarOperacionPagoBizum(request);
 
-            // When the start call fails, the error screen is opened but execution goes on and
-            // Firma is still built from the failed response.
+            // When the start call fails, the error screen is opened and the method returns, so
+            // no Firma is built from the failed response.
             if (responseIniciar.Error)
             {
                 BizumQRSolicitudErrorViewModelArgs args = new BizumQRSolicitudErrorViewModelArgs();
                 args.MensajeError = "Se ha producido un error. Por favor, vuelva a intentarlo mas tarde";
                 await _navigationService.Navigate<BizumQRSolicitudErrorViewModel, BizumQRSolicitudErrorViewModelArgs>(args);
+                return;
             }
 
             OperacionFirmaIniciar operacionFirmaIniciar = new OperacionFirmaIniciar()
