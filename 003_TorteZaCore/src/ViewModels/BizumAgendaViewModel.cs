@@ -173,7 +173,7 @@ public class BizumAgendaViewModel : BaseReturnableWizardViewModel<BizumAgendaVie
     {
         // Groups by first character in the order met; a contact with a null name falls into a
         // null-keyed group.
-        var group = contactos?.GroupBy(c => c.Nombre?.Substring(0, 1));
+        var group = contactos?.GroupBy(c => string.IsNullOrEmpty(c.Nombre) ? c.Nombre : c.Nombre.Substring(0, 1));
         var prueba = new List<ItemGroup<BizumContactoSeleccionableItemViewModel>>();
         if (group != null)
         {
@@ -271,7 +271,7 @@ public class BizumAgendaViewModel : BaseReturnableWizardViewModel<BizumAgendaVie
             if (!string.IsNullOrEmpty(FiltroTexto))
             {
                 // Names match case-insensitively, numbers only by raw substring.
-                var enumerable = _todosContactos.Where(c => c.Nombre.ToLower().Contains(FiltroTexto.ToLower()) || c.Telefono.Contains(FiltroTexto));
+                var enumerable = _todosContactos.Where(c => (c.Nombre ?? string.Empty).ToLower().Contains(FiltroTexto.ToLower()) || c.Telefono.Contains(FiltroTexto));
                 Contactos = AgruparContactosPorInicial(enumerable.Where(c => c.Frecuente == ContactosFrecuentesSeleccionado));
             }
             else
