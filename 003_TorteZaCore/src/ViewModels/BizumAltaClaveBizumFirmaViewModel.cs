@@ -158,6 +158,7 @@ namespace TorteZa.Core.ViewModels
 					MensajeError = responseIniciar.Mensaje
 				};
 				await _navigationService.Navigate<BizumAltaClaveBizumErrorViewModel, BizumAltaClaveBizumErrorViewModelArgs>(bizumErrorArgs);
+				return;
 			}
 
 			// Only the fields the signature form needs are copied into a form-level start object.

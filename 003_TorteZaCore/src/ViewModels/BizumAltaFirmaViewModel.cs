@@ -183,9 +183,10 @@ namespace TorteZa.Core.ViewModels
 
             if (responseIniciar.Error)
             {
-                // After this navigation the method does not return, so Firma is still built from
-                // the failed response.
+                // After this navigation the method returns, so no Firma is built from the failed
+                // response.
                 await _navigationService.Navigate<BizumAltaErrorViewModel, BizumAltaErrorViewModelArgs>(new BizumAltaErrorViewModelArgs { MensajeError = "Se ha producido un error. Por favor, vuelva a intentarlo mas tarde" });
+                return;
             }
 
             OperacionFirmaIniciar op = new OperacionFirmaIniciar { Error = responseIniciar.Error, Mensaje = responseIniciar.Mensaje, UrlFirma = responseIniciar.UrlFirma };

@@ -156,8 +156,8 @@ namespace TorteZa.Core.ViewModels
 
             responseIniciar = await gestionUserBizumManager.IniciarGestionUsuarioCeca(request);
 
-            // Navigation to the error screen does not stop this method, so the signature view
-            // model is still built from the failed response.
+            // After navigating to the error screen this method stops, so no signature view
+            // model is built from the failed response.
             if (responseIniciar.Error)
             {
                 var pantallaError = new BizumAltaErrorViewModelArgs
@@ -165,6 +165,7 @@ namespace TorteZa.Core.ViewModels
                     MensajeError = "Ha ocurrido un error en el iniciar baja"
                 };
                 await _navigationService.Navigate<BizumAltaErrorViewModel, BizumAltaErrorViewModelArgs>(pantallaError);
+                return;
             }
 
 

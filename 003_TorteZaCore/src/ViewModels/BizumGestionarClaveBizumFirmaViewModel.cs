@@ -170,6 +170,7 @@ public class BizumGestionarClaveBizumFirmaViewModel : BaseReturnableWizardViewMo
             };
             await _navigationService.Navigate<BizumGestionarClaveBizumErrorViewModel, BizumGestionarClaveBizumErrorViewModelArgs>(
                 nextArgs);
+            return;
         }
 
         // The signature view gets the error flag, message and signing URL from the start response.
