@@ -41,11 +41,9 @@ namespace TorteZa.Core.ViewModels
                 // for every other login type.
                 if(App.Usuario.TipoUsuario == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Usuario.TipoDeLogin.Familias)
                 {
-                    // This call is not awaited, because LoadLimitesUsuarioFamilia is async void.
-                    // Initialize can therefore finish and clear IsBusy before the limits arrive,
-                    // and an exception thrown after its first await is not caught by the catch
-                    // below.
-                    LoadLimitesUsuarioFamilia();
+                    // This call is awaited, so IsBusy stays set until the limits arrive and any
+                    // exception it throws is caught by the catch below.
+                    await LoadLimitesUsuarioFamilia();
                 }
 
                 // When TieneC2Er is true the entry reads as "manage", otherwise as "activate".
@@ -67,7 +65,7 @@ namespace TorteZa.Core.ViewModels
         /// TusLimitesCommand passes it on as it is.
         /// </summary>
         private AmountViewModel totalLimiteFamilia;
-        private async void LoadLimitesUsuarioFamilia()
+        private async Task LoadLimitesUsuarioFamilia()
         {
             IContratosFamiliaBizumManager manager = Mvx.IoCProvider.Resolve<IContratosFamiliaBizumManager>();
             var result = await manager.ObtenerLimitesBizumByLogin(new ObtenerLimitesBizumByLoginRequest() { UserLogin = App.Usuario.CodigoUsuario });
