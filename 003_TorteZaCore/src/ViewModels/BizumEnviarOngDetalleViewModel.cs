@@ -242,7 +242,7 @@ namespace TorteZa.Core.ViewModels
                 // happens before any navigation.
                 VerificarFraude();
 
-                // A false result stops silently, with no message, and the operation is not
+                // A false result stops after an alert is shown, and the operation is not
                 // advanced.
                 if (!await VarificarBlanqueo())
                 {
@@ -292,6 +292,7 @@ namespace TorteZa.Core.ViewModels
             // not Total.
             if (Importe.AmountValue >= 25)
             {
+                await _navigationService.ShowAlertDialogAsync("No se ha podido realizar la operación", "", "Ok");
                 return false;
             }
             return true;
