@@ -145,12 +145,11 @@ namespace TorteZa.Core.ViewModels
 					var culture = new System.Globalization.CultureInfo(Mvx.IoCProvider.Resolve<ILocalizationService>().GetCurrentCulture());
 					MaxContadorConcepto = Convert.ToInt32(datosMaestros.DatosMaestros.GetValueOrDefault("MaxContadorConceptoBizum"));
 					MaxContadorMensaje = Convert.ToInt32(datosMaestros.DatosMaestros.GetValueOrDefault("MaxContadorMensajeBizum"));
-					// Config values arrive with '.' or ',' as the decimal mark. Turning '.' into
-					// ',' first means "0.5" parses as 0.5 only when the current culture uses ','
-					// as the decimal separator. Under a '.' culture, the ',' would be read as a
-					// group separator instead.
-					ImporteMinimo = new AmountViewModel(Convert.ToDouble(datosMaestros.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(".",","), culture), "€");
-					ImporteMaximo = new AmountViewModel(Convert.ToDouble(datosMaestros.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(".", ","), culture), "€");
+					// Config values arrive with '.' or ',' as the decimal mark. Turning ',' into
+					// '.' and parsing with the invariant culture means "0.5" and "0,5" both parse
+					// as 0.5 whatever the current culture is.
+					ImporteMinimo = new AmountViewModel(Convert.ToDouble(datosMaestros.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), "€");
+					ImporteMaximo = new AmountViewModel(Convert.ToDouble(datosMaestros.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), "€");
 				}
 				else
 				{
@@ -189,9 +188,8 @@ namespace TorteZa.Core.ViewModels
 			}
 
 			// If the profile's account is no longer among the returned accounts, the user is told
-			// and the screen closes. The profile's CuentaUsuario is dereferenced without a null
-			// check here.
-			if (!cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
+			// and the screen closes. A profile without a CuentaUsuario skips this check.
+			if (App.Usuario.PerfilBizum.CuentaUsuario != null && !cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
 			{
 				await _navigationService.ShowAlertDialogAsync(GetLocalizedText("CambiosBizumMensaje"), "", GetLocalizedText("Continuar"));
 
@@ -1094,9 +1092,9 @@ namespace TorteZa.Core.ViewModels
 					return;
 				}
 
-				// The return value of NormalizeBizumOperaciones is discarded, so Concepto is
-				// passed on as typed unless the extension changes the string in place.
-				Concepto.NormalizeBizumOperaciones();
+				// Concepto is replaced with the value returned by NormalizeBizumOperaciones
+				// before it is passed on.
+				Concepto = Concepto.NormalizeBizumOperaciones();
 
 				// The total is the per-recipient amount times the number of recipients, for
 				// example 10.00 € × 1 recipient = 10.00 €. With a null recipient list it falls

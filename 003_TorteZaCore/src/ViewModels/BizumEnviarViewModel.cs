@@ -210,8 +210,9 @@ public class BizumEnviarViewModel : BaseReturnableWizardViewModel<BizumEnviarVie
         }
 
         // The profile account has to be present in the list. Continuar uses it to decide between
-        // the direct detail step and the authorisation step.
-        if (!cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
+        // the direct detail step and the authorisation step. A profile without a CuentaUsuario
+        // skips this check.
+        if (App.Usuario.PerfilBizum.CuentaUsuario != null && !cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
         {
             await _navigationService.ShowAlertDialogAsync(GetLocalizedText("CambiosBizumMensaje"), "", GetLocalizedText("Continuar"));
             await NavigateToConfiguracion();

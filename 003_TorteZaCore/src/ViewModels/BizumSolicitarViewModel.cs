@@ -142,9 +142,8 @@ namespace TorteZa.Core.ViewModels
 		{
 			var bizumComunManager = Mvx.IoCProvider.Resolve<IBizumComunManager>();
 			var cuentas = await bizumComunManager.ObtenerCuentasBizum();
-			// App.Usuario.PerfilBizum.CuentaUsuario must be non-null here, otherwise the lambda
-			// throws and Initialize reports the error.
-			if (cuentas == null || !cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
+			// A profile without a CuentaUsuario skips the account check.
+			if (cuentas == null || App.Usuario.PerfilBizum.CuentaUsuario != null && !cuentas.Any(c => c.Iban == App.Usuario.PerfilBizum.CuentaUsuario.Iban))
 			{
 				await NavigationServiceExtension.ShowAlertDialogAsync(_navigationService, GetLocalizedText("CambiosBizumMensaje"), "", GetLocalizedText("Continuar"));
 				await NavigateToConfiguracion();
