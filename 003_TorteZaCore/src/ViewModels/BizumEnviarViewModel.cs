@@ -165,12 +165,12 @@ public class BizumEnviarViewModel : BaseReturnableWizardViewModel<BizumEnviarVie
                 // rather than the default.
                 MaxContadorConcepto = Convert.ToInt32(configuracion.DatosMaestros.GetValueOrDefault("MaxContadorConceptoBizum"));
                 MaxContadorMensaje = Convert.ToInt32(configuracion.DatosMaestros.GetValueOrDefault("MaxContadorMensajeBizum"));
-                // The dot is turned into a comma before parsing with the current UI culture. For
-                // example, "0.5" becomes "0,5", which reads as 0.5 under a culture that uses a
-                // comma as the decimal separator. A missing key makes Replace throw, which lands
+                // A comma is turned into a dot before parsing with the invariant culture. For
+                // example, "0,5" becomes "0.5", which reads as 0.5 whatever the UI culture. A
+                // missing key makes Replace throw, which lands
                 // in the catch and applies all defaults.
-                ImporteMinimo = new AmountViewModel(Convert.ToDouble(configuracion.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(".", ","), cultureInfo), "€");
-                ImporteMaximo = new AmountViewModel(Convert.ToDouble(configuracion.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(".", ","), cultureInfo), "€");
+                ImporteMinimo = new AmountViewModel(Convert.ToDouble(configuracion.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(",", "."), CultureInfo.InvariantCulture), "€");
+                ImporteMaximo = new AmountViewModel(Convert.ToDouble(configuracion.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(",", "."), CultureInfo.InvariantCulture), "€");
                 NumMaxDestinatarios = Convert.ToInt32(configuracion.DatosMaestros.GetValueOrDefault("NumMaxDestinatariosBizum"));
             }
             else
@@ -505,7 +505,7 @@ public class BizumEnviarViewModel : BaseReturnableWizardViewModel<BizumEnviarVie
             }
             // Contact-sourced recipients that the picker no longer returns are removed. ToList
             // copies the matches first, because the collection is modified inside the loop.
-            foreach (var old in DestinatariosSeleccionados.Where(old => old.ContactoDeAgenda && !destinatarios.Any(d => d.Telefono == old.Telefono)).ToList())
+            foreach (var old in DestinatariosSeleccionados.Where(old => old.ContactoDeAgenda && destinatarios != null && !destinatarios.Any(d => d.Telefono == old.Telefono)).ToList())
             {
                 DestinatariosSeleccionados.Remove(old);
             }
