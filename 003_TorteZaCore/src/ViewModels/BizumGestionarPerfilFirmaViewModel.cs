@@ -145,14 +145,15 @@ public class BizumGestionarPerfilFirmaViewModel : BaseReturnableWizardViewModel<
 
         var response = await gestionUserBizumManager.IniciarGestionUsuarioCeca(request);
         responseIniciar = response;
-        // On an error response the error screen is pushed, but execution continues and the
-        // signature view model is still created from the same response.
+        // On an error response the error screen is pushed and the signature view model is not
+        // created.
         if (responseIniciar.Error)
         {
             await _navigationService.Navigate<BizumGestionarPerfilErrorViewModel, BizumGestionarPerfilErrorViewModelArgs>(new BizumGestionarPerfilErrorViewModelArgs()
             {
                 MensajeError = "Se ha producido un error. Por favor, vuelva a intentarlo mas tarde"
             });
+            return;
         }
 
         var operacionFirmaIniciar = new OperacionFirmaIniciar
