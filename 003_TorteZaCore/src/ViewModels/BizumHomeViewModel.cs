@@ -659,8 +659,8 @@ namespace TorteZa.Core.ViewModels
             {
                 case "NAME":
                     // The backend separates name parts with "#$", so "ANA#$GARCIA" is shown as
-                    // "ANA GARCIA". A null value here would throw.
-                    return new ConsentimientoItemViewModel(tipoConsentimiento, "Nombre", valorConsentimiento.Replace("#$", " "));
+                    // "ANA GARCIA". A null value stays null, so it is filled later from user data.
+                    return new ConsentimientoItemViewModel(tipoConsentimiento, "Nombre", valorConsentimiento?.Replace("#$", " "));
                 case "PHONE_NUM":
                     return new ConsentimientoItemViewModel(tipoConsentimiento, "Móvil", valorConsentimiento);
                 case "ID_TYPE":
