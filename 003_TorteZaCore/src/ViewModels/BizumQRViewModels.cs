@@ -80,6 +80,7 @@ namespace TorteZa.Core.ViewModels
 
             taskCts?.Cancel();
             taskCts?.Dispose();
+            taskCts = null;
         }
 
         /// <summary>
