@@ -103,15 +103,15 @@ namespace TorteZa.Core.ViewModels
 				if (response?.DatosMaestros != null)
 				{
 					// The configured amounts are parsed with the current UI culture after any '.'
-					// becomes ','. For example, "0.50" becomes "0,50", which is 0.5 in a culture
-					// with a comma decimal separator.
+					// becomes that culture's decimal separator. For example, "0.50" becomes "0,50",
+					// which is 0.5 in a culture with a comma decimal separator.
 					var cultureInfo = new CultureInfo(localizationService.GetCurrentCulture());
 					MaxContadorConcepto = System.Convert.ToInt32(response.DatosMaestros.GetValueOrDefault("MaxContadorConceptoBizum"));
 					MaxContadorMensaje = System.Convert.ToInt32(response.DatosMaestros.GetValueOrDefault("MaxContadorMensajeBizum"));
 					ImporteMinimo = new AmountViewModel(
-						System.Convert.ToDouble(response.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(".", ","), cultureInfo), "€");
+						System.Convert.ToDouble(response.DatosMaestros.GetValueOrDefault("ImporteMinimoEnviarBizum").Replace(".", cultureInfo.NumberFormat.NumberDecimalSeparator), cultureInfo), "€");
 					ImporteMaximo = new AmountViewModel(
-						System.Convert.ToDouble(response.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(".", ","), cultureInfo), "€");
+						System.Convert.ToDouble(response.DatosMaestros.GetValueOrDefault("ImporteMaximoEnviarBizum").Replace(".", cultureInfo.NumberFormat.NumberDecimalSeparator), cultureInfo), "€");
 					NumMaxDestinatarios = System.Convert.ToInt32(response.DatosMaestros.GetValueOrDefault("NumMaxDestinatariosBizum"));
 				}
 				else
@@ -375,7 +375,7 @@ namespace TorteZa.Core.ViewModels
 					DestinatariosSeleccionados = new ObservableCollection<BizumDestinatarioViewModel>();
 				}
 				// ToList snapshots the matches so the collection can be modified inside the loop.
-				foreach (var old in DestinatariosSeleccionados.Where(old => old.ContactoDeAgenda && !destinatarios.Any(d => d.Telefono == old.Telefono)).ToList())
+				foreach (var old in DestinatariosSeleccionados.Where(old => destinatarios != null && old.ContactoDeAgenda && !destinatarios.Any(d => d.Telefono == old.Telefono)).ToList())
 				{
 					DestinatariosSeleccionados.Remove(old);
 				}
