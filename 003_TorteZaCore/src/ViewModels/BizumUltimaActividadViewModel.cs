@@ -183,7 +183,7 @@ namespace TorteZa.Core.ViewModels
             System.Timers.Timer sharedTimer = Mvx.IoCProvider.Resolve<ICacheRefreshTimerService>().ObtenerRefreshtimerRefrescarMisProductos();
             RefrescarMovimientosEnabled = !sharedTimer.Enabled;
             // The handler is attached to the shared timer each time this method runs, and it is
-            // never detached here.
+            // detached in ViewDestroy when the view finishes.
             sharedTimer.Elapsed += OnTimedEvent;
 
         }
@@ -280,8 +280,8 @@ namespace TorteZa.Core.ViewModels
                 else
                     TabEnviosSolicitudes = true;
 
-                await LoadMovimientos();
                 ActualizarRefreshTimer();
+                await LoadMovimientos();
             }
             catch (Exception ex)
             {
@@ -352,6 +352,13 @@ namespace TorteZa.Core.ViewModels
         public override async Task<bool> OnCancelRequested()
         {
             return await _navigationService.Close(this);
+        }
+
+        public override void ViewDestroy(bool viewFinishing = true)
+        {
+            if (viewFinishing)
+                Mvx.IoCProvider.Resolve<ICacheRefreshTimerService>().ObtenerRefreshtimerRefrescarMisProductos().Elapsed -= OnTimedEvent;
+            base.ViewDestroy(viewFinishing);
         }
     }
 }
