@@ -104,11 +104,17 @@ namespace TorteZa.Core.ViewModels
 						// on ListadoCategorias having been loaded with at least one entry.
 						CategoriaSeleccionada = ListadoCategorias.ElementAt(0);
 						NivelRiesgoSeleccionado = ListadoNivelesRiesgo.ElementAt(0);
+						HorizonteTemporalSeleccionado = ListadoHorizonteTemporal.ElementAt(0);
+						ContratableOnlineSeleccionado = ListadoContratablesOnline.ElementAt(0);
+						FondoSostenibleSeleccionado = FondosSostenibles.ElementAt(0);
 					}
 					else
 					{
 						CategoriaSeleccionada = null;
 						NivelRiesgoSeleccionado = null;
+						HorizonteTemporalSeleccionado = null;
+						ContratableOnlineSeleccionado = null;
+						FondoSostenibleSeleccionado = null;
 					}
 					//Inicalizamos campos de ordenación
 					InicializarOrdenenacion();
@@ -993,7 +999,7 @@ namespace TorteZa.Core.ViewModels
 		{
 			// Sorts each family's funds on their own; families keep their order. Order key 2 is
 			// descending and any other key is ascending.
-			foreach (var ff in listadoFondos)
+			foreach (var ff in listadoFondos ?? new List<BuscadorFondoFamiliasViewModel>())
 			{
 				// Ordenación de datos generales
 				switch (TipoBuscadorFondoSeleccionado.Key)
