@@ -95,8 +95,8 @@ namespace TorteZa.Core.ViewModels
 
         private void RegistrarDocumentosFirmadosErrorDescargaAdobe()
         {
-            // There is no space between "detalle documento" and the name. Flat is read with '.',
-            // so a null Flat throws here, and the exception is caught by Initialize.
+            // There is no space between "detalle documento" and the name. Flat is read with '?.',
+            // so a null Flat passes null values to the builder.
             TrackState(new DataLayerBuilder()
                 .WithSubsections(sub1: "buzon",
                                    sub2: "asuntos pendientes firma",
@@ -104,11 +104,11 @@ namespace TorteZa.Core.ViewModels
                                    sub4: "error descarga",
                                    sub5: "",
                                    sub6: "")
-                .WithProductCode(InputParameter?.Flat.ProductCode)
+                .WithProductCode(InputParameter?.Flat?.ProductCode)
                 .WithProductName("buzon")
                 .WithProductArea("particulares")
                 .WithProcessStatus("logado")
-                .WithTransactionID(InputParameter?.Flat.TransactionId)
+                .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .Build());
         }
 
