@@ -719,7 +719,7 @@ namespace TorteZa.Core.ViewModels
 						{
 							Nombre = fondo.Nombre,
 							Descripcion = descripcion ?? "",
-							EsCambioPoliticaInversora = true,
+							EsCambioPoliticaInversora = fondo.FechaCambioPoliticaInversion != null,
 							VolatilidadInferior3Anios = fondo.VolatilidadInferior3Anios,
 							VolatilidadInferior3AniosText = fondo.VolatilidadInferior3AniosText,
 							Sostenible = fondo.Sostenible,
