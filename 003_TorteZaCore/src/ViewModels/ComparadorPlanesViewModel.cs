@@ -360,7 +360,7 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// Slots are filled in the order of the codes returned by the selection screen. Counts
-        /// other than 1 to 3 leave the slots untouched, and slots beyond the count are not cleared.
+        /// other than 1 to 3 leave the slots untouched; with one code, slots two and three are not cleared.
         /// </summary>
         private void SetSeleccionPlan(List<string> seleccionados)
         {
@@ -373,6 +373,7 @@ namespace TorteZa.Core.ViewModels
             {
                 PlanUnoSeleccionado = planes.Where(f => f.CodigoPlan == seleccionados[0]).FirstOrDefault();
                 PlanDosSeleccionado = planes.Where(f => f.CodigoPlan == seleccionados[1]).FirstOrDefault();
+                PlanTresSeleccionado = null;
             }
 
             if (seleccionados.Count == 3)
