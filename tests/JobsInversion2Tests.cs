@@ -31,9 +31,9 @@ public class JobsInversion2Tests
         _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == seccion).Single(e => e.Titulo == titulo));
     }
 
-    // Job 50: a fund bought from the operations list: the fund picked in the finder, an amount,
-    // its detail accepted, to its pre-contract, read, whose fund document is on the fund house's
-    // web host.
+    // Job 50: a fund bought from the operations list: the fund picked in the finder, which
+    // reopened goes on with that fund, an amount, its detail accepted, to its pre-contract, read,
+    // whose fund document is on the fund house's web host.
     [Fact]
     public void BuysAFundUpToItsPreContract()
     {
@@ -47,6 +47,11 @@ public class JobsInversion2Tests
         var eligiendo = compra.VerFondosCommand.ExecuteAsync(compra.Familias[0]);
         var buscador = Loaded(DemoApp.Screen<CompraFondoInversionBuscadorViewModel>());
         Run(buscador.SeleccionarFondoCommand.ExecuteAsync(buscador.Fondos[0]));
+        _ = buscador.ContinuarCommand.ExecuteAsync();
+        Run(eligiendo);
+        eligiendo = compra.VerFondosCommand.ExecuteAsync(compra.Familias[0]);
+        buscador = Loaded(DemoApp.Screen<CompraFondoInversionBuscadorViewModel>());
+        Assert.True(buscador.ContinuarCommand.CanExecute());
         _ = buscador.ContinuarCommand.ExecuteAsync();
         Run(eligiendo);
         compra.Importe = "0";

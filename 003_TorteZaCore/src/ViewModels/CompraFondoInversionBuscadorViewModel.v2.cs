@@ -148,7 +148,7 @@ namespace TorteZa.Core.ViewModels
                     // The earlier pick is matched by name, not by reference, since the returned
                     // item may be a different instance.
                     Fondos.Where(f => f.Nombre == InputParameter.FondoSeleccionado.Nombre).Select(f => { f.Seleccionado = true; return f; }).ToList();
-                    FondoSeleccionado = FondoSeleccionado;
+                    FondoSeleccionado = Fondos.FirstOrDefault(f => f.Nombre == InputParameter.FondoSeleccionado.Nombre);
                 }
                 else
                 {
