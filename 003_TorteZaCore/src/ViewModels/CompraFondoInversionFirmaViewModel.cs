@@ -65,11 +65,12 @@ namespace TorteZa.Core.ViewModels
 
                     var response = await _fondosManager.FirmarPrecontratoCompraFondo(InputParameter.IdOperacion);
                     // On rejection the alert shows and the app returns to the root. Initialization
-                    // still carries on into InicializarOperacion afterwards.
+                    // stops there.
                     if (response.Rejected)
                     {
                         await _navigationService.ShowAlertDialogAsync(response.RejectedMessage, "", GetLocalizedSharedText("Ok"));
                         await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+                        return;
                     }
                 }
 

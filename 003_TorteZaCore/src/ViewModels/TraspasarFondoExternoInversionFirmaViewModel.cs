@@ -45,7 +45,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Pre-contract papers are signed before the operation starts only when the
                 // transfer requires them. A rejection shows its message and resets to the root,
-                // but execution still goes on to InicializarOperacion.
+                // and initialization stops there.
                 if (InputParameter.Traspaso.RequierePrecontractual)
                 {
                     FirmarPrecontratoTraspasoExternoFondoResponse precontratoResponse = await Mvx.IoCProvider.Resolve<IFondosManager>().FirmarPrecontratoTraspasoExternoFondo(InputParameter.IdOperacion);
@@ -53,6 +53,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         await this._navigationService.ShowAlertDialogAsync(precontratoResponse.RejectedMessage, "", GetLocalizedSharedText("Ok"));
                         await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+                        return;
                     }
                 }
 

@@ -65,12 +65,12 @@ namespace TorteZa.Core.ViewModels
                     var response = await _fondosManager.FirmarPrecontratoTraspasoFondo(InputParameter.IdOperacion.ToString());
 
                     // When the pre-contract is rejected, the app alerts the user and changes
-                    // presentation to the root. Execution still continues to InicializarOperacion
-                    // below.
+                    // presentation to the root. Initialization stops there.
                     if (response.Rejected)
                     {
                         await _navigationService.ShowAlertDialogAsync(response.RejectedMessage, "", GetLocalizedSharedText("Ok"));
                         await _navigationService.ChangePresentation(new RootViewPresentationHint(false));
+                        return;
                     }
                 }
                 // Analytics for the signature step are recorded only after InicializarOperacion
