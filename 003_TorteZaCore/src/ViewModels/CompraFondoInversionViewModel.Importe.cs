@@ -80,8 +80,8 @@ namespace TorteZa.Core.ViewModels
                     return;
                 }
                 // Reached with a non-numeric amount even when ImporteMinimoOperacion is null, in
-                // which case this line throws.
-                ImporteMinimo = string.Format(GetLocalizedText("ImporteMinimo"), ImporteMinimoOperacion.AmountValue);
+                // which case the minimum is left blank in the text.
+                ImporteMinimo = string.Format(GetLocalizedText("ImporteMinimo"), ImporteMinimoOperacion?.AmountValue);
             }
         }
 

@@ -1115,7 +1115,7 @@ namespace TorteZa.Core.ViewModels
                         return;
                     }
                 }
-                ImporteMinimo = String.Format(GetLocalizedText("ImporteMinimo"), ImporteMinimoOperacion.AmountValue);
+                ImporteMinimo = String.Format(GetLocalizedText("ImporteMinimo"), ImporteMinimoOperacion?.AmountValue);
             }
            
         }
