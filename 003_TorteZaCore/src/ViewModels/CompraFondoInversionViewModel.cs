@@ -166,12 +166,12 @@ namespace TorteZa.Core.ViewModels
                                     {
                                         FondoSeleccionado = FondosTalvotix.Where(f => f.FondoValores.Any(f => f.ClaveValor == InputParameter.FondoNumber)).FirstOrDefault()?.FondoValores?.Where(f => f.ClaveValor == InputParameter.FondoNumber).FirstOrDefault();
                                         // Only the flag changes here; Familias still holds
-                                        // whichever tab was loaded above, so a fund from other
-                                        // managers is not in the list on screen.
+                                        // whichever tab was loaded above.
                                         TabOtrasGestorasSeleccionado = false;
                                     }
                                     else
                                     {
+                                        await SeleccionarTabOtrasGestorasCommand.ExecuteAsync();
                                         FondoSeleccionado = OtrasGestoras.Where(f => f.FondoValores.Any(f => f.ClaveValor == InputParameter.FondoNumber)).FirstOrDefault()?.FondoValores?.Where(f => f.ClaveValor == InputParameter.FondoNumber).FirstOrDefault();
                                         TabOtrasGestorasSeleccionado = true;
                                     }
