@@ -87,6 +87,38 @@ public class JobsPerfil2Tests
         perfil.IniciarModificarOperatividad(new IniciarModificarOperatividadRequest { ModificarOperatividad = new[] { perfilado } }).Wait();
     }
 
+    // The operability settings: a second account switched while the first one's signing shows
+    // puts that signing away; confirmed again, both are signed together and the demo keeps both
+    // accounts not operable.
+    [Fact]
+    public void SignsBothAccountsWhenOneMoreIsSwitchedWhileSigning()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionOperabilidad", TipoAccion.InternalPage, "app:ConfiguracionGeneralGestionOperabilidad");
+        var ajustes = Loaded(DemoApp.Screen<ConfiguracionGeneralGestionOperabilidadViewModel>());
+        DemoApp.Until(() => ajustes.ListadoProductos?.Count > 0 && !ajustes.IsBusy, "products listed");
+        var cuentas = ajustes.ListadoProductos[0].Productos.Take(2).ToList();
+        cuentas[0].ActualizarItemCommand.ExecuteAsync(cuentas[0]).Wait();
+        ajustes.OcultarCommand.ExecuteAsync().Wait();
+        Assert.True(ajustes.FirmaVisible);
+        cuentas[1].ActualizarItemCommand.ExecuteAsync(cuentas[1]).Wait();
+        Assert.False(ajustes.FirmaVisible, "the first signing still shows");
+        ajustes.OcultarCommand.ExecuteAsync().Wait();
+        ajustes.Firma.ClaveFirma = "1234";
+        _ = ajustes.FirmarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => !DemoApp.Fragments.OfType<TorteZa.Droid.Views.ConfiguracionGeneralGestionOperabilidadView>().Any(), "settings closed");
+        var perfil = Mvx.IoCProvider.Resolve<IPerfilService>();
+        var perfilados = perfil.GetPerfiladoProductos().Result.PerfiladoProductos.Where(p => cuentas.Any(c => c.Numero == p.Numero)).ToList();
+        Assert.Equal(2, perfilados.Count);
+        Assert.All(perfilados, p => Assert.False(p.EsOperable));
+        // The demo keeps its products for the whole run: consultable and operable again for the
+        // other tests.
+        foreach (var perfilado in perfilados)
+            perfilado.EsConsultable = perfilado.EsOperable = true;
+        perfil.IniciarModificarOperatividad(new IniciarModificarOperatividadRequest { ModificarOperatividad = perfilados.ToArray() }).Wait();
+    }
+
     static MiGestorConversacionesViewModel OpenMyManager()
     {
         DemoApp.StartDemo();

@@ -622,8 +622,8 @@ namespace TorteZa.Core.ViewModels
         private async Task ExecuteActualizarListadoProductosModificadosCommand(Productos producto)
         {
             // Once the signature step has started, any further edit discards it.
-            // DestroyFirmaCommand clears every pending change, so earlier edits are dropped and
-            // only this one is compared against the baseline.
+            // DestroyFirmaCommand hides the signature panel and keeps the pending changes, so this
+            // edit is merged with the earlier ones.
             if (IsFirma)
             {
                 await DestroyFirmaCommand();
@@ -956,7 +956,7 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Clears every pending change and ends the signature state. The confirm command's enabled
+        /// Hides the signature panel and ends the signature state, keeping the pending changes. The confirm command's enabled
         /// state is refreshed by the toggle that called this method, not here.
         /// </summary>
         public async Task DestroyFirmaCommand()
@@ -967,7 +967,7 @@ namespace TorteZa.Core.ViewModels
 
                 await Task.Delay(1000);
 
-                listadoProductosModificados = new List<PerfiladoProducto>();
+                FirmaVisible = false;
                 IsFirma = false;
             }
             catch (Exception ex)
