@@ -115,9 +115,9 @@ namespace TorteZa.Core.ViewModels
             {
                 _log.LogDebug("Error firmando " + ex.Message);
 
-                // A signing failure is reported through the transfers manager, using the error
+                // A signing failure is reported through the profiling manager, using the error
                 // code from the exception and this screen's operation id.
-                var _traspasoManager = Mvx.IoCProvider.Resolve<ITraspasosManager>();
+                IPerfiladoManager perfiladoManager = Mvx.IoCProvider.Resolve<IPerfiladoManager>();
 
                 OperacionFirmaFinalizar opFinaliza = new OperacionFirmaFinalizar()
                 {
@@ -129,7 +129,7 @@ namespace TorteZa.Core.ViewModels
                 // title for whatever it shows.
                 await Firma.OnFinalizarFirmarError(async () =>
                 {
-                    await _traspasoManager.FinalizarTraspaso(opFinaliza);
+                    await perfiladoManager.FinalizarModificarLimites(opFinaliza.ToServiceRequest());
                 }, Title);
                 // Returning inside the catch still runs the finally block, so the busy flag is
                 // reset.
