@@ -284,7 +284,7 @@ namespace TorteZa.Core.ViewModels
             if (confirmacion)
             {
                 // The server is told of the cancellation only if an operation id was issued.
-                if (!string.IsNullOrEmpty(responseIniciarFirma.IdOperacion))
+                if (!string.IsNullOrEmpty(responseIniciarFirma?.IdOperacion))
                 {
                     try
                     {
