@@ -509,6 +509,8 @@ namespace TorteZa.Core.ViewModels
             set
             {
                 SetProperty(ref _importeDesde, value);
+                LimpiarSeleccionCommand.RaiseCanExecuteChanged();
+                FiltrarCommand.RaiseCanExecuteChanged();
             }
         }
 
@@ -525,6 +527,8 @@ namespace TorteZa.Core.ViewModels
             set
             {
                 SetProperty(ref _importeHasta, value);
+                LimpiarSeleccionCommand.RaiseCanExecuteChanged();
+                FiltrarCommand.RaiseCanExecuteChanged();
             }
         }
 
