@@ -267,7 +267,7 @@ namespace TorteZa.Core.ViewModels
             {
                 IsBusy = true;
                 // A new query always restarts at page 1. ExecuteCargarMasMovimientosCommand
-                // pre-increments, so its first call asks for page 2.
+                // asks for the next page, so its first call asks for page 2.
                 countPages = 1;
 
                 GetMovimientosRequest request = new GetMovimientosRequest()
@@ -681,9 +681,10 @@ namespace TorteZa.Core.ViewModels
                     CuentasOrigen = new[] { CuentaSeleccionada.Iban.Trim().Replace(" ", "") },
                     Estado = new[] { EstadoOperacionMovimiento.Finalizada },
                     TipoMovimiento = TipoMovimientoDto.Todo,
-                    Page = ++countPages
+                    Page = countPages + 1
                 };
                 getMovimientosResponse = await _transferenciasManager.GetMovimientos(request);
+                countPages++;
                 // New rows are appended to those already loaded, and the whole set is then
                 // regrouped. A date group split across two pages is therefore merged into one.
                 listadoMovimientoTemp.AddRange(getMovimientosResponse.Movimientos.ToList());
