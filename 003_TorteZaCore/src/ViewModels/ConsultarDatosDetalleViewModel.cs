@@ -100,6 +100,10 @@ namespace TorteZa.Core.ViewModels;
 			{
                 await GetPlasticoTarjeta();
             }
+            else
+            {
+                Plastico = InputParameter.Tarjeta.Plastico;
+            }
             // The "/" takes the current culture's date separator. Any period in the culture's
             // abbreviated month is removed, and the result is lowercased.
             Fecha = DateTime.Now.ToString("dd/MMM/yyyy").Replace(".", "").ToLower();
