@@ -153,11 +153,12 @@ public class ConsultarDatosFirmaViewModel : BaseReturnableWizardViewModel<Consul
 
         var operacionIniciarFirma = await _tarjetasOperatoriaManager.IniciarConsultarCvv(operacionConsultaCvvIniciar);
 
-        // On error this navigates to the error screen but does not return, so Firma is still built
-        // from the failed response.
+        // On error this navigates to the error screen and returns, so no Firma is built from the
+        // failed response.
         if (operacionIniciarFirma.Error)
         {
             await _navigationService.Navigate<ConsultarDatosErrorViewModel>();
+            return;
         }
 
         var operacionFirma = new OperacionFirmaIniciar
