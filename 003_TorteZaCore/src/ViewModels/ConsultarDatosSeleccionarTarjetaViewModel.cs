@@ -88,8 +88,10 @@ public class ConsultarDatosSeleccionarTarjetaViewModel : BaseReturnableWizardVie
             foreach (var item in tarjetasTemp)
             {
                 var plastico = await _tarjetasManager.GetPlasticoTarjeta(item.Numero);
-                item.Plastico = plastico.Plastico.Imagen;
-                item.Bin = plastico.Bin;
+                if (plastico?.Plastico != null)
+                    item.Plastico = plastico.Plastico.Imagen;
+                if (plastico != null)
+                    item.Bin = plastico.Bin;
             }
             
             // Tarjetas is left null when nothing qualifies, which Initialize treats as empty.

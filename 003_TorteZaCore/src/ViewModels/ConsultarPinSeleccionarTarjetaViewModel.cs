@@ -69,10 +69,12 @@ namespace TorteZa.Core.ViewModels
                 foreach (var tarjeta in tarjetasTemp)
                 {
                     // One plastic request per card, done one after another; a response without
-                    // Plastico throws and aborts the whole list.
+                    // Plastico leaves that card without an image.
                     var plasticoInfo = await _tarjetasManager.GetPlasticoTarjeta(tarjeta.Numero);
-                    tarjeta.Plastico = plasticoInfo.Plastico.Imagen;
-                    tarjeta.Bin = plasticoInfo.Bin;
+                    if (plasticoInfo?.Plastico != null)
+                        tarjeta.Plastico = plasticoInfo.Plastico.Imagen;
+                    if (plasticoInfo != null)
+                        tarjeta.Bin = plasticoInfo.Bin;
                 }
 
                 // Tarjetas is only assigned when at least one card qualified, so it stays null
