@@ -13,8 +13,8 @@ public class ScreensCaCoTests
         return viewModel;
     }
 
-    // The operate menu's "Consultar PIN": a card picked, its details, the signing key, then the
-    // card's PIN on the summary screen.
+    // The operate menu's "Consultar PIN": a card picked, its details with its image, the signing
+    // key, then the card's PIN on the summary screen.
     [Fact]
     public void ShowsTheCardPinOnceTheQueryIsSigned()
     {
@@ -26,6 +26,7 @@ public class ScreensCaCoTests
         _ = cards.SiguienteCommand.ExecuteAsync();
         var detail = Loaded(DemoApp.Screen<ConsultarPinDetalleViewModel>());
         Assert.Equal(card.Numero, detail.InputParameter.Tarjeta.Numero);
+        Assert.False(string.IsNullOrEmpty(detail.Plastico), "the card's image");
         _ = detail.FirmarConsultaPinCommand.ExecuteAsync();
         var signing = Loaded(DemoApp.Screen<ConsultarPinFirmaViewModel>());
         signing.Firma.ClaveFirma = "1234";

@@ -55,6 +55,10 @@ namespace TorteZa.Core.ViewModels
                 {
                     await GetPlasticoTarjeta();
                 }
+                else
+                {
+                    Plastico = InputParameter.Tarjeta.Plastico;
+                }
                 
                 // Lower-cased short date with dots removed, so a culture that writes abbreviated
                 // months with a trailing dot gives e.g. "05/ene/2024" instead of "05/Ene./2024".
