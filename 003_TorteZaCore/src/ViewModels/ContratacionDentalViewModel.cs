@@ -615,9 +615,9 @@ namespace TorteZa.Core.ViewModels
             // Portal "B", Piso "3", Puerta "A" gives "12, B, 3A".
             NumeroPiso += (!string.IsNullOrEmpty(infoDomicilio.Puerta) ? infoDomicilio.Puerta : string.Empty);
             CodigoPostal = infoDomicilio.CodigoPostal;
-            // Matched by province name, not code. An unmatched name yields a default pair with a
-            // null Key.
-            ProvinciaSeleccionada = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
+            // Matched by province name, not code. An unmatched name leaves no province selected.
+            var provincia = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
+            ProvinciaSeleccionada = provincia.Key != null ? provincia : (KeyValuePair<string, string>?)null;
             Poblacion = infoDomicilio.Localidad;
         }
 
