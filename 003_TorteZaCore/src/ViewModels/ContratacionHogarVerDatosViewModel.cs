@@ -106,17 +106,16 @@ namespace TorteZa.Core.ViewModels
 
                 Construccion = datos?.AnoConstruccion;
                 Rehabilitacion = datos?.AnoRehabilitacion;
-                // Nullable fields here are read with .Value after ?., so a null datos gives null
-                // but a present datos with no value throws InvalidOperationException, which the
-                // catch below hands to HandleTalvotixError.
-                MetrosConstruidos = datos?.MetrosConstruidos.Value.ToString("N0");
-                MetrosAnexos = datos?.MetrosConstruidosAnexos.Value.ToString("N0");
-                NumeroBanos = datos?.NumeroBanos.Value.ToString("N0");
-                MaterialConstruccion = datos?.MaterialConstruccion.Value.Value;
-                CalidadConstruccion = datos?.CalidadConstruccion.Value.Value;
-                TipoVivienda = datos?.TipoVivienda.Value.Value;
-                UsoVivienda = datos?.UsoVivienda.Value.Value;
-                ProteccionVentanas = datos?.ProteccionVentanasBalcones.Value.Value;
+                // Nullable fields here are read with ?., so a null datos or an unset value
+                // leaves the field null.
+                MetrosConstruidos = datos?.MetrosConstruidos?.ToString("N0");
+                MetrosAnexos = datos?.MetrosConstruidosAnexos?.ToString("N0");
+                NumeroBanos = datos?.NumeroBanos?.ToString("N0");
+                MaterialConstruccion = datos?.MaterialConstruccion?.Value;
+                CalidadConstruccion = datos?.CalidadConstruccion?.Value;
+                TipoVivienda = datos?.TipoVivienda?.Value;
+                UsoVivienda = datos?.UsoVivienda?.Value;
+                ProteccionVentanas = datos?.ProteccionVentanasBalcones?.Value;
                 // This line and the next two dereference datos without ?., so a null
                 // InputParameter or DatosSeguroHogar throws NullReferenceException here even
                 // though the lines above tolerate it.
