@@ -140,8 +140,9 @@ namespace TorteZa.Core.ViewModels
             NumeroPiso += !string.IsNullOrEmpty(infoDomicilio.Puerta) ? infoDomicilio.Puerta : string.Empty;
             CodigoPostal = infoDomicilio.CodigoPostal;
             // Unlike the street type, the province is matched by its name (Value), not its code.
-            // With no match, the key is null.
-            ProvinciaSeleccionada = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
+            // With no match, no province is selected.
+            var provincia = Provincias.FirstOrDefault(tipo => tipo.Value == infoDomicilio.Provincia);
+            ProvinciaSeleccionada = provincia.Key != null ? provincia : (KeyValuePair<string, string>?)null;
             Poblacion = infoDomicilio.Localidad;
         }
 
