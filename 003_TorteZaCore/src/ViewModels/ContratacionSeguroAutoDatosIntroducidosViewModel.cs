@@ -50,7 +50,7 @@ namespace TorteZa.Core.ViewModels
                 // or throws.
                 IsBusy = true;
                 Title = GetLocalizedText("Title");
-                LoadData();
+                await LoadData();
             }
             catch (Exception ex)
             {
@@ -64,7 +64,7 @@ namespace TorteZa.Core.ViewModels
             }
         }
 
-        private async void LoadData()
+        private async Task LoadData()
         {
             // Both lookup requests are started before either is awaited, so they run at the same
             // time rather than one after the other.
