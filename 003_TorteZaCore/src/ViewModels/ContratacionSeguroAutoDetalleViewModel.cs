@@ -152,7 +152,7 @@ namespace TorteZa.Core.ViewModels
                     NumeroExpandedPresupuesto = string.Format(GetLocalizedText("Seis"));
                 }
 
-                LoadData();
+                await LoadData();
 
                 var datosMaestrosAutomovilResponse = await _segurosAutoManager.GetDatosMaestrosAutomovil();
 
@@ -175,11 +175,10 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Both lookups start before the first await, so they run concurrently. Initialize calls
-        /// this method without awaiting it, so the fields below are filled in after Initialize may
-        /// already have cleared IsBusy.
+        /// Both lookups start before the first await, so they run concurrently. Initialize awaits
+        /// this method, so the fields below are filled in before Initialize clears IsBusy.
         /// </summary>
-        private async void LoadData()
+        private async Task LoadData()
         {
             var taskTiposCarnet = _segurosAutoManager.GetTiposCarnet();
             var taskPaises = _segurosAutoManager.GetPaises();
