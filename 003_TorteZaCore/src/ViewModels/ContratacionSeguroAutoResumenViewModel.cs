@@ -53,9 +53,9 @@ namespace TorteZa.Core.ViewModels
 
                 // The title is read from the localized texts of this view model.
                 Title = GetLocalizedText("Title");
-                // LoadData is not awaited, so this call returns at its first await, IsBusy is
-                // cleared and the analytics event is sent before the fields below are filled in.
-                LoadData();
+                // LoadData is awaited, so IsBusy stays set and the analytics event is sent only
+                // after the fields are filled in.
+                await LoadData();
                 RegistrarResumenFlat();
             }
             catch (Exception exception)
@@ -72,7 +72,7 @@ namespace TorteZa.Core.ViewModels
         /// Builds every display string from InputParameter plus the card type and country lookups.
         /// Each label is a localized format string filled with one raw value, or two for the name.
         /// </summary>
-        private async void LoadData()
+        private async Task LoadData()
         {
             // The card types and the countries are requested together and awaited as a pair, so
             // the lookup that finishes first waits for the other.
