@@ -99,7 +99,7 @@ namespace TorteZa.Core.ViewModels
         }
 
         private IMvxAsyncCommand _continuarCommand;
-        public IMvxAsyncCommand ContinuarCommand => _continuarCommand ??= new MvxAsyncCommand(async () => await ExecuteContinuarCommand());
+        public IMvxAsyncCommand ContinuarCommand => _continuarCommand ??= new MvxAsyncCommand(async () => await ExecuteContinuarCommand(), () => Aceptado);
         /// <summary>
         /// Navigation runs with the busy indicator on; any failure, including a missing case
         /// identifier, goes to the error handler without leaving the step.
