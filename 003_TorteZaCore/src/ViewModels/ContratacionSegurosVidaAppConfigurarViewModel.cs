@@ -23,8 +23,8 @@ namespace TorteZa.Core.ViewModels
         private readonly ISegurosVidaManager _segurosVidaAppManager;
 
         /// <summary>
-        /// Amount actually sent to SimularTarifa. Only the fixed-amount branch of ImporteMaxMin
-        /// assigns it; typing into Importe leaves it unchanged.
+        /// Amount actually sent to SimularTarifa. The fixed-amount branch of ImporteMaxMin
+        /// assigns it; when the amount is editable it is taken from Importe on Continuar.
         /// </summary>
         private decimal _importe;
 
@@ -219,6 +219,8 @@ namespace TorteZa.Core.ViewModels
                 if (ValidarImporte())
                 {
                     var formaPagoSeguroVida = MapFormaPagoSeguroVida();
+                    if (ImporteEditable)
+                        _importe = Importe.ToDecimal();
                     var simularTarifaResponse = await _segurosVidaAppManager.SimularTarifa(
                                                                     formaPagoSeguroVida,
                                                                     _importe);
