@@ -189,7 +189,7 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
     /// <summary>
     /// A backend error response still navigates to the confirmation screen, in its error form. Only
     /// a 50X backend exception leads to the timeout screen. Any other backend exception is
-    /// swallowed with no navigation.
+    /// recorded and handled as a general error.
     /// </summary>
     public async Task OnFinalizarFirmarOk(OperacionFirmaFinalizar operacionFirmaFinalizar)
     {
@@ -223,12 +223,18 @@ public class ContratarPrestamoFirmaViewModel : BaseReturnableWizardViewModel<Con
         }
         catch (JaltatixBackendException ex)
         {
-            // Any other JaltatixBackendException code falls through with nothing logged or
-            // shown.
+            // Any other JaltatixBackendException code is handled and recorded like other
+            // errors.
             if (ex.Code == "50X")
             {
                 RegistrarContratacionError(DataLayerBuilder.GetErrorType(ex), ex.Message);
                 await _navigationService.Navigate<ContratarPrestamoFirmaTimeoutViewModel, ContratarPrestamoFirmaTimeoutViewModelArgs>(new ContratarPrestamoFirmaTimeoutViewModelArgs());
+            }
+            else
+            {
+                await HandleTalvotixError(ex);
+
+                RegistrarContratacionError(DataLayerBuilder.GetErrorType(ex), ex.Message);
             }
         }
         catch (Exception e)
