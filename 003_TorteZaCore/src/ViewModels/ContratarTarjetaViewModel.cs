@@ -523,8 +523,8 @@ public class ContratarTarjetaViewModel : BaseReturnableWizardViewModel<Contratar
     public IMvxAsyncCommand ContratarTarjetaCommand =>
         _contratarTarjetaCommand ??= new MvxAsyncCommand(async () => await ExecuteContratarTarjetaCommand(), () => CanExecuteContratarTarjetaCommand());
     /// <summary>
-    /// A rejected simulation navigates to the error page, but execution still continues to the
-    /// detail page below. `direccion` is set as a side effect of GetRequest.
+    /// A rejected simulation navigates to the error page and stops there. `direccion` is set as a
+    /// side effect of GetRequest.
     /// </summary>
     async Task ExecuteContratarTarjetaCommand()
     {
@@ -542,7 +542,7 @@ public class ContratarTarjetaViewModel : BaseReturnableWizardViewModel<Contratar
             else
             {
                 await _navigationService.Navigate<ContratarTarjetaErrorViewModel>();
-
+                return;
             }
 
             //Confirmación
