@@ -662,7 +662,7 @@ namespace TorteZa.Core.ViewModels
                 else if (MesAnteriorSeleccionado)
                 {
                     fechaHastaNullable = DateTime.Now.GetLastMonthEnd();
-                    fechaDesdeNullable = fechaHastaNullable.Value.GetLastMonthBegin();
+                    fechaDesdeNullable = DateTime.Now.GetLastMonthBegin();
                 }
                 else if (Ultimos90DiasSeleccionado)
                 {
