@@ -55,9 +55,10 @@ namespace TorteZa.Core.ViewModels
             NIF = App.Usuario.NIF;
             Nombre = App.Usuario.Nombre;
             // Surnames are derived by removing the first name from the full name, e.g. "Ana García
-            // Ruiz" minus "Ana" gives " García Ruiz" with a leading space. Every occurrence is
-            // removed, including one inside a surname.
-            Apellidos = App.Usuario.NombreCompleto.Replace(App.Usuario.Nombre, string.Empty);
+            // Ruiz" minus "Ana" gives " García Ruiz" with a leading space. Only the first
+            // occurrence is removed, so text inside a surname is kept.
+            var indiceNombre = string.IsNullOrEmpty(App.Usuario.Nombre) ? -1 : App.Usuario.NombreCompleto.IndexOf(App.Usuario.Nombre, StringComparison.Ordinal);
+            Apellidos = indiceNombre < 0 ? App.Usuario.NombreCompleto : App.Usuario.NombreCompleto.Remove(indiceNombre, App.Usuario.Nombre.Length);
             // The month abbreviation follows the current culture; dots are removed so that an
             // abbreviation such as "ene." is shown as "ene".
             Fecha = DateTime.Now.ToString("dd/MMM/yyyy").Replace(".", "");

@@ -1269,13 +1269,13 @@ public class CorreosCashSacarEfectivoViewModel
                     EsRepeticion = InputParameter != null ? InputParameter.EsRepeticion : false,
                 };
 
-            // The recipient's surnames are derived from the user's full name with the first name
-            // removed, keeping only words longer than one character. For example, "ANA GIL DE LA
-            // ROSA" minus "ANA" gives apellido1 "GIL" and apellido2 "DE LA", and "ROSA" is
-            // dropped. ElementAt(0) throws if no surname is left, and that exception goes to the
+            // The recipient's surnames are derived from the user's full name with the first
+            // occurrence of the first name removed, keeping only words longer than one character.
+            // For example, "ANA GIL DE LA ROSA" minus "ANA" gives apellido1 "GIL" and apellido2
+            // "DE LA ROSA". ElementAt(0) throws if no surname is left, and that exception goes to the
             // catch block below.
-            IEnumerable<string> nombreYApellidos = App
-                .Usuario.NombreCompleto.Replace(App.Usuario.Nombre, string.Empty)
+            var indiceNombre = string.IsNullOrEmpty(App.Usuario.Nombre) ? -1 : App.Usuario.NombreCompleto.IndexOf(App.Usuario.Nombre, StringComparison.Ordinal);
+            IEnumerable<string> nombreYApellidos = (indiceNombre < 0 ? App.Usuario.NombreCompleto : App.Usuario.NombreCompleto.Remove(indiceNombre, App.Usuario.Nombre.Length))
                 .Split(' ')
                 .Where(w => w.Length > 1);
             // This throws when the remaining name has no word longer than one letter.
