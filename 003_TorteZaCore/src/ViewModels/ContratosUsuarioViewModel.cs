@@ -81,15 +81,15 @@ public class ContratosUsuarioViewModel : BaseWizardViewModel<ContratosUsuarioVie
                 DocumentoSoloConsultas = (string.IsNullOrEmpty(response.DocumentoSoloConsultas.URI)) ? null : response.DocumentoSoloConsultas;
                 // An entry is kept only when it carries a Documento; the setters then work out
                 // visibility from the same check.
-                Alertas = response.Alertas.Documento == null ? null : response.Alertas;
-                Especialistas = response.Especialistas.Documento == null ? null : response.Especialistas;
+                Alertas = response.Alertas?.Documento == null ? null : response.Alertas;
+                Especialistas = response.Especialistas?.Documento == null ? null : response.Especialistas;
             }
             else
             {
                 DocumentoTalvotixDirecto = null;
                 DocumentoSoloConsultas = null;
                 Alertas = null;
-                Especialistas = !App.Usuario.EsMenorFamilia && response.Especialistas.Documento != null ? response.Especialistas : null;
+                Especialistas = !App.Usuario.EsMenorFamilia && response.Especialistas?.Documento != null ? response.Especialistas : null;
             }
         }
     }
