@@ -308,9 +308,9 @@ namespace TorteZa.Core.ViewModels
         {
             var _eventoManager = Mvx.IoCProvider.Resolve<IEventoManager>();
             var _nombre = Nombre;
-            var _nombre1 = string.Empty;
+            var _nombre1 = _nombre;
             var _nombre2 = string.Empty;
-            // A name of 40 characters or fewer leaves both name fields empty. A longer name is
+            // A name of 40 characters or fewer goes whole into the first field. A longer name is
             // split into two fields of at most 40 characters each, and anything past 80 characters
             // is dropped. For example, 95 characters gives 40, 40, and 15 lost.
             if (Nombre.Length > 40)

@@ -344,14 +344,14 @@ public class CorreosCashDetalleSacarEfectivoOficinaViewModel : BaseWizardViewMod
 
     /// <summary>
     /// Splits the recipient name into two fields of at most 40 characters each; anything past 80
-    /// characters is dropped. A name of 40 characters or less leaves both fields empty.
+    /// characters is dropped. A name of 40 characters or less goes whole into the first field.
     /// </summary>
     private void RegistrarEventoAuditoria(bool cancelar = false)
     {
         var eventoManager = Mvx.IoCProvider.Resolve<IEventoManager>();
         //Datos Ampliados
         var nombreFrag = Nombre;
-        string ampliado1 = string.Empty;
+        string ampliado1 = nombreFrag;
         string ampliado2 = string.Empty;
         if (Nombre.Length > 40)
         {
