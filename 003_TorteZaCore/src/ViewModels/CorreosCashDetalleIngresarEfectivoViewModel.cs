@@ -220,7 +220,7 @@ namespace TorteZa.Core.ViewModels
         public IMvxAsyncCommand CompartirCommand =>
             _compartirCommand ?? (_compartirCommand = new MvxAsyncCommand(ExecuteCompartirCommand, CanExecuteCompartirCommand));
         /// <summary>
-        /// Saves the document to a file and opens the platform share sheet with its path. It uses
+        /// Saves the document to a file and opens the platform share sheet with that file. It uses
         /// the same name rule as the download.
         /// </summary>
         private async Task ExecuteCompartirCommand()
@@ -230,11 +230,10 @@ namespace TorteZa.Core.ViewModels
                 string filename = !string.IsNullOrEmpty(Localizador) ? Localizador + ".pdf" : "LocalizadorIngreso.pdf";
                 string filePath = await Mvx.IoCProvider.Resolve<IDocumentManager>().SaveFileFromByteArray(DocumentoLocalizador, filename);
 
-                var request = new Microsoft.Maui.ApplicationModel.DataTransfer.ShareTextRequest()
+                var request = new Microsoft.Maui.ApplicationModel.DataTransfer.ShareMultipleFilesRequest()
                 {
-                    Text = filename,
                     Title = filename,
-                    Uri = filePath
+                    Files = { new Microsoft.Maui.ApplicationModel.DataTransfer.ShareFile(filePath) }
                 };
 
                 await Microsoft.Maui.ApplicationModel.DataTransfer.Share.RequestAsync(request);

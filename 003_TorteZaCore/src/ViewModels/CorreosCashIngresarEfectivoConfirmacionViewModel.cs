@@ -148,16 +148,15 @@ public class CorreosCashIngresarEfectivoConfirmacionViewModel : BaseReturnableWi
     {
         try
         {
-            // Sharing writes the barcode bytes to a file first and shares its location; the file
-            // name doubles as the share text and title.
+            // Sharing writes the barcode bytes to a file first and shares that file; the file
+            // name is the share title.
             string filename = !string.IsNullOrEmpty(Localizador) ? $"{Localizador}.pdf" : "LocalizadorIngreso.pdf";
             var url = await Mvx.IoCProvider.Resolve<IDocumentManager>().SaveFileFromByteArray(CodigoBarras, filename);
 
-            await Share.RequestAsync(new ShareTextRequest
+            await Share.RequestAsync(new ShareMultipleFilesRequest
             {
-                Text = filename,
                 Title = filename,
-                Uri = url
+                Files = { new ShareFile(url) }
             });
         }
         catch (Exception ex)
