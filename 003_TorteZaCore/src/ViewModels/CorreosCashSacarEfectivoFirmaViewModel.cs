@@ -444,14 +444,14 @@ namespace TorteZa.Core.ViewModels
         /// <summary>
         /// The full name is split into two audit fields of up to 40 characters each; e.g. a
         /// 95-character name gives characters 0-39 and 40-79, and the rest is dropped. Names of 40
-        /// or fewer leave both fields empty.
+        /// or fewer go whole into the first field and leave the second empty.
         /// </summary>
         private void RegistrarEventoAuditoria()
         {
             IEventoManager _eventoManager = Mvx.IoCProvider.Resolve<IEventoManager>();
 
             var nombreCompleto = App.Usuario.NombreCompleto;
-            string datoAmpliadoNegocio1 = string.Empty;
+            string datoAmpliadoNegocio1 = nombreCompleto;
             string datoAmpliadoNegocio2 = string.Empty;
 
             if (App.Usuario.NombreCompleto.Length > 40)
