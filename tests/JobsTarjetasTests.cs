@@ -249,6 +249,36 @@ public class JobsTarjetasTests
         DemoApp.Screen<CorreosCashIngresarEfectivoConfirmacionViewModel>();
     }
 
+    // Correos Cash from the operations menu; cash taken out at a post office, the amount typed
+    // with a dot as the decimal mark, as the amount field accepts it, and sent as typed.
+    [Fact]
+    public void TakesCashOutThroughCorreosCashWithTheAmountTyped()
+    {
+        Operativa("Correos Cash");
+        var welcome = Loaded(DemoApp.Screen<CorreosCashWelcomeViewModel>());
+        _ = welcome.SacarEfectivoCommand.ExecuteAsync();
+        var sacar = Loaded(DemoApp.Screen<CorreosCashSacarEfectivoViewModel>());
+        if (sacar.CuentaSeleccionada == null)
+        {
+            sacar.SeleccionarCuentaCommand.ExecuteAsync(sacar.Cuentas[0]).Wait();
+            sacar.SiguienteCuentaCommand.ExecuteAsync().Wait();
+        }
+        sacar.NombreDestinatario = "Ana";
+        sacar.PrimerApellidoDestinatario = "Gil";
+        sacar.SiguienteDestinatarioCommand.ExecuteAsync().Wait();
+        sacar.SeleccionarEnvioOficinaCorreosCommand.ExecuteAsync().Wait();
+        sacar.SiguienteTipoRetiradaCommand.ExecuteAsync().Wait();
+        // Typed into the amount field, which its binding hands to the view model.
+        var campo = DemoApp.Fragments.OfType<CorreosCashSacarEfectivoView>().Last().View.FindViewById<TorteZa.Droid.CustomViews.CustomEditText>(Resource.Id.etImporte);
+        campo.Text = "20.50";
+        sacar.Importe = campo.Text;
+        Assert.True(sacar.ContinuarCommand.CanExecute());
+        _ = sacar.ContinuarCommand.ExecuteAsync();
+
+        var detalle = Loaded(DemoApp.Screen<CorreosCashSacarEfectivoDetalleViewModel>());
+        Assert.Equal(20.5, detalle.InputParameter.Formulario.Importe.AmountValue);
+    }
+
     // The card's "defer a purchase" operation, a purchase of the card picked and taken on to its months.
     static (AplazarCompraTarjetaViewModel, TorteZa.Core.ViewModels.Tarjetas.AplazarCompra.Parcial.MovimientoAplazadoItemViewModel) PurchaseToDefer()
     {

@@ -165,9 +165,9 @@ public class CorreosCashSacarEfectivoViewModel
                 CodigoPostalDestinatario = InputParameter.Formulario.CodigoPostal;
                 LocalidadDestinatario = InputParameter.Formulario.Localidad;
                 await SiguienteDireccionDestinatarioCommand.ExecuteAsync();
-                // Formatting with "N2" uses the current culture. In es-ES, values from 1000 up
-                // produce "1.000,00", which ValidarImporte rejects once the dot becomes a comma.
-                Importe = InputParameter.Formulario.Importe.AmountValue.ToString("N2");
+                // Formatting uses es-ES with no grouping, so 1000 becomes "1000,00", which
+                // ValidarImporte accepts.
+                Importe = InputParameter.Formulario.Importe.AmountValue.ToString("0.00", CultureInfo.GetCultureInfo("es-ES"));
             }
             else
             {
@@ -175,7 +175,7 @@ public class CorreosCashSacarEfectivoViewModel
                 // office.
                 await SeleccionarEnvioOficinaCorreosCommand.ExecuteAsync();
                 await SiguienteTipoRetiradaCommand.ExecuteAsync();
-                Importe = InputParameter.Formulario.Importe.AmountValue.ToString("N2");
+                Importe = InputParameter.Formulario.Importe.AmountValue.ToString("0.00", CultureInfo.GetCultureInfo("es-ES"));
 
             }
         }
@@ -1263,7 +1263,7 @@ public class CorreosCashSacarEfectivoViewModel
                     ComplementoDireccion = CompletarDireccionDestinatario,
                     CodigoPostal = CodigoPostalDestinatario,
                     Localidad = LocalidadDestinatario,
-                    Importe = new AmountViewModel(GetDoubleFromString(Importe), "€"),
+                    Importe = new AmountViewModel(GetDoubleFromString(Importe.Replace(".", ",")), "€"),
                     AliasCuenta = CuentaSeleccionada.Alias,
                     Cuenta = CuentaSeleccionada.Iban,
                     EsRepeticion = InputParameter != null ? InputParameter.EsRepeticion : false,
@@ -1402,7 +1402,7 @@ public class CorreosCashSacarEfectivoViewModel
 
     /// <summary>
     /// A parse failure returns 0. The culture and styles match ValidarImporte, but there is no
-    /// dot-to-comma replacement here, so "12.50" does not parse.
+    /// dot-to-comma replacement here, so the caller replaces the dot first.
     /// </summary>
     private double GetDoubleFromString(string input)
     {
@@ -1645,10 +1645,10 @@ public class CorreosCashSacarEfectivoViewModel
                     .WithProcessType("operativa cliente")
                     .WithProcessName("retirada efectivo")
                     .WithProcessTerm("retirada efectivo oficina")
-                    .WithProductName(InputParameter.Flat?.ProductName)
+                    .WithProductName(flat?.ProductName)
                     .WithProcessStatus(Constants.Datalayer.VALUE_PROCESSSTATUS_ENCURSO)
-                    .WithProcessOrigin(InputParameter.Flat?.ProcessOrigin)
-                    .WithTransactionID(InputParameter.Flat?.TransactionId)
+                    .WithProcessOrigin(flat?.ProcessOrigin)
+                    .WithTransactionID(flat?.TransactionId)
                     .Build()
             );
         }
