@@ -46,7 +46,7 @@ namespace TorteZa.Core.ViewModels
                 else
                     Descripcion = _cuadroDentalManager.Nombre;
                 // If the arguments carry no centres this stays null, so Centros stays null too,
-                // and a later search or selection would dereference null.
+                // and a later selection would dereference null.
                 todosCentros = InputParameter.CentroMedicos;
 
                 Centros = todosCentros?
@@ -102,7 +102,7 @@ namespace TorteZa.Core.ViewModels
             // Empty or whitespace-only text restores the full list.
             if (string.IsNullOrWhiteSpace(TextoBuscar))
             {
-                Centros = todosCentros
+                Centros = todosCentros?
                     .Select(c => new CuadroMedicoResultadoListItemViewModel(c))
                     .ToList();
                 return;
@@ -112,7 +112,7 @@ namespace TorteZa.Core.ViewModels
             // which are not folded.
             var query = TextoBuscar.ToLowerInvariant();
 
-            Centros = todosCentros
+            Centros = todosCentros?
                 .Where(c => c.Denominacion?.ToLowerInvariant()?.Contains(query) ?? false)
                 .Select(c => new CuadroMedicoResultadoListItemViewModel(c))
                 .ToList();
