@@ -283,7 +283,7 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
             // o la precisión es mayor de 500 metros
             if (location == null 
                 || (lastLocation != null && location.Timestamp <= lastLocation.Timestamp) 
-                || location.Timestamp.Offset < TimeSpan.FromMinutes(-3) 
+                || DateTimeOffset.UtcNow - location.Timestamp > TimeSpan.FromMinutes(3) 
                 || location.Accuracy > 500)
             {
                 var request = new GeolocationRequest(GeolocationAccuracy.High, TimeSpan.FromSeconds(10));
@@ -383,9 +383,16 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
 
         _log.LogDebug($"Region actualizada : {region}");
 
-        // New markers get no VerDetalleMarkerCommand, unlike in Initialize. Any previous selection
-        // now points to a marker that is no longer in the list.
-        Markers = centrosMedicos.Select(c => new CuadroMedicoMapaMarkerViewModel(c)).ToList();
+        // New markers get the same VerDetalleMarkerCommand as in Initialize. A previous selection
+        // is kept only when its marker is still in the new list.
+        var seleccionadoId = MarkerSeleccionado?.Id;
+        var nuevosMarkers = centrosMedicos.Select(c => new CuadroMedicoMapaMarkerViewModel(c)).ToList();
+        foreach (var marker in nuevosMarkers)
+        {
+            marker.VerDetalleMarkerCommand = VerDetalleMarkerCommand;
+        }
+        Markers = nuevosMarkers;
+        ExecuteSeleccionarMarkerCommand(seleccionadoId);
     }
 
     private bool CanExecuteActualizarRegionCommand(CuadroTalleresRegion region)
