@@ -56,8 +56,7 @@ namespace TorteZa.Core.ViewModels
                     Descripcion = _cuadroMedicoManager.Nombre;
                 }
 
-                // May be null; Centros is then null too, and any search would throw on the null
-                // source.
+                // May be null; Centros is then null too, and any search leaves it null.
                 todosCentros = InputParameter.CentroMedicos;
 
                 Centros = todosCentros?.Select(c => new CuadroMedicoResultadoListItemViewModel(c)).ToList();
@@ -116,14 +115,14 @@ namespace TorteZa.Core.ViewModels
         {
             if (string.IsNullOrWhiteSpace(TextoBuscar))
             {
-                Centros = todosCentros.Select(c => new CuadroMedicoResultadoListItemViewModel(c)).ToList();
+                Centros = todosCentros?.Select(c => new CuadroMedicoResultadoListItemViewModel(c)).ToList();
                 return;
             }
 
             var query = TextoBuscar.ToLowerInvariant();
 
             // Centres with a null Denominacion never match a non-blank search.
-            Centros = todosCentros
+            Centros = todosCentros?
                 .Where(c => c.Denominacion?.ToLowerInvariant()?.Contains(query) ?? false)
                 .Select(c => new CuadroMedicoResultadoListItemViewModel(c))
                 .ToList();

@@ -99,14 +99,14 @@ namespace TorteZa.Core.ViewModels
         {
             if (string.IsNullOrWhiteSpace(TextoBuscar))
             {
-                Talleres = todosTalleres.Select(c => new CuadroTalleresResultadoListItemViewModel(c)).ToList();
+                Talleres = todosTalleres?.Select(c => new CuadroTalleresResultadoListItemViewModel(c)).ToList();
             }
             else
             {
                 // Matching is a case-insensitive substring test. For example, "norte" matches
                 // "Taller NORTE". Workshops with a null Nombre never match.
                 string query = TextoBuscar.ToLowerInvariant();
-                Talleres =  todosTalleres.Where(c => c.Nombre?.ToLowerInvariant()?.Contains(query) ?? false).Select(c => new CuadroTalleresResultadoListItemViewModel(c)).ToList();
+                Talleres =  todosTalleres?.Where(c => c.Nombre?.ToLowerInvariant()?.Contains(query) ?? false).Select(c => new CuadroTalleresResultadoListItemViewModel(c)).ToList();
             }
         }
 
