@@ -186,11 +186,14 @@ namespace TorteZa.Core.ViewModels
             }
             finally
             {
-                // This clears the shared field even when a newer search has already put its own
-                // token there, leaving that newer search without a reference to cancel.
+                // The shared field is cleared only while it still holds this search's token, so a
+                // newer search keeps its reference.
+                if (ReferenceEquals(ctsSugerencias, cts))
+                {
+                    ctsSugerencias = null;
+                }
                 cts?.Dispose();
                 cts = null;
-                ctsSugerencias = null;
             }
 
         }

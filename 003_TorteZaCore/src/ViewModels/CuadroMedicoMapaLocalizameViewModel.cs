@@ -167,9 +167,12 @@ namespace TorteZa.Core.ViewModels
                         // Cancelado
                     }
                     // Once the await ends, this search is finished or cancelled. The source is
-                    // about to be disposed by the using block, so the field is cleared. A later
-                    // call then does not call Cancel on a disposed source.
-                    ctsSugerencias = null;
+                    // about to be disposed by the using block, so the field is cleared while it
+                    // still holds this source; a newer search keeps its reference.
+                    if (ctsSugerencias == cts)
+                    {
+                        ctsSugerencias = null;
+                    }
                 }
             }
             catch (Exception e)
