@@ -352,12 +352,14 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
                 {
                     _log.LogDebug(ex.Message);
                 }
-            }
 
-            // Clearing the field marks that no refresh is pending. An older call that finishes
-            // late can also null out a newer source, and that newer refresh then cannot be
-            // cancelled.
-            ctsActualizarRegion = null;
+                // Clearing the field marks that no refresh is pending. It is cleared only when no
+                // newer call has replaced it, so the newer refresh can still be cancelled.
+                if (ctsActualizarRegion == cancellationTokenSource)
+                {
+                    ctsActualizarRegion = null;
+                }
+            }
         }
         catch (Exception ex)
         {

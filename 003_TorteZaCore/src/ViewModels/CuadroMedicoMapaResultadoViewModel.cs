@@ -69,7 +69,7 @@ namespace TorteZa.Core.ViewModels
                     centrosMedicos = centrosMedicosCercanos;
 
                     // Every marker shares this screen's detail command; markers rebuilt in
-                    // ActualizarRegion do not get it assigned.
+                    // ActualizarRegion get it assigned as well.
                     Markers = centrosMedicos.Select(c => new CuadroMedicoMapaMarkerViewModel(c)).ToList();
                     if (Markers != null && Markers.Any())
                     {
@@ -402,12 +402,14 @@ namespace TorteZa.Core.ViewModels
                 }
                 finally
                 {
-                    // The field is cleared even when a newer run has already replaced it, so an
-                    // older run finishing late can null the newer source, which then cannot be
-                    // cancelled.
+                    // The field is cleared only when no newer run has replaced it, so the newer
+                    // source can still be cancelled.
+                    if (ctsActualizarRegion == cts)
+                    {
+                        ctsActualizarRegion = null;
+                    }
                     cts.Dispose();
                     cts = null;
-                    ctsActualizarRegion = null;
                 }
 
             }
@@ -434,13 +436,15 @@ namespace TorteZa.Core.ViewModels
             _cuadroMedicoManager.SeleccionarRegion(region.Centro, new[] { region.Distancia });
 
             //Recuperamos el nuevo datasource
-            centrosMedicos = await _cuadroMedicoManager.ObtenerCentrosMedicos();
+            var centros = await _cuadroMedicoManager.ObtenerCentrosMedicos();
+            cancellationToken.ThrowIfCancellationRequested();
+            centrosMedicos = centros;
 
             //depuracion
             _log.LogDebug($"Region actualizada : {region}");
 
             // A new list replaces the markers, so any earlier selection flags are lost.
-            Markers = centrosMedicos.Select(c => new CuadroMedicoMapaMarkerViewModel(c)).ToList();
+            Markers = centrosMedicos.Select(c => new CuadroMedicoMapaMarkerViewModel(c) { VerDetalleMarkerCommand = VerDetalleMarkerCommand }).ToList();
         }
 
         private bool CanExecuteActualizarRegionCommand(CuadroTalleresRegion region)
@@ -529,9 +533,12 @@ namespace TorteZa.Core.ViewModels
                 }
                 finally
                 {
+                    if (ctsSugerencias == cts)
+                    {
+                        ctsSugerencias = null;
+                    }
                     cts.Dispose();
                     cts = null;
-                    ctsSugerencias = null;
                 }
             }
             catch (Exception ex)
@@ -557,7 +564,9 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
-                Sugerencias = await _locationSuggestionService.SearchAddress(Direccion);
+                var resultados = await _locationSuggestionService.SearchAddress(Direccion);
+                ct.ThrowIfCancellationRequested();
+                Sugerencias = resultados;
             }
 
             // The suggestion list is shown only when there is at least one result.
