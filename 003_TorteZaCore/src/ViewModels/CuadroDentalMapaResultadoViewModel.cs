@@ -444,7 +444,7 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
     }
 
     IMvxAsyncCommand _buscarTextoCommand;
-    public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand ?? (_buscarTextoCommand = new MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand()));
+    public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand ?? (_buscarTextoCommand = new MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), null, true));
 
     async Task ExecuteBuscarTextoCommand()
     {
@@ -472,9 +472,12 @@ public class CuadroDentalMapaResultadoViewModel : BaseReturnableWizardViewModel<
                 {
 
                 }
-            }
 
-            ctsSugerencias = null;
+                if (ctsSugerencias == newSrcToSearchcts)
+                {
+                    ctsSugerencias = null;
+                }
+            }
         }
         catch (Exception ex)
         {

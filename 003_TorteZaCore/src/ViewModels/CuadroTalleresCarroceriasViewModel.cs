@@ -224,7 +224,7 @@ namespace TorteZa.Core.ViewModels
             {
                 return _buscarTextoCommand
                     ?? (_buscarTextoCommand = new MvxAsyncCommand(
-                          async () => await ExecuteBuscarTextoCommand()));
+                          async () => await ExecuteBuscarTextoCommand(), null, true));
             }
         }
         /// <summary>

@@ -202,7 +202,7 @@ namespace TorteZa.Core.ViewModels
         #region Command BuscarTextoCommand
         IMvxAsyncCommand? _buscarTextoCommand;
         public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand ??
-            (_buscarTextoCommand = new MvvmCross.Commands.MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), executeDoInBackground: true));
+            (_buscarTextoCommand = new MvvmCross.Commands.MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), executeDoInBackground: true, allowConcurrentExecutions: true));
 
         private async Task ExecuteBuscarTextoCommand()
         {
@@ -228,7 +228,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     // The source is disposed at the end of this method by the using, so the field
                     // must not keep pointing at it.
-                    ctsSugerencias = null;
+                    if (ctsSugerencias == cts) ctsSugerencias = null;
                 }
             }
             catch (Exception e)
@@ -542,7 +542,7 @@ namespace TorteZa.Core.ViewModels
         #region Command BuscarTextoCommand
         IMvxAsyncCommand? _buscarTextoCommand;
         public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand ??
-            (_buscarTextoCommand = new MvvmCross.Commands.MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), executeDoInBackground: true));
+            (_buscarTextoCommand = new MvvmCross.Commands.MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), executeDoInBackground: true, allowConcurrentExecutions: true));
         private async Task ExecuteBuscarTextoCommand()
         {
             try
@@ -563,7 +563,7 @@ namespace TorteZa.Core.ViewModels
                 catch (OperationCanceledException) { /* ignorar */ }
                 finally
                 {
-                    ctsSugerencias = null;
+                    if (ctsSugerencias == cts) ctsSugerencias = null;
                 }
             }
             catch (Exception e)

@@ -182,7 +182,7 @@ namespace TorteZa.Core.ViewModels
 
 
         private IMvxAsyncCommand _buscarTextoCommand;
-        public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand  ?? (_buscarTextoCommand = new MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand()));
+        public IMvxAsyncCommand BuscarTextoCommand => _buscarTextoCommand  ?? (_buscarTextoCommand = new MvxAsyncCommand(async () => await ExecuteBuscarTextoCommand(), null, true));
         /// <summary>
         /// Runs on each text change. Every call supersedes the previous one, so only the last
         /// change within 250 ms reaches the suggestion service.
