@@ -287,12 +287,12 @@ namespace TorteZa.Core.ViewModels
                 var location = await Microsoft.Maui.Devices.Sensors.Geolocation.GetLastKnownLocationAsync();
 
                 // Falls back to a fresh fix when there is no cached location, when the cached one
-                // is not newer than the last one used, when the timestamp offset is below -3
+                // is not newer than the last one used, when it is older than 3
                 // minutes, or when accuracy is worse than 500 (for example 800 triggers a new
                 // request).
                 if (location == null ||
                     (lastLocation is not null && location.Timestamp <= lastLocation.Timestamp) ||
-                     location.Timestamp.Offset < TimeSpan.FromMinutes(-3) ||
+                     DateTimeOffset.UtcNow - location.Timestamp > TimeSpan.FromMinutes(3) ||
                      location.Accuracy > 500)
                 {
                     // High accuracy with a 10 second timeout; ctsLocation lets ViewDisappearing
@@ -390,9 +390,15 @@ namespace TorteZa.Core.ViewModels
 
             this._log.LogDebug($"Region actualizada : {region}");
             
-            // New markers here do not get VerDetalleMarkerCommand assigned and MarkerSeleccionado
-            // is not reset, unlike the initial load.
-            this.Markers = talleres.Select(c => new CuadroTalleresMapaMarkerViewModel(c)).ToList();
+            // New markers get VerDetalleMarkerCommand as in the initial load, and the selection
+            // moves to the new instance with the same Id, if any.
+            var markers = talleres.Select(c => new CuadroTalleresMapaMarkerViewModel(c)).ToList();
+            foreach (var marker in markers)
+            {
+                marker.VerDetalleMarkerCommand = this.VerDetalleMarkerCommand;
+            }
+            this.Markers = markers;
+            ExecuteSeleccionarMarkerCommand(MarkerSeleccionado?.Id);
         }
 
         private bool CanExecuteActualizarRegionCommand(CuadroTalleresRegion region)
