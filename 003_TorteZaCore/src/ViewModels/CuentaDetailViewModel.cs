@@ -54,9 +54,8 @@ namespace TorteZa.Core.ViewModels
                 CantidadPromocionCuentaConTuCasa = String.Format(GetLocalizedText("CantidadPromocionCuentaConTuCasa"), cantidadCuentaConTuCasa?.PromocionCuantiaTexto);
                 TituloPromoCuentaConTuCasa = String.Format(GetLocalizedText("TituloPromoCuentaConTuCasa"), cantidadCuentaConTuCasa?.PromocionCuantiaTexto);
                 TituloSinHTMLPromoCuentaConTuCasa = String.Format(GetLocalizedText("TituloSinHTMLPromoCuentaConTuCasa"), cantidadCuentaConTuCasa?.PromocionCuantiaTexto);
-                // String.Format is given the conditions text itself as the format, so it works
-                // only when that text is not null and has no unescaped braces.
-                PromoCuentaConTuCasaDesc = String.Format(cantidadCuentaConTuCasa?.PromocionCondicionesBonusTexto);
+                // The conditions text is shown as it is; a null parametrization leaves it null.
+                PromoCuentaConTuCasaDesc = cantidadCuentaConTuCasa?.PromocionCondicionesBonusTexto;
                 MostrarMenuVisible = false;
 
 
