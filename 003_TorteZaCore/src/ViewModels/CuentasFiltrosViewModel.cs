@@ -556,10 +556,9 @@ namespace TorteZa.Core.ViewModels
             }
 
             // Both amounts have already passed ValidarImporte by this point. This comparison
-            // parses them without removing group separators, while InitFilter removes the dots
-            // first.
+            // removes the dots before parsing them, as InitFilter does.
             if (!string.IsNullOrEmpty(ImporteDesde) && !string.IsNullOrEmpty(ImporteHasta)
-                && ImporteDesde.ToDouble() > ImporteHasta.ToDouble()) return false;
+                && ImporteDesde.Replace(".", "").ToDouble() > ImporteHasta.Replace(".", "").ToDouble()) return false;
             conceptos = ConceptosSeleccionados != null && ConceptosSeleccionados.Any();
 
             fechas = Ultimos90DiasSelected || LastMonthSelected || ActualYearSelected || CurrentMonthSelected;
