@@ -69,10 +69,8 @@ namespace TorteZa.Core.ViewModels
                 CantidadPromocionCuentaConTuCasa = string.Format(this.GetLocalizedText("CantidadPromocionCuentaConTuCasa"), promocionactiva?.PromocionCuantiaTexto);
                 TituloPromoCuentaConTuCasa = string.Format(this.GetLocalizedText("TituloPromoCuentaConTuCasa"), promocionactiva?.PromocionCuantiaTexto);
                 TituloSinHTMLPromoCuentaConTuCasa = string.Format(this.GetLocalizedText("TituloSinHTMLPromoCuentaConTuCasa"), promocionactiva?.PromocionCuantiaTexto);
-                // string.Format with a single argument returns the text as given, but it throws if
-                // the text is null, for example when the promo response is null. Initialize then
-                // sends that error to HandleTalvotixError.
-                PromoCuentaConTuCasaDesc = string.Format(promocionactiva?.PromocionCondicionesBonusTexto);
+                // The conditions text is used as given; it is null when the promo response is null.
+                PromoCuentaConTuCasaDesc = promocionactiva?.PromocionCondicionesBonusTexto;
 
                 await LoadCuentas();
                 // With no viewable accounts, the user is alerted and sent back to the root, and no
@@ -530,7 +528,14 @@ namespace TorteZa.Core.ViewModels
                 {
                     // Always loads page 0. Callers reset _pagina so that a later "ver más"
                     // continues from page 1.
-                    Movimientos = await _productsManager.GetMovimientosAgrupadosCuentas(SelectedAccount, 0);
+                    var cuentaSolicitada = SelectedAccount;
+                    var movimientos = await _productsManager.GetMovimientosAgrupadosCuentas(cuentaSolicitada, 0);
+                    // A newer selection made while this load was running takes precedence.
+                    if (cuentaSolicitada != SelectedAccount)
+                    {
+                        return;
+                    }
+                    Movimientos = movimientos;
                 }
                 else
                 {
@@ -865,11 +870,20 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusyMovimientos = true;
-                // The page is incremented before the fetch. If the fetch fails, _pagina stays
-                // advanced, and the next "ver más" asks for the page after it.
+                // The page is incremented before the fetch. If the fetch fails, _pagina goes
+                // back, and the next "ver más" asks for the same page again.
                 _pagina++;
 
-                IEnumerable<MovimientoGroup> movimientosPaginados = await LoadMovimientosPaginadas();
+                IEnumerable<MovimientoGroup> movimientosPaginados;
+                try
+                {
+                    movimientosPaginados = await LoadMovimientosPaginadas();
+                }
+                catch
+                {
+                    _pagina--;
+                    throw;
+                }
                 VerMas = _productsManager.GetPaginacionDisponible();
                 MovimientosRequest filtro = _productsManager.GetMovimientosFiltro();
                 // The notice about movements older than 90 days appears only when there are no
@@ -2135,7 +2149,10 @@ namespace TorteZa.Core.ViewModels
                 // Drops the cached account and movement files so the next load fetches fresh data
                 // from the server.
                 await cacheService.ClearPrivateData("cuentas.txt");
-                await cacheService.ClearPrivateData("movimientos_{0}.txt");
+                foreach (var cuentaCache in CuentasJaltatix)
+                {
+                    await cacheService.ClearPrivateData($"movimientos_{cuentaCache.Numero.Replace("*", "_")}.txt");
+                }
                 // Starts the shared cooldown timer and disables the refresh button until
                 // OnTimedEvent turns it back on.
                 IniciarTimerRefrescarProductos();
