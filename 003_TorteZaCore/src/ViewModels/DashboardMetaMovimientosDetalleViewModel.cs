@@ -160,8 +160,11 @@ namespace TorteZa.Core.ViewModels
                 // even if there are no original purchases.
                 EsRedondeo = true;
 
-                ImporteTraspasado = new AmountViewModel(System.Convert.ToDouble(DetalleMovimientoRedondeoTarjeta.ImporteTotal), "€");
-                TarjetaOrigen = DetalleMovimientoRedondeoTarjeta.TarjetaOriginal;
+                if (DetalleMovimientoRedondeoTarjeta != null)
+                {
+                    ImporteTraspasado = new AmountViewModel(System.Convert.ToDouble(DetalleMovimientoRedondeoTarjeta.ImporteTotal), "€");
+                    TarjetaOrigen = DetalleMovimientoRedondeoTarjeta.TarjetaOriginal;
+                }
                 
                 // A null response or a null collection counts the same as an empty one.
                 if (DetalleMovimientoRedondeoTarjeta?.MovimientosOriginales?.Any() ?? false)
