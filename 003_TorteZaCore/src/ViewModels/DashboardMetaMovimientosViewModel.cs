@@ -274,10 +274,9 @@ namespace TorteZa.Core.ViewModels
             ILocalizationService localizationService = MvvmCross.Mvx.IoCProvider.Resolve<ILocalizationService>();
             var cultureInfo = new CultureInfo(localizationService.GetCurrentCulture());
             // Movements are grouped by a day label formatted in the current culture as "dd MMM
-            // yy", with dots removed and upper-cased. Groups are ordered by that label as text,
-            // and movements inside each group are ordered by date, newest first. Because the label
-            // starts with the day, "12 MAR 24" sorts before "05 ABR 24".
-            var listMapped = movimientos?.GroupBy(m => m.FechaReal.ToString("dd MMM yy", cultureInfo).Replace(".", "").ToUpper())?.Select(m => new ItemGroup<MovimientosMetaItemViewModel>(0, m.Key, m?.Select(me => new MovimientosMetaItemViewModel(me))?.OrderByDescending(a => a.FechaReal)?.AsEnumerable()))?.OrderByDescending(m => m.Key);
+            // yy", with dots removed and upper-cased. Groups are ordered by the latest date they
+            // contain, and movements inside each group are ordered by date, newest first.
+            var listMapped = movimientos?.GroupBy(m => m.FechaReal.ToString("dd MMM yy", cultureInfo).Replace(".", "").ToUpper())?.OrderByDescending(g => g.Max(x => x.FechaReal))?.Select(m => new ItemGroup<MovimientosMetaItemViewModel>(0, m.Key, m?.Select(me => new MovimientosMetaItemViewModel(me))?.OrderByDescending(a => a.FechaReal)?.AsEnumerable()));
             var list = new ObservableCollection<ItemGroup<MovimientosMetaItemViewModel>>(listMapped);
             Movimientos = list;
 
