@@ -67,8 +67,8 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
 
     #region Metodos privados
     /// <summary>
-    /// When the global position has no deposits at all, nothing is loaded and the screen stays
-    /// empty without an alert.
+    /// When the global position has no operable deposits, nothing is loaded and the "no deposits"
+    /// alert shows before the screen closes.
     /// </summary>
     private async Task CargaDepositosCarrusel()
     {
@@ -77,11 +77,13 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
         if (posicionGlobalResponse.Ahorro.Depositos is not null && posicionGlobalResponse.Ahorro.Depositos.Any())
         {
             MappingDepositos(posicionGlobalResponse?.Ahorro?.Depositos);
+        }
 
-            // When no deposit number was passed in, the "no deposits" alert shows and the view
-            // closes, even though deposits were found; with a number that matches nothing, the
-            // carousel stays unselected.
-            if (InputParameter?.Numero is not null && DepositosCarrusel is not null && DepositosCarrusel.Any())
+        // When there are no operable deposits, the "no deposits" alert shows and the view
+        // closes; with a number that matches nothing, the carousel stays unselected.
+        if (DepositosCarrusel is not null && DepositosCarrusel.Any())
+        {
+            if (InputParameter?.Numero is not null)
             {
                 var depositoFiltro = DepositosCarrusel.Where(p => p.Numero == InputParameter.Numero).FirstOrDefault();
                 if (depositoFiltro is not null)
@@ -89,11 +91,11 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
                     await SeleccionarDepositosCarruselCommand.ExecuteAsync(depositoFiltro);
                 }
             }
-            else
-            {
-                await _dialogService.AlertAsync("No dispone de depósitos", "", "Ok");
-                await _navigationService.Close(this);
-            }
+        }
+        else
+        {
+            await _dialogService.AlertAsync("No dispone de depósitos", "", "Ok");
+            await _navigationService.Close(this);
         }
     }
 
@@ -135,7 +137,17 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
     {
         List<ListadoDepositosItemViewModel> listadoDepositos = new List<ListadoDepositosItemViewModel>();
 
-        GetTitularesCuentaResponse titularesCuenta = await Mvx.IoCProvider.Resolve<ICuentasManager>().GetTitularesCuenta(DepositosCarruselSeleccionado.Numero);
+        var seleccionado = DepositosCarruselSeleccionado;
+        GetTitularesCuentaResponse titularesCuenta;
+        try
+        {
+            titularesCuenta = await Mvx.IoCProvider.Resolve<ICuentasManager>().GetTitularesCuenta(seleccionado.Numero);
+        }
+        catch (Exception e)
+        {
+            await HandleTalvotixError(e);
+            return;
+        }
         string _titulares = "";
         string _disponentes = "";
 
@@ -179,7 +191,8 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
             };
             listadoDepositos.Add(listadoDepositosItemViewModel);
         }
-        ListadoDepositos = listadoDepositos;
+        if (seleccionado == DepositosCarruselSeleccionado)
+            ListadoDepositos = listadoDepositos;
     }
 
     /// <summary>
@@ -283,12 +296,17 @@ public class DepositosViewModel : BaseOperativesViewModel<DepositosViewModelArgs
             if (DepositosCarruselSeleccionado != depositoSeleccionado)
             {
                 DepositosCarruselSeleccionado = depositoSeleccionado;
-                ListadoDepositosResponse lista = await Mvx.IoCProvider.Resolve<IDepositosManager>().ListadoDepositos(DepositosCarruselSeleccionado.Numero);
-                // When the list is empty the previous ListadoDepositos is left as it was and is
-                // not cleared.
+                ListadoDepositosResponse lista = await Mvx.IoCProvider.Resolve<IDepositosManager>().ListadoDepositos(depositoSeleccionado.Numero);
+                if (DepositosCarruselSeleccionado != depositoSeleccionado)
+                    return;
+                // When the list is empty the previous ListadoDepositos is cleared.
                 if (lista is not null && lista.Depositos.Any())
                 {
                     MappingListadoDepositos(lista.Depositos);
+                }
+                else
+                {
+                    ListadoDepositos = new List<ListadoDepositosItemViewModel>();
                 }
             }
         }
