@@ -323,6 +323,8 @@ public class FirmaIdentidadViewModel : BaseLocatizationViewModel<OperacionFirmaI
         {
             (OperacionFirmaFinalizar resultadoFirma, FirmaIniciarResponse firmaResponse) = await _firmaManager.EjecutarFirma(firmaEjecutarRequest);
             resultado = resultadoFirma;
+            if (!resultado.OperacionOk)
+                throw new FirmaIdentidadException(resultado);
             RequiereClaveSms = firmaResponse.RequiereClaveSms;
             RequiereClaveFirma = firmaResponse.RequiereClaveFirma;
             _inputsFirma = firmaResponse.InputsFirma;
