@@ -8,6 +8,7 @@ using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
@@ -60,7 +61,7 @@ namespace TorteZa.Core.ViewModels
                 // FechaValorLiquidativo stays null and the Descripcion line gets an empty value.
                 if (EsGestoraTalvotix)
                 {
-                    FechaValorLiquidativo = fondoInfo.FechaPrimerValorLiquidativo?.ToString("dd/MM/yyyy");
+                    FechaValorLiquidativo = fondoInfo?.FechaPrimerValorLiquidativo?.ToString("dd/MM/yyyy");
 
                     // historico rentabilidad tasa simple
                     if (fondoInfo?.Rentabilidades != null)
@@ -290,7 +291,7 @@ namespace TorteZa.Core.ViewModels
             // The comma is swapped for a dot before parsing. If the text is null or still fails to
             // parse, Patrimonio is left unset and does not count toward
             // MostrarInformacionFinanciera.
-            if (valorPatrimonio != null && decimal.TryParse(valorPatrimonio.Replace(",", "."), out decimal patrimonioMonedaOriginal))
+            if (valorPatrimonio != null && decimal.TryParse(valorPatrimonio.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal patrimonioMonedaOriginal))
             {
                 if (patrimonioMonedaOriginal > 1000000)
                 {
