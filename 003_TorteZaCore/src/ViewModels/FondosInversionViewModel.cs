@@ -727,6 +727,8 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
             // cached list and page state.
             if (Ordenes == null)
             {
+                pagina = 0;
+
                 var fondosManager = Mvx.IoCProvider.Resolve<IFondosManager>();
 
                 GetOrdenesFondosRequest parameters = new GetOrdenesFondosRequest()
