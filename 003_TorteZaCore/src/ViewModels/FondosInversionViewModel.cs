@@ -672,13 +672,14 @@ public class FondosInversionViewModel : BaseOperativesViewModel<FondosInversionV
 
                 // Crear el cancellationToken para poder cancelar las llamadas al API cuando se quiera seleccionar un fondo distinto
                 // Miramos si se ha pedido cancelar la operacion
-                _cancellationToken = ApiSettings.CancelTokenSource.Token;
-                _cancellationToken.ThrowIfCancellationRequested();
+                var cancellationToken = ApiSettings.CancelTokenSource.Token;
+                _cancellationToken = cancellationToken;
+                cancellationToken.ThrowIfCancellationRequested();
 
                 await SeleccionarTabOrdenesCommand.ExecuteAsync();
 
                 // Miramos si se ha pedido cancelar la operacion
-                _cancellationToken.ThrowIfCancellationRequested();
+                cancellationToken.ThrowIfCancellationRequested();
 
                 CheckNoDataOrdenes();
             }

@@ -747,7 +747,8 @@ namespace TorteZa.Core.ViewModels
                     // fresh token is then taken from the new source, so the checks below only
                     // react to a later account switch.
                     ApiSettings.CancelApiCalls();
-                    _cancellationToken = ApiSettings.CancelTokenSource.Token;
+                    var cancellationToken = ApiSettings.CancelTokenSource.Token;
+                    _cancellationToken = cancellationToken;
 
                     // Paging restarts for the new account.
                     pagina = 0;
@@ -765,7 +766,7 @@ namespace TorteZa.Core.ViewModels
                     // If another account switch cancelled this one, the method stops here. The
                     // OperationCanceledException is swallowed below, and the finally block still
                     // resets the loading flags.
-                    _cancellationToken.ThrowIfCancellationRequested();
+                    cancellationToken.ThrowIfCancellationRequested();
 
                     await SeleccionarTabFondosInversionCommand.ExecuteAsync();
 
@@ -783,7 +784,7 @@ namespace TorteZa.Core.ViewModels
 
                     // A switch that happens while operations are loading ends here, before any
                     // further work on the stale account.
-                    _cancellationToken.ThrowIfCancellationRequested();
+                    cancellationToken.ThrowIfCancellationRequested();
                 }
             }
             catch (OperationCanceledException)

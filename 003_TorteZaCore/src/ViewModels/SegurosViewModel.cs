@@ -219,8 +219,9 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
             // then takes the new token. The earlier load then ends in OperationCanceledException
             // and is ignored, so it cannot overwrite the detail of the policy now selected.
             ApiSettings.CancelApiCalls();
-            _cancellationToken = ApiSettings.CancelTokenSource.Token;
-            _cancellationToken.ThrowIfCancellationRequested();
+            var cancellationToken = ApiSettings.CancelTokenSource.Token;
+            _cancellationToken = cancellationToken;
+            cancellationToken.ThrowIfCancellationRequested();
 
             // Si no es de Cyvelin hacemos otras llamadas
             if (!seguroSeleccionado.EsSeguroCyvelin)
@@ -270,7 +271,7 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
 
             // Checked again after the awaits. If another selection cancelled the token meanwhile,
             // this load stops here and leaves IsBusy to the load that replaced it.
-            _cancellationToken.ThrowIfCancellationRequested();
+            cancellationToken.ThrowIfCancellationRequested();
             IsBusy = false;
         }
         catch (OperationCanceledException)
