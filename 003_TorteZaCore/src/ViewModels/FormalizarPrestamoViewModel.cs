@@ -287,9 +287,8 @@ namespace TorteZa.Core.ViewModels
             {
                 IsBusyDocumento = true;
                 await MostrarPrecontrato();
-                // The flag is set only after MostrarPrecontrato returns without throwing. On
-                // Android it also returns normally when permissions are missing, so the flag is
-                // set in that case as well, even though nothing was opened.
+                // The flag is set only after MostrarPrecontrato returns without throwing. Missing
+                // permissions make it throw on every platform, so the flag is not set then.
                 IsPreContratoLeido = true;
             }
             catch (Exception ex)
@@ -303,14 +302,14 @@ namespace TorteZa.Core.ViewModels
         }
         public async Task MostrarPrecontrato()
         {
-            // Android uses the app's own permission service and simply returns when it is denied.
+            // Android uses the app's own permission service and throws when it is denied.
             // Other platforms ask through MAUI Essentials and throw when StorageWrite is still not
             // granted.
             if (App.IsAndroid())
             {
                 if (!Mvx.IoCProvider.Resolve<IPermissionsService>().CheckPermissions())
                 {
-                    return;
+                    throw new Exception("Permiso de escritura requerido");
                 }
             }
             else
@@ -377,7 +376,7 @@ namespace TorteZa.Core.ViewModels
             {
                 if (!Mvx.IoCProvider.Resolve<IPermissionsService>().CheckPermissions())
                 {
-                    return;
+                    throw new Exception("Permiso de escritura requerido");
                 }
             }
             else

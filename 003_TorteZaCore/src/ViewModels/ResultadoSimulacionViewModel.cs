@@ -305,14 +305,13 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         public async Task MostrarPrecontrato()
         {
-            // On Android a missing permission returns silently without throwing, so the caller
-            // still marks the document as read. On other platforms permission is requested once
-            // and a refusal throws.
+            // On Android a missing permission throws, so the caller does not mark the document as
+            // read. On other platforms permission is requested once and a refusal throws.
             if (App.IsAndroid())
             {
                 var hasPermissions = Mvx.IoCProvider.Resolve<IPermissionsService>().CheckPermissions();
                 if (!hasPermissions)
-                    return;
+                    throw new Exception("Permiso de escritura requerido");
             }
             else
             {
@@ -378,7 +377,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var hasPermissions = Mvx.IoCProvider.Resolve<IPermissionsService>().CheckPermissions();
                 if (!hasPermissions)
-                    return;
+                    throw new Exception("Permiso de escritura requerido");
             }
             else
             {
@@ -445,7 +444,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var hasPermissions = Mvx.IoCProvider.Resolve<IPermissionsService>().CheckPermissions();
                 if (!hasPermissions)
-                    return;
+                    throw new Exception("Permiso de escritura requerido");
             }
             else
             {
