@@ -73,6 +73,7 @@ public class GestionDispositivosAgregarConfirmarAntiguoConfirmacionViewModel : B
             // VolverAInicio is enabled only on success, while AnadirDispositivo and NecesitoAyuda
             // are enabled only on failure; exactly one outcome's actions are available at a time.
             VolverAInicioCommand.RaiseCanExecuteChanged();
+            NecesitoAyudaCommand.RaiseCanExecuteChanged();
         }
     }
 
