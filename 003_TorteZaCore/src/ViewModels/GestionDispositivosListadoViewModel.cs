@@ -92,12 +92,12 @@ namespace TorteZa.Core.ViewModels
                         EliminarCommand = EliminarDispositivoCommand,
                     };
 
-                    // DateTime.Parse uses the current culture and throws on text it cannot read,
-                    // which aborts the whole list load into the error handler.
-                    var utltiUso = DateTime.Parse(item.lastUse);
-                    // Dots are stripped because some cultures abbreviate months with a trailing
-                    // dot, as in "ene.".
-                    dispositivo.UltimoUso = string.Format(GetLocalizedText("UltimoAcceso"), utltiUso.ToString("dd/MMM/yyyy, HH:mm").Replace(".", ""));
+                    // DateTime.TryParse uses the current culture; text it cannot read leaves the
+                    // last-use line empty instead of aborting the whole list load.
+                    if (DateTime.TryParse(item.lastUse, out var utltiUso))
+                        // Dots are stripped because some cultures abbreviate months with a trailing
+                        // dot, as in "ene.".
+                        dispositivo.UltimoUso = string.Format(GetLocalizedText("UltimoAcceso"), utltiUso.ToString("dd/MMM/yyyy, HH:mm").Replace(".", ""));
                     list.Add(dispositivo);
                 }
             }
