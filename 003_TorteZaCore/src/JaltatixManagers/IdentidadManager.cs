@@ -422,10 +422,11 @@ namespace TorteZa.Core.JaltatixManagers
         /// <summary>
         /// Checks acceptance of the latest version and the previous one. Accepting only the
         /// previous version counts as accepted, but a change of terms is flagged. Accepting neither
-        /// means not accepted. Accepting the latest leaves both flags untouched.
+        /// means not accepted. Accepting the latest counts as accepted, with no change flagged.
         /// </summary>
         private async Task CondicionesContrato(TipoDeLogin tipoUsuario)
         {
+            App.Usuario.CondicionesAceptadas = true;
             if (tipoUsuario == TipoDeLogin.Familias)
             {
                 ICondicionesUsoFamiliaManager _condicionesUsoFamiliasManager = Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();

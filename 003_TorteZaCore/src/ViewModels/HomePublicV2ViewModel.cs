@@ -434,9 +434,8 @@ public class HomePublicV2ViewModel : BaseViewModel
 		// or false, continues to terms or the main area.
 		if (resultaadoAccesoBiometricoFirma?.Exito != null)
 		{
-			// Terms screens open only when the terms are not accepted and a change exists; a user
-			// who never accepted but has no change flag goes straight on to the main area.
-			if (App.Usuario.CondicionesAceptadas == false && App.Usuario.ExisteCambioCondiciones == true)
+			// Terms screens open when the terms are not accepted or a change exists.
+			if (App.Usuario.CondicionesAceptadas == false || App.Usuario.ExisteCambioCondiciones == true)
 			{
 				if(App.Usuario.TipoUsuario == TipoDeLogin.Familias)
 				{
