@@ -161,6 +161,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         FirmasPendientes = await MappingMultifirmasPendientes(_operacionesPendientesMultifirma.Operaciones);
                         FirmasPendientesStr = string.Format(GetLocalizedText("FirmasPendientesStr"), FirmasPendientes.Count());
+                        NoDataFirmasPendientes = false;
                     }
                     else
                     {
@@ -471,6 +472,11 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
+                var error = new ModuloHomeContratacionProductosViewModel
+                {
+                    ErrorCargaModulo = true
+                };
+                TarjetaContratacionProductos = new List<ModuloHomeContratacionProductosViewModel> { error };
             }
         }
 
