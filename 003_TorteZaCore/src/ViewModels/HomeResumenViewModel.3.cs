@@ -524,6 +524,9 @@ namespace TorteZa.Core.ViewModels
                 {
                     InformeFinanzasRankingGastosFavorito.IsBusyModulo = false;
                 }
+
+                NavigateToMisFinanzasCommand.RaiseCanExecuteChanged();
+                NavigateToMisFinanzasDesdeDistribucionGastosCommand.RaiseCanExecuteChanged();
             }
         }
 
