@@ -610,7 +610,7 @@ namespace TorteZa.Core.ViewModels
 
             if (MesUltimoFeature > 0)
             {
-                if (gastoSeleccionado.Date.Month == DateTime.Today.Month)
+                if (gastoSeleccionado != null && gastoSeleccionado.Date.Month == DateTime.Today.Month)
                 {
                     if (gastoSeleccionado.Date.Year == DateTime.Today.Year)
                     {
@@ -652,14 +652,14 @@ namespace TorteZa.Core.ViewModels
             }
             if (!string.IsNullOrEmpty(MensajeMes))
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionPeriodoMesesAnterior"), $"{gastoSeleccionado.Valor:N0} {"€"}", MensajeMes);
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionPeriodoMesesAnterior"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}", MensajeMes);
                 // Both the visible text and the masked text are always set together, so the view
                 // can switch between them without recalculating.
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionPeriodoMesesAnterior"), "**** €", "**** €");
             }
             else
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), $"{gastoSeleccionado.Valor:N0} {"€"}");
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}");
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), "**** €");
             }
         }
@@ -678,7 +678,7 @@ namespace TorteZa.Core.ViewModels
             if (MesUltimoFeature > 0)
             {
 
-                if (gastoSeleccionado.Date.Year == DateTime.Today.Year)
+                if (gastoSeleccionado != null && gastoSeleccionado.Date.Year == DateTime.Today.Year)
                 {
                     int mesActualdelAño = DateTime.Today.Month;
                     // The comparison sums the distribution of the year before the selected date,
@@ -700,12 +700,12 @@ namespace TorteZa.Core.ViewModels
 
             if (!string.IsNullOrEmpty(MensajeAño))
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionAñoAnterior"), $"{gastoSeleccionado.Valor:N0} {"€"}", MensajeAño);
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionAñoAnterior"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}", MensajeAño);
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionAñoAnterior"), "**** €", "**** €");
             }
             else
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), $"{gastoSeleccionado.Valor:N0} {"€"}");
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}");
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), "**** €");
             }
         }
