@@ -201,14 +201,13 @@ namespace TorteZa.Core.ViewModels
           .ToList()
       };
 
-      // The excluded category is not negated here, so its spending total shows with the server's
-      // sign.
+      // The excluded category is negated like the bars, so its spending total shows as positive.
       ret.CategoriaEspecial = new ChartCategoriaPfm
       {
         CategoriaId = response.CategoriaExcluida.IdCategoria,
         Categoria = response.CategoriaExcluida.IdCategoria == 0 ? string.Empty : App.Usuario.PfmInfo.Categorias.FirstOrDefault(cat => cat.Id == response.CategoriaExcluida.IdCategoria)?.Nombre,
-        Total = response.CategoriaExcluida.IdCategoria == 0 ? 0 : response.CategoriaExcluida.Serie.Neto,
-        TotalString = response.CategoriaExcluida.IdCategoria == 0 ? "" : response.CategoriaExcluida.Serie.Neto.ToString("N0") + " " + moneda,
+        Total = response.CategoriaExcluida.IdCategoria == 0 ? 0 : -response.CategoriaExcluida.Serie.Neto,
+        TotalString = response.CategoriaExcluida.IdCategoria == 0 ? "" : (-response.CategoriaExcluida.Serie.Neto).ToString("N0") + " " + moneda,
         ImporteDiscreto = "**** €",
         ImporteDiscretoVisible = App.OcultarInfoSensibleGeneral ?? false,
       };
