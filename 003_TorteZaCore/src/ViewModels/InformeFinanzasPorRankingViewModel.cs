@@ -164,7 +164,7 @@ namespace TorteZa.Core.ViewModels
 				var rnd = new Random();
 				// A random start angle between 0 and 45 degrees varies the layout on each load.
 				CalculateCoordenadas(valoresOrdenados, rnd.NextDouble() * 45);
-				valoresOrdenados = valoresOrdenados.Where(val => !double.IsNaN(val.Radio)).ToList();
+				valoresOrdenados = valoresOrdenados.Where(val => !double.IsNaN(val.Radio) && !double.IsNaN(val.X) && !double.IsNaN(val.Y)).ToList();
 				CentrarCoordenadas(valoresOrdenados);
 			}
 		}
