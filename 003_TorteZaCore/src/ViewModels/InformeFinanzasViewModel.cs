@@ -209,10 +209,10 @@ namespace TorteZa.Core.ViewModels
         dataPoints = Ingresos.Valores;
       else if (Netos.Valores != null && Netos.Valores.Any())
         dataPoints = Netos.Valores;
-      else if (Excluidos.Valores != null && Excluidos.Valores.Any())
+      else if (Excluidos?.Valores != null && Excluidos.Valores.Any())
         dataPoints = Excluidos.Valores;
 
-      valorSeleccionado = dataPoints.FirstOrDefault(x => x.Date.Year == fecha.Year && x.Date.Month == fecha.Month && x.Date.Day == fecha.Day);
+      valorSeleccionado = dataPoints?.FirstOrDefault(x => x.Date.Year == fecha.Year && x.Date.Month == fecha.Month && x.Date.Day == fecha.Day);
 
       SetValorSeleccionado(valorSeleccionado);
     }
@@ -377,8 +377,8 @@ namespace TorteZa.Core.ViewModels
       }
       var localizationService = Mvx.IoCProvider.Resolve<ILocalizationService>();
       IFormatProvider formatProvider = new CultureInfo(localizationService.GetCurrentCulture());
-      List<ChartDataPointPfm> ingresos = response.Ingresos?.Agrupaciones?.Select(x => new ChartDataPointPfm { Date = x.Fecha, Fecha = InformeFinanzasViewModel.BuildFechaLabel(x.Fecha, periodicidad, formatProvider), Valor = x.Neto }).ToList();
-      List<ChartDataPointPfm> gastos = response.Gastos?.Agrupaciones?.Select(x => new ChartDataPointPfm { Date = x.Fecha, Fecha = InformeFinanzasViewModel.BuildFechaLabel(x.Fecha, periodicidad, formatProvider), Valor = (-x.Neto) }).ToList();
+      List<ChartDataPointPfm> ingresos = response.Ingresos?.Agrupaciones?.Select(x => new ChartDataPointPfm { Date = x.Fecha, Fecha = InformeFinanzasViewModel.BuildFechaLabel(x.Fecha, periodicidad, formatProvider), Valor = x.Neto }).ToList() ?? new List<ChartDataPointPfm>();
+      List<ChartDataPointPfm> gastos = response.Gastos?.Agrupaciones?.Select(x => new ChartDataPointPfm { Date = x.Fecha, Fecha = InformeFinanzasViewModel.BuildFechaLabel(x.Fecha, periodicidad, formatProvider), Valor = (-x.Neto) }).ToList() ?? new List<ChartDataPointPfm>();
       List<ChartDataPointPfm> netos = response.Neto?.Agrupaciones?.Select(x => new ChartDataPointPfm { Date = x.Fecha, Fecha = InformeFinanzasViewModel.BuildFechaLabel(x.Fecha, periodicidad, formatProvider), Valor = x.Neto }).ToList();
 
       var report = new InformeFinanzasViewModel
