@@ -451,7 +451,7 @@ namespace TorteZa.Core.ViewModels
 		}
 
 		/// <summary>
-		/// Takes the largest and smallest value from the income series only. The maximum is never
+		/// Takes the largest value from the income series and the smallest from the expense series. The maximum is never
 		/// below 0 and the minimum never above 0, so an empty or all-zero series gives max 0 and
 		/// min 0.
 		/// </summary>
@@ -462,7 +462,7 @@ namespace TorteZa.Core.ViewModels
 			var valorMax2 = viewModel.Ingresos.Valores.Count() > 0 ? viewModel.Ingresos.Valores.Select(v => v.Valor).Max() : 0;
 			valorMax = Math.Max(valorMax2, anotacionValor);
 			var valorMin = 0d;
-			var valorMin2 = viewModel.Ingresos.Valores.Count() > 0 ? viewModel.Ingresos.Valores.Select(v => v.Valor).Min() : 0;
+			var valorMin2 = viewModel.Gastos.Valores.Count() > 0 ? viewModel.Gastos.Valores.Select(v => v.Valor).Min() : 0;
 			valorMin = Math.Min(valorMin2, valorMin);
 
 			CompletarAnotacion(viewModel, valorMax, valorMin);
