@@ -200,6 +200,9 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 bResult = false;
+                App.IsInitializeAppFromTalvoTixPay = false;
+                await _navigationService.ShowAlertDialogAsync(ex.Message, "");
+                await _navigationService.ChangePresentation(new LogOutPresenterHint<HomePublicV2ViewModel>());
             }
             finally
             {
@@ -272,6 +275,7 @@ namespace TorteZa.Core.ViewModels
 
         private async Task CondicionesContrato(TipoDeLogin tipoUsuario)
         {
+            App.Usuario.CondicionesAceptadas = true;
             if (tipoUsuario == TipoDeLogin.Familias)
             {
                 var _condicionesUsoFamiliasManager = MvvmCross.Mvx.IoCProvider.Resolve<ICondicionesUsoFamiliaManager>();
@@ -405,7 +409,7 @@ namespace TorteZa.Core.ViewModels
             App.Usuario.Apellidos = du.DatosContacto.Apellidos;
             App.Usuario.Telefono = du.DatosContacto.Telefono;
             App.Usuario.TieneTelefono = !String.IsNullOrEmpty(du.DatosContacto.Telefono);
-            App.Usuario.FechaUltimoAcceso = ua.Accesos.OrderBy(x => x.HoraAcceso).Last()?.HoraAcceso ?? DateTime.Now;
+            App.Usuario.FechaUltimoAcceso = ua.Accesos.OrderBy(x => x.HoraAcceso).LastOrDefault()?.HoraAcceso ?? DateTime.Now;
 
             if (App.Usuario.TipoUsuario == TipoDeLogin.Familias)
             {
@@ -438,7 +442,7 @@ namespace TorteZa.Core.ViewModels
         {
             CargandoStr = GetLocalizedText("CargandoPerfil");
 
-            if (!App.Usuario.CondicionesAceptadas && App.Usuario.ExisteCambioCondiciones)
+            if (!App.Usuario.CondicionesAceptadas || App.Usuario.ExisteCambioCondiciones)
             {
                 if (App.Usuario.TipoUsuario == TipoDeLogin.Familias)
                 {
