@@ -136,8 +136,8 @@ namespace TorteZa.Core.ViewModels
 
         public void CargarHorariosDisponibles()
         {
-            // Fecha is set only just before the agenda is fetched, so this guard stops the mode
-            // setters from reading agendaGestor before any agenda has been requested.
+            // Fecha is set only once its agenda has been fetched, so this guard stops the mode
+            // setters from reading agendaGestor before any agenda has been loaded.
             if (Fecha != null)
             {
                 // Phone and video meetings both draw from the telephone slots. Only in-person
@@ -251,9 +251,9 @@ namespace TorteZa.Core.ViewModels
                 {
                     IsBusy = true;
 
-                    Fecha = fecha;
                     var emailGestor = InputParameter?.EmailGestor ?? null;
-                    agendaGestor = await _miGestorManager.ObtenerAgendaGestorDia(Fecha.Value, emailGestor);
+                    agendaGestor = await _miGestorManager.ObtenerAgendaGestorDia(fecha.Value, emailGestor);
+                    Fecha = fecha;
                     CargarHorariosDisponibles();
                 }
             }
