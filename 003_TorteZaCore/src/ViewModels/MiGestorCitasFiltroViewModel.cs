@@ -302,9 +302,9 @@ public class MiGestorCitasFiltroViewModel : ParcialBaseViewModel
                 FechaFin = null;
             }
 
-            // FiltrarCommand is dereferenced without ?. here and in the other preset setters.
-            // Setting a preset before FiltrarCommand is assigned throws NullReferenceException.
-            FiltrarCommand.RaiseCanExecuteChanged();
+            // FiltrarCommand is reached with ?. here and in the other preset setters.
+            // A preset may be set before FiltrarCommand is assigned.
+            FiltrarCommand?.RaiseCanExecuteChanged();
         }
     }
 
@@ -344,7 +344,7 @@ public class MiGestorCitasFiltroViewModel : ParcialBaseViewModel
                 FechaFin = null;
             }
 
-            FiltrarCommand.RaiseCanExecuteChanged();
+            FiltrarCommand?.RaiseCanExecuteChanged();
         }
     }
 
@@ -380,7 +380,7 @@ public class MiGestorCitasFiltroViewModel : ParcialBaseViewModel
                 FechaFin = null;
             }
 
-            FiltrarCommand.RaiseCanExecuteChanged();
+            FiltrarCommand?.RaiseCanExecuteChanged();
         }
     }
 
@@ -416,7 +416,7 @@ public class MiGestorCitasFiltroViewModel : ParcialBaseViewModel
                 FechaFin = null;
             }
 
-            FiltrarCommand.RaiseCanExecuteChanged();
+            FiltrarCommand?.RaiseCanExecuteChanged();
         }
     }
 
