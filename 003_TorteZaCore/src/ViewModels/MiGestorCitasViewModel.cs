@@ -543,7 +543,7 @@ namespace TorteZa.Core.ViewModels
                             IdConversacion = result.Result,
                             ConversacionActiva = true,
                             EsNuevaConversacion = true,
-                            IdGestorSeleccionado = Contacto.GestorPrincipal.Nif
+                            IdGestorSeleccionado = Contacto.GestorPrincipal?.Nif
                         };
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(args);
                         Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion).LogExceptions();
