@@ -109,11 +109,11 @@ namespace TorteZa.Core.ViewModels
                 RaisePropertyChanged(nameof(FechaEnvioString));
                 if (value != null)
                 {
-                    // The flag is true only when the send time is more than 15 minutes in the
-                    // past. For example, a message sent at 10:00 and set at 10:20 gives true; set
-                    // at 10:05 it gives false. It is computed once here and does not update as
+                    // The flag is true only when the send time is within the last 15 minutes.
+                    // For example, a message sent at 10:00 and set at 10:20 gives false; set
+                    // at 10:05 it gives true. It is computed once here and does not update as
                     // time passes.
-                    PuedeMostrarMenuOpcionesEdicion = (FechaEnvio.Value < DateTime.Now.AddMinutes(-15));
+                    PuedeMostrarMenuOpcionesEdicion = (FechaEnvio.Value >= DateTime.Now.AddMinutes(-15));
                 }
 
             }
