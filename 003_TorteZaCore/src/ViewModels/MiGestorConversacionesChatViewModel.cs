@@ -1278,7 +1278,7 @@ public class MiGestorConversacionesChatViewModel : BaseViewModel<MiGestorConvers
             Texto = mensaje.Texto,
             FechaEnvio = mensaje.Fecha,
             EsMensajeEnviado = mensaje.MensajeEnviado,
-            AvatarUsuario = mensaje.MensajeEnviado ? App.Usuario.FotoBytes : GestorConversacion.Foto,
+            AvatarUsuario = mensaje.MensajeEnviado ? App.Usuario.FotoBytes : GestorConversacion?.Foto,
             SeleccionarMensajeCommand = SeleccionarMensajeCommand,
             PuedeMostrarMenuOpcionesEdicion = mensaje.MensajeEnviado
                 ? mensaje.Fecha >= DateTime.Now.AddMinutes(-15) &&
@@ -1349,7 +1349,7 @@ public class MiGestorConversacionesChatViewModel : BaseViewModel<MiGestorConvers
             Texto = mensaje.texto,
             FechaEnvio = mensaje.fecha,
             EsMensajeEnviado = !mensaje.esGestor && !mensaje.isGestor,
-            AvatarUsuario = !mensaje.esGestor && !mensaje.isGestor ? App.Usuario.FotoBytes : GestorConversacion.Foto,
+            AvatarUsuario = !mensaje.esGestor && !mensaje.isGestor ? App.Usuario.FotoBytes : GestorConversacion?.Foto,
             SeleccionarMensajeCommand = SeleccionarMensajeCommand
         };
 
