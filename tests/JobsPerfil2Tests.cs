@@ -129,6 +129,20 @@ public class JobsPerfil2Tests
         return Loaded(DemoApp.Screen<MiGestorConversacionesViewModel>());
     }
 
+    // My manager's panel lets the user pick among the advisers' technicians (all of the demo's
+    // are), on its conversations and on its shared documents alike.
+    [Fact]
+    public void MyManagerOffersItsTechnicianAdvisers()
+    {
+        var conversaciones = OpenMyManager();
+        Assert.True(conversaciones.Contacto.MostrarSelectorGestores);
+
+        _ = conversaciones.IrADocumentosCommand.ExecuteAsync();
+        var documentos = Loaded(DemoApp.Screen<MiGestorDocumentosCompartidosViewModel>());
+        DemoApp.Until(() => documentos.Contacto != null, "the documents' advisers");
+        Assert.True(documentos.Contacto.MostrarSelectorGestores);
+    }
+
     // My manager's "new appointment": a topic, a subject, by phone, a day picked on the calendar
     // and one of its free hours (none picked, it can't be asked for); the demo books it and the
     // request is confirmed.

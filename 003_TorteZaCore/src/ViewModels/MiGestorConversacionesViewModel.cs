@@ -103,14 +103,22 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private async void OnRefrescarListadoRequested(MiGestorRefrescoConversacionesRequestedMessage msg)
         {
-            await InicializarDatos();
-            await LoadConversaciones();
+            try
+            {
+                await InicializarDatos();
+                await LoadConversaciones();
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex, false);
+            }
         }
 
         public override void ViewAppeared()
         {
             base.ViewAppeared();
             // Handler for pushed messages. Each arrival rebuilds the header and reloads the list.
+            _muroSignalRService.OnReceiveMessage -= _muroSignalRService_OnReceiveMessage;
             _muroSignalRService.OnReceiveMessage += _muroSignalRService_OnReceiveMessage;
         }
 
@@ -118,15 +126,24 @@ namespace TorteZa.Core.ViewModels
         {
             // Drops the cached pending-messages entry before the reload below, so the unread count
             // is rebuilt after a message arrives.
-            await _cacheService.ClearPrivateData("mi_gestor_mensajes_pendientes.txt");
-            await InicializarDatos();
-            await LoadConversaciones();
+            try
+            {
+                await _cacheService.ClearPrivateData("mi_gestor_mensajes_pendientes.txt");
+                await InicializarDatos();
+                await LoadConversaciones();
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex, false);
+            }
         }
 
         public override void ViewDestroy(bool viewFinishing = true)
         {
             // Only on a finishing view is the socket closed and the refresh subscription released;
-            // a non-final destroy keeps both.
+            // a non-final destroy keeps both. The pushed-message handler is released on every
+            // destroy and attached again by ViewAppeared.
+            _muroSignalRService.OnReceiveMessage -= _muroSignalRService_OnReceiveMessage;
             if (viewFinishing)
             {
                 _muroSignalRService?.CerrarConexion();
@@ -560,7 +577,7 @@ namespace TorteZa.Core.ViewModels
                             IdConversacion = result.Result,
                             ConversacionActiva = true,
                             EsNuevaConversacion = true,
-                            IdGestorSeleccionado = Contacto.GestorPrincipal.Nif
+                            IdGestorSeleccionado = Contacto.GestorPrincipal?.Nif
                         };
 
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(args);
@@ -971,6 +988,7 @@ namespace TorteZa.Core.ViewModels
                     Nif = x.Nif,
                     Email = x.Email,
                     Foto = x.Foto,
+                    EsTecnico = x.EsTecnico
 
                 }).ToList();
 

@@ -221,8 +221,6 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
-                // EsTecnico is not mapped in this branch, so every item keeps the default value of
-                // that property when filtered below.
                 var gestores = listadoGestores.Select(x => new MiGestorInfoContactoListItemView
                 {
                     Nombre = x.Nombre,
@@ -231,6 +229,7 @@ namespace TorteZa.Core.ViewModels
                     Nif = x.Nif,
                     Email = x.Email,
                     Foto = x.Foto,
+                    EsTecnico = x.EsTecnico,
                 }).ToList();
 
                 Contacto = new MiGestorContactoViewModel
