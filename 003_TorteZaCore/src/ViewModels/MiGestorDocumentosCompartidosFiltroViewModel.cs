@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels
                     FechaInicio = null;
                     FechaFin = null;
                 }
-                FiltrarCommand.RaiseCanExecuteChanged();
+                FiltrarCommand?.RaiseCanExecuteChanged();
             }
         }
 
@@ -257,7 +257,7 @@ namespace TorteZa.Core.ViewModels
                     FechaInicio = null;
                     FechaFin = null;
                 }
-                FiltrarCommand.RaiseCanExecuteChanged();
+                FiltrarCommand?.RaiseCanExecuteChanged();
             }
         }
 
@@ -292,7 +292,7 @@ namespace TorteZa.Core.ViewModels
                     FechaInicio = null;
                     FechaFin = null;
                 }
-                FiltrarCommand.RaiseCanExecuteChanged();
+                FiltrarCommand?.RaiseCanExecuteChanged();
             }
         }
 
@@ -326,7 +326,7 @@ namespace TorteZa.Core.ViewModels
                     FechaInicio = null;
                     FechaFin = null;
                 }
-                FiltrarCommand.RaiseCanExecuteChanged();
+                FiltrarCommand?.RaiseCanExecuteChanged();
             }
         }
 
