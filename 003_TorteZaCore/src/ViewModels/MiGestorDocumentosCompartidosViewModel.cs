@@ -750,7 +750,7 @@ namespace TorteZa.Core.ViewModels
                             IdConversacion = result.Result,
                             ConversacionActiva = true,
                             EsNuevaConversacion = true,
-                            IdGestorSeleccionado = Contacto.GestorPrincipal.Nif
+                            IdGestorSeleccionado = Contacto?.GestorPrincipal?.Nif
                         };
                         await _navigationService.Navigate<MiGestorConversacionesChatViewModel, MiGestorConversacionesChatViewModelArgs>(param);
                         Services.TaskExtensions.LogExceptions(Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEvento(EventoAuditoriaEnum.MuroCrearConversacion));
@@ -811,7 +811,7 @@ namespace TorteZa.Core.ViewModels
             {
                 var param = new MiGestorCitasCrearViewModelArgs
                 {
-                    EmailGestor = Contacto?.GestorPrincipal.Email ?? ""
+                    EmailGestor = Contacto?.GestorPrincipal?.Email ?? ""
                 };
                 await _navigationService.Navigate<MiGestorCitasCrearViewModel, MiGestorCitasCrearViewModelArgs>(param);
             }
