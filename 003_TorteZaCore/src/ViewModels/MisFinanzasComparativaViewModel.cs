@@ -353,6 +353,7 @@ public class MisFinanzasComparativaViewModel : BaseViewModel<MisFinanzasComparat
         _ingresosSelected = (tipo == MisFinanzasTipoSerieEnum.Ingresos);
         _gastosSelected = (tipo == MisFinanzasTipoSerieEnum.Gastos);
         RaiseIngresosGastosSelectedPropertyChanges();
+        SeleccionarIngresosGastosCommand.RaiseCanExecuteChanged();
     }
 
     private void RaiseIngresosGastosSelectedPropertyChanges()
@@ -375,6 +376,10 @@ public class MisFinanzasComparativaViewModel : BaseViewModel<MisFinanzasComparat
         // MvxCommand<ChartCategoriaComparativaPfm>, as its getter does; the child report reuses
         // this command so a tap on a category navigates from this screen.
         informeCategorias.SeleccionarCategoriaCommand = (MvxCommand<ChartCategoriaComparativaPfm>)SeleccionarCategoriaCommand;
+        foreach (var v in informeCategorias.Serie.Valores)
+        {
+            v.ImporteDiscretoVisible = OcultarInfoSensible;
+        }
         this.InformeComparativaCategorias = informeCategorias;
 
         // An empty category series for the chosen type (income or spending) sets ChartEmpty so the
