@@ -399,8 +399,7 @@ namespace TorteZa.Core.ViewModels
 				Movimiento detalleMovimiento = null;
 				string movimientoPfmId = null;
 
-				// The lookup always uses TalvotixPfmId, although the can-execute check also
-				// accepts a movement that only has a PfmId.
+				// The lookup always uses TalvotixPfmId, which the can-execute check requires.
 				detalleMovimiento = await _productsManager.GetMovimientoFakeTalvotixPfmById(mov.TalvotixPfmId);
 				movimientoPfmId = mov.TalvotixPfmId;
 
@@ -447,7 +446,7 @@ namespace TorteZa.Core.ViewModels
 
 		private bool CanExecuteSeleccionarTransaccionCommand(MovimientoViewModel mov)
 		{
-			return mov != null && (!string.IsNullOrEmpty(mov.TalvotixPfmId) || !string.IsNullOrEmpty(mov.PfmId));
+			return mov != null && !string.IsNullOrEmpty(mov.TalvotixPfmId);
 		}
 
 		private bool mostrarMenuVisible;

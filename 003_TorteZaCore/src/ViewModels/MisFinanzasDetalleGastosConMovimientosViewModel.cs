@@ -324,8 +324,7 @@ namespace TorteZa.Core.ViewModels
                 movimientomodel = mov;
                 Movimiento movimientoGenerado = null;
                 string idPFM = null;
-                // A row can pass CanExecute with only PfmId set, but this lookup always uses
-                // TalvotixPfmId.
+                // The lookup always uses TalvotixPfmId, which the can-execute check requires.
                 movimientoGenerado = await _productsManager.GetMovimientoFakeTalvotixPfmById(mov.TalvotixPfmId);
                 idPFM = mov.TalvotixPfmId;
 
@@ -378,8 +377,8 @@ namespace TorteZa.Core.ViewModels
 
         private bool CanExecuteSeleccionarTransaccionCommand(MovimientoViewModel mov)
         {
-            // Enabled only when the row has at least one PFM id to look up.
-            return mov != null && (!string.IsNullOrEmpty(mov.TalvotixPfmId) || !string.IsNullOrEmpty(mov.PfmId));
+            // Enabled only when the row has the TalvotixPfmId that the lookup uses.
+            return mov != null && !string.IsNullOrEmpty(mov.TalvotixPfmId);
         }
 
         public IMvxCommand ActivarModoDiscretoCommand
