@@ -152,12 +152,12 @@ public class MisFinanzasDetalleCategoriaViewModel : BaseReturnableWizardViewMode
                 indicaMoverGrafica = 3;
                 _inputArgs.FechaSeleccionada = _inputArgs.FechaSeleccionada.AddMonths(indicaMoverGrafica);
             }
-            else if (_inputArgs.FechaSeleccionada.Year == fechaResultado.Year && _inputArgs.FechaSeleccionada.Month == fechaResultado.Month + 1)
+            else if (_inputArgs.FechaSeleccionada.Year == fechaResultado.AddMonths(1).Year && _inputArgs.FechaSeleccionada.Month == fechaResultado.AddMonths(1).Month)
             {
                 indicaMoverGrafica = 2;
                 _inputArgs.FechaSeleccionada = _inputArgs.FechaSeleccionada.AddMonths(indicaMoverGrafica);
             }
-            else if (_inputArgs.FechaSeleccionada.Year == fechaResultado.Year && _inputArgs.FechaSeleccionada.Month == fechaResultado.Month + 2)
+            else if (_inputArgs.FechaSeleccionada.Year == fechaResultado.AddMonths(2).Year && _inputArgs.FechaSeleccionada.Month == fechaResultado.AddMonths(2).Month)
             {
                 indicaMoverGrafica = 1;
                 _inputArgs.FechaSeleccionada = _inputArgs.FechaSeleccionada.AddMonths(indicaMoverGrafica);
