@@ -47,7 +47,10 @@ namespace TorteZa.Core.ViewModels
                 // From three characters on, the filter runs over the loaded list, e.g. "tra"
                 // matches any category or subcategory whose name contains it, ignoring case.
                 if (BuscadorTexto.Length >= 3)
+                {
+                    CargarListadoCompleto();
                     FiltrarListado(BuscadorTexto);
+                }
 
                 // Remembered so the next change can tell whether the user deleted characters.
                 _lastTextoBusquedaLength = BuscadorTexto.Length;
