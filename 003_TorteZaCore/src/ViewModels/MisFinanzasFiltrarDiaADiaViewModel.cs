@@ -43,7 +43,7 @@ public class MisFinanzasFiltrarDiaADiaViewModel : BaseReturnableWizardViewModel<
     private string _importeHasta = string.Empty;
     private bool _cargoSeleccionado;
     private bool _abonoSeleccionado;
-    private IEnumerable<PfmCategoriaItemViewModel> _categoriasSeleccionadas;
+    private IEnumerable<PfmCategoriaItemViewModel> _categoriasSeleccionadas = new List<PfmCategoriaItemViewModel>();
     private IMvxAsyncCommand _añadirNuevaCatgoriaCommand;
     private IMvxCommand<PfmCategoriaItemViewModel> _borrarCategoriaFiltradoKeyCommand;
     private IMvxAsyncCommand _limpiarSeleccionCommand;
@@ -120,9 +120,9 @@ public class MisFinanzasFiltrarDiaADiaViewModel : BaseReturnableWizardViewModel<
         ImporteHasta = filtrosIniciales.ImporteHasta;
         CargoSeleccionado = filtrosIniciales.CargoSeleccionado;
         AbonoSeleccionado = filtrosIniciales.AbonoSeleccionado;
-        // If the stored filter has a null list, the later .ToList() and .Any() calls on
-        // CategoriasSeleccionadas would throw.
-        CategoriasSeleccionadas = filtrosIniciales.CategoriasFiltrado;
+        // A null stored list becomes an empty one, so the later .ToList() and .Any() calls on
+        // CategoriasSeleccionadas are safe.
+        CategoriasSeleccionadas = filtrosIniciales.CategoriasFiltrado ?? new List<PfmCategoriaItemViewModel>();
     }
 
     public string FiltroTexto
@@ -509,8 +509,7 @@ public class MisFinanzasFiltrarDiaADiaViewModel : BaseReturnableWizardViewModel<
     /// </summary>
     private bool CanExecuteLimpiarSeleccionCommand()
     {
-        // Any() throws if CategoriasSeleccionadas is null, for example when the stored filter had
-        // no list.
+        // Any() relies on CategoriasSeleccionadas never being null.
         return !(string.IsNullOrEmpty(FiltroTexto) &&
         !MesActualSeleccionado &&
         !Ultimos90DiasSeleccionado &&
