@@ -214,11 +214,15 @@ public class MisFinanzasParcialComparativaSelectorMensualViewModel : ParcialBase
 
     /// <summary>
     /// Every year change replaces the month list before raising ValuesChanged. The old month is
-    /// kept only if the new list is non-empty, so it may not appear in the new list.
+    /// kept only if it appears in the new list.
     /// </summary>
     private void OnPrimerPeriodoSelectedYearChanged()
     {
         PrimerPeriodoMonthsCollection = BuildMonthsCollection(PrimerPeriodoSelectedYear);
+        if (PrimerPeriodoSelectedMonth != null && !PrimerPeriodoMonthsCollection.Contains(PrimerPeriodoSelectedMonth))
+        {
+            PrimerPeriodoSelectedMonth = null;
+        }
         OnSelectedYearMonthChanged();
     }
 
@@ -345,6 +349,10 @@ public class MisFinanzasParcialComparativaSelectorMensualViewModel : ParcialBase
     private void OnSegundoPeriodoSelectedYearChanged()
     {
         SegundoPeriodoMonthsCollection = BuildMonthsCollection(SegundoPeriodoSelectedYear);
+        if (SegundoPeriodoSelectedMonth != null && !SegundoPeriodoMonthsCollection.Contains(SegundoPeriodoSelectedMonth))
+        {
+            SegundoPeriodoSelectedMonth = null;
+        }
         OnSelectedYearMonthChanged();
     }
 
