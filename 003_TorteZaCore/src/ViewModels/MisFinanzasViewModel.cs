@@ -2052,9 +2052,9 @@ namespace TorteZa.Core.ViewModels
             string comparadorConmesesAnteriores = string.Empty;
             double totalDeGastosHastaFecha = 0;
             // Compares only when the selected point is the current calendar month and that month
-            // is not the first point of the chart (indexCurrent > 0). gastoSeleccionado is
-            // dereferenced here, so it must exist for the selected date.
-            if (indexCurrent > 0 && (gastoSeleccionado.Date.Month == DateTime.Today.Month) && (gastoSeleccionado.Date.Year == DateTime.Today.Year))
+            // is not the first point of the chart (indexCurrent > 0). gastoSeleccionado must
+            // exist for the selected date.
+            if (indexCurrent > 0 && gastoSeleccionado != null && (gastoSeleccionado.Date.Month == DateTime.Today.Month) && (gastoSeleccionado.Date.Year == DateTime.Today.Year))
             {
                 // The average spans the four previous months: from FechaSeleccionada minus 4
                 // months up to the selected month minus one.
@@ -2093,7 +2093,7 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), $"{gastoSeleccionado.Valor:N0} {"€"}");
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}");
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralMes"), "**** €");
             }
         }
@@ -2105,8 +2105,8 @@ namespace TorteZa.Core.ViewModels
             string comparadorConmesesAnteriores = string.Empty;
             double totalDeGastosHastaFecha = 0;
             // Compares only when the selected year is the current year and it is not the first
-            // point of the chart.
-            if (indexCurrent > 0 && (gastoSeleccionado.Date.Year == DateTime.Today.Year))
+            // point of the chart. gastoSeleccionado must exist for the selected date.
+            if (indexCurrent > 0 && gastoSeleccionado != null && (gastoSeleccionado.Date.Year == DateTime.Today.Year))
             {
                 int mesActualdelAño = DateTime.Today.Month;
                 DateTime fechaInicio = _currentState.FechaSeleccionada.AddYears(-1);
@@ -2137,7 +2137,7 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
-                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), $"{gastoSeleccionado.Valor:N0} {"€"}");
+                GastoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), $"{(gastoSeleccionado?.Valor ?? 0):N0} {"€"}");
                 GastoDiscretoComparacionStr = string.Format(GetLocalizedText("GastoComparacionGeneralAño"), "**** €");
             }
         }
@@ -3142,14 +3142,15 @@ namespace TorteZa.Core.ViewModels
 
         private void RegistrarInicioCrearMetaAdobe()
         {
-            // Requires InputParameter and its Flat to be set; a null there throws before tracking.
-            InputParameter.Flat.ProductName = "cuenta ahorro metas";
+            // The product name is set on the incoming Flat when there is one.
+            if (InputParameter?.Flat != null)
+                InputParameter.Flat.ProductName = "cuenta ahorro metas";
             TrackState(new AdobeAnalyticsService.DataLayerBuilder()
                 .WithSubsections("mis finanzas", "mis metas", "pantalla principal")
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithProductName(InputParameter?.Flat?.ProductName)
                 .WithProductArea("particulares")
-                .WithProductCode(InputParameter.Flat.ProductCode)
+                .WithProductCode(InputParameter?.Flat?.ProductCode)
                 .WithProcessType("operativa cliente")
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
                 .Build());
