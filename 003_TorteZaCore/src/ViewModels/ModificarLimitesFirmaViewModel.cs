@@ -98,9 +98,9 @@ namespace TorteZa.Core.ViewModels
                     SegundoFactor = firmaEx.OperacionFirmaFinalizar.SegundoFactor,
                     Token = firmaEx.OperacionFirmaFinalizar.FirmaToken
                 };
-                // The finish call here goes to FinalizarCambiarEstadoTarjeta rather than
-                // FinalizarCambioLimites, and Firma decides when to run it.
-                await Firma.OnFinalizarFirmarError(async () => { await tarjetaManager.FinalizarCambiarEstadoTarjeta(InputParameter?.TarjetaSeleccionada?.Numero, request); }, Title);
+                // The finish call here goes to FinalizarCambioLimites, and Firma decides when
+                // to run it.
+                await Firma.OnFinalizarFirmarError(async () => { await tarjetaManager.FinalizarCambioLimites(InputParameter?.TarjetaSeleccionada?.Numero, request); }, Title);
             }
             catch (Exception ex)
             {
