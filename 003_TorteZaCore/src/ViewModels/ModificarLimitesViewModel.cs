@@ -128,9 +128,9 @@ namespace TorteZa.Core.ViewModels
                 // Example: (3000 - 600) / 300 = 8.
                 StepsCredito = (int)(numero / denominador);
                 // Maps the current limit to a slider position in percent. Example: min 600, max
-                // 3000, step 300, current 1200 gives StepsCredito 8 and (100 / 8) * (1200 / 300 -
-                // 1) = 37.5.
-                CurrentStepsCredito = (100d / StepsCredito) * ((LimiteActualCredito.AmountValue / LimiteMultiploCredito)-1);
+                // 3000, step 300, current 1200 gives StepsCredito 8 and (100 / 8) * ((1200 - 600) /
+                // 300) = 25.
+                CurrentStepsCredito = (100d / StepsCredito) * ((LimiteActualCredito.AmountValue - LimiteMinimoCredito.AmountValue) / LimiteMultiploCredito);
                 // Setting CurrentStepsCredito just above also overwrote NuevoLimiteCredito through
                 // its setter, so this line must come after it to restore the new limit to the
                 // current limit.
@@ -148,8 +148,8 @@ namespace TorteZa.Core.ViewModels
             var denominadorCompras = LimiteMultiploCompras;
             StepsCompras = (int)(numeroCompras / denominadorCompras);
             // Same slider position formula as for credit. Example: min 100, max 1000, step 100,
-            // current 500 gives StepsCompras 9 and (100 / 9) * (500 / 100 - 1) ≈ 44.4.
-            CurrentStepsCompras = (100d / StepsCompras) * ((LimiteActualCompras.AmountValue / LimiteMultiploCompras)-1);
+            // current 500 gives StepsCompras 9 and (100 / 9) * ((500 - 100) / 100) ≈ 44.4.
+            CurrentStepsCompras = (100d / StepsCompras) * ((LimiteActualCompras.AmountValue - LimiteMinimoCompras.AmountValue) / LimiteMultiploCompras);
             // Must come after CurrentStepsCompras, whose setter rewrites NuevoLimiteCompras from
             // the slider value.
             NuevoLimiteCompras = new AmountViewModel(Convert.ToDouble(TarjetaSeleccionada.InformacionGeneral.LimiteDiarioCompras), "€");
@@ -165,8 +165,8 @@ namespace TorteZa.Core.ViewModels
             var denominadorCajeros = LimiteMultiploCajeros;
             StepsCajeros = (int)(numeroCajeros / denominadorCajeros);
             // Same slider position formula. Example: min 50, max 600, step 50, current 300 gives
-            // StepsCajeros 11 and (100 / 11) * (300 / 50 - 1) ≈ 45.5.
-            CurrentStepsCajeros = (100d / StepsCajeros) * ((LimiteActualCajeros.AmountValue / LimiteMultiploCajeros)-1);
+            // StepsCajeros 11 and (100 / 11) * ((300 - 50) / 50) ≈ 45.5.
+            CurrentStepsCajeros = (100d / StepsCajeros) * ((LimiteActualCajeros.AmountValue - LimiteMinimoCajeros.AmountValue) / LimiteMultiploCajeros);
             // Must come after CurrentStepsCajeros, whose setter rewrites NuevoLimiteCajeros from
             // the slider value.
             NuevoLimiteCajeros = new AmountViewModel(Convert.ToDouble(TarjetaSeleccionada.InformacionGeneral.LimiteDiarioCajero), "€");

@@ -296,9 +296,9 @@ namespace TorteZa.Droid.Views
         void SetUpSeekbarCredito(double limiteTarjeta, SeekBar seekbar)
         {
             var range = 100.0 / (ViewModel.StepsCredito);
-            // Turns an amount into a zero-based step: with a multiple of 1000, an amount of 3000
-            // gives step 2. An amount below one multiple gives step -1.
-            var step = (int)(limiteTarjeta / ViewModel.LimiteMultiploCredito) - 1;
+            // Turns an amount into a zero-based step above the minimum, as CambiarLimiteTarjetaCredito
+            // builds it: with a minimum of 1000 and a multiple of 1000, an amount of 3000 gives step 2.
+            var step = (int)((limiteTarjeta - (ViewModel.LimiteMinimoCredito?.AmountValue ?? 0)) / ViewModel.LimiteMultiploCredito);
 
             SetStepOnSeekBar(seekbar, range, step);
         }
@@ -306,14 +306,14 @@ namespace TorteZa.Droid.Views
         void SetUpSeekbarCajeros(double limiteTarjeta, SeekBar seekbar)
         {
             var range = 100.0 / (ViewModel.StepsCajeros);
-            var step = (int)(limiteTarjeta / ViewModel.LimiteMultiploCajeros) - 1;
+            var step = (int)((limiteTarjeta - (ViewModel.LimiteMinimoCajeros?.AmountValue ?? 0)) / ViewModel.LimiteMultiploCajeros);
             SetStepOnSeekBar(seekbar, range, step);
         }
 
         void SetUpSeekbarCompras(double limiteTarjeta, SeekBar seekbar)
         {
             var range = 100.0 / (ViewModel.StepsCompras);
-            var step = (int)(limiteTarjeta / ViewModel.LimiteMultiploCompras) - 1;
+            var step = (int)((limiteTarjeta - (ViewModel.LimiteMinimoCompras?.AmountValue ?? 0)) / ViewModel.LimiteMultiploCompras);
 
             SetStepOnSeekBar(seekbar, range, step);
         }
