@@ -530,7 +530,7 @@ namespace TorteZa.Core.ViewModels
             var transferencia = InputParameter.Meta.MetodosAhorroAsociados?.TransferenciasPeriodicas?.Where(t => t.Id == InputParameter?.MetodoAhorroId).FirstOrDefault();
 
             if ((CuentaSeleccionada.NumCuenta != transferencia?.CuentaOrigenCcc ||
-                PeriodicidadSeleccionada != transferencia?.Periodicidad.Value.ToString() ||
+                PeriodicidadSeleccionada != transferencia?.Periodicidad?.ToString() ||
                 Importe != transferencia?.Importe.ToString() ||
                 FechaInicio != transferencia?.FechaComienzo))
             {
