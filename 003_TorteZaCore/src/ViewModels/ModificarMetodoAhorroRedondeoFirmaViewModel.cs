@@ -190,9 +190,12 @@ public class ModificarMetodoAhorroRedondeoFirmaViewModel : BaseWizardViewModel<M
                 Mvx.IoCProvider.Resolve<IFileService>().DeletePrivateData();
             }
 
-            // The goal's round-ups are replaced with the single modified method even when
-            // finalizing reported an error, so later screens show the requested values.
-            InputParameter.Meta.MetodosAhorroAsociados.RedondeosTarjeta = new List<RedondeoTarjeta> { InputParameter?.MetodoRedondeoModificado };
+            // The goal's round-ups are replaced with the single modified method only after a
+            // completed change, so later screens show the values in force.
+            if (!hasError)
+            {
+                InputParameter.Meta.MetodosAhorroAsociados.RedondeosTarjeta = new List<RedondeoTarjeta> { InputParameter?.MetodoRedondeoModificado };
+            }
 
             await _navigationService.Navigate<ModificarMetodoAhorroRedondeoConfirmacionViewModel, 
                 ModificarMetodoAhorroRedondeoConfirmacionViewModelArgs>(new ModificarMetodoAhorroRedondeoConfirmacionViewModelArgs()
