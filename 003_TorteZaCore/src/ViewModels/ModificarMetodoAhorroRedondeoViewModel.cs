@@ -429,7 +429,7 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Reports a change when any of these differ from the stored method: the number of selected
+        /// Reports a change when any of these differ from the stored method: the number or set of selected
         /// cards, the multiplier, or the start date. With identical values the method is treated as
         /// unchanged, and Configurar stays disabled.
         /// </summary>
@@ -439,7 +439,8 @@ namespace TorteZa.Core.ViewModels
             var tarjetasAsociadas = TarjetasOrigen.Select(tarjeta => tarjeta.Numero).ToList();
             // The multiplier key is cast to decimal to compare it with the stored
             // FactorMultiplicador. For example, key 2 equals a stored factor of 2.0.
-            if (metodoRedondeo?.PanTarjetasOrigen.Count != tarjetasAsociadas.Count || TarjetasOrigen?.Any() != true || (decimal)MultiplicadorSeleccionado.Key != metodoRedondeo?.FactorMultiplicador
+            if (metodoRedondeo?.PanTarjetasOrigen.Count != tarjetasAsociadas.Count || tarjetasAsociadas.Any(pan => !metodoRedondeo.PanTarjetasOrigen.Contains(pan))
+                || TarjetasOrigen?.Any() != true || (decimal)MultiplicadorSeleccionado.Key != metodoRedondeo?.FactorMultiplicador
                 || FechaInicio != metodoRedondeo?.FechaComienzo)
                 return true;
             return false;
