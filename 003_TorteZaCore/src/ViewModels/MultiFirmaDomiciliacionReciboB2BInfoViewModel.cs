@@ -299,9 +299,8 @@ namespace TorteZa.Core.ViewModels
                         FechaLimite = responseAutorizar.FechaHoraLimiteAutorizacion?.ToString("dd/MM/yyyy HH:mm");
                         // Splits a PascalCase status name into words by putting a space before
                         // each capital that is not at a word start. For example, "PendienteFirma"
-                        // becomes "Pendiente Firma". A null status passes null to Regex.Replace,
-                        // which throws ArgumentNullException.
-                        SituacionActual = Regex.Replace(responseAutorizar.SituacionActualRecibo?.ToString(), @"(\B[A-Z])", " $1");
+                        // becomes "Pendiente Firma". A null status gives an empty string.
+                        SituacionActual = Regex.Replace(responseAutorizar.SituacionActualRecibo?.ToString() ?? string.Empty, @"(\B[A-Z])", " $1");
 
                         // Only DatosFirmantes is null-checked; Firmantes itself is dereferenced
                         // directly.
@@ -338,7 +337,7 @@ namespace TorteZa.Core.ViewModels
                         Importe = new AmountViewModel((double)responseAnulacionRecibo.Importe.Value, "€");
                         NumReferencia = responseAnulacionRecibo.ReferenciaRecibo;
                         FechaLimite = responseAnulacionRecibo.FechaHoraLimiteAutorizacion?.ToString("dd/MM/yyyy HH:mm");
-                        SituacionActual = Regex.Replace(responseAnulacionRecibo.SituacionActualRecibo?.ToString(), @"(\B[A-Z])", " $1");
+                        SituacionActual = Regex.Replace(responseAnulacionRecibo.SituacionActualRecibo?.ToString() ?? string.Empty, @"(\B[A-Z])", " $1");
 
                         if (responseAnulacionRecibo.Firmantes.DatosFirmantes != null)
                         {
@@ -368,7 +367,7 @@ namespace TorteZa.Core.ViewModels
                         Importe = new AmountViewModel((double)responseRechazo.Importe.Value, "€");
                         NumReferencia = responseRechazo.ReferenciaRecibo;
                         FechaLimite = responseRechazo.FechaHoraLimiteAutorizacion?.ToString("dd/MM/yyyy HH:mm");
-                        SituacionActual = Regex.Replace(responseRechazo.SituacionActualRecibo?.ToString(), @"(\B[A-Z])", " $1");
+                        SituacionActual = Regex.Replace(responseRechazo.SituacionActualRecibo?.ToString() ?? string.Empty, @"(\B[A-Z])", " $1");
 
                         if (responseRechazo.Firmantes.DatosFirmantes != null)
                         {
@@ -398,7 +397,7 @@ namespace TorteZa.Core.ViewModels
                         Importe = new AmountViewModel((double)responseAnulacionRechazo.Importe.Value, "€");
                         NumReferencia = responseAnulacionRechazo.ReferenciaRecibo;
                         FechaLimite = responseAnulacionRechazo.FechaHoraLimiteAutorizacion?.ToString("dd/MM/yyyy HH:mm");
-                        SituacionActual = Regex.Replace(responseAnulacionRechazo.SituacionActualRecibo?.ToString(), @"(\B[A-Z])", " $1");
+                        SituacionActual = Regex.Replace(responseAnulacionRechazo.SituacionActualRecibo?.ToString() ?? string.Empty, @"(\B[A-Z])", " $1");
 
                         if (responseAnulacionRechazo.Firmantes.DatosFirmantes != null)
                         {

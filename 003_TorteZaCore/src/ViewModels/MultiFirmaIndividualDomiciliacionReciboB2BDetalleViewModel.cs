@@ -116,8 +116,8 @@ namespace TorteZa.Core.ViewModels
                             this.FechaLimite = _detalle.FechaHoraLimiteAutorizacion == null ? null : Convert.ToDateTime(_detalle.FechaHoraLimiteAutorizacion).ToString("dd/MM/yyyy HH:mm");
                             // Puts a space before every capital that is not at a word start, so
                             // "PendienteAutorizacion" becomes "Pendiente Autorizacion". A null
-                            // status makes Regex.Replace throw.
-                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString(), "(\\B[A-Z])", " $1");
+                            // status gives an empty string.
+                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString() ?? string.Empty, "(\\B[A-Z])", " $1");
 
                             // Firmantes itself is not null-checked, only its DatosFirmantes list.
                             if (_detalle.Firmantes.DatosFirmantes != null)
@@ -155,7 +155,7 @@ namespace TorteZa.Core.ViewModels
                             this.Importe = new AmountViewModel(Convert.ToDouble(_detalle.Importe.Value), "€");
                             this.NumReferencia = _detalle.ReferenciaRecibo;
                             this.FechaLimite = _detalle.FechaHoraLimiteAutorizacion == null ? null : Convert.ToDateTime(_detalle.FechaHoraLimiteAutorizacion).ToString("dd/MM/yyyy HH:mm");
-                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString(), "(\\B[A-Z])", " $1");
+                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString() ?? string.Empty, "(\\B[A-Z])", " $1");
 
                             if (_detalle.Firmantes.DatosFirmantes != null)
                             {
@@ -189,7 +189,7 @@ namespace TorteZa.Core.ViewModels
                             this.Importe = new AmountViewModel(Convert.ToDouble(_detalle.Importe.Value), "€");
                             this.NumReferencia = _detalle.ReferenciaRecibo;
                             this.FechaLimite = _detalle.FechaHoraLimiteAutorizacion == null ? null : Convert.ToDateTime(_detalle.FechaHoraLimiteAutorizacion).ToString("dd/MM/yyyy HH:mm");
-                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString(), "(\\B[A-Z])", " $1");
+                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString() ?? string.Empty, "(\\B[A-Z])", " $1");
 
                             if (_detalle.Firmantes.DatosFirmantes != null)
                             {
@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels
                             this.Importe = new AmountViewModel(Convert.ToDouble(_detalle.Importe.Value), "€");
                             this.NumReferencia = _detalle.ReferenciaRecibo;
                             this.FechaLimite = _detalle.FechaHoraLimiteAutorizacion == null ? null : Convert.ToDateTime(_detalle.FechaHoraLimiteAutorizacion).ToString("dd/MM/yyyy HH:mm");
-                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString(), "(\\B[A-Z])", " $1");
+                            this.SituacionActual = Regex.Replace(_detalle.SituacionActualRecibo?.ToString() ?? string.Empty, "(\\B[A-Z])", " $1");
 
                             if (_detalle.Firmantes.DatosFirmantes != null)
                             {
