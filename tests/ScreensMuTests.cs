@@ -77,6 +77,27 @@ public class ScreensMuTests
         Assert.Equal(multiple.GetLocalizedText("SinOperacionesSeleccionadas"), multiple.OperacionesPendientesSeleccionadasStr);
     }
 
+    // The filter's state picker hands back a state checked before a search that hides it: the
+    // filter keeps it.
+    [Fact]
+    public void TheStateFilterKeepsAPickHiddenByASearch()
+    {
+        var list = OpenPendingList();
+        _ = list.FiltrarCommand.ExecuteAsync();
+        var filter = Loaded(DemoApp.Screen<MultiFirmaFiltroViewModel>());
+        _ = filter.SeleccionarEstadosCommand.ExecuteAsync();
+        var states = Loaded(DemoApp.Screen<MultiFirmaFiltroEstadoViewModel>());
+        var picked = states.Estados[0];
+        var other = states.Estados.First(e => !picked.Opcion.ToLower().Contains(e.Opcion.ToLower()));
+        states.SeleccionarEstadoCommand.ExecuteAsync(picked).Wait();
+        states.SearchText = other.Opcion;
+        Assert.DoesNotContain(picked, states.Estados);
+        _ = states.ContinuarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => filter.EstadosSeleccionados?.Count > 0, "states picked");
+        Assert.Equal(new[] { picked.Opcion }, filter.EstadosSeleccionados);
+    }
+
     // The filter's product picker hands its pick back to the filter, which is still waited for by
     // the list: the list shows the product's tag and only its operations.
     [Fact]

@@ -240,9 +240,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Only items in the current Estados are collected. With a search active, checked
-                // items hidden by the filter are not returned.
-                var filtrosSeleccionados = Estados
+                // Items are collected from the full list, so checked items hidden by an active
+                // search are also returned.
+                var filtrosSeleccionados = _estadosIniciales
                 .Where(p => p.Seleccionado)
                 .Select(p => p.Opcion)
                 .ToList();
