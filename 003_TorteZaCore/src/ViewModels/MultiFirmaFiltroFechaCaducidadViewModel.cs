@@ -247,9 +247,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Collects checked dates from the shown list only, so checked dates hidden by an
-                // active search are left out.
-                var filtrosSeleccionados = FechasCaducidad
+                // Collects checked dates from the full list, including checked dates hidden by an
+                // active search.
+                var filtrosSeleccionados = _fechasCaducidadIniciales
                 .Where(p => p.Seleccionado)
                 .Select(p => p.Opcion)
                 .ToList();
