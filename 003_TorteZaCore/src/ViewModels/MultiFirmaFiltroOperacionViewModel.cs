@@ -280,9 +280,9 @@ namespace TorteZa.Core.ViewModels
             try
             {
 
-                // Only visible items are returned, so items checked but hidden by an active search
-                // are left out of the result.
-                var resultado = Operaciones.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
+                // The full list is used, so items checked but hidden by an active search
+                // are still part of the result.
+                var resultado = _operacionesIniciales.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
 
                 //Navego hacia la anterior vista
                 await _navigationService.Close(this, resultado);

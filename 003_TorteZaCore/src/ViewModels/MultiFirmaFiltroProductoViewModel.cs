@@ -276,9 +276,9 @@ namespace TorteZa.Core.ViewModels
             try
             {
 
-                // The result is taken from the visible list, so hidden checked products are not
-                // returned.
-                var resultado = Productos.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
+                // The result is taken from the full list, so checked products hidden by an active
+                // search are returned too.
+                var resultado = _productosIniciales.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
 
                 //Navego hacia la anterior vista
                 await _navigationService.Close(this, resultado);

@@ -277,9 +277,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Only visible items are collected here. If a search is active, selected items
-                // hidden by the filter are left out of the result.
-                var opciones = Usuarios.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
+                // Items are collected from the full list, so selected items hidden by an active
+                // search are also part of the result.
+                var opciones = _usuariosIniciales.Where(p => p.Seleccionado).Select(p => p.Opcion).ToList();
 
                 await _navigationService.Close(this, opciones);
             }
