@@ -246,6 +246,32 @@ public class JobsMetasFinanzasTests
             informe => Assert.False(informe.HasErrors, informe.GetType().Name));
     }
 
+    // My finances' sign-up from the side menu, up to its reports' settings.
+    static MisFinanzasConfiguracionInformesOnboardingViewModel SignUpSettingsFromTheMenu()
+    {
+        var menu = DemoApp.Screen<MenuViewModel>();
+        menu.MenuItemSelectedCommand.Execute(menu.MenuItems.Single(i => i.Tipo == MenuItemEnum.MisFinanzas));
+        Loaded(DemoApp.Screen<MisFinanzasBienvenidoViewModel>()).EmpezarCommand.Execute();
+        return Loaded(DemoApp.Screen<MisFinanzasConfiguracionInformesOnboardingViewModel>());
+    }
+
+    // The sign-up's terms, opened as the settings open them with the period they show and no
+    // product changed, accepted once ticked, and its confirmation.
+    static void TermsAcceptedAndConfirmed(MisFinanzasConfiguracionInformesOnboardingViewModel informes)
+    {
+        _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasCondicionesUsoViewModel, MisFinanzasCondicionesUsoViewModelArgs>(new MisFinanzasCondicionesUsoViewModelArgs
+        {
+            CuentasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
+            TarjetasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
+            PeriodicidadFinanzas = new TorteZa.Core.Models.PeriodicidadFinanzas(informes.PeriodicidadSeleccionada, informes.RangoFechaInicio, informes.RangoFechaFin)
+        });
+        var condiciones = Loaded(DemoApp.Screen<MisFinanzasCondicionesUsoViewModel>());
+        Assert.False(condiciones.AceptarCommand.CanExecute());
+        condiciones.AceptarCondicionesCommand.Execute();
+        condiciones.AceptarCommand.Execute();
+        Loaded(DemoApp.Screen<MisFinanzasConfirmacionOnboardingViewModel>()).ConfirmarCommand.Execute();
+    }
+
     // My finances' sign-up from the side menu: the welcome, the reports' settings (none of the
     // demo's finance products joins an account or card of the user, so its confirm stays off, and
     // the terms open as it opens them, with the period it shows and no product changed), the terms
@@ -258,24 +284,11 @@ public class JobsMetasFinanzasTests
         var (version, fecha) = (pfm.CondicionesAceptadasVersion, pfm.CondicionesAceptadasFecha);
         try
         {
-            var menu = DemoApp.Screen<MenuViewModel>();
-            menu.MenuItemSelectedCommand.Execute(menu.MenuItems.Single(i => i.Tipo == MenuItemEnum.MisFinanzas));
-            Loaded(DemoApp.Screen<MisFinanzasBienvenidoViewModel>()).EmpezarCommand.Execute();
-            var informes = Loaded(DemoApp.Screen<MisFinanzasConfiguracionInformesOnboardingViewModel>());
+            var informes = SignUpSettingsFromTheMenu();
             Assert.Empty(informes.Cuentas.Concat(informes.Tarjetas));
             Assert.False(informes.ConfirmarCommand.CanExecute());
 
-            _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasCondicionesUsoViewModel, MisFinanzasCondicionesUsoViewModelArgs>(new MisFinanzasCondicionesUsoViewModelArgs
-            {
-                CuentasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
-                TarjetasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
-                PeriodicidadFinanzas = new TorteZa.Core.Models.PeriodicidadFinanzas(informes.PeriodicidadSeleccionada, informes.RangoFechaInicio, informes.RangoFechaFin)
-            });
-            var condiciones = Loaded(DemoApp.Screen<MisFinanzasCondicionesUsoViewModel>());
-            Assert.False(condiciones.AceptarCommand.CanExecute());
-            condiciones.AceptarCondicionesCommand.Execute();
-            condiciones.AceptarCommand.Execute();
-            Loaded(DemoApp.Screen<MisFinanzasConfirmacionOnboardingViewModel>()).ConfirmarCommand.Execute();
+            TermsAcceptedAndConfirmed(informes);
 
             ReportsLoaded(Loaded(DemoApp.Screen<MisFinanzasViewModel>()));
             Assert.False(pfm.FinanzasNecesitaAceptarCondiciones());
@@ -299,10 +312,7 @@ public class JobsMetasFinanzasTests
         var (periodicidad, inicio, fin) = (pfm.Filtro.Periodicidad, pfm.Filtro.FechaInicio, pfm.Filtro.FechaFin);
         try
         {
-            var menu = DemoApp.Screen<MenuViewModel>();
-            menu.MenuItemSelectedCommand.Execute(menu.MenuItems.Single(i => i.Tipo == MenuItemEnum.MisFinanzas));
-            Loaded(DemoApp.Screen<MisFinanzasBienvenidoViewModel>()).EmpezarCommand.Execute();
-            var informes = Loaded(DemoApp.Screen<MisFinanzasConfiguracionInformesOnboardingViewModel>());
+            var informes = SignUpSettingsFromTheMenu();
             var (desde, hasta) = (DateTime.Today.AddDays(-20), DateTime.Today.AddDays(-5));
             informes.SeleccionarPeriodicidadRangoFechasCommand.Execute();
             _ = informes.SeleccionarFechaDesdeCommand.ExecuteAsync();
@@ -313,16 +323,7 @@ public class JobsMetasFinanzasTests
             DemoApp.Until(() => informes.FechaHasta == hasta, "end of the range");
             Assert.False(informes.ConfirmarCommand.CanExecute());
 
-            _ = Mvx.IoCProvider.Resolve<IMvxNavigationServiceCustom>().Navigate<MisFinanzasCondicionesUsoViewModel, MisFinanzasCondicionesUsoViewModelArgs>(new MisFinanzasCondicionesUsoViewModelArgs
-            {
-                CuentasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
-                TarjetasModificadas = new List<TorteZa.Core.Models.PFMProducto>(),
-                PeriodicidadFinanzas = new TorteZa.Core.Models.PeriodicidadFinanzas(informes.PeriodicidadSeleccionada, informes.RangoFechaInicio, informes.RangoFechaFin)
-            });
-            var condiciones = Loaded(DemoApp.Screen<MisFinanzasCondicionesUsoViewModel>());
-            condiciones.AceptarCondicionesCommand.Execute();
-            condiciones.AceptarCommand.Execute();
-            Loaded(DemoApp.Screen<MisFinanzasConfirmacionOnboardingViewModel>()).ConfirmarCommand.Execute();
+            TermsAcceptedAndConfirmed(informes);
 
             var finanzas = Loaded(DemoApp.Screen<MisFinanzasViewModel>());
             DemoApp.Until(() => finanzas.Periodicidad == TorteZa.Core.Models.TipoPeriodicidad.RangoFechas, "range of dates as period");

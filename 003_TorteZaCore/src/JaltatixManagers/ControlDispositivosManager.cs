@@ -49,8 +49,6 @@ namespace TorteZa.Core.JaltatixManagers
         public void IncrementarContadorLogins(string userId)
         {
             var preferences = MvvmCross.Mvx.IoCProvider.Resolve<IAppPreferences>();
-            var mesActual = DateTime.Now.Month;
-
             // Reading through GetContadorLoginsMes stamps the month and clears the counter when a
             // new month starts, so last month's count is not carried forward.
             var contador = GetContadorLoginsMes(userId);
