@@ -60,16 +60,23 @@ public class JobsPerfil2Tests
         Assert.Equal("698765432", Loaded(DemoApp.Screen<MisDatosModificarTelefonoConfirmacionViewModel>()).InputParameter.TelefonoNuevo);
     }
 
+    // The operability settings, opened by name from the demo's home, their products listed.
+    static ConfiguracionGeneralGestionOperabilidadViewModel OperabilitySettings()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionOperabilidad", TipoAccion.InternalPage, "app:ConfiguracionGeneralGestionOperabilidad");
+        var ajustes = Loaded(DemoApp.Screen<ConfiguracionGeneralGestionOperabilidadViewModel>());
+        DemoApp.Until(() => ajustes.ListadoProductos?.Count > 0 && !ajustes.IsBusy, "products listed");
+        return ajustes;
+    }
+
     // The operability settings (the profile's entry, which the demo's rules leave out, opened by
     // name): nothing changed can't be confirmed; an account made not operable is signed with the
     // signing key, the screen closes and the demo keeps the account not operable.
     [Fact]
     public void MakesAnAccountNotOperable()
     {
-        DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionOperabilidad", TipoAccion.InternalPage, "app:ConfiguracionGeneralGestionOperabilidad");
-        var ajustes = Loaded(DemoApp.Screen<ConfiguracionGeneralGestionOperabilidadViewModel>());
-        DemoApp.Until(() => ajustes.ListadoProductos?.Count > 0 && !ajustes.IsBusy, "products listed");
+        var ajustes = OperabilitySettings();
         var cuenta = ajustes.ListadoProductos[0].Productos[0];
         Assert.False(ajustes.OcultarCommand.CanExecute());
         cuenta.ActualizarItemCommand.ExecuteAsync(cuenta).Wait();
@@ -93,10 +100,7 @@ public class JobsPerfil2Tests
     [Fact]
     public void SignsBothAccountsWhenOneMoreIsSwitchedWhileSigning()
     {
-        DemoApp.StartDemo();
-        DemoApp.Screen<HomeResumenViewModel>().Navigate("GestionOperabilidad", TipoAccion.InternalPage, "app:ConfiguracionGeneralGestionOperabilidad");
-        var ajustes = Loaded(DemoApp.Screen<ConfiguracionGeneralGestionOperabilidadViewModel>());
-        DemoApp.Until(() => ajustes.ListadoProductos?.Count > 0 && !ajustes.IsBusy, "products listed");
+        var ajustes = OperabilitySettings();
         var cuentas = ajustes.ListadoProductos[0].Productos.Take(2).ToList();
         cuentas[0].ActualizarItemCommand.ExecuteAsync(cuentas[0]).Wait();
         ajustes.OcultarCommand.ExecuteAsync().Wait();
