@@ -62,16 +62,16 @@ namespace TorteZa.Core.ViewModels
                     FechaDesde = filtro.FechaDesde;
                     FechaHasta = filtro.FechaHasta;
 
-                    // The selected list is the same instance as the incoming filter's list.
-                    // Clear() calls elsewhere on this screen therefore also empty filtro.Producto.
+                    // The selected list is a copy of the incoming filter's list, so Clear()
+                    // calls elsewhere on this screen leave filtro.Producto intact.
                     // The same holds for the other selected lists below.
-                    ProductosSeleccionados = filtro.Producto;
+                    ProductosSeleccionados = filtro.Producto?.ToList();
                     if (ProductosSeleccionados != null && ProductosSeleccionados.Count > 0)
                     {
                         ProductosSeleccionadosStr = String.Join(", ", ProductosSeleccionados);
                     }
 
-                    OperacionesSeleccionadas = filtro.Operacion;
+                    OperacionesSeleccionadas = filtro.Operacion?.ToList();
                     if (OperacionesSeleccionadas != null && OperacionesSeleccionadas.Count > 0)
                     {
                         OperacionesSeleccionadasStr = String.Join(", ", OperacionesSeleccionadas);
@@ -80,7 +80,7 @@ namespace TorteZa.Core.ViewModels
                     ImporteDesde = filtro.ImporteDesde;
                     ImporteHasta = filtro.ImporteHasta;
 
-                    UsuariosCreadoresSeleccionados = filtro.UsuarioCreador;
+                    UsuariosCreadoresSeleccionados = filtro.UsuarioCreador?.ToList();
                     if (UsuariosCreadoresSeleccionados != null && UsuariosCreadoresSeleccionados.Count > 0)
                     {
                         UsuariosCreadoresSeleccionadosStr = String.Join(", ", UsuariosCreadoresSeleccionados);
@@ -110,7 +110,7 @@ namespace TorteZa.Core.ViewModels
                     }
                     else
                     {
-                        FechasCaducidadSeleccionadas = filtro.FechaCaducidad;
+                        FechasCaducidadSeleccionadas = filtro.FechaCaducidad?.ToList();
                         if (FechasCaducidadSeleccionadas != null && FechasCaducidadSeleccionadas.Count > 0)
                         {
                             FechasCaducidadSeleccionadasStr = String.Join(", ", FechasCaducidadSeleccionadas);
@@ -853,14 +853,14 @@ namespace TorteZa.Core.ViewModels
                             return;
                         }
 
-                        // Rewrites the field with the normalized N2 text of the parsed value. For
+                        // Rewrites the field with the normalized F2 text of the parsed value. For
                         // example, "12.5" is shown again with two decimals. Going through the
                         // setter also clears this field's error.
-                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("N2");
+                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("F2");
                         _filtro.ImporteDesde = ImporteDesde;
                         _filtro.ImporteDesdeAmount = ImporteDesdeAmount;
 
-                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("N2");
+                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("F2");
                         _filtro.ImporteHasta = ImporteHasta;
                         _filtro.ImporteHastaAmount = ImporteHastaAmount;
                     }
@@ -871,7 +871,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         if (ValidarImporte(ImporteDesde, true))
                         {
-                            ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("N2");
+                            ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("F2");
                             _filtro.ImporteDesde = ImporteDesde;
                             _filtro.ImporteDesdeAmount = ImporteDesdeAmount;
                         }
@@ -880,7 +880,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         if (ValidarImporte(ImporteHasta, false))
                         {
-                            ImporteHasta = ImporteHastaAmount.AmountValue.ToString("N2");
+                            ImporteHasta = ImporteHastaAmount.AmountValue.ToString("F2");
                             _filtro.ImporteHasta = ImporteHasta;
                             _filtro.ImporteHastaAmount = ImporteHastaAmount;
                         }
@@ -942,8 +942,8 @@ namespace TorteZa.Core.ViewModels
                 // states are refreshed.
                 FechaDesde = null;
                 FechaHasta = null;
-                // Lists are emptied in place, so a list still shared with the incoming filter is
-                // emptied there too.
+                // Lists are emptied in place. They are copies, so the incoming filter keeps its
+                // own lists.
                 ProductosSeleccionados?.Clear();
                 ProductosSeleccionadosStr = String.Empty;
                 OperacionesSeleccionadas?.Clear();
