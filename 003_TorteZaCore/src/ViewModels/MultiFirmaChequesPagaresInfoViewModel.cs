@@ -88,10 +88,10 @@ namespace TorteZa.Core.ViewModels
             {
                 Subtitulo = _operacion.Subtitulo;
                 UsuarioCreador = response.NombreCreador;
-                // FechaOrden is read through .Value, so a missing date throws here and the fields
-                // after it keep their previous values. In this custom format "/" is the current
-                // culture's date separator and HH is the 24-hour clock.
-                FechaOperacion = response.FechaOrden.Value.ToString("dd/MM/yyyy HH:mm");
+                // FechaOrden may be missing. A null date leaves FechaOperacion null, and the fields
+                // after it are still set. In this custom format "/" is the current culture's date
+                // separator and HH is the 24-hour clock.
+                FechaOperacion = response.FechaOrden?.ToString("dd/MM/yyyy HH:mm");
                 Titular = response.Titular;
                 // Only the masked form of the account number is stored for display.
                 CuentaOrigen = Converters.StringToShortOfuscadoCuentaConverter.OfuscarNumero(response.Cuenta);

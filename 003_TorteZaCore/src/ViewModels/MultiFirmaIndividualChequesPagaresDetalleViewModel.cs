@@ -85,9 +85,9 @@ namespace TorteZa.Core.ViewModels
             {
                 Subtitulo = _operacion.Subtitulo;       
                 UsuarioCreador = response.NombreCreador;
-                // FechaOrden is read through Value. A null date throws here, and the fields after
-                // it stay unset.
-                FechaOperacion = response.FechaOrden.Value.ToString("dd/MM/yyyy HH:mm");
+                // FechaOrden may be missing. A null date leaves FechaOperacion null, and the fields
+                // after it are still set.
+                FechaOperacion = response.FechaOrden?.ToString("dd/MM/yyyy HH:mm");
                 Titular = response.Titular;
                 CuentaOrigen = StringToShortOfuscadoCuentaConverter.OfuscarNumero(response.Cuenta);
                 CodigoIdentificacion = response.CodigoIdentificacion;
