@@ -234,8 +234,8 @@ namespace TorteZa.Core.ViewModels
                 IsBusy = true;
 
                 // The page index is increased before the request is built, so page 0 is the first
-                // load and each tap asks for the next page. The index is never reset here when
-                // filters change, so LoadOperacionesFirmadas reuses the current page value.
+                // load and each tap asks for the next page. The index is not reset here;
+                // LoadOperacionesFirmadas sets it back to 0 when filters change.
                 _pagina++;
                 var _multifirmaManager = IoCProvider.Resolve<IMultifirmaManager>();
                 var _resultOperacionesFirmadas = await _multifirmaManager.GetOperacionesFirmadasMultifirma(GetRequestOperacionesFirmadas());
@@ -429,7 +429,7 @@ namespace TorteZa.Core.ViewModels
                         Productos = _operacionesDisponibles,
                         Operaciones = _operacionesDisponiblesSubtitulo,
                         UsuariosCreadores = _usuariosCreadoresFiltro,
-                        FechasCaducidad = _operacionesPendientesFirmaIniciales.Select(e => e.FechaCaducidadStr).Distinct().ToList()
+                        FechasCaducidad = _operacionesPendientesFirmaIniciales != null ? _operacionesPendientesFirmaIniciales.Select(e => e.FechaCaducidadStr).Distinct().ToList() : null
                     });
                 }
                 else
@@ -1288,7 +1288,7 @@ namespace TorteZa.Core.ViewModels
 
                             if (monedas != null && monedas.Any())
                             {
-                                _firmaPendiente.SimboloMoneda = monedas.Where(m => m.CodigoIso == item.Moneda).FirstOrDefault().Simbolo;
+                                _firmaPendiente.SimboloMoneda = monedas.Where(m => m.CodigoIso == item.Moneda).FirstOrDefault()?.Simbolo ?? _firmaPendiente.Moneda;
                             }
                             else
                             {
@@ -1325,6 +1325,7 @@ namespace TorteZa.Core.ViewModels
         {
             var _multifirmaManager = IoCProvider.Resolve<IMultifirmaManager>();
 
+            _pagina = 0;
             var _resultOperacionesFirmadas = await _multifirmaManager.GetOperacionesFirmadasMultifirma(GetRequestOperacionesFirmadas());
 
             // Tags are rebuilt even when the query returns nothing, so chips still match the
@@ -1361,6 +1362,8 @@ namespace TorteZa.Core.ViewModels
             }
             else
             {
+                OperacionesFirmadas = new ObservableCollection<FirmasPendientesItemViewModel>();
+                VerMasOperacionesFirmadas = false;
                 NoDataOperacionesFirmadas = true;
             }
         }
@@ -1566,7 +1569,7 @@ namespace TorteZa.Core.ViewModels
 
                             if (monedas != null && monedas.Any())
                             {
-                                _firmaPendiente.SimboloMoneda = monedas.Where(m => m.CodigoIso == item.Moneda).FirstOrDefault().Simbolo;
+                                _firmaPendiente.SimboloMoneda = monedas.Where(m => m.CodigoIso == item.Moneda).FirstOrDefault()?.Simbolo ?? _firmaPendiente.Moneda;
                             }
                             else
                             {
