@@ -79,7 +79,7 @@ public class MultiFirmaConfirmingOrdenantesAmortizacionFinanciacionInfoViewModel
         }
         catch (Exception ex)
         {
-            // Any failure while loading, including a malformed operation id or a missing amount,
+            // Any failure while loading, including a malformed operation id,
             // ends up here rather than reaching the navigation service.
             await HandleTalvotixError(ex);
         }
@@ -110,18 +110,17 @@ public class MultiFirmaConfirmingOrdenantesAmortizacionFinanciacionInfoViewModel
             // the field null.
             FechaOperacion = _response.FechaOperacion?.ToString("dd/MM/yyyy HH:mm");
             Titular = _response.TitularLinea;
-            // Each amount is nullable. Reading .Value on a null amount throws
-            // InvalidOperationException, so one missing amount stops the rest of the fields from
-            // being filled.
-            Importe = new AmountViewModel(_response.ImporteFinanciado.Value.ToDouble(), "€");
+            // Each amount is nullable. A missing amount leaves its field null, and the rest of
+            // the fields are still filled.
+            Importe = _response.ImporteFinanciado.HasValue ? new AmountViewModel(_response.ImporteFinanciado.Value.ToDouble(), "€") : null;
             // Only the masked form of the account number is kept for display.
             CuentaAsociada = StringToShortOfuscadoCuentaConverter.OfuscarNumero(_response.CuentaAsociada); 
-            SaldoPendiente = new AmountViewModel(_response.SaldoPendiente.Value.ToDouble(), "€");
+            SaldoPendiente = _response.SaldoPendiente.HasValue ? new AmountViewModel(_response.SaldoPendiente.Value.ToDouble(), "€") : null;
             FechaVencimiento = _response.FechaVencimientoFinanciacion?.ToString("dd/MM/yyyy HH:mm");
-            TotalCargo = new AmountViewModel(_response.NetoTotalCargo.Value.ToDouble(), "€");
-            ImporteCancelar = new AmountViewModel(_response.ImporteAmortizar.Value.ToDouble(), "€");
-            InteresDevolver = new AmountViewModel(_response.InteresDevolver.Value.ToDouble(), "€");
-            Comisiones = new AmountViewModel(_response.ComisionesModificacion.Value.ToDouble(), "€");
+            TotalCargo = _response.NetoTotalCargo.HasValue ? new AmountViewModel(_response.NetoTotalCargo.Value.ToDouble(), "€") : null;
+            ImporteCancelar = _response.ImporteAmortizar.HasValue ? new AmountViewModel(_response.ImporteAmortizar.Value.ToDouble(), "€") : null;
+            InteresDevolver = _response.InteresDevolver.HasValue ? new AmountViewModel(_response.InteresDevolver.Value.ToDouble(), "€") : null;
+            Comisiones = _response.ComisionesModificacion.HasValue ? new AmountViewModel(_response.ComisionesModificacion.Value.ToDouble(), "€") : null;
 
             // The completed-signatures block stays hidden unless at least one signer has Firmado
             // true. The flag is never reset to false here.

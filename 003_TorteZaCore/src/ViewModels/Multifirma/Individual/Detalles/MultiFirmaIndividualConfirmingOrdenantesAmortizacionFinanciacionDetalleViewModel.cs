@@ -118,18 +118,18 @@ namespace TorteZa.Core.ViewModels.Multifirma.Individual.Detalles
                 UsuarioCreador = res.UsuarioCreador;
                 FechaOperacion = res.FechaOperacion?.ToString("dd/MM/yyyy HH:mm");
                 Titular = res.TitularLinea;
-                // Each amount calls .Value, so a null amount in the response throws an
-                // InvalidOperationException, and the fields after it are not filled.
-                Importe = new AmountViewModel(res.ImporteFinanciado.Value.ToDouble(), "€");
+                // Each amount is nullable. A missing amount leaves its field null, and the fields
+                // after it are still filled.
+                Importe = res.ImporteFinanciado.HasValue ? new AmountViewModel(res.ImporteFinanciado.Value.ToDouble(), "€") : null;
                 CuentaAsociada = StringToShortOfuscadoCuentaConverter.OfuscarNumero(res.CuentaAsociada);
-                SaldoPendiente = new AmountViewModel(res.SaldoPendiente.Value.ToDouble(), "€");
+                SaldoPendiente = res.SaldoPendiente.HasValue ? new AmountViewModel(res.SaldoPendiente.Value.ToDouble(), "€") : null;
                 // A null maturity date becomes null text; when present it is shown with the time,
                 // in the same format as the operation date.
                 FechaVencimiento = res.FechaVencimientoFinanciacion?.ToString("dd/MM/yyyy HH:mm");
-                TotalCargo = new AmountViewModel(res.NetoTotalCargo.Value.ToDouble(), "€");
-                ImporteCancelar = new AmountViewModel(res.ImporteAmortizar.Value.ToDouble(), "€");
-                InteresDevolver = new AmountViewModel(res.InteresDevolver.Value.ToDouble(), "€");
-                Comisiones = new AmountViewModel(res.ComisionesModificacion.Value.ToDouble(), "€");
+                TotalCargo = res.NetoTotalCargo.HasValue ? new AmountViewModel(res.NetoTotalCargo.Value.ToDouble(), "€") : null;
+                ImporteCancelar = res.ImporteAmortizar.HasValue ? new AmountViewModel(res.ImporteAmortizar.Value.ToDouble(), "€") : null;
+                InteresDevolver = res.InteresDevolver.HasValue ? new AmountViewModel(res.InteresDevolver.Value.ToDouble(), "€") : null;
+                Comisiones = res.ComisionesModificacion.HasValue ? new AmountViewModel(res.ComisionesModificacion.Value.ToDouble(), "€") : null;
                 // Only DatosFirmantes is checked for null; DatosFirma itself is used directly.
                 if (res.DatosFirma.DatosFirmantes != null)
                 {
