@@ -953,7 +953,7 @@ namespace TorteZa.Core.ViewModels
                             IdiomaSeleccionadoDescripcion = IdiomaSeleccionado.Descripcion,
                             FechaSaldoStr = FechaSaldoStr,
                             SimularResponse = response,
-                            Titulares = _titularesResponse.Titulares,
+                            Titulares = _titularesResponse?.Titulares ?? new List<TitularDetalle>(),
                             Flat = _flat
                         };
 
