@@ -159,9 +159,16 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private async Task ExecuteShowMensajeEstasSeguroCommand()
         {
+            try
+            {
             var onboarding = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
             Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.TALVOTIX_WEBAPP_B2B_APERTURA_VOLUNTARIA_CLIENTE_DEFINE_SU_CAMBIO_DE_CLAVE_SALIR, "", onboarding.Contacto.NumeroDocumento, "").LogExceptions();
             RequestNavigateToHomePublica(false);
+            }
+            catch (Exception ex)
+            {
+                await HandleTalvotixError(ex, false);
+            }
 
         }
 

@@ -202,6 +202,8 @@ namespace TorteZa.Core.ViewModels
 
             if (result2)
             {
+                try
+                {
                 var _onBoardingManager = IoCProvider.Resolve<IOnboardingManager>();
                 var onboardigState = await IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 // The abandonment event is recorded before cancelling, while the state still has
@@ -209,6 +211,11 @@ namespace TorteZa.Core.ViewModels
                 IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.ONBOARDING_ABANDONO_PANTALLA, "", onboardigState.Contacto.NumeroDocumento, "").LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(false);
+                }
+                catch (Exception e)
+                {
+                    await HandleTalvotixError(e);
+                }
             }
         }
 

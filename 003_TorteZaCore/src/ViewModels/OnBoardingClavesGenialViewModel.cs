@@ -76,11 +76,18 @@ namespace TorteZa.Core.ViewModels
 
             if (result2)
             {
+                try
+                {
                 var _onBoardingManager = IoCProvider.Resolve<IOnboardingManager>();
                 var onboardigState = await IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.ONBOARDING_ABANDONO_PANTALLA, "", onboardigState.Contacto.NumeroDocumento, "").LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(false);
+                }
+                catch (Exception e)
+                {
+                    await HandleTalvotixError(e);
+                }
             }
         }
 

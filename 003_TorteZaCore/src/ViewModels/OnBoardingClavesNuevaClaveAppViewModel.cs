@@ -248,6 +248,8 @@ namespace TorteZa.Core.ViewModels
             bool result = await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar"));
             if (result)
             {
+                try
+                {
                 //Necesitamos resetear el proceso.
 
                 var _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
@@ -255,13 +257,18 @@ namespace TorteZa.Core.ViewModels
                 // event is still available.
                 var onboarding = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 // The audit call is not awaited; LogExceptions lets it run in the background while
-                // cancellation proceeds. A null state or contact here would throw, as this method
-                // has no try/catch.
+                // cancellation proceeds. A null state or contact here would throw into the catch
+                // below, and navigation home would not happen.
                 Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.TALVOTIX_WEBAPP_B2B_APERTURA_VOLUNTARIA_CLIENTE_DEFINE_SU_CAMBIO_DE_CLAVE_SALIR, "", onboarding.Contacto.NumeroDocumento, "").LogExceptions();
 
                 await _onBoardingManager.CancelarProceso();
 
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
 
             }
 

@@ -265,6 +265,8 @@ namespace TorteZa.Core.ViewModels
             bool result = await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar"));
             if (result)
             {
+                try
+                {
                 //Necesitamos resetear el proceso.
 
                 var _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
@@ -276,6 +278,11 @@ namespace TorteZa.Core.ViewModels
                 await _onBoardingManager.CancelarProceso();
 
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
 
             }
 

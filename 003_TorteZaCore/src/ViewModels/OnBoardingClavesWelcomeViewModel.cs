@@ -217,6 +217,8 @@ namespace TorteZa.Core.ViewModels
             bool result = await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar"));
             if (result)
             {
+                try
+                {
                 //Necesitamos resetear el proceso.
 
                 var _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
@@ -227,6 +229,11 @@ namespace TorteZa.Core.ViewModels
                 await _onBoardingManager.CancelarProceso();
 
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
 
             }
 

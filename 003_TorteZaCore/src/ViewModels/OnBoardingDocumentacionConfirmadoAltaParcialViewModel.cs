@@ -138,6 +138,8 @@ namespace TorteZa.Core.ViewModels
         {
               if (await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar")))
               {
+                try
+                {
 
                 var _onBoardingManager = Mvx.IoCProvider!.Resolve<IOnboardingManager>();
 
@@ -147,11 +149,16 @@ namespace TorteZa.Core.ViewModels
                 // still holds the document number.
                 _eventoManager.RegistrarEventoOnboarding(EventoAuditoriaEnum.Onboarding_NavegacionCancelar_Onboarding, "", estadoOnboarding.Contacto.NumeroDocumento, "").LogExceptions();
 
-                // Any exception from reading state or cancelling escapes this method, as there is
-                // no try/catch here.
+                // Any exception from reading state or cancelling goes to the catch below, and
+                // navigation home does not happen.
                 await _onBoardingManager.CancelarProceso();
 
                   RequestNavigateToHomePublica();
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, navigateBack: false);
+                }
               }
         }
 

@@ -170,6 +170,8 @@ namespace TorteZa.Core.ViewModels
         {
             if (await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar")))
             {
+                try
+                {
 
                 var _onBoardingManager = Mvx.IoCProvider!.Resolve<IOnboardingManager>();
                 
@@ -182,6 +184,11 @@ namespace TorteZa.Core.ViewModels
                 await _onBoardingManager.CancelarProceso();
 
                 RequestNavigateToHomePublica();
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, navigateBack: false);
+                }
             }
         }
 

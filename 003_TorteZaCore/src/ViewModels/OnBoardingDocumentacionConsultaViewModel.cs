@@ -317,6 +317,8 @@ namespace TorteZa.Core.ViewModels
         {
             if (await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar")))
             {
+                try
+                {
                 // The local variable hides the field of the same name; both resolve the same
                 // interface.
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>()!;
@@ -328,6 +330,11 @@ namespace TorteZa.Core.ViewModels
                 // The public home screen is requested only after the process has been cancelled,
                 // and only if the user confirmed.
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
             }
         }
 

@@ -260,6 +260,8 @@ namespace TorteZa.Core.ViewModels
         {
             if (await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar")))
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>()!;
                 var estadoOnBoarding = await Mvx.IoCProvider.Resolve<IOnboardingManager>()!.GetEstado();
                 // The audit call is not awaited, so its failure cannot block cancelling the
@@ -267,6 +269,11 @@ namespace TorteZa.Core.ViewModels
                 Mvx.IoCProvider.Resolve<IEventoManager>()!.RegistrarEventoOnboarding(EventoAuditoriaEnum.LOGUOUT_CLIENTE, "", estadoOnBoarding.Contacto.NumeroDocumento, "").LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
             }
         }
 

@@ -239,6 +239,8 @@ namespace TorteZa.Core.ViewModels
 
             if (result)
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
 
                 var estado = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
@@ -249,6 +251,11 @@ namespace TorteZa.Core.ViewModels
 
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica();
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false, "Client Operation");
+                }
             }
         }
 

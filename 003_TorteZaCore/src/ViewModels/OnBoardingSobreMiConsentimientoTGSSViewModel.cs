@@ -200,6 +200,8 @@ namespace TorteZa.Core.ViewModels
 
             if (resultado)
             {
+                try
+                {
 
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
                 EstadoOnboarding estado = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
@@ -209,6 +211,11 @@ namespace TorteZa.Core.ViewModels
                  estado.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica(completeLogout: false);
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false);
+                }
             }
         }
 

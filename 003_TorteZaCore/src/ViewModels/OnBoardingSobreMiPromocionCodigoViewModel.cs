@@ -262,6 +262,8 @@ namespace TorteZa.Core.ViewModels
                    GetLocalizedSharedText("Cancelar"),
                    false))
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = IoC.IoCProvider.Resolve<IOnboardingManager>();
                 var estadoProceso = await IoC.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 // The state is read before CancelarProceso so the contact's document number is
@@ -269,6 +271,11 @@ namespace TorteZa.Core.ViewModels
                 IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, nif: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(completeLogout: false);
+                }
+                catch (System.Exception ex)
+                {
+                    await HandleTalvotixError(ex);
+                }
             }
         }
 

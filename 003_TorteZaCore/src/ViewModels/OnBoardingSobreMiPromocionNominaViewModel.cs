@@ -285,11 +285,18 @@ namespace TorteZa.Core.ViewModels
                    GetLocalizedSharedText("Cancelar"),
                    false))
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = IoC.IoCProvider.Resolve<IOnboardingManager>();
                 var estadoProceso = await IoC.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 IoC.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.CancelarONB, nif: estadoProceso.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 this.RequestNavigateToHomePublica(completeLogout: false);
+                }
+                catch (System.Exception ex)
+                {
+                    await HandleTalvotixError(ex);
+                }
             }
         }
 

@@ -79,15 +79,22 @@ namespace TorteZa.Core.ViewModels
             // stay as they are.
             if(result)
             {
+                try
+                {
                 var _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
                 // The state is fetched before cancelling so the event can carry the customer's
                 // document number; this assumes estado.Contacto is set.
                 var estado = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.Onb_ComprobarDatosDescartaOnboarding, "", estado.Contacto.NumeroDocumento, "").LogExceptions();
-                // Cancellation runs before navigating home; if it throws, the exception is not
-                // caught here and navigation does not happen.
+                // Cancellation runs before navigating home; if it throws, the catch below shows
+                // the error and navigation does not happen.
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica(completeLogout: false);
+                }
+                catch (Exception exception)
+                {
+                    await HandleTalvotixError(exception, false);
+                }
             }
         }
 

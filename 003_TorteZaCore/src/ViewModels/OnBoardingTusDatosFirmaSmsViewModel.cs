@@ -248,11 +248,18 @@ namespace TorteZa.Core.ViewModels
             var confirmado = await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar"));
             if (confirmado)
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
                 var estado = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
                 Mvx.IoCProvider.Resolve<IEventoManager>().RegistrarEventoOnboarding(EventoAuditoriaEnum.Onboarding_Cancelado, "", estado.Contacto.NumeroDocumento).LogExceptions();
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica(false);
+                }
+                catch (Exception e)
+                {
+                    await HandleTalvotixError(e, false);
+                }
             }
         }
         #endregion
