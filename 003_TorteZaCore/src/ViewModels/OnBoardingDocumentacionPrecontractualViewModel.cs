@@ -267,8 +267,6 @@ namespace TorteZa.Core.ViewModels
             }
             catch (Exception ex)
             {
-                var estado = await _onBoardingManager.GetEstado();
-
                 var message = GetLocalizedSharedText($"MensajeErrorFalloReconocimientoHost");
                 var parameters = new OnBoardingSobreMiFalloBaseViewModelArgs()
                 {
@@ -323,6 +321,8 @@ namespace TorteZa.Core.ViewModels
 
             if (result)
             {
+                try
+                {
                 IOnboardingManager _onBoardingManager = Mvx.IoCProvider.Resolve<IOnboardingManager>();
 
                 var estado = await Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado();
@@ -331,6 +331,11 @@ namespace TorteZa.Core.ViewModels
 
                 await _onBoardingManager.CancelarProceso();
                 RequestNavigateToHomePublica();
+                }
+                catch (Exception ex)
+                {
+                    await HandleTalvotixError(ex, false, "Client Operation");
+                }
             }
         }
 
