@@ -106,7 +106,13 @@ namespace TorteZa.Core.ViewModels
             {
 
                 // Obtén el estado más reciente antes de navegar a la pantalla de fallo
-                var onboardigState = await _onBoardingManager.GetEstado();
+                try
+                {
+                    var onboardigState = await _onBoardingManager.GetEstado();
+                }
+                catch
+                {
+                }
                 var loginErrorArgs = new OnBoardingSobreMiFalloBaseViewModelArgs
                 {
                     ErrorMessage = GetLocalizedSharedText("MensajeErrorFalloReconocimientoHost")
