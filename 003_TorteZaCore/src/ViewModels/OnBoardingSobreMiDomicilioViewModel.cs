@@ -55,7 +55,7 @@ namespace TorteZa.Core.ViewModels
         public string CodigoPostal
         {
             get => _codigoPostal;
-            private set
+            set
             {
                 SetProperty(ref _codigoPostal, value);
                 ConfirmarCommand.RaiseCanExecuteChanged();
@@ -264,8 +264,7 @@ namespace TorteZa.Core.ViewModels
                 ProvinciaSeleccionada = null;
                 Municipio = null;
                 Direccion = null;
-                // CodigoPostal has a private setter and is set only here, so the postcode can come
-                // only from the saved state.
+                // CodigoPostal is cleared here and is then filled in from the view.
                 CodigoPostal = null;
             }
         }
