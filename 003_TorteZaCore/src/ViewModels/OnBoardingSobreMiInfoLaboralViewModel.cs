@@ -196,7 +196,11 @@ namespace TorteZa.Core.ViewModels
         public string NominaDeclarada
         {
             get { return _nominaDeclarada; }
-            set { SetProperty(ref _nominaDeclarada, value); }
+            set
+            {
+                SetProperty(ref _nominaDeclarada, value);
+                ContinuarCommand?.RaiseCanExecuteChanged();
+            }
         }
 
         public string NombreEmpresa
