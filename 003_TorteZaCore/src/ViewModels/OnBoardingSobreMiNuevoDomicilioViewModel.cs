@@ -78,7 +78,11 @@ namespace TorteZa.Core.ViewModels
         public string ProvinciaSeleccionada
         {
             get => _provinciaSeleccionada;
-            set => SetProperty(ref _provinciaSeleccionada, value);
+            set
+            {
+                SetProperty(ref _provinciaSeleccionada, value);
+                ConfirmarCommand.RaiseCanExecuteChanged();
+            }
         }
         // Municipio
         private string _municipio = string.Empty;
