@@ -128,12 +128,13 @@ namespace TorteZa.Core.ViewModels
         public Oficina OficinaSeleccionada
         {
             get => _oficinaSeleccionada;
-            // Both commands that depend on having a selection must be told when it changes.
+            // All commands that depend on having a selection must be told when it changes.
             set
             {
                 SetProperty(ref _oficinaSeleccionada, value);
                 ConfirmarCommand.RaiseCanExecuteChanged();
                 AbrirDialogoCommand.RaiseCanExecuteChanged();
+                VerDetalleOficinaSeleccionadaCommand.RaiseCanExecuteChanged();
             }
         }
 
