@@ -53,13 +53,13 @@ namespace TorteZa.Core.ViewModels
 
         private string _codigoPromocional = string.Empty;
         /// <summary>
-        /// The setter is private, so only this class can change the code; every change re-evaluates
+        /// The setter is public so the view can bind the entered code; every change re-evaluates
         /// whether Continuar can run.
         /// </summary>
         public string CodigoPromocional
         { 
             get => _codigoPromocional;
-            private set
+            set
             {
                 SetProperty(ref _codigoPromocional, value);
                 ContinuarCommand.RaiseCanExecuteChanged();
