@@ -474,6 +474,8 @@ namespace TorteZa.Core.ViewModels
         /// </summary>
         private async Task ExecuteShowMensajeEstasSeguroCommand()
         {
+            try
+            {
             var confirmado = await _navigationService.ShowConfirmationCustomDialogAsync(GetLocalizedSharedText("EstasSeguroDescripcion"), GetLocalizedSharedText("EstasSeguro"), GetLocalizedSharedText("Salir"), GetLocalizedSharedText("Cancelar"));
             if (confirmado)
             {
@@ -485,6 +487,11 @@ namespace TorteZa.Core.ViewModels
                 // Logged without awaiting; a missing state or contact yields a null ID rather than
                 // an exception.
                 _eventoManager.RegistrarEventoOnboarding(EventoAuditoriaEnum.Onboarding_Cancelado, "", estado?.Contacto?.NumeroDocumento).LogExceptions();
+            }
+            }
+            catch (Exception e)
+            {
+                await HandleTalvotixError(e, false);
             }
         }
 
