@@ -88,8 +88,8 @@ namespace TorteZa.Core.ViewModels
 
         private bool CanExecuteLLamarCommand()
         {
-            // Telefono is assigned during Initialize; nothing shown raises CanExecuteChanged
-            // afterwards, so the bound state depends on when the view reads it.
+            // Telefono is assigned during Initialize; its setter raises CanExecuteChanged so the
+            // view re-checks this.
             return !string.IsNullOrEmpty(Telefono);
 
         }
@@ -144,7 +144,7 @@ namespace TorteZa.Core.ViewModels
         public string Telefono
         {
             get => telefono;
-            set => SetProperty(ref telefono, value);
+            set { SetProperty(ref telefono, value); _llamarCommand?.RaiseCanExecuteChanged(); }
         }
         #endregion
 

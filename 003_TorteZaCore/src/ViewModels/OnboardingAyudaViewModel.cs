@@ -90,7 +90,7 @@ namespace TorteZa.Core.ViewModels
         public string Telefono
         {
             get { return telefono; }
-            set { SetProperty(ref telefono, value); }
+            set { SetProperty(ref telefono, value); _llamarCommand?.RaiseCanExecuteChanged(); }
         }
 
         private IMvxCommand _llamarCommand;
@@ -113,8 +113,8 @@ namespace TorteZa.Core.ViewModels
             }
         }
         /// <summary>
-        /// Telefono is set during Initialize after the command may be built; the view only
-        /// re-checks this if it re-queries CanExecute.
+        /// Telefono is set during Initialize after the command may be built; its setter raises
+        /// CanExecuteChanged so the view re-checks this.
         /// </summary>
         private bool CanExecuteLLamarCommand()
         {
