@@ -51,6 +51,8 @@ namespace TorteZa.Core.ViewModels
                 Operacion = InputParameter?.Orden?.TipoAportacionStr;
                 Cuenta = InputParameter?.Cuenta;
                 PlanPensionesOrigen = InputParameter?.Orden?.Nombre;
+
+                await LoadData();
             }
             catch (Exception ex)
             {
