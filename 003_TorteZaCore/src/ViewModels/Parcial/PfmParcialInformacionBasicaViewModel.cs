@@ -217,8 +217,8 @@ namespace TorteZa.Core.ViewModels.Parcial
             var pfmTransaccion = Movimiento.PFMTransaccionPrincipal;
             if (pfmTransaccion.Cantidad < 0)
             {
-                //cambiamos el signo a todas las operaciones PFM
-                Movimiento.PFMTransacciones.ForEach(x => x.Cantidad *= -1);
+                //cambiamos el signo a las operaciones PFM negativas
+                Movimiento.PFMTransacciones.ForEach(x => { if (x.Cantidad < 0) x.Cantidad *= -1; });
             }
                 
         }
