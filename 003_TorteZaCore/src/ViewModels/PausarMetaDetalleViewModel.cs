@@ -68,9 +68,8 @@ namespace TorteZa.Core.ViewModels
                     // shows as an empty string.
                     PeriodicidadPeriodico = periodico.Periodicidad.HasValue ? (periodico.Periodicidad.Value.ToString() == "Semanal" ? "Semanal" : "Mensual") : "";
                     ImportePeriodico = new AmountViewModel(Convert.ToDouble(periodico.Importe), "€");
-                    // FechaComienzo is read with .Value. A null start date throws here, and the
-                    // remaining fields are not filled.
-                    FechaInicioAportacionPeriodico = periodico.FechaComienzo.Value.ToString("dd/MM/yyyy");
+                    // FechaComienzo is nullable, so a transfer without a start date shows no date.
+                    FechaInicioAportacionPeriodico = periodico.FechaComienzo?.ToString("dd/MM/yyyy");
                     numMetodos++;
                 }
 
@@ -97,9 +96,8 @@ namespace TorteZa.Core.ViewModels
                         TarjetasAsociadas = tarjetas;
                     }
                     
-                    // Same as the periodic block: a null start date ends the load through the
-                    // catch, leaving later fields unset.
-                    FechaInicioAportacionRedondeo = redondeo.FechaComienzo.Value.ToString("dd/MM/yyyy");
+                    // Same as the periodic block: a null start date shows no date.
+                    FechaInicioAportacionRedondeo = redondeo.FechaComienzo?.ToString("dd/MM/yyyy");
                     numMetodos++;
                 }
 

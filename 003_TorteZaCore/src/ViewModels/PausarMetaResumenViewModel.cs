@@ -146,9 +146,8 @@ namespace TorteZa.Core.ViewModels
                     // and a missing value gives an empty string.
                     PeriodicidadPeriodico = transferenciaPeriodica.Periodicidad.HasValue ? (transferenciaPeriodica.Periodicidad.Value.ToString() == "Semanal" ? "Semanal" : "Mensual") : "";
                     ImportePeriodico = new AmountViewModel(Convert.ToDouble(transferenciaPeriodica.Importe), "€");
-                    // FechaComienzo is nullable and read with .Value, so a transfer without a
-                    // start date throws and stops the rest of the load.
-                    FechaInicioAportacionPeriodico = transferenciaPeriodica.FechaComienzo.Value.ToString("dd/MM/yyyy");
+                    // FechaComienzo is nullable, so a transfer without a start date shows no date.
+                    FechaInicioAportacionPeriodico = transferenciaPeriodica.FechaComienzo?.ToString("dd/MM/yyyy");
 
                     cadaux++;
                 }
@@ -193,9 +192,9 @@ namespace TorteZa.Core.ViewModels
                         TarjetasAsociadas = listadopanTarjetas;
                     }
 
-                    // This throws when FechaComienzo is null, in the same way as the periodic
+                    // No date is shown when FechaComienzo is null, in the same way as the periodic
                     // transfer date.
-                    FechaInicioAportacionRedondeo = redondeoTarjeta.FechaComienzo.Value.ToString("dd/MM/yyyy");
+                    FechaInicioAportacionRedondeo = redondeoTarjeta.FechaComienzo?.ToString("dd/MM/yyyy");
 
                     cadaux++;
                 }
