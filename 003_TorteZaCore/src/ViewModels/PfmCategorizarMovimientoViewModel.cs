@@ -23,6 +23,9 @@ namespace TorteZa.Core.ViewModels
 
         private int _lastTextoBusquedaLength = 0;
 
+        private readonly Dictionary<PfmCategoriaItemViewModel, (List<PfmCategoriaItemViewModel> Subcategorias, bool EstaSeleccionado)> _estadoOriginalCategorias =
+            new Dictionary<PfmCategoriaItemViewModel, (List<PfmCategoriaItemViewModel> Subcategorias, bool EstaSeleccionado)>();
+
         private PfmCategorizarMovimientoViewModelArgs _inputArgs;
         private PFMTransaccion _transaccion;
 
@@ -306,6 +309,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Switching the mode on shows every category unordered. Switching it off clears
                 // the text but leaves CategoriasFiltradas as it was.
+                RestaurarSubcategorias();
                 ModoBuscador = !ModoBuscador;
                 if (ModoBuscador)
                     CategoriasFiltradas = new ObservableCollection<PfmCategoriaItemViewModel>(_listadoCategorias);
@@ -462,6 +466,8 @@ namespace TorteZa.Core.ViewModels
         {
             List<PfmCategoriaItemViewModel> categoriasFiltradas = new List<PfmCategoriaItemViewModel>();
 
+            RestaurarSubcategorias();
+
             foreach (var categoria in _listadoCategorias)
             {
                 // Matching ignores accents and case on both sides. A parent whose own name matches
@@ -478,7 +484,9 @@ namespace TorteZa.Core.ViewModels
                         // This overwrites the parent item's Subcategorias with only the matching
                         // children and marks the parent selected. The same item instances are
                         // shared with Categorias and _listadoCategorias, so the narrowed list
-                        // shows wherever that item is displayed.
+                        // shows wherever that item is displayed. The original children and state
+                        // are kept and put back when the list is reloaded or filtered again.
+                        _estadoOriginalCategorias[categoria] = (categoria.Subcategorias.ToList(), categoria.EstaSeleccionado);
                         categoria.Subcategorias = new ObservableCollection<PfmCategoriaItemViewModel>(subcategorias);
                         categoria.EstaSeleccionado = true;
                         categoriasFiltradas.Add(categoria);
@@ -491,7 +499,19 @@ namespace TorteZa.Core.ViewModels
 
         private void CargarListadoCompleto()
         {
+            RestaurarSubcategorias();
             CategoriasFiltradas = new ObservableCollection<PfmCategoriaItemViewModel>(_listadoCategorias.OrderBy(x => x.Orden));
+        }
+
+        private void RestaurarSubcategorias()
+        {
+            foreach (var estado in _estadoOriginalCategorias)
+            {
+                estado.Key.Subcategorias = new ObservableCollection<PfmCategoriaItemViewModel>(estado.Value.Subcategorias);
+                estado.Key.EstaSeleccionado = estado.Value.EstaSeleccionado || estado.Key == CategoriaSeleccionada;
+            }
+
+            _estadoOriginalCategorias.Clear();
         }
 
         private void SetMovimientoPFMTransacciones(List<PFMTransaccion> list)
