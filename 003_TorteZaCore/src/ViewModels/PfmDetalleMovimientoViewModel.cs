@@ -81,10 +81,9 @@ namespace TorteZa.Core.ViewModels
                 IsBusy = true;
                 await LoadMovimiento();
                 InitializeData();
-                // InitializeOperations is async void and is not awaited, so Operations may be
-                // assigned after IsBusy has been cleared, and any exception it raises escapes this
-                // try block.
-                InitializeOperations();
+                // InitializeOperations is awaited, so Operations is assigned before IsBusy is
+                // cleared, and any exception it raises is caught by this try block.
+                await InitializeOperations();
                 await InicializarTarjetaAplazamiento();
             }
             catch (Exception ex)
@@ -106,7 +105,7 @@ namespace TorteZa.Core.ViewModels
             base.ViewDisappeared();
         }
 
-        private async void InitializeOperations()
+        private async Task InitializeOperations()
         {
             // Operations are loaded only for a direct movement that is marked Aplazable; otherwise
             // they are cleared to null so values from a previous load do not remain.
