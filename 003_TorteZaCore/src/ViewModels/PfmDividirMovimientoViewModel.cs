@@ -345,7 +345,7 @@ namespace TorteZa.Core.ViewModels
         private void ModificarNuevaDivisionText(double arg)
         {
             _cantidadNuevaDivision += arg;
-            NuevaDivisionText = $"{_cantidadNuevaDivision:N2}".Replace('.',',');
+            NuevaDivisionText = $"{_cantidadNuevaDivision:F2}".Replace('.',',');
         }
 
         /// <summary>
