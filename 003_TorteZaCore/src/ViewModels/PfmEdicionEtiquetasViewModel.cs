@@ -248,6 +248,10 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(ex, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
             }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         private bool CanExecuteConfirmarCommand()
