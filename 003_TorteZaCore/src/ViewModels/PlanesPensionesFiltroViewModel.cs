@@ -312,9 +312,15 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // The tag list is rebuilt on each apply, so tags from earlier runs never pile up.
-                // FechaDesde, FechaHasta and the flags on FiltrosLlegada are only written when set
-                // here.
+                // FechaDesde, FechaHasta and the flags on FiltrosLlegada are always written here,
+                // so no earlier value is kept.
+                if (FiltrosLlegada == null)
+                    FiltrosLlegada = new PlanesPensionesFiltroItemViewModel();
                 FiltrosLlegada.FiltrosAplicados = new ObservableCollection<KeyValueString>();
+                FiltrosLlegada.FechaDesde = FechaDesde;
+                FiltrosLlegada.FechaHasta = FechaHasta;
+                FiltrosLlegada.MesActualSeleccionado = MesActualSeleccionado;
+                FiltrosLlegada.MesAnteriorSeleccionado = MesAnteriorSeleccionado;
                 if (FechaDesde != null)
                 {
                     FiltrosLlegada.FechaDesde = FechaDesde;
