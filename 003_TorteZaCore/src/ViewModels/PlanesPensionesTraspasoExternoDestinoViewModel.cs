@@ -249,7 +249,7 @@ namespace TorteZa.Core.ViewModels
                 bool haskey = plan.Seleccionado;
 
                 //Deseleccionamos todos
-                foreach (PlanesPensionesTraspasoExternoItemViewModel p in PlanesPensiones)
+                foreach (PlanesPensionesTraspasoExternoItemViewModel p in planesPensionesDestino)
                 {
                     p.Seleccionado = false;
                 }
@@ -537,7 +537,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // The page is reset so a narrower result never opens on a page past its end.
                 Page = 0;
-                planesPensionesPaginadoTemp = new List<PlanesPensionesTraspasoExternoItemViewModel>(planesPensionesDestino.Where(p => p.Nombre.ToLower().Contains(textoBusqueda.ToLower())));
+                planesPensionesPaginadoTemp = new List<PlanesPensionesTraspasoExternoItemViewModel>((planesPensionesDestino ?? Enumerable.Empty<PlanesPensionesTraspasoExternoItemViewModel>()).Where(p => p.Nombre.ToLower().Contains(textoBusqueda.ToLower())));
                 if (planesPensionesPaginadoTemp?.Count > 0)
                 {
                     PlanesPensiones = PlanesPensionesPaginacion(planesPensionesPaginadoTemp);
@@ -553,7 +553,7 @@ namespace TorteZa.Core.ViewModels
             {
                 Page = 0;
 
-                planesPensionesPaginadoTemp = new List<PlanesPensionesTraspasoExternoItemViewModel>(planesPensionesDestino);
+                planesPensionesPaginadoTemp = new List<PlanesPensionesTraspasoExternoItemViewModel>(planesPensionesDestino ?? Enumerable.Empty<PlanesPensionesTraspasoExternoItemViewModel>());
                 PlanesPensiones = PlanesPensionesPaginacion(planesPensionesPaginadoTemp);
                 NoDataStr = string.Empty;
             }
