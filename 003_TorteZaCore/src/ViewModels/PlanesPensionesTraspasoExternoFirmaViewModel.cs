@@ -87,7 +87,7 @@ namespace TorteZa.Core.ViewModels
                 await Firma.OnFinalizarFirmarError(
                         async () =>
                         {
-                            await _planesManager.FinalizarAltaAportacionPlan(fex.OperacionFirmaFinalizar.ToServiceRequest());
+                            await _planesManager.FinalizarTraspasoExterno(fex.OperacionFirmaFinalizar.ToServiceRequest());
                         }, Title);
             }
             catch (Exception ex)
