@@ -1024,7 +1024,7 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// Continue needs an account, an origin and a destination. It also needs either the
-        /// full-balance tab or a non-empty Importe. ImporteError is not consulted here.
+        /// full-balance tab or a non-empty Importe that passed validation. ImporteError is not consulted here.
         /// </summary>
         private bool CanExecuteContinuarCommand()
         {
@@ -1033,7 +1033,7 @@ namespace TorteZa.Core.ViewModels
                 CuentasPlanPensionesSeleccionada != null &&
                 PlanPensionesOrigenSeleccionado != null &&
                 PlanPensionesDestinoSeleccionado != null &&
-                (TotalSeleccionado || (!TotalSeleccionado && !string.IsNullOrEmpty(Importe)));
+                (TotalSeleccionado || (!TotalSeleccionado && !string.IsNullOrEmpty(Importe) && !string.IsNullOrEmpty(ImporteStr)));
         }
 
         /// <summary>
