@@ -220,9 +220,9 @@ namespace TorteZa.Core.ViewModels
             // empty value.
             var apellidos = datosUsuario?.DatosContacto?.Apellidos?.Split(' ').Where(w => w.Length > 1);
             var apellido1 = apellidos?.Any() == true ? apellidos.ElementAt(0) : " ";
-            // This line is only reached when apellidos is non-null. If it were null, Skip would
-            // receive null and throw.
-            var apellido2 = string.Join(" ", apellidos?.Skip(1));
+            // When apellidos is null, an empty sequence is joined instead, which gives an empty
+            // string.
+            var apellido2 = string.Join(" ", apellidos?.Skip(1) ?? Enumerable.Empty<string>());
 
             return new AseguradoPrincipal()
             {
