@@ -243,7 +243,7 @@ namespace TorteZa.Core.ViewModels
             
 
             FechaConcesion = prestamoSeleccionado.FechaConcesion.ToString("dd/MMM/yyyy").Replace(".", "");
-            FechaCancelacion = prestamoSeleccionado.FechaConcesion.ToString("dd/MMM/yyyy").Replace(".", "");
+            FechaCancelacion = prestamoSeleccionado.FechaCancelacion.ToString("dd/MMM/yyyy").Replace(".", "");
             FechaPrimeraAmortizacion = prestamoSeleccionado.FechaPrimeraAmortizacion.ToString("dd/MMM/yyyy").Replace(".", "");
             Interes = prestamoSeleccionado.Interes;
 
