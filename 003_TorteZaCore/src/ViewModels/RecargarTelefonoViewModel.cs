@@ -545,7 +545,7 @@ namespace TorteZa.Core.ViewModels
                 SetProperty(ref importe, value);
                 // Fail Fast for empty or bad formed string
                 if (ValidarImporte(value))
-                    ImporteTitulo = new AmountViewModel(Convert.ToDouble(value), "€");
+                    ImporteTitulo = new AmountViewModel(double.Parse(value.Replace(".", ","), NumberStyles.AllowDecimalPoint, CultureInfo.CreateSpecificCulture("es-ES")), "€");
                 else
                     ImporteTitulo = null;
             }
