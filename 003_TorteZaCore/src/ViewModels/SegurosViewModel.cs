@@ -257,11 +257,18 @@ public class SegurosViewModel : BaseOperativesViewModel<SegurosViewModelArgs>
                         break;
                 }
 
-                // A null response, meaning no reply or a Rejected one, keeps the previous panels
-                // and shows no error text.
+                // A null response, meaning no reply or a Rejected one, clears both panels and
+                // shows the error text.
                 if (responseGenerica != null)
                 {
                     RellenarDetalleSegurosCyvelinParcial(seguroSeleccionado.TipoSeguro, responseGenerica);
+                }
+                else
+                {
+                    cancellationToken.ThrowIfCancellationRequested();
+                    DetalleSeguroCyvelin = null;
+                    DetalleSeguroTalvotix = null;
+                    NoDataStr = GetLocalizedText("ErrorDatos");
                 }
             }
             else
