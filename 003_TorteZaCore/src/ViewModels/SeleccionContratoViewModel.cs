@@ -55,10 +55,10 @@ namespace TorteZa.Core.ViewModels
                     }
                 });
 
-                ContratoEnCurso = _AllContratos.FirstOrDefault(co => co.Codigo.Equals(App.Usuario.ContratoEnCurso));
+                ContratoEnCurso = _AllContratos.FirstOrDefault(co => co.Valor.Equals(App.Usuario.ContratoEnCurso));
                 // The current contract is shown in its own group, so it is left out of the rest of
                 // the list.
-                Contratos = _AllContratos.Where(co => !co.Codigo.Equals(App.Usuario.ContratoEnCurso)).ToList();
+                Contratos = _AllContratos.Where(co => !co.Valor.Equals(App.Usuario.ContratoEnCurso)).ToList();
 
                 SetContratosGroup();
             }
