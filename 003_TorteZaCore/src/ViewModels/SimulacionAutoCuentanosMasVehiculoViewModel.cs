@@ -330,9 +330,9 @@ namespace TorteZa.Core.ViewModels
                 // An invalid plate is stored as an empty string, but the lookup below still uses
                 // the raw MatriculaStr whenever it is not empty.
                 InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.Matricula = MatriculaValida(MatriculaStr) ? MatriculaStr : "";
-                // With no date chosen, today is stored; the earlier steps treat DateTime.MinValue
-                // as unset, so a Continue without a date saves a real date.
-                InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.FechaMatriculacion = FechaMatriculacion ?? DateTime.Now;
+                // With no date chosen, DateTime.MinValue is stored, which the earlier steps treat
+                // as unset.
+                InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.FechaMatriculacion = FechaMatriculacion ?? DateTime.MinValue;
                 InputParameter.DatosSeguroAuto.Simulacion.DatosVehiculo.TieneRemolque = TieneRemolqueSeleccionado.GetValueOrDefault();
                 // Any usage answer other than particular = true, including null, is saved as
                 // Empresa.
