@@ -208,7 +208,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // When the insurer is not Cyvelin, an insurer must be selected and exactly five
                 // policy digits entered. For example, "12345" passes and "1234" does not.
-                return AseguradoraSeleccionada.HasValue && !string.IsNullOrEmpty(FechaVencimientoStr) && !string.IsNullOrEmpty(DigitosPoliza) && DigitosPoliza.Length == 5;
+                return AseguradoraSeleccionada.HasValue && (App.IsiOS() || AseguradoraSeleccionada.Value.Key != "0") && !string.IsNullOrEmpty(FechaVencimientoStr) && !string.IsNullOrEmpty(DigitosPoliza) && DigitosPoliza.Length == 5;
             }
         }
         #endregion
@@ -272,9 +272,8 @@ namespace TorteZa.Core.ViewModels
         private void PrecargarDatos()
         {
             // Pre-selects the insurer whose key matches the stored code. If nothing matches,
-            // FirstOrDefault returns a default pair whose Key is null, not an empty Nullable.
-            // HasValue is then still true.
-            if (Aseguradoras != null && Aseguradoras.Any()) AseguradoraSeleccionada = Aseguradoras.Where(a => a.Key == InputParameter?.DatosSeguroAuto?.Simulacion?.PolizaVigor?.CodigoAseguradora).FirstOrDefault();
+            // FirstOrDefault returns an empty Nullable, so no insurer is selected.
+            if (Aseguradoras != null && Aseguradoras.Any()) AseguradoraSeleccionada = Aseguradoras.Where(a => a.Key == InputParameter?.DatosSeguroAuto?.Simulacion?.PolizaVigor?.CodigoAseguradora).Select(a => (KeyValuePair<string, string>?)a).FirstOrDefault();
             if (InputParameter?.DatosSeguroAuto?.Simulacion?.PolizaVigor?.FechaVencimiento != null)
             {
                 FechaVencimiento = InputParameter?.DatosSeguroAuto?.Simulacion?.PolizaVigor?.FechaVencimiento;
@@ -291,7 +290,7 @@ namespace TorteZa.Core.ViewModels
             var dictionary = new Dictionary<string, string>();
 
             // Outside iOS a hint entry with key "0" is placed first. Choosing it satisfies
-            // HasValue, so Continue can be enabled with "0" as the insurer code.
+            // HasValue, but the Continue check does not accept "0" as an insurer code.
             if (!App.IsiOS())
             {
                 dictionary.Add("0", GetLocalizedText("IndicaAseguradoraHint"));
