@@ -88,6 +88,7 @@ namespace TorteZa.Core.ViewModels
             if (!NoEsConductorPrincipal)
             {
                 EsConductorPrincipal();
+                return;
             }
             else if (InputParameter?.DatosSeguroAuto?.Simulacion?.Conductores?.ElementAtOrDefault(0) is not null)
             {
@@ -120,9 +121,7 @@ namespace TorteZa.Core.ViewModels
                 return;
             }
 
-            // This is reached when the policyholder is the main driver or there is no first
-            // driver. The default country is set last, which overrides the one
-            // EsConductorPrincipal just chose from the policyholder.
+            // This is reached when there is no first driver, so the country defaults to key 724.
             PaisOrigenSeleccionado = Paises?.Where(p => p.Key == "724").FirstOrDefault()!;
         }
 

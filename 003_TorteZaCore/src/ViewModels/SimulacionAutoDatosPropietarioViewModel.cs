@@ -321,6 +321,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // Precarga el tomador
                 EsPropietario();
+                return;
             }
             else if (InputParameter?.DatosSeguroAuto?.Simulacion?.Propietario != null)
             {
