@@ -325,9 +325,9 @@ namespace TorteZa.Core.ViewModels
                         }
                         else
                         {
-                            // On iOS a default pair is selected. It is non-null with a null key,
-                            // so CanExecuteContinuarCommand returns true.
-                            VersionSeleccionada = new KeyValuePair<string, string>();
+                            // On iOS no version is selected, so CanExecuteContinuarCommand
+                            // returns false until a version is picked.
+                            VersionSeleccionada = null;
                         }
                     }
                 }
@@ -461,8 +461,12 @@ namespace TorteZa.Core.ViewModels
                 string codigoVersion = !string.IsNullOrEmpty(VersionSeleccionada?.Value) ? VersionSeleccionada?.Key : "";
                 if (!string.IsNullOrEmpty(marca) && !string.IsNullOrEmpty(modelo))                
                 {
-                    // Creates the insurance data only if none was set. This class never assigns
-                    // the field elsewhere.
+                    // Takes the insurance data from the step arguments, and creates it only if
+                    // none was set or passed.
+                    if (datosSeguroAuto == null)
+                    {
+                        datosSeguroAuto = InputParameter?.DatosSeguroAuto;
+                    }
                     if (datosSeguroAuto == null)
                     {
                         datosSeguroAuto = new DatosSeguroAutoItemViewModel();
@@ -560,7 +564,7 @@ namespace TorteZa.Core.ViewModels
                 marcaSeleccionada = marcaSeleccionada.ToUpper();
                 // TodasMarcas is null when the makes failed to load, and the throw that follows is
                 // only logged at debug level.
-                Sugerencias = TodasMarcas.Where(m => m.Contains(marcaSeleccionada)).ToList();
+                Sugerencias = TodasMarcas.Where(m => m != null && m.Contains(marcaSeleccionada)).ToList();
             }
 
             SugerenciasVisible = Sugerencias != null && Sugerencias.Any();
