@@ -156,7 +156,7 @@ namespace TorteZa.Core.ViewModels
             // The process rate is the payment method from the stored preferences, formatted as
             // text through interpolation.
             TrackState(dataLayerBuilder
-                .WithProcessRate($"{InputParameter?.DatosSeguroAuto?.Simulacion.PreferenciasNuevaPoliza.FormaPago}")
+                .WithProcessRate($"{InputParameter?.DatosSeguroAuto?.Simulacion?.PreferenciasNuevaPoliza?.FormaPago}")
                 .WithProcessTerm(InputParameter?.Flat?.ProcessTerm)
                 .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
                 .WithTransactionID(InputParameter?.Flat?.TransactionId)
