@@ -146,13 +146,13 @@ namespace TorteZa.Core.ViewModels
 						InputParameter.DatosSeguroAuto.Simulacion.PolizaVigor = null;
 				}
 
-				// Value throws when NoTieneSeguro is null; Continuar can only run once one option
-				// is true, and every selection command sets all three flags, so they are non-null
-				// by then unless PrecargarDatos left one null.
-				var sinSeguro = NoTieneSeguro.Value;
+				// A null flag is read as false; Continuar can only run once one option is true,
+				// and every selection command sets all three flags, so they are non-null by then
+				// unless PrecargarDatos left one null.
+				var sinSeguro = NoTieneSeguro ?? false;
 				// These writes change the shared DatosSeguroAuto object that is passed forward, so
 				// later steps and a return to this step see the new choice.
-				InputParameter.DatosSeguroAuto.EsSeguroCyvelin = EnGrupoCyvelin.Value;
+				InputParameter.DatosSeguroAuto.EsSeguroCyvelin = EnGrupoCyvelin ?? false;
 				InputParameter.DatosSeguroAuto.NoTieneSeguro = sinSeguro;
 
 				// With no current insurance the current-insurer data step is skipped and the flow
