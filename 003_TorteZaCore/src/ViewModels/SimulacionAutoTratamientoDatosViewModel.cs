@@ -37,6 +37,8 @@ namespace TorteZa.Core.ViewModels
 		{
 			await base.Initialize();
 
+			_flat = InputParameter?.Flat;
+
 			try
 			{
 				IsBusy = true;
