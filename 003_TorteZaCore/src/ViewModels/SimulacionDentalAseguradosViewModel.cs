@@ -340,7 +340,7 @@ namespace TorteZa.Core.ViewModels
                     Direccion = infoUsuario.DatosContacto.Direccion,
                     Domicilio = infoUsuario.DatosContacto.Direccion,
                     Localidad = infoUsuario.DatosContacto.Localidad,
-                    Poblacion = infoUsuario.DatosContacto.Provincia,
+                    Poblacion = infoUsuario.DatosContacto.Localidad,
                     Provincia = infoUsuario.DatosContacto.Provincia
                 };
 
