@@ -275,8 +275,8 @@ public class SimulacionHogarFormaPagoViewModel : BaseReturnableWizardViewModel<S
 
         // The surname is split on spaces and one-letter tokens are dropped, for example "de la
         // Fuente Ruiz" gives "de", "la", "Fuente", "Ruiz". Note that "y" would be dropped. If the
-        // surname is null, apellidos is null and Any() throws.
-        IEnumerable<string>? apellidos = datosUsuario?.DatosContacto?.Apellidos?.Split(' ').Where(w => w.Length > 1);
+        // surname is null, apellidos is empty.
+        IEnumerable<string>? apellidos = datosUsuario?.DatosContacto?.Apellidos?.Split(' ').Where(w => w.Length > 1) ?? Enumerable.Empty<string>();
         // The first token becomes the first surname and the rest, joined, the second. A single
         // space is used when a part is empty.
         string apellido1 = apellidos.Any() ? apellidos.ElementAt(0) : " ";

@@ -296,8 +296,8 @@ namespace TorteZa.Core.ViewModels
 
             // Surname tokens of one character or less are dropped, so particles or initials do not
             // become a surname. For "de la Vega Ruiz" the kept tokens are "de", "la", "Vega",
-            // "Ruiz".
-            var apellidos = response?.DatosContacto?.Apellidos?.Split(' ')?.Where(w => w.Length > 1);
+            // "Ruiz". With no surname the list is empty.
+            var apellidos = response?.DatosContacto?.Apellidos?.Split(' ')?.Where(w => w.Length > 1) ?? Enumerable.Empty<string>();
             // With the tokens "Vega" and "Ruiz", Apellido1 is "Vega" and Apellido2 is "Ruiz"; with
             // three or more tokens, all after the first are joined into Apellido2. An empty list
             // yields a single space, not an empty string.
