@@ -257,6 +257,11 @@ namespace TorteZa.Core.ViewModels
             KeyValuePair<ResponsabilidadCivilPerros, string>? garantiasRespCivilPerrosPeligrososCapitalAsegurado = datosMaestros?.ResponsabilidadesCivilesPerros?.Where(r => r.Key == response?.CoberturasOpcionales?.DatosPerros?.CapitalAsegurado).FirstOrDefault();
             datosSegurosHogar.GarantiasRespCivilPerrosPeligrososCapitalAsegurado = garantiasRespCivilPerrosPeligrososCapitalAsegurado;
             List<DatosPerro> resDatosPerros = response?.CoberturasOpcionales?.DatosPerros?.Informacion?.ToList();
+            datosSegurosHogar.GarantiasPrimerPerroNumeroChip = null;
+            datosSegurosHogar.GarantiasPrimerPerroDescripcion = null;
+            datosSegurosHogar.GarantiasRespCivilPerrosPeligrosos = false;
+            datosSegurosHogar.GarantiasSegundoPerroNumeroChip = null;
+            datosSegurosHogar.GarantiasSegundoPerroDescripcion = null;
             // A dog is taken only when its microchip is present and is not the literal text
             // "null", which the response can carry in place of a missing value. Only the first dog
             // sets the dangerous-dogs liability flag.
