@@ -201,6 +201,8 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
                         item.Seleccionada = false;
                     tarjeta.Seleccionada = true;
                     TarjetaSeleccionada = tarjeta;
+                    TituloDireccionEnvioSeleccionada = null;
+                    DireccionEnvioEnabled = false;
                 }
             }
             catch (Exception ex)
@@ -516,9 +518,9 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
                     NifTitular = App.Usuario.NIF,
                     NombreTitular = App.Usuario.NombreCompleto,
                     TipoTarjeta = TarjetaSeleccionada.Tipo.ToString(),
-                    NombreCuenta = _cuentaSeleccionada.Alias,
-                    IbanCuenta =_cuentaSeleccionada.Iban,
-                    NumeroCuenta=_cuentaSeleccionada.Numero,
+                    NombreCuenta = _cuentaSeleccionada?.Alias,
+                    IbanCuenta =_cuentaSeleccionada?.Iban,
+                    NumeroCuenta=_cuentaSeleccionada?.Numero,
                     IndicadorContratoINE = _datosBasicosTarjeta is not null ? _datosBasicosTarjeta.INEAltaModelo : default,
                     FechaContratacion = DateTime.Now,
                     NombreTarjeta = TarjetaSeleccionada.Nombre,
