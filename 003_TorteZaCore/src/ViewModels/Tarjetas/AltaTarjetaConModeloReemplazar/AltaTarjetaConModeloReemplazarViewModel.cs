@@ -210,6 +210,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModeloReemplazar
                 // This runs on every tap, even on the same card. The customer must go through the
                 // reason and address steps again before ordering.
                 MotivoSolicitudEnabled = DireccionEnvioEnabled = false;
+                MotivoSolicitudTitulo = TituloDireccionEnvioSeleccionada = null;
             }
             catch (Exception ex)
             {
