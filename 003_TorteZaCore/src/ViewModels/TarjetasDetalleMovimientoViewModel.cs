@@ -223,8 +223,8 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Lines end in "\n". Importe and Saldo go in through their ToString, and the full card
-        /// number is included, not the masked one.
+        /// Lines end in "\n". Importe and Saldo go in through their ToString, and the card
+        /// number is included masked, not in full.
         /// </summary>
         private string formatearTextoCompartir()
         {
@@ -238,7 +238,7 @@ namespace TorteZa.Core.ViewModels
             // DateTime they always pass.
             result += Movimiento.FechaOperacion != null ? $"Fecha operación: {Movimiento.FechaOperacion.ToString("dd/MMM/yyyy").Replace(".", "").ToUpper()}\n" : "";
             result += Movimiento.FechaContable != null ? $"Fecha valor: {Movimiento.FechaContable.ToString("dd/MMM/yyyy").Replace(".", "").ToUpper()}\n" : "";
-            result += this.InputParameter?.Tarjeta?.Numero != null ? $"Número tarjeta: {this.InputParameter?.Tarjeta?.Numero}\n" : "";
+            result += this.InputParameter?.Tarjeta?.Numero != null ? $"Número tarjeta: {DisplayCardNumberConverter.OfuscarTarjeta(this.InputParameter?.Tarjeta?.Numero)}\n" : "";
 
             return result;
         }
