@@ -638,6 +638,7 @@ namespace TorteZa.Core.ViewModels
                 // Each apply starts from a fresh object, so nothing from the incoming filters
                 // survives unless it is selected on screen now. Chips are added in the fixed order
                 // of the checks below.
+                var filtrosPrevios = FiltrosLlegada;
                 FiltrosLlegada = new TarjetasFiltrosItemViewModel();
                 FiltrosLlegada.FiltrosAplicados = new ObservableCollection<KeyValueString>();
                 if (FechaDesde.HasValue)
@@ -684,6 +685,7 @@ namespace TorteZa.Core.ViewModels
                         if(!String.IsNullOrEmpty(ImporteDesde) && ImporteDesdeAmount.AmountValue > ImporteHastaAmount.AmountValue)
                         {
                             ImporteHastaError = "Debe ser mayor o igual a " + ImporteDesdeAmount.AmountValue.ToString("N2") + " €";
+                            FiltrosLlegada = filtrosPrevios;
 
                             return;
                         }
@@ -691,9 +693,9 @@ namespace TorteZa.Core.ViewModels
                         // Rewrites the input as two-decimal text in the current culture, e.g. 12.5
                         // becomes "12,50" under es-ES. Assigning it also clears the field's error
                         // through the setter.
-                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("N2");
+                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("F2");
                         FiltrosLlegada.ImporteDesde = ImporteDesde;
-                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("N2");
+                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("F2");
                         FiltrosLlegada.ImporteHasta = ImporteHasta;
                         // One combined chip is added for a full range, instead of separate Desde
                         // and Hasta chips. PrecargaFiltros restores both fields from this key.
@@ -705,7 +707,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     if(ValidarImporte(ImporteDesde, true))
                     {
-                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("N2");
+                        ImporteDesde = ImporteDesdeAmount.AmountValue.ToString("F2");
                         FiltrosLlegada.ImporteDesde = ImporteDesde;
                         FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString() { Key = "ImporteDesde", Value = "Desde: " + ImporteDesde + " €"});
 
@@ -715,7 +717,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     if (ValidarImporte(ImporteHasta,false))
                     {
-                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("N2");
+                        ImporteHasta = ImporteHastaAmount.AmountValue.ToString("F2");
                         FiltrosLlegada.ImporteHasta = ImporteHasta;
                         FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString() { Key = "ImporteHasta", Value = "Hasta: " + ImporteHasta + " €" });
 
@@ -812,7 +814,7 @@ namespace TorteZa.Core.ViewModels
                     {
                         ImporteHastaError = string.Empty;
                         ImporteHastaAmount = new AmountViewModel(Convert.ToDouble(importeDouble), "€");
-                        FiltrosLlegada.ImporteDesdeAmount = ImporteHastaAmount;
+                        FiltrosLlegada.ImporteHastaAmount = ImporteHastaAmount;
 
                     }
 
