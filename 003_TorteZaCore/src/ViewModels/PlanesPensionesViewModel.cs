@@ -856,10 +856,9 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
             // Subtracting today's day number gives the last day of the previous month: on 14
             // March, AddDays(-14) gives 28 or 29 February.
             fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-            // One month back from the last day of the previous month. From 28 February this gives
-            // 28 January, so the range covers more than the previous month itself. The time of day
-            // comes from DateTime.Now in both bounds.
-            date = fechaHasta.Value.AddMonths(-1);
+            // The first day of that same month: from 28 February this gives 1 February. The time
+            // of day comes from DateTime.Now in both bounds.
+            date = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1);
         }
         else
         {

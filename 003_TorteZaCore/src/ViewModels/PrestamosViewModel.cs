@@ -595,10 +595,10 @@ namespace TorteZa.Core.ViewModels
             else if (_filtroItem.MesAnteriorSeleccionado)
             {
                 // Previous month ends on its last day: subtracting today's day number lands there
-                // (on 17 March, AddDays(-17) gives 28 or 29 February). The start is one month
-                // before that day, not the 1st of the previous month.
+                // (on 17 March, AddDays(-17) gives 28 or 29 February). The start is the 1st of
+                // that same month.
                 _fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-                _fechaDesde = _fechaHasta.Value.AddMonths(-1);
+                _fechaDesde = _fechaHasta.Value.AddDays(-_fechaHasta.Value.Day + 1);
             }
             else
             {

@@ -1317,10 +1317,9 @@ namespace TorteZa.Core.ViewModels
                 else if (_filtroItem?.MesAnteriorSeleccionado ?? false)
                 {
                     // For the previous month, on 15 April the end date is 31 March. The start date
-                    // is one calendar month earlier, which is 28 February, or 29 in a leap year,
-                    // because AddMonths keeps within the month.
+                    // is the first day of that same month, which is 1 March.
                     fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-                    fechadesde = fechaHasta.Value.AddMonths(-1);
+                    fechadesde = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1);
                 }
                 else if (_filtroItem?.Ultimos90DiasSeleccionado ?? false)
                 {
