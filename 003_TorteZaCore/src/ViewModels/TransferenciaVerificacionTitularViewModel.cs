@@ -181,8 +181,8 @@ namespace TorteZa.Core.ViewModels
 				{
 					//Mostrar spinner en el elemento que informa de los datos del VoP
 					IsBusyVerificacionVop = true;
-					// On failure this only clears the cached result, so the flow goes on with the
-					// previous ResultVoP and its flags.
+					// On failure this clears the cached result and rethrows, so the flow stops
+					// before navigating and the error is shown.
 					await ReintentarVerificacionVop();
 				}
 
@@ -247,6 +247,7 @@ namespace TorteZa.Core.ViewModels
 			catch (Exception)
 			{
 				_resultVoP = null;
+				throw;
 			}
 		}
 
