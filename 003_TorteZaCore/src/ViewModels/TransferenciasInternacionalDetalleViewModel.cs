@@ -324,8 +324,8 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// ContinuarCommand starts the operation on the server and, on success, goes on to
-        /// signature. Unlike DejarPendienteCommand, it never sets IsBusy back to false, so the busy
-        /// state stays as it was when navigation or the error screen takes over.
+        /// signature. Like DejarPendienteCommand, it always sets IsBusy back to false when it ends,
+        /// so the screen is not left busy when the user comes back to it.
         /// </summary>
         private IMvxAsyncCommand _continuarCommand;
         public IMvxAsyncCommand ContinuarCommand =>
@@ -436,6 +436,10 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(ex);
             }
+            finally
+            {
+                IsBusy = false;
+            }
         }
 
         private bool CanExecuteContinuarCommand()
@@ -542,7 +546,7 @@ namespace TorteZa.Core.ViewModels
                         Ordenante = InputParameter?.Ordenante,
                         Operacion = new OperacionTransferenciaInternacional()
                         {
-                            Comision = Convert.ToDecimal(InputParameter?.Simulacion?.ComisionInternacional?.ToDouble()),
+                            Comision = GetOperacionInternacional().Comision,
                             Concepto = Concepto,
                             DesdeAgenda = InputParameter.EsDesdeAgenda,
                             Importe = Convert.ToDecimal(Importe.AmountValue),

@@ -2050,7 +2050,7 @@ namespace TorteZa.Core.ViewModels
                         Ordenante = GetUsuarioOrdenante(),
                         Operacion = new OperacionTransferenciaInternacional
                         {
-                            Comision = Convert.ToDecimal(Simulacion?.ComisionInternacional?.ToDouble()),
+                            Comision = GetOperacionInternacional().Comision,
                             Concepto = Concepto,
                             DesdeAgenda = AgendaSeleccionada,
                             Importe = Convert.ToDecimal(Importe.AmountValue),
