@@ -467,8 +467,8 @@ public class TransferenciasNuevoDestinatarioViewModel : BaseReturnableWizardView
     }
 
     /// <summary>
-    /// Matches the saved list against both the IBAN and account fields, and also against the BIC
-    /// alone. It sets CuentaDuplicada and the error for the active tab as side effects; with no
+    /// Matches the saved list against both the IBAN and account fields, and against the BIC only
+    /// together with the account. It sets CuentaDuplicada and the error for the active tab as side effects; with no
     /// list loaded, the flag keeps its last value.
     /// </summary>
     private bool ExisteCuentaEnAgenda()
@@ -477,7 +477,7 @@ public class TransferenciasNuevoDestinatarioViewModel : BaseReturnableWizardView
         {
             CuentaDuplicada = _agendaListado.Any(c => (!string.IsNullOrEmpty(c.Iban) && c.Iban == IBAN) || (!string.IsNullOrEmpty(c.CuentaDestino) && c.CuentaDestino == IBAN) ||
                                                                                                       (!string.IsNullOrEmpty(c.CuentaDestino) && c.CuentaDestino == CuentaAbono) || (!string.IsNullOrEmpty(c.Iban) && c.Iban == CuentaAbono) ||
-                                                                                                      (!string.IsNullOrEmpty(c.Bic) && c.Bic == CodigoBic));
+                                                                                                      (!string.IsNullOrEmpty(c.Bic) && c.Bic == CodigoBic && !string.IsNullOrEmpty(c.CuentaDestino) && c.CuentaDestino == CuentaAbono));
         }
 
         if (CuentaDuplicada)
