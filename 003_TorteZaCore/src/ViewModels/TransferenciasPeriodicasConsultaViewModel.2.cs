@@ -359,8 +359,8 @@ namespace TorteZa.Core.ViewModels
               async (TransferenciaPeriodicaListItemViewModel consulta) => { await ExecuteEliminarCommand(consulta); }));
 
         /// <summary>
-        /// Unlike editing, this passes CuentaSeleccionada, which can differ from the account whose
-        /// orders are listed if the picker changed without reloading.
+        /// Like editing, this passes CuentaGuardada, the account whose orders are listed, as the
+        /// account of the order being deleted.
         /// </summary>
         private async Task ExecuteEliminarCommand(TransferenciaPeriodicaListItemViewModel _transferencia)
         {
@@ -369,8 +369,8 @@ namespace TorteZa.Core.ViewModels
                 var parametros = new TransferenciasPeriodicasEliminarViewModelArgs
                 {
                     Orden = _transferencia,
-                    NombreCuentaSeleccionada = CuentaSeleccionada.Alias,
-                    IbanCuentaSeleccionada = CuentaSeleccionada.Iban,
+                    NombreCuentaSeleccionada = CuentaGuardada.Alias,
+                    IbanCuentaSeleccionada = CuentaGuardada.Iban,
                     
                 };
                 await _navigationService.Navigate<TransferenciasPeriodicasEliminarViewModel, TransferenciasPeriodicasEliminarViewModelArgs>(parametros);                    
