@@ -106,7 +106,7 @@ namespace TorteZa.Core.ViewModels
                 ImporteStr = this.InputParameter?.Importe.ToString();
                 // The currency shown is the destination account's currency code.
                 Divisa = this.InputParameter?.CuentaDestino?.CodigoMoneda;
-                Finalidad = this.InputParameter?.ConceptoSelector.Descripcion;
+                Finalidad = this.InputParameter?.ConceptoSelector?.Descripcion;
                 Concepto = this.InputParameter?.ConceptoUsuario;
                 // Example: 05/03/2025 stays "05/03/2025"; the Replace and ToLower only affect
                 // culture formats that add dots or letters.
