@@ -1668,9 +1668,11 @@ namespace TorteZa.Core.ViewModels
 
         private bool CanExecuteSiguienteDestinoCommand()
         {
-            // Any one of the four kinds of destination enables the next step.
+            // Any one of the four kinds of destination enables the next step. Address-book entries
+            // count only when flagged as selected.
             return TarjetaDestinoSeleccionada != null || CuentaDestinoSeleccionada != null ||
-                   CuentaAgenda != null || TarjetaAgendaSeleccionada != null;
+                   (CuentaAgenda != null && SeleccionadaCuentaAgenda) ||
+                   (TarjetaAgendaSeleccionada != null && SeleccionadaTarjetaAgenda);
         }
 
         #endregion
@@ -2073,7 +2075,7 @@ namespace TorteZa.Core.ViewModels
                     FechaPrimeraTransferencia = fechaSeleccionada;
                     // This text is parsed back with ParseExact in the FechaInicio setter, so it
                     // must keep the dd/MM/yyyy shape.
-                    FechaInicio = fechaSeleccionada.Value.ToString("dd/MM/yyyy").Replace(".", "")
+                    FechaInicio = fechaSeleccionada.Value.ToString("dd/MM/yyyy", CultureInfo.GetCultureInfo("es-ES")).Replace(".", "")
                         .ToUpperInvariant();
                     // A new start date invalidates any end date chosen earlier, which could now
                     // fall before it.
@@ -2808,8 +2810,8 @@ namespace TorteZa.Core.ViewModels
                 {
                     // This can-execute check has side effects. It overwrites the repetition
                     // counter with the typed value and clears PeriodicidadDuracion when the value
-                    // is out of range. Convert.ToInt32 throws FormatException on non-numeric text.
-                    _contadorNumeroRepeticiones = Convert.ToInt32(NumeroRepeticiones);
+                    // is out of range. Text that is not a valid number counts as zero and is rejected.
+                    _contadorNumeroRepeticiones = int.TryParse(NumeroRepeticiones, out var numero) ? numero : 0;
                     // The accepted range is 1 to 98 payments.
                     if (_contadorNumeroRepeticiones == 0 || _contadorNumeroRepeticiones > 98)
                     {
