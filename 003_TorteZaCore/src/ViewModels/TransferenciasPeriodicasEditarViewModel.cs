@@ -188,7 +188,7 @@ namespace TorteZa.Core.ViewModels
             {
                 // With no repetition count, a FechaFin other than default gives an end date.
                 // Otherwise the order is shown as indefinite.
-                if (InputParameter?.Orden?.DatosOriginales?.DatosOperacion.FechaFin != default)
+                if (InputParameter?.Orden?.DatosOriginales?.DatosOperacion.FechaFin != default(DateTime))
                 {
                     // The dots some cultures add to abbreviated month names are removed, then the
                     // result is upper-cased.
@@ -350,7 +350,7 @@ namespace TorteZa.Core.ViewModels
 
                 // Editing the note recomputes the modified flag and withdraws any earlier
                 // validation, so Siguiente must be pressed again.
-                ImporteConceptoUsuarioModificado = InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.Importe != Convert.ToDecimal(ImporteVM.Amount) || InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.ConceptoUsuario != ConceptoUsuario;
+                ImporteConceptoUsuarioModificado = InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.Importe != (decimal?)ImporteVM?.Amount || InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.ConceptoUsuario != ConceptoUsuario;
                 ImporteTextoValidados = false;
                 SiguienteCommand.RaiseCanExecuteChanged();
                 ContinuarCommand.RaiseCanExecuteChanged();
@@ -438,6 +438,10 @@ namespace TorteZa.Core.ViewModels
             catch (Exception ex)
             {
                 await HandleTalvotixError(ex);
+            }
+            finally
+            {
+                IsBusy = false;
             }
         }
 
