@@ -89,7 +89,7 @@ namespace TorteZa.Core.ViewModels
                 {
                     // A default end date means no end date was set, so the duration falls back to
                     // indefinite.
-                    if (InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.FechaFin != default)
+                    if ((InputParameter?.Orden?.DatosOriginales?.DatosOperacion?.FechaFin ?? default(DateTime)) != default(DateTime))
                     {
                         // Unlike the start date, the end date is uppercased with the invariant
                         // culture.
