@@ -270,8 +270,8 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// A failed call is swallowed and only clears _resultVoP; the screen keeps showing the
-        /// previous result and the previous result decides the warning.
+        /// A failed call clears _resultVoP and is passed on to the caller, which reports the
+        /// error and closes without continuing.
         /// </summary>
         private async Task ReintentarVerificacionVop()
         {
@@ -284,6 +284,7 @@ namespace TorteZa.Core.ViewModels
             catch(Exception)
             {
                 _resultVoP = null;             
+                throw;
             }
         }
 
