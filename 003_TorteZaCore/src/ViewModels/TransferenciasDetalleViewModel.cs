@@ -222,10 +222,8 @@ namespace TorteZa.Core.ViewModels
                     CuentaCargo = InputParameter.DatosOperacionTransferencia.CuentaCargo;
                     Domicilio = InputParameter.DatosOperacionTransferencia.Domicilio;
                     FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MM/yyyy");
-                    // The value date is unwrapped with Value. A missing date throws
-                    // InvalidOperationException, which lands in the catch and shows the error
-                    // screen.
-                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MM/yyyy");
+                    // FechaValor stays null when the transfer carries no value date.
+                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MM/yyyy");
                     Importe = InputParameter.DatosOperacionTransferencia.Importe;
                     // The fee is always shown with the "€" symbol, whatever the operation currency
                     // in Divisa.

@@ -42,9 +42,8 @@ namespace TorteZa.Core.ViewModels
                     CuentaCargo = InputParameter.DatosOperacionTransferencia.CuentaCargo;
                     Domicilio = InputParameter.DatosOperacionTransferencia.Domicilio;
                     FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MM/yyyy");
-                    // FechaValor is read through .Value, so a missing value date throws and is
-                    // handled by the catch below.
-                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MM/yyyy");
+                    // FechaValor stays null when the transfer carries no value date.
+                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MM/yyyy");
                     Importe = InputParameter.DatosOperacionTransferencia.Importe;
                     // The commission is always shown in euros, whatever the charge currency.
                     Comision = new AmountViewModel(Convert.ToDouble(InputParameter.DatosOperacionTransferencia.Comision), "€");

@@ -95,9 +95,8 @@ namespace TorteZa.Core.ViewModels
                     CuentaCargo = InputParameter.DatosOperacionTransferencia.CuentaCargo;
                     Domicilio = InputParameter.DatosOperacionTransferencia.Domicilio;
                     FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MM/yyyy");
-                    // FechaValor is nullable and read with .Value, so a missing value date throws
-                    // and the catch below handles it.
-                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MM/yyyy");
+                    // FechaValor stays null when the transfer carries no value date.
+                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MM/yyyy");
                     Importe = InputParameter.DatosOperacionTransferencia.Importe;
                     Comision = new AmountViewModel(Convert.ToDouble(InputParameter.DatosOperacionTransferencia.Comision), "€");
                     Ordenante = InputParameter.DatosOperacionTransferencia.Ordenante;

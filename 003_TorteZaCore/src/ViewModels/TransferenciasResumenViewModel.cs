@@ -77,9 +77,8 @@ namespace TorteZa.Core.ViewModels
                     // "15/mar/2024"; the uppercase copy gives "15/MAR/2024".
                     FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MMM/yyyy").Replace(".", "").ToLower();
                     FechaOperacionMayusculas = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MMM/yyyy").Replace(".", "").ToUpper();
-                    // FechaValor is read with .Value, so a transfer with no value date throws here
-                    // and ends in the error handler.
-                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MMM/yyyy").Replace(".", "").ToLower();
+                    // FechaValor stays null when the transfer carries no value date.
+                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MMM/yyyy").Replace(".", "").ToLower();
                     Importe = InputParameter.DatosOperacionTransferencia.Importe;
                     // The fee is always shown with the "€" symbol, whatever the transfer's
                     // currency.
@@ -259,15 +258,15 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Reverse lookup from symbol to ISO code, with the same empty, null and unknown behaviour
-        /// as GetMonedaCargo.
+        /// Reverse lookup from symbol to ISO code, with the same empty and null behaviour as
+        /// GetMonedaCargo; an unknown symbol gives null.
         /// </summary>
         private string GetDivisa(string simbolo)
         {
             if (string.IsNullOrEmpty(simbolo))
                 return "";
 
-            return _monedas?.Where(m => m.Simbolo == simbolo).FirstOrDefault().CodigoIso;
+            return _monedas?.Where(m => m.Simbolo == simbolo).FirstOrDefault()?.CodigoIso;
         }
 
         #region Properties
