@@ -78,9 +78,9 @@ namespace TorteZa.Core.ViewModels
                     .Where(f => f.Nombre == InputParameter.FondoSeleccionado.Nombre)
                     .Select(f => { f.Seleccionado = true; return f; }).ToList();
 
-                    // Assigning the property to itself stores nothing new; it only re-raises the
+                    // The first fund marked as chosen is stored, which also re-raises the
                     // can-execute check for continue.
-                    this.FondoSeleccionado = this.FondoSeleccionado;
+                    this.FondoSeleccionado = Fondos.FirstOrDefault(f => f.Nombre == InputParameter.FondoSeleccionado.Nombre);
                 }
             }
             catch (Exception ex)
