@@ -342,9 +342,9 @@ namespace TorteZa.Core.ViewModels
         }
         
         /// <summary>
-        /// Shown only when there is data, no no-data message, and fewer than 10 items are loaded.
+        /// Shown only when there is data, no no-data message, and at least 10 items are loaded.
         /// </summary>
-        public bool PaginadorVisible => string.IsNullOrEmpty(NoDataStr) && this.Fondos != null && this.Fondos.Count() < 10;
+        public bool PaginadorVisible => string.IsNullOrEmpty(NoDataStr) && this.Fondos != null && this.Fondos.Count() >= 10;
 
         public IMvxAsyncCommand MostrarMasCommand => _mostrarMasCommand
            ?? (_mostrarMasCommand = new MvxAsyncCommand(
@@ -356,9 +356,8 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Pagina already points at the next page after a load, so this increment plus the
-                // one in RefreshFondosExternos moves it two steps per successful "show more".
-                this.Pagina++;
+                // Pagina already points at the next page after a load, and RefreshFondosExternos
+                // advances it once per successful "show more".
                 await RefreshFondosExternos();
             }
             catch (Exception ex)
@@ -429,14 +428,14 @@ namespace TorteZa.Core.ViewModels
 
         private IList<FondoItemViewModel> FondosExternosPaginacion(IList<FondoItemViewModel> fondos)
         {
-            // Takes one page-sized window of the current list. For example, with pagina 1 and
-            // paginador 10 it keeps items 10 to 19; a window past the end gives an empty list.
-            return fondos.Skip(pagina * paginador).Take(paginador).ToList();
+            // Keeps the first pagina pages of the current list. For example, with pagina 1 and
+            // paginador 10 it keeps items 0 to 9.
+            return fondos.Take(pagina * paginador).ToList();
         }
         private bool CanExecuteMostrarMenosCommand()
         {
             // Only Pagina is checked here, not how many rows are currently shown.
-            return Pagina > 0;
+            return Pagina > 1;
         }
 
         public IMvxAsyncCommand ContinuarCommand => _continuarCommand
