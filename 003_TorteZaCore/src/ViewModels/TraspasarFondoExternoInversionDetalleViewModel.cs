@@ -228,9 +228,9 @@ public class TraspasarFondoExternoInversionDetalleViewModel : BaseReturnableWiza
     }
 
     /// <summary>
-    /// The setter re-raises AceptarCommand's CanExecute because that command depends on this flag.
+    /// The setter re-raises AceptarCommand's and TraspasarFondoCommand's CanExecute because those commands depend on this flag.
     /// </summary>
-    public bool DocumentosRequeridosLeidos { get => _DocumentosRequeridosLeidos; set { SetProperty(ref _DocumentosRequeridosLeidos, value); AceptarCommand.RaiseCanExecuteChanged(); } }
+    public bool DocumentosRequeridosLeidos { get => _DocumentosRequeridosLeidos; set { SetProperty(ref _DocumentosRequeridosLeidos, value); AceptarCommand.RaiseCanExecuteChanged(); TraspasarFondoCommand.RaiseCanExecuteChanged(); } }
 
     public IMvxAsyncCommand DescargarPreContratoCommand => _descargarPreContratoCommand ??= new MvxAsyncCommand(ExecuteDescargarPreContratoCommand, CanExecuteDescargarPreContratoCommand);
 
@@ -390,7 +390,7 @@ public class TraspasarFondoExternoInversionDetalleViewModel : BaseReturnableWiza
 
     /// <summary>
     /// Continuing requires acceptance when a pre-contract is required, and a downloaded global
-    /// accounts document when one is sent. If neither flag is set, the command is always allowed.
+    /// accounts document when one is sent, and every required fund document must have been opened.
     /// </summary>
     private bool ValidarContinuar()
     {
@@ -400,6 +400,11 @@ public class TraspasarFondoExternoInversionDetalleViewModel : BaseReturnableWiza
         }
 
         if (InputParameter.Traspaso.EnvioCuentas && !CuentasGlobalesDescargado)
+        {
+            return false;
+        }
+
+        if (!DocumentosRequeridosLeidos)
         {
             return false;
         }
@@ -424,9 +429,9 @@ public class TraspasarFondoExternoInversionDetalleViewModel : BaseReturnableWiza
     public string TipoTraspaso { get => tipoTraspaso; set => SetProperty(ref tipoTraspaso, value); }
     public string ImporteStr { get => importeStr; set => SetProperty(ref importeStr, value); }
     /// <summary>
-    /// This setter does not raise TraspasarFondoCommand's CanExecute, unlike the Aceptado setter.
+    /// This setter raises TraspasarFondoCommand's CanExecute, like the Aceptado setter.
     /// </summary>
-    public bool CuentasGlobalesDescargado { get => cuentasGlobalesDescargado; set => SetProperty(ref cuentasGlobalesDescargado, value); }
+    public bool CuentasGlobalesDescargado { get => cuentasGlobalesDescargado; set { SetProperty(ref cuentasGlobalesDescargado, value); TraspasarFondoCommand.RaiseCanExecuteChanged(); } }
     public string ComercializadoraNombre { get => comercializadoraNombre; set => SetProperty(ref comercializadoraNombre, value); }
     public string ComercializadoraNIF { get => comercializadoraNIF; set => SetProperty(ref comercializadoraNIF, value); }
     public bool RequierePrecontractual { get => requierePrecontractual; set => SetProperty(ref requierePrecontractual, value); }
