@@ -94,6 +94,8 @@ namespace TorteZa.Core.ViewModels
                 NivelRiesgoTitle = InputParameter.FondoRecomendado.NivelRiesgoTitle;
                 VolatilidadStr = InputParameter.FondoRecomendado.VolatilidadStr;
                 VolatilidadTitle = InputParameter.FondoRecomendado.VolatilidadTitle;
+
+                await LoadSubClases();
             }
             catch (Exception ex)
             {
