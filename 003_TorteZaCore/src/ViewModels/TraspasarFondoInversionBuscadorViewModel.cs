@@ -75,9 +75,9 @@ namespace TorteZa.Core.ViewModels
                             return f;
                         })
                         .ToList();
-                    // The comment on this line says the self-assignment triggers rendering; it
-                    // also re-evaluates whether Continuar can run.
-                    FondoSeleccionado = FondoSeleccionado; // Dispara el renderizado
+                    // The assignment on this line triggers rendering; it also re-evaluates
+                    // whether Continuar can run.
+                    FondoSeleccionado = Fondos.FirstOrDefault(f => f.Nombre == InputParameter.FondoSeleccionado.Nombre); // Dispara el renderizado
                 }
                 else
                 {
