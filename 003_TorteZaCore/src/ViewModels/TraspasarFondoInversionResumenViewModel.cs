@@ -330,6 +330,7 @@ namespace TorteZa.Core.ViewModels
             RequierePrecontractual = InputParameter.Traspaso.RequierePrecontractual;
             // Unlike the pre-contract screen, this one also fills the destination periodicity,
             // format and recipient.
+            PeriodicidadOrigen = InputParameter?.Traspaso?.PeriodicidadOrigen;
             PeriodicidadDestino = InputParameter?.Traspaso?.PeriodicidadDestino;
             Formato = InputParameter?.Traspaso?.Formato;
             EnvioA = InputParameter?.Traspaso?.EnvioA;
