@@ -93,12 +93,12 @@ namespace TorteZa.Core.ViewModels
             {
                 _log.LogDebug("Error firmando " + fex.Message);
                 RegistrarFirmaErrorFlat(fex);
-                // A failed signature calls FinalizarAltaAportacionPlan, not
-                // FinalizarTraspasoEntrePlanes, with the operation carried on the exception.
+                // A failed signature calls FinalizarTraspasoEntrePlanes, with the operation
+                // carried on the exception.
                 var _planesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
                 await Firma.OnFinalizarFirmarError(async () =>
                 {
-                    await _planesManager.FinalizarAltaAportacionPlan(fex.OperacionFirmaFinalizar.ToServiceRequest());
+                    await _planesManager.FinalizarTraspasoEntrePlanes(fex.OperacionFirmaFinalizar.ToServiceRequest());
                 }, this.Title);
             }
             catch (Exception ex)
