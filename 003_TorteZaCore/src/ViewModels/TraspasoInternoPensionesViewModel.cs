@@ -275,8 +275,8 @@ namespace TorteZa.Core.ViewModels
             PlanPensionesDestinoEnabled = ImporteEnabled = false;
         }
         /// <summary>
-        /// This only opens the destination step. The destination list is loaded once, during
-        /// initialization.
+        /// This reloads the destination list, leaving out the chosen source plan, and opens the
+        /// destination step.
         /// </summary>
         public IMvxAsyncCommand SiguientePlanPensionesOrigenCommand => _SiguientePlanPensionesOrigenCommand ?? (_SiguientePlanPensionesOrigenCommand = new MvxAsyncCommand(async () => await ExecuteSiguientePlanPensionesOrigenCommand(), () => CanExecuteSiguientePlanPensionesOrigenCommand()));
         private IMvxAsyncCommand _SiguientePlanPensionesOrigenCommand;
@@ -284,6 +284,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
+                await LoadPlanesDestino();
                 PlanPensionesDestinoEnabled = PlanPensionesDestinoExpanded = true;
             }
             catch (Exception e)
