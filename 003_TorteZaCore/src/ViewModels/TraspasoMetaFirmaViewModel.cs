@@ -122,9 +122,9 @@ public class TraspasoMetaFirmaViewModel : BaseReturnableWizardViewModel<Traspaso
                 SegundoFactor = fex.OperacionFirmaFinalizar.SegundoFactor,
                 Token = fex.OperacionFirmaFinalizar.FirmaToken,
             };
-            // The error finalize goes through FinalizarRetiradaDesdeMeta, even though success uses
-            // FinalizarTraspasoEntreMetas.
-            await Firma.OnFinalizarFirmarError(async () => await _operativassMetasManager.FinalizarRetiradaDesdeMeta(request), Title);
+            // The error finalize goes through FinalizarTraspasoEntreMetas, the same endpoint that
+            // success uses.
+            await Firma.OnFinalizarFirmarError(async () => await _operativassMetasManager.FinalizarTraspasoEntreMetas(request), Title);
 
             RegistrarFirmaErrorAdobe(fex);
         }
