@@ -114,6 +114,13 @@ namespace TorteZa.Core.ViewModels
 					item.IsSelected = false;
 				}
 				meta.IsSelected = true;
+				if (meta != MetaOrigenSeleccionada)
+				{
+					MetaDestinoSeleccionada = null;
+					MetaDestinoEnabled = false;
+					Importe = null;
+					ImporteEnabled = false;
+				}
 				MetaOrigenSeleccionada = meta;
 			}
 			catch (Exception exc)
@@ -320,7 +327,8 @@ namespace TorteZa.Core.ViewModels
 			get => _importe;
 			set
 			{
-				SetProperty(ref _importe, value);
+				if (SetProperty(ref _importe, value))
+					ImporteValidado = false;
 				// An empty entry clears the error text instead of showing "Importe no válido".
 				if (string.IsNullOrEmpty(value))
 				{
@@ -379,8 +387,8 @@ namespace TorteZa.Core.ViewModels
 		);
 
 		/// <summary>
-		/// ImporteValidado is never reset when the amount or source changes, so TraspasarCommand
-		/// can stay enabled after an edit.
+		/// ImporteValidado is reset whenever the amount changes, so TraspasarCommand stays
+		/// disabled after an edit until the amount is confirmed again.
 		/// </summary>
 		private async Task ExecuteSiguienteImporteCommand()
 		{
