@@ -311,7 +311,7 @@ namespace TorteZa.Core.ViewModels
                 DejarTraspasoPendienteRequest request = new()
                 {
                     Beneficiario = App.Usuario.NombreCompleto,
-                    Concepto = Concepto,
+                    Concepto = InputParameter?.DatosOperacionTransferencia?.Concepto,
                     CuentaDestino = InputParameter?.DatosOperacionTransferencia?.CuentaAbono,
                     CuentaOrigen = InputParameter?.DatosOperacionTransferencia?.CuentaCargo,
                     Importe = Convert.ToDecimal(InputParameter?.DatosOperacionTransferencia?.Importe.AmountValue),
