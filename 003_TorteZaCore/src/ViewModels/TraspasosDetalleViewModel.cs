@@ -70,9 +70,8 @@ namespace TorteZa.Core.ViewModels
                     Importe = string.Format(GetLocalizedText("Importe"), InputParameter.DatosOperacionTransferencia.Importe);
 
                     FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MM/yyyy");
-                    // FechaValor is read with .Value, so a null value date throws here and ends in
-                    // the catch with the screen half filled.
-                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MM/yyyy");
+                    // FechaValor is nullable. If it is empty, the shown value date stays empty.
+                    FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MM/yyyy");
                     // The commission shown is always zero euros and is not read from the
                     // operation.
                     Comision = string.Format(GetLocalizedText("Comision"), new AmountViewModel(0, "€"));

@@ -58,9 +58,8 @@ namespace TorteZa.Core.ViewModels
                     this.OperacionFirmaIniciar = InputParameter.DatosOperacionTransferencia.OperacionFirmaIniciar;
 					// Dates are shown as day/month/year, for example 05/03/2024.
 					this.FechaOperacion = InputParameter.DatosOperacionTransferencia.FechaOperacion.ToString("dd/MM/yyyy");
-					// FechaValor is nullable and is read with .Value. If it is empty, the
-					// exception goes to HandleTalvotixError and the fields after it stay unset.
-					this.FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor.Value.ToString("dd/MM/yyyy");
+					// FechaValor is nullable. If it is empty, the shown value date stays empty.
+					this.FechaValor = InputParameter.DatosOperacionTransferencia.FechaValor?.ToString("dd/MM/yyyy");
 					this.NumeroOperacion = InputParameter.DatosOperacionTransferencia.NumOperacion.ToString();
 					// The fee is always shown as 0 €, because no fee value comes in with the
 					// input.
