@@ -468,7 +468,7 @@ namespace TorteZa.Core.ViewModels
                     ImporteEnabled = true;
                     ImporteExpanded = true;
                 }
-                else if (TabOtrasTarjetas && ValidateCardNumberInput())
+                else if (TabOtrasTarjetas && !string.IsNullOrEmpty(NumeroOtraTarjeta) && ValidateCardNumberInput())
                 {
                     var tarjeta = new TarjetasItemViewModel
                     {
@@ -628,6 +628,7 @@ namespace TorteZa.Core.ViewModels
                             t.Seleccionada = false;
                         }
                     }
+                    TarjetaSeleccionada = null;
                     ImporteEnabled = false;
                 }
             }
@@ -734,7 +735,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                foreach (var t in Tarjetas)
+                foreach (var t in Tarjetas ?? new List<TarjetasItemViewModel>())
                 {
                     t.Seleccionada = false;
                 }
