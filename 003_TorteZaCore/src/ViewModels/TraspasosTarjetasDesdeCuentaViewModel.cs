@@ -605,8 +605,9 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// The agenda list returns the chosen entry, or null if nothing was chosen. On null the
-        /// previous own-card selection is kept. On a choice all own cards are deselected and the
-        /// amount is locked until the destination step is confirmed.
+        /// previous own-card selection is kept and the saved-card row is hidden. On a choice all
+        /// own cards are deselected and the amount is locked until the destination step is
+        /// confirmed.
         /// </summary>
         private async Task ExecuteAbrirAgendaTarjetasCommand()
         {
@@ -630,6 +631,11 @@ namespace TorteZa.Core.ViewModels
                     }
                     TarjetaSeleccionada = null;
                     ImporteEnabled = false;
+                }
+                else
+                {
+                    AgendaTarjetaVisible = false;
+                    AgendaTarjetaSeleccionada = false;
                 }
             }
             catch (Exception e)

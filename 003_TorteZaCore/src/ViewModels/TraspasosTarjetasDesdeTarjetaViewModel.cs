@@ -765,7 +765,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 // Null means the picker closed without a choice. In that case the saved-card
-                // selection is cleared and nothing else changes.
+                // selection is cleared and its row is hidden.
                 var tarjeta = await _navigationService.Navigate<AgendaTarjetasListadoViewModel, AgendaTarjetasItemViewModel>();
 
                 TarjetaAgendaSeleccionada = tarjeta;
@@ -774,6 +774,13 @@ namespace TorteZa.Core.ViewModels
                 {
                     // A saved card replaces any own destination card.
                     TarjetaDestinoSeleccionada = null;
+                    ProductoDestino = null;
+
+                    ImporteEnabled = false;
+                    ImporteTitulo = null;
+                    Importe = string.Empty;
+                    Concepto = string.Empty;
+                    ImporteCabecera = string.Empty;
 
                     AgendaTarjetaVisible = true;
                     NombreTarjetaAgenda = TarjetaAgendaSeleccionada.Nombre;
@@ -788,6 +795,11 @@ namespace TorteZa.Core.ViewModels
                             item.Seleccionada = false;
                         }
                     }
+                }
+                else
+                {
+                    AgendaTarjetaVisible = false;
+                    SeleccionadaTarjetaAgenda = false;
                 }
             }
             catch (Exception ex)
