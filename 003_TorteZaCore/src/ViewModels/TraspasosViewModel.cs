@@ -318,6 +318,7 @@ namespace TorteZa.Core.ViewModels
                         RegistrarSeleccionDeDestino();
                     }
                     SiguienteDestinoCommand.RaiseCanExecuteChanged();
+                    SiguienteConfirmacionCommand.RaiseCanExecuteChanged();
                 }
             }
         }
@@ -594,9 +595,9 @@ namespace TorteZa.Core.ViewModels
                 return false;
             }
 
-            // The source account is checked twice. A blank or whitespace-only Concepto blocks
+            // Both the source and the destination account are checked. A blank or whitespace-only Concepto blocks
             // continuing even though it passes the character check above.
-            return !string.IsNullOrEmpty(ImporteStr) && !string.IsNullOrWhiteSpace(Concepto) && CuentaSeleccionada != null && CuentaSeleccionada != null && string.IsNullOrEmpty(ErrorValidarConceptoStr) && string.IsNullOrEmpty(ImporteValidacionErrorMessage);
+            return !string.IsNullOrEmpty(ImporteStr) && !string.IsNullOrWhiteSpace(Concepto) && CuentaSeleccionada != null && DestinoSeleccionado != null && string.IsNullOrEmpty(ErrorValidarConceptoStr) && string.IsNullOrEmpty(ImporteValidacionErrorMessage);
         }
 
         public void SetOrigenExpanded(bool v)
