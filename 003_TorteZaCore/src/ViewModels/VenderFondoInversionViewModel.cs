@@ -202,6 +202,7 @@ public class VenderFondoInversionViewModel: BaseReturnableWizardViewModel<Vender
         }
 
         Fondos = null;
+        _fondos = null;
         NodataFondos = true;
         NoDataStr = GetLocalizedText("NoDataStr");
     }
