@@ -51,7 +51,7 @@ namespace TorteZa.Core.ViewModels
                 }
 
                 ImagenHeader = await ObtenerImagen("verificacion3dswelcome");
-                // Numero shows the full Tarjeta value, while ImporteTarjeta shows the name
+                // Numero shows only the last four characters, while ImporteTarjeta shows the name
                 // followed by only the last four characters.
                 Compra = new VerificarCompraPagoParcialViewModel
                 {
@@ -60,7 +60,7 @@ namespace TorteZa.Core.ViewModels
                     Tarjeta = new TarjetaListItemViewModel
                     {
                         Nombre = InputParameter.NombreTarjeta,
-                        Numero = "* " + InputParameter.Tarjeta,
+                        Numero = "* " + tarjetaOfuscada,
                     },
                     Importe = new AmountViewModel(double.Parse(InputParameter.Importe, Helpers.CultureConfiguration.EsES), "€"),
                     ImporteTarjeta = InputParameter.NombreTarjeta + " *" + tarjetaOfuscada
