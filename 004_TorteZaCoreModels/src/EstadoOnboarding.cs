@@ -1,5 +1,6 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Onboarding;
 using System;
+using System.Globalization;
 
 namespace TorteZa.Core.Models
 {
@@ -263,7 +264,7 @@ namespace TorteZa.Core.Models
                 {
                     TipoActividadId = Convert.ToInt32(response.InfoEstado.TipoActividad),
                     ActividadProfesionalId = Convert.ToInt32(response.InfoEstado.ActividadProfesional),
-                    InicioActividadProfesional = String.IsNullOrEmpty(response.InfoEstado.InicioActividadProfesional) ? null : Convert.ToDateTime("01/" + response.InfoEstado.InicioActividadProfesional.Substring(0, 2) + "/" + response.InfoEstado.InicioActividadProfesional.Substring(2, 4)),
+                    InicioActividadProfesional = String.IsNullOrEmpty(response.InfoEstado.InicioActividadProfesional) ? null : DateTime.ParseExact("01/" + response.InfoEstado.InicioActividadProfesional.Substring(0, 2) + "/" + response.InfoEstado.InicioActividadProfesional.Substring(2, 4), "dd/MM/yyyy", CultureInfo.InvariantCulture),
                     SectorActividadId = Convert.ToInt32(response.InfoEstado.SectorActividad),
                     SubsectorActividadId = response.InfoEstado.SubSectorActividad,
                     IngresosAnualesId = Convert.ToInt32(response.InfoEstado.IngresosAnuales),
