@@ -104,8 +104,10 @@ public class IdentidadHandler : DelegatingHandler
             }
         }
 
-        // Always called, even when there are no cookies, which stores an empty string and replaces
-        // the earlier value.
-        Handler.SetIdentidadCookies(string.Join(';', cookies));
+        // Called only when the reply carries cookies, so an earlier value is kept otherwise.
+        if (cookies.Count > 0)
+        {
+            Handler.SetIdentidadCookies(string.Join(';', cookies));
+        }
     }
 }
