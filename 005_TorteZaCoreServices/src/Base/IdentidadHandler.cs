@@ -71,9 +71,19 @@ public class IdentidadHandler : DelegatingHandler
 
     protected ApiGatewayErrorInfo ManageBackendError(string responseText)
     {
-        if (responseText != null)
+        if (!string.IsNullOrWhiteSpace(responseText))
         {
-            return JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
+            try
+            {
+                return JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
+            }
+            catch (JsonException)
+            {
+                return new ApiGatewayErrorInfo
+                {
+                    Message = "Contenido de la respuesta del error no válido",
+                };
+            }
         }
 
         return new ApiGatewayErrorInfo

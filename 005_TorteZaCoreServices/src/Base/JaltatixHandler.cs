@@ -112,11 +112,21 @@ public class JaltatixHandler : DelegatingHandler
 
     protected ApiGatewayErrorInfo ManageBackendError(string responseText)
     {
-        // Only a null body takes the fallback. An empty body deserializes to null, so the
-        // exception gets no error info.
-        if (responseText != null)
+        // A null, empty or blank body takes the fallback; a body that is not valid JSON gets its own
+        // error info.
+        if (!string.IsNullOrWhiteSpace(responseText))
         {
-            return JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
+            try
+            {
+                return JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
+            }
+            catch (JsonException)
+            {
+                return new ApiGatewayErrorInfo
+                {
+                    Message = "Contenido de la respuesta del error no válido",
+                };
+            }
         }
 
         return new ApiGatewayErrorInfo
