@@ -109,10 +109,17 @@ namespace TorteZa.Core.Services.Base
 
         protected ApiGatewayErrorInfo ManageBackendError(string responseText)
         {
-            if (responseText != null)
+            if (!string.IsNullOrWhiteSpace(responseText))
             {
-                var result = JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
-                return result;
+                try
+                {
+                    var result = JsonConvert.DeserializeObject<ApiGatewayErrorInfo>(responseText);
+                    return result;
+                }
+                catch (JsonException)
+                {
+                    return new ApiGatewayErrorInfo { Message = "Contenido de la respuesta del error no válido" };
+                }
             }
             return new ApiGatewayErrorInfo { Message = "Contenido de la respuesta del error vacía" };
         }
