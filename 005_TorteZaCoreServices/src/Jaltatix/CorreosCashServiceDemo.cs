@@ -137,7 +137,7 @@ namespace TorteZa.Core.Services.Jaltatix
                     IbanCuenta = operacion.NumeroCuenta
                 },
                 Importe = operacion.Importe,
-                ImporteTotal = (operacion.Importe + operacion.ComisionAplicada).GetValueOrDefault(),
+                ImporteTotal = (operacion.Importe + (decimal?)operacion.ComisionAplicada.GetValueOrDefault()).GetValueOrDefault(),
                 TipoOrden = operacion.TipoOrden,
                 HistoricoEstados = new List<CambioEstadoOrden>
                 {
