@@ -84,7 +84,7 @@ namespace TorteZa.Core.Services.Jaltatix
         /// </summary>
         [Post("/seguros/auto/contratacion/finalizarOperacion")]
         [Headers(Constants.EXTERNOS)]
-        Task<FinalizarOperacionSeguroAutomovilResponse> FinalizarOperacion(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request);
+        Task<FinalizarOperacionSeguroAutomovilResponse> FinalizarOperacion(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request);
 
         [Post("/seguros/auto/contratacion/obtenerPrecontrato/{idOperacion}")]
         [Headers(Constants.EXTERNOS)]
