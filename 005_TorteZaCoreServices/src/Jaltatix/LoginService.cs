@@ -145,7 +145,7 @@ namespace TorteZa.Core.Services.Jaltatix
             }
             catch (Exception ex)
             {
-                metrics.Add("Result", "Error");
+                metrics["Result"] = "Error";
                 metrics.Add("ErrorMessage", ex.Message);
                 var resultado = new LoginResponse
                 {
@@ -497,7 +497,7 @@ namespace TorteZa.Core.Services.Jaltatix
             }
             catch (Exception ex)
             {
-                metrics.Add("Result", "Error");
+                metrics["Result"] = "Error";
                 metrics.Add("ErrorMessage", ex.Message);
                 var resultado = new LoginResponse
                 {
