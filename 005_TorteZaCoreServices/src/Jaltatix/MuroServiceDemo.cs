@@ -687,8 +687,8 @@ namespace TorteZa.Core.Services.Jaltatix
 
         /// <summary>
         /// Builds one header per seeded conversation so the header list and the conversation list
-        /// start out matching. Every conversation must already have at least one message, because
-        /// Last() throws on an empty Mensajes list.
+        /// start out matching. A conversation with no messages gets a header dated from the
+        /// conversation itself and no first message text.
         /// </summary>
         private void RellenaCabeceras()
         {
@@ -700,12 +700,12 @@ namespace TorteZa.Core.Services.Jaltatix
                 Asunto = x.Asunto,
                 Fecha = x.Fecha,
                 IdConversacion = x.IdConversacion,
-                Primer_mensaje = x.Mensajes.Last().Texto,
+                Primer_mensaje = x.Mensajes.LastOrDefault()?.Texto,
                 Subtema = x.Subtema,
                 Tema = x.Tema,
-                Estado = ((DateTime.Now - x.Mensajes.Last().Fecha) > TimeSpan.FromDays(30)) ? 0 : 1,
+                Estado = ((DateTime.Now - (x.Mensajes.LastOrDefault()?.Fecha ?? x.Fecha)) > TimeSpan.FromDays(30)) ? 0 : 1,
                 NombreGestor = listaGestores[0].Nombre,
-                Num_mensajes_no_leidos = x.Mensajes.Last().MensajeEnviado == false ? 1 : 0,
+                Num_mensajes_no_leidos = x.Mensajes.LastOrDefault()?.MensajeEnviado == false ? 1 : 0,
             }));
         }
 
@@ -829,7 +829,7 @@ namespace TorteZa.Core.Services.Jaltatix
         {
             await PreExecute();
             var idConvNuevo = System.Guid.NewGuid();
-            // Estado is not set, so the header keeps its type's default value. This matters to
+            // Estado is set to 1 so the new header counts as active. This matters to
             // ObtenerCabecerasConversaciones, which filters on 1 and 0.
             listaCabeceras.Add(new CabeceraConversaciones
             {
@@ -838,7 +838,8 @@ namespace TorteZa.Core.Services.Jaltatix
                 IdConversacion = idConvNuevo,
                 NombreGestor = request.NombreGestor,
                 Subtema = "",
-                Tema = request.Tema
+                Tema = request.Tema,
+                Estado = 1
             });
             // The advisor is always the first in listaGestores, whatever NombreGestor the request
             // holds. Mensajes starts as an empty List<Mensaje> so CrearMensaje can cast and append
