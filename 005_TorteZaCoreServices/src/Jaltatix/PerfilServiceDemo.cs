@@ -222,7 +222,8 @@ namespace TorteZa.Core.Services.Jaltatix
             listaAgenda.Add(new RegistroAgendaBeneficiarioDto() { 
             Bic = request.BIC, CodigoPais = request.CodigoPais, CuentaDestino= request.CuentaDestino,
             Destinatario = request.Destinatario, Domicilio = request.Domicilio, EsIban = request.EsIban,
-            EsIbanSepa = request.EsIbanSepa, Iban = request.IBAN, Pais = request.Pais, Poblacion = request.Poblacion
+            EsIbanSepa = request.EsIbanSepa, Iban = request.IBAN, Pais = request.Pais, Poblacion = request.Poblacion,
+            Id = listaAgenda.Select(x => x.Id).DefaultIfEmpty().Max() + 1
             });
             await PreExecute();
             return await Task.FromResult(response);
@@ -294,7 +295,8 @@ namespace TorteZa.Core.Services.Jaltatix
                 EsIbanSepa = request.EsIbanSepa,
                 Iban = request.IBAN,
                 Pais = request.Pais,
-                Poblacion = request.Poblacion
+                Poblacion = request.Poblacion,
+                Id = request.Id
             });
             await PreExecute();
             return await Task.FromResult(response);
