@@ -169,13 +169,12 @@ namespace TorteZa.Core.Services.Jaltatix.Tarjetas
 
         public async System.Threading.Tasks.Task<SimularOperacionRecargaMovilTarjetaResponse> SimularOperacionRecargaMovilTarjeta([global::Refit.Body] SimularOperacionRecargaMovilTarjetaRequest request)
         {
-			// Unlike every other answer here, the simulation comes back with Rejected set to true,
-			// yet RejectedMessage stays empty, so a caller that shows the message on rejection
-			// will show nothing.
+			// Like every other answer here, the simulation comes back with Rejected set to false
+			// and an empty RejectedMessage.
 			var response = new SimularOperacionRecargaMovilTarjetaResponse()
 			{
 				IdOperacion = Guid.NewGuid(),
-				Rejected = true,
+				Rejected = false,
 				RejectedMessage = string.Empty
 			};
 			await PreExecute();
