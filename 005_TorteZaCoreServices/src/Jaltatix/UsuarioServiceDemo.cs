@@ -137,9 +137,9 @@ namespace TorteZa.Core.Services.Jaltatix
                 Mensaje = ""
             };
             // FirstOrDefault returns null when no entry in request.Emails has PrincipalNuevo set.
-            // The loop below then dereferences changesMain and throws NullReferenceException, so
-            // callers must always mark one entry as the new principal.
+            // In that case the loop below is skipped and the principal flags stay as they are.
             var changesMain = request.Emails.Where(e => e.PrincipalNuevo).FirstOrDefault();
+            if (changesMain != null)
             foreach (var mail in lsEmails)
             {
                 if (mail.Email == changesMain.EmailNuevo)
