@@ -39,7 +39,7 @@ namespace TorteZa.Core.Services
         {
             var culture = CultureInfo.CurrentCulture;
             var input = Uri.EscapeDataString(searchtext ?? string.Empty);
-            var uri = string.Format("http://dev.virtualearth.net/REST/v1/Locations?query={0}&key={1}&culture={2}", input, BingKey, culture);
+            var uri = string.Format("https://dev.virtualearth.net/REST/v1/Locations?query={0}&key={1}&culture={2}", input, BingKey, culture);
 
             return Query(uri);
         }
@@ -51,7 +51,7 @@ namespace TorteZa.Core.Services
             // Formatting with "." as the decimal separator stops cultures that use a comma from
             // corrupting the "lat,lon" pair, for example 40.4,-3.7 written as 40,4,-3,7.
             var point = string.Format("{0},{1}", posicion.Latitud.ToString(nfi), posicion.Longitud.ToString(nfi));
-            var uri = string.Format("http://dev.virtualearth.net/REST/v1/Locations/{0}?includeEntityTypes=Address&key={1}", point, BingKey);
+            var uri = string.Format("https://dev.virtualearth.net/REST/v1/Locations/{0}?includeEntityTypes=Address&key={1}", point, BingKey);
 
             return Query(uri);
         }
@@ -63,7 +63,7 @@ namespace TorteZa.Core.Services
         public Task<List<LocationSearchResult>> SearchAddressNational(string searchtext)
         {
             var input = Uri.EscapeDataString(searchtext ?? string.Empty);
-            var uri = string.Format("http://dev.virtualearth.net/REST/v1/Locations?query={0}&key={1}&culture={2}", input, BingKey, "es-Es");
+            var uri = string.Format("https://dev.virtualearth.net/REST/v1/Locations?query={0}&key={1}&culture={2}", input, BingKey, "es-Es");
 
             return QueryNational(uri);
         }
@@ -73,7 +73,7 @@ namespace TorteZa.Core.Services
             //https://docs.microsoft.com/en-us/bingmaps/rest-services/locations/find-a-location-by-point
             var nfi = new NumberFormatInfo { NumberDecimalSeparator = "." };
             var point = string.Format("{0},{1}", posicion.Latitud.ToString(nfi), posicion.Longitud.ToString(nfi));
-            var uri = string.Format("http://dev.virtualearth.net/REST/v1/Locations/{0}?includeEntityTypes=Address&key={1}&culture={2}", point, BingKey, "es-Es");
+            var uri = string.Format("https://dev.virtualearth.net/REST/v1/Locations/{0}?includeEntityTypes=Address&key={1}&culture={2}", point, BingKey, "es-Es");
 
             return QueryNational(uri);
         }
