@@ -24,7 +24,7 @@ namespace TorteZa.Core.Services
                 TaskContinuationOptions.OnlyOnFaulted);
             if (error)
             {
-                return null;
+                return task;
             }
             // The original task is returned, so awaiting it still surfaces the fault.
             return task;
@@ -46,7 +46,7 @@ namespace TorteZa.Core.Services
                 TaskContinuationOptions.OnlyOnFaulted);
             if (error)
             {
-                return null;
+                return task;
             }
             return task;
         }
