@@ -68,21 +68,22 @@ namespace TorteZa.Droid
 			gridLineNumber.LabelSize = DimensionHelper.DipToPx(context, 10);
 			gridLineNumber.LabelVerticalAlignment = VerticalAlignment.Bottom;
 			gridLineNumber.LabelHorizontalOffset = DimensionHelper.DipToPx(context, 50);
+			Annotations.Add(gridLineNumber);
 
 			// Counts points across only the included series; the total is given to each label
 			// renderer and sets the bar gap below.
 			var totalValores = 0;
 			if (includeIngresos)
 			{
-				totalValores += _informe.Ingresos.Valores.Count();
+				totalValores += _informe.Ingresos.Valores?.Count() ?? 0;
 			}
 			if(includeGastos)
             {
-				totalValores += _informe.Gastos.Valores.Count();
+				totalValores += _informe.Gastos.Valores?.Count() ?? 0;
 			}
 			if (includeExcluidos)
 			{
-				totalValores += _informe.Excluidos.Valores.Count();
+				totalValores += _informe.Excluidos.Valores?.Count() ?? 0;
 			}
 
 			if (includeIngresos)

@@ -78,6 +78,7 @@ public class CartesianBarChartMovimientosExcluidos : RadCartesianChartView
         secondPropertyLineAnnotation.LabelSize = DimensionHelper.DipToPx(context, 10);
         secondPropertyLineAnnotation.LabelVerticalAlignment = VerticalAlignment.Bottom;
         secondPropertyLineAnnotation.LabelHorizontalOffset = DimensionHelper.DipToPx(context, 50);
+        this.Annotations.Add(secondPropertyLineAnnotation);
 
 
         // Valores is counted here without a null check, while GetDataFromInformeFinanzas allows
