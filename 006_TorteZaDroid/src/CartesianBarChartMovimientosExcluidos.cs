@@ -81,9 +81,9 @@ public class CartesianBarChartMovimientosExcluidos : RadCartesianChartView
         this.Annotations.Add(secondPropertyLineAnnotation);
 
 
-        // Valores is counted here without a null check, while GetDataFromInformeFinanzas allows
-        // null; a null Valores throws at this line.
-        int numColumnas = informe.Excluidos.Valores.Count();
+        // Valores may be null, as GetDataFromInformeFinanzas allows; a null Valores counts as zero
+        // columns.
+        int numColumnas = informe.Excluidos.Valores?.Count() ?? 0;
         BarSeries series = new BarSeries();
         Java.Util.ArrayList data = GetDataFromInformeFinanzas(informe.Excluidos);
         series.ValueBinding = new Entities.ValueBinding();
