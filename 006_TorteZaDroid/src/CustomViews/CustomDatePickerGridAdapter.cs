@@ -38,14 +38,15 @@ namespace TorteZa.Droid.CustomViews
         }
 
         /// <summary>
-        /// A recycled view is returned as it is, without its text being updated for the new
+        /// A recycled view is returned as it is only when it was made for the same
         /// position.
         /// </summary>
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            if (convertView == null)
+            if (convertView == null || convertView.Tag == null || (int)convertView.Tag != position)
             {
                 convertView = new CustomDatePickerGridCell(_context, _cellTexts[position]);
+                convertView.Tag = position;
                 convertView.LayoutParameters = new AbsListView.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
             }
 
