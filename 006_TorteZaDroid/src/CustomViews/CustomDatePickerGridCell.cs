@@ -27,8 +27,8 @@ namespace TorteZa.Droid.CustomViews
 
 		private void Initialize(Context context, IAttributeSet attrs)
 		{
-			// The inflated view is not attached to this layout.
-			View view = Inflate(context, Resource.Layout.custom_grid_datepicker, null);
+			// The inflated view is attached to this layout.
+			View view = Inflate(context, Resource.Layout.custom_grid_datepicker, this);
 
 			tvText = view.FindViewById<CustomTextView>(Resource.Id.tvText);
 			llBackground = view.FindViewById<LinearLayout>(Resource.Id.llBackground);
@@ -69,6 +69,7 @@ namespace TorteZa.Droid.CustomViews
 			set
 			{
 				_texto = value;
+				tvText.Text = value;
 			}
 		}
 
