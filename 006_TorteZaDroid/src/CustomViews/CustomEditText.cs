@@ -74,7 +74,7 @@ namespace TorteZa.Droid.CustomViews
                 InitializePasswordDrawable();
                 InitializePasswordClickableArea();
 
-                // Starts in the state where the hide icon is shown and a single-line
+                // Starts in the state where the show icon is shown and the password
                 // transformation is applied.
                 ForcePasswordVisible = false;
             }
@@ -125,8 +125,8 @@ namespace TorteZa.Droid.CustomViews
       
         /// <summary>
         /// Swaps only the right compound drawable (index 2) and keeps the others. True gives
-        /// PasswordTransformationMethod with the show icon; false gives
-        /// SingleLineTransformationMethod with the hide icon.
+        /// SingleLineTransformationMethod with the hide icon; false gives
+        /// PasswordTransformationMethod with the show icon.
         /// </summary>
         public bool ForcePasswordVisible
         {
@@ -136,7 +136,7 @@ namespace TorteZa.Droid.CustomViews
             {
                 var compoundDrawables = GetCompoundDrawables();
                 
-                if (!value)
+                if (value)
                 {
                     SetCompoundDrawablesWithIntrinsicBounds(compoundDrawables[0], compoundDrawables[1],
                     PasswordHideDrawable, compoundDrawables[3]);
@@ -237,15 +237,14 @@ namespace TorteZa.Droid.CustomViews
 
             /// <summary>
             /// Toggles visibility when a finger lifts within the right-icon width plus 18 dp plus
-            /// 20 px of the view's Right edge. RawX is a screen coordinate while Right is relative
-            /// to the parent.
+            /// 20 px of the view's right edge. The touch X is relative to the view itself.
             /// </summary>
             public bool OnTouch(View v, MotionEvent e)
             {
                 var editText = (CustomEditText)v;
 
                 if (e.Action == MotionEventActions.Up
-                    && e.RawX >= editText.Right
+                    && e.GetX() >= editText.Width
                     - editText.GetCompoundDrawables()[2].Bounds.Width()
                     - DimensionHelper.DipToPx(v.Context, 18)
                     - CLICK_SAFE_ZONE)
