@@ -22,6 +22,11 @@ namespace TorteZa.Droid.CustomViews
         private DateTime _date;
         private readonly IOnDateSetListener _listener;
 
+        public DatePickerDialogFragment()
+        {
+            _date = DateTime.Now;
+        }
+
         public DatePickerDialogFragment(Context context, DateTime date, IOnDateSetListener listener)
         { 
             _context = context;
@@ -33,7 +38,7 @@ namespace TorteZa.Droid.CustomViews
         public override Android.App.Dialog OnCreateDialog(Bundle savedState)
         {
             // Android months are zero-based, so 1 is subtracted from .NET's 1 to 12 month.
-            dialog = new Android.App.DatePickerDialog(_context, _listener, _date.Year, _date.Month-1, _date.Day);
+            dialog = new Android.App.DatePickerDialog(_context ?? Activity, _listener, _date.Year, _date.Month-1, _date.Day);
 
             return dialog;
         }
