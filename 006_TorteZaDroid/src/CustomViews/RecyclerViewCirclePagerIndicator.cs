@@ -28,7 +28,7 @@ namespace TorteZa.Droid.CustomViews
         /// <summary>
         /// Static, so every instance shares it, and each constructor overwrites it with its own
         /// context's screen density. The field initializers above run before the constructor body
-        /// and read it while it may still be zero.
+        /// and read it while it may still be zero; the constructor sets those fields again.
         /// </summary>
         private static float DP;
 
@@ -45,9 +45,13 @@ namespace TorteZa.Droid.CustomViews
         {
             _context = context;
             _snap = startSnapHelper;
-            // Must be set before anything else scales by DP. The instance fields above have
-            // already been computed by this point.
+            // Must be set before anything else scales by DP. The instance fields above were
+            // computed before this point, so they are computed again here.
             DP = _context.Resources.DisplayMetrics.Density;
+            mIndicatorHeight = (int)(DP * 8);
+            mIndicatorStrokeWidth = DP * 2;
+            mIndicatorItemLength = DP * 8;
+            mIndicatorItemPadding = DP;
 
             var defaultPageColor = ResourcesCompat.GetColor(_context.Resources, Resource.Color.default_circle_indicator_page_color, null);
             float defaultLineWidth = _context.Resources.GetDimension(Resource.Dimension.default_circle_indicator_radius);
@@ -138,7 +142,7 @@ namespace TorteZa.Droid.CustomViews
         }
 
         /// <summary>
-        /// The loop runs to itemCount - 1, so the last dot is never drawn as inactive.
+        /// The loop runs over every item, so each dot is drawn as inactive.
         /// </summary>
         private void DrawInactiveIndicators(Canvas c, float indicatorStartX, float indicatorPosY, int itemCount)
         {
@@ -157,7 +161,7 @@ namespace TorteZa.Droid.CustomViews
                 radius -= mPaintStroke.StrokeWidth /2.0f;
             }
 
-            for (int i = 0; i < itemCount - 1; i++)
+            for (int i = 0; i < itemCount; i++)
             {
                 if (itemWidth == 0.0f) continue;
 
@@ -217,10 +221,9 @@ namespace TorteZa.Droid.CustomViews
         }
 
         /// <summary>
-        /// `new` hides the base method and does not override it, so RecyclerView does not call it
-        /// when it asks for item offsets.
+        /// Overrides the base method, so RecyclerView calls it when it asks for item offsets.
         /// </summary>
-        public new void GetItemOffsets(Rect outRect, Android.Views.View view, RecyclerView parent, RecyclerView.State state)
+        public override void GetItemOffsets(Rect outRect, Android.Views.View view, RecyclerView parent, RecyclerView.State state)
         {
             base.GetItemOffsets(outRect, view, parent, state);
             outRect.Bottom = mIndicatorHeight;
