@@ -81,15 +81,15 @@ namespace TorteZa.Droid
             {
                 if (value != _opened)
                 {
-                    _opened = value;
                     if (value)
-                    {
-                        Hide();
-                    }
-                    else
                     {
                         Show();
                     }
+                    else
+                    {
+                        Hide();
+                    }
+                    _opened = value;
                 }
             }
         }
@@ -175,9 +175,9 @@ namespace TorteZa.Droid
 
             if (expandedByDefault)
             {
-                // A zero-length rotation with FillAfter shows the arrow already turned 180 degrees
-                // on the first draw.
-                RotateAnimation anim = new RotateAnimation(0, 180, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
+                // A zero-length, zero-angle rotation with FillAfter leaves the arrow at the 180 degrees
+                // set by RotateDecorImage on the first draw.
+                RotateAnimation anim = new RotateAnimation(0, 0, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
                 anim.Interpolator = new AccelerateDecelerateInterpolator();
                 anim.FillAfter = true;
                 anim.Duration = 0;
