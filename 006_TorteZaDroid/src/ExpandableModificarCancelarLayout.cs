@@ -188,11 +188,10 @@ namespace TorteZa.Droid
                 // Assigning the current value does nothing.
                 if (value != _opened)
                 {
-                    _opened = value;
                     if (value)
-                        Hide();
-                    else
                         Show();
+                    else
+                        Hide();
                 }
             }
         }
@@ -291,8 +290,8 @@ namespace TorteZa.Droid
             _opened = expandedByDefault;
             if (expandedByDefault)
             {
-                // A zero-duration rotation with FillAfter turns the arrow for an initially
-                // expanded section with no visible motion.
+                // RotateDecorImage clears this zero-duration rotation and turns the arrow for an
+                // initially expanded section through its Rotation property, with no visible motion.
                 RotateAnimation rotate =
                     new RotateAnimation(0, 180, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
                 rotate.Interpolator = new AccelerateDecelerateInterpolator();
@@ -563,6 +562,7 @@ namespace TorteZa.Droid
 
         private void RotateDecorImage()
         {
+            decorImage.ClearAnimation();
             if (_opened)
             {
                 decorImage.Rotation = 180;
