@@ -52,7 +52,7 @@ namespace TorteZa.Droid
         }
         
         /// <summary>
-        /// producto is still null on this path, so Initialize throws at the first read of it.
+        /// producto is still null on this path, so the product texts stay empty and the card starts unselected.
         /// </summary>
         public FinanzasProductoOptionCard(Context context, IAttributeSet attrs) :
             base(context, attrs)
@@ -93,10 +93,10 @@ namespace TorteZa.Droid
             
 
 
-            tvAlias.Text = producto.NombreProducto;
-            tvNumber.Text = producto.NumeroCuenta;
-            tvSaldo.Text = producto.GetLocalizedText("Saldo");
-            tvSaldoAmount.Text = producto.SaldoAsString;
+            tvAlias.Text = producto?.NombreProducto;
+            tvNumber.Text = producto?.NumeroCuenta;
+            tvSaldo.Text = producto?.GetLocalizedText("Saldo");
+            tvSaldoAmount.Text = producto?.SaldoAsString;
 
             // Only hides the section; a true value keeps the layout's visibility.
             if (!saldoVisible)
@@ -106,7 +106,7 @@ namespace TorteZa.Droid
 
             // The starting highlight comes from the view model, but after that the card only flips
             // its own copy. Later changes to producto.Seleccionado are not picked up.
-            _isSelected = producto.Seleccionado;
+            _isSelected = producto?.Seleccionado ?? false;
             HighlightUponSelection();   
 
             this.SetOnClickListener(this);
