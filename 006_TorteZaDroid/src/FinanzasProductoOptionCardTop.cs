@@ -53,7 +53,7 @@ namespace TorteZa.Droid
         }
         
         /// <summary>
-        /// producto is null here, so Initialize throws on the first read of it.
+        /// producto is null here, so Initialize only inflates the layout and looks up its views.
         /// </summary>
         public FinanzasProductoOptionCardTop(Context context, IAttributeSet attrs) :
             base(context, attrs)
@@ -89,6 +89,9 @@ namespace TorteZa.Droid
 
             ivLogoBanco = view.FindViewById<CustomImageView>(Resource.Id.ivLogoBanco);
 
+            if (producto == null)
+                return;
+
             tvAlias.Text = producto.NombreProducto;
             tvNumber.Text = producto.NumeroCuenta;
             tvSaldo.Text = producto.GetLocalizedText("Saldo");
@@ -105,7 +108,7 @@ namespace TorteZa.Droid
                 }
                 // Reads the SaldoVisible property and ignores the saldoVisible parameter. The two
                 // match only because the constructor stored the same value first; the XML
-                // constructors leave it false, so the section is hidden there.
+                // constructors have no producto and return before this point.
                 if (!SaldoVisible)
                 {
                     saldoSection.Visibility = ViewStates.Gone;
