@@ -71,7 +71,7 @@ namespace TorteZa.Droid
         public FinanzasRankingBubbleView(Context context, IAttributeSet attrs) :
             base(context, attrs)
         {
-            // item is null on the XML paths, so Initialize throws when it reads item.
+            // item is null on the XML paths, so Initialize leaves the amount empty.
             Initialize(context, null);
         }
 
@@ -98,8 +98,11 @@ namespace TorteZa.Droid
 
             
             // Shows the discreet amount when that mode is on, and the full total otherwise.
-            tvAmount.Text = item.ImporteDiscretoVisible ? item.ImporteDiscreto : item.TotalString;
-            tvAmount.SetTextSize(Android.Util.ComplexUnitType.Sp, _textSize);
+            if (item != null)
+            {
+                tvAmount.Text = item.ImporteDiscretoVisible ? item.ImporteDiscreto : item.TotalString;
+                tvAmount.SetTextSize(Android.Util.ComplexUnitType.Sp, _textSize);
+            }
             llFinanzasBubble.SetBackgroundResource(GetResourceIdForBg(backgroundIndex));
 
             if (CommandToExecute != null)
