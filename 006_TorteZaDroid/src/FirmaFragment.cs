@@ -147,8 +147,8 @@ namespace TorteZa.Droid
 			// Width left after one divider margin on each side of the fragment view; this needs
 			// the view to have been laid out, otherwise Width is zero and the items come out with
 			// no width.
-			int parentWidth = View.Width - DimensionHelper.DipToPx(Context, 2 * divisorHeight);
-			int divisorWidth = DimensionHelper.DipToPx(Context, divisorHeight);
+			int parentWidth = View.Width - (int)(2 * divisorHeight);
+			int divisorWidth = (int)divisorHeight;
 			int divisorsSizeWidth = divisorWidth * (columns - 1);
 			int itemWidth = GetKeyboardItemWidth(Context, parentWidth, columns, divisorWidth);
 
@@ -156,7 +156,7 @@ namespace TorteZa.Droid
 
 			// Cells are square, so the height is rows times the item width plus the dividers
 			// between rows; e.g. 2 rows of 60 px with an 8 px divider give 128 px.
-			int itemsSizeHeight = rows * itemWidth + (rows - 1) * DimensionHelper.DipToPx(Context, divisorHeight);
+			int itemsSizeHeight = rows * itemWidth + (rows - 1) * divisorWidth;
 
 			ViewGroup.LayoutParams parameters = coordsGrid.LayoutParameters;
 			parameters.Height = itemsSizeHeight;

@@ -142,8 +142,8 @@ namespace TorteZa.Droid
 
 			// Depends on the fragment view already having a measured width; a zero width leaves
 			// the items with no space.
-			int parentWidth = View.Width - DimensionHelper.DipToPx(Context, 2 * divisorHeight);
-			int divisorWidth = DimensionHelper.DipToPx(Context, divisorHeight);
+			int parentWidth = View.Width - (int)(2 * divisorHeight);
+			int divisorWidth = (int)divisorHeight;
 			int divisorsSizeWidth = divisorWidth * (columns - 1);
 			int itemWidth = GetKeyboardItemWidth(Context, parentWidth, columns, divisorWidth);
 
@@ -151,7 +151,7 @@ namespace TorteZa.Droid
 
 			// Square cells: total height is rows x item width plus the dividers between rows, e.g.
 			// 4 x 50 + 3 x 4 = 212 px.
-			int itemsSizeHeight = rows * itemWidth + (rows - 1) * DimensionHelper.DipToPx(Context, divisorHeight);
+			int itemsSizeHeight = rows * itemWidth + (rows - 1) * divisorWidth;
 
 			ViewGroup.LayoutParams parameters = coordsGrid.LayoutParameters;
 			parameters.Height = itemsSizeHeight;
