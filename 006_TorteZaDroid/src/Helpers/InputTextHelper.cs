@@ -16,7 +16,7 @@ namespace TorteZa.Droid.Helpers
             var font = Typefaces.Get(context, "fonts/Talvotix-Regular");
             etPassword.TransformationMethod = new PasswordTransformationMethod();
             etPassword.Typeface = font;
-            etPassword.InputType = InputTypes.TextVariationPassword | InputTypes.TextFlagNoSuggestions;
+            etPassword.InputType = InputTypes.ClassText | InputTypes.TextVariationPassword | InputTypes.TextFlagNoSuggestions;
         }
     }
 }
