@@ -279,7 +279,7 @@ namespace TorteZa.Droid.Presenters
             // Only when the target view model is on the stack; otherwise the stack is left as is.
             if (goToTo != -1)
             {
-                CurrentFragmentManager.PopBackStack(goToTo - 1, 0);
+                CurrentFragmentManager.PopBackStack(goToTo, 1);
             }
         }
 
