@@ -36,7 +36,7 @@ namespace TorteZa.Droid.Services
             }
 
             var qrCodeBitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
-            qrCodeBitmap.SetPixels(pixels, 0, width, 0, 0, w, h);
+            qrCodeBitmap.SetPixels(pixels, 0, w, 0, 0, w, h);
 
             using (var stream = new System.IO.MemoryStream())
             {
