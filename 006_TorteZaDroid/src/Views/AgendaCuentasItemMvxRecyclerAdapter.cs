@@ -25,6 +25,7 @@ namespace TorteZa.Droid.Views
         public NestedScrollView _scrollGeneral = null;
         int _rangoMaximoPantalla = 0;
         readonly Handler _handler;
+        readonly Dictionary<ImageButton, EventHandler> _menuHandlers = new Dictionary<ImageButton, EventHandler>();
         public AgendaCuentasItemMvxRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext)
             : base(bindingContext)
         {
@@ -81,7 +82,11 @@ namespace TorteZa.Droid.Views
                             _ivBlue.Visibility = ViewStates.Gone;
                         }
 
-                        _ivMenuOculto.Click += ((Sender, e) =>
+                        if (_menuHandlers.TryGetValue(_ivMenuOculto, out var menuPrevio))
+                        {
+                            _ivMenuOculto.Click -= menuPrevio;
+                        }
+                        EventHandler menuHandler = ((Sender, e) =>
                         {
                             var mostrarABajo = CalcularPosicionMenu(_ivMenuOculto);
                             _menuBalloon = MenuCuentaBallonBuilder.Create(_ivMenuOculto.Context, (ILifecycleOwner)_context, Resource.Layout.elementos_menu_cuenta).Build();
@@ -117,14 +122,20 @@ namespace TorteZa.Droid.Views
                                 _desmarcarSincroConfianzaLayout.Click += ((senderDir, arg) =>
                                 {
                                     _menuBalloon.Dismiss();
-                                    _agendaCuentasVM.DesMarcarEntradaConfianzaCommand.Execute(_agenda[position]);
+                                    var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                    var posicionActual = holder.AdapterPosition;
+                                    if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                    _agendaCuentasVM.DesMarcarEntradaConfianzaCommand.Execute(agendaActual[posicionActual]);
 
                                 });
 
                                 _tvdesMarcarSincroConfianza.Click += ((senderDir, arg) =>
                                 {
                                     _menuBalloon.Dismiss();
-                                    _agendaCuentasVM.DesMarcarEntradaConfianzaCommand.Execute(_agenda[position]);
+                                    var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                    var posicionActual = holder.AdapterPosition;
+                                    if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                    _agendaCuentasVM.DesMarcarEntradaConfianzaCommand.Execute(agendaActual[posicionActual]);
 
                                 });
 
@@ -136,14 +147,20 @@ namespace TorteZa.Droid.Views
                                 _marcarSincroConfianzaLayout.Click += ((senderDir, arg) =>
                                 {
                                     _menuBalloon.Dismiss();
-                                    _agendaCuentasVM.MarcarEntradaConfianzaCommand.Execute(_agenda[position]);
+                                    var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                    var posicionActual = holder.AdapterPosition;
+                                    if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                    _agendaCuentasVM.MarcarEntradaConfianzaCommand.Execute(agendaActual[posicionActual]);
 
                                 });
 
                                 _tvmarcarSincroConfianza.Click += ((senderDir, arg) =>
                                 {
                                     _menuBalloon.Dismiss();
-                                    _agendaCuentasVM.MarcarEntradaConfianzaCommand.Execute(_agenda[position]);
+                                    var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                    var posicionActual = holder.AdapterPosition;
+                                    if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                    _agendaCuentasVM.MarcarEntradaConfianzaCommand.Execute(agendaActual[posicionActual]);
 
                                 });
 
@@ -162,14 +179,20 @@ namespace TorteZa.Droid.Views
                             _verDetalleLayout.Click += ((senderDir, arg) =>
                             {
                                 _menuBalloon.Dismiss();
-                                _agendaCuentasVM.VerDetalleEntradaCommand.Execute(_agenda[position]);
+                                var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                var posicionActual = holder.AdapterPosition;
+                                if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                _agendaCuentasVM.VerDetalleEntradaCommand.Execute(agendaActual[posicionActual]);
 
                             });
 
                             _editarLayout.Click += ((senderDir, arg) =>
                             {
                                 _menuBalloon.Dismiss();
-                                _agendaCuentasVM.EditarEntradaCommand.Execute(_agenda[position]);
+                                var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                var posicionActual = holder.AdapterPosition;
+                                if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                _agendaCuentasVM.EditarEntradaCommand.Execute(agendaActual[posicionActual]);
 
                             });
 
@@ -177,7 +200,10 @@ namespace TorteZa.Droid.Views
                             _tvEliminar.Click += ((senderDir, arg) =>
                             {
                                 _menuBalloon.Dismiss();
-                                _agendaCuentasVM.EliminarEntradaCommand.Execute(_agenda[position]);
+                                var agendaActual = _agendaCuentasVM.EntradasAgenda;
+                                var posicionActual = holder.AdapterPosition;
+                                if (agendaActual == null || posicionActual < 0 || posicionActual >= agendaActual.Count) return;
+                                _agendaCuentasVM.EliminarEntradaCommand.Execute(agendaActual[posicionActual]);
 
                             });
 
@@ -198,6 +224,8 @@ namespace TorteZa.Droid.Views
                             }
 
                         });
+                        _menuHandlers[_ivMenuOculto] = menuHandler;
+                        _ivMenuOculto.Click += menuHandler;
                     }
                 }
             }
