@@ -59,9 +59,9 @@ namespace TorteZa.Droid.Views
         }
         private void UpdateRecyclerView()
         {
-            // A null or empty EntradasAgenda leaves the adapter as it was, so the previously shown
-            // entries stay on screen.
-            if (ViewModel.EntradasAgenda != null && ViewModel.EntradasAgenda.Any())
+            // A null EntradasAgenda leaves the adapter as it was; an empty one clears the shown
+            // entries.
+            if (ViewModel.EntradasAgenda != null)
             {
                 _adapter.ItemsSource = ViewModel.EntradasAgenda;
                 // NotifyDataSetChanged forces every visible row to rebind after the source is
