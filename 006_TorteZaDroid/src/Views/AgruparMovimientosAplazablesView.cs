@@ -83,6 +83,11 @@ namespace TorteZa.Droid.Views
             // Subscribed only while resumed. OnPause removes exactly these handlers, so resuming
             // never duplicates them.
             elAplazamiento.OnExpandedChanged += Expandable_OnExpandedChanged;
+
+            // Apply the values the view model already holds, since no change event reports them.
+            ViewModel_PropertyChanged(ViewModel, new PropertyChangedEventArgs(nameof(ViewModel.Movimientos)));
+            ViewModel_PropertyChanged(ViewModel, new PropertyChangedEventArgs(nameof(ViewModel.MaximoMesesAplazamiento)));
+            ViewModel_PropertyChanged(ViewModel, new PropertyChangedEventArgs(nameof(ViewModel.MinimoMesesAplazamiento)));
         }
 
         public override void OnPause()
@@ -101,7 +106,7 @@ namespace TorteZa.Droid.Views
             {
                 // A new Movimientos value replaces the whole list source with a fresh flattened
                 // copy.
-                rvMovimientos.ItemsSource = GetFlattenedList(ViewModel.Movimientos.ToList());
+                rvMovimientos.ItemsSource = GetFlattenedList(ViewModel.Movimientos?.ToList());
             }
             else if (e.PropertyName == nameof(ViewModel.MaximoMesesAplazamiento))
             {
