@@ -77,6 +77,7 @@ namespace TorteZa.Droid.Views
             etPassword.TextChanged -= EtPassword_TextChanged;
             ivClose.Click -= IvClose_Click;
             ivClose.Visibility = ViewStates.Gone;
+            toolbar.Visibility = ViewStates.Visible;
             
             base.OnPause();
         }

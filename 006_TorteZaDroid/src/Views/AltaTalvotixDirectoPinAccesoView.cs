@@ -61,6 +61,7 @@ namespace TorteZa.Droid.Views
             ivClose.Click -= IvClose_Click;
             // Unlike the other steps, the close icon is left visible on pause.
             ivClose.Visibility = ViewStates.Visible;
+            toolbar.Visibility = ViewStates.Visible;
             
             base.OnPause();
         }

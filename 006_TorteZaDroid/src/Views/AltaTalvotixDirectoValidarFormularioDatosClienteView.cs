@@ -52,6 +52,7 @@ namespace TorteZa.Droid.Views
             ivClose.Visibility = ViewStates.Gone;
             // The click handler is detached here so a resume does not attach a second one.
             ivClose.Click -= IvClose_Click; 
+            toolbar.Visibility = ViewStates.Visible;
             
             base.OnPause();
         }

@@ -12,7 +12,7 @@ namespace TorteZa.Droid.Views
 {
     /// <summary>
     /// Public welcome page of the onboarding flow; the only native work is hiding the host's
-    /// toolbar.
+    /// toolbar while it is shown.
     /// </summary>
     [MvxFragmentPresentation(typeof(OnBoardingMainViewModel), Resource.Id.content_frame, true)]
     [Register("torteza.droid.views.AltaTalvotixDirectoWelcomePublicaView")]
@@ -33,13 +33,13 @@ namespace TorteZa.Droid.Views
         public override void OnResume()
         {
             base.OnResume();
-            // Hidden on resume. This class never shows the toolbar again, so a later screen must
-            // restore it.
+            // Hidden on resume and shown again in OnPause.
             toolbar.Visibility = ViewStates.Gone;
         }
 
         public override void OnPause()
         {
+            toolbar.Visibility = ViewStates.Visible;
             base.OnPause();
         }
     }

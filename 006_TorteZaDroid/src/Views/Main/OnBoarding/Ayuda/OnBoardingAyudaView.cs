@@ -46,13 +46,14 @@ namespace TorteZa.Droid.Views.Main.OnBoarding.Ayuda
         {
             base.OnResume();
 
-            // Hidden on resume and never restored here, so it stays hidden for later onboarding
-            // screens until one of them shows it.
+            // Hidden on resume and shown again in OnPause, for the onboarding screen this help
+            // returns to.
             toolbar.Visibility = ViewStates.Gone;
         }
 
         public override void OnPause()
         {
+            toolbar.Visibility = ViewStates.Visible;
             base.OnPause();
         }
     }
