@@ -61,7 +61,7 @@ namespace TorteZa.Droid.Views
             
             // Orders loaded while paused raised no event here, so a change is raised again to
             // rebuild the list on return.
-            if (ViewModel.CuentasPlanPensiones != null)
+            if (ViewModel.Ordenes != null)
                 ViewModel.RaisePropertyChanged(nameof(ViewModel.Ordenes));
         }
         
@@ -77,10 +77,10 @@ namespace TorteZa.Droid.Views
         
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only the Ordenes change rebuilds the list; ToList assumes Ordenes is not null when
-            // it fires.
+            // Only the Ordenes change rebuilds the list; a null Ordenes (another account picked,
+            // or none to cancel) empties it.
             if (e.PropertyName == nameof(ViewModel.Ordenes))
-                rvDatosOrdenes.ItemsSource = GetFlattenedList(ViewModel.Ordenes.ToList());
+                rvDatosOrdenes.ItemsSource = GetFlattenedList(ViewModel.Ordenes?.ToList());
         }
 
         private void Expandable_OnExpandedChanged(object sender, bool e)
