@@ -51,6 +51,7 @@ namespace TorteZa.Droid.Views
 
         public override void OnPause()
         {
+            ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             base.OnPause();
         }
 
