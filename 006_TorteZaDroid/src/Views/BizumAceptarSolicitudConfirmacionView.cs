@@ -45,6 +45,8 @@ namespace TorteZa.Droid.Views
 
         public override void OnPause()
         {
+            toolbar.Visibility = ViewStates.Visible;
+
             if (llCompartirJustificante != null)
                 llCompartirJustificante.Click -= Bt_Compartir;
 
