@@ -84,16 +84,23 @@ namespace TorteZa.Droid.Views
                     tvNombreCentroMedico.Text = markers[position].Titulo;
                     tvCentroMedico.Text = markers[position].Descripcion;
                     tvProvincia.Text = markers[position].CPProvincia;
-                    // A new handler is added on every bind and none is removed, so a recycled page
-                    // runs one command per past bind. The handler captures this bind's position.
-                    linearLayout.Click += (sender, e) =>
-                    {
-                        // The command gets the marker it belongs to as its parameter. The returned
-                        // task is not awaited.
-                        var test = markers[position].VerDetalleMarkerCommand.ExecuteAsync(markers[position]);
-                    };
+                    // One shared handler is attached per page; the bound position is kept in the view's tag.
+                    linearLayout.Tag = position;
+                    linearLayout.Click -= OnMarkerPagerClick;
+                    linearLayout.Click += OnMarkerPagerClick;
                 }
             }
+        }
+
+        private void OnMarkerPagerClick(object sender, EventArgs e)
+        {
+            if (!(BindingContext.DataContext is CuadroDentalMapaResultadoViewModel viewModel))
+                return;
+            var markers = viewModel.Markers;
+            var position = (int)((View)sender).Tag;
+            // The command gets the marker it belongs to as its parameter. The returned
+            // task is not awaited.
+            var test = markers[position].VerDetalleMarkerCommand.ExecuteAsync(markers[position]);
         }
     }
 }
