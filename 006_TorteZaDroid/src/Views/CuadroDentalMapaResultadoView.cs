@@ -360,7 +360,7 @@ namespace TorteZa.Droid.Views
             var currentPosition = new LatLng(CentroMapa.Latitud, CentroMapa.Longitud);
             var latLngBoundsBuilder = new LatLngBounds.Builder();
 
-            foreach (var item in Markers)
+            foreach (var item in Markers ?? Enumerable.Empty<CuadroMedicoMapaMarkerViewModel>())
             {
                 var position = new LatLng(item.Posicion.Latitud, item.Posicion.Longitud);
                 latLngBoundsBuilder.Include(position);
@@ -379,12 +379,12 @@ namespace TorteZa.Droid.Views
 
         /// <summary>
         /// Clears the map and recreates all pins, so the markers list is always rebuilt together
-        /// with the map's own markers. A null Markers passes the guard.
+        /// with the map's own markers. A null or empty Markers returns after clearing.
         /// </summary>
         void ShowMarkers()
         {
             map?.Clear();
-            if (map == null || Markers?.Count == 0) { return; }
+            if (map == null || Markers == null || Markers.Count == 0) { return; }
 
             bitmapCyvelinVerde = new Lazy<BitmapDescriptor>(() => VectorToBipMap(Resource.Drawable.pin_cyvelin));
             bitmapCyvelinNaranja = new Lazy<BitmapDescriptor>(() => VectorToBipMap(Resource.Drawable.pin_cyvelin_click));
