@@ -24,6 +24,7 @@ namespace TorteZa.Droid.Views
 	{
 		private readonly Context _context;
 		private readonly LayoutInflater inflater;
+		private readonly System.Collections.Generic.Dictionary<View, System.EventHandler> _clickHandlers = new System.Collections.Generic.Dictionary<View, System.EventHandler>();
 
 		public CuadroMedicoMapaPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext)
 			: base(bindingContext)
@@ -70,12 +71,16 @@ namespace TorteZa.Droid.Views
 					lblDesc.Text = markers[position].Descripcion;
 					lblCp.Text = markers[position].CPProvincia;
 
-					// The handler is added on every bind, and a recycled row keeps the handlers
-					// from earlier binds.
-					root.Click += (object sender, System.EventArgs e) =>
+					// The handler is added on every bind, replacing the one a recycled row kept
+					// from its earlier bind.
+					if(_clickHandlers.TryGetValue(root, out var previous))
+						root.Click -= previous;
+					System.EventHandler handler = (object sender, System.EventArgs e) =>
 					{
 						markers[position].VerDetalleMarkerCommand.ExecuteAsync(markers[position]);
 					};
+					_clickHandlers[root] = handler;
+					root.Click += handler;
 				}
 			}
 		}
