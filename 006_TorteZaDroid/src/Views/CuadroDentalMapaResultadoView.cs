@@ -373,7 +373,7 @@ namespace TorteZa.Droid.Views
 
             var bounds = latLngBoundsBuilder.Build();
             var displayInfo = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
-            var cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, 300);
+            var cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, (int)displayInfo.Width, (int)displayInfo.Height, 300);
             map.AnimateCamera(cameraUpdate);
         }
 
@@ -422,7 +422,7 @@ namespace TorteZa.Droid.Views
             var bounds = latLngBoundsBuilder.Build();
             var displayInfo = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
             // Frames all pins with 200 px of padding on each side.
-            var cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, 200);
+            var cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, (int)displayInfo.Width, (int)displayInfo.Height, 200);
 
             map.AnimateCamera(cameraUpdate);
         }

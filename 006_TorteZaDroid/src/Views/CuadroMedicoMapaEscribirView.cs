@@ -250,7 +250,7 @@ namespace TorteZa.Droid.Views
 			var displayMetrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
 
 			// Padding of 300 pixels keeps both points clear of the map edges.
-			cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, 300);
+			cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, (int)displayMetrics.Width, (int)displayMetrics.Height, 300);
 
 			map.AnimateCamera(cameraUpdate);
 		}

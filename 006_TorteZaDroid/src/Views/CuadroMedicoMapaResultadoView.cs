@@ -396,7 +396,7 @@ namespace TorteZa.Droid.Views
                 var bound = bounds.Build();
                 var displayMetrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
                 // 300 px padding keeps edge markers clear of the overlaid search box and carousel.
-                CameraUpdate cu = CameraUpdateFactory.NewLatLngBounds(bound, 300);
+                CameraUpdate cu = CameraUpdateFactory.NewLatLngBounds(bound, (int)displayMetrics.Width, (int)displayMetrics.Height, 300);
                 map.AnimateCamera(cu);
             }
         }
@@ -444,7 +444,7 @@ namespace TorteZa.Droid.Views
             var bound = bounds.Build();
             var displayMetrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
             // A single marker gives zero-size bounds; the fit then zooms fully onto that point.
-            CameraUpdate cu = CameraUpdateFactory.NewLatLngBounds(bound, 200);
+            CameraUpdate cu = CameraUpdateFactory.NewLatLngBounds(bound, (int)displayMetrics.Width, (int)displayMetrics.Height, 200);
             map.AnimateCamera(cu);
         }
 

@@ -226,7 +226,7 @@ namespace TorteZa.Droid.Views
             var device = DeviceDisplay.MainDisplayInfo;
             // The bounds padding is 300 pixels on every side. With a small map this can leave no
             // room for the points.
-            CameraUpdate cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, 300); // 300px margin
+            CameraUpdate cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, (int)device.Width, (int)device.Height, 300); // 300px margin
             map.AnimateCamera(cameraUpdate);
         }
 

@@ -353,7 +353,7 @@ namespace TorteZa.Droid.Views
 
             var metrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
 
-            var cu = Android.Gms.Maps.CameraUpdateFactory.NewLatLngBounds(bounds, 300);
+            var cu = Android.Gms.Maps.CameraUpdateFactory.NewLatLngBounds(bounds, (int)metrics.Width, (int)metrics.Height, 300);
 
             map.AnimateCamera(cu);
         }
@@ -413,7 +413,7 @@ namespace TorteZa.Droid.Views
             var metrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
 
             // The padding here is 200 px, tighter than the 300 used in ShowPosition.
-            var cu = Android.Gms.Maps.CameraUpdateFactory.NewLatLngBounds(bounds, 200);
+            var cu = Android.Gms.Maps.CameraUpdateFactory.NewLatLngBounds(bounds, (int)metrics.Width, (int)metrics.Height, 200);
 
             map.AnimateCamera(cu);
         }

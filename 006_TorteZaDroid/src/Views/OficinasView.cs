@@ -492,7 +492,8 @@ namespace TorteZa.Droid.Views
                     {
                         int padding = DimensionHelper.DipToPx(this, 32);
                         LatLngBounds latLngBounds = new LatLngBounds(left_bottom, right_top);
-                        map.AnimateCamera(CameraUpdateFactory.NewLatLngBounds(latLngBounds, padding));
+                        var displayMetrics = Microsoft.Maui.Devices.DeviceDisplay.MainDisplayInfo;
+                        map.AnimateCamera(CameraUpdateFactory.NewLatLngBounds(latLngBounds, (int)displayMetrics.Width, (int)displayMetrics.Height, padding));
                         // The force flag is cleared only when the animation starts without an
                         // exception.
                         forceUpdate = false;
