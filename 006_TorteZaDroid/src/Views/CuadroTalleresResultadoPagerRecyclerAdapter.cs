@@ -21,6 +21,7 @@ namespace TorteZa.Droid.Views
     {
         private Context _context;
         private LayoutInflater inflater;
+        private readonly Dictionary<View, EventHandler> _detalleHandlers = new Dictionary<View, EventHandler>();
 
         public CuadroTalleresResultadoPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
         {
@@ -58,6 +59,11 @@ namespace TorteZa.Droid.Views
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
             LinearLayout btnVerDetalle = holder.ItemView.FindViewById<LinearLayout>(Resource.Id.btnVerDetalle);
+            if (_detalleHandlers.TryGetValue(btnVerDetalle, out EventHandler oldHandler))
+            {
+                btnVerDetalle.Click -= oldHandler;
+                _detalleHandlers.Remove(btnVerDetalle);
+            }
             CustomTextView lblNombre = holder.ItemView.FindViewById<CustomTextView>(Resource.Id.lblNombre);
             CustomTextView lblDireccion = holder.ItemView.FindViewById<CustomTextView>(Resource.Id.lblDireccion);
 
@@ -76,13 +82,15 @@ namespace TorteZa.Droid.Views
                     lblDireccion.Text = markers[position].Descripcion;
                     lblCp.Text = markers[position].CPProvincia;
 
-                    // The click handler is added on every bind. A recycled holder keeps its
-                    // earlier handlers, so one click can run several commands.
-                    btnVerDetalle.Click += (sender, e) =>
+                    // The click handler is added on every bind. A recycled holder's earlier
+                    // handler is removed first, so one click runs one command.
+                    EventHandler handler = (sender, e) =>
                     {
                         // Both the marker and its position are captured when the row is bound.
                         markers[position].VerDetalleMarkerCommand.ExecuteAsync(markers[position]);
                     };
+                    _detalleHandlers[btnVerDetalle] = handler;
+                    btnVerDetalle.Click += handler;
                 }
             }            
         }
