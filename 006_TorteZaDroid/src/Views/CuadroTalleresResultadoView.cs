@@ -87,10 +87,12 @@ namespace TorteZa.Droid.Views
         public override void OnResume()
         {
             base.OnResume();
+            ViewModel.PropertyChanged += ViewModel_PropertyChanged;
         }
 
         public override void OnPause()
         {
+            ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             base.OnPause();
         }
 
@@ -338,7 +340,7 @@ namespace TorteZa.Droid.Views
 
             var builder = new Android.Gms.Maps.Model.LatLngBounds.Builder();
 
-            foreach (var mark in Markers)
+            foreach (var mark in Markers ?? Enumerable.Empty<CuadroTalleresMapaMarkerViewModel>())
             {
                 var point = new Android.Gms.Maps.Model.LatLng(mark.Posicion.Latitud, mark.Posicion.Longitud);
                 builder.Include(point);
