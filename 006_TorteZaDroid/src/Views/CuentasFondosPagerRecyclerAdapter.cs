@@ -7,6 +7,7 @@ using MvvmCross.Binding.Extensions;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using System.Linq;
+using System.Collections.Generic;
 
 namespace TorteZa.Droid.Views
 {
@@ -17,6 +18,7 @@ namespace TorteZa.Droid.Views
     {
         public Context _context;
         LayoutInflater inflater;
+        private readonly Dictionary<RecyclerView.ViewHolder, System.EventHandler> infoClickHandlers = new Dictionary<RecyclerView.ViewHolder, System.EventHandler>();
 
         public CuentasFondosPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
         {
@@ -78,7 +80,11 @@ namespace TorteZa.Droid.Views
                     imgVisibleCuenta.Visibility = Android.Views.ViewStates.Gone;
                     imgInfo.Visibility = Android.Views.ViewStates.Visible;
                     // The command runs with the account at the bound position as its parameter.
-                    imgInfo.Click += (sender, e) => cuentaFondo[position].VerDetalleProductoCommand.ExecuteAsync(cuentaFondo[position]);
+                    if (infoClickHandlers.TryGetValue(holder, out var previousHandler))
+                        imgInfo.Click -= previousHandler;
+                    System.EventHandler infoHandler = (sender, e) => cuentaFondo[position].VerDetalleProductoCommand.ExecuteAsync(cuentaFondo[position]);
+                    infoClickHandlers[holder] = infoHandler;
+                    imgInfo.Click += infoHandler;
                 }
             }
 
