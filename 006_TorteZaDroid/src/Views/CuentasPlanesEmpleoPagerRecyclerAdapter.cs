@@ -9,6 +9,7 @@ using Android.Widget;
 using TorteZa.Core.ViewModels;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Runtime.CompilerServices;
 
 namespace TorteZa.Droid.Views
 {
@@ -20,6 +21,18 @@ namespace TorteZa.Droid.Views
     {
         private Context _context;
         private LayoutInflater inflater;
+        private readonly ConditionalWeakTable<View, EventHandler> _clickHandlers = new ConditionalWeakTable<View, EventHandler>();
+
+        private void SetClick(View view, EventHandler handler)
+        {
+            if (_clickHandlers.TryGetValue(view, out var old))
+            {
+                view.Click -= old;
+                _clickHandlers.Remove(view);
+            }
+            _clickHandlers.Add(view, handler);
+            view.Click += handler;
+        }
 
         public CuentasPlanesEmpleoPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
         {
@@ -113,20 +126,20 @@ namespace TorteZa.Droid.Views
                     };
 
                     lblVerDetalle.Text = cuentaPlanesEmpleo[position].VerDetalle;
-                    lblVerDetalle.Click += (sender, e) =>
+                    SetClick(lblVerDetalle, (sender, e) =>
                     {
                         // The command belongs to the account item and receives that same item as
                         // its parameter. It is not awaited, so the click returns at once.
                         cuentaPlanesEmpleo[position].VerDetalleCuentaPlanPensionesEmpleoCommand.ExecuteAsync(cuentaPlanesEmpleo[position]);
-                    };
+                    });
 
                     lblMasInformacion.Text = cuentaPlanesEmpleo[position].MasInformacion;
-                    lblMasInformacion.Click += (sender, e) =>
+                    SetClick(lblMasInformacion, (sender, e) =>
                     {
                         // Same pattern as the detail link: the item's own command is run with the
                         // item itself.
                         cuentaPlanesEmpleo[position].MasInformacionCuentaPlanPensionesEmpleoCommand.ExecuteAsync(cuentaPlanesEmpleo[position]);
-                    };
+                    });
                 }
             }
         }
