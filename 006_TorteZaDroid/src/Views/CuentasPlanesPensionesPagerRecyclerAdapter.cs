@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Android.Content;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
@@ -20,6 +21,15 @@ namespace TorteZa.Droid.Views
     {
         private Context _context;
         private LayoutInflater inflater;
+        private readonly Dictionary<View, EventHandler> _clickHandlers = new Dictionary<View, EventHandler>();
+
+        private void SetClick(View view, EventHandler handler)
+        {
+            if (_clickHandlers.TryGetValue(view, out var previous))
+                view.Click -= previous;
+            _clickHandlers[view] = handler;
+            view.Click += handler;
+        }
 
         public CuentasPlanesPensionesPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
         {
@@ -82,15 +92,15 @@ namespace TorteZa.Droid.Views
                     lblPpSaldo.Text = cuentaPlanesPensiones[position].Saldo != null ? cuentaPlanesPensiones[position].Saldo.ToString() : "";
 
                     // Hides the menu and shows the opener button again.
-                    ivMenuVisible.Click += (sender, e) =>
+                    SetClick(ivMenuVisible, (sender, e) =>
                     {
                         ivMenuVisible.Visibility = ViewStates.Gone;
                         llMenu.Visibility = ViewStates.Gone;
                         ivMenuOculto.Visibility = ViewStates.Visible;
-                    };
+                    });
                     // Shows the menu and hides it again after 3000 ms. The continuation runs on
                     // the UI context.
-                    ivMenuOculto.Click += async (sender, e) =>
+                    SetClick(ivMenuOculto, async (sender, e) =>
                     {
                         ivMenuVisible.Visibility = ViewStates.Visible;
                         llMenu.Visibility = ViewStates.Visible;
@@ -100,23 +110,23 @@ namespace TorteZa.Droid.Views
                         ivMenuVisible.Visibility = ViewStates.Gone;
                         llMenu.Visibility = ViewStates.Gone;
                         ivMenuOculto.Visibility = ViewStates.Visible;
-                    };
+                    });
 
                     lblVerDetalle.Text = cuentaPlanesPensiones[position].VerDetalle;
-                    lblVerDetalle.Click += (sender, e) =>
+                    SetClick(lblVerDetalle, (sender, e) =>
                     {
                         // The item's own command runs with the item as its argument. It is not
                         // awaited.
                         cuentaPlanesPensiones[position].VerDetalleCuentaPlanPensionesCommand.ExecuteAsync(cuentaPlanesPensiones[position]);
-                    };
+                    });
 
                     lblMasInformacion.Text = cuentaPlanesPensiones[position].MasInformacion;
-                    lblMasInformacion.Click += (sender, e) =>
+                    SetClick(lblMasInformacion, (sender, e) =>
                     {
                         // Runs the item's more-information command with the item, without awaiting
                         // it.
                         cuentaPlanesPensiones[position].MasInformacionCuentaPlanPensionesCommand.ExecuteAsync(cuentaPlanesPensiones[position]);
-                    };
+                    });
                 }
             }
         }
