@@ -72,10 +72,14 @@ namespace TorteZa.Droid.Views
                 // as the featured section supplies its title and message.
                 if (ViewModel.GroupedItems.ElementAt(0).Any())
                 {
-                    // Each group's first item decides whether the group is the featured section,
-                    // so a group with no items would fail here.
-                    var seccionDestacados = ViewModel.GroupedItems.Where(x => x.FirstOrDefault().SeccionDestacados);
-                    PopulateOperativas(seccionDestacados.FirstOrDefault().Key, seccionDestacados.FirstOrDefault().Mensaje);
+                    // Each group's first item decides whether the group is the featured section;
+                    // a group with no items is skipped, and with no featured section the block is
+                    // hidden.
+                    var seccionDestacados = ViewModel.GroupedItems.Where(x => x.FirstOrDefault()?.SeccionDestacados == true).FirstOrDefault();
+                    if (seccionDestacados != null)
+                        PopulateOperativas(seccionDestacados.Key, seccionDestacados.Mensaje);
+                    else
+                        operativasContainer.Visibility = ViewStates.Gone;
                 }
                 else
                 {
@@ -160,20 +164,21 @@ namespace TorteZa.Droid.Views
         }
 
         /// <summary>
-        /// Deferred setup for a frame attached after creation. It takes the data context as a
-        /// group, which is the type the list data must have on this path.
+        /// Deferred setup for a frame attached after creation. It takes the data context as the
+        /// list of featured operations and the title from the featured section group.
         /// </summary>
         private void ModuleView_ViewAttachedToWindow(object sender, View.ViewAttachedToWindowEventArgs e)
         {
             MvxFrameControl modView = (MvxFrameControl)e.AttachedView;
-            var group = (OperativasDestacadasGroup)modView.DataContext;
-            modView.FindViewById<CustomTextView>(Resource.Id.tvTituloOperativas).Text = group.Key;
+            var operaciones = (List<EnlaceOperacionDestacada>)modView.DataContext;
+            var group = ViewModel.GroupedItems?.FirstOrDefault(x => x.FirstOrDefault()?.SeccionDestacados == true);
+            modView.FindViewById<CustomTextView>(Resource.Id.tvTituloOperativas).Text = group?.Key;
             var listView = modView.FindViewById<NonScrollableRadListView>(Resource.Id.rvSimpleOperativas);
             var behavior = new Com.Telerik.Widget.List.ItemReorderBehavior();
             Func<int, int, System.Threading.Tasks.Task> MoveMethod = ViewModel.MoverOperacion;
             behavior.AddListener(new OperacionDestacadaItemReorderListener(modView, MoveMethod));
             listView.AddBehavior(behavior);
-            listView.SetAdapter(new OperativasDestacadasReordenablesListViewAdapter(group.ToList(), ViewModel.AñadirEliminarEnlaceCommand));
+            listView.SetAdapter(new OperativasDestacadasReordenablesListViewAdapter(operaciones.ToList(), ViewModel.AñadirEliminarEnlaceCommand));
             // Unsubscribed after the first attach so a later re-attach does not add a second
             // reorder behavior and adapter.
             modView.ViewAttachedToWindow -= ModuleView_ViewAttachedToWindow;
@@ -251,6 +256,7 @@ namespace TorteZa.Droid.Views
         public void OnReorderStarted(int p0)
         {
             initialPosition = p0;
+            finalPosition = p0;
         }
     }
 }
