@@ -103,10 +103,13 @@ namespace TorteZa.Droid.Views
                     txtOperacionesPendientes.Text = fondos[position].MovimientosPendientesStr;
                     txtPendientes.Text = fondos[position].MovimientosPendientes.ToString();
 
-                    // The leaf is shown only for sustainable funds. It is never hidden here, so
-                    // the layout's default decides how non-sustainable rows look.
+                    // The leaf is shown only for sustainable funds and hidden for the rest.
                     if (fondos[position].Sostenible){
                         imgLeaf.Visibility = Android.Views.ViewStates.Visible;
+                    }
+                    else
+                    {
+                        imgLeaf.Visibility = Android.Views.ViewStates.Gone;
                     }
 
                     if (fondos[position] != null)
@@ -116,39 +119,39 @@ namespace TorteZa.Droid.Views
                         // skips a missing balloon.
                         var hintInfo = builder.SetText(fondos[position].MensajeRiesgo).Build();
 						
-                        helpInfo.Click += (sender, e) =>
+                        helpInfo.SetOnClickListener(new AccionClick(() =>
 	                    {
 							hintInfo?.ShowAlignBottom(helpInfo);
-                        };
+                        }));
 						
                         // Four areas of the row run the same selection. Before running, the item's
                         // command is replaced by the list view model's SeleccionarFondoCommand, so
                         // selection is always handled there with the tapped fund as argument. The
                         // cast throws if that command is not IMvxCommand<FondoItemViewModel>.
-                        contenedorFondo.Click += (sender, e) =>
+                        contenedorFondo.SetOnClickListener(new AccionClick(() =>
 	                    {
                             fondos[position].SeleccionarFondoCommand = (MvvmCross.Commands.IMvxCommand<FondoItemViewModel>)((FondosViewModel)((IMvxDataConsumer)(this.BindingContext)).DataContext).SeleccionarFondoCommand;
                             fondos[position].SeleccionarFondoCommand.Execute(fondos[position]);
-                        };
+                        }));
 
-                        contenedorFondoRight.Click += (sender, e) =>
+                        contenedorFondoRight.SetOnClickListener(new AccionClick(() =>
 	                    {
                             fondos[position].SeleccionarFondoCommand = (MvvmCross.Commands.IMvxCommand<FondoItemViewModel>)((FondosViewModel)((IMvxDataConsumer)(this.BindingContext)).DataContext).SeleccionarFondoCommand;
                             fondos[position].SeleccionarFondoCommand.Execute(fondos[position]);
-                        };
+                        }));
 
-                        txtNivelRiesgo.Click += (sender, e) =>
+                        txtNivelRiesgo.SetOnClickListener(new AccionClick(() =>
 	                    {
                             fondos[position].SeleccionarFondoCommand = (MvvmCross.Commands.IMvxCommand<FondoItemViewModel>)((FondosViewModel)((IMvxDataConsumer)(this.BindingContext)).DataContext).SeleccionarFondoCommand;
                             fondos[position].SeleccionarFondoCommand.Execute(fondos[position]);
-                        };
+                        }));
 						
 						
-						txtAvisoRiesgo.Click += (sender, e) =>
+						txtAvisoRiesgo.SetOnClickListener(new AccionClick(() =>
 						{
 							fondos[position].SeleccionarFondoCommand = (MvvmCross.Commands.IMvxCommand<FondoItemViewModel>)((FondosViewModel)((IMvxDataConsumer)(this.BindingContext)).DataContext).SeleccionarFondoCommand;
 							fondos[position].SeleccionarFondoCommand.Execute(fondos[position]);
-						};
+						}));
 					}
                     else
                     {
@@ -156,6 +159,21 @@ namespace TorteZa.Droid.Views
                     }
                         
                 }
+            }
+        }
+
+        private class AccionClick : Java.Lang.Object, View.IOnClickListener
+        {
+            private readonly System.Action accion;
+
+            public AccionClick(System.Action accion)
+            {
+                this.accion = accion;
+            }
+
+            public void OnClick(View v)
+            {
+                accion();
             }
         }
 
