@@ -7,6 +7,8 @@ using MvvmCross.Base;
 using MvvmCross.Binding.Extensions;
 using MvvmCross.DroidX.RecyclerView;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
+using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace TorteZa.Droid.Views
@@ -19,6 +21,7 @@ namespace TorteZa.Droid.Views
     {
         private Context _context;
         LayoutInflater inflater;
+        private readonly Dictionary<View, EventHandler> _infoClickHandlers = new Dictionary<View, EventHandler>();
 
         public FondosInversionPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
         {
@@ -75,7 +78,11 @@ namespace TorteZa.Droid.Views
                     imgInfo.Visibility = Android.Views.ViewStates.Visible;
                     // The info icon runs the fund's own DatosGeneralesFondoCommand, with that fund
                     // as parameter.
-                    imgInfo.Click += (sender, e) => fondo[position].DatosGeneralesFondoCommand.ExecuteAsync(fondo[position]);
+                    if (_infoClickHandlers.TryGetValue(imgInfo, out var previousInfoClickHandler))
+                        imgInfo.Click -= previousInfoClickHandler;
+                    EventHandler infoClickHandler = (sender, e) => fondo[position].DatosGeneralesFondoCommand.ExecuteAsync(fondo[position]);
+                    imgInfo.Click += infoClickHandler;
+                    _infoClickHandlers[imgInfo] = infoClickHandler;
 
                     // The leaf is set in both directions, so a reused page never keeps the leaf
                     // from a previous fund.
