@@ -198,8 +198,8 @@ namespace TorteZa.Droid.Views
         }
 
         /// <summary>
-        /// Each list is filled only when it has items, so a list whose source becomes empty keeps
-        /// its previous rows.
+        /// Each list is filled when it has items, and a list whose source becomes empty is
+        /// cleared.
         /// </summary>
         private void SetDataInListView()
         {
@@ -208,17 +208,29 @@ namespace TorteZa.Droid.Views
                 var flattenedList = GetFlattenedListMovimientos(ViewModel.Movimientos);
                 rvDatosMovimientos.ItemsSource = flattenedList;
             }
+            else
+            {
+                rvDatosMovimientos.ItemsSource = new List<object>();
+            }
 
             if (ViewModel.MovimientosPendientes != null && ViewModel.MovimientosPendientes.Any())
             {
                 var flattenedListMovimientosPendientes = GetFlattenedListMovimientosPendientes(ViewModel.MovimientosPendientes);
                 rvDatosMovimientosPendientes.ItemsSource = flattenedListMovimientosPendientes;
             }
+            else
+            {
+                rvDatosMovimientosPendientes.ItemsSource = new List<object>();
+            }
 
             if (ViewModel.Ordenes != null && ViewModel.Ordenes.Any())
             {
                 var flattenedList = GetFlattenedList(ViewModel.Ordenes);
                 rvDatosOrdenes.ItemsSource = flattenedList;
+            }
+            else
+            {
+                rvDatosOrdenes.ItemsSource = new List<object>();
             }
         }
 

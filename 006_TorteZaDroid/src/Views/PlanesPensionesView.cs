@@ -219,8 +219,8 @@ namespace TorteZa.Droid.Views
         }
 
         /// <summary>
-        /// Each list is replaced only when it has items; a null or empty result leaves the list's
-        /// earlier contents on screen.
+        /// Each list is filled when it has items, and a list whose source becomes empty is
+        /// cleared.
         /// </summary>
         private void SetDataInListView()
         {
@@ -229,11 +229,19 @@ namespace TorteZa.Droid.Views
                 var movimientosFlattenedList = GetFlattenedListMovimientos(ViewModel.Movimientos);
                 rvMovimientos.ItemsSource = movimientosFlattenedList;
             }
+            else
+            {
+                rvMovimientos.ItemsSource = new List<object>();
+            }
 
             if (ViewModel.Ordenes != null && ViewModel.Ordenes.Any())
             {
                 var ordenesFlattenedList = GetFlattenedListOrdenes(ViewModel.Ordenes);
                 rvOrdenes.ItemsSource = ordenesFlattenedList;
+            }
+            else
+            {
+                rvOrdenes.ItemsSource = new List<object>();
             }
         }
 
