@@ -137,19 +137,21 @@ namespace TorteZa.Droid.Views
         private void FinalidadView_ViewAttachedToWindow(object sender, View.ViewAttachedToWindowEventArgs e)
         {
             ctvContenidoHtml = e.AttachedView.FindViewById<CustomTextView>(Resource.Id.ctvContenidoHtml);
-            // The span starts at the first "<a" in the raw HTML. The end is that start plus the
-            // distance between "<b>" and "</b>", minus 2.
-            var indiceInicialTexto = ctvContenidoHtml.HtmlTextNoClickable.IndexOf("<a",
+            // The span covers the rendered text of the first link in the HTML, located in the
+            // text shown by the view. Rows without a link get no span.
+            var indiceEnlace = ctvContenidoHtml.HtmlTextNoClickable.IndexOf("<a",
                 System.StringComparison.CurrentCulture);
             
-            var indiceTituloItalic = ctvContenidoHtml.HtmlTextNoClickable.IndexOf("<b>",
-                System.StringComparison.CurrentCulture);
+            var indiceAperturaFin = indiceEnlace < 0 ? -1 : ctvContenidoHtml.HtmlTextNoClickable.IndexOf('>', indiceEnlace);
             
-            var tamanioTituloItalic = ctvContenidoHtml.HtmlTextNoClickable.IndexOf("</b>",
-                System.StringComparison.CurrentCulture) - indiceTituloItalic;
-            // For example, with "<b>" at 10, "</b>" at 25 and "<a" at 40, the width is 15 and the
-            // end is 40 + 15 - 2 = 53.
-            var indiceFinalTexto = indiceInicialTexto + tamanioTituloItalic - 2;
+            var indiceCierreEnlace = indiceAperturaFin < 0 ? -1 : ctvContenidoHtml.HtmlTextNoClickable.IndexOf("</a>",
+                indiceAperturaFin, System.StringComparison.CurrentCulture);
+            var textoEnlace = indiceCierreEnlace < 0 ? string.Empty : AndroidX.Core.Text.HtmlCompat.FromHtml(
+                ctvContenidoHtml.HtmlTextNoClickable.Substring(indiceAperturaFin + 1, indiceCierreEnlace - indiceAperturaFin - 1),
+                AndroidX.Core.Text.HtmlCompat.FromHtmlModeLegacy).ToString().Trim();
+            var indiceInicialTexto = textoEnlace.Length == 0 ? -1 : (ctvContenidoHtml.Text ?? string.Empty).IndexOf(textoEnlace,
+                System.StringComparison.CurrentCulture);
+            var indiceFinalTexto = indiceInicialTexto + textoEnlace.Length;
             var ss = new SpannableString(ctvContenidoHtml.Text);
             var myClickableSpan = new MyClickableSpan()
             {
@@ -162,7 +164,8 @@ namespace TorteZa.Droid.Views
                     ViewModel.AbrirEnlaceFinalidadCommand.Execute(finalidadACompletar);
                 }
             };
-            ss.SetSpan(myClickableSpan, indiceInicialTexto, indiceFinalTexto, SpanTypes.ExclusiveExclusive);
+            if (indiceInicialTexto >= 0)
+                ss.SetSpan(myClickableSpan, indiceInicialTexto, indiceFinalTexto, SpanTypes.ExclusiveExclusive);
             ctvContenidoHtml.TextFormatted = ss;
             // Clickable spans only receive taps when the text view has a LinkMovementMethod.
             ctvContenidoHtml.MovementMethod = new LinkMovementMethod();
