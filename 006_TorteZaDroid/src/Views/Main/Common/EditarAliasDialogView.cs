@@ -50,7 +50,10 @@ namespace TorteZa.Droid.Views.Main.Common
 
         private void llDialog_touch(object sender, TouchEventArgs e)
         {
-            ViewModel.DismissCommand.Execute();
+            if (e.Event.Action == MotionEventActions.Up)
+            {
+                ViewModel.DismissCommand.Execute();
+            }
         }
 
 
