@@ -21,7 +21,7 @@ namespace TorteZa.Droid.Views.Main.ContratarProductos.Adapters
 {
     /// <summary>
     /// Pager of marketing products, each page taking half the pager width. A tap runs the selection
-    /// command of the current page's product.
+    /// command of the tapped page's product.
     /// </summary>
     public class ProductosMarketingPagerAdapter : PagerAdapter
     {     
@@ -46,8 +46,8 @@ namespace TorteZa.Droid.Views.Main.ContratarProductos.Adapters
             var imagenHttp = view.FindViewById<CustomImageView>(Resource.Id.IvProductoMarketing);
             var textoHttp = view.FindViewById<CustomTextView>(Resource.Id.TxvProductoMarketingNombre);
             var llproducto = view.FindViewById<LinearLayout>(Resource.Id.LlProductoMarketing);
-             // The last container passed in is remembered. The click handler reads the current
-             // page from it.
+             // The last container passed in is remembered. The click handler reads the tapped
+             // page's position from the view's tag.
              viewPager = container.JavaCast<ViewPager>();
             viewPager.AddView(view);
            
@@ -70,6 +70,7 @@ namespace TorteZa.Droid.Views.Main.ContratarProductos.Adapters
             }
             
             textoHttp.Text= mProductos[position].Nombre;
+            llproducto.Tag = position;
             llproducto.Click += llProducto_Click;
             return view;
         }
@@ -91,9 +92,9 @@ namespace TorteZa.Droid.Views.Main.ContratarProductos.Adapters
         // Marketing productos
         private void llProducto_Click(object sender, EventArgs e)
         {
-            // The product comes from the pager's current item, not from the view that was tapped.
-            // With half-width pages, a tap on the right-hand page still selects the current one.
-            var positionActual = viewPager.CurrentItem;
+            // The product comes from the position stored on the view that was tapped.
+            // With half-width pages, a tap on the right-hand page selects that page's product.
+            var positionActual = (int)((View)sender).Tag;
 
            ((IMvxCommand<ModuloHomeProductoMarketingViewModel>)mProductos[positionActual].ProductoMarketingSeleccionadoCommand).Execute(mProductos[positionActual]);
 
