@@ -51,6 +51,7 @@ namespace TorteZa.Droid.Views.Main.MisProductos.Listeners
         {
 
             this.initialPosition = p0;
+            this.finalPosition = p0;
         }
     }
 }
