@@ -20,6 +20,7 @@ namespace TorteZa.Droid.Views.Main.Productos.Prestamos.Adapters
     {
         private Context _context;
 		private LayoutInflater inflater;
+		private readonly Dictionary<View, EventHandler> _detalleHandlers = new Dictionary<View, EventHandler>();
 
         public PrestamosPagerRecyclerAdapter(Context context, IMvxAndroidBindingContext bindingContext) : base(bindingContext)
 		{
@@ -78,9 +79,13 @@ namespace TorteZa.Droid.Views.Main.Productos.Prestamos.Adapters
 					productoPrecio.Text = prestamos[position].Saldo.ToString();
 					aliasFooterCarrusel.Text = "SALDO ACTUAL";
 
-					// A new handler is added on every bind, so a recycled holder collects several
-					// handlers, each capturing the position it was bound with.
-					detalle.Click += (sender, e) => { prestamos[position].VerDetallePrestamoCommand.ExecuteAsync(prestamos[position]); };
+					// The previous handler is removed on every bind, so a recycled holder keeps a single
+					// handler, capturing the position it was bound with.
+					if (_detalleHandlers.TryGetValue(detalle, out var anterior))
+						detalle.Click -= anterior;
+					EventHandler handler = (sender, e) => { prestamos[position].VerDetallePrestamoCommand.ExecuteAsync(prestamos[position]); };
+					_detalleHandlers[detalle] = handler;
+					detalle.Click += handler;
 				}
 			}
         }
