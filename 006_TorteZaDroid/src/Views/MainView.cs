@@ -34,7 +34,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// Vista Principal de la aplicación.
     /// </summary>
-    [Activity(Exported = true, LaunchMode = LaunchMode.SingleTask, ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(Exported = true, LaunchMode = LaunchMode.SingleTask, ScreenOrientation = ScreenOrientation.Unspecified)]
     [IntentFilter(new[] { Android.Content.Intent.ActionView },
         Categories = new[] { Android.Content.Intent.CategoryDefault },
         DataScheme = "torteza", DataHost = "main")]
