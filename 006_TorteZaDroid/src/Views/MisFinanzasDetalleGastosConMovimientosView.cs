@@ -47,8 +47,9 @@ namespace TorteZa.Droid.Views
         public override void OnResume()
         {
             base.OnResume();
-            // Attached only while resumed, so changes made while paused are not reflected here.
+            // Attached only while resumed, so the list is rebuilt here to pick up changes made while paused.
             ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            _rvMovimientos.ItemsSource = GetFlattenedList(ViewModel.Transacciones?.ToList());
         }
 
         public override void OnPause()
