@@ -59,8 +59,8 @@ namespace TorteZa.Droid.Views
         }
 
         /// <summary>
-        /// Bound to StepsCajeros, but the value is passed to SetStepOnSeekBar as the step and
-        /// LimiteMaximo.AmountValue as the range, so progress becomes their product cast to int.
+        /// Bound to StepsCajeros; when the step count changes the slider is repositioned from the
+        /// current cash limit.
         /// </summary>
         public int StepDisposicionCajeroHelper
         {
@@ -72,7 +72,7 @@ namespace TorteZa.Droid.Views
                 // a null there would otherwise throw while bindings are first applied.
                 if (ViewModel.LimiteCajeros != null)
                 {
-                    SetStepOnSeekBar(limiteDisposicionCajeroSeekbar, ViewModel.LimiteCajeros.LimiteMaximo.AmountValue, value);
+                    SetUpSeekbarCajeros(_LimiteDisposicionCajero, limiteDisposicionCajeroSeekbar);
                 }
             }
         }
@@ -85,7 +85,7 @@ namespace TorteZa.Droid.Views
                 _StepDiarioComprasHelper = value;
                 if (ViewModel.LimiteCompras != null)
                 {
-                    SetStepOnSeekBar(limiteDiarioComprasSeekbar, ViewModel.LimiteCompras.LimiteMaximo.AmountValue, value);
+                    SetUpSeekbarCompras(_LimiteDiarioCompras, limiteDiarioComprasSeekbar);
                 }
             }
         }
@@ -98,7 +98,7 @@ namespace TorteZa.Droid.Views
                 _StepMensualCreditoHelper = value;
                 if (ViewModel.LimiteCredito != null)
                 {
-                    SetStepOnSeekBar(limiteMensualCreditoSeekbar, ViewModel.LimiteCredito.LimiteMaximo.AmountValue, value);
+                    SetUpSeekbarCredito(_LimiteMensualCredito, limiteMensualCreditoSeekbar);
                 }
             }
         }
