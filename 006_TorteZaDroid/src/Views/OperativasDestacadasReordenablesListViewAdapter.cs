@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Graphics;
@@ -13,6 +14,7 @@ namespace TorteZa.Droid.Views
     {
         List<EnlaceOperacionDestacada> Items;
         MvvmCross.Commands.IMvxAsyncCommand<EnlaceOperacionDestacada> AñadirEliminarEnlaceCommand;
+        readonly Dictionary<OperativasDestacadasReordenablesCustomViewHolder, EventHandler> EliminarHandlers = new Dictionary<OperativasDestacadasReordenablesCustomViewHolder, EventHandler>();
         public OperativasDestacadasReordenablesListViewAdapter(List<EnlaceOperacionDestacada> items, MvvmCross.Commands.IMvxAsyncCommand<EnlaceOperacionDestacada> añadirEliminarEnlaceCommand) : base(items)
         {
             Items = items;
@@ -33,13 +35,16 @@ namespace TorteZa.Droid.Views
             var item = Items.ElementAt(p1);
             holder.tvTitulo.Text = item.Titulo;
             holder.ivIcono.ImageSource = item.Icono;
-            // Views are made visible here but never hidden again, so a recycled row can keep icons
-            // shown for an earlier item.
-            if (!item.Destacado) holder.ivAñadir.Visibility = ViewStates.Visible;
-            if (item.SeccionDestacados) holder.ivMover.Visibility = ViewStates.Visible;
-            // A handler is added on each bind and never removed, so rebinding a holder stacks
-            // click handlers.
-            holder.ivEliminar.Click += (sender, e) => AñadirEliminarEnlaceCommand.Execute(item);
+            // Visibility is set on every bind, so a recycled row shows only the icons
+            // for its current item.
+            holder.ivAñadir.Visibility = !item.Destacado ? ViewStates.Visible : ViewStates.Gone;
+            holder.ivMover.Visibility = item.SeccionDestacados ? ViewStates.Visible : ViewStates.Gone;
+            // The previous handler is removed before a new one is added, so rebinding a holder
+            // does not stack click handlers.
+            if (EliminarHandlers.TryGetValue(holder, out var anterior)) holder.ivEliminar.Click -= anterior;
+            EventHandler handler = (sender, e) => AñadirEliminarEnlaceCommand.Execute(item);
+            holder.ivEliminar.Click += handler;
+            EliminarHandlers[holder] = handler;
         }
     }
 }
