@@ -34,8 +34,7 @@ namespace TorteZa.Droid.Views
         public override void OnResume()
         {
             base.OnResume();
-            // Unlike the transaction detail screen, nothing here shows the activity toolbar again
-            // on pause or stop.
+            // The activity toolbar is shown again on pause.
             toolbar.Visibility = ViewStates.Gone;
             toolbarContainer.Visibility = ViewStates.Visible;
         }
@@ -43,6 +42,7 @@ namespace TorteZa.Droid.Views
         public override void OnPause()
         {
             base.OnPause();
+            toolbar.Visibility = ViewStates.Visible;
         }
     }
 }
