@@ -75,12 +75,27 @@ namespace TorteZa.Droid.Views
                     lblPpSaldo.Text = planesPensiones[position].Saldo.ToString();
 
                     //FORWARD ICON
-                    ivForward.Click += (sender, e) =>
+                    ivForward.SetOnClickListener(new ForwardClickListener(() =>
                     {
                         // Runs the plan's detail command with the plan itself. It is not awaited.
                         planesPensiones[position].VerDetallePlanPensionesCommand.ExecuteAsync(planesPensiones[position]);
-                    };
+                    }));
                 }
+            }
+        }
+
+        private class ForwardClickListener : Java.Lang.Object, IOnClickListener
+        {
+            private readonly Action _action;
+
+            public ForwardClickListener(Action action)
+            {
+                _action = action;
+            }
+
+            public void OnClick(View v)
+            {
+                _action();
             }
         }
     }
