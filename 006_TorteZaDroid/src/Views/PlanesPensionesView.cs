@@ -68,7 +68,8 @@ namespace TorteZa.Droid.Views
             if (e.PropertyName == nameof(ViewModel.PlanesPensiones) ||
                 e.PropertyName == nameof(ViewModel.TabMovimientosSeleccionado) ||
                 e.PropertyName == nameof(ViewModel.TabOrdenesSeleccionada) ||
-                e.PropertyName == nameof(ViewModel.Movimientos))
+                e.PropertyName == nameof(ViewModel.Movimientos) ||
+                e.PropertyName == nameof(ViewModel.Ordenes))
             {
                 SetDataInListView();
             }
