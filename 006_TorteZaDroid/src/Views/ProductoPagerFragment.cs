@@ -54,7 +54,11 @@ namespace TorteZa.Droid.Views
         private int GetLayoutResourceByProductViewModel(ProductViewModel vm)
         {
             int layoutResource = 0;
-            if (vm.IsFondoInversion || vm.IsPlanPension)
+            if (vm == null)
+            {
+                layoutResource = 2131559767;
+            }
+            else if (vm.IsFondoInversion || vm.IsPlanPension)
             {
                 layoutResource = 2131559762;
             }
