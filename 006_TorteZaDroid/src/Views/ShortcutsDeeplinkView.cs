@@ -49,9 +49,9 @@ public class ShortcutsDeeplinkView : BaseToolbarActivity<ShortcutsDeeplinkViewMo
                     appUri = "talvotix.bancamovil.pruebas";
                 }
 
-                // The received link is appended after the shortcuts host of the current build's
-                // scheme, and the view model receives the result.
-                var url = new Uri($"{appUri}://shortcuts/" + uri);
+                // The received link already carries the scheme and the shortcuts host, and the
+                // view model receives it as is.
+                var url = new Uri(uri);
                 ViewModel.ProcessDeepLinkData(url);
             }
         }
