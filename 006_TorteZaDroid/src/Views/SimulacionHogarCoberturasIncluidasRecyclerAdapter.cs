@@ -41,7 +41,10 @@ namespace TorteZa.Droid.Views
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var bindingContext = new MvxAndroidBindingContext(parent.Context, BindingContext.LayoutInflaterHolder);
-            return new MvxRecyclerViewHolder(InflateViewForHolder(parent, viewType, bindingContext), bindingContext);
+            View itemView = InflateViewForHolder(parent, viewType, bindingContext);
+            ImageView helpInfo = itemView.FindViewById<ImageView>(Resource.Id.imageViewInfoIconCoberturaIncluida);
+            helpInfo.Click += (sender, e) => { (helpInfo.Tag as Balloon)?.ShowAlignBottom(helpInfo); };
+            return new MvxRecyclerViewHolder(itemView, bindingContext);
         }
 
         protected override View InflateViewForHolder(ViewGroup parent, int viewType, IMvxAndroidBindingContext bindingContext)
@@ -72,13 +75,14 @@ namespace TorteZa.Droid.Views
                     nombreCoberturaIncluida.Text = coberturas[position].Descripcion;
                     if (!string.IsNullOrEmpty(coberturas[position].InformacionExtra))
                     {
+                        helpInfo.Visibility = ViewStates.Visible;
                         hintInfo = balloonBuilder
                         .SetText($"{coberturas[position].InformacionExtra}")
                         .Build();
 
-                        // A new click handler is added on every bind, so a recycled cell gathers
-                        // one handler per bind.
-                        helpInfo.Click += (sender, e) => { hintInfo?.ShowAlignBottom(helpInfo); };
+                        // The click handler is attached once per holder and shows the balloon
+                        // stored for the current bind.
+                        helpInfo.Tag = hintInfo;
                     }
                     else
                         helpInfo.Visibility = ViewStates.Gone;
