@@ -43,9 +43,8 @@ public class SimuladorContratacionPlanPensionesView : BaseToolbarActivity<Simula
         webView.SetLayerType(LayerType.Hardware, null);
         webView.Settings.JavaScriptEnabled = true;
         webView.Settings.DomStorageEnabled = true;
-        // Serves cached content when it exists, even if stale, and only goes to the network
-        // otherwise.
-        webView.Settings.CacheMode = CacheModes.CacheElseNetwork;
+        // Does not use the cache; content is always loaded from the network.
+        webView.Settings.CacheMode = CacheModes.NoCache;
         // Keep this field. OnResume and OnPause subscribe to and unsubscribe from this same
         // instance.
         _jsinterface = new SimuladoresWebMessageJSInterface(this);
