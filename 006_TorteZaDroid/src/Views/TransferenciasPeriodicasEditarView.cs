@@ -55,8 +55,8 @@ namespace TorteZa.Droid.Views
         {
             base.OnResume();
             importeConcepto.OnExpandedChanged += Expandable_OnExpandedChanged;
-            // The edit field stays read-only while this screen is active; OnPause re-enables it.
-            conceptoEdit.Enabled = false;
+            // The edit field is editable while this screen is active.
+            conceptoEdit.Enabled = true;
 
         }
 
