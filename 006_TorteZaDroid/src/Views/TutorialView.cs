@@ -77,7 +77,7 @@ namespace TorteZa.Droid.Views
         private List<TutorialItemViewModel> _InitHelperProp;
         /// <summary>
         /// Binding target only. Each non-null value replaces the adapter and resets the texts to
-        /// the first page.
+        /// the first page, if there is one.
         /// </summary>
         public List<TutorialItemViewModel> InitHelperProp
         {
@@ -91,7 +91,8 @@ namespace TorteZa.Droid.Views
                     viewPager.Adapter = tutorialAdapter;
                     pageIndicator.SetViewPager(viewPager);
                     //Init textViews
-                    OnPageSelected(0);
+                    if (value.Count > 0)
+                        OnPageSelected(0);
                 }
             }
         }
