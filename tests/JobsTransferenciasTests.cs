@@ -139,13 +139,7 @@ public class JobsTransferenciasTests
         Assert.True(listado.SiguienteCuentaCommand.CanExecute());
     }
 
-    // A transfer between own accounts, from the operations' link, refuses an amount of zero, one
-    // above the origin's available balance and one with three decimals, each with its message.
-    [Theory]
-    [InlineData("0", "ImporteDebeSerMayor")]
-    [InlineData("1000000000", "ImporteMayorQueDisponibleError")]
-    [InlineData("12,345", "ImporteMalFormadoError")]
-    public void TransferBetweenOwnAccountsRefusesAnAmount(string importe, string error)
+    static TraspasosViewModel Traspaso(string importe)
     {
         DemoApp.StartDemo();
         DemoApp.Screen<HomeResumenViewModel>().Navigate("Traspasos", TipoAccion.InternalPage, "app:Traspasos", "Traspasos");
@@ -154,9 +148,35 @@ public class JobsTransferenciasTests
         traspaso.SeleccionarDestinoCommand.Execute(traspaso.DestinoProductos[0]);
         traspaso.Concepto = "Ahorro";
         traspaso.ImporteStr = importe;
+        return traspaso;
+    }
+
+    // A transfer between own accounts, from the operations' link, refuses an amount of zero, one
+    // above the origin's available balance and one with three decimals, each with its message.
+    [Theory]
+    [InlineData("0", "ImporteDebeSerMayor")]
+    [InlineData("1000000000", "ImporteMayorQueDisponibleError")]
+    [InlineData("12,345", "ImporteMalFormadoError")]
+    public void TransferBetweenOwnAccountsRefusesAnAmount(string importe, string error)
+    {
+        var traspaso = Traspaso(importe);
 
         Assert.False(traspaso.SiguienteConfirmacionCommand.CanExecute());
         Assert.Equal(error, traspaso.ImporteValidacionErrorMessage);
+    }
+
+    // A transfer between own accounts goes on once both accounts, the amount and the concept are
+    // given; another origin picked clears the destination, and it can't go on until one is picked.
+    [Fact]
+    public void TransferBetweenOwnAccountsNeedsADestination()
+    {
+        var traspaso = Traspaso("1");
+        Assert.True(traspaso.SiguienteConfirmacionCommand.CanExecute());
+
+        traspaso.SeleccionarCuentaCommand.ExecuteAsync(traspaso.Cuentas[1]).Wait();
+
+        Assert.Null(traspaso.DestinoSeleccionado);
+        Assert.False(traspaso.SiguienteConfirmacionCommand.CanExecute());
     }
 
     // A standing transfer between own accounts: origin, destination, amount and concept, first

@@ -146,6 +146,7 @@ public class JobsVariosTests
         var laborales = Mvx.IoCProvider.Resolve<IOnboardingManager>().GetEstado().Result.SobreMiInformacionLaboral;
         Assert.Equal("Empresa, s.l.", laborales.NombreEmpresa);
         Assert.Equal(2016, laborales.InicioActividadProfesional?.Year);
+        Assert.Equal(9, laborales.InicioActividadProfesional?.Month);
         tgss.SeleccionarAutorizarTGSSCommand.Execute(true);
         _ = tgss.ContinuarCommand.ExecuteAsync();
         _ = Loaded(DemoApp.Screen<OnBoardingSobreMiPromocionPreguntaViewModel>()).RespuestaNoCommand.ExecuteAsync();
