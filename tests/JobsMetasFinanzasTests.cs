@@ -171,7 +171,8 @@ public class JobsMetasFinanzasTests
     }
 
     // Moving savings from the dashboard's goal to another: more than the goal has saved is
-    // refused; a smaller amount is reviewed, signed and confirmed.
+    // refused, also when typed after a smaller amount was confirmed; a smaller amount is
+    // reviewed, signed and confirmed.
     [Fact]
     public void SavingsAreMovedToAnotherGoal()
     {
@@ -181,6 +182,10 @@ public class JobsMetasFinanzasTests
         traspaso.SiguienteMetaDestinoCommand.Execute();
         traspaso.Importe = "99999999";
         Assert.False(traspaso.SiguienteImporteCommand.CanExecute());
+        traspaso.Importe = "10";
+        traspaso.SiguienteImporteCommand.Execute();
+        traspaso.Importe = "99999999";
+        Assert.False(traspaso.TraspasarCommand.CanExecute());
         traspaso.Importe = "10";
         traspaso.SiguienteImporteCommand.Execute();
         _ = traspaso.TraspasarCommand.ExecuteAsync();
