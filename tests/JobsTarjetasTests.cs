@@ -432,7 +432,8 @@ public class JobsTarjetasTests
     }
 
     // Job 42: the phone top-up from the operations menu; a card, an operator, a contact of the
-    // phone book and an amount, its details, the signing key, the confirmation and its summary.
+    // phone book and an amount (a decimal one read alike with a comma or a point), its details,
+    // the signing key, the confirmation and its summary.
     [Fact]
     public void TopsUpAPhoneFromTheOperations()
     {
@@ -446,6 +447,10 @@ public class JobsTarjetasTests
         recarga.SiguienteTelefonoCommand.ExecuteAsync().Wait();
         recarga.Importe = "4";
         Assert.False(recarga.ContinuarCommand.CanExecute());
+        recarga.Importe = "12,5";
+        Assert.Equal(12.5, recarga.ImporteTitulo.Amount);
+        recarga.Importe = "12.5";
+        Assert.Equal(12.5, recarga.ImporteTitulo.Amount);
         recarga.Importe = "20";
         Assert.True(recarga.ContinuarCommand.CanExecute());
         _ = recarga.ContinuarCommand.ExecuteAsync();
@@ -492,8 +497,9 @@ public class JobsTarjetasTests
         Loaded(DemoApp.Screen<ContratarTarjetaConfirmacionViewModel>());
     }
 
-    // Job 43: the card's "replace" operation; a damaged card replaced with one sent to the branch,
-    // its pre-contract read and accepted, the signing key, the confirmation and its summary.
+    // Job 43: the card's "replace" operation; a damaged card replaced with one sent to the branch
+    // (the card tapped again asks the reason and the address again before ordering), its
+    // pre-contract read and accepted, the signing key, the confirmation and its summary.
     [Fact]
     public void ReplacesADamagedCard()
     {
@@ -503,6 +509,12 @@ public class JobsTarjetasTests
         reemplazar.SeleccionarDeterioroCommand.Execute();
         reemplazar.SiguienteMotivoSolicitudCommand.ExecuteAsync().Wait();
         reemplazar.SeleccionarEnviarAOficinaCommand.ExecuteAsync().Wait();
+        reemplazar.SiguienteDireccionCommand.ExecuteAsync().Wait();
+        Assert.True(reemplazar.ContratarTarjetaCommand.CanExecute());
+        reemplazar.SeleccionarTarjetaCommand.ExecuteAsync(reemplazar.TarjetaSeleccionada).Wait();
+        Assert.False(reemplazar.ContratarTarjetaCommand.CanExecute());
+        reemplazar.SiguienteTarjetaCommand.ExecuteAsync().Wait();
+        reemplazar.SiguienteMotivoSolicitudCommand.ExecuteAsync().Wait();
         reemplazar.SiguienteDireccionCommand.ExecuteAsync().Wait();
         Assert.True(reemplazar.ContratarTarjetaCommand.CanExecute());
         _ = reemplazar.ContratarTarjetaCommand.ExecuteAsync();
