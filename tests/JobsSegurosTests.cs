@@ -237,4 +237,24 @@ public class JobsSegurosTests
 
         DemoApp.Screen<MultiFirmaIndividualConfirmacionViewModel>();
     }
+
+    // The pending list filtered from 1,500 € shows neither of the demo's 333 € operations, and
+    // still does after the filter is opened again and applied as it stands.
+    [Fact]
+    public void AnAmountFilterStaysWhenThePendingFilterIsAppliedAgain()
+    {
+        DemoApp.StartDemo();
+        _ = DemoApp.Screen<HomeResumenViewModel>().ConsultarOperacionesPendientesFirmaCommand.ExecuteAsync();
+        var lista = Loaded(DemoApp.Screen<MultiFirmaOperacionesPendientesFirmaViewModel>());
+        foreach (var importe in new[] { "1500", null })
+        {
+            var filtrar = lista.FiltrarCommand.ExecuteAsync();
+            var filtro = Loaded(DemoApp.Screen<MultiFirmaFiltroViewModel>());
+            if (importe != null)
+                filtro.ImporteDesde = importe;
+            _ = filtro.FiltrarCommand.ExecuteAsync();
+            DemoApp.Until(() => filtrar.IsCompleted, "end of the filter");
+            Assert.Empty(lista.OperacionesPendientesFirma);
+        }
+    }
 }
