@@ -314,6 +314,23 @@ public class JobsInversionTests
         Loaded(DemoApp.Screen<PensionDetailViewModel>());
     }
 
+    // A plan's transfer order opens its detail with the destination plan and the signatures that
+    // the service gives for it.
+    [Fact]
+    public void APensionPlansTransferOrderShowsItsDetail()
+    {
+        Producto("Inversion_PLANES_PENSION");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPensionesViewModel>());
+        _ = cuentas.SeleccionarPlanPensionesCommand.ExecuteAsync(cuentas.PlanesPensiones[0]);
+        var planes = Loaded(DemoApp.Screen<PlanesPensionesViewModel>());
+        Run(planes.SeleccionarTabOrdenesCommand.ExecuteAsync());
+        var traspaso = planes.Ordenes.SelectMany(g => g).First(o => o.TipoOperacion == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Planes.TipoOperacionPlanesEnum.TRASPASO);
+        _ = planes.VerDetalleOrdenesCommand.ExecuteAsync(traspaso);
+
+        var detalle = Loaded(DemoApp.Screen<OrdenPensionDetailViewModel>());
+        Assert.Equal(("Plan Demo 1", "1 firma"), (detalle.PlanPensionesDestino, detalle.FirmasAceptadas));
+    }
+
     // My products' pension plan account shows its detail: the account passed, its opening date
     // and conditions from the service.
     [Fact]
