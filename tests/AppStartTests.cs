@@ -45,4 +45,17 @@ public class AppStartTests
 
         Assert.IsType<HomePublicV2View>(Assert.Single(ActivityThread.Activities));
     }
+
+    // A shortcut's link (the app's scheme, the shortcuts host, a screen) opens that screen for the
+    // signed-in user.
+    [Fact]
+    public void AShortcutOpensItsScreen()
+    {
+        DemoApp.StartDemo();
+
+        DemoApp.Top.StartActivity(new Android.Content.Intent(DemoApp.Top, typeof(ShortcutsDeeplinkView))
+            .SetData(Android.Net.Uri.Parse("talvotix.bancamovil.prod://shortcuts/Transferencias")));
+
+        DemoApp.Screen<TransferenciasViewModel>();
+    }
 }

@@ -227,6 +227,8 @@ public class JobsTransferenciasTests
         DemoApp.Until(() => consulta.TransferenciasPeriodicas?.Any() == true, "standing transfers");
         _ = consulta.EditarCommand.ExecuteAsync(consulta.TransferenciasPeriodicas[0]);
         var editar = Loaded(DemoApp.Screen<TransferenciasPeriodicasEditarViewModel>());
+        // Its amount field takes what is typed.
+        Assert.True(DemoApp.Fragments.OfType<TransferenciasPeriodicasEditarView>().Last().View.FindViewById<TorteZa.Droid.CustomViews.CustomEditText>(TorteZa.Droid.Resource.Id.etImporte).Enabled);
         Type(editar, nameof(editar.Importe), "0,50");
         Assert.False(editar.SiguienteCommand.CanExecute());
         Assert.False(string.IsNullOrEmpty(editar.ImporteError));
