@@ -118,7 +118,8 @@ public class JobsBizumTests
     }
 
     // A request received accepted from the activity (the demo has none pending): its detail, the
-    // acceptance, the signing key, the confirmation.
+    // acceptance, the signing key, the confirmation, then its summary, with the toolbar that the
+    // confirmation hid shown again.
     [Fact]
     public void AcceptsARequestFromTheActivity()
     {
@@ -134,7 +135,9 @@ public class JobsBizumTests
         signing.Firma.ClaveFirma = "1234";
         _ = signing.FirmarCommand.ExecuteAsync();
 
-        Loaded(DemoApp.Screen<BizumAceptarSolicitudConfirmacionViewModel>());
+        _ = Loaded(DemoApp.Screen<BizumAceptarSolicitudConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<BizumAceptarSolicitudResumenViewModel>());
+        Assert.Equal(Android.Views.ViewStates.Visible, DemoApp.Top.FindViewById(TorteZa.Droid.Resource.Id.main_toolbar).Visibility);
     }
 
     // The detail of a request of the activity that offers annulling, its annulment asked.

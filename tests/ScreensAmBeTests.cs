@@ -16,7 +16,8 @@ public class ScreensAmBeTests
     }
 
     // The operate menu's "Anular Orden" of pension plans: the plan account's orders list as month
-    // headers and order rows, an order picked, its detail, then its signing.
+    // headers and order rows, another account picked (the list empties until its Next), an order
+    // picked, its detail, then its signing.
     [Fact]
     public void ThePensionPlanOrderPickedInTheOrdersListGoesOnToItsSigning()
     {
@@ -31,6 +32,13 @@ public class ScreensAmBeTests
         MvxRecyclerView lista = null;
         var filas = anular.Ordenes.Count + anular.Ordenes.Sum(g => g.Count);
         DemoApp.Until(() => (lista = DemoApp.Fragments.OfType<AnularOrdenPensionesView>().Last().View.FindViewById<MvxRecyclerView>(Resource.Id.rv_datos_ordenes)).ChildCount == filas, "a row per month and order");
+
+        var otraCuenta = anular.SeleccionarCuentaPlanPensionesCommand.ExecuteAsync(anular.CuentasPlanPensiones[1]);
+        DemoApp.Until(() => otraCuenta.IsCompleted, "the other account picked");
+        Assert.Equal(0, lista.ChildCount);
+        anular.SiguienteCuentasPlanPensionesCommand.ExecuteAsync().Wait();
+        filas = anular.Ordenes.Count + anular.Ordenes.Sum(g => g.Count);
+        DemoApp.Until(() => lista.ChildCount == filas, "a row per month and order of the other account");
 
         var orden = anular.Ordenes[0][0];
         anular.SeleccionarOrdenCommand.ExecuteAsync(orden).Wait();
