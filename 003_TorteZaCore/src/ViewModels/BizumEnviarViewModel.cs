@@ -160,7 +160,6 @@ public class BizumEnviarViewModel : BaseReturnableWizardViewModel<BizumEnviarVie
 
             if (configuracion?.DatosMaestros != null)
             {
-                var cultureInfo = new CultureInfo(Mvx.IoCProvider.Resolve<ILocalizationService>().GetCurrentCulture());
                 // Convert.ToInt32 on a null value gives 0, so a missing key yields a limit of 0
                 // rather than the default.
                 MaxContadorConcepto = Convert.ToInt32(configuracion.DatosMaestros.GetValueOrDefault("MaxContadorConceptoBizum"));

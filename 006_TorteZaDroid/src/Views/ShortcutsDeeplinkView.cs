@@ -38,17 +38,6 @@ public class ShortcutsDeeplinkView : BaseToolbarActivity<ShortcutsDeeplinkViewMo
             //Esperamos talvotix.bancamovil.pruebas://shortcuts/Menu/Transparencia
             if (uri != null)
             {
-                var appUri = string.Empty;
-
-                if (Android.App.Application.Context.PackageName == "es.talvotix.torteza")
-                {
-                    appUri = "talvotix.bancamovil.prod";
-                }
-                else
-                {
-                    appUri = "talvotix.bancamovil.pruebas";
-                }
-
                 // The received link already carries the scheme and the shortcuts host, and the
                 // view model receives it as is.
                 var url = new Uri(uri);
