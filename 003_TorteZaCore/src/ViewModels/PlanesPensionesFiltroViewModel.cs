@@ -314,8 +314,6 @@ namespace TorteZa.Core.ViewModels
                 // The tag list is rebuilt on each apply, so tags from earlier runs never pile up.
                 // FechaDesde, FechaHasta and the flags on FiltrosLlegada are always written here,
                 // so no earlier value is kept.
-                if (FiltrosLlegada == null)
-                    FiltrosLlegada = new PlanesPensionesFiltroItemViewModel();
                 FiltrosLlegada.FiltrosAplicados = new ObservableCollection<KeyValueString>();
                 FiltrosLlegada.FechaDesde = FechaDesde;
                 FiltrosLlegada.FechaHasta = FechaHasta;
@@ -323,7 +321,6 @@ namespace TorteZa.Core.ViewModels
                 FiltrosLlegada.MesAnteriorSeleccionado = MesAnteriorSeleccionado;
                 if (FechaDesde != null)
                 {
-                    FiltrosLlegada.FechaDesde = FechaDesde;
                     // The Key is what PrecargaFiltros matches on when the screen reopens. The
                     // Value is the label shown to the user.
                     FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString
@@ -334,7 +331,6 @@ namespace TorteZa.Core.ViewModels
                 }
                 if (FechaHasta != null)
                 {
-                    FiltrosLlegada.FechaHasta = FechaHasta;
                     FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString
                     {
                         Key = "Hasta",
@@ -343,7 +339,6 @@ namespace TorteZa.Core.ViewModels
                 }
                 if (MesActualSeleccionado)
                 {
-                    FiltrosLlegada.MesActualSeleccionado = MesActualSeleccionado;
                     FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString
                     {
                         Key = "MesActual",
@@ -352,7 +347,6 @@ namespace TorteZa.Core.ViewModels
                 }
                     if (MesAnteriorSeleccionado)
                 {
-                    FiltrosLlegada.MesAnteriorSeleccionado = MesAnteriorSeleccionado;
                     FiltrosLlegada.FiltrosAplicados.Add(new KeyValueString
                     {
                         Key = "MesAnterior",
