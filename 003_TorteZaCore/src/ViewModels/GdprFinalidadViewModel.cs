@@ -11,7 +11,7 @@ namespace TorteZa.Core.ViewModels
     public class GdprFinalidadViewModel : ParcialBaseViewModel
     {
 
-        public GdprFinalidadViewModel(string key, GdprEstadoConsentimiento aceptado, string descripcion, string url, bool permiteModificar, IMvxAsyncCommand aceptarCommand = null)
+        public GdprFinalidadViewModel(string key, GdprEstadoConsentimiento? aceptado, string descripcion, string url, bool permiteModificar, IMvxAsyncCommand aceptarCommand = null)
             : base()
         {
             this.Key = key;

@@ -348,7 +348,7 @@ namespace TorteZa.Core.ViewModels
                     var _gdprManager = Mvx.IoCProvider.Resolve<IGdprManager>();
                     var gdprFormResponse = await _gdprManager.ObtenerFormulario();
 
-                    List<GdprEstadoConsentimiento> list = new();
+                    List<GdprEstadoConsentimiento?> list = new();
                     list.Add(gdprFormResponse.Consentimientos.RecibirPublicidadTalvotix);
                     // Type "R", compared ignoring case, checks only the Talvotix advertising
                     // consent. Any other type, null included, adds the three transfer and

@@ -8,10 +8,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
     {
         /// Estados
 
-        public GdprEstadoConsentimiento RecibirPublicidadTalvotix { get; set; }
-        public GdprEstadoConsentimiento CesionDatosTalvotix { get; set; }
-        public GdprEstadoConsentimiento RecibirPublicidadOtrasEmpresas { get; set; }
-        public GdprEstadoConsentimiento CesionDatosOtrasEmpresas { get; set; }
+        public GdprEstadoConsentimiento? RecibirPublicidadTalvotix { get; set; }
+        public GdprEstadoConsentimiento? CesionDatosTalvotix { get; set; }
+        public GdprEstadoConsentimiento? RecibirPublicidadOtrasEmpresas { get; set; }
+        public GdprEstadoConsentimiento? CesionDatosOtrasEmpresas { get; set; }
 
         /// Textos de las preguntas web bbdd: post-venta-migracion-beos-canales-cliente/innovacion/gdpr
 
