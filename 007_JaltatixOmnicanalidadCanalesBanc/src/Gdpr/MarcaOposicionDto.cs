@@ -9,10 +9,10 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Gdpr
         /// <summary>
         /// One opposition mark for each channel or kind of processing.
         /// </summary>
-        public GdprMarcaOposicionEnum EnvioEmail { get; set; }
-        public GdprMarcaOposicionEnum EnvioSms { get; set; }
-        public GdprMarcaOposicionEnum EnvioNotificaciones { get; set; }
-        public GdprMarcaOposicionEnum TratamientoAutomatico { get; set; }
-        public GdprMarcaOposicionEnum Perfilado { get; set; }
+        public GdprMarcaOposicionEnum? EnvioEmail { get; set; }
+        public GdprMarcaOposicionEnum? EnvioSms { get; set; }
+        public GdprMarcaOposicionEnum? EnvioNotificaciones { get; set; }
+        public GdprMarcaOposicionEnum? TratamientoAutomatico { get; set; }
+        public GdprMarcaOposicionEnum? Perfilado { get; set; }
     }
 }
