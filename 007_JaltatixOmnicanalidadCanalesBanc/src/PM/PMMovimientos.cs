@@ -127,7 +127,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PM
 
     /// <summary>
     /// Same shape as PMGetTarjetaMovimientosResponse, but the financed-operation fields have
-    /// internal setters, so only this assembly can fill them.
+    /// internal setters, so only this assembly or the JSON reader can fill them.
     /// </summary>
     public class PMGetBeltelinTarjetaMovimientosResponse
     {
@@ -146,13 +146,18 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.PM
         public IEnumerable<PmMovimientoTarjetaDto> Movimientos { get; set; }
 
         /// <summary>
-        /// With an internal setter these fields are not filled when the JSON is read outside this
-        /// assembly.
+        /// These fields keep an internal setter and are marked with JsonProperty so that they are
+        /// filled when the JSON is read outside this assembly.
         /// </summary>
+        [JsonProperty]
         public double SaldoOperFinanciadas { get; internal set; }
+        [JsonProperty]
         public double PorcentajePagoFraccionado { get; internal set; }
+        [JsonProperty]
         public double ImporteMinimoFijo { get; internal set; }
+        [JsonProperty]
         public DateTime FechaPagoOperActual { get; internal set; }
+        [JsonProperty]
         public double ReembolsoOperActual { get; internal set; }
     }
         
