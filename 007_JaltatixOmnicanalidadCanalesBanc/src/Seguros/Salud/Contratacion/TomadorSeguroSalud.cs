@@ -10,7 +10,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contr
         /// <summary>
         /// Nombre del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El Campo Nombre solo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ ]+$", ErrorMessage = "El Campo Nombre solo puede contener caracteres alfabéticos y espacios.")]
         [MaxLength(30, ErrorMessage = "La longitud máxima del campo es de 30 caracteres")]
         [Required(ErrorMessage = "El campo Nombre es obligatorio.")]
         public string? Nombre { get; set; }
@@ -26,7 +26,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contr
         /// <summary>
         /// Segundo apellido del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El Campo Segundo Apellido solo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ ]+$", ErrorMessage = "El Campo Segundo Apellido solo puede contener caracteres alfabéticos y espacios.")]
         [MaxLength(40, ErrorMessage = "La longitud máxima del campo es de 40 caracteres")]
         [Required(ErrorMessage = "El campo Apellido2 es obligatorio.")]
         public string? Apellido2 { get; set; }
@@ -34,7 +34,7 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contr
         /// <summary>
         /// Provincia del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El Campo Provincia solo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ ]+$", ErrorMessage = "El Campo Provincia solo puede contener caracteres alfabéticos y espacios.")]
         [MaxLength(50, ErrorMessage = "La longitud máxima del campo es de 50 caracteres")]
         public string? Provincia { get; set; }
 
@@ -49,28 +49,28 @@ namespace Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Seguros.Salud.Contr
         /// <summary>
         /// Dirección del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El campo Dirección sólo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ0-9 ]+$", ErrorMessage = "El campo Dirección sólo puede contener caracteres alfanuméricos y espacios.")]
         [MaxLength(25, ErrorMessage = "La longitud máxima del campo es de 25 caracteres.")]
         public string? Domicilio { get; set; }
 
         /// <summary>
         /// Población del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El campo Población sólo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ ]+$", ErrorMessage = "El campo Población sólo puede contener caracteres alfabéticos y espacios.")]
         [MaxLength(40, ErrorMessage = "La longitud máxima del campo es de 40 caracteres.")]
         public string? Poblacion { get; set; }
 
         /// <summary>
         /// Localidad del tomador
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El campo Localidad sólo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ ]+$", ErrorMessage = "El campo Localidad sólo puede contener caracteres alfabéticos y espacios.")]
         [MaxLength(40, ErrorMessage = "La longitud máxima del campo es de 40 caracteres.")]
         public string? Localidad { get; set; }
 
         /// <summary>
         /// Dirección del tomador (datos segurValua)
         /// </summary>
-        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ]+$", ErrorMessage = "El campo Direccion sólo puede contener caracteres alfabéticos.")]
+        [RegularExpression(@"^[A-Za-zÑñáéíóúÁÉÍÓÚ0-9 ]+$", ErrorMessage = "El campo Direccion sólo puede contener caracteres alfanuméricos y espacios.")]
         [MaxLength(25, ErrorMessage = "La longitud máxima del campo es de 25 caracteres")]
         public string? Direccion { get; set; }
 
