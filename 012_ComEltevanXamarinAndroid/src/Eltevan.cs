@@ -140,9 +140,8 @@ namespace Com.Eltevan.Xamarin.Android
                     {
                         builder.SetLayoutBasic(Com.Eltevan.Android.Commons.Models.LayoutBasic.Custom);
                     }
-                    // Automatic location prompting is enabled only if fine location is already
-                    // granted; otherwise requestLocation is silently dropped.
-                    if(configuration.requestLocation && ContextCompat.CheckSelfPermission(context, global::Android.Manifest.Permission.AccessFineLocation) == Permission.Granted)
+                    // Automatic location prompting is enabled whenever requestLocation is set.
+                    if(configuration.requestLocation)
                     {
                         builder.SetAutoRequestPermissionLocation(configuration.requestLocation);
                     }
