@@ -1,7 +1,12 @@
 using Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Perfilado;
 using MvvmCross;
 using MvvmCross.Navigation;
+using Newtonsoft.Json.Linq;
+using TorteZa.Core;
+using TorteZa.Core.Helpers;
+using TorteZa.Core.JaltatixManagers.Gdpr;
 using TorteZa.Core.Models;
+using TorteZa.Core.Services;
 using TorteZa.Core.Services.Jaltatix;
 using TorteZa.Core.ViewModels;
 using static TorteZa.Tests.JobsPerfilTests;
@@ -188,16 +193,20 @@ public class JobsPerfil2Tests
 
     // The data-protection welcome (the home opens it for a user who never answered; the demo's
     // user has) goes on to the purposes to answer, which can't be accepted before the basic
-    // information is read (their signing runs in ChangesADataProcessingPurpose).
+    // information is read (their signing runs in ChangesADataProcessingPurpose). A consent that
+    // the server's answer leaves without a state is unanswered, not accepted.
     [Fact]
     public void GoesOnFromTheDataProtectionWelcomeToThePurposes()
     {
         DemoApp.StartDemo();
+        var gdpr = JObject.FromObject(Mvx.IoCProvider.Resolve<IGdprManager>().ObtenerFormulario().Result);
+        ((JObject)gdpr["Consentimientos"]).Remove("RecibirPublicidadTalvotix");
+        Mvx.IoCProvider.Resolve<ICacheService>().SaveDataToCache(gdpr, "finalidades_gdpr.txt", Constants.CACHE_SHORT, App.Usuario.CodigoUsuario).Wait();
         _ = Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<GdprWelcomeViewModel>();
         _ = Loaded(DemoApp.Screen<GdprWelcomeViewModel>()).ContinuarCommand.ExecuteAsync();
         var finalidades = Loaded(DemoApp.Screen<GdprModificacionFinalidadesViewModel>());
 
-        Assert.NotEmpty(finalidades.Finalidades);
+        Assert.Null(finalidades.Finalidades.Single(f => f.Key == "P1").Aceptado);
         foreach (var finalidad in finalidades.Finalidades)
             finalidad.Aceptado = false;
         Assert.False(finalidades.AceptarCommand.CanExecute());
