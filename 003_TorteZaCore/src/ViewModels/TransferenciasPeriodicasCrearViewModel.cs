@@ -154,8 +154,8 @@ namespace TorteZa.Core.ViewModels
 
         private async Task LoadData()
         {
-            var ttprmanager = Mvx.IoCProvider.Resolve<ITransferenciasPeriodicasJaltatixManager>();
-            var _conceptosTask = ttprmanager.ObtenerListadoConceptos();
+            var transferenciasPeriodicasManager = Mvx.IoCProvider.Resolve<ITransferenciasPeriodicasJaltatixManager>();
+            var _conceptosTask = transferenciasPeriodicasManager.ObtenerListadoConceptos();
 
             var cuentasManager = Mvx.IoCProvider.Resolve<ICuentasManager>();
             var _cuentasTask = cuentasManager.GetMisCuentas();
@@ -2900,10 +2900,10 @@ namespace TorteZa.Core.ViewModels
                 try
                 {
                     IsBusy = true;
-                    var ttprmanager = Mvx.IoCProvider.Resolve<ITransferenciasPeriodicasJaltatixManager>();
+                    var transferenciasPeriodicasManager = Mvx.IoCProvider.Resolve<ITransferenciasPeriodicasJaltatixManager>();
                     var nicis = new List<string> { App.Usuario.NICI.ToString() };
                     var request = new ValidarDocumentacionAltaPeriodicaRequest { Nicis = nicis };
-                    var response = await ttprmanager.ValidarDocumentacionAltaPeriodica(request);
+                    var response = await transferenciasPeriodicasManager.ValidarDocumentacionAltaPeriodica(request);
                     // The anti-money-laundering check runs after the documentation request has
                     // returned, but its rejection is handled first. A rejected transfer goes to
                     // the error screen even when documents are missing.
