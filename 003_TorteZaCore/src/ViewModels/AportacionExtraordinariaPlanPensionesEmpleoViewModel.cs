@@ -75,10 +75,10 @@ namespace TorteZa.Core.ViewModels
         {
             var positionManager = Mvx.IoCProvider.Resolve<IPosicionGlobalManager>();
 
-            var grtes = (await positionManager.ObtenerProductosPorTipo(new string[] { "Inversion_PLANES_EMPLEO" }));
-            if (grtes != null && grtes.Inversion != null && grtes.Inversion.PlanesEmpleo != null && grtes.Inversion.PlanesEmpleo.Any())
+            var productosPlanesEmpleo = (await positionManager.ObtenerProductosPorTipo(new string[] { "Inversion_PLANES_EMPLEO" }));
+            if (productosPlanesEmpleo != null && productosPlanesEmpleo.Inversion != null && productosPlanesEmpleo.Inversion.PlanesEmpleo != null && productosPlanesEmpleo.Inversion.PlanesEmpleo.Any())
             {
-                CuentasPlanPensionesEmpleo = MappintCuentasPlanPensionesEmpleo(grtes.Inversion.PlanesEmpleo.ToList());
+                CuentasPlanPensionesEmpleo = MappintCuentasPlanPensionesEmpleo(productosPlanesEmpleo.Inversion.PlanesEmpleo.ToList());
 
                 // With exactly one plan account it is selected automatically. The user still has
                 // to press Next to load its plans.
@@ -116,11 +116,11 @@ namespace TorteZa.Core.ViewModels
         {
             var cuentasManager = Mvx.IoCProvider.Resolve<ICuentasManager>();
 
-            var gcrts = await cuentasManager.GetMisCuentas();
-            if(gcrts != null && gcrts.Any())
+            var misCuentas = await cuentasManager.GetMisCuentas();
+            if(misCuentas != null && misCuentas.Any())
             {
                 // Only accounts that can be both operated and consulted are offered for the debit.
-                this.Cuentas = MappingCuentas(gcrts.Where(c => c.EsOperable && c.EsConsultable).ToList());
+                this.Cuentas = MappingCuentas(misCuentas.Where(c => c.EsOperable && c.EsConsultable).ToList());
             }
         }
 
