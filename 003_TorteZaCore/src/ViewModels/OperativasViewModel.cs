@@ -131,7 +131,7 @@ namespace TorteZa.Core.ViewModels
                 operativasToShow = await Mvx.IoCProvider.Resolve<IOperativasManager>().RellenarTodasOperativas();
             }
 
-            List<OperativasGroup> otmp = new List<OperativasGroup>();
+            List<OperativasGroup> grupos = new List<OperativasGroup>();
 
             foreach (var item in operativasToShow)
             {
@@ -146,12 +146,12 @@ namespace TorteZa.Core.ViewModels
                     og.Mensaje = GetLocalizedText("OrdenaYAñade");
                 }
 
-                otmp.Add(og);
+                grupos.Add(og);
             }
 
             // A new list is assigned rather than mutating the old one, so SetProperty sees a
             // different reference and raises the change.
-            GroupedItems = otmp;
+            GroupedItems = grupos;
         }
 
         public IMvxAsyncCommand<Enlace> OperativaSelectedCommand
