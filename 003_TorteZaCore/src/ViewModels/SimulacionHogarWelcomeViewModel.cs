@@ -205,10 +205,10 @@ namespace TorteZa.Core.ViewModels
             datosSegurosHogar.GarantiasVehiculosEmbarcacionesGaraje = response.CoberturasOpcionales.VehiculosEmbarcacionesGaraje.HasValue ? response.CoberturasOpcionales.VehiculosEmbarcacionesGaraje.HasValue : false;
             // Coverage code "10" in the list marks the all-risk material damage extension, and
             // code "8" marks personal accident cover.
-            var trd = response?.ListaCoberturas?.Where(c => c =="10")?.FirstOrDefault();
-            datosSegurosHogar.GarantiasAmpliacionTodoDanoMaterial = (!string.IsNullOrEmpty(trd)) ? true : false;
-            var addacci = response?.ListaCoberturas?.Where(c => c == "8")?.FirstOrDefault();
-            datosSegurosHogar.GarantiasAccidentesCorporales = (!string.IsNullOrEmpty(addacci)) ? true : false;
+            var coberturaTodoDano = response?.ListaCoberturas?.Where(c => c =="10")?.FirstOrDefault();
+            datosSegurosHogar.GarantiasAmpliacionTodoDanoMaterial = (!string.IsNullOrEmpty(coberturaTodoDano)) ? true : false;
+            var coberturaAccidentes = response?.ListaCoberturas?.Where(c => c == "8")?.FirstOrDefault();
+            datosSegurosHogar.GarantiasAccidentesCorporales = (!string.IsNullOrEmpty(coberturaAccidentes)) ? true : false;
 
             // SECCIÓN 3: DATOS DE LA VIVIENDA
             datosSegurosHogar.AnoConstruccion = response.DatosVivienda.DatosGenerales.AnioConstruccion.ToString();
