@@ -307,15 +307,15 @@ namespace TorteZa.Core.ViewModels
         {
             // Lowercased enum name, e.g. TipoTaller.Verificadores gives "verificadores", used both
             // as subsection and process term.
-            var sstipotaller=InputParameter.TipoTaller.ToString().ToLower(); 
+            var tipoTaller=InputParameter.TipoTaller.ToString().ToLower(); 
             return new DataLayerBuilder()
-           .WithSubsections("seguros","talleres", "2 buscar taller", sstipotaller, "", "")
+           .WithSubsections("seguros","talleres", "2 buscar taller", tipoTaller, "", "")
            .WithProductType("seguros")
            .WithProcessStep("2")
            .WithProcessType("operativa cliente")
            .WithProcessStatus(Constants.Datalayer.VALUE_PROCESSSTATUS_ENCURSO)
            .WithProcessName("talleres auto")
-           .WithProcessTerm(sstipotaller)
+           .WithProcessTerm(tipoTaller)
             .WithProcessOrigin(InputParameter?.Flat?.ProcessOrigin)
             .WithTransactionID(InputParameter?.Flat?.TransactionId)
            .Build();
