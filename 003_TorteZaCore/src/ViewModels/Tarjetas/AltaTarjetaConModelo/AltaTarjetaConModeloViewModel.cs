@@ -91,13 +91,13 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
                     Tarjetas = mappedTarjetas;
                     // Preselects the card passed in by the caller; if it is not among the operable
                     // cards, nothing is preselected and the user must choose.
-                    var tarjetaPorker = mappedTarjetas.Where(t => t.Numero == InputParameter?.TarjetaSeleccionada.Numero)
+                    var tarjetaPreseleccionada = mappedTarjetas.Where(t => t.Numero == InputParameter?.TarjetaSeleccionada.Numero)
                                                     .FirstOrDefault();
-                    if (tarjetaPorker != null)
+                    if (tarjetaPreseleccionada != null)
                     {
                         // Selecting and then advancing runs the same path as a manual tap, so
                         // addresses and accounts are loaded before the address section opens.
-                        await SeleccionarTarjetaCommand.ExecuteAsync(tarjetaPorker);
+                        await SeleccionarTarjetaCommand.ExecuteAsync(tarjetaPreseleccionada);
                         await this.SiguienteTarjetaCommand.ExecuteAsync();
                     }
                 }
