@@ -259,9 +259,9 @@ namespace TorteZa.Core.ViewModels
 		/// Places valor so it touches both references with a MARGIN gap. It intersects two circles
 		/// centred on the references, with radii equal to the reference radius plus valor's radius
 		/// plus MARGIN. The line through both intersection points is y = n1 + m·x, and substituting
-		/// it gives a quadratic in x. chachiFlag chooses which of the two roots is used.
+		/// it gives a quadratic in x. usarRaizMenor chooses which of the two roots is used.
 		/// </summary>
-		private static void CalculateCoordenadasRelativas(ChartRankingPfm valor, ChartRankingPfm valorRef1, ChartRankingPfm valorRef2, bool chachiFlag)
+		private static void CalculateCoordenadasRelativas(ChartRankingPfm valor, ChartRankingPfm valorRef1, ChartRankingPfm valorRef2, bool usarRaizMenor)
 		{
 			var distancia1 = valorRef1.Radio + valor.Radio + MARGIN;
 			var distancia2 = valorRef2.Radio + valor.Radio + MARGIN;
@@ -283,7 +283,7 @@ namespace TorteZa.Core.ViewModels
 			// If the circles don't meet, the square root of a negative number is NaN. Valor's X
 			// and Y then become NaN and the bubble is filtered out later.
 			var discriminante = Math.Sqrt(Math.Pow(b, 2) - 4 * a * c);
-			if (chachiFlag)
+			if (usarRaizMenor)
 			{
 				valor.X = (-b - discriminante) / (2 * a);
 			}
