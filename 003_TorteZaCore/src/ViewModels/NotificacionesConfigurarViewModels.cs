@@ -211,14 +211,14 @@ namespace TorteZa.Core.ViewModels
                     eventosOk = await SuscribirEventosPorDefectoPFM();
                 }
 
-                bool eak = await _notificacionesManager.EsDispositivoRegistradoAlUsuario();
+                bool dispositivoRegistrado = await _notificacionesManager.EsDispositivoRegistradoAlUsuario();
                 // Whatever RegistroDispositivo2 returned is overwritten here, so only the final
                 // registration state decides success; mensajeError is still kept for the error
                 // screen.
-                altaOk = eak;
+                altaOk = dispositivoRegistrado;
                 // Registration is only attempted once the events are subscribed, so a device is
                 // never registered to a user whose default alerts failed to subscribe.
-                if (eventosOk && !eak)
+                if (eventosOk && !dispositivoRegistrado)
                 {
                     altaOk = await _notificacionesManager.RegistroDispositivo();
 
