@@ -227,7 +227,7 @@ namespace TorteZa.Core.Managers
 
         public async Task<int> GetNiciPorDispositivo()
         {
-            var cici = 0;
+            var nici = 0;
             var header = new HeaderJaltatix(App.Usuario);
             var cacheService = Mvx.IoCProvider.Resolve<ICacheService>();
             var pushNotificationService = Mvx.IoCProvider.Resolve<IPushNotificationService>();
@@ -236,14 +236,14 @@ namespace TorteZa.Core.Managers
             {
                 var deviceid = deviceInfoService.GetDeviceId();
                 var respuesta = await cacheService.GetDataNoCacheJaltatix(() => pushNotificationService.GetNiciByDispositivo(deviceid));
-                cici = respuesta.Nici;
+                nici = respuesta.Nici;
             }
             catch (Exception e)
             {
                 // Any failure, including a missing device id or a network error, gives 0.
-                cici = 0;
+                nici = 0;
             }
-            return cici;
+            return nici;
         }
 
         public async Task<bool> ValidaProcesoAlta()
