@@ -84,9 +84,9 @@ namespace TorteZa.Droid.Presenters
             // are always dismissed first.
             DismissAllUserDialogsFromBackStack();
 
-            if (hint is MvxClosePresentationHint clSosePresentationHint)
+            if (hint is MvxClosePresentationHint closeHint)
             {
-                await Close(clSosePresentationHint.ViewModelToClose);
+                await Close(closeHint.ViewModelToClose);
                 return true;
             }
 
