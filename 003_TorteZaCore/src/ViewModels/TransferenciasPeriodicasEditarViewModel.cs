@@ -424,7 +424,7 @@ namespace TorteZa.Core.ViewModels
             {
                 IsBusy = true;
 
-                var testcommand = new TransferenciasPeriodicasEditarDetalleViewModelArgs()
+                var detalleArgs = new TransferenciasPeriodicasEditarDetalleViewModelArgs()
                 {
                     Orden = InputParameter.Orden,
                     Importe = ImporteVM,
@@ -433,7 +433,7 @@ namespace TorteZa.Core.ViewModels
                     IbanCuentaSeleccionada = InputParameter?.IbanCuentaSeleccionada
                 };
 
-                await _navigationService.Navigate<TransferenciasPeriodicasEditarDetalleViewModel, TransferenciasPeriodicasEditarDetalleViewModelArgs>(testcommand);
+                await _navigationService.Navigate<TransferenciasPeriodicasEditarDetalleViewModel, TransferenciasPeriodicasEditarDetalleViewModelArgs>(detalleArgs);
             }
             catch (Exception ex)
             {
