@@ -29,7 +29,7 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class MultiFirmaConfirmingProveedoresActivarAnticipoInfoViewModel : BaseWizardViewModel<MultiFirmaConfirmingProveedoresActivarAnticipoInfoViewModelArgs>
     {
-        private string _ipoOperacion;
+        private string _tipoOperacion;
         private string _linea;
         private bool _esOperacionFirmada;
         private string _subtitulo;
@@ -173,8 +173,8 @@ namespace TorteZa.Core.ViewModels
         }
         public string TipoOperacion
         {
-            get { return _ipoOperacion; }
-            set { SetProperty(ref _ipoOperacion, value); }
+            get { return _tipoOperacion; }
+            set { SetProperty(ref _tipoOperacion, value); }
         }
 
         public string Linea

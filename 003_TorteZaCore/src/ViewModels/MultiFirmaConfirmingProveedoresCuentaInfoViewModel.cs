@@ -28,7 +28,7 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class MultiFirmaConfirmingProveedoresCuentaInfoViewModel : BaseWizardViewModel<MultiFirmaConfirmingProveedoresCuentaInfoViewModelArgs>
     {
-        private string _ipoOperacion;
+        private string _tipoOperacion;
         private string _linea;
         private bool _esOperacionFirmada;
         private string _subtitulo;
@@ -189,8 +189,8 @@ namespace TorteZa.Core.ViewModels
 
         public string TipoOperacion
         {
-            get { return _ipoOperacion; }
-            set { SetProperty(ref _ipoOperacion, value); }
+            get { return _tipoOperacion; }
+            set { SetProperty(ref _tipoOperacion, value); }
         }
 
         public string Linea

@@ -26,12 +26,12 @@ namespace TorteZa.Core.ViewModels
     /// </summary>
     public class MultiFirmaConfirmingProveedoresDesactivarAnticipoInfoViewModel : BaseWizardViewModel<MultiFirmaConfirmingProveedoresDesactivarAnticipoInfoViewModelArgs>
     {
-        private string _ipoOperacion;
+        private string _tipoOperacion;
 
         public string TipoOperacion
         {
-            get => _ipoOperacion;
-            set => SetProperty(ref _ipoOperacion, value);
+            get => _tipoOperacion;
+            set => SetProperty(ref _tipoOperacion, value);
         }
 
         private string _linea;

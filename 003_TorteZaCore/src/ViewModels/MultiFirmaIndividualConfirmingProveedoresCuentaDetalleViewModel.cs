@@ -179,8 +179,8 @@ namespace TorteZa.Core.ViewModels
         #endregion
 
         #region Binding
-        private string _ipoOperacion;
-        public string TipoOperacion { get { return _ipoOperacion; } set { SetProperty(ref _ipoOperacion, value); } }
+        private string _tipoOperacion;
+        public string TipoOperacion { get { return _tipoOperacion; } set { SetProperty(ref _tipoOperacion, value); } }
 
         private string _linea;
         public string Linea { get { return _linea; } set { SetProperty(ref _linea, value); } }

@@ -18,12 +18,12 @@ public class MultiFirmaIndividualConfirmingProveedoresDesactivarAnticipoDetalleV
 
     private PropiedadesFlat _flat;
 
-    private string _ipoOperacion;
+    private string _tipoOperacion;
 
     public string TipoOperacion
     {
-        get => _ipoOperacion;
-        set => SetProperty(ref _ipoOperacion, value);
+        get => _tipoOperacion;
+        set => SetProperty(ref _tipoOperacion, value);
     }
 
     private string _linea;
