@@ -284,11 +284,11 @@ namespace TorteZa.Core.ViewModels
                             bool existePermisos = Mvx.IoCProvider.Resolve<IOperativasManager>().ReglaPermitada(Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.ReglasOperatividadCliente.TipoOperativa.ContratarProductos_CuentaMetas);
                             if (existePermisos)
                             {
-                                MisFinanzasViewModelArgs mfVMPArgs = new MisFinanzasViewModelArgs()
+                                MisFinanzasViewModelArgs misFinanzasArgs = new MisFinanzasViewModelArgs()
                                 {
                                     TabMetaSeleccionado = true
                                 };
-                                await _navigationService.Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(mfVMPArgs);
+                                await _navigationService.Navigate<MisFinanzasViewModel, MisFinanzasViewModelArgs>(misFinanzasArgs);
                             }
                             else
                             {
@@ -303,11 +303,11 @@ namespace TorteZa.Core.ViewModels
                         // line throws if Perfil or Configuracion is null.
                         if (App.Usuario.Perfil.Configuracion.MostrarSugerenciaTraspasoACuentaContucasa == true)
                         {
-                            CuentaConTuCasaSugerenciaAportacionViewModelArgs mfVMPArgs = new CuentaConTuCasaSugerenciaAportacionViewModelArgs()
+                            CuentaConTuCasaSugerenciaAportacionViewModelArgs sugerenciaAportacionArgs = new CuentaConTuCasaSugerenciaAportacionViewModelArgs()
                             {
                                 NumeroProducto = producto.NumeroProducto
                             };
-                            await _navigationService.Navigate<CuentaConTuCasaSugerenciaAportacionViewModel, CuentaConTuCasaSugerenciaAportacionViewModelArgs>(mfVMPArgs);
+                            await _navigationService.Navigate<CuentaConTuCasaSugerenciaAportacionViewModel, CuentaConTuCasaSugerenciaAportacionViewModelArgs>(sugerenciaAportacionArgs);
                         }
                         else
                         {
