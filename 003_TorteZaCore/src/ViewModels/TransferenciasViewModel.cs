@@ -88,9 +88,9 @@ namespace TorteZa.Core.ViewModels
                 // The origin account is loaded before currencies and countries, which load in
                 // parallel. The autocomplete step below needs all three lists.
                 await InitCuentaOrigen();
-                var t1 = InitMonedas();
-                var t2 = InitPaises();
-                await Task.WhenAll(t1, t2);
+                var monedasTask = InitMonedas();
+                var paisesTask = InitPaises();
+                await Task.WhenAll(monedasTask, paisesTask);
                 
 
                 // For a repeated transfer the wizard is filled in step by step from the saved
