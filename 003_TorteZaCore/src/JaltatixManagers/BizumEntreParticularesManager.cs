@@ -64,10 +64,10 @@ namespace TorteZa.Core.JaltatixManagers
             // The limit check covers the whole batch: one amount per beneficiary, so 3
             // beneficiaries at 20 gives 60. Math.Abs keeps a negative amount from slipping under
             // the limit.
-            var respLimitebool = await _contratosService.ValidarLimiteContrato(new PostValidarLimitesRequest() { Importe = Math.Abs(request.Beneficiarios.Count * Convert.ToDecimal(request.Importe)), CodigoUsuario = Core.App.Usuario.CodigoUsuario });
+            var respLimite = await _contratosService.ValidarLimiteContrato(new PostValidarLimitesRequest() { Importe = Math.Abs(request.Beneficiarios.Count * Convert.ToDecimal(request.Importe)), CodigoUsuario = Core.App.Usuario.CodigoUsuario });
             // When the contract limit is exceeded, the operation is never started and the app
             // raises its own error 99037 instead of calling the backend.
-            if (!respLimitebool.Valido)
+            if (!respLimite.Valido)
             {
                 // Only the wording changes for several beneficiaries; the error code stays the
                 // same.
