@@ -10,13 +10,13 @@ namespace TorteZa.Droid
     /// </summary>
     public class CustomPieSeriesLabelRenderer : PieSeriesLabelRenderer
     {
-        public CustomPieSeriesLabelRenderer(PieSeries p0) : base(p0)
+        public CustomPieSeriesLabelRenderer(PieSeries series) : base(series)
         {
         }
 
-        protected override string GetLabelText(DataPoint p0)
+        protected override string GetLabelText(DataPoint dataPoint)
         {
-            ValuePair valor = (ValuePair)p0.DataItem;
+            ValuePair valor = (ValuePair)dataPoint.DataItem;
             return valor.valueY + "%";
         }
     }

@@ -22,7 +22,7 @@ namespace TorteZa.Droid
             this.bannerBtnClose = btnClose;
         }
 
-        public override void OnFail(string p0, WebView webView, string p2)
+        public override void OnFail(string inAppCode, WebView webView, string message)
         {
             if (this.holder != null && this.bannerBtnClose != null)
             {
@@ -38,7 +38,7 @@ namespace TorteZa.Droid
             }
         }
 
-        public override void OnLoad(string p0, WebView webView)
+        public override void OnLoad(string inAppCode, WebView webView)
         {
             if (webView != null && this.holder != null && this.bannerBtnClose != null)
             {

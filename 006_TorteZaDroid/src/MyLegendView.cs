@@ -13,15 +13,15 @@ namespace TorteZa.Droid;
 /// </summary>
 public class MyLegendView : RadLegendView
 {
-		public MyLegendView(Context p0) : base(p0)
+		public MyLegendView(Context context) : base(context)
 		{
 		}
 
-		public MyLegendView(Context p0, IAttributeSet p1) : base(p0, p1)
+		public MyLegendView(Context context, IAttributeSet attrs) : base(context, attrs)
 		{
 		}
 
-		public MyLegendView(Context p0, IAttributeSet p1, int p2, int p3) : base(p0, p1, p2, p3)
+		public MyLegendView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes)
 		{
 		}
 
@@ -52,8 +52,8 @@ public class MyLegendView : RadLegendView
 }
 public class MyLegendAdapter : LegendItemListAdapter
 {
-		public MyLegendAdapter(Context p0, IList<LegendItem> p1, RadSize p2, float p3, int p4, bool p5) : base(p0, p1,
-			p2, p3, p4, p5)
+		public MyLegendAdapter(Context context, IList<LegendItem> items, RadSize iconSize, float fontSize, int fontColor, bool allowSelection) : base(context, items,
+			iconSize, fontSize, fontColor, allowSelection)
 		{
 		}
 
@@ -66,9 +66,9 @@ public class MyLegendAdapter : LegendItemListAdapter
 		/// The style is applied after the base bind, so it overrides whatever text appearance the
 		/// base adapter sets on the title.
 		/// </summary>
-		public override void OnBindListViewHolder(LegendItemListAdapter.ViewHolder p0, int p1)
+		public override void OnBindListViewHolder(LegendItemListAdapter.ViewHolder holder, int position)
 		{
-			base.OnBindListViewHolder(p0, p1);
-			(p0.ItemView as RadLegendItemView)?.TitleView.SetTextAppearance(Resource.Style.CustomLegend);
+			base.OnBindListViewHolder(holder, position);
+			(holder.ItemView as RadLegendItemView)?.TitleView.SetTextAppearance(Resource.Style.CustomLegend);
 		}
 }

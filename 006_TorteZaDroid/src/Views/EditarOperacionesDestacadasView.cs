@@ -248,15 +248,15 @@ namespace TorteZa.Droid.Views
                 MoveMethod(initialPosition, finalPosition);
         }
 
-        public void OnReorderItem(int p0, int p1)
+        public void OnReorderItem(int fromIndex, int toIndex)
         {
-            finalPosition = p1;
+            finalPosition = toIndex;
         }
 
-        public void OnReorderStarted(int p0)
+        public void OnReorderStarted(int position)
         {
-            initialPosition = p0;
-            finalPosition = p0;
+            initialPosition = position;
+            finalPosition = position;
         }
     }
 }

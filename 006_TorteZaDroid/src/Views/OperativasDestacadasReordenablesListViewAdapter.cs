@@ -24,15 +24,15 @@ namespace TorteZa.Droid.Views
         /// <summary>
         /// Every row uses the same reorderable item layout, whatever its view type.
         /// </summary>
-        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup p0, int p1)
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            return new OperativasDestacadasReordenablesCustomViewHolder(LayoutInflater.From(p0.Context).Inflate(Resource.Layout.view_operaciones_destacadas_reordenable_item, p0, false));
+            return new OperativasDestacadasReordenablesCustomViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.view_operaciones_destacadas_reordenable_item, parent, false));
         }
 
-        public override void OnBindListViewHolder(ListViewHolder p0, int p1)
+        public override void OnBindListViewHolder(ListViewHolder viewHolder, int position)
         {
-            var holder = (OperativasDestacadasReordenablesCustomViewHolder)p0;
-            var item = Items.ElementAt(p1);
+            var holder = (OperativasDestacadasReordenablesCustomViewHolder)viewHolder;
+            var item = Items.ElementAt(position);
             holder.tvTitulo.Text = item.Titulo;
             holder.ivIcono.ImageSource = item.Icono;
             // Visibility is set on every bind, so a recycled row shows only the icons

@@ -23,17 +23,17 @@ namespace TorteZa.Droid.Views
             EditarAliasCommand = editarAliasCommand;
         }
 
-        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup p0, int p1)
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
-            var holder = new ProductosReordenablesCustomViewHolder(LayoutInflater.From(p0.Context).Inflate(Resource.Layout.view_productos_reordenable_item, p0, false));
+            var holder = new ProductosReordenablesCustomViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.view_productos_reordenable_item, parent, false));
             holder.ivEditar.Click += (sender, e) => EditarAliasCommand.Execute(Items[holder.AdapterPosition]);
             return holder;
         }
 
-        public override void OnBindListViewHolder(ListViewHolder p0, int p1)
+        public override void OnBindListViewHolder(ListViewHolder viewHolder, int position)
         {
-            var holder = (ProductosReordenablesCustomViewHolder)p0;
-            var item = Items[p1];
+            var holder = (ProductosReordenablesCustomViewHolder)viewHolder;
+            var item = Items[position];
             holder.tvProducto.Text = item.Nombre;
             holder.tvNumero.Text = item.Numero;
         }

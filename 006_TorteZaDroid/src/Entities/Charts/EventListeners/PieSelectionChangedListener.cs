@@ -12,9 +12,9 @@ namespace TorteZa.Droid.Entities.Charts.EventListeners
         {
         }
 
-        public void OnSelectionChanged(ChartSelectionContext p0)
+        public void OnSelectionChanged(ChartSelectionContext selectionContext)
         {
-            p0.SelectedSeries();
+            selectionContext.SelectedSeries();
         }
     }
 }

@@ -6,14 +6,14 @@ namespace TorteZa.Droid.Entities.Charts.Renderers
 {
     public class FinanzasPieLabelRenderer : PieSeriesLabelRenderer
     {
-        public FinanzasPieLabelRenderer(PieSeries p0) : base(p0)
+        public FinanzasPieLabelRenderer(PieSeries series) : base(series)
         {
         }
 
-        protected override string GetLabelText(DataPoint p0)
+        protected override string GetLabelText(DataPoint dataPoint)
         {
                       
-            ValuePair valor = (ValuePair)p0.DataItem;
+            ValuePair valor = (ValuePair)dataPoint.DataItem;
             // Label, a space, the value and a euro sign: label "Food" with 40 gives "Food 40€".
             // How the double prints depends on the current culture.
             return valor.valueX + " " + valor.valueY + "€";

@@ -42,16 +42,16 @@ namespace TorteZa.Droid.Views.Main.MisProductos.Listeners
         /// <summary>
         /// Only the latest target is kept; intermediate positions during the drag are overwritten.
         /// </summary>
-        public void OnReorderItem(int p0, int p1)
+        public void OnReorderItem(int fromIndex, int toIndex)
         {
-            this.finalPosition = p1;
+            this.finalPosition = toIndex;
         }
 
-        public void OnReorderStarted(int p0)
+        public void OnReorderStarted(int position)
         {
 
-            this.initialPosition = p0;
-            this.finalPosition = p0;
+            this.initialPosition = position;
+            this.finalPosition = position;
         }
     }
 }
