@@ -55,7 +55,7 @@ namespace TorteZa.Core.ViewModels
                     await _navigationService.Close(this);
                     return;
                 }
-                List<BizumDestinatarioValidadoItemViewModel> lis = new List<BizumDestinatarioValidadoItemViewModel>();
+                List<BizumDestinatarioValidadoItemViewModel> destinatarios = new List<BizumDestinatarioValidadoItemViewModel>();
                 foreach (var item in resultAnalizarBizum.InformacionSolicitud)
                 {
                     var destinatario = new BizumDestinatarioValidadoItemViewModel()
@@ -74,9 +74,9 @@ namespace TorteZa.Core.ViewModels
                         PendienteStr = GetLocalizedText("PendienteStr"),
                         DestinatarioStr = GetLocalizedText("DestinatarioStr")
                     };
-                    lis.Add(destinatario);
+                    destinatarios.Add(destinatario);
                 }
-                Destinatarios = lis;
+                Destinatarios = destinatarios;
                 // Label switches to the per-recipient wording when the bank returned more than one
                 // recipient.
                 ImporteStr = resultAnalizarBizum.InformacionSolicitud.Count() > 1 ? GetLocalizedText("ImporteIndividual") : GetLocalizedText("Importe");
