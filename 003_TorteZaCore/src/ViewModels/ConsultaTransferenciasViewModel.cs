@@ -594,10 +594,10 @@ namespace TorteZa.Core.ViewModels
                 // movement, the account and the Flat.
                 if (MovimientoSeleccionado.TipoOperacionMovimiento == TipoOperacionMovimiento.Anulacion && MovimientoSeleccionado.TipoTransferencia == Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.TipoMovimiento.TransferenciaSepa.ToString())
                 {
-                    ConsultaTransferenciasDetalleAnularViewModelArgs mm = new ConsultaTransferenciasDetalleAnularViewModelArgs() {
+                    ConsultaTransferenciasDetalleAnularViewModelArgs anularArgs = new ConsultaTransferenciasDetalleAnularViewModelArgs() {
                         NumeroOperacion = MovimientoSeleccionado.NumeroOperacion                        
                     };
-                    await _navigationService.Navigate<ConsultaTransferenciasDetalleAnularViewModel, ConsultaTransferenciasDetalleAnularViewModelArgs>(mm);
+                    await _navigationService.Navigate<ConsultaTransferenciasDetalleAnularViewModel, ConsultaTransferenciasDetalleAnularViewModelArgs>(anularArgs);
                 }
                 else
                 {
