@@ -119,12 +119,12 @@ public class TransferenciasNuevoDestinatarioViewModel : BaseReturnableWizardView
     private async Task LoadAgenda()
     {
 
-        var h = await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().GetAgendaBeneficiarios();
+        var agenda = await Mvx.IoCProvider.Resolve<IAgendaTransferenciasManager>().GetAgendaBeneficiarios();
 
         // Assigned only when there are records, so an empty response keeps the list null rather
         // than empty.
-        if(h?.Registros != null && h.Registros.Any())
-            _agendaListado = h?.Registros?.ToList();
+        if(agenda?.Registros != null && agenda.Registros.Any())
+            _agendaListado = agenda?.Registros?.ToList();
     }
 
 
