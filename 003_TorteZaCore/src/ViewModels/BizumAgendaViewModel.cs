@@ -174,18 +174,18 @@ public class BizumAgendaViewModel : BaseReturnableWizardViewModel<BizumAgendaVie
         // Groups by first character in the order met; a contact with a null name falls into a
         // null-keyed group.
         var group = contactos?.GroupBy(c => string.IsNullOrEmpty(c.Nombre) ? c.Nombre : c.Nombre.Substring(0, 1));
-        var prueba = new List<ItemGroup<BizumContactoSeleccionableItemViewModel>>();
+        var grupos = new List<ItemGroup<BizumContactoSeleccionableItemViewModel>>();
         if (group != null)
         {
             // The groups are numbered in that order from zero.
             for (int k = 0; k < group.Count(); k++)
             {
                 var alpha = group.ElementAt(k);
-                prueba.Add(new ItemGroup<BizumContactoSeleccionableItemViewModel>(k, alpha.Key, alpha.AsEnumerable()));
+                grupos.Add(new ItemGroup<BizumContactoSeleccionableItemViewModel>(k, alpha.Key, alpha.AsEnumerable()));
             }
         }
 
-        return prueba;
+        return grupos;
     }
 
     public bool NoData
