@@ -295,8 +295,8 @@ namespace TorteZa.Core.ViewModels
                 Regex Vexpregular = new("^\\(?\\s*\\(?(((\\d{1,3}((\\" + separadorMiles + "\\d{3})*|\\d*))?(\\" + separadorDecimal + "\\d{1,2})?)|((\\d{1,3}((\\" + separadorMiles + "\\d{3})*|\\d*))(\\" + separadorDecimal + "\\d{0,2})?))\\)?$");
                 Match match = Vexpregular.Match(parsedValue);
                 //Buscamos concordancia entre la expresión regular y la entrada de datos
-                var test = Double.TryParse(parsedValue, NumberStyles.AllowDecimalPoint, CultureInfo.CreateSpecificCulture("es-ES"), out double num);
-                if ((match.Success && test) == true)
+                var esNumero = Double.TryParse(parsedValue, NumberStyles.AllowDecimalPoint, CultureInfo.CreateSpecificCulture("es-ES"), out double num);
+                if ((match.Success && esNumero) == true)
                 {
                     // Example: "4,99" sets the minimum-amount error and returns false; "5" clears
                     // the error and returns true.
