@@ -36,8 +36,8 @@ namespace TorteZa.Core.Services.Jaltatix
                 // Cookies in the shared handler's container for the identity host are expired, so
                 // a session left over from an earlier login on the same handler does not leak into
                 // this one. The cookies that matter are carried in the list below.
-                var pp = ch.CookieContainer.GetCookies(new Uri(request.UrlIdentidad));
-                foreach (System.Net.Cookie c in pp)
+                var cookiesAnteriores = ch.CookieContainer.GetCookies(new Uri(request.UrlIdentidad));
+                foreach (System.Net.Cookie c in cookiesAnteriores)
                 {
                     c.Expired = true;
                 }
@@ -385,8 +385,8 @@ namespace TorteZa.Core.Services.Jaltatix
                 var clientAux = HttpClientHelper.GetIdentityLoginHttpClient(_timeout);
                 var client = clientAux.Item1;
                 var ch = ((HttpClientHandler)clientAux.Item2);
-                var pp = ch.CookieContainer.GetCookies(new Uri(urlIdentidad));
-                foreach (System.Net.Cookie c in pp)
+                var cookiesAnteriores = ch.CookieContainer.GetCookies(new Uri(urlIdentidad));
+                foreach (System.Net.Cookie c in cookiesAnteriores)
                 {
                     c.Expired = true;
                 }
