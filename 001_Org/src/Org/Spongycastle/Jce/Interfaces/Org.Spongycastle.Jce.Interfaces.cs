@@ -10,8 +10,8 @@ namespace Org.Spongycastle.Jce.Interfaces
     /// A KeySore interface for provider specific extensions.<br />
     /// </remarks>
     /// <since>1.47</since>
-    [Android.Runtime.Register("org/spongycastle/jce/interfaces/BCKeyStore", "", "Org.Spongycastle.Jce.Interfaces.ZALSAZOKeyStoreInvoker")]
-    public partial interface ZALSAZOKeyStore : Android.Runtime.IJavaObject, System.IDisposable, Java.Interop.IJavaPeerable
+    [Android.Runtime.Register("org/spongycastle/jce/interfaces/BCKeyStore", "", "Org.Spongycastle.Jce.Interfaces.IBCKeyStoreInvoker")]
+    public partial interface IBCKeyStore : Android.Runtime.IJavaObject, System.IDisposable, Java.Interop.IJavaPeerable
     {
         /// <summary>
         /// Set a random source for a key store - this will likely be a StrongRandom if the underlying provider supports it.<br />
@@ -20,7 +20,7 @@ namespace Org.Spongycastle.Jce.Interfaces
         /// Set a random source for a key store - this will likely be a StrongRandom if the underlying provider supports it.<br />
         /// </remarks>
         /// <param name="random">initialised SecureRandom to be used by the provider implementing the keystore.</param>
-        [global::Android.Runtime.Register("setRandom", "(Ljava/security/SecureRandom;)V", "GetSetRandom_Ljava_security_SecureRandom_Handler:Org.Spongycastle.Jce.Interfaces.ZALSAZOKeyStoreInvoker, Fido2DroidLibNet")]
+        [global::Android.Runtime.Register("setRandom", "(Ljava/security/SecureRandom;)V", "GetSetRandom_Ljava_security_SecureRandom_Handler:Org.Spongycastle.Jce.Interfaces.IBCKeyStoreInvoker, Fido2DroidLibNet")]
         void SetRandom(Java.Security.SecureRandom p0);
     }
 
