@@ -1,12 +1,12 @@
-// Stand-in for Android.App.AlertDialog (Mono.Android), under the name the framework dialogs derive from here.
+// Stand-in for Android.App.AlertDialog (Mono.Android), which the framework dialogs derive from.
 using Android.Content;
 
 namespace Android.App
 {
-	public class AlertDialogBase : Dialog
+	public class AlertDialog : Dialog
 	{
-		public AlertDialogBase (Context context) : base (context) { }
+		public AlertDialog (Context context) : base (context) { }
 
-		public AlertDialogBase (Context context, int themeResId) : base (context, themeResId) { }
+		public AlertDialog (Context context, int themeResId) : base (context, themeResId) { }
 	}
 }

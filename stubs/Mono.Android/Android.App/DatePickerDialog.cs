@@ -7,7 +7,7 @@ using Android.Widget;
 namespace Android.App
 {
 	[Register ("android/app/DatePickerDialog", DoNotGenerateAcw = true)]
-	public class DatePickerDialog : AlertDialogBase
+	public class DatePickerDialog : AlertDialog
 	{
 		readonly IOnDateSetListener listener;
 		readonly EventHandler<DateSetEventArgs> callBack;
