@@ -9,11 +9,6 @@ namespace MvvmCross.Navigation.EventArguments
     internal static class Imported { }
 }
 
-namespace MvvmCross.Ioc
-{
-    internal static class Imported { }
-}
-
 namespace MvvmCross.Binding.Converters
 {
     internal static class Imported { }

@@ -11,7 +11,7 @@ using AndroidX.AppCompat.App;
 using AndroidX.Core.Content;
 using TorteZa.Core.ViewModels;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using MvvmCross.Ioc;
+using MvvmCross.IoC;
 using MvvmCross.Platforms.Android.Binding.Views;
 using MvvmCross;
 using Android.Graphics;
