@@ -42,7 +42,7 @@ public class JobsBizumTests
         return form;
     }
 
-    // Job 23: sending money from the side menu's Bizum entry: a frequent contact picked, an
+    // Sending money from the side menu's Bizum entry: a frequent contact picked, an
     // amount with cents and a concept, the review, the signing key, the confirmation and the
     // summary with that amount.
     [Fact]
@@ -62,7 +62,7 @@ public class JobsBizumTests
         Assert.Equal(12.50, Loaded(DemoApp.Screen<BizumEnviarResumenViewModel>()).Importe.Amount);
     }
 
-    // Job 23: an amount out of the send's limits (under the minimum, over the maximum) is refused
+    // An amount out of the send's limits (under the minimum, over the maximum) is refused
     // with the limits' error, and the send can't go on.
     [Theory]
     [InlineData("0,10")]
@@ -98,7 +98,7 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumSolicitarConfirmacionViewModel>());
     }
 
-    // Job 24: a request to a phone typed by hand that is not a mobile's (a landline, a number too
+    // A request to a phone typed by hand that is not a mobile's (a landline, a number too
     // short) is refused with the phone's error, and the typing stays open.
     [Theory]
     [InlineData("912345678")]
@@ -163,7 +163,7 @@ public class JobsBizumTests
         Loaded(DemoApp.Screen<BizumAnularOperacionMovimientoConfirmacionViewModel>());
     }
 
-    // Job 26: annulling asks first; answered "Cancelar", nothing is annulled and the movement's
+    // Annulling asks first; answered "Cancelar", nothing is annulled and the movement's
     // detail stays on top.
     [Fact]
     public void KeepsARequestWhoseAnnulmentIsNotConfirmed()
@@ -202,7 +202,7 @@ public class JobsBizumTests
         SignDonation();
     }
 
-    // Job 25: a donation over the maximum is refused with the limits' error, and it can't go on.
+    // A donation over the maximum is refused with the limits' error, and it can't go on.
     [Fact]
     public void RefusesToDonateOverTheMaximum()
     {

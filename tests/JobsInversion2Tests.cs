@@ -6,7 +6,7 @@ using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 namespace TorteZa.Tests;
 
 /// <summary>
-/// More of the loan, fund, securities and pension plan jobs (issue 43): buying, finding and
+/// More of the loan, fund, securities and pension plan jobs: buying, finding and
 /// comparing funds, external switches and transfers, employment plan contributions and the loan
 /// simulation, run from the demo's operations list and its products as the app opens them.
 /// </summary>
@@ -31,7 +31,7 @@ public class JobsInversion2Tests
         _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == seccion).Single(e => e.Titulo == titulo));
     }
 
-    // Job 50: a fund bought from the operations list: the fund picked in the finder, which
+    // A fund bought from the operations list: the fund picked in the finder, which
     // reopened goes on with that fund, an amount, its detail accepted, to its pre-contract, read,
     // whose fund document is on the fund house's web host.
     [Fact]
@@ -73,7 +73,7 @@ public class JobsInversion2Tests
         Assert.False(precontrato.AceptarCommand.CanExecute());
     }
 
-    // Job 50: the fund finder of the operations list filters its funds by risk level; two of
+    // The fund finder of the operations list filters its funds by risk level; two of
     // them compared in the comparer, and a third added there from its fund picker.
     [Fact]
     public void FindsFundsByRiskAndComparesThem()
@@ -114,7 +114,7 @@ public class JobsInversion2Tests
         return productos;
     }
 
-    // Job 46: my products' renting opens the leasing and renting screen on that renting, with its
+    // My products' renting opens the leasing and renting screen on that renting, with its
     // conditions.
     [Fact]
     public void ARentingShowsItsConditions()
@@ -126,7 +126,7 @@ public class JobsInversion2Tests
         Assert.Equal("Renting", renting.TipoOperacion);
     }
 
-    // Job 52: the whole of a fund of another house, found by name, moved into a fund of the
+    // The whole of a fund of another house, found by name, moved into a fund of the
     // account from the operations list: the demo's destination fund has share classes, one is
     // picked, and the switch comes back to its detail, which can't be accepted before its fund
     // document is read (on the fund house's web host).
@@ -183,7 +183,7 @@ public class JobsInversion2Tests
         Assert.False(detalle.AceptarCommand.CanExecute());
     }
 
-    // Job 57: the whole of another house's pension plan, found by name, moved into a plan of the
+    // The whole of another house's pension plan, found by name, moved into a plan of the
     // account from the operations list, to its detail, which can't go on before the plan's
     // documents are read (on the pension house's web host).
     [Fact]
@@ -226,7 +226,7 @@ public class JobsInversion2Tests
         Assert.False(detalle.ContinuarCommand.CanExecute());
     }
 
-    // Job 58: an extra contribution to an employment pension plan from the operations list (which
+    // An extra contribution to an employment pension plan from the operations list (which
     // offers it once my products have shown the plans: the demo's short product list names none):
     // the plan account and plan, the charge account, an amount above its balance can't go on; its
     // detail, signed, to its confirmation and summary.
@@ -265,7 +265,7 @@ public class JobsInversion2Tests
         Assert.IsType<AportacionExtraordinariaPlanPensionesEmpleoResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 58: my products' employment pension plan account lists its orders; a pending extra
+    // My products' employment pension plan account lists its orders; a pending extra
     // contribution cancelled from there, signed, to its confirmation.
     [Fact]
     public void CancelsAnExtraContributionToAnEmploymentPensionPlan()

@@ -6,7 +6,7 @@ using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 namespace TorteZa.Tests;
 
 /// <summary>
-/// The loan, fund, securities and pension plan jobs (issue 43), run from the demo's home, its
+/// The loan, fund, securities and pension plan jobs, run from the demo's home, its
 /// operations list and its products as the app opens them.
 /// </summary>
 public class JobsInversionTests
@@ -38,7 +38,7 @@ public class JobsInversionTests
         _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.Single(g => g.Key == seccion).Single(e => e.Titulo == titulo));
     }
 
-    // Job 53: a fund order picked in an account's orders, its detail, signed, to its confirmation
+    // A fund order picked in an account's orders, its detail, signed, to its confirmation
     // and summary.
     [Fact]
     public void CancelsAPendingFundOrder()
@@ -63,7 +63,7 @@ public class JobsInversionTests
         Assert.IsType<AnularOrdenFondosInversionResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 53: no fund order can be cancelled, nor the orders' step left, before one of the
+    // No fund order can be cancelled, nor the orders' step left, before one of the
     // account's orders is picked.
     [Fact]
     public void AFundOrderIsCancelledOnlyOnceOneIsPicked()
@@ -81,7 +81,7 @@ public class JobsInversionTests
         Assert.True(anular.AnularOrdenCommand.CanExecute());
     }
 
-    // Job 53: a pension plan order picked in the plan account's orders, its detail, signed (the
+    // A pension plan order picked in the plan account's orders, its detail, signed (the
     // demo accepts the cancellation), to its confirmation and summary.
     [Fact]
     public void CancelsAPendingPensionPlanOrder()
@@ -105,7 +105,7 @@ public class JobsInversionTests
         Assert.IsType<AnularOrdenPensionesResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 55: the broker, from the securities' entry, answers in demo mode that it is not
+    // The broker, from the securities' entry, answers in demo mode that it is not
     // available; my products' managed portfolio can't be viewed in the app, and says so.
     [Fact]
     public void TheBrokerIsNotAvailableInDemoNorThePortfolioInTheApp()
@@ -120,7 +120,7 @@ public class JobsInversionTests
         Assert.Same(productos, DemoApp.Screen<MisProductosViewModel>());
     }
 
-    // Job 56: the profile's investment products: the demo starts no MiFID test (its web page)
+    // The profile's investment products: the demo starts no MiFID test (its web page)
     // and says there is none; the framework contract, not yet signed, is reviewed, and can't be
     // accepted before its documents are read (the demo's are on the bank's web host).
     [Fact]
@@ -140,7 +140,7 @@ public class JobsInversionTests
         Assert.False(contrato.AceptarCondicionesCommand.CanExecute());
     }
 
-    // Job 47: the operations list's partial repayment finds no loan of the demo that can be
+    // The operations list's partial repayment finds no loan of the demo that can be
     // partly repaid; the loans screen's operation opens it for the loan shown, which is repaid
     // from an account keeping the instalment, signed, to its confirmation and summary.
     [Fact]
@@ -182,7 +182,7 @@ public class JobsInversionTests
         Assert.IsType<AmortizacionPrestamoParcialResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 47: the total repayment of a loan picked among the demo's two, charged to an account,
+    // The total repayment of a loan picked among the demo's two, charged to an account,
     // its detail, signed, to its confirmation and summary.
     [Fact]
     public void CancelsALoan()
@@ -217,7 +217,7 @@ public class JobsInversionTests
         return productos;
     }
 
-    // Job 46: my products' loan lists its movements and its instalments (its detail:
+    // My products' loan lists its movements and its instalments (its detail:
     // ScreensLiPTests); a leasing of my products shows its conditions.
     [Fact]
     public void ALoanListsItsMovementsAndInstalmentsAndALeasingItsConditions()
@@ -237,7 +237,7 @@ public class JobsInversionTests
         Assert.NotNull(leasing.SaldoActual);
     }
 
-    // Job 46: a loan's movements are filtered by a period that must be chosen first; last
+    // A loan's movements are filtered by a period that must be chosen first; last
     // month's leaves out the demo's movement of today, and the screen says there is none.
     [Fact]
     public void ALoansMovementsAreFilteredByAChosenPeriod()
@@ -257,7 +257,7 @@ public class JobsInversionTests
         Assert.Equal("Actualmente no dispones de ningún movimiento", prestamos.NoDataStr);
     }
 
-    // Job 49: my products' fund account lists its funds, orders and movements; the account's
+    // My products' fund account lists its funds, orders and movements; the account's
     // detail; a fund of it, and that fund's detail.
     [Fact]
     public void AFundAccountListsItsFundsOrdersAndMovements()
@@ -281,7 +281,7 @@ public class JobsInversionTests
         Loaded(DemoApp.Screen<FondoInversionDetailViewModel>());
     }
 
-    // Job 49: a fund of the account lists only its own movements: the account's (the demo's are
+    // A fund of the account lists only its own movements: the account's (the demo's are
     // all of a fund that the account doesn't hold) are left out, and the fund says it has none.
     [Fact]
     public void AFundListsOnlyItsOwnMovements()
@@ -299,7 +299,7 @@ public class JobsInversionTests
         Assert.Equal((true, "NoMovimientos"), (fondo.NoData, fondo.NoDataStr));
     }
 
-    // Job 57: my products' pension plan account, one of its plans with its movements,
+    // My products' pension plan account, one of its plans with its movements,
     // and the plan's detail.
     [Fact]
     public void APensionPlanAccountOpensItsPlanAndThePlansDetail()
@@ -344,7 +344,7 @@ public class JobsInversionTests
         Assert.NotNull(detalle.FechaApertura);
     }
 
-    // Job 58: my products' employment pension plan account opens one of its plans with its
+    // My products' employment pension plan account opens one of its plans with its
     // movements (the plan's detail stops on the demo's answer, which lacks the situation texts
     // that it reads).
     [Fact]
@@ -358,7 +358,7 @@ public class JobsInversionTests
         Assert.NotEmpty(planes.Movimientos.SelectMany(g => g));
     }
 
-    // Job 48: taking out a loan from the operations list asks first for the authorisation to use
+    // Taking out a loan from the operations list asks first for the authorisation to use
     // the personal data, as the demo's data-protection consents are not given.
     [Fact]
     public void TakingOutALoanAsksForTheDataAuthorisation()
@@ -368,7 +368,7 @@ public class JobsInversionTests
         Assert.StartsWith("Antes de continuar necesitamos tu autorización", DemoApp.Answer().Message);
     }
 
-    // Job 51: a fund of an account sold in part (an amount above the fund's balance can't go on)
+    // A fund of an account sold in part (an amount above the fund's balance can't go on)
     // or whole: the sale simulated, its detail, signed, to its confirmation and summary with the
     // fund and the amount sold.
     [Theory]
@@ -411,7 +411,7 @@ public class JobsInversionTests
         Assert.Equal(importe, resumen.Importe.AmountValue);
     }
 
-    // Job 54: a fund account opened from the operations list: the charge account, its contract
+    // A fund account opened from the operations list: the charge account, its contract
     // and annex read and accepted, signed, to its confirmation and summary.
     [Fact]
     public void OpensAFundAccount()
@@ -434,7 +434,7 @@ public class JobsInversionTests
         Assert.IsType<AltaCuentaFondosResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 54: a fund account's conditions can't be accepted before its contract and annex are
+    // A fund account's conditions can't be accepted before its contract and annex are
     // both read, nor its opening go on before they are accepted; another charge account picked
     // asks for them again.
     [Fact]
@@ -455,7 +455,7 @@ public class JobsInversionTests
         Assert.False(alta.AltaCuentaCommand.CanExecute());
     }
 
-    // Job 54: a securities account opened from the operations list: the charge account, its
+    // A securities account opened from the operations list: the charge account, its
     // contract and annex read and accepted, signed, to its confirmation and summary.
     [Fact]
     public void OpensASecuritiesAccount()
@@ -478,7 +478,7 @@ public class JobsInversionTests
         Assert.IsType<AltaCuentaValoresResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 57: the whole of a pension plan moved to another plan of the account from the
+    // The whole of a pension plan moved to another plan of the account from the
     // operations list, its detail, signed, to its confirmation and summary.
     [Fact]
     public void MovesAPensionPlanToAnotherPlan()
@@ -506,7 +506,7 @@ public class JobsInversionTests
         Assert.IsType<TraspasoInternoPensionesResumenView>(DemoApp.Fragments[^1]);
     }
 
-    // Job 52: the whole of a fund moved to another fund picked in the fund finder, from the
+    // The whole of a fund moved to another fund picked in the fund finder, from the
     // operations list: its detail accepted, to its pre-contract, which can't be accepted before
     // its documents are read (the demo's are on the fund houses' web hosts).
     [Fact]
@@ -537,7 +537,7 @@ public class JobsInversionTests
         Assert.False(precontrato.AceptarCommand.CanExecute());
     }
 
-    // Job 57: a one-off contribution to a pension plan from the plan account's operations (the
+    // A one-off contribution to a pension plan from the plan account's operations (the
     // demo's products don't make the user one with plans, so all operations doesn't list it),
     // without the help to choose a plan: an amount below the minimum can't go on; its detail,
     // signed, to its confirmation and summary with the plan and the amount.
@@ -576,7 +576,7 @@ public class JobsInversionTests
         Assert.Equal(600, resumen.Importe.AmountValue);
     }
 
-    // Job 57: a periodic contribution to a pension plan from the operations list: a fixed
+    // A periodic contribution to a pension plan from the operations list: a fixed
     // quarterly amount with a yearly increase; an amount of letters can't go on, nor an amount
     // below the minimum of a periodicity picked after it; its detail, signed, to its
     // confirmation and summary.

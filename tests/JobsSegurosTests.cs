@@ -187,7 +187,7 @@ public class JobsSegurosTests
         Loaded(DemoApp.Screen<GestionAnulacionImpuestosConfirmacionViewModel>());
     }
 
-    // Job 64: a tax paid from its link (the demo's rules leave out the operations' entry): the
+    // A tax paid from its link (the demo's rules leave out the operations' entry): the
     // account picked, the tax's data entered (no amount, or one written with a point, no going on), its detail, signed with
     // the key, to its confirmation and its summary with the account and the amount entered.
     [Fact]

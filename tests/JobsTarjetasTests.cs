@@ -41,7 +41,7 @@ public class JobsTarjetasTests
     static void Operacion(TarjetasViewModel tarjetas, string titulo)
         => tarjetas.OperartionItemClickedCommand.Execute(tarjetas.Operations.First(o => o.Titulo == titulo));
 
-    // Job 34: the card's "switch off/on" operation; the ATM use switched off, its details, the
+    // The card's "switch off/on" operation; the ATM use switched off, its details, the
     // signing key, the confirmation and its summary.
     [Fact]
     public void SwitchesOffTheCardsAtmUse()
@@ -63,7 +63,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<ApagarEncenderTarjetaResumenViewModel>();
     }
 
-    // Job 35: the card's "cancel" operation, reported lost; its details and the confirmation.
+    // The card's "cancel" operation, reported lost; its details and the confirmation.
     [Fact]
     public void CancelsALostCard()
     {
@@ -95,7 +95,7 @@ public class JobsTarjetasTests
         return cvv;
     }
 
-    // Job 36: the card pending activation, picked in the cards; "activate" asks first, then the
+    // The card pending activation, picked in the cards; "activate" asks first, then the
     // CVV, the documents, the signing key and the confirmation.
     [Fact]
     public void ActivatesTheCardPendingActivation()
@@ -118,7 +118,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<ActivarTarjetaResumenViewModel>();
     }
 
-    // Job 36: activating a card asks its CVV: a blank one doesn't go on.
+    // Activating a card asks its CVV: a blank one doesn't go on.
     [Fact]
     public void WontActivateACardWithABlankCvv()
     {
@@ -129,7 +129,7 @@ public class JobsTarjetasTests
         Assert.True(cvv.ContinuarCommand.CanExecute());
     }
 
-    // Job 38: the card's "change limits" operation; a lower ATM limit confirmed, its details,
+    // The card's "change limits" operation; a lower ATM limit confirmed, its details,
     // the signing key, the confirmation and its summary.
     [Fact]
     public void LowersTheCardsAtmLimit()
@@ -152,7 +152,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<ModificarLimitesResumenViewModel>();
     }
 
-    // Job 41: the credit card's "move money to the card" operation; the account charged, the
+    // The credit card's "move money to the card" operation; the account charged, the
     // amount, its details, the signing key, the confirmation and its summary.
     [Fact]
     public void MovesMoneyFromAnAccountToTheCard()
@@ -176,7 +176,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<TraspasosTarjetasDesdeCuentaResumenViewModel>();
     }
 
-    // Job 39: the credit card's "payment mode" operation; its welcome, another mode picked,
+    // The credit card's "payment mode" operation; its welcome, another mode picked,
     // its details, up to its signing.
     [Fact]
     public void ChangesTheCardsPaymentMode()
@@ -198,7 +198,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<CambioModalidadTarjetaFirmaViewModel>();
     }
 
-    // Job 39: paying the card in instalments asks a minimum amount of at least 30 euros (and a
+    // Paying the card in instalments asks a minimum amount of at least 30 euros (and a
     // whole number): under it, or with cents, the change can't be asked.
     [Theory]
     [InlineData("25", false)]
@@ -229,7 +229,7 @@ public class JobsTarjetasTests
         _ = operativas.OperativaSelectedCommand.ExecuteAsync(operativas.GroupedItems.SelectMany(g => g).First(e => e.Titulo == titulo));
     }
 
-    // Job 44: Correos Cash from the operations menu; cash paid in to an account, its details,
+    // Correos Cash from the operations menu; cash paid in to an account, its details,
     // the signing key and the confirmation.
     [Fact]
     public void PaysCashInThroughCorreosCash()
@@ -294,7 +294,7 @@ public class JobsTarjetasTests
         return (aplazar, compra);
     }
 
-    // Job 40: the credit card's "defer a purchase" operation; a purchase of the card picked, the
+    // The credit card's "defer a purchase" operation; a purchase of the card picked, the
     // months, its details, the signing key, the confirmation and its summary.
     [Fact]
     public void DefersACardPurchase()
@@ -314,7 +314,7 @@ public class JobsTarjetasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<AplazarCompraTarjetaResumenViewModel>();
     }
-    // Job 40: a purchase is deferred only by the months its terms offer: fewer than the first
+    // A purchase is deferred only by the months its terms offer: fewer than the first
     // can't be picked, and stepping up stops at the last.
     [Fact]
     public void DefersAPurchaseOnlyWithinItsMonths()
@@ -328,7 +328,7 @@ public class JobsTarjetasTests
         Assert.Equal(double.Parse(compra.Aplazamiento[^1]), aplazar.MesesValue);
     }
 
-    // Job 32: the cards, the picked card's detail with its limits.
+    // The cards, the picked card's detail with its limits.
     [Fact]
     public void OpensTheCardsDetailWithItsLimits()
     {
@@ -338,7 +338,7 @@ public class JobsTarjetasTests
         Assert.NotEmpty(detalle.Limites);
     }
 
-    // Job 33: the card's movements; the filters of the current year applied, and the movements
+    // The card's movements; the filters of the current year applied, and the movements
     // listed again.
     [Fact]
     public void FiltersTheCardsMovements()
@@ -353,7 +353,7 @@ public class JobsTarjetasTests
         Assert.NotNull(tarjetas.Movimientos);
     }
 
-    // Job 33: the movements' filters refuse an amount range whose lower end is above its upper
+    // The movements' filters refuse an amount range whose lower end is above its upper
     // one: the upper end tells the least it may be, and the filters stay open until the range
     // is set right.
     [Fact]
@@ -375,7 +375,7 @@ public class JobsTarjetasTests
         DemoApp.Until(() => tarjetas.FiltrosAplicados?.Any(f => f.Key == "ImporteDesdeHasta") == true, "amount range applied");
     }
 
-    // Job 37: the card's "see data" operation; its details, the signing key and the card's data.
+    // The card's "see data" operation; its details, the signing key and the card's data.
     [Fact]
     public void ShowsTheCardsDataOnceSigned()
     {
@@ -388,7 +388,7 @@ public class JobsTarjetasTests
         Assert.False(string.IsNullOrEmpty(datos.Cvv));
     }
 
-    // Job 37: the card's data are shown only once signed: with no signing key typed, it can't sign.
+    // The card's data are shown only once signed: with no signing key typed, it can't sign.
     [Fact]
     public void WontShowTheCardsDataWithoutTheSigningKey()
     {
@@ -403,7 +403,7 @@ public class JobsTarjetasTests
         Assert.True(firma.FirmarCommand.CanExecute());
     }
 
-    // Job 41: the credit card's "move money from the card" operation; an own account, the amount
+    // The credit card's "move money from the card" operation; an own account, the amount
     // (not a number is refused) and concept, its details, the signing key, the confirmation and
     // its summary.
     [Fact]
@@ -431,7 +431,7 @@ public class JobsTarjetasTests
         DemoApp.Screen<TraspasosTarjetasDesdeTarjetaResumenViewModel>();
     }
 
-    // Job 42: the phone top-up from the operations menu; a card, an operator, a contact of the
+    // The phone top-up from the operations menu; a card, an operator, a contact of the
     // phone book and an amount (a decimal one read alike with a comma or a point), its details,
     // the signing key, the confirmation and its summary.
     [Fact]
@@ -464,7 +464,7 @@ public class JobsTarjetasTests
         Assert.Equal(20, resumen.Importe.Amount);
     }
 
-    // Job 43: the card simulator from the operations menu; the card its page picks ordered to an
+    // The card simulator from the operations menu; the card its page picks ordered to an
     // account, sent to the branch, its pre-contract read and accepted, the signing key and the
     // confirmation.
     [Fact]
@@ -497,7 +497,7 @@ public class JobsTarjetasTests
         Loaded(DemoApp.Screen<ContratarTarjetaConfirmacionViewModel>());
     }
 
-    // Job 43: the card's "replace" operation; a damaged card replaced with one sent to the branch
+    // The card's "replace" operation; a damaged card replaced with one sent to the branch
     // (the card tapped again asks the reason and the address again before ordering), its
     // pre-contract read and accepted, the signing key, the confirmation and its summary.
     [Fact]
@@ -531,7 +531,7 @@ public class JobsTarjetasTests
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<AltaTarjetaConModeloReemplazarResumenViewModel>();
     }
-    // Job 45: EURO 6000 Plus, opened by its menus' link (the demo's rules don't allow it, so no
+    // EURO 6000 Plus, opened by its menus' link (the demo's rules don't allow it, so no
     // menu lists it); the registered user (as the demo's is) changes the product linked to it for
     // an account, signs, and opens the service's page from the confirmation.
     [Fact]

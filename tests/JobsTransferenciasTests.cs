@@ -4,7 +4,7 @@ using TorteZa.Droid.Views;
 
 namespace TorteZa.Tests;
 
-/// <summary>The transfer jobs (issue 40), run from the demo's home as its operations open them.</summary>
+/// <summary>The transfer jobs, run from the demo's home as its operations open them.</summary>
 public class JobsTransferenciasTests
 {
     static T Loaded<T>(T viewModel) where T : MvvmCross.ViewModels.MvxViewModel

@@ -45,7 +45,7 @@ public class PhoneTests
         Assert.False(dispositivos.AnadirDispositivoCommand.CanExecute(null));
     }
 
-    // Job 5: adding this phone as a trusted device from its welcome (the home offers it only to a
+    // Adding this phone as a trusted device from its welcome (the home offers it only to a
     // remembered user with room for another device, which a phone without an authenticator never
     // has; opened by its link): the information read, step 2 goes on to the question whether this
     // phone is the one, whose yes tells that no user is remembered, as the demo remembers none.
