@@ -197,7 +197,7 @@ namespace TorteZa.Droid
         public void SetBindedContentView(int contentId, IMvxBindingContextOwner mvxBindingContext)
         {
             // Structuring the parts of the expanded control.
-            View view = (View)mvxBindingContext.BindingInflate(contentId, null);
+            View view = mvxBindingContext.BindingInflate(contentId, null);
             view.LayoutParameters = new ViewGroup.LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent);
             ContentLayout.RemoveAllViews();
             ContentLayout.AddView(view);

@@ -237,7 +237,7 @@ namespace TorteZa.Core.ViewModels
                 GetLocalizedSharedText("No"));
             // The wizard closes only after the user confirms; the cast assumes ChangePresentation
             // returns a bool.
-            return confirm && (bool)await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
+            return confirm && await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
         }
 
         public override Dictionary<string, string> GenerarDataLayer()

@@ -198,7 +198,7 @@ namespace TorteZa.Core.ViewModels
 
 			// The result is the ordered list of ISINs chosen on the selection screen. Its order
 			// decides which slot each fund takes and the column order of the comparison table.
-			var selectedResult = await _navigationService.Navigate<ComparadorFondoSeleccionarViewModel, ComparadorFondoSeleccionarViewModelArgs, List<string>>(args) as List<string>;
+			var selectedResult = await _navigationService.Navigate<ComparadorFondoSeleccionarViewModel, ComparadorFondoSeleccionarViewModelArgs, List<string>>(args);
 			if (selectedResult != null)
 			{
 				seleccionados = selectedResult;

@@ -133,7 +133,7 @@ namespace TorteZa.Core.ViewModels
         {
             InicioConsentimientoRequest IniciarAltaComplejaConsentimientosRequest = new InicioConsentimientoRequest()
             {
-                EstadoConsentimiento = (int?)InputParameter?.Consentimiento?.Estado ?? -1,
+                EstadoConsentimiento = InputParameter?.Consentimiento?.Estado ?? -1,
                 NombreCreador = App.Usuario.NombreCompleto,
                 TipoConsentimiento = (TipoConsentimiento)(InputParameter?.Consentimiento?.TipoConsentimiento ?? 0)
             };

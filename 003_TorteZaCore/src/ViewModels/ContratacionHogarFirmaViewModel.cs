@@ -223,7 +223,7 @@ namespace TorteZa.Core.ViewModels
                     AnioRehabilitacion = anioRecontruccion,
                     CalidadConstruccion = InputParameter.DatosSeguroHogar.CalidadConstruccion.Value.Key,
                     MetrosAnexos = InputParameter.DatosSeguroHogar.MetrosConstruidosAnexos,
-                    MetrosConstruidos = (int)InputParameter.DatosSeguroHogar.MetrosConstruidos.Value,
+                    MetrosConstruidos = InputParameter.DatosSeguroHogar.MetrosConstruidos.Value,
                     NumeroAseos = InputParameter.DatosSeguroHogar.NumeroBanos.Value,
                     TipoConstruccion = InputParameter.DatosSeguroHogar.MaterialConstruccion.Value.Key,
                     TipoVivienda = InputParameter.DatosSeguroHogar.TipoVivienda.Value.Key,

@@ -181,7 +181,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
 
     }
@@ -317,7 +317,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(e, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
         finally
         {
@@ -377,7 +377,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(e, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
         finally
         {
@@ -432,7 +432,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(e, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
         finally
         {
@@ -479,7 +479,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
 
     }
@@ -535,7 +535,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception ex)
         {
-            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(ex, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
 
     }
@@ -613,7 +613,7 @@ public class ContratacionSaludDetalleViewModel : BaseReturnableWizardViewModel<C
         }
         catch (Exception e)
         {
-            await HandleTalvotixError(e, false, "Client Operation", string.Empty, (int)-1, "https://www.banco.example/forms/informacion");
+            await HandleTalvotixError(e, false, "Client Operation", string.Empty, -1, "https://www.banco.example/forms/informacion");
         }
         finally
         {

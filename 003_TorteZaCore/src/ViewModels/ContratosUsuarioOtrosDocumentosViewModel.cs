@@ -45,7 +45,7 @@ public class ContratosUsuarioOtrosDocumentosViewModel : BaseWizardViewModel<Cont
     /// </summary>
     private async Task<ObservableCollection<ItemGroup<DocumentoFirmadoItemViewModel>>> LoadDocumentos()
     {
-        ConsultaDocumentosFirmadosResponse result = await Mvx.IoCProvider.Resolve<IDocumentosFirmadosManager>().ConsultaDocumentosFirmados() as ConsultaDocumentosFirmadosResponse;
+        ConsultaDocumentosFirmadosResponse result = await Mvx.IoCProvider.Resolve<IDocumentosFirmadosManager>().ConsultaDocumentosFirmados();
 
         ObservableCollection<ItemGroup<DocumentoFirmadoItemViewModel>> documentosListado = null;
 

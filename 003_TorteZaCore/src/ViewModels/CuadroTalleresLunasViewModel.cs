@@ -85,7 +85,7 @@ namespace TorteZa.Core.ViewModels
             var args = new CuadroTalleresResultadoViewModelArgs
             {
                 Posicion = marker.Posicion,
-                TipoTaller = (CuadroTalleresManager.TipoTaller)InputParameter!.TipoTaller,
+                TipoTaller = InputParameter!.TipoTaller,
                 Direccion = Direccion,
                 PosicionSelecciona = PosicionSeleccionada,
                 Flat = InputParameter?.Flat
@@ -128,7 +128,7 @@ namespace TorteZa.Core.ViewModels
                 IsBusy = true;
                 var args = new CuadroTalleresLocalizameViewModelArgs
                 {
-                    TipoTaller = (CuadroTalleresManager.TipoTaller)InputParameter!.TipoTaller,
+                    TipoTaller = InputParameter!.TipoTaller,
                     Title = InputParameter.Title,
                     Flat = InputParameter?.Flat
                 };
@@ -170,7 +170,7 @@ namespace TorteZa.Core.ViewModels
 
                 var args = new CuadroTalleresMapaEscribirViewModelArgs
                 {
-                    TipoTaller = (CuadroTalleresManager.TipoTaller)InputParameter!.TipoTaller,
+                    TipoTaller = InputParameter!.TipoTaller,
                     Flat = InputParameter?.Flat,
                     Direccion = Direccion,
                     PosicionSelecciona = Direccion == PosicionSeleccionada?.Descripcion? PosicionSeleccionada : null

@@ -268,7 +268,7 @@ namespace TorteZa.Core.ViewModels
                     decimal acumulado = default(decimal);
                     if (metodo.Acumulado.HasValue)
                     {
-                        acumulado = (decimal)metodo.Acumulado.Value;
+                        acumulado = metodo.Acumulado.Value;
                     }
                     TransferenciaPeriodicaPorcentajeItemViewModel vModel = new TransferenciaPeriodicaPorcentajeItemViewModel
                     {

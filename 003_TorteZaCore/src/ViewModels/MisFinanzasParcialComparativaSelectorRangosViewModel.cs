@@ -238,7 +238,7 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
         {
             var numberOfYearsInMonthLastYear = Mvx.IoCProvider.Resolve<IPFMFinanzasManager>().GetNumerosAniosMostrarGrafica();
             // The cast truncates any fractional part of the manager's value.
-            var numberOfYearsInMonthLastYearAsInt = (int)numberOfYearsInMonthLastYear;
+            var numberOfYearsInMonthLastYearAsInt = numberOfYearsInMonthLastYear;
 
             var dialogService = Mvx.IoCProvider.Resolve<IDialogService>();
 
@@ -300,7 +300,7 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
         try
         {
             var numberOfYearsInMonthLastYear = Mvx.IoCProvider.Resolve<IPFMFinanzasManager>().GetNumerosAniosMostrarGrafica();
-            var numberOfYearsInMonthLastYearAsInt = (int)numberOfYearsInMonthLastYear;
+            var numberOfYearsInMonthLastYearAsInt = numberOfYearsInMonthLastYear;
 
             var dialogService = Mvx.IoCProvider.Resolve<IDialogService>();
 

@@ -106,7 +106,7 @@ namespace TorteZa.Core.ViewModels
                     // to midnight. Expiry tomorrow at 09:00 gives 1, and today at 18:00 gives 0.
                     TimeSpan? diasFechaCaducidad = fechaCaducidad - today.Date;
 
-                    int diasRestantes = (int)diasFechaCaducidad.Value.Days;
+                    int diasRestantes = diasFechaCaducidad.Value.Days;
 
                     // Zero, one and past dates all land in this branch. Only 0 gets the red
                     // "today" message with the hour. 1 shows the plain date, and a negative count

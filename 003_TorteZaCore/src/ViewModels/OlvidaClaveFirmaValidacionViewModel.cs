@@ -167,7 +167,7 @@ namespace TorteZa.Core.ViewModels
                 }
 
                 // The cast assumes ChangePresentation returns a bool.
-                return (bool)await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
+                return await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
             }
             else
             {

@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels
                     ProcessQuantity = InputParameter?.Flat.ProcessQuantity
                 };
                 Cantidad = InputParameter.CantidadSolicitada;
-                Plazos = (string)($"{InputParameter.Plazo} meses");
+                Plazos = $"{InputParameter.Plazo} meses";
                 ResultadoSimulacion = InputParameter.Simulacion;
                 PrestamoStr = InputParameter.Simulacion.IsConSeguro ? GetLocalizedText("PrestamoConSeguro") : GetLocalizedText("PrestamoSinSeguro");
                 EsConSeguro = InputParameter.Simulacion.IsConSeguro;

@@ -700,7 +700,7 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                CuentaItemViewModel tmpCuentaAgenda = (CuentaItemViewModel)await _navigationService
+                CuentaItemViewModel tmpCuentaAgenda = await _navigationService
                     .Navigate<TransferenciasPeriodicasCrearNuevoDestinatarioViewModel, CuentaItemViewModel>();
                 if (tmpCuentaAgenda != null)
                 {
@@ -1182,7 +1182,7 @@ namespace TorteZa.Core.ViewModels
         {
             var service = Mvx.IoCProvider.Resolve<IAgendaTarjetasManager>();
             // A response of another type becomes null through "as", and an empty list is returned.
-            var respuesta = await service.GetAgendaTarjetasPrepago() as GetAgendaTarjetasPrepagoResponse;
+            var respuesta = await service.GetAgendaTarjetasPrepago();
             var newRespuesta = new List<AgendaTarjetasItemViewModel>();
 
             if (respuesta is not null && respuesta.Registros is not null && respuesta.Registros.Any())
@@ -1239,7 +1239,7 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                AgendaTarjetasItemViewModel resul = (AgendaTarjetasItemViewModel)await _navigationService
+                AgendaTarjetasItemViewModel resul = await _navigationService
                     .Navigate<AgendaTarjetasListadoViewModel, AgendaTarjetasItemViewModel>();
                 if (resul != null)
                 {

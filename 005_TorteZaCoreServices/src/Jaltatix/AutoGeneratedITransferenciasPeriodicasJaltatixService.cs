@@ -43,7 +43,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // The name string and the Type array together pick the interface method. Renaming the
             // method or changing its parameter type without updating both makes the lookup miss
             // it.
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.GetJustificantePeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("ObtenerJustificantePeriodica", new Type[] { typeof(string) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.GetJustificantePeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("ObtenerJustificantePeriodica", new Type[] { typeof(string) })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.IniciarAlta(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaRequest request)
@@ -52,7 +52,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // The cast to Task of the response type holds only while the interface method keeps
             // that return type. A mismatch fails at run time with an invalid cast, not at compile
             // time.
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("IniciarAlta", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("IniciarAlta", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarAltaPeriodicaRequest) })(Client, arguments);
         }
 
         /// <summary>
@@ -62,13 +62,13 @@ namespace TorteZa.Core.Services.Jaltatix
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarAltaPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.FinalizarAlta(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarAltaPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FinalizarAlta", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarAltaPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("FinalizarAlta", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.IniciarModificacionPeriodica(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("IniciarModificacionPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("IniciarModificacionPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarModificacionPeriodicaRequest) })(Client, arguments);
         }
 
         /// <summary>
@@ -78,13 +78,13 @@ namespace TorteZa.Core.Services.Jaltatix
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarModificacionPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.FinalizarModificacionPeriodica(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarModificacionPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FinalizarModificacionPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarModificacionPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("FinalizarModificacionPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.IniciarBaja(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("IniciarBaja", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("IniciarBaja", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.IniciarBajaPeriodicaRequest) })(Client, arguments);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace TorteZa.Core.Services.Jaltatix
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarBajaPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.FinalizarBaja(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarBajaPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FinalizarBaja", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.FinalizarBajaPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("FinalizarBaja", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.FinalizarOperacionRequest) })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerTransferenciasPeriodicasResponse> ITransferenciasPeriodicasJaltatixService.ObtenerTransferenciasPeriodicas(string numeroCuenta)
@@ -102,7 +102,7 @@ namespace TorteZa.Core.Services.Jaltatix
             // The account number is passed as a string exactly as the caller gives it. This method
             // neither formats nor validates it.
             object[] arguments = new object[] { numeroCuenta };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerTransferenciasPeriodicasResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("ObtenerTransferenciasPeriodicas", new Type[] { typeof(string) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerTransferenciasPeriodicasResponse>)requestBuilder.BuildRestResultFuncForMethod("ObtenerTransferenciasPeriodicas", new Type[] { typeof(string) })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerConceptosPeriodicasResponse> ITransferenciasPeriodicasJaltatixService.ObtenerListadoConceptos()
@@ -110,19 +110,19 @@ namespace TorteZa.Core.Services.Jaltatix
             // Methods without parameters still pass an empty argument array. The matching empty
             // Type array is what selects the overload with no parameters.
             object[] arguments = new object[] { };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerConceptosPeriodicasResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("ObtenerListadoConceptos", new Type[] { }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerConceptosPeriodicasResponse>)requestBuilder.BuildRestResultFuncForMethod("ObtenerListadoConceptos", new Type[] { })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerDocumentoComisionesResponse> ITransferenciasPeriodicasJaltatixService.ObtenerDocumentoComisiones()
         {
             object[] arguments = new object[] { };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerDocumentoComisionesResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("ObtenerDocumentoComisiones", new Type[] { }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ObtenerDocumentoComisionesResponse>)requestBuilder.BuildRestResultFuncForMethod("ObtenerDocumentoComisiones", new Type[] { })(Client, arguments);
         }
 
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaResponse> ITransferenciasPeriodicasJaltatixService.ValidarDocumentacionAltaPeriodica(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaRequest request)
         {
             object[] arguments = new object[] { request };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("ValidarDocumentacionAltaPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaRequest) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("ValidarDocumentacionAltaPeriodica", new Type[] { typeof(global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.ValidarDocumentacionAltaPeriodicaRequest) })(Client, arguments);
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace TorteZa.Core.Services.Jaltatix
         System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.GetDetallePeriodicaResponse> ITransferenciasPeriodicasJaltatixService.GetDetallePeriodica(string idOperacion)
         {
             object[] arguments = new object[] { idOperacion };
-            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.GetDetallePeriodicaResponse>)((Func<HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetDetallePeriodica", new Type[] { typeof(string) }))(Client, arguments);
+            return (System.Threading.Tasks.Task<global::Jaltatix.Omnicanalidad.Canales.BancaMovil.Contract.Transferencias.GetDetallePeriodicaResponse>)requestBuilder.BuildRestResultFuncForMethod("GetDetallePeriodica", new Type[] { typeof(string) })(Client, arguments);
         }
     }
 }

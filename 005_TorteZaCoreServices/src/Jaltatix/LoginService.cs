@@ -31,7 +31,7 @@ namespace TorteZa.Core.Services.Jaltatix
 
                 var client = clientAux.Item1;
 
-                var ch = ((HttpClientHandler)clientAux.Item2);
+                var ch = clientAux.Item2;
 
                 // Cookies in the shared handler's container for the identity host are expired, so
                 // a session left over from an earlier login on the same handler does not leak into
@@ -384,7 +384,7 @@ namespace TorteZa.Core.Services.Jaltatix
             {
                 var clientAux = HttpClientHelper.GetIdentityLoginHttpClient(_timeout);
                 var client = clientAux.Item1;
-                var ch = ((HttpClientHandler)clientAux.Item2);
+                var ch = clientAux.Item2;
                 var cookiesAnteriores = ch.CookieContainer.GetCookies(new Uri(urlIdentidad));
                 foreach (System.Net.Cookie c in cookiesAnteriores)
                 {

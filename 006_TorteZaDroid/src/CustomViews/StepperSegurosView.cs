@@ -129,7 +129,7 @@ namespace TorteZa.Droid.CustomViews
         void EtCantidad_FocusChange(object sender, FocusChangeEventArgs e)
         {
             ViewGroup.LayoutParams layoutParams = underLine.LayoutParameters;
-            layoutParams.Height = (int)DimensionHelper.DipToPx(Context, e.HasFocus ? 2 : 1);
+            layoutParams.Height = DimensionHelper.DipToPx(Context, e.HasFocus ? 2 : 1);
             this.underLine.LayoutParameters = layoutParams;
         }
 

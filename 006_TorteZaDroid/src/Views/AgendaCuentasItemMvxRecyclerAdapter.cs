@@ -34,7 +34,7 @@ namespace TorteZa.Droid.Views
             DisplayMetrics metrics = _context?.Resources?.DisplayMetrics;
             if (metrics != null)
             {
-                _rangoMaximoPantalla = (int)(metrics.HeightPixels / 3) * 2;
+                _rangoMaximoPantalla = (metrics.HeightPixels / 3) * 2;
             }
         }
 
@@ -253,7 +253,7 @@ namespace TorteZa.Droid.Views
             DisplayMetrics metrics = _context?.Resources?.DisplayMetrics;
             if (metrics != null)
             {
-                altoMenu = (int)(metrics.HeightPixels / 10) * 9;
+                altoMenu = (metrics.HeightPixels / 10) * 9;
             }
             if (altoMenu < _ubicacionBoton)
             {

@@ -34,7 +34,7 @@ namespace TorteZa.Droid.Views
             view = base.OnCreateView(inflater, container, savedInstanceState);
             // The toolbar belongs to the host activity, not this fragment's layout, so it is
             // looked up on Activity.
-            toolbar = (Toolbar)Activity.FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.maintoolbar);
+            toolbar = Activity.FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.maintoolbar);
             llCompartirJustificante = view.FindViewById<LinearLayout>(Resource.Id.bt_compartir_justificante);
             return view;
         }

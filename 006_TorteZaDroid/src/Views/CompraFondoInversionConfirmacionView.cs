@@ -26,7 +26,7 @@ namespace TorteZa.Droid.Views
         {
             view = base.OnCreateView(inflater, container, savedInstanceState);
             // Toolbar lives in the host activity's layout, so it is looked up there.
-            toolbar = (Toolbar)Activity.FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.maintoolbar);
+            toolbar = Activity.FindViewById<AndroidX.AppCompat.Widget.Toolbar>(Resource.Id.maintoolbar);
             llCompartirJustificante = view.FindViewById<LinearLayout>(Resource.Id.bt_compartir_justificante);
             return view;
         }

@@ -52,7 +52,7 @@ namespace TorteZa.Droid.Views
 
                 // The cast needs Productos to really be a List; any other collection type throws
                 // here.
-                List<ContratarProductoItemViewModel> productos = (List<ContratarProductoItemViewModel>)listViewModels[position].Productos;
+                List<ContratarProductoItemViewModel> productos = listViewModels[position].Productos;
 
                 tvSeccion.Text = listViewModels[position].Title;
 

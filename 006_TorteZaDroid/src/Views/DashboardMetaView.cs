@@ -178,7 +178,7 @@ namespace TorteZa.Droid.Views
             legendChartContainer.RemoveAllViews();
             // The cast throws if MyChart is not a CartesianBarChartMetas, unlike the pattern check
             // in CreateChart.
-            var legendView = ((CartesianBarChartMetas)_informeMeta.MyChart).GetLegendView();
+            var legendView = _informeMeta.MyChart.GetLegendView();
 
             legendChartContainer.AddView(legendView);
         }

@@ -261,7 +261,7 @@ namespace TorteZa.Droid.Views
                 {
                     for (int i = 0; i < ((RadChartViewBase)chart).Series.Size(); i++)
                     {
-                        var animation = new ChartTranslateAnimation((ChartSeries)((RadChartViewBase)chart).Series.Get(i));
+                        var animation = new ChartTranslateAnimation(((RadChartViewBase)chart).Series.Get(i));
                         animation.SetStartY(offset);
 
                         animPanel.AddAnimation(animation);
@@ -274,7 +274,7 @@ namespace TorteZa.Droid.Views
                 {
                     for (int i = 0; i < ((RadChartViewBase)chartExcluir).Series.Size(); i++)
                     {
-                        var animation = new ChartTranslateAnimation((ChartSeries)((RadChartViewBase)chartExcluir).Series.Get(i));
+                        var animation = new ChartTranslateAnimation(((RadChartViewBase)chartExcluir).Series.Get(i));
                         animation.SetStartY(offset);
 
                         animPanel.AddAnimation(animation);

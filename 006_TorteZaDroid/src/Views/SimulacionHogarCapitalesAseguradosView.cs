@@ -72,7 +72,7 @@ namespace TorteZa.Droid.Views
             helpContinente.Click += HelpContinente_Click;
             helpContenido.Click += HelpContenido_Click;
             helpValorEspecial.Click += HelpValorEspecial_Click;
-            ((ImageView)tvToolTipInfo).Click += tvToolTipInfo_Click;
+            tvToolTipInfo.Click += tvToolTipInfo_Click;
         }
 
         public override void OnPause()
@@ -80,7 +80,7 @@ namespace TorteZa.Droid.Views
             helpContinente.Click -= HelpContinente_Click;
             helpContenido.Click -= HelpContenido_Click;
             helpValorEspecial.Click -= HelpValorEspecial_Click;
-            ((ImageView)tvToolTipInfo).Click -= tvToolTipInfo_Click;
+            tvToolTipInfo.Click -= tvToolTipInfo_Click;
             base.OnPause();
         }
 

@@ -75,7 +75,7 @@ namespace TorteZa.Droid.Views
             base.OnResume();
             helpRestauracion.Click += HelpRestauracion_Click;
             helpResponsabilidadCivil.Click += HelpResponsabilidad_Click;
-            ((ImageView)tvToolTipInfo).Click += tvToolTipInfo_Click;
+            tvToolTipInfo.Click += tvToolTipInfo_Click;
             // Subscribing before the initial assignment means a Coberturas change after this point
             // is not missed; the null check leaves the list empty until the view model supplies
             // it.
@@ -90,7 +90,7 @@ namespace TorteZa.Droid.Views
         {
             helpRestauracion.Click -= HelpRestauracion_Click;
             helpResponsabilidadCivil.Click -= HelpResponsabilidad_Click;
-            ((ImageView)tvToolTipInfo).Click -= tvToolTipInfo_Click;
+            tvToolTipInfo.Click -= tvToolTipInfo_Click;
             ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             base.OnPause();
         }

@@ -73,7 +73,7 @@ namespace TorteZa.Droid.Views
         {
             base.OnResume();
             helpVehiculo.Click += HelpVehiculo_Click;
-            ((ImageView)tvToolTipInfo).Click += tvToolTipInfo_Click;
+            tvToolTipInfo.Click += tvToolTipInfo_Click;
             // The list is assigned first and the subscription added afterwards, so a Coberturas
             // change between the two lines would not be seen until the next resume.
             if (ViewModel?.Coberturas != null)
@@ -86,7 +86,7 @@ namespace TorteZa.Droid.Views
         public override void OnPause()
         {
             helpVehiculo.Click -= HelpVehiculo_Click;
-            ((ImageView)tvToolTipInfo).Click -= tvToolTipInfo_Click;
+            tvToolTipInfo.Click -= tvToolTipInfo_Click;
             ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
             base.OnPause();
         }

@@ -64,14 +64,14 @@ namespace TorteZa.Droid.Views
             // Attached on resume and detached on pause, keeping at most one handler per icon.
             helpRehabilitacion.Click += HelpRehabilitacion_Click;
             helpMetrosAnexos.Click += HelpMetrosAnexos_Click;
-            ((ImageView)tvToolTipInfo).Click += tvToolTipInfo_Click;
+            tvToolTipInfo.Click += tvToolTipInfo_Click;
         }
 
         public override void OnPause()
         {
             helpRehabilitacion.Click -= HelpRehabilitacion_Click;
             helpMetrosAnexos.Click -= HelpMetrosAnexos_Click;
-            ((ImageView)tvToolTipInfo).Click -= tvToolTipInfo_Click;
+            tvToolTipInfo.Click -= tvToolTipInfo_Click;
             base.OnPause();
         }
 

@@ -71,8 +71,8 @@ namespace TorteZa.Core.JaltatixManagerresponse.Seguros
                 CoberturasFijas = GetCoberturasFijas(datosSegurosHogar),
                 CoberturasOpcionales = GetCoberturasOpcionales(datosSegurosHogar),
                 DatosInmueble = GetDatosInmueble(datosSegurosHogar),
-                FechaEfecto = (DateTime)datosSegurosHogar.FechaEfecto.Value,
-                FormaDePago = (FormaPagoSeguroHogar)datosSegurosHogar.FormaPagoSeleccionada.Value,
+                FechaEfecto = datosSegurosHogar.FechaEfecto.Value,
+                FormaDePago = datosSegurosHogar.FormaPagoSeleccionada.Value,
                 ListaCoberturasOpcionales = datosSegurosHogar.Coberturas
             };
 
@@ -107,8 +107,8 @@ namespace TorteZa.Core.JaltatixManagerresponse.Seguros
                 CoberturasFijas = GetCoberturasFijas(datosSegurosHogar),
                 CoberturasOpcionales = GetCoberturasOpcionales(datosSegurosHogar),
                 DatosInmueble = GetDatosInmueble(datosSegurosHogar),
-                FechaEfecto = (DateTime)datosSegurosHogar.FechaEfecto.Value,
-                FormaDePago = (FormaPagoSeguroHogar)datosSegurosHogar.FormaPagoSeleccionada.Value,
+                FechaEfecto = datosSegurosHogar.FechaEfecto.Value,
+                FormaDePago = datosSegurosHogar.FormaPagoSeleccionada.Value,
                 ListaCoberturasOpcionales = datosSegurosHogar.Coberturas
             };
 

@@ -156,7 +156,7 @@ public class DataLayerBuilder
 
         // The visitor id comes from stored preferences and is an empty string before any id is
         // saved.
-        values.Add(Constants.Datalayer.KEY_ECID, (string)Preferences.Default.Get(Constants.Datalayer.ID_VISITANTE_KEY, ""));
+        values.Add(Constants.Datalayer.KEY_ECID, Preferences.Default.Get(Constants.Datalayer.ID_VISITANTE_KEY, ""));
 
         return values;
 	}

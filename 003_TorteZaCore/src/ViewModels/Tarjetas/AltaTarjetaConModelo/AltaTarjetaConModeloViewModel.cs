@@ -116,7 +116,7 @@ namespace TorteZa.Core.ViewModels.Tarjetas.AltaTarjetaConModelo
         {
             List<TarjetasItemViewModel>? tarjetas = null;
 
-            var _tarjetasManager = (ITarjetaManager)Mvx.IoCProvider.Resolve<ITarjetaManager>();
+            var _tarjetasManager = Mvx.IoCProvider.Resolve<ITarjetaManager>();
             // Only operable cards are offered; a null or empty input returns null rather than an
             // empty list.
             var tarjetasTemp = tarjetaManagerModels?.Where(t => t.EsOperable)
