@@ -91,8 +91,7 @@ public class JobsTarjetasTests
         Operacion(tarjetas, "Activar tarjeta");
         DemoApp.Answer();
 
-        var cvv = Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
-        return cvv;
+        return Loaded(DemoApp.Screen<ActivarTarjetaCVVViewModel>());
     }
 
     // The card pending activation, picked in the cards; "activate" asks first, then the

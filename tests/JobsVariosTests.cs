@@ -284,8 +284,7 @@ public class JobsVariosTests
         var operativas = DemoApp.Screen<OperativasViewModel>();
         DemoApp.Until(() => operativas.GroupedItems != null, "operations");
         _ = operativas.EditarOperacionesDestacadasCommand.ExecuteAsync();
-        var editar = Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
-        return editar;
+        return Loaded(DemoApp.Screen<EditarOperacionesDestacadasViewModel>());
     }
 
     // From all operations, an operation of another section is added to the featured ones; the
