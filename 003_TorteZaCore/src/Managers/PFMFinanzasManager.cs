@@ -232,9 +232,9 @@ namespace TorteZa.Core.Managers
                 return false;
 
             DateTime newDate = AddPeriodToDate(currentDate, periodicidad.TipoPeriodicidad, step);
-            int anio_atras = 2;
+            int anio_atras = NUMEROANIOSAMOSTAR;
             if (periodicidad.TipoPeriodicidad == TipoPeriodicidad.Anual)
-                anio_atras = 3;
+                anio_atras = NUMEROANIOSAMOSTARANUAL;
             return DateTime.Now.AddYears(-anio_atras) <= newDate && newDate <= DateTime.Now; // Actual date is higher than min date and lower than today
         }
 

@@ -99,7 +99,7 @@ namespace TorteZa.Core.Services
                 // alive.
                 if (App.AppIsInBackground)
                 {
-                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > 300)
+                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > App.TOMBSTONING_TIMEOUT_SECONDS)
                     {
                         StopTimerRefreshToken();
                         return;
@@ -126,7 +126,7 @@ namespace TorteZa.Core.Services
                 {
                     if (App.AppIsInBackground)
                     {
-                        if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > 300)
+                        if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > App.TOMBSTONING_TIMEOUT_SECONDS)
                         {
                             StopTimerRefreshTokenPFM();
                             return;
@@ -207,7 +207,7 @@ namespace TorteZa.Core.Services
             {
                 if (App.AppIsInBackground)
                 {
-                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > 300)
+                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > App.TOMBSTONING_TIMEOUT_SECONDS)
                     {
                         StopTimerRefreshTokenJaltatixSession();
                         return;
@@ -263,7 +263,7 @@ namespace TorteZa.Core.Services
             {
                 if (App.AppIsInBackground)
                 {
-                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > 300)
+                    if ((DateTime.UtcNow - App.LastActionTimestamp).TotalSeconds > App.TOMBSTONING_TIMEOUT_SECONDS)
                     {
                         StopTimerRefreshTokenIdentidad();
                         return;

@@ -468,7 +468,7 @@ namespace TorteZa.Core.ViewModels
                     // SCA is asked for. Example: a start 89 days ago gives 89, which already
                     // triggers it. A filter with no start date at all is treated the same way,
                     // since it has no lower bound.
-                    scaNecesaria = ts.TotalDays >= 89;
+                    scaNecesaria = ts.TotalDays >= ProductsManager.SCA_DAYS_LIMIT;
                 }
                 else scaNecesaria = true;
 

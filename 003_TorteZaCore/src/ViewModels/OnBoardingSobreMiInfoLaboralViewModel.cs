@@ -506,15 +506,15 @@ namespace TorteZa.Core.ViewModels
         private void LoadListadoEstadosLaborales()
         {
             // This placeholder depends on the check for Android, while the catalogue lists depend
-            // on the check for "not iOS". Keys 1 to 3 must match the TipoActividad constants.
+            // on the check for "not iOS".
             IDictionary<int, string> data = new Dictionary<int, string>();
             if (App.IsAndroid())
             {
                 data.Add(new KeyValuePair<int, string>(0, GetLocalizedText("SeleccionaEstadoLaboral")));
             }
-            data.Add(new KeyValuePair<int, string>(1, GetLocalizedText("PorCuentaAjena")));
-            data.Add(new KeyValuePair<int, string>(2, GetLocalizedText("PorCuentaPropia")));
-            data.Add(new KeyValuePair<int, string>(3, GetLocalizedText("SinActividad")));
+            data.Add(new KeyValuePair<int, string>(TipoActividadPorCuentaAjena, GetLocalizedText("PorCuentaAjena")));
+            data.Add(new KeyValuePair<int, string>(TipoActividadPorCuentaPropia, GetLocalizedText("PorCuentaPropia")));
+            data.Add(new KeyValuePair<int, string>(TipoActividadSinActividad, GetLocalizedText("SinActividad")));
             ListadoEstadosLaborales = data;
         }
 
