@@ -11,7 +11,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// Result screen shown without the activity toolbar.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AgruparMovimientosAplazablesConfirmacionView")]
     public class AgruparMovimientosAplazablesConfirmacionView : BaseFragment<AgruparMovimientosAplazablesConfirmacionViewModel>
     {
@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views
 
             // The toolbar belongs to the activity, not this fragment's layout, so it is looked up
             // on Activity.
-            toolbar = Activity.FindViewById<Toolbar>(2131363480);
+            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 
             return view;
         }

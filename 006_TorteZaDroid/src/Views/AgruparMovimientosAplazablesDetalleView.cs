@@ -7,7 +7,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// The loan terms of the movements deferred together, with the pre-contract to open and accept before signing.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AgruparMovimientosAplazablesDetalleView")]
     public class AgruparMovimientosAplazablesDetalleView : BaseFragment<AgruparMovimientosAplazablesDetalleViewModel>
     {

@@ -10,7 +10,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// Error screen that hides the activity toolbar while shown, like the confirmation screen.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AgruparMovimientosAplazablesErrorView")]
     public class AgruparMovimientosAplazablesErrorView : BaseFragment<AgruparMovimientosAplazablesErrorViewModel>
     {
@@ -24,7 +24,7 @@ namespace TorteZa.Droid.Views
 
             // The toolbar is the activity's shared one. Whatever is hidden here must be made
             // visible again in OnStop.
-            toolbar = Activity.FindViewById<Toolbar>(2131363480);
+            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 
             return view;
         }

@@ -7,7 +7,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// The summary of the movements deferred together.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AgruparMovimientosAplazablesResumenView")]
     public class AgruparMovimientosAplazablesResumenView : BaseFragment<AgruparMovimientosAplazablesResumenViewModel>
     {

@@ -19,7 +19,7 @@ namespace TorteZa.Droid.Views
     /// Groups deferrable movements: three expandable sections, a list of movements with headers,
     /// and a month slider.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AgruparMovimientosAplazablesView")]
     public class AgruparMovimientosAplazablesView : BaseFragment<AgruparMovimientosAplazablesViewModel>
     {

@@ -14,7 +14,7 @@ using System.ComponentModel;
 
 namespace TorteZa.Droid.Views
 {
-    [MvvmCross.Platforms.Android.Presenters.Attributes.MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvvmCross.Platforms.Android.Presenters.Attributes.MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.AplazarMovimientoView")]
     public class AplazarMovimientoView : BaseFragment<AplazarMovimientoViewModel>, SeekBar.IOnSeekBarChangeListener
     {

@@ -20,7 +20,7 @@ namespace TorteZa.Droid.Views
     /// Presented inside the main container. All its behaviour comes from the base fragment and its
     /// layout.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.MovimientoAttachmentView")]
     public class MovimientoAttachmentView : BaseFragment<MovimientoAttachmentViewModel>
     {

@@ -24,7 +24,7 @@ namespace TorteZa.Droid.Views
     /// Shown inside the main view model's container, added to the back stack; popping returns to
     /// the top of the stack.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), 2131362573, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, addToBackStack: true, popBackStack: MvvmCross.Platforms.Android.Presenters.Attributes.MvxPopBackStack.PopToTop)]
     [Register("torteza.droid.views.ReordenarProductosView")]
     public class ReordenarProductosView : BaseFragment<ReordenarProductosViewModel>
     {

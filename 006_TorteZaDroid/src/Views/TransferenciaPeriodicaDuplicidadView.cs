@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views;
 /// Standing-order duplicate page; hides the shared activity toolbar while shown and restores it
 /// when stopped.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciaPeriodicaDuplicidadView")]
 public class TransferenciaPeriodicaDuplicidadView : BaseFragment<TransferenciaPeriodicaDuplicidadViewModel>
 {
@@ -37,7 +37,7 @@ public class TransferenciaPeriodicaDuplicidadView : BaseFragment<TransferenciaPe
 	{
 		View result = base.OnCreateView(inflater, container, savedInstanceState);
 		// Looked up on the activity because the toolbar is not in this fragment's view.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return result;
 	}
 

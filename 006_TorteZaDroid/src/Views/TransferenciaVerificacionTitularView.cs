@@ -21,7 +21,7 @@ namespace TorteZa.Droid.Views;
 /// <summary>
 /// Holder-check page that hides the shared activity toolbar while shown and restores it on stop.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciaVerificacionTitularView")]
 public class TransferenciaVerificacionTitularView : BaseFragment<TransferenciaVerificacionTitularViewModel>
 {
@@ -33,7 +33,7 @@ public class TransferenciaVerificacionTitularView : BaseFragment<TransferenciaVe
 	{
 		View result = base.OnCreateView(inflater, container, savedInstanceState);
 		// Looked up on the activity because the toolbar is outside this fragment's layout.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return result;
 	}
 

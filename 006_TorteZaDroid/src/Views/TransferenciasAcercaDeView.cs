@@ -24,7 +24,7 @@ namespace TorteZa.Droid.Views;
 /// <summary>
 /// Hides the activity's shared toolbar while shown; the state is restored in OnStop.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciasAcercaDeView")]
 public class TransferenciasAcercaDeView : BaseFragment<TransferenciasAcercaDeViewModel>
 {
@@ -38,7 +38,7 @@ public class TransferenciasAcercaDeView : BaseFragment<TransferenciasAcercaDeVie
 	{
 		view = base.OnCreateView(inflater, container, savedInstanceState);
 		// The toolbar is part of the activity, so it is found there rather than in this view.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return view;
 	}
 

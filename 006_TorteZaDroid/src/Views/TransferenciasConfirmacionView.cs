@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views;
 /// Shown inside the main view model's host; the toolbar is the activity's, shared by every
 /// fragment, so this page must put it back when it leaves.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciasConfirmacionView")]
 public class TransferenciasConfirmacionView : BaseFragment<TransferenciasConfirmacionViewModel>
 {
@@ -40,7 +40,7 @@ public class TransferenciasConfirmacionView : BaseFragment<TransferenciasConfirm
 		view = base.OnCreateView(inflater, container, savedInstanceState);
 		// The toolbar belongs to the activity, not this fragment's layout, so it is looked up on
 		// Activity.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return view;
 	}
 

@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views;
 /// Full-screen page over the shared activity toolbar, which it hides while visible and restores on
 /// stop.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciasDejarPendienteConfirmacionView")]
 public class TransferenciasDejarPendienteConfirmacionView : BaseFragment<TransferenciasDejarPendienteConfirmacionViewModel>
 {
@@ -37,7 +37,7 @@ public class TransferenciasDejarPendienteConfirmacionView : BaseFragment<Transfe
 	{
 		View result = base.OnCreateView(inflater, container, savedInstanceState);
 		// Looked up on the activity because the toolbar sits outside this fragment's view.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return result;
 	}
 

@@ -24,7 +24,7 @@ namespace TorteZa.Droid.Views;
 /// <summary>
 /// Error page that hides the activity's shared toolbar while shown and restores it when stopped.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciasErrorView")]
 public class TransferenciasErrorView : BaseFragment<TransferenciasErrorViewModel>
 {
@@ -38,7 +38,7 @@ public class TransferenciasErrorView : BaseFragment<TransferenciasErrorViewModel
 	{
 		view = base.OnCreateView(inflater, container, savedInstanceState);
 		// The toolbar lives in the activity layout, so the fragment view cannot find it.
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		return view;
 	}
 

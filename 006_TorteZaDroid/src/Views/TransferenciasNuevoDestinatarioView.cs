@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views
 	/// <summary>
 	/// New-recipient form; the view model's error flags repaint the IBAN, account and BIC fields.
 	/// </summary>
-	[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+	[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 	[Register("torteza.droid.views.TransferenciasNuevoDestinatarioView")]
 	public class TransferenciasNuevoDestinatarioView : BaseFragment<TransferenciasNuevoDestinatarioViewModel>
 	{

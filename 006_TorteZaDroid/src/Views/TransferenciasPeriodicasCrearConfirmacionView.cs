@@ -25,7 +25,7 @@ namespace TorteZa.Droid.Views;
 /// <summary>
 /// Standing-order confirmation; hides the shared toolbar and lets the user share the PDF receipt.
 /// </summary>
-[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 [Register("torteza.droid.views.TransferenciasPeriodicasCrearConfirmacionView")]
 public class TransferenciasPeriodicasCrearConfirmacionView : BaseFragment<TransferenciasPeriodicasCrearConfirmacionViewModel>
 {
@@ -38,7 +38,7 @@ public class TransferenciasPeriodicasCrearConfirmacionView : BaseFragment<Transf
 	public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 	{
 		View result = base.OnCreateView(inflater, container, savedInstanceState);
-		toolbar = Activity.FindViewById<Toolbar>(2131363480);
+		toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 		// Found in this fragment's own view, unlike the toolbar.
 		llCompartirJustificante = result.FindViewById<LinearLayout>(2131362867);
 		return result;

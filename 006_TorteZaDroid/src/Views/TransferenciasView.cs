@@ -29,7 +29,7 @@ namespace TorteZa.Droid.Views
 	/// Transfer form with four expandable sections kept in step with the view model in both
 	/// directions.
 	/// </summary>
-	[MvxFragmentPresentation(typeof(MainViewModel), 2131362573, true)]
+	[MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
 	[Register("torteza.droid.views.TransferenciasView")]
 	public class TransferenciasView : BaseFragment<TransferenciasViewModel>
 	{
@@ -174,7 +174,7 @@ namespace TorteZa.Droid.Views
 			elImporte = view.FindViewById<ExpandableLayout>(2131362412);
 			elTipoTransferencia = view.FindViewById<ExpandableLayout>(2131362456);
 			// Toolbar comes from the activity; the close control is looked up inside it.
-			toolbar = Activity.FindViewById<Toolbar>(2131363480);
+			toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
 			ivClose = toolbar.FindViewById<CustomTextView>(2131363642);
 			MvxFluentBindingDescriptionSet<TransferenciasView, TransferenciasViewModel> set = this.CreateBindingSet<TransferenciasView, TransferenciasViewModel>();
 			// One-way: user toggles come back through OnExpandedChanged and the Set methods, not
