@@ -235,8 +235,7 @@ namespace TorteZa.Core.ViewModels
                 GetLocalizedSharedText("RecibosCancelProcessTitle"),
                 GetLocalizedSharedText("Si"),
                 GetLocalizedSharedText("No"));
-            // The wizard closes only after the user confirms; the cast assumes ChangePresentation
-            // returns a bool.
+            // The wizard closes only after the user confirms.
             return confirm && await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
         }
 

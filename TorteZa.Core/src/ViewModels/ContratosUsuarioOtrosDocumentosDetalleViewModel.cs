@@ -62,8 +62,6 @@ public class ContratosUsuarioOtrosDocumentosDetalleViewModel(
             Referencia = InputParameter.DocumentoSeleccionado.Id
         };
 
-        // A response of any other type becomes null after the cast, and reading Intervinientes
-        // then throws into Initialize's handler.
         ConsultaDetalleFirmaDocumentoResponse result = await Mvx.IoCProvider.Resolve<IDocumentosFirmadosManager>().ConsultaDocumentoCondicionesFirma(InputParameter?.DocumentoSeleccionado.Id);
 
         List<IntervinienteConsultaDetalleFirmaDocumento> intervinientes = result.Intervinientes != null && result.Intervinientes.Any() ? result.Intervinientes : new List<IntervinienteConsultaDetalleFirmaDocumento>();

@@ -237,8 +237,6 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
         try
         {
             var numberOfYearsInMonthLastYear = Mvx.IoCProvider.Resolve<IPFMFinanzasManager>().GetNumerosAniosMostrarGrafica();
-            // The cast truncates any fractional part of the manager's value.
-            var numberOfYearsInMonthLastYearAsInt = numberOfYearsInMonthLastYear;
 
             var dialogService = Mvx.IoCProvider.Resolve<IDialogService>();
 
@@ -247,7 +245,7 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
                         new DatePickerDialogConfig
                         {
                             MaximumDate = DateTime.Now,
-                            MinimumDate = DateTime.Now.AddYears(-numberOfYearsInMonthLastYearAsInt),
+                            MinimumDate = DateTime.Now.AddYears(-numberOfYearsInMonthLastYear),
                             SelectedDate = this.SegundoPeriodoFechaInicio,
                             CancelText = GetLocalizedSharedText("Cancelar"),
                             OkText = GetLocalizedSharedText("Aceptar"),
@@ -300,7 +298,6 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
         try
         {
             var numberOfYearsInMonthLastYear = Mvx.IoCProvider.Resolve<IPFMFinanzasManager>().GetNumerosAniosMostrarGrafica();
-            var numberOfYearsInMonthLastYearAsInt = numberOfYearsInMonthLastYear;
 
             var dialogService = Mvx.IoCProvider.Resolve<IDialogService>();
 
@@ -309,7 +306,7 @@ public class MisFinanzasParcialComparativaSelectorRangosViewModel : ParcialBaseV
                         new DatePickerDialogConfig
                         {
                             MaximumDate = DateTime.Now,
-                            MinimumDate = DateTime.Now.AddYears(-numberOfYearsInMonthLastYearAsInt),
+                            MinimumDate = DateTime.Now.AddYears(-numberOfYearsInMonthLastYear),
                             SelectedDate = this.SegundoPeriodoFechaFin,
                             CancelText = GetLocalizedSharedText("Cancelar"),
                             OkText = GetLocalizedSharedText("Aceptar"),

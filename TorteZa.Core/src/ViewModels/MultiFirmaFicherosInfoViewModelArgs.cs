@@ -13,9 +13,6 @@ using System.Threading.Tasks;
 
 namespace TorteZa.Core.ViewModels
 {
-    // MultiFirmaFicherosInfoViewModel is built from MultiFirmaFicherosInfoViewModel.cs, the fuller
-    // version (the files manager and the online-banking command); the older one is left out.
-
     // Argumentos de entrada para abrir la vista
     public class MultiFirmaFicherosInfoViewModelArgs
     {

@@ -166,7 +166,6 @@ namespace TorteZa.Core.ViewModels
                     catch { }
                 }
 
-                // The cast assumes ChangePresentation returns a bool.
                 return await _navigationService.ChangePresentation(new CloseWizardPresentationHint());
             }
             else

@@ -1181,7 +1181,7 @@ namespace TorteZa.Core.ViewModels
         private async Task<List<AgendaTarjetasItemViewModel>> ObtenerAgendaTarjetas()
         {
             var service = Mvx.IoCProvider.Resolve<IAgendaTarjetasManager>();
-            // A response of another type becomes null through "as", and an empty list is returned.
+            // A null response, or one without records, gives an empty list.
             var respuesta = await service.GetAgendaTarjetasPrepago();
             var newRespuesta = new List<AgendaTarjetasItemViewModel>();
 
