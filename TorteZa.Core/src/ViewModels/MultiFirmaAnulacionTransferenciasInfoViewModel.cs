@@ -92,8 +92,9 @@ namespace TorteZa.Core.ViewModels
                 UsuarioCreador = detalleTrfInfo.Anulacion.NombreCreador;
                 FechaOperacion = detalleTrfInfo.Anulacion.FechaCreacion.ToString("dd/MM/yyyy HH:mm");
                 Concepto = detalleTrfInfo.Transferencia.Concepto;
-                // Titular and UsuarioCreador are both filled from the creator of the cancellation.
-                Titular = detalleTrfInfo.Anulacion.NombreCreador;
+                // Titular is the transfer's ordering holder; UsuarioCreador is the creator of the
+                // cancellation.
+                Titular = detalleTrfInfo.Anulacion.NombreOrdenante;
                 Importe = new AmountViewModel(detalleTrfInfo.Transferencia.Importe.ToDouble(), detalleTrfInfo.Transferencia.Moneda);
                 // Only the debit account is masked; the beneficiary account is shown as received.
                 CuentaCargo = StringToShortOfuscadoCuentaConverter.OfuscarNumero(detalleTrfInfo.Transferencia.IbanOrdenante);

@@ -94,7 +94,7 @@ namespace TorteZa.Core.ViewModels
                 UsuarioCreador = response.Anulacion.NombreCreador;
                 FechaOperacion = response.Anulacion.FechaCreacion.ToString("dd/MM/yyyy HH:mm");
                 Concepto = response.Transferencia.Concepto;
-                Titular = response.Anulacion.NombreCreador;
+                Titular = response.Anulacion.NombreOrdenante;
                 // Importe is built from the transfer amount and currency in the response,
                 // converted to double for display.
                 Importe = new AmountViewModel(response.Transferencia.Importe.ToDouble(), response.Transferencia.Moneda);
