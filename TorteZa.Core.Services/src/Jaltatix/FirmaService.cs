@@ -211,10 +211,9 @@ namespace TorteZa.Core.Services.Jaltatix
         {
           try
           {
-            // For "...operationId=42&token=abc" this takes "token=abc", then "abc". The next line
-            // overwrites it, so only its failure matters: a URL with no "&" after operationId
-            // throws here and leaves operacionId empty.
-            operacionId = redirectAfterSignUrl2.Split(new string[] { "operationId=" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('&')[1].Split(new string[] { "token=" }, StringSplitOptions.RemoveEmptyEntries)[0];
+            // For "...operationId=42&token=abc" this takes "token=abc", then "abc"; with operationId
+            // last it takes "42". The next line overwrites it.
+            operacionId = redirectAfterSignUrl2.Split(new string[] { "operationId=" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('&').Last().Split(new string[] { "token=" }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
             // For "...operationId=42&token=abc" this gives "42"; any parse failure is swallowed
             // and leaves operacionId empty.
             operacionId = redirectAfterSignUrl2.Split(new string[] { "operationId=" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('&')[0];
