@@ -283,13 +283,13 @@ namespace TorteZa.Core.Services.Jaltatix
   }
     /// <summary>
     /// Follows 3xx responses by recursion with GET and no depth limit; a redirect loop never ends.
-    /// Bearer and headers are set again on each new request.
+    /// Headers are set again on each new request, the bearer only while the host stays the same.
     /// </summary>
     private async Task<HttpResponseMessage> MakeRequest(HttpClient client, HttpRequestMessage reqMessage, string tokenIdentidad, bool doRedirects = true)
     {
       reqMessage.Headers.TryAddWithoutValidation("Connection", "keep-alive");
       reqMessage.Headers.TryAddWithoutValidation("User-Agent", "Mozilla/5.0 (Windows NT 6.2; WOW64; rv:19.0) Gecko/20100101 Firefox/19.0");
-      reqMessage.Headers.Authorization = new AuthenticationHeaderValue("Bearer", tokenIdentidad);
+      reqMessage.Headers.Authorization = tokenIdentidad != null ? new AuthenticationHeaderValue("Bearer", tokenIdentidad) : null;
 
       var response = await client.SendAsync(reqMessage);
 
@@ -308,7 +308,7 @@ namespace TorteZa.Core.Services.Jaltatix
         Console.WriteLine(string.Format("Redirecting to {0}", redirectUri.GetLeftPart(UriPartial.Path)));
         Console.WriteLine();
         HttpRequestMessage nextReqMessage = new HttpRequestMessage(HttpMethod.Get, redirectUri);
-        return await MakeRequest(client, nextReqMessage, tokenIdentidad);
+        return await MakeRequest(client, nextReqMessage, redirectUri.Host == reqMessage.RequestUri.Host ? tokenIdentidad : null);
       }
 
       return response;
