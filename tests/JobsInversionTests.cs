@@ -508,7 +508,8 @@ public class JobsInversionTests
 
     // The whole of a fund moved to another fund picked in the fund finder, from the
     // operations list: its detail accepted, to its pre-contract, which can't be accepted before
-    // its documents are read (the demo's are on the fund houses' web hosts).
+    // its documents are read (the demo's are on the fund houses' web hosts, which don't answer:
+    // a document that fails to open isn't counted as read).
     [Fact]
     public void MovesAFundToAnotherFundUpToItsPreContract()
     {
@@ -535,6 +536,11 @@ public class JobsInversionTests
         var precontrato = Loaded(DemoApp.Screen<TraspasarFondoInversionPrecontratoViewModel>());
         Assert.NotEmpty(precontrato.DocumentosFondosRequeridos);
         Assert.False(precontrato.AceptarCommand.CanExecute());
+        var documento = precontrato.DocumentosFondosRequeridos[0];
+        var lectura = precontrato.SeleccionarDocumentoCommand.ExecuteAsync(documento);
+        DemoApp.Answer();
+        Run(lectura);
+        Assert.False(documento.Leido);
     }
 
     // A one-off contribution to a pension plan from the plan account's operations (the

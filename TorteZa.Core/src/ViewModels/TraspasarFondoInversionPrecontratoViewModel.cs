@@ -84,6 +84,10 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
+                IDocumentManager documentManager = Mvx.IoCProvider.Resolve<IDocumentManager>();
+                // The file name carries the current day, e.g. "Folleto" opened on 5 March 2024
+                // becomes "Folleto_05032024.pdf".
+                await documentManager.OpenPdf(documento.URL, documento.Nombre + "_" + DateTime.Now.ToString("ddMMyyyy") + ".pdf", documento.Nombre);
                 foreach (DocumentoFondoViewModel doc in DocumentosFondosRequeridos)
                 {
                     if (doc.Nombre == documento.Nombre)
@@ -94,13 +98,8 @@ namespace TorteZa.Core.ViewModels
                 // Covers a tapped document whose instance is not in the list; it is still flagged
                 // even when no entry matches by name.
                 documento.Leido = true;
-                IDocumentManager documentManager = Mvx.IoCProvider.Resolve<IDocumentManager>();
-                // The file name carries the current day, e.g. "Folleto" opened on 5 March 2024
-                // becomes "Folleto_05032024.pdf".
-                await documentManager.OpenPdf(documento.URL, documento.Nombre + "_" + DateTime.Now.ToString("ddMMyyyy") + ".pdf", documento.Nombre);
-                // Recomputed after the viewer returns; if OpenPdf throws, the flags above stay set
-                // but this line is skipped and acceptance stays locked. An empty list yields true
-                // from All.
+                // Recomputed after the viewer returns; if OpenPdf throws, no flag is set and this
+                // line is skipped, so acceptance stays locked. An empty list yields true from All.
                 DocumentosRequeridosLeidos = DocumentosFondosRequeridos.All(d => d.Leido);
             }
             catch (Exception ex)
