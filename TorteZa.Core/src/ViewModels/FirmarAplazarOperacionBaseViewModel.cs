@@ -217,14 +217,14 @@ namespace TorteZa.Core.ViewModels
             try
             {
                 IsBusy = true;
-                //Habilitamos el checkbox para que el cliente pueda aceptar el precontrato
-                PrecontratoAceptadoEnabled = true;
                 //Descargamos el precontrato
                 var documentacion = await _aplazarOperacionesManager.DescargarInformacionPrecontractual();
                 //Abrimos el fichero con la utilidad y función de esta plataforma
                 await _documentManager.OpenPdf(documentacion, "pre-contrato-aplazamiento_" + System.DateTime.Now.ToString("ddMMyyyy") + ".pdf", "Información pre-contrato");
                 // Registramos la lectura del precontrato en los logs para futuras reclamaciones
                 await _prestamosManager.RegistrarPrecontratoLeido(_aplazarOperacionesManager.IdSimulacion, false);
+                //Habilitamos el checkbox para que el cliente pueda aceptar el precontrato
+                PrecontratoAceptadoEnabled = true;
             }
             catch (Exception e)
             {
