@@ -13,6 +13,8 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
 {
     private int pagina;
 
+    private DateTime? fechaDesdeOrdenes, fechaHastaOrdenes;
+
     private ViewModels.Pensiones.PlanesPensiones.Parcial.PlanesPensionesFiltroItemViewModel _filtroItem;
 
     private ObservableCollection<ItemGroup<MovimientosPlanPensionesItemViewModel>> _movimientosOriginales;
@@ -318,6 +320,7 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
                 // Filters are reset for each plan, because the movements they apply to belong to
                 // the previous plan.
                 _filtroItem = new();
+                fechaDesdeOrdenes = fechaHastaOrdenes = null;
 
                 this.FiltrosAplicados = null;
 
@@ -600,13 +603,16 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
 
             var planesPensionesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
 
-            // This request has no PlanesSeleccionados and no date range, unlike the first page
-            // requested in LoadOrdenesYMovimientos and ReloadOrdenesYMovimientos.
+            // The next page keeps the selected plan and the date range of the first page
+            // requested in LoadOrdenesYMovimientos or ReloadOrdenesYMovimientos.
             var request = new GetOrdenesRequest()
             {
                 Cuenta = Cuenta?.Numero,
+                PlanesSeleccionados = new List<string>() { PlanPensionesSeleccionado.CodigoPlan },
                 NumeroPagina = pagina + 1,
                 RegistrosPorPagina = 15,
+                FechaDesde = fechaDesdeOrdenes,
+                FechaHasta = fechaHastaOrdenes,
             };
 
             var response = await planesPensionesManager.GetOrdenes(request);
@@ -835,8 +841,8 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
 
     private async Task ReloadOrdenesYMovimientos()
     {
-        // Any filter change restarts paging. Later "see more" requests go on from page 0 of the
-        // unfiltered query.
+        // Any filter change restarts paging. Later "see more" requests go on from page 0 of this
+        // filtered query.
         pagina= 0;
         var planesPensionesManager = Mvx.IoCProvider.Resolve<IPlanesPensionesManager>();
      
@@ -878,6 +884,8 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
 
         var response = await planesPensionesManager.GetOrdenes(request);
 
+        fechaDesdeOrdenes = date;
+        fechaHastaOrdenes = fechaHasta;
         this.VerMas = response.VerMas;
 
         this.Ordenes = MappingOrdenes(response.Ordenes);
