@@ -946,7 +946,7 @@ namespace TorteZa.Core.ViewModels
         #region Gdpr
 
         /// <summary>
-        /// Only the angle-bracket entities are replaced. Quotes and other entities are left as they
+        /// Only the angle-bracket and quote entities are replaced. Other entities are left as they
         /// are.
         /// </summary>
         private string ParseContenidoHtml(string html)
@@ -954,7 +954,8 @@ namespace TorteZa.Core.ViewModels
             //El HTML viene escapado en este formato "&lt;a href=\&quot;...\&quot; target=\&quot;_blank\&quot; rel=\&quot;noopener noreferrer\&quot;&gt;\nCondiciones generales de la Banca Online/Movil\n&lt;/a&gt;"
             //Reemplazar &lt; por <
             //Reemplazar &gt; por >
-            return html.Replace("&lt;", "<").Replace("&gt;", ">");
+            //Reemplazar \&quot; y &quot; por "
+            return html.Replace("&lt;", "<").Replace("&gt;", ">").Replace("\\&quot;", "\"").Replace("&quot;", "\"");
         }
 
         private string ExtractUrlFromContenidoHtml(string contenidoHtml)
@@ -969,8 +970,8 @@ namespace TorteZa.Core.ViewModels
             // The lazy .*? stops at the first closing quote, and Match returns only the first
             // href, so any later links are ignored.
             string pattern = "href=[\"'](.*?)[\"']";
-            // Only &lt; and &gt; are unescaped, so other entities in the content reach the regex
-            // unchanged.
+            // Only &lt;, &gt; and &quot; are unescaped, so other entities in the content reach the
+            // regex unchanged.
             contenidoHtml = ParseContenidoHtml(contenidoHtml);
             Regex regex = new Regex(pattern);
             Match match = regex.Match(contenidoHtml);
