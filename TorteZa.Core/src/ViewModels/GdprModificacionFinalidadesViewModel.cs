@@ -553,14 +553,15 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Only the &amp;lt; and &amp;gt; entities are decoded and other entities are left as they
-        /// are. The input must not be null, because Replace is called on it directly.
+        /// Only the &amp;lt;, &amp;gt; and &amp;quot; entities are decoded and other entities are left as
+        /// they are. The input must not be null, because Replace is called on it directly.
         /// </summary>
         private string ParseContenidoHtml(string html)
         {
             return html.
                 Replace("&lt;", "<"). // sustituyendo encoding para etiqueta "<"
-                Replace("&gt;", ">");
+                Replace("&gt;", ">").
+                Replace("\\&quot;", "\"").Replace("&quot;", "\"");
         }
 
         private string ExtractUrlFromContenidoHtml(string contenidoHtml)
