@@ -284,16 +284,17 @@ public class JobsHomeCuentasTests
         Assert.Contains(DemoApp.Fragments, f => f is CuentaDetailView);
     }
 
-    // A charge of the account is deferred from its movement's detail for a customer who refused
-    // advertising (the loans' consent rule; every demo consent is unanswered, so the server's
-    // answer for such a customer is kept in the app's cache): the term confirmed, the pre-contract
-    // read and accepted, signed with the signing key, and its summary.
+    // A charge of the account is deferred from its movement's detail for a customer who granted
+    // both advertising consents (the loans' consent rule; every demo consent is unanswered, so the
+    // server's answer for such a customer is kept in the app's cache): the term confirmed, the
+    // pre-contract read and accepted, signed with the signing key, and its summary.
     [Fact]
     public void DefersAChargeOfTheAccount()
     {
         var cuentas = OpenFirstAccount();
         var gdpr = Mvx.IoCProvider.Resolve<IGdprManager>().ObtenerFormulario().Result;
-        gdpr.Consentimientos.RecibirPublicidadTalvotix = GdprEstadoConsentimiento.Denegado;
+        gdpr.Consentimientos.RecibirPublicidadTalvotix = GdprEstadoConsentimiento.Consiente;
+        gdpr.Consentimientos.RecibirPublicidadOtrasEmpresas = GdprEstadoConsentimiento.Consiente;
         Mvx.IoCProvider.Resolve<ICacheService>().SaveDataToCache(gdpr, "finalidades_gdpr.txt", Constants.CACHE_SHORT, App.Usuario.CodigoUsuario).Wait();
         cuentas.SelectedMovimientoCommand.Execute(cuentas.Movimientos.SelectMany(g => g).First(m => m.Amount.Amount <= -150));
         var movimiento = Loaded(DemoApp.Screen<CuentasDetalleMovimientoViewModel>());

@@ -494,15 +494,15 @@ namespace TorteZa.Core.JaltatixManagers.Prestamos
         }
 
         /// <summary>
-        /// Returns true only when the GDPR state and its consents are present and at least one of
-        /// the two advertising consents is Denegado. A null state or null consents returns false,
-        /// so the caller shows the authorisation message.
+        /// Returns true only when the GDPR state and its consents are present and both advertising
+        /// consents are Consiente. A null state or null consents returns false, so the caller
+        /// shows the authorisation message.
         /// </summary>
         private bool ComprobarConsentimientosGdprPrestamos(GdprObtenerEstadoResponse estadogdpr)
         {
             return estadogdpr != null && estadogdpr.Consentimientos != null 
-                                      && (estadogdpr.Consentimientos.RecibirPublicidadTalvotix == GdprEstadoConsentimiento.Denegado 
-                                          || estadogdpr.Consentimientos.RecibirPublicidadOtrasEmpresas == GdprEstadoConsentimiento.Denegado);
+                                      && (estadogdpr.Consentimientos.RecibirPublicidadTalvotix == GdprEstadoConsentimiento.Consiente 
+                                          && estadogdpr.Consentimientos.RecibirPublicidadOtrasEmpresas == GdprEstadoConsentimiento.Consiente);
         }
         
         /// <summary>
