@@ -60,9 +60,8 @@ namespace TorteZa.Core.ViewModels
         {
             var productos = await MvvmCross.Mvx.IoCProvider.Resolve<IPosicionGlobalManager>().ObtenerProductosPorTipo([PosicionGlobalTipoProducto.Financiacion.PRESTAMOS]);
             MappingPrestamos(productos?.Financiacion?.Prestamos?.ToList());
-            // A requested loan number is only honoured when it matches a carousel item; with no
-            // number, or with an empty carousel, the user is told there are no loans and the
-            // screen closes.
+            // A requested loan number is only honoured when it matches a carousel item; with an
+            // empty carousel the user is told there are no loans and the screen closes.
             if (InputParameter?.Numero != null && PrestamosCarrusel != null && PrestamosCarrusel.Any())
             {
                 var prestamo = PrestamosCarrusel?.Where(p => p.Numero == InputParameter.Numero)?.FirstOrDefault();
@@ -71,7 +70,7 @@ namespace TorteZa.Core.ViewModels
                     await ExecuteSeleccionarPrestamoCarruselCommand(prestamo);
                 }
             }
-            else
+            else if (PrestamosCarrusel == null || !PrestamosCarrusel.Any())
             {
                 await _dialogService.AlertAsync("No dispone de préstamos", "", "Ok");
                 await _navigationService.Close(this);
