@@ -230,6 +230,18 @@ public class JobsMetasFinanzasTests
         Loaded(DemoApp.Screen<ModificarMetodoAhorroPeriodicoResumenViewModel>());
     }
 
+    // A goal's percentage saving opens with its source account picked.
+    [Fact]
+    public void AGoalsPercentageSavingOpensWithItsSourceAccount()
+    {
+        var dashboard = Dashboard(0);
+        _ = dashboard.EditarMetodoAhorroCommand.ExecuteAsync(dashboard.MetodosDeAhorros.Single(m => m.Tipo == TipoMetodoAhorro.AhorroPorcentualIngreso));
+        var modificar = Loaded(DemoApp.Screen<ModificarMetodoAhorroPorcentajeViewModel>());
+
+        Assert.Equal("ES9811111111110111111111", modificar.CuentaSeleccionada?.Iban);
+        Assert.True(modificar.CuentaSeleccionada.IsSelected);
+    }
+
     // A goal with three saving methods lets each be deleted: its periodic transfer, accepted on
     // the notice, is signed and confirmed.
     [Fact]

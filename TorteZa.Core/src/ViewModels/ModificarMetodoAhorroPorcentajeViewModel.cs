@@ -78,9 +78,8 @@ namespace TorteZa.Core.ViewModels
 
             if (transferencia != null)
             {
-                // The saved source is looked up by NumCuenta here, while LoadCuentas looks it up
-                // by Iban. Whichever match succeeds last decides the selection.
-                CuentaSeleccionada = Cuentas.FirstOrDefault(c => c.NumCuenta == transferencia.IbanCuentaOrigen);
+                // The saved source is looked up by Iban here, as LoadCuentas looks it up.
+                CuentaSeleccionada = Cuentas.FirstOrDefault(c => c.Iban == transferencia.IbanCuentaOrigen);
 
                 await ExecuteSeleccionarCuentaCommand(CuentaSeleccionada);
 
