@@ -144,6 +144,7 @@ namespace TorteZa.Core.ViewModels
             {
                 await HandleTalvotixError(ex, true, url: $"https://www.talvotix.es/forms/informacion");
             }
+            finally { IsBusy = false; }
         }
 
         private bool CanExecuteConfirmarCommand()
