@@ -151,12 +151,12 @@ namespace TorteZa.Core.ViewModels
                     // "ES9121000418450200051332" becomes "ES91 2100 0418 4502 0005 1332 " with a
                     // trailing space.
                     DisplayNumeroCuenta = !string.IsNullOrWhiteSpace(cuenta.Iban) ? Regex.Replace(cuenta.Iban, ".{4}", "$0 ") : cuenta.Iban;
-                    // The share text is built here, before InitMovimientoCuenta sets Saldo and
-                    // TextNumeroProducto, so it reads their values as they stand at this point.
-                    CompartirStr = formatearTextoCompartir(cuenta.Iban);
                     // A positive amount is taken as a credit to the account; zero or negative is
                     // labelled as a charge.
                     InitMovimientoCuenta(cuenta, Movimiento.Importe > 0);
+                    // The share text is built after InitMovimientoCuenta sets Saldo and
+                    // TextNumeroProducto, so it reads them.
+                    CompartirStr = formatearTextoCompartir(cuenta.Iban);
                 }
                 else if (InputParameter is not null && InputParameter.TipoProducto is TipoProducto.TARJETA)
                 {
@@ -164,10 +164,10 @@ namespace TorteZa.Core.ViewModels
                     // The masked number is built from the number passed in, not from the matched
                     // card.
                     DisplayNumeroCuenta = DisplayCardNumberConverter.OfuscarTarjeta(InputParameter?.NumeroCuenta);
-                    // As with accounts, the text is formatted before InitMovimientoTarjeta runs,
-                    // so the balance and the product label are not yet set for this movement.
-                    CompartirStr = formatearTextoCompartir(tarjeta.Numero);
                     InitMovimientoTarjeta(tarjeta);
+                    // As with accounts, the text is formatted after InitMovimientoTarjeta sets the
+                    // balance and the product label for this movement.
+                    CompartirStr = formatearTextoCompartir(tarjeta.Numero);
                 }
 
                 TrackState(new AdobeAnalyticsService.DataLayerBuilder()
