@@ -118,10 +118,8 @@ namespace TorteZa.Core.ViewModels
                 DisplayNumeroCuenta = !string.IsNullOrWhiteSpace(_producto.IBAN) ? Regex.Replace(_producto.IBAN, ".{4}", "$0 ") : _producto.IBAN;
 				// A positive amount means the movement is a credit, which selects the
 				// credit-account label instead of the charge-account label.
-				InitMovimientoCuenta(_producto.IBAN.ToTalvotixIbanFormat(), Movimiento.Importe > 0);
+				await InitMovimientoCuenta(_producto.IBAN.ToTalvotixIbanFormat(), Movimiento.Importe > 0);
 
-                // InitMovimientoCuenta is async void and is not awaited, so Saldo is set
-                // synchronously before its first await, which lets the share text below read it.
                 await InicializarTarjetaAplazamiento();
 
                 // Built last because it reads Amount, Saldo, NumeroCuenta and TextNumeroProducto,
@@ -327,10 +325,10 @@ namespace TorteZa.Core.ViewModels
 		}
 
 		/// <summary>
-		/// This is async void, so exceptions thrown after the await are not caught by the try in
-		/// Initialize.
+		/// It is awaited, so the share text reads the product label it sets after the operations
+		/// lookup, and that lookup's failures reach the try in Initialize.
 		/// </summary>
-		private async void InitMovimientoCuenta(string numeroCuenta, bool movimientoEsAbono)
+		private async Task InitMovimientoCuenta(string numeroCuenta, bool movimientoEsAbono)
 		{
 			double amountSaldo = Movimiento.Saldo;
 
