@@ -479,7 +479,7 @@ public class JobsInversionTests
     }
 
     // The whole of a pension plan moved to another plan of the account from the
-    // operations list, its detail, signed, to its confirmation and summary.
+    // operations list, its detail, signed, to its confirmation (the app's toolbar hidden) and summary.
     [Fact]
     public void MovesAPensionPlanToAnotherPlan()
     {
@@ -501,7 +501,9 @@ public class JobsInversionTests
         DemoApp.Until(() => firma.Firma != null, "the signing key's control");
         firma.Firma.ClaveFirma = "1234";
         _ = firma.FirmarCommand.ExecuteAsync();
-        _ = Loaded(DemoApp.Screen<TraspasoInternoPensionesConfirmacionViewModel>()).VerResumenCommand.ExecuteAsync();
+        var confirmacion = Loaded(DemoApp.Screen<TraspasoInternoPensionesConfirmacionViewModel>());
+        Assert.Equal(Android.Views.ViewStates.Gone, DemoApp.Top.FindViewById(TorteZa.Droid.Resource.Id.toolbar).Visibility);
+        _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<TraspasoInternoPensionesResumenViewModel>();
         Assert.IsType<TraspasoInternoPensionesResumenView>(DemoApp.Fragments[^1]);
     }

@@ -24,7 +24,7 @@ namespace TorteZa.Droid.Views
             var view = base.OnCreateView(inflater, container, savedInstanceState);
             // Found on the activity, so the hide and restore affect the shared toolbar seen by
             // other fragments.
-            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.default_title_text);
+            toolbar = Activity.FindViewById<Toolbar>(Resource.Id.toolbar);
             return view;
         }
 
