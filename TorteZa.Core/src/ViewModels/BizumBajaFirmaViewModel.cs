@@ -160,11 +160,11 @@ namespace TorteZa.Core.ViewModels
             // model is built from the failed response.
             if (responseIniciar.Error)
             {
-                var pantallaError = new BizumAltaErrorViewModelArgs
+                var pantallaError = new BizumBajaErrorViewModelArgs
                 {
                     MensajeError = "Ha ocurrido un error en el iniciar baja"
                 };
-                await _navigationService.Navigate<BizumAltaErrorViewModel, BizumAltaErrorViewModelArgs>(pantallaError);
+                await _navigationService.Navigate<BizumBajaErrorViewModel, BizumBajaErrorViewModelArgs>(pantallaError);
                 return;
             }
 
@@ -244,12 +244,12 @@ namespace TorteZa.Core.ViewModels
                     // the generic removal text is used.
                     string mensaje = string.IsNullOrEmpty(response.CodigoError) ? "" : response.Mensaje ?? "";
 
-                    var pantallaError = new BizumAltaErrorViewModelArgs
+                    var pantallaError = new BizumBajaErrorViewModelArgs
                     {
                         MensajeError = !string.IsNullOrEmpty(mensaje) ? mensaje : "Ha ocurrido un error en la baja",
                         Flat=InputParameter?.Flat
                     };
-                    await _navigationService.Navigate<BizumAltaErrorViewModel, BizumAltaErrorViewModelArgs>(pantallaError);
+                    await _navigationService.Navigate<BizumBajaErrorViewModel, BizumBajaErrorViewModelArgs>(pantallaError);
                 }
             }
             catch (Exception ex)
