@@ -114,8 +114,8 @@ namespace TorteZa.Core.ViewModels
                 // and be reported through the error handler without navigating.
                 ComprobarEstadoFormularioResponse cfgResp = await _segurosVidaManager.CheckFormularioGuardado(InputParameter.DatosSeguro.CaseId);
 
-                // A questionnaire already completed for this case means the policy cannot be
-                // issued, so the flow stops on that screen and skips the questionnaire branches.
+                // A questionnaire already completed for this case and found not issuable stops
+                // the flow on that screen and skips the questionnaire branches.
                 if (cfgResp.EstadoFormulario == EstadoCuestionario.CumplimentadoNoEmitible)
                 {
                     var args = new ContratacionSegurosVidaAppNoEmitibleViewModelArgs()
