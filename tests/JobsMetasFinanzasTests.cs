@@ -112,6 +112,8 @@ public class JobsMetasFinanzasTests
         _ = Loaded(DemoApp.Screen<AportacionExtraordinariaMetaDetalleViewModel>()).AportacionExtraordinariaCommand.ExecuteAsync();
 
         var confirmacion = Firmar<AportacionExtraordinariaMetaFirmaViewModel, AportacionExtraordinariaMetaConfirmacionViewModel>(f => f.Firma, f => f.FirmarCommand);
+        // The confirmation takes the flow's frame, in place of the signing step.
+        Assert.IsType<TorteZa.Droid.Views.AportacionExtraordinariaMetaConfirmacionView>(((AndroidX.Fragment.App.FragmentActivity)DemoApp.Top).SupportFragmentManager.FindFragmentById(TorteZa.Droid.Resource.Id.content_frame));
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
 
         Loaded(DemoApp.Screen<AportacionExtraordinariaMetaResumenViewModel>());

@@ -10,7 +10,7 @@ namespace TorteZa.Droid.Views
     /// <summary>
     /// Confirmation of an extra contribution, with a control that shares the PDF receipt.
     /// </summary>
-    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.mainContent, true)]
+    [MvxFragmentPresentation(typeof(MainViewModel), Resource.Id.content_frame, true)]
     [Register("torteza.droid.views.AportacionExtraordinariaMetaConfirmacionView")]
     public class AportacionExtraordinariaMetaConfirmacionView : BaseFragment<AportacionExtraordinariaMetaConfirmacionViewModel>
     {
