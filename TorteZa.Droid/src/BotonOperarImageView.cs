@@ -67,14 +67,15 @@ namespace TorteZa.Droid
 			set
 			{
 				base.Pressed = value;
-				// Releasing the press only resets the image via SetBackgroundEnabled; the
-				// containerPressed background set here stays.
+				// Releasing the press removes the containerPressed background set here and
+				// resets the image via SetBackgroundEnabled.
 				if (value == true)
 				{
 					SetBackgroundResource(Resource.Drawable.containerPressed);
 				}
 				else
 				{
+					SetBackgroundResource(0);
 					SetBackgroundEnabled(Enabled);
 				}
 			}
