@@ -129,8 +129,13 @@ namespace TorteZa.Core.ViewModels
                 {
                     await HandleTimeOut();
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    // Leaving the screen cancels the round; any other error is shown and the screen closes.
+                    if (typeof(TaskCanceledException) != e.GetType() && typeof(OperationCanceledException) != e.GetType())
+                    {
+                        await HandleTalvotixError(e, true);
+                    }
                 }
             }
             else
