@@ -113,8 +113,8 @@ namespace TorteZa.Core.ViewModels
                     {
                         switch (result.Estado)
                         {
-                            // EnCurso ends this round without navigating. A new round starts only
-                            // on the next ViewAppearing.
+                            // EnCurso keeps ComprobarEstadoProceso polling, so it does not
+                            // come back here.
                             case EstadoProcesoSca.EnCurso:
                                 break;
                             case EstadoProcesoSca.Exitoso:
@@ -276,9 +276,9 @@ namespace TorteZa.Core.ViewModels
         }
 
         /// <summary>
-        /// Creado and Reintentar wait and check again. Every other state is returned at once. Null
-        /// is returned only when cancellation is seen at the loop check. A cancellation during
-        /// Task.Delay throws OperationCanceledException instead.
+        /// Inicializado, Reintento and EnCurso (still awaiting approval) wait and check again. Every
+        /// other state is returned at once. Null is returned only when cancellation is seen at the
+        /// loop check. A cancellation during Task.Delay throws OperationCanceledException instead.
         /// </summary>
         private async Task<ScaReintentarProcesoResponse> ComprobarEstadoProceso(CancellationToken cts)
         {
@@ -288,9 +288,9 @@ namespace TorteZa.Core.ViewModels
                 var resultado = await _scaManager.ComprobarEstadoProceso(procesoPendiente.IdProcesoSca, OperacionSca.ControlDispositivos_Registro_ComprobarEstado);
                 switch (resultado.Estado)
                 {
-                    case EstadoProcesoSca.EnCurso:
                     case EstadoProcesoSca.Exitoso:
                         return resultado;
+                    case EstadoProcesoSca.EnCurso:
                     case EstadoProcesoSca.Inicializado:
                     case EstadoProcesoSca.Reintento:
                         await Task.Delay(GetEsperaEntreReintentos(intento), cts);
