@@ -101,6 +101,7 @@ namespace TorteZa.Core.ViewModels
             if (timeoutDate.HasValue && timeoutDate > now)
             {
                 var timeToWait = timeoutDate - now;
+                DetenerPolling();
                 taskCts = new CancellationTokenSource();
                 try
                 {
@@ -152,6 +153,7 @@ namespace TorteZa.Core.ViewModels
         {
             taskCts?.Cancel();
             taskCts?.Dispose();
+            taskCts = null;
         }
 
         /// <summary>
