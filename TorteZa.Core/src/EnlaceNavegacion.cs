@@ -63,8 +63,8 @@ namespace TorteZa.Core
             };
         }
         /// <summary>
-        /// T only constrains the call and is not stored; ViewmodelDestino stays null. Passing null
-        /// parameters replaces the default dictionary with null.
+        /// T is stored as ViewmodelDestino. Passing null parameters replaces the default dictionary
+        /// with null.
         /// </summary>
         public static EnlaceNavegacion CrearConViewModelDestino<T>(Dictionary<string, string> parameters = null) where T : IBaseViewModel
         {
@@ -72,6 +72,7 @@ namespace TorteZa.Core
             {
                 ParametrosNavegacion = parameters,
                 TipoNavegacion = TipoAccion.InternalPage,
+                ViewmodelDestino = typeof(T),
             };
         }
 
