@@ -314,6 +314,27 @@ public class JobsInversionTests
         Loaded(DemoApp.Screen<PensionDetailViewModel>());
     }
 
+    // Going back from a plan's filter keeps the plan's filter: a month picked on the next visit
+    // is applied.
+    [Fact]
+    public void GoingBackFromAPensionPlansFilterKeepsItsFilter()
+    {
+        Producto("Inversion_PLANES_PENSION");
+        var cuentas = Loaded(DemoApp.Screen<CuentasPensionesViewModel>());
+        _ = cuentas.SeleccionarPlanPensionesCommand.ExecuteAsync(cuentas.PlanesPensiones[0]);
+        var planes = Loaded(DemoApp.Screen<PlanesPensionesViewModel>());
+        var filtrar = planes.FiltrarCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<PlanesPensionesFiltroViewModel>());
+        DemoApp.Top.OnBackPressed();
+        Run(filtrar);
+        filtrar = planes.FiltrarCommand.ExecuteAsync();
+        var filtro = Loaded(DemoApp.Screen<PlanesPensionesFiltroViewModel>());
+        filtro.SeleccionarMesActualCommand.Execute();
+        Run(filtro.FiltrarCommand.ExecuteAsync());
+        Run(filtrar);
+        Assert.Equal("MesActual", planes.FiltrosAplicados.Single().Key);
+    }
+
     // A plan's transfer order opens its detail with the destination plan and the signatures that
     // the service gives for it.
     [Fact]

@@ -761,9 +761,8 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
             };
 
             // The filter screen returns the edited filter, and the FiltrosAplicados from that
-            // result is used at once. If nothing comes back this throws, and the error is handled
-            // below.
-            _filtroItem = await _navigationService.Navigate<PlanesPensionesFiltroViewModel, PlanesPensionesFiltroViewModelArgs, ViewModels.Pensiones.PlanesPensiones.Parcial.PlanesPensionesFiltroItemViewModel>(navArgs);
+            // result is used at once. If nothing comes back the current filter is kept.
+            _filtroItem = await _navigationService.Navigate<PlanesPensionesFiltroViewModel, PlanesPensionesFiltroViewModelArgs, ViewModels.Pensiones.PlanesPensiones.Parcial.PlanesPensionesFiltroItemViewModel>(navArgs) ?? _filtroItem;
 
             this.FiltrosAplicados = _filtroItem.FiltrosAplicados;
 
