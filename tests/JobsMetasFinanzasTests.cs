@@ -232,7 +232,8 @@ public class JobsMetasFinanzasTests
         Loaded(DemoApp.Screen<ModificarMetodoAhorroPeriodicoResumenViewModel>());
     }
 
-    // A goal's percentage saving opens with its source account picked.
+    // A goal's percentage saving opens with its source account picked; a new start date keeps
+    // its percentage of 1.25.
     [Fact]
     public void AGoalsPercentageSavingOpensWithItsSourceAccount()
     {
@@ -242,6 +243,13 @@ public class JobsMetasFinanzasTests
 
         Assert.Equal("ES9811111111110111111111", modificar.CuentaSeleccionada?.Iban);
         Assert.True(modificar.CuentaSeleccionada.IsSelected);
+        Assert.False(modificar.ActualizarCommand.CanExecute());
+
+        _ = modificar.SeleccionarFechaInicioCommand.ExecuteAsync();
+        PickDate(DateTime.Today.AddDays(2));
+        DemoApp.Until(() => modificar.FechaInicio?.Date == DateTime.Today.AddDays(2), "start date");
+        _ = modificar.ActualizarCommand.ExecuteAsync();
+        Assert.Equal($"{1.25M} %", Loaded(DemoApp.Screen<ModificarMetodoAhorroPorcentajeDetalleViewModel>()).Porcentaje);
     }
 
     // A goal with three saving methods lets each be deleted: its periodic transfer, accepted on

@@ -93,11 +93,11 @@ namespace TorteZa.Core.ViewModels
                 // ExecuteSiguientePaso3Command replaces it with the percentage.
                 CabeceraPaso3 = "Ahorro porcentual - " + FechaInicioStr;
 
-                // Values are shown rounded to whole numbers, for example 12.6 becomes "13".
-                // ValidarModificacion rounds the saved values the same way, so an untouched form
-                // counts as unchanged.
-                Porcentaje = $"{Math.Round(transferencia.Porcentaje)}";
-                Limite = $"{Math.Round(transferencia.LimiteAhorroMaximo)}";
+                // Values are shown as saved, in the es-ES form that the validations read, for
+                // example 12.6 becomes "12,6". ValidarModificacion writes the saved values the
+                // same way, so an untouched form counts as unchanged.
+                Porcentaje = transferencia.Porcentaje.ToString(new CultureInfo("es-ES"));
+                Limite = transferencia.LimiteAhorroMaximo.ToString(new CultureInfo("es-ES"));
 
                 // Continuar is the only thing that sets this flag. Without it, ActualizarCommand
                 // stays disabled.
@@ -600,14 +600,14 @@ namespace TorteZa.Core.ViewModels
                 return true;
             }
 
-            // The comparison is textual against the rounded saved value. "13" matches a saved
-            // 12.6, but "13,0" counts as a change.
-            if (Porcentaje != Math.Round(transferencia.Porcentaje).ToString())
+            // The comparison is textual against the saved value as CargarDatos writes it.
+            // "12,6" matches a saved 12.6, but "12,60" counts as a change.
+            if (Porcentaje != transferencia.Porcentaje.ToString(new CultureInfo("es-ES")))
             {
                 return true;
             }
 
-            if (Limite != Math.Round(transferencia.LimiteAhorroMaximo).ToString())
+            if (Limite != transferencia.LimiteAhorroMaximo.ToString(new CultureInfo("es-ES")))
             {
                 return true;
             }
