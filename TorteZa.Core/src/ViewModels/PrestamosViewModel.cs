@@ -133,7 +133,7 @@ namespace TorteZa.Core.ViewModels
                 var amortizacionPrestamoResponse = await amortizacionPrestamoResponseTask;
 
                 // Lists are only replaced when the response has entries; the caller has already
-                // set them to null, so an empty answer leaves null and the no-data message below.
+                // cleared them, so an empty answer leaves them empty and the no-data message below.
                 if (movimientosResponse?.Movimientos != null && movimientosResponse.Movimientos.Count() > 0)
                 {
                     // The full grouped list is kept apart so period filters can always be applied
@@ -263,10 +263,11 @@ namespace TorteZa.Core.ViewModels
                     PrestamoCarruselSeleccionado = prestamo;
                     EsPrestamoIts = prestamo.TipoPrestamo == TipoPrestamo.ITS;
                     // Filters belong to one loan, so they and the loaded lists are cleared before
-                    // the new loan's data arrives.
+                    // the new loan's data arrives; the movements a filter reads start empty.
                     FiltrosAplicados = null;
                     _filtroItem = null;
                     Movimientos = null;
+                    _movimientosOriginales = new();
                     Amortizaciones = null;
 
                     if (TabMovimientosSeleccionado)
