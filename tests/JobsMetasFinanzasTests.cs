@@ -233,7 +233,7 @@ public class JobsMetasFinanzasTests
     }
 
     // A goal's percentage saving opens with its source account picked; a new start date keeps
-    // its percentage of 1.25.
+    // its percentage of 1.25, and a limit typed with a point reads as a decimal.
     [Fact]
     public void AGoalsPercentageSavingOpensWithItsSourceAccount()
     {
@@ -250,6 +250,11 @@ public class JobsMetasFinanzasTests
         DemoApp.Until(() => modificar.FechaInicio?.Date == DateTime.Today.AddDays(2), "start date");
         _ = modificar.ActualizarCommand.ExecuteAsync();
         Assert.Equal($"{1.25M} %", Loaded(DemoApp.Screen<ModificarMetodoAhorroPorcentajeDetalleViewModel>()).Porcentaje);
+
+        DemoApp.Top.OnBackPressed();
+        modificar.Limite = "1500.5";
+        _ = modificar.ActualizarCommand.ExecuteAsync();
+        Assert.Equal(1500.5, Loaded(DemoApp.Screen<ModificarMetodoAhorroPorcentajeDetalleViewModel>()).Limite.AmountValue);
     }
 
     // A goal with three saving methods lets each be deleted: its periodic transfer, accepted on

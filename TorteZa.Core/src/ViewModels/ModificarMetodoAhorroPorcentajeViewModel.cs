@@ -538,8 +538,8 @@ namespace TorteZa.Core.ViewModels
                 // CanExecuteConfigurarCommand is what guarantees they are set.
                 var ibanCuentaOrigen = CuentaSeleccionada.Iban;
 
-                // The percentage comes from the value stored by the last ValidarPorcentaje call.
-                // The limit is converted again from the Limite text.
+                // The percentage and the limit come from the values stored by the last
+                // ValidarPorcentaje and ValidarLimite calls.
                 var data = new AhorroPorcentualIngreso
                 {
                     FechaInicio = FechaInicio.Value,
@@ -547,7 +547,7 @@ namespace TorteZa.Core.ViewModels
                     Id = InputParameter.MetodoAhorroId,
                     NombreUsuario = App.Usuario.NombreCompleto,
                     Porcentaje = Convert.ToDecimal(_ImportePorcentaje),
-                    LimiteAhorroMaximo = Limite.ToDecimal(),
+                    LimiteAhorroMaximo = Convert.ToDecimal(_ImporteLimite),
                     IbanCuentaMetasDestino = CuentaMeta,
                     IbanCuentaOrigen = CuentaSeleccionada.Iban
                 };
