@@ -237,8 +237,9 @@ public class JobsInversionTests
         Assert.NotNull(leasing.SaldoActual);
     }
 
-    // A loan's movements are filtered by a period that must be chosen first; last
-    // month's leaves out the demo's movement of today, and the screen says there is none.
+    // A loan's movements are filtered by a period that must be chosen first (going back from the
+    // filter keeps them); last month's leaves out the demo's movement of today, and the screen
+    // says there is none.
     [Fact]
     public void ALoansMovementsAreFilteredByAChosenPeriod()
     {
@@ -247,6 +248,11 @@ public class JobsInversionTests
         Run(prestamos.SeleccionarTabMovimientosCommand.ExecuteAsync());
         Assert.NotEmpty(prestamos.Movimientos.SelectMany(g => g));
         var filtrando = prestamos.FiltrarCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<PrestamosFiltroViewModel>());
+        DemoApp.Top.OnBackPressed();
+        Run(filtrando);
+        Assert.NotEmpty(prestamos.Movimientos.SelectMany(g => g));
+        filtrando = prestamos.FiltrarCommand.ExecuteAsync();
         var filtro = Loaded(DemoApp.Screen<PrestamosFiltroViewModel>());
         Assert.False(filtro.FiltrarCommand.CanExecute());
         filtro.SeleccionarMesAnteriorCommand.Execute();

@@ -497,9 +497,9 @@ namespace TorteZa.Core.ViewModels
                 await Task.Delay(1000);
                 var filtroArgs = new PrestamosFiltroViewModelArgs() { Filtro = _filtroItem };
                 // The filter screen returns the edited filter, which becomes the current one;
-                // closing it without a result leaves null, and the next line throws into the
-                // handler below.
-                _filtroItem = await _navigationService.Navigate<PrestamosFiltroViewModel, PrestamosFiltroViewModelArgs, PrestamosFiltroItemViewModel>(filtroArgs);
+                // closing it without a result keeps the current filter, or an empty one, as the
+                // screen's own cancel does.
+                _filtroItem = await _navigationService.Navigate<PrestamosFiltroViewModel, PrestamosFiltroViewModelArgs, PrestamosFiltroItemViewModel>(filtroArgs) ?? _filtroItem ?? new PrestamosFiltroItemViewModel();
                 FiltrosAplicados = _filtroItem.FiltrosAplicados;
                 await ReloadMovimientos();
                 await RaisePropertyChanged(() => FiltrosAplicados);
