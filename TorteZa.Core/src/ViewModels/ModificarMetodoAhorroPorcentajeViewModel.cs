@@ -96,8 +96,8 @@ namespace TorteZa.Core.ViewModels
                 // Values are shown as saved, in the es-ES form that the validations read, for
                 // example 12.6 becomes "12,6". ValidarModificacion writes the saved values the
                 // same way, so an untouched form counts as unchanged.
-                Porcentaje = transferencia.Porcentaje.ToString(new CultureInfo("es-ES"));
-                Limite = transferencia.LimiteAhorroMaximo.ToString(new CultureInfo("es-ES"));
+                Porcentaje = transferencia.Porcentaje.ToString(CultureConfiguration.EsES);
+                Limite = transferencia.LimiteAhorroMaximo.ToString(CultureConfiguration.EsES);
 
                 // Continuar is the only thing that sets this flag. Without it, ActualizarCommand
                 // stays disabled.
@@ -602,12 +602,12 @@ namespace TorteZa.Core.ViewModels
 
             // The comparison is textual against the saved value as CargarDatos writes it.
             // "12,6" matches a saved 12.6, but "12,60" counts as a change.
-            if (Porcentaje != transferencia.Porcentaje.ToString(new CultureInfo("es-ES")))
+            if (Porcentaje != transferencia.Porcentaje.ToString(CultureConfiguration.EsES))
             {
                 return true;
             }
 
-            if (Limite != transferencia.LimiteAhorroMaximo.ToString(new CultureInfo("es-ES")))
+            if (Limite != transferencia.LimiteAhorroMaximo.ToString(CultureConfiguration.EsES))
             {
                 return true;
             }
