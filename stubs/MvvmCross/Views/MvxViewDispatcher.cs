@@ -1,7 +1,8 @@
 // Stand-in for MvvmCross's view dispatcher: hands requests and hints to the view presenter. A
-// plain host has no UI thread of its own, so main-thread work runs at once; the presenter's work
-// runs one request at a time, as on the UI thread, so that a view model closing itself from its
-// own thread waits until its view has come up.
+// plain host has no UI thread of its own, so main-thread work runs at once; it and the presenter's
+// work run one at a time, as on the UI thread, so that a view model closing itself from its own
+// thread waits until its view has come up, and a property that it changes meanwhile reaches the view
+// either before the view reads it or after the view listens.
 using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 
@@ -30,6 +31,10 @@ namespace MvvmCross.Views
                 return Presenter.ChangePresentation(hint);
         }
 
-        public virtual Task ExecuteOnMainThreadAsync(Func<Task> action) => action();
+        public virtual Task ExecuteOnMainThreadAsync(Func<Task> action)
+        {
+            lock (uiThread)
+                return action();
+        }
     }
 }
