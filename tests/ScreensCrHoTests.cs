@@ -63,6 +63,23 @@ public class ScreensCrHoTests
         DemoApp.Screen<GdprConfirmacionFinalidadesViewModel>();
     }
 
+    // Once the basic information is read and checked, the purposes' screen shows its switch on.
+    [Fact]
+    public void ShowsTheBasicInformationChecked()
+    {
+        DemoApp.StartDemo();
+        DemoApp.Screen<HomeResumenViewModel>().Navigate("GdprModificacionFinalidades", TipoAccion.InternalPage, "app:GdprModificacionFinalidades");
+        var finalidades = Loaded(DemoApp.Screen<GdprModificacionFinalidadesViewModel>());
+        var reading = finalidades.VerInformacionBasicaCommand.ExecuteAsync();
+        DemoApp.Answer();
+        DemoApp.Until(() => reading.IsCompleted, "basic information read");
+        finalidades.CheckInformacionBasicaCommand.ExecuteAsync().Wait();
+
+        var sw = DemoApp.Fragments.OfType<GdprModificacionFinalidadesView>().Last().View
+            .FindViewById<Android.Widget.Switch>(Resource.Id.swAceptadoInformacionBasica);
+        DemoApp.Until(() => sw.Checked, "basic information switch on");
+    }
+
     // The operate menu's featured operations editor lists the featured ones, a reorderable row
     // each; an operation of another section added, a featured row's remove icon takes that one
     // out, and saving goes on to review the change.

@@ -56,6 +56,7 @@ namespace TorteZa.Droid.Views
             
             vScroll = view.FindViewById<ScrollView>(Resource.Id.ScrollView01); 
             llFinalidadesContainer = view.FindViewById<LinearLayout>(Resource.Id.ll_finalidades_container);
+            swAceptadoInformacionBasica = view.FindViewById<Switch>(Resource.Id.swAceptadoInformacionBasica);
             
             var set = this.CreateBindingSet<GdprModificacionFinalidadesView, GdprModificacionFinalidadesViewModel>();
             set.Bind(swAceptadoInformacionBasica).For("Checked").To(vm => vm.AceptadoInformacionBasica).OneWay();
