@@ -589,16 +589,16 @@ namespace TorteZa.Core.ViewModels
             {
                 _fechaHasta = DateTime.Now;
                 // Current month: from day 1 up to now. E.g. on the 17th, AddDays(-17 + 1) steps
-                // back 16 days to the 1st, keeping the current time of day.
-                _fechaDesde = _fechaHasta.Value.AddDays(-DateTime.Now.Day + 1);
+                // back 16 days to the 1st, from its midnight so the whole 1st is kept.
+                _fechaDesde = _fechaHasta.Value.AddDays(-DateTime.Now.Day + 1).Date;
             }
             else if (_filtroItem.MesAnteriorSeleccionado)
             {
                 // Previous month ends on its last day: subtracting today's day number lands there
                 // (on 17 March, AddDays(-17) gives 28 or 29 February). The start is the 1st of
-                // that same month.
+                // that same month, from its midnight.
                 _fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-                _fechaDesde = _fechaHasta.Value.AddDays(-_fechaHasta.Value.Day + 1);
+                _fechaDesde = _fechaHasta.Value.AddDays(-_fechaHasta.Value.Day + 1).Date;
             }
             else
             {
