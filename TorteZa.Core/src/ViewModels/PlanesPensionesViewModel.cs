@@ -851,19 +851,18 @@ public class PlanesPensionesViewModel : BaseOperativesViewModel<PlanesPensionesV
         if (_filtroItem.MesActualSeleccionado)
         {
             fechaHasta = DateTime.Now;
-            // The first day of the current month at the current time of day: with Day = 14,
-            // AddDays(-13) moves from the 14th back to the 1st. Movements dated on the 1st before
-            // that time are left out by the filter below.
-            date = fechaHasta.Value.AddDays(-DateTime.Now.Day + 1);
+            // The first day of the current month from its midnight: with Day = 14, AddDays(-13)
+            // moves from the 14th back to the 1st, so the whole 1st is kept.
+            date = fechaHasta.Value.AddDays(-DateTime.Now.Day + 1).Date;
         }
         else if (_filtroItem.MesAnteriorSeleccionado)
         {
             // Subtracting today's day number gives the last day of the previous month: on 14
             // March, AddDays(-14) gives 28 or 29 February.
             fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-            // The first day of that same month: from 28 February this gives 1 February. The time
-            // of day comes from DateTime.Now in both bounds.
-            date = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1);
+            // The first day of that same month: from 28 February this gives 1 February, from its
+            // midnight. The end keeps the time of day of DateTime.Now.
+            date = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1).Date;
         }
         else
         {
