@@ -1308,18 +1308,18 @@ namespace TorteZa.Core.ViewModels
             if (_filtroItem != null)
             {
                 // These are date ranges for the quick filters. With the current month on the 15th,
-                // the range runs from the 1st to now, keeping the current time of day.
+                // the range runs from the 1st at midnight to now.
                 if (_filtroItem?.MesActualSeleccionado ?? false)
                 {
                     fechaHasta = DateTime.Now;
-                    fechadesde = fechaHasta.Value.AddDays(-DateTime.Now.Day + 1);
+                    fechadesde = fechaHasta.Value.AddDays(-DateTime.Now.Day + 1).Date;
                 }
                 else if (_filtroItem?.MesAnteriorSeleccionado ?? false)
                 {
                     // For the previous month, on 15 April the end date is 31 March. The start date
-                    // is the first day of that same month, which is 1 March.
+                    // is the first day of that same month, which is 1 March, from its midnight.
                     fechaHasta = DateTime.Now.AddDays(-DateTime.Now.Day);
-                    fechadesde = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1);
+                    fechadesde = fechaHasta.Value.AddDays(-fechaHasta.Value.Day + 1).Date;
                 }
                 else if (_filtroItem?.Ultimos90DiasSeleccionado ?? false)
                 {
