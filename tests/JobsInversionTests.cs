@@ -529,7 +529,7 @@ public class JobsInversionTests
         firma.Firma.ClaveFirma = "1234";
         _ = firma.FirmarCommand.ExecuteAsync();
         var confirmacion = Loaded(DemoApp.Screen<TraspasoInternoPensionesConfirmacionViewModel>());
-        Assert.Equal(Android.Views.ViewStates.Gone, DemoApp.Top.FindViewById(TorteZa.Droid.Resource.Id.toolbar).Visibility);
+        DemoApp.Until(() => DemoApp.Top.FindViewById(TorteZa.Droid.Resource.Id.toolbar).Visibility == Android.Views.ViewStates.Gone, "the app's toolbar hidden");
         _ = confirmacion.VerResumenCommand.ExecuteAsync();
         DemoApp.Screen<TraspasoInternoPensionesResumenViewModel>();
         Assert.IsType<TraspasoInternoPensionesResumenView>(DemoApp.Fragments[^1]);
