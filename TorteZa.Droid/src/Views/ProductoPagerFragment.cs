@@ -27,7 +27,8 @@ namespace TorteZa.Droid.Views
 
         /// <summary>
         /// The view model travels as JSON in the arguments so the fragment can be recreated from
-        /// its bundle; the handler is only a field and is not restored with it.
+        /// its bundle; the handler is only a field, and a recreated page takes it back from the
+        /// parent fragment that hosts the pager.
         /// </summary>
         public static ProductoPagerFragment NewInstance(ProductViewModel vm, IProductoPagerFragmentHandler handler)
         {
@@ -88,10 +89,13 @@ namespace TorteZa.Droid.Views
 
         /// <summary>
         /// The view model must be restored before base.OnCreate so the binding context starts with
-        /// it.
+        /// it. A page recreated from saved state has no handler field; the pager's host is the
+        /// parent fragment, which handles its taps.
         /// </summary>
         public override void OnCreate(Bundle savedInstanceState)
         {
+            mHandler ??= ParentFragment as IProductoPagerFragmentHandler;
+
             if (this.Arguments != null)
             {
                 var vmSerialized = this.Arguments.GetString(VIEWMODEL_KEY, "");
