@@ -1399,9 +1399,8 @@ namespace TorteZa.Core.ViewModels
                     IsBusyVerificacionVop = true;
                     try
                     {
-                        // If ControlBlanqueo throws, the exception is swallowed and the flow goes
-                        // on. Only an explicit Rejected response stops it and shows the error
-                        // screen.
+                        // A Rejected response shows the error screen; a failed or empty answer
+                        // shows the error; either way the flow stops.
                         var controlBlanqueo = await ControlBlanqueo();
                         if (controlBlanqueo.Rejected)
                         {
@@ -1409,8 +1408,11 @@ namespace TorteZa.Core.ViewModels
                             return;
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        IsBusyVerificacionVop = false;
+                        await HandleTalvotixError(ex);
+                        return;
                     }
 
                     // This is cleared before the verification call, so a result from an earlier
