@@ -2057,7 +2057,7 @@ namespace TorteZa.Core.ViewModels
                             DesdeAgenda = AgendaSeleccionada,
                             Importe = Convert.ToDecimal(Importe.AmountValue),
                             Moneda = Importe.Currency,
-                            MonedaCargo = MonedaSelected.Key,
+                            MonedaCargo = CuentaSeleccionada.SimboloMoneda,
                             PrecisaSMSFirma = false,
                             Financiacion = null,
                             CodigoPais = GetOperacionInternacional().CodigoPais,
