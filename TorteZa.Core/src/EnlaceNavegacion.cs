@@ -63,14 +63,14 @@ namespace TorteZa.Core
             };
         }
         /// <summary>
-        /// T is stored as ViewmodelDestino. Passing null parameters replaces the default dictionary
-        /// with null.
+        /// T is stored as ViewmodelDestino. Passing no parameters (null) leaves an empty
+        /// dictionary.
         /// </summary>
         public static EnlaceNavegacion CrearConViewModelDestino<T>(Dictionary<string, string> parameters = null) where T : IBaseViewModel
         {
             return new()
             {
-                ParametrosNavegacion = parameters,
+                ParametrosNavegacion = parameters ?? new Dictionary<string, string>(),
                 TipoNavegacion = TipoAccion.InternalPage,
                 ViewmodelDestino = typeof(T),
             };
