@@ -512,13 +512,13 @@ namespace TorteZa.Core.ViewModels
 
                 if (FechaDesde != null)
                 {
-                    correspondenciaItemViewModel.Filtros.Add(new KeyValueString { Key = "FechaDesde", Value = FechaDesde.Value.ToString("dd/MM/yyyy") });               
+                    correspondenciaItemViewModel.Filtros.Add(new KeyValueString { Key = "FechaDesde", Value = FechaDesde.Value.ToString("dd/MM/yyyy", CultureConfiguration.EsES) });               
                     correspondenciaItemViewModel.Request.FechaDesde = FechaDesde.Value;
                 }
 
                 if (FechaHasta != null)
                 {
-                    correspondenciaItemViewModel.Filtros.Add(new KeyValueString { Key = "FechaHasta", Value = FechaHasta.Value.ToString("dd/MM/yyyy") });
+                    correspondenciaItemViewModel.Filtros.Add(new KeyValueString { Key = "FechaHasta", Value = FechaHasta.Value.ToString("dd/MM/yyyy", CultureConfiguration.EsES) });
                     correspondenciaItemViewModel.Request.FechaHasta = FechaHasta.Value;
                 }
 
