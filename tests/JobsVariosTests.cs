@@ -187,6 +187,40 @@ public class JobsVariosTests
         Loaded(DemoApp.Screen<HomePublicV2ViewModel>());
     }
 
+    // A new client's email with a hyphen in its name and in its domain is taken as it is: the
+    // data go on to the SMS code.
+    [Fact]
+    public void ANewClientsHyphenatedEmailIsAccepted()
+    {
+        var home = DemoApp.Start();
+        App.InitServiciosEntornoDemo();
+        _ = home.AccederNuevoClienteCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeContinuarProcesoViewModel>()).ContinuarProcesoCommand.ExecuteAsync();
+        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeNuevoClienteInicioViewModel>()).EmpezarCommand.ExecuteAsync();
+        var oferta = Loaded(DemoApp.Screen<OnBoardingWelcomeOfertaComercialViewModel>());
+        _ = oferta.VerInformacionVentajasCommand.ExecuteAsync();
+        Loaded(DemoApp.Screen<EmbedWebViewModel>());
+        DemoApp.Top.OnBackPressed();
+        DemoApp.Until(() => oferta.ContinuarCommand.CanExecute(), "the offer read");
+        var proceso = oferta.ContinuarCommand.ExecuteAsync();
+        DemoApp.Until(() => proceso.IsCompleted, "the process shown");
+        _ = oferta.ContinuarCommand.ExecuteAsync();
+        var requisitos = Loaded(DemoApp.Screen<OnBoardingTusDatosWelcomeViewModel>());
+        DemoApp.Answer();
+        _ = requisitos.ContinuarCommand.ExecuteAsync();
+        var datos = Loaded(DemoApp.Screen<OnBoardingTusDatosEntradaViewModel>());
+        datos.Nombre = "Macario";
+        datos.Telefono = "123412341";
+        datos.Email = "ana-garcia@mi-correo.es";
+        datos.NumeroDocumento = "23123412V";
+        datos.CondicionesAceptadas = true;
+        _ = datos.ContinuarCommand.ExecuteAsync();
+
+        DemoApp.Until(() => !datos.IsBusy, "the data checked");
+        Assert.Empty(datos.MensajeFormatoIncorrectoEmail ?? "");
+        Loaded(DemoApp.Screen<OnBoardingTusDatosFirmaSmsViewModel>());
+    }
+
     // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,
     // the branches map's list shows the demo branches, and a branch tapped opens its detail.
     [Fact]

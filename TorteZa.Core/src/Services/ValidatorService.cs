@@ -129,7 +129,7 @@ namespace TorteZa.Core.Services
         /// </summary>
         public bool ValidarEmail(string email)
         {
-            string emailRegEx = @"^([A-Z|a-z|0-9](\.|_){0,1})+[A-Z|a-z|0-9]\@([A-Z|a-z|0-9])+((\.){0,1}[A-Z|a-z|0-9]){2}\.[a-z]{2,3}$";
+            string emailRegEx = @"^([A-Z|a-z|0-9](\.|_|-|\+){0,1})+[A-Z|a-z|0-9]\@([A-Z|a-z|0-9])+((\.|-){0,1}[A-Z|a-z|0-9])+\.[A-Za-z]{2,3}$";
 
             //Caso especial que en el campo e-mail el usuario no deja nada. Retornamos que el e-mail es correcto
             if (string.IsNullOrEmpty(email))
