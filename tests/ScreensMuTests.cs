@@ -98,6 +98,24 @@ public class ScreensMuTests
         Assert.Equal(new[] { picked.Opcion }, filter.EstadosSeleccionados);
     }
 
+    // A zero amount typed in the filter is not valid: the filter stays open with its error, and
+    // the list still waits for it.
+    [Fact]
+    public void AZeroAmountKeepsTheFilterOpenWithItsError()
+    {
+        var list = OpenPendingList();
+        var filtering = list.FiltrarCommand.ExecuteAsync();
+        var filter = Loaded(DemoApp.Screen<MultiFirmaFiltroViewModel>());
+        filter.ImporteDesde = "0";
+
+        var pressed = filter.FiltrarCommand.ExecuteAsync();
+        DemoApp.Until(() => pressed.IsCompleted || filtering.IsCompleted, "the filter pressed");
+
+        Assert.Equal("Importe no válido", filter.ImporteDesdeError);
+        Assert.False(filtering.IsCompleted);
+        Assert.Same(filter, DemoApp.Screen<MultiFirmaFiltroViewModel>());
+    }
+
     // The filter's product picker hands its pick back to the filter, which is still waited for by
     // the list: the list shows the product's tag and only its operations.
     [Fact]

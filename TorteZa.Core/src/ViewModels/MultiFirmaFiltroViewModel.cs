@@ -801,8 +801,8 @@ namespace TorteZa.Core.ViewModels
 
         /// <summary>
         /// Builds the result filter from the current selections and closes the screen with it. An
-        /// amount that fails validation shows its error text, and that amount is not added to the
-        /// filter.
+        /// amount that fails validation shows its error text and keeps the screen open, with no
+        /// filter returned.
         /// </summary>
         private async Task ExecuteFiltrarCommand()
         {
@@ -864,6 +864,10 @@ namespace TorteZa.Core.ViewModels
                         _filtro.ImporteHasta = ImporteHasta;
                         _filtro.ImporteHastaAmount = ImporteHastaAmount;
                     }
+                    else
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -875,6 +879,10 @@ namespace TorteZa.Core.ViewModels
                             _filtro.ImporteDesde = ImporteDesde;
                             _filtro.ImporteDesdeAmount = ImporteDesdeAmount;
                         }
+                        else
+                        {
+                            return;
+                        }
                     }
                     else if (!String.IsNullOrWhiteSpace(ImporteHasta))
                     {
@@ -883,6 +891,10 @@ namespace TorteZa.Core.ViewModels
                             ImporteHasta = ImporteHastaAmount.AmountValue.ToString("F2");
                             _filtro.ImporteHasta = ImporteHasta;
                             _filtro.ImporteHastaAmount = ImporteHastaAmount;
+                        }
+                        else
+                        {
+                            return;
                         }
                     }
                 }
