@@ -64,10 +64,9 @@ namespace TorteZa.Core.ViewModels
         {
             try
             {
-                // Iniciar opens SimulacionAutoErrorViewModel with empty arguments, so that screen
-                // receives no Flat or policy data.
-                await _navigationService.Navigate<SimulacionAutoErrorViewModel, SimulacionAutoErrorViewModelArgs>(
-                    new SimulacionAutoErrorViewModelArgs());
+                // Iniciar starts a new quote at the vehicle data step, passing on the tracking Flat.
+                await _navigationService.Navigate<SimulacionAutoDatosVehiculoViewModel, SimulacionAutoDatosVehiculoViewModelArgs>(
+                    new SimulacionAutoDatosVehiculoViewModelArgs { Flat = InputParameter?.Flat });
             }
             catch (Exception ex)
             {
