@@ -128,7 +128,7 @@ public class ScreensRZTests
         Assert.True(urgencias.LlamarCommand.CanExecute(urgencias.Telefonos[0]));
         urgencias.LlamarCommand.Execute(urgencias.Telefonos[0]);
 
-        var log = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log"));
-        Assert.Contains("PhoneDialer.Open\t" + urgencias.Telefonos[0].Telefono.Replace(" ", ""), log);
+        var log = Path.Combine(Environment.GetEnvironmentVariable("TORTEZA_APP_DIR"), "requests.log");
+        DemoApp.Until(() => File.Exists(log) && File.ReadAllText(log).Contains("PhoneDialer.Open\t" + urgencias.Telefonos[0].Telefono.Replace(" ", "")), "the phone dialled");
     }
 }
