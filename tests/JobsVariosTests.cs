@@ -75,11 +75,12 @@ public class JobsVariosTests
 
     // A new client from the public home (with the demo's services on, which answer the onboarding;
     // leaving the demo brings the bank's back): the pending process starts afresh, the offer's
-    // benefits are read, the client's data are signed with the SMS code, the identity check
-    // passes (as the demo does), the personal data, address and branch are confirmed, the work
-    // data are saved, with the month the job began, and the social security consent given; with
-    // no promotion code, the declaration and every pre-contract document read (not before) are
-    // signed, the access and signing keys chosen and signed, and the end leads to the public home.
+    // benefits are read, the client's data (a hyphenated email taken as it is) are signed with the
+    // SMS code, the identity check passes (as the demo does), the personal data, address and
+    // branch are confirmed, the work data are saved, with the month the job began, and the social
+    // security consent given; with no promotion code, the declaration and every pre-contract
+    // document read (not before) are signed, the access and signing keys chosen and signed, and
+    // the end leads to the public home.
     [Fact]
     public void ANewClientGivesTheirDataSignsTheContractsAndChoosesTheirKeys()
     {
@@ -102,7 +103,7 @@ public class JobsVariosTests
         var datos = Loaded(DemoApp.Screen<OnBoardingTusDatosEntradaViewModel>());
         datos.Nombre = "Macario";
         datos.Telefono = "123412341";
-        datos.Email = "usuario@correo.es";
+        datos.Email = "ana-garcia@mi-correo.es";
         datos.NumeroDocumento = "23123412V";
         datos.CondicionesAceptadas = true;
         _ = datos.ContinuarCommand.ExecuteAsync();
@@ -185,40 +186,6 @@ public class JobsVariosTests
         var fin = Loaded(DemoApp.Screen<OnBoardingAvisoViewModel>()).FinalizarCommand.ExecuteAsync();
         DemoApp.Until(() => fin.IsCompleted, "the end of the onboarding");
         Loaded(DemoApp.Screen<HomePublicV2ViewModel>());
-    }
-
-    // A new client's email with a hyphen in its name and in its domain is taken as it is: the
-    // data go on to the SMS code.
-    [Fact]
-    public void ANewClientsHyphenatedEmailIsAccepted()
-    {
-        var home = DemoApp.Start();
-        App.InitServiciosEntornoDemo();
-        _ = home.AccederNuevoClienteCommand.ExecuteAsync();
-        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeContinuarProcesoViewModel>()).ContinuarProcesoCommand.ExecuteAsync();
-        _ = Loaded(DemoApp.Screen<OnBoardingWelcomeNuevoClienteInicioViewModel>()).EmpezarCommand.ExecuteAsync();
-        var oferta = Loaded(DemoApp.Screen<OnBoardingWelcomeOfertaComercialViewModel>());
-        _ = oferta.VerInformacionVentajasCommand.ExecuteAsync();
-        Loaded(DemoApp.Screen<EmbedWebViewModel>());
-        DemoApp.Top.OnBackPressed();
-        DemoApp.Until(() => oferta.ContinuarCommand.CanExecute(), "the offer read");
-        var proceso = oferta.ContinuarCommand.ExecuteAsync();
-        DemoApp.Until(() => proceso.IsCompleted, "the process shown");
-        _ = oferta.ContinuarCommand.ExecuteAsync();
-        var requisitos = Loaded(DemoApp.Screen<OnBoardingTusDatosWelcomeViewModel>());
-        DemoApp.Answer();
-        _ = requisitos.ContinuarCommand.ExecuteAsync();
-        var datos = Loaded(DemoApp.Screen<OnBoardingTusDatosEntradaViewModel>());
-        datos.Nombre = "Macario";
-        datos.Telefono = "123412341";
-        datos.Email = "ana-garcia@mi-correo.es";
-        datos.NumeroDocumento = "23123412V";
-        datos.CondicionesAceptadas = true;
-        _ = datos.ContinuarCommand.ExecuteAsync();
-
-        DemoApp.Until(() => !datos.IsBusy, "the data checked");
-        Assert.Empty(datos.MensajeFormatoIncorrectoEmail ?? "");
-        Loaded(DemoApp.Screen<OnBoardingTusDatosFirmaSmsViewModel>());
     }
 
     // The public home's help lists the bank's phones, and a phone tapped is dialled; in the demo,
